@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+
+using dravalix.presentation.util;
+using dravalix.presentation.entity;
+using dravalix.common;
+using dravalix.socket;
+
+using Constant = dravalix.presentation.util.Constant;
+
+namespace dravalix.presentation.view
+{
+    public partial class SyncTerminalFm : BasicStyle3Fm
+    {
+        // display index
+        enum IDX { CHECK, ID, NAME, STATUS ,VERSION};
+
+        /// <summary>
+        /// Callback signature for reporting progress: which terminal id and which user id is being
+        /// sent.
+        /// </summary>
+        public delegate void UserMultiSendDelegate(int tid, int uid);
+    }
+}

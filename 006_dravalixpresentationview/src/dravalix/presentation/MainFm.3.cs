@@ -1,0 +1,741 @@
+using System;
+using System.Windows.Forms;
+using System.Media;
+using System.Drawing;
+
+using System.Threading;
+using System.Diagnostics;
+
+using dravalix.common;
+using dravalix.datamodel;
+using dravalix.socket;
+using dravalix.controls;
+using dravalix.presentation.view;
+using dravalix.presentation.view.monitor;
+using dravalix.presentation.view.terminal;
+using dravalix.presentation.view.user;
+using dravalix.presentation.view.visitor;
+using dravalix.presentation.view.blacklist;
+using dravalix.presentation.view.work;
+using dravalix.presentation.view.access;
+using dravalix.presentation.view.map;
+using dravalix.presentation.view.setting;
+using dravalix.presentation.view.menu;
+using dravalix.presentation.view.menu.wiegand;
+using dravalix.presentation.view.work.wizard;
+using dravalix.presentation.view.meal;
+using dravalix.presentation.view.meal.wizard;
+using dravalix.presentation.view.menu.tool;
+
+namespace dravalix.presentation
+{
+    public partial class MainFm : Form
+    {
+        #region Main Control Change Menu Control
+        /// <summary>
+        /// Routes a menu pick to its view or dialog. Every view case calls SelectPanel first, so
+        /// the target view is on screen before any of its buttons is clicked. The Setting cases
+        /// open dialogs over the current view and never switch panels.
+        /// </summary>
+        private void MainControl_onChangedMainControl(MainClassType type, SubClassType subMenu)
+        {
+            switch (type)
+            {
+                case MainClassType.Monitor:
+
+                    SelectPanel(type);
+                    break;
+                case MainClassType.Status:
+                    SelectPanel(type);
+                    break;
+                case MainClassType.Home:
+                    SelectPanel(type);
+                    break;
+                case MainClassType.Terminal:
+                    SelectPanel(type);
+                    // PerformClick runs the view's own button handler, so a menu pick acts exactly
+                    // like pressing that button in the view. A subMenu with no match here only
+                    // switches the panel.
+                    if (subMenu == SubClassType.Add)
+                        m_terminal.btnAdd.PerformClick();
+                    else if (subMenu == SubClassType.Delete)
+                        m_terminal.btnDelete.PerformClick();
+                    else if (subMenu == SubClassType.Terminal_setUpdateFirmware)
+                        m_terminal.btnFirmware.PerformClick();
+                    else if (subMenu == SubClassType.Terminal_setOption)
+                        m_terminal.btnSetOption.PerformClick();
+                    else if (subMenu == SubClassType.Terminal_setAdmin)
+                        m_terminal.btnSetAdmin.PerformClick();
+                    else if (subMenu == SubClassType.Terminal_syncUserFile)
+                        m_terminal.btnSendUserFileToTerminal.PerformClick();
+                    break;
+
+                case MainClassType.Employee:
+                    SelectPanel(type);
+                    if (subMenu == SubClassType.Add)
+                        m_employee.btnAdd.PerformClick();
+                    else if (subMenu == SubClassType.Delete)
+                        m_employee.btnDelete.PerformClick();
+                    else if (subMenu == SubClassType.Employee_syncUserData)
+                        m_employee.btnSendUserToTerminal.PerformClick();
+                    else if (subMenu == SubClassType.Employee_terminalUserManage)
+                        m_employee.btnTerminalUsrMgr.PerformClick();
+                    else if (subMenu == SubClassType.Employee_MobileKeyManage)
+                        m_employee.btnMobileKeyMgr.PerformClick();
+                    else if (subMenu == SubClassType.AuthMethod)
+                        m_employee.btnSearchAuthMethod.PerformClick();
+                    break;
+                case MainClassType.Visitor:
+                    SelectPanel(type);
+                    if (subMenu == SubClassType.Add)
+                        m_visitor.btnAdd.PerformClick();
+                    else if (subMenu == SubClassType.Delete)
+                        m_visitor.btnDelete.PerformClick();
+                    else if (subMenu == SubClassType.AuthMethod)
+                        m_visitor.btnSearchAuthMethod.PerformClick();
+                    break;
+                case MainClassType.Blacklist:
+                    SelectPanel(type);
+                    if (subMenu == SubClassType.Delete)
+                        m_blacklist.btnDelete.PerformClick();
+                    else if (subMenu == SubClassType.Blacklist_Download)
+                        m_blacklist.btnDownload.PerformClick();
+                    break;
+                case MainClassType.Access:
+                    SelectPanel(type);
+                    if (subMenu == SubClassType.Access_TimeZone)
+                        m_access.btnTimeZoneAdd.PerformClick();
+                    else if (subMenu == SubClassType.Access_Schedule)
+                        m_access.btnScheduleAdd.PerformClick();
+                    else if (subMenu == SubClassType.Access_Area)
+                        m_access.btnAreaAdd.PerformClick();
+                    else if (subMenu == SubClassType.Access_Group)
+                        m_access.btnGroupAdd.PerformClick();
+                    else if (subMenu == SubClassType.Access_sendToTerminal)
+                        m_access.btnSendToTerminal.PerformClick();
+                    else if (subMenu == SubClassType.Access_Wizard)
+                        m_access.btnWizard.PerformClick();
+                    break;
+                case MainClassType.Location:
+                    SelectPanel(type);
+                    if (subMenu == SubClassType.Location_Register)
+                        m_location.btnRegTerminal.PerformClick();
+                    else if (subMenu == SubClassType.Location_Zones)
+                        m_location.btnZoneDrawing.PerformClick();
+                    else if (subMenu == SubClassType.Location_Wizard)
+                        m_location.btnWizard.PerformClick();
+                    break;
+                case MainClassType.TNA:
+                    SelectPanel(type);
+                    if (subMenu == SubClassType.TNA_Shifts)
+                    {
+                        RegWorkShiftFm rWorkShiftFm = new RegWorkShiftFm();
+                        rWorkShiftFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_WorkType)
+                    {
+                        RegWorkTypeFm RegWorkTypeFm = new RegWorkTypeFm();
+                        RegWorkTypeFm.onUpdate += new RegWorkTypeFm.UpdateDelegate(dlg_onUpdate);
+                        RegWorkTypeFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_EmpWork)
+                    {
+                        SetEmployeeWorkFm empWorkFm = new SetEmployeeWorkFm();
+                        empWorkFm.onUpdate += new SetEmployeeWorkFm.UpdateDelegate(setEmpWork_onUpdate);
+                        empWorkFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_PayMode)
+                    {
+                        RegPayMoneyFm payFm = new RegPayMoneyFm();
+                        payFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Wizard)
+                    {
+                        WizardWorkFm wizardFm = new WizardWorkFm();
+                        wizardFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Result)
+                    {
+                        ProcEmployeeWorkFm procFm = new ProcEmployeeWorkFm();
+                        // The view counts are refreshed only when the dialog returns OK. A
+                        // cancelled dialog leaves the counts as they were.
+                        if (procFm.ShowDialog() == DialogResult.OK)
+                        {
+                            m_tna.RefreshCount();
+                        }
+                    }
+                    else if (subMenu == SubClassType.TNA_Result_Mod)
+                    {
+                        ModWorkResultFm modifyFm = new ModWorkResultFm();
+                        modifyFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Result_ByPeriod)
+                    {
+                        SearchPeriodResultFm periodResultFm = new SearchPeriodResultFm();
+                        periodResultFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Result_ByUID)
+                    {
+                        SearchPersonResultFm personResultFm = new SearchPersonResultFm();
+                        personResultFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_ResultWeek)
+                    {
+                        SearchWeekResultFm weekResultFm = new SearchWeekResultFm();
+                        weekResultFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_WorkStatus)
+                        m_tna.btnWorkState.PerformClick();
+                    else if (subMenu == SubClassType.TNA_Result_Except)
+                        m_tna.btnExceptResult.PerformClick();
+                    else if (subMenu == SubClassType.TNA_Summary)
+                    {
+                        ProcWorkSummaryFm processFm = new ProcWorkSummaryFm();
+                        processFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Summary_Mod)
+                    {
+                        ModWorkSummaryFm modifySummaryFm = new ModWorkSummaryFm();
+                        modifySummaryFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Summary_ByPeriod)
+                    {
+                        SearchPeriodSummaryFm periodSummaryFm = new SearchPeriodSummaryFm();
+                        periodSummaryFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Summary_ByUID)
+                    {
+                        SearchPersonSummaryFm personSummaryFm = new SearchPersonSummaryFm();
+                        personSummaryFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.TNA_Send)
+                        m_tna.btnSendResult.PerformClick();
+                    break;
+
+                case MainClassType.Meal:
+                    SelectPanel(type);
+                    if (subMenu == SubClassType.Meal_History)
+                        m_meal.btnSearchHistroy.PerformClick();
+                    else if (subMenu == SubClassType.Meal_Result)
+                        m_meal.btnSearchDept.PerformClick();
+                    else if (subMenu == SubClassType.Meal_SearchUser)
+                        m_meal.btnSearchUser.PerformClick();
+                    else if (subMenu == SubClassType.Meal_Wizard)
+                    {
+                        WizardMealFm wizardMealFm = new WizardMealFm();
+                        wizardMealFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.Meal_Option)
+                    {
+                        RegMealCodeFm regMealCodeFm = new RegMealCodeFm();
+                        regMealCodeFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.Meal_Code)
+                    {
+                        RegMealsCodeFm regMealsCodeFm = new RegMealsCodeFm();
+                        regMealsCodeFm.onUpdate += new RegMealsCodeFm.UpdateDelegate(dlg_onUpdate);
+                        regMealsCodeFm.ShowDialog();
+                    }
+                    else if (subMenu == SubClassType.Meal_Pay)
+                    {
+                        RegMealPayFm regMealPayFm = new RegMealPayFm();
+                        regMealPayFm.ShowDialog();
+                    }
+                    break;
+                case MainClassType.Setting:
+                    if (subMenu == SubClassType.Setting_Password)
+                    {
+                        ChangeMasterPwdFm changePwdFm = new ChangeMasterPwdFm();
+                        changePwdFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Service)
+                    {
+                        DravalixServiceControlFm serviceFm = new DravalixServiceControlFm();
+                        serviceFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_SearchDoorLogs)
+                    {
+                        SearchLogDataFm searchFm = new SearchLogDataFm();
+                        // The same log dialog serves door, alarm and DRAVALIX logs. Tab 0, 1 or 2 is
+                        // chosen before ShowDialog, so it opens on the right tab.
+                        searchFm.SelectTabIndex(0);
+                        searchFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_SearchAlarmLogs)
+                    {
+                        SearchLogDataFm searchFm2 = new SearchLogDataFm();
+                        searchFm2.SelectTabIndex(1);
+                        searchFm2.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_SearchDravalixLogs)
+                    {
+                        SearchLogDataFm searchFm3 = new SearchLogDataFm();
+                        searchFm3.SelectTabIndex(2);
+                        searchFm3.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_ExportAthenLog)
+                    {
+                        ExportAthenLogFm exportFm = new ExportAthenLogFm();
+                        exportFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_ImportAthenLog)
+                    {
+                        ImportAthenLogFm importFm = new ImportAthenLogFm();
+                        importFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_SearchUserData)
+                    {
+                        SearchUserDataFm userFm = new SearchUserDataFm();
+                        userFm.onUpdate += new SearchUserDataFm.UpdateDelegate(dlg_onUpdate);
+                        userFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Data_RegistCode)
+                    {
+                        InfoCompanyFm infoCmpFm = new InfoCompanyFm();
+                        infoCmpFm.onUpdate += new InfoCompanyFm.UpdateDelegate(infoCmpFm_onUpdate);
+                        infoCmpFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Data_Holiday)
+                    {
+                        RegHolidayFm holidayFm = new RegHolidayFm();
+                        holidayFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Data_Antipassback)
+                    {
+                        RegAntipassbackFm antipassFm = new RegAntipassbackFm();
+                        antipassFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_UserImort)
+                    {
+                        ImportUserFm importUserFm = new ImportUserFm();
+                        importUserFm.onUpdate += new ImportUserFm.UpdateDelegate(dlg_onUpdate);
+                        importUserFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_LogImport2)
+                    {
+                        ImportLogFm importFm2 = new ImportLogFm();
+                        importFm2.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_InOutBoard)
+                    {
+                        InOutBoardFm boardFm = new InOutBoardFm();
+                        boardFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_SendCodeConfig)
+                    {
+                        SyncTerminalFm sendToTerminalSet = new SyncTerminalFm();
+                        // This sends a code set and sets m_ProcessCount to 0 rather than
+                        // m_procType. The three user sends below share one command and differ only
+                        // by m_procType 0, 1 or 2.
+                        sendToTerminalSet.m_SendType = SocketManager.CMD.TCP_UDP_TCodeSet;
+                        sendToTerminalSet.m_ProcessCount = 0;
+                        sendToTerminalSet.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_SendWorkMode)
+                    {
+                        SyncTerminalFm sendToTerminalMode = new SyncTerminalFm();
+                        // Work mode and schedule share the ControlData command. They differ only
+                        // by m_procType, which is 1 here and 0 for the schedule case.
+                        sendToTerminalMode.m_SendType = SocketManager.CMD.TCP_UDP_ControlData;
+                        sendToTerminalMode.m_procType = 1;
+                        sendToTerminalMode.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_SendSchedule)
+                    {
+                        SyncTerminalFm sendToTerminalSch = new SyncTerminalFm();
+                        sendToTerminalSch.m_SendType = SocketManager.CMD.TCP_UDP_ControlData;
+                        sendToTerminalSch.m_procType = 0;
+                        sendToTerminalSch.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_SendUserAdd)
+                    {
+                        SyncTerminalFm sendToTerminalUser = new SyncTerminalFm();
+                        sendToTerminalUser.m_SendType = SocketManager.CMD.TCP_UDP_User;
+                        sendToTerminalUser.m_procType = 0;
+                        sendToTerminalUser.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_SendUserUpdate)
+                    {
+                        SyncTerminalFm sendToTerminalUser2 = new SyncTerminalFm();
+                        sendToTerminalUser2.m_SendType = SocketManager.CMD.TCP_UDP_User;
+                        sendToTerminalUser2.m_procType = 1;
+                        sendToTerminalUser2.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_SendUserDelete)
+                    {
+                        SyncTerminalFm sendTerminalUserDel = new SyncTerminalFm();
+                        sendTerminalUserDel.m_SendType = SocketManager.CMD.TCP_UDP_User;
+                        sendTerminalUserDel.m_procType = 2;
+                        sendTerminalUserDel.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_SetNotice)
+                    {
+                        SetNoticeFm noticeFm = new SetNoticeFm();
+                        noticeFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Tool_AccessGroupShift)
+                    {
+                        AccessGroupShiftFm accessShiftFm = new AccessGroupShiftFm();
+                        accessShiftFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_CardLayout)
+                    {
+                        SetCardLayoutFm frm = new SetCardLayoutFm();
+                        frm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_AuthAdminLevel)
+                    {
+                        RegAuthorityFm RegAuthForm = new RegAuthorityFm();
+                        RegAuthForm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_CreateFPCard)
+                    {
+                        CreateFPCardFm cardFm = new CreateFPCardFm();
+                        cardFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_WiegandFormat)
+                    {
+                        WiegandFormatFm formatFm = new WiegandFormatFm();
+                        formatFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_CaptureDVRConfig)
+                    {
+                        SetDVRConfigFm dvrFm = new SetDVRConfigFm();
+                        dvrFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Data_LoginID)
+                    {
+                        SetUserBatchFm batchFm = new SetUserBatchFm();
+                        batchFm.onUpdate += new SetUserBatchFm.UpdateDelegate(dlg_onUpdate);
+                        batchFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_Data_MobileKeyConfig)
+                    {
+                        SetMobileKeyLoginFm mobileFm = new SetMobileKeyLoginFm();
+                        mobileFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_TerminalFind)
+                    {
+                        SearchTerminalDataFm searchTerminalFm = new SearchTerminalDataFm();
+                        searchTerminalFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_About)
+                    {
+                        AboutFm aboutFm = new AboutFm();
+                        aboutFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.Setting_UserManual)
+                    {
+                        Process proc = new Process();
+                        // Only language 1 picks the KOR manual. Every other value falls back to
+                        // the ENG file. The path is built from Global.StartupPath, so the Help
+                        // folder must sit next to the program.
+                        if (SystemConfig.RemoteConfig.General.Language == 1)
+                            proc.StartInfo.FileName = string.Format(@"{0}\Help\DRAVALIX 4.5_Manual_KOR.pdf", Global.StartupPath);
+                        else
+                            proc.StartInfo.FileName = string.Format(@"{0}\Help\DRAVALIX 4.5_Manual_ENG.pdf", Global.StartupPath);
+                        proc.Start();
+                    }
+                    else if (subMenu == SubClassType.Setting_Environments)
+                    {
+                        SetEnvirenmentFm setFm = new SetEnvirenmentFm();
+                        setFm.ShowDialog(this);
+                    }
+                    break;
+                case MainClassType.Setting_End:
+                    try
+                    {
+                        SetEnvirenmentFm envFm = new SetEnvirenmentFm();
+                        // The handler is attached only for this modal session. It is detached
+                        // after ShowDialog returns, so no reference to this form is kept on the
+                        // dialog.
+                        envFm.onChangeEnvirenments += new SetEnvirenmentFm.ChangeEnvirenmentsHandler(setFm_onChangeEnvirenments);
+                        envFm.ShowDialog(this);
+                        envFm.onChangeEnvirenments -= new SetEnvirenmentFm.ChangeEnvirenmentsHandler(setFm_onChangeEnvirenments);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Any exception while building or showing the settings dialog is shown as
+                        // text. It does not end the application.
+                        MessageBox.Show(ex.ToString());
+                    }
+
+                    break;
+                case MainClassType.Setting_Close:
+                    if (MessageBoxEx.Show(this, MultiLanguage.GetText(MultiLanUnique.Message_Q01), MultiLanguage.GetText(MultiLanUnique.Information), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        // bClose is set before Close(). Close raises the closing events at once,
+                        // so the flag is already true when they run.
+                        bClose = true;
+                        this.Close();
+                    }
+                    break;
+            }
+        }
+        #endregion Main Control Change Menu Control
+        #region Update Employee or Visitor
+        /// <summary>
+        /// This only handles UPDATE. Other JOB values are ignored, and only the employee list is
+        /// refreshed.
+        /// </summary>
+        void dlg_onUpdate(JOB info, int id)
+        {
+            if (info == JOB.UPDATE)
+                m_employee.ModifyViewItemWithID(id, true);
+
+        }
+        /// <summary>
+        /// uid arrives as text and is turned into an int with Convert.ToInt32. A non-numeric string
+        /// throws FormatException, and null gives 0. Targets other than EMPLOYEE and VISITOR are
+        /// ignored.
+        /// </summary>
+        void dlg_onUpdate(JOB target, JOB func, string code, string uid)
+        {
+            if (target == JOB.EMPLOYEE)
+                m_employee.ModifyViewItemWithID(Convert.ToInt32(uid), true);
+            else if (target == JOB.VISITOR)
+                m_visitor.ModifyViewItemWithID(Convert.ToInt32(uid), true);
+
+        }
+        #endregion
+
+        private void MainControl_onShowSlideMenu()
+        {
+            ShowSlideMenu();
+        }
+
+        /// <summary>
+        /// Doubles each single quote so a translated name with an apostrophe stays inside the SQL
+        /// string literal. For example, "Admin's" becomes "Admin''s". A null value passes through
+        /// as null.
+        /// </summary>
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Handler for the settings dialog. Each flag says which setting changed, and only the
+        /// matching parts are rebuilt. InitData runs at the end whatever the flags are. cTidLen is
+        /// taken but not read here.
+        /// </summary>
+        void setFm_onChangeEnvirenments(bool cLan, bool cFont, bool cTidLen, bool cUidLen, bool cFP)
+        {
+            if (cLan)
+            {
+                // On a language change, the stored names of the fixed authority codes are
+                // rewritten in the new language. The cached list is then reloaded so menus show
+                // the new names.
+                Global.strProcessing = MultiLanguage.GetText(MultiLanUnique.Message_I01);
+                InitControlText();
+                // InitFont also runs here, because a language change can need a different font. If
+                // cFont is also set, it runs a second time below.
+                InitFont();
+
+                // Each UPDATE targets one fixed C_Code row. Codes not listed here keep their
+                // stored names.
+                SocketManager.UDBClient.dbExecuteQuery(string.Format("UPDATE cAuthority SET C_Name = '{0}' Where C_Code = '****'", SqlText(MultiLanguage.GetText(MultiLanUnique.Authority_Developer))));
+                SocketManager.UDBClient.dbExecuteQuery(string.Format("UPDATE cAuthority SET C_Name = '{0}' Where C_Code = '0001'", SqlText(MultiLanguage.GetText(MultiLanUnique.Authority_Administrator))));
+                SocketManager.UDBClient.dbExecuteQuery(string.Format("UPDATE cAuthority SET C_Name = '{0}' Where C_Code = '0002'", SqlText(MultiLanguage.GetText(MultiLanUnique.Authority_Operator))));
+                SocketManager.UDBClient.dbExecuteQuery(string.Format("UPDATE cAuthority SET C_Name = '{0}' Where C_Code = '0003'", SqlText(MultiLanguage.GetText(MultiLanUnique.Authority_UserSupervisor))));
+                SocketManager.UDBClient.dbExecuteQuery(string.Format("UPDATE cAuthority SET C_Name = '{0}' Where C_Code = '0004'", SqlText(MultiLanguage.GetText(MultiLanUnique.Authority_VisitorSupervisor))));
+
+                DBFunction userDB = new DBFunction();
+                // The old list is cleared and then replaced by a new object from the database.
+                // Anyone still holding the old reference sees an empty list.
+                SystemConfig.AuthorityInfo.Clear();
+                SystemConfig.AuthorityInfo = userDB.GetCodeNameList(DBTable.cAuthority, "");
+            }
+
+            if (cFont)
+                InitFont();
+
+            if (cUidLen)
+                m_employee.UpdateIDLen();
+
+            if (cFP)
+                SetBioBSPInfo();
+
+            InitData();
+        }
+
+        /// <summary>
+        /// Inserts or removes one row in the employee or visitor view. UPDATE, and any class other
+        /// than EMPLOYEE or VISITOR, is ignored.
+        /// </summary>
+        void dlg_onUpdate(JOB clss, JOB type, int uid)
+        {
+            if (clss == JOB.EMPLOYEE)
+            {
+                if (type == JOB.INSERT)
+                    m_employee.InsertViewItemWithID(uid);
+                else if (type == JOB.DELETE)
+                    m_employee.DeleteViewItemWithID(uid);
+            }
+            else if (clss == JOB.VISITOR)
+            {
+                if (type == JOB.INSERT)
+                    m_visitor.InsertViewItemWithID(uid);
+                else if (type == JOB.DELETE)
+                    m_visitor.DeleteViewItemWithID(uid);
+            }
+        }
+        void infoCmpFm_onUpdate(JOB clss, JOB type, string code)
+        {
+            UpdateRegistCode(clss, type, code);
+        }
+
+
+        void m_monitor_onUpdateMonitor(JOB cls, JOB job, int id, string etc)
+        {
+            // Only terminal changes are handled. For DELETE, the list is updated by id, because
+            // tInfo may no longer be in the cache.
+            if (cls == JOB.TERMINAL)
+            {
+                Terminal tInfo = SystemConfig.TerminalInfo.GetTerminal(id);
+
+                if (job == JOB.INSERT)
+                    m_terminal.AddTerminalToList(tInfo);
+                else if (job == JOB.UPDATE)
+                    m_terminal.ModifyTerminalToList(tInfo);
+                else if (job == JOB.DELETE)
+                    m_terminal.DeleteTerminalToList(id);
+            }
+        }
+
+        void m_terminal_onUpdateTerminal(JOB job, int tid, string name)
+        {
+            m_monitor.UpdateTerminalStatus(job, tid, name);
+        }
+
+        void m_user_onChangeBlacklist(JOB type, int uid)
+        {
+            // Only INSERT adds a row to the blacklist view. Other JOB values are ignored.
+            if (type == JOB.INSERT)
+                m_blacklist.InsertViewItemWithID(uid);
+        }
+
+        /// <summary>
+        /// type 0 means employee and type 1 means visitor. Any other value is ignored. The user is
+        /// taken off the blacklist and put back in its own view. If the person is not in the memory
+        /// cache, they are loaded from the database and cached before the row is inserted.
+        /// </summary>
+        void m_blacklist_onChangeBlacklist(int type, int uid)
+        {
+            // uInfo is used below for its ID. A uid that is not in SystemConfig.UserInfo would
+            // throw there.
+            User uInfo = SystemConfig.UserInfo.GetUser(uid);
+
+            if (type == 0)
+            {
+                Employee empInfo = SystemConfig.EmployeeInfo.GetEmployee(uid);
+
+                if (empInfo == null)
+                {
+                    DBFunction dbFunc = new DBFunction();
+                    empInfo = dbFunc.GetEmployee(uid);
+                    // The cache is filled first because InsertViewItemWithID works from the cached
+                    // record.
+                    SystemConfig.EmployeeInfo.Add(empInfo);
+                }
+
+                m_employee.InsertViewItemWithID(uInfo.ID);
+            }
+            else if (type == 1)
+            {
+                Visitor vInfo = SystemConfig.VisitorInfo.GetVisitor(uid);
+
+                if (vInfo == null)
+                {
+                    DBFunction dbFunc = new DBFunction();
+                    vInfo = dbFunc.GetVisitor(uid);
+                    SystemConfig.VisitorInfo.Add(vInfo);
+                }
+
+                m_visitor.InsertViewItemWithID(uInfo.ID);
+            }
+        }
+
+        void m_access_onUpdate(JOB info, int uid)
+        {
+            // User.Type picks the list to refresh: 0 means employee and 1 means visitor. The
+            // second argument is false here, while the dialog updates pass true.
+            User uInfo = SystemConfig.UserInfo.GetUser(uid);
+
+            if (uInfo.Type == 0)
+                m_employee.ModifyViewItemWithID(uid, false);
+            else if (uInfo.Type == 1)
+                m_visitor.ModifyViewItemWithID(uid, false);
+        }
+
+        void pnlSlideTabMenu_MouseEnter(object sender, EventArgs e)
+        {
+            ShowSlideMenu();
+        }
+
+        /// <summary>
+        /// Without a logged-on authority, the menu never opens.
+        /// </summary>
+        void ShowSlideMenu()
+        {
+            if (null == SystemConfig.LogonInfo.auth)
+                return;
+
+            // m_showSlideMenu stops the menu from being laid out and slid in again while it is
+            // open. It is cleared only by sf_onClose.
+            if (m_showSlideMenu != true)
+            {
+                m_slideTab.BringToFront();
+                // The menu height is the form height less the top and bottom bars. For example,
+                // 768 - (25 + 30) = 713.
+                m_slideTab.Size = new Size(m_slideTab.Width, Size.Height - (pnlTop.Height + pnlBottom.Height));
+                // X is set to the form width, so the menu starts at the right edge. It starts 25
+                // pixels down.
+                m_slideTab.Location = new Point(this.Width, 25);
+                m_slideTab.MainFormSize = this.Size;
+                m_slideTab.Visible = true;
+                m_slideTab.SlideShow();
+
+                m_showSlideMenu = true;
+            }
+        }
+        void sf_onClose()
+        {
+            m_showSlideMenu = false;
+        }
+
+        private void btnMin_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Minimized;
+        }
+
+        private void btnMax_Click(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Maximized)
+            {
+                WindowState = FormWindowState.Normal;
+                // The button images are swapped so the icon shows the action the next click will
+                // take.
+                this.btnMax.BackgroundImage = Properties.Resources.bt_maxwin;
+                this.btnMax.ButtonUp = Properties.Resources.bt_maxwin;
+            }
+            else
+            {
+                WindowState = FormWindowState.Maximized;
+                this.btnMax.BackgroundImage = Properties.Resources.bt_maxwin_ex;
+                this.btnMax.ButtonUp = Properties.Resources.bt_maxwin_ex;
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            // The main close button asks the same question as Setting_Close, but the message box
+            // has no owner here.
+            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Message_Q01), MultiLanguage.GetText(MultiLanUnique.Information), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                bClose = true;
+                this.Close();
+            }
+        }
+    }
+}

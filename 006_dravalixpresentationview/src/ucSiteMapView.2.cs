@@ -1,0 +1,740 @@
+using System;
+using System.Windows.Forms;
+
+using dravalix.common;
+using dravalix.controls;
+using dravalix.datamodel;
+using dravalix.socket;
+
+namespace dravalix.presentation.view
+{
+	public partial class ucSiteMapView : System.Windows.Forms.UserControl, IBasicStyle
+	{
+		private void lblFind_Click(object sender, EventArgs e)
+		{
+			// The hard cast throws InvalidCastException for any sender that is not a LabelEx, so
+			// this handler must only be wired to LabelEx labels. The null test below only catches
+			// a null sender.
+			LabelEx lb = (LabelEx)sender;
+
+			if( lb == null )
+				return;			
+
+			// Labels are matched by their displayed text in the current language, not by an
+			// identifier. A label whose text was set under another language, or edited by hand,
+			// matches no branch. The checks run top to bottom and the first match wins, so if two
+			// entries resolve to the same text, only the earlier button is ever clicked.
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MONITORING_MGR) )
+			{
+				// PerformClick routes through the button's own Click handler, so any rights check
+				// attached to that button, such as MonitorMgr in btnMonitor_Click, still applies
+				// to clicks on the label.
+				this.btnMonitor.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) )
+			{
+				this.btnTerminal.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_REGISTRATION) )
+			{
+				this.btnTerminal_add.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_DELETE) )
+			{
+				this.btnTerminal_del.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_UPGRADE_FIRMWARE) )
+			{
+				this.btnTerminal_sendFirm.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SET_TERMINAL_OPTION)  )
+			{
+				this.btnTerminal_setOption.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ADMIN) )
+			{
+				this.btnTerminal_setAdmin.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_TRANSACTION_FILE)  )
+			{
+				this.btnTerminal_sendFile.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EMPLOYEE) )
+			{
+				this.btnEmployee.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EMPLOYEE_REGISTRATION) )
+			{
+				this.btnEmp_add.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EMPLOYEE_DELETE) )
+			{
+				this.btnEmp_del.PerformClick();
+				return;
+			}
+			// LAN_SEND_DATA is also tested further down for the access section. Because this check
+			// comes first, every label with that text opens the employee send action, and the
+			// later branch is never reached.
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEND_DATA) )
+			{
+				this.btnEmp_sendTerminal.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SUPERVISOR) )
+			{
+				this.btnEmp_userMngr.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MOBILE_ISSUE_KEY) )
+			{
+				this.btnEmp_mobileIssueKey.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_TYPE) )
+			{
+				this.btnEmp_searchType.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR) )
+			{
+				this.btnVisitor.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR_REGISTRATION) )
+			{
+				this.btnVisit_add.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR_DELETE) )
+			{
+				this.btnVisit_del.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR_SEARCH_TYPE) )
+			{
+				this.btnVisit_searchType.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_BLACKLIST_MANAGE) )
+			{
+				this.btnBlacklist.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_BLACKLIST_DELETE) )
+			{
+				this.btnBlacklist_del.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_DOWNLOAD_BLACKLIST) )
+			{
+				this.btnBlacklist_download.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_CONTROL) )
+			{
+				this.btnAccess.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TIME_ZONE) )
+			{
+				this.btnAccess_addTimeZone.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_TIME) )
+			{
+				this.btnAccess_addAccessTime.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_AREA) )
+			{
+				this.btnAccess_addArea.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_GROUP) )
+			{
+				this.btnAccess_addGroup.PerformClick();
+				return;
+			}
+			// This branch is reached only if the text differs from the earlier LAN_SEND_DATA
+			// check. The same key is used there, so this branch never runs while the employee
+			// check stays above it.
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEND_DATA) )
+			{
+				this.btnAccess_sendTerminal.PerformClick();
+				return;
+			}
+			// Wizard labels are the section text and the wizard text joined with no separator. For
+			// example, with section text "A" and wizard text "W", the label must read exactly
+			// "AW". A space or a different join would fall through to the next checks.
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_CONTROL) + MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD) )
+			{
+				this.btnAccess_wizard.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MAP) )
+			{
+				this.btnMap.PerformClick();
+				return;
+			}
+			// The plain wizard text maps to the map wizard. The access, TNA and meal wizards need
+			// the joined text, so a label showing only the wizard word always opens the map
+			// wizard.
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD) )
+			{
+				this.btnMap_wizard.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_POSITION_REGISTRATION) )
+			{
+				this.btnMap_setTerminalLoc.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MAP_REGISTRATION) )
+			{
+				this.btnMap_setMapLoc.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TNA)  )
+			{
+				this.btnTNA.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SPECIAL_SHIFT)  )
+			{
+				this.btnTNA_specialShift.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_WORK_STATE) )
+			{
+				this.btnTNA_workState.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EXCEPTIONAL_RESULT)  )
+			{
+				this.btnTNA_exceptResult.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEND_RESULT)  )
+
+			{
+				this.btnTNA_SendResult.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_PROCESS_EMPLOYEE_WORK) )
+			{
+				this.btnTNA_ProcEmpWork.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MODIFY_WORK_RESULT)  )
+			{
+				this.btnTNA_ModWorkResult.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERIOD_RESULT)  )
+			{
+				this.btnTNA_SearchPeriodResult.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERSON_RESULT)  )
+			{
+				this.btnTNA_SearchPersonResult.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_PROCESS_WORK_SUMMARY)  )
+			{
+				this.btnTNA_ProcWorkSummary.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MODIFY_WORK_SUMMARY)  )
+			{
+				this.btnTNA_ModWorkSummary.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERIOD_SUMMARY)  )
+			{
+				this.btnTNA_SearchPeriodSummary.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERSON_SUMMARY)  )
+			{
+				this.btnTNA_SearchPersonSummary.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TNA) + MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD)  )
+			{
+				this.btnTNA_Wizard.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_SHIFT) )
+			{
+				this.btnTNA_RegWorkShift.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_WORK_TYPE)  )
+			{
+				this.btnTNA_RegWorkType.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_APPLY_EMPLOYEE_WORK)  )
+			{
+				this.btnTNA_SetEmployeeWork.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_EXCEPT_CODE) )
+			{
+				this.btnTNA_RegPayMoney.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL)  )
+			{
+				this.btnMeal.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_HISTORY)  )
+			{
+				this.btnMeal_searchHistory.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_HISTORY_BY_DEPARTMENT)  )
+			{
+				this.btnMeal_searchDept.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_HISTORY_BY_PERSON)  )
+			{
+				this.btnMeal_searchPerson.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL)  + MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD)   )
+			{
+				this.btnMeal_wizard.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_MEAL_CODE)  )
+			{
+				this.btnMeal_setCode.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_APPLY_MEAL_CODE)  )
+			{
+				this.btnMeal_regMealsCode.PerformClick();
+				return;
+			}
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_PAY)  )
+			{
+				this.btnMeal_mealPay.PerformClick();
+				return;
+			}
+
+			// Any text not matched above is passed on to the sub-menu handler, which checks rights
+			// per entry and does nothing for unknown text.
+			SubMenu(lb.Text);
+		}
+
+
+		/// <summary>
+		/// This opens sub-site-map views after a rights check. Each entry either shows a message
+		/// and stops, or changes the view. Text that matches no entry is ignored without any
+		/// message.
+		/// </summary>
+		private void SubMenu(string text)
+		{
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_TERMINAL_COPY.ToString() ) )
+			{
+				// Only the logon with uid 0 may open this view. Any other uid gets the
+				// administrator-only message, whatever its auth flags are.
+				if( SystemConfig.LogonInfo.uid != 0 )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.TERMINAL_COPY);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_DATABASE_BACKUP.ToString() ) )
+			{
+				// Backup is gated by the DataBackup right, not by uid. A non-zero uid holding that
+				// right may run it.
+				if( SystemConfig.LogonInfo.auth.DataBackup == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_CAUTION) );
+					return;
+				}
+				// Backup is attempted only when dbType equals 1. Any other type shows the caution
+				// message and makes no backup call.
+				if( SocketManager.UDBClient.dbType != 1 )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_INTELLIGENT_PTD_DB_SUPPORTS_BACKUP_RESTORE),
+						MultiLanguage.GetText(MultiLanUnique.LAN_CAUTION) );
+					return;
+				}				
+				// A return value of 0 is treated as success. Any other byte value is reported as a
+				// backup failure, and the connection is left as it was.
+				byte ret = SocketManager.UDBClient.dbBackup("");
+				if( ret == 0 )
+				{
+					// After a successful backup the client drops and reopens its database
+					// connection with fixed connection values before the completion message is
+					// shown. The reconnect therefore happens before the user can act on the
+					// message.
+					SocketManager.UDBClient.dbDisconnect();
+					SocketManager.UDBClient.dbConnect("DRAVALIX", "unisuser", "<DB_PASSWORD>");						
+					// This message is a literal string and is not passed through MultiLanguage, so
+					// it is not translated, unlike the failure message.
+					MessageBoxEx.Show("Database backup is completed !!!");
+				}
+				else
+				{
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_DB_BACKUP_FAIL));
+				}										
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_PASSWORD.ToString() ) )
+			{
+				// Password changes follow the same uid 0 rule as terminal copy.
+				if( SystemConfig.LogonInfo.uid != 0 )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.PASSWORD);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_MGR.ToString() ) )
+			{
+				// The log views, backup config and log config all share the LogMgr right. Revoking
+				// it blocks all of them together.
+				if( SystemConfig.LogonInfo.auth.LogMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_MGR);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_SEARCH.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.LogMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_SEARCH);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_DELETE.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.LogMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_DELETE);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_USER_AUTHORITY.ToString() ) )
+			{
+				// User authority and user log are gated by RegInfo, the same right used for the
+				// employee and visitor views below.
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.USER_AUTHORITY);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_USER_LOG.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.USER_LOG);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_BACKUP_CONFIG.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.LogMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.BACKUP_CONFIG);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_CONFIG.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.LogMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_CONFIG) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_CONFIG);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_NETWORK_INFO.ToString() ) )
+			{
+				// Network info, system options, default values, auto capture, server operating
+				// time, time sync and terminal info all require TerminalMgr.
+				if( SystemConfig.LogonInfo.auth.TerminalMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_NETWORK_INFO) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.NETWORK_INFO);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_COMPANY_INFO.ToString() ) )
+			{
+				// Company info requires mgrScope to be exactly 2. Any other scope value, higher or
+				// lower, is refused.
+				if( SystemConfig.LogonInfo.auth.mgrScope != 2 )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_SYSTEM_CONFIG) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.COMPANY_INFO);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_SYSTEM_OPTION.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.TerminalMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.SYSTEM_OPTION);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_DEFAULT_VALUE.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.TerminalMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.DEFAULT_VALUE);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_FINGER_AUTO_CAPTURE.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.TerminalMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.FINGER_AUTO_CAPTURE);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_SERVER_OPERATING_TIME.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.TerminalMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.SERVER_OPERATING_TIME);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_TERMINAL_SYNC_TIME.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.TerminalMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.TERMINAL_SYNC_TIME);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_TERMINAL_INFO.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.TerminalMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.TERMINAL_INFO);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_MGR.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_MGR);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_HIS_MGR.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_HIS_MGR);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_RFID_MATCH_HISTORY.ToString() ) )
+			{
+				// The RFID match history is limited to uid 0, not to RegInfo like the other
+				// employee entries around it.
+				if( SystemConfig.LogonInfo.uid != 0 )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.RFID_MATCH_HISTORY);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_MULTI_ISSUE_KEY.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.MULTI_ISSUE_KEY);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_DEFINE_PREFIX.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.DEFINE_PREFIX);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_SCANNED.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_SCANNED);
+				return;
+			}
+
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_PICTURE.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_PICTURE);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_AUTHORITY.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_AUTHORITY);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_ACCESS_CTRL.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_ACCESS_CTRL);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_VISITOR_MGR.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.VISITOR_MGR);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_CASE_MGR.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR),
+						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.CASE_MGR);
+				return;
+			}
+			// Operation management and About have no rights check and open for every logged-on
+			// user.
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_OPERATION_MGR.ToString() ) )
+			{
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.OPERATION_MGR);
+				return;
+			}
+			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_ABOUT.ToString() ) )
+			{
+				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.ABOUT);
+				return;
+			}
+		}
+
+		/// <summary>
+		/// The monitoring view needs the MonitorMgr right. A label click reaches this through
+		/// PerformClick, so the check cannot be bypassed from the site map.
+		/// </summary>
+		private void btnMonitor_Click(object sender, System.EventArgs e)
+		{
+			if( SystemConfig.LogonInfo.auth.MonitorMgr == false )
+			{
+				MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR) );
+				return;
+			}
+			// The sub-view argument is 0 here, because monitoring opens its main view with no
+			// sub-selection.
+			MainControl.ChangeView(MainClassType.SUB_MONITORING_MGR, 0);
+		}
+	}
+}

@@ -1,0 +1,284 @@
+namespace dravalix.presentation.view
+{
+    using System;
+    using System.Drawing;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using dravalix.controls;
+
+    public partial class ucSlideBtn : UserControl
+    {
+        public int Index;
+
+        private Color m_BackColor;
+
+        #region Property
+
+        [Category("SlideButton"), Description("Button Down Image")]
+        public Image ButtonDownImg { get; set; }
+
+        [Category("SlideButton"), Description("Button Up Image")]
+        public Image ButtonUpImg { get; set; }
+
+        /// <summary>
+        /// Reads and writes the icon's current background image, so after a press or release it
+        /// returns ButtonDownImg or ButtonUpImg rather than the last value set here.
+        /// </summary>
+        [Category("SlideButton"), Description("Button Image")]
+        public Image ButtonImg
+        {
+            get
+            {
+                return picIcon.BackgroundImage;
+            }
+            set
+            {
+                picIcon.BackgroundImage = value;
+            }
+        }
+
+        [Category("SlideButton"), Description("ButtonText Text")]
+        public string ButtonText
+        {
+            get
+            {
+                return lblText.Text;
+            }
+            set
+            {
+                lblText.Text = value;
+            }
+        }
+
+        [Category("SlideButton"), Description("ButtonText Text")]
+        public ContentAlignment ButtonTextAlign
+        {
+            get
+            {
+                return lblText.TextAlign;
+            }
+            set
+            {
+                lblText.TextAlign = value;
+            }
+        }
+
+        [Category("SlideButton"), Description("ButtonText Text Size")]
+        public float ButtonTextSize
+        {
+            get
+            {
+                return lblText.Font.Size;
+            }
+            set
+            {
+                // A size of 0 becomes 5 points because Font rejects a zero size. The face comes
+                // from the control's Font, not the label's, so this drops a name set through
+                // ButtonTextFont.
+                lblText.Font = new Font(Font.Name, value == 0 ? 5 : value, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(129));
+            }
+        }
+
+        [Category("SlideButton"), Description("ButtonText Text Color")]
+        public Color ButtonTextColor { get; set; }
+
+        [Category("SlideButton"), Description("ButtonText Text Enter Color")]
+        public Color ButtonTextEnterColor { get; set; }
+
+        [Category("SlideButton"), Description("ButtonText Text Down Color")]
+        public Color ButtonTextDownColor { get; set; }
+
+        /// <summary>
+        /// Edit Or Dept를 눌렀을때 딴 버튼을 클릭해도 Down Color가 유지되어있음
+        /// </summary>
+        private bool isKeepPress = false;
+
+        [Category("SlideButton"), Description("ButtonText IsFixedColor")]
+        public bool KeepPress
+        {
+            get
+            {
+                return isKeepPress;
+            }
+            set
+            {
+                isKeepPress = value;
+                // Unset colors are assigned without an IsEmpty check; Color.Empty makes the label
+                // show its parent's ForeColor.
+                if (value)
+                {
+                    lblText.ForeColor = this.ButtonTextDownColor;
+                    picIcon.BackgroundImage = ButtonDownImg;
+                }
+                else
+                {
+                    lblText.ForeColor = ButtonTextColor;
+                    // Same image MouseUp shows, so releasing KeepPress looks like an ordinary
+                    // release.
+                    picIcon.BackgroundImage = this.ButtonUpImg;
+                }
+            }
+        }
+
+        [Category("SlideButton"), Description("ButtonText Text Font")]
+        public Font ButtonTextFont 
+        {
+            get
+            {
+                return lblText.Font;
+            }
+            set
+            {
+                lblText.Font = new Font(value.Name, lblText.Font.Size, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(129));
+            }
+        }
+
+        #endregion
+
+        public ucSlideBtn()
+        {
+            InitializeComponent();
+            this.picIcon.BackgroundImage = this.ButtonImg;
+        }
+
+        /// <summary>
+        /// Load
+        /// </summary>
+        private void ucSlideBtn_Load(object sender, EventArgs e)
+        {
+            /// Standard BackColor를 초기에 저장한다.
+            m_BackColor = this.BackColor;
+
+            if (!ButtonTextColor.IsEmpty)
+            {
+                lblText.ForeColor = ButtonTextColor;
+            }
+        }
+
+        /// <summary>
+        /// MouseDown : Press하여 메뉴 이동필요시
+        /// </summary>
+        private void ucSlideBtn_MouseDown(object sender, MouseEventArgs e)
+        {
+            // The pressed gray is applied even with KeepPress set; only the image and text color
+            // stay frozen.
+            this.BackColor = Color.FromArgb(135, 135, 135);
+            if (!KeepPress)
+            {
+                picIcon.BackgroundImage = ButtonDownImg;
+                if (!this.ButtonTextDownColor.IsEmpty)
+                {
+                    lblText.ForeColor = ButtonTextDownColor;
+                }
+            }
+        }
+
+        private void ucSlideBtn_MouseUp(object sender, MouseEventArgs e)
+        {
+            // Restores the color captured in Load, so a BackColor changed after Load is replaced
+            // on the next release.
+            this.BackColor = m_BackColor;
+
+            if (!KeepPress)
+            {
+                picIcon.BackgroundImage = ButtonUpImg;
+                if (!this.ButtonTextColor.IsEmpty)
+                {
+                    lblText.ForeColor = ButtonTextColor;
+                }
+            }
+        }
+
+        private void lblText_MouseEnter(object sender, EventArgs e)
+        {
+            if (!KeepPress)
+            {
+                if (!this.ButtonTextEnterColor.IsEmpty)
+                {
+                    lblText.ForeColor = ButtonTextEnterColor;
+                }
+            }
+            base.OnMouseEnter(e);
+        }
+
+        private void lblText_MouseLeave(object sender, EventArgs e)
+        {
+            if (!KeepPress)
+            {
+                if (!this.ButtonTextColor.IsEmpty)
+                {
+                    lblText.ForeColor = ButtonTextColor;
+                }
+            }
+            // Raised so the host's MouseLeave handlers run when the pointer leaves the label.
+            base.OnMouseLeave(e);
+        }
+
+        private void lblText_MouseClick(object sender, MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+        }
+
+        private void picIcon_MouseClick(object sender, MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+        }
+
+        private void picIcon_MouseEnter(object sender, EventArgs e)
+        {
+            base.OnMouseEnter(e);
+        }
+
+        /// <summary>
+        /// Clicks on the icon or label are raised as this control's Click, so the host subscribes
+        /// to the control alone.
+        /// </summary>
+        private void picIcon_Click(object sender, EventArgs e)
+        {
+            base.OnClick(e);
+        }
+
+        private void lblText_Click(object sender, EventArgs e)
+        {
+            base.OnClick(e);
+        }
+
+        private void ucSlideBtn_Paint(object sender, PaintEventArgs e)
+        {
+            Pen pen = new Pen(Color.FromArgb(86, 86, 86));
+            e.Graphics.DrawLine(pen, 0, this.Height - 1, this.Width, this.Height - 1);
+            pen.Dispose();
+        }
+
+        private void ucSlideBtn_Resize(object sender, EventArgs e)
+        {
+            // Resize is wired after the designer sets Size, so the designer layout stays until a
+            // later resize. ButtonImg is the image shown now, so a null ButtonUpImg after a
+            // release hides the icon.
+            if (ButtonImg == null)
+            {
+                picIcon.Visible = false;
+                if (this.Height < 40)
+                {
+                    lblText.Location = new Point(10, 5);
+                    lblText.Size = new Size(this.Size.Width - 10, this.Height - 10);
+                }
+                else
+                {
+                    // The default height of 43 lands here: width 219 gives a 203x16 label at
+                    // (16,16).
+                    lblText.Location = new Point(16, 16);
+                    lblText.Size = new Size(this.Size.Width - 16, 16);
+                }
+            }
+            else
+            {
+                picIcon.Visible = true;
+                // With the 30-pixel icon the label moves from (54,12) to (46,16) and is 219 - 30 -
+                // 16 = 173 wide.
+                lblText.Location = new Point(picIcon.Size.Width + 16, 16);
+                lblText.Size = new Size(this.Size.Width - picIcon.Size.Width - 16, 16);
+            }
+        }
+    }
+}
