@@ -9,7 +9,7 @@ run=${DRAVALIX_RUN:-/tmp/dravalix-run}
 db_port=${DB_PORT:-3307}
 export UDB_PORT=${UDB_PORT:-9872} SVR_PORT=${SVR_PORT:-9871}
 export DB_SOCKET=$run/mysqld.sock DB_PORT=$db_port DB_NAME=${DB_NAME:-dravalix} DB_USER=${DB_USER:-dravalix} DB_PASSWORD=${DB_PASSWORD:-dravalix}
-stubs=$top/stubs/bin
+stubs=$top/stubs
 
 start_db() {
   command -v mysqld >/dev/null || { echo "services: mysqld missing (apt-get install mariadb-server)"; return 1; }
@@ -32,8 +32,9 @@ SQL
 }
 
 start_stub() { # name exe port
-  [ -f "$stubs/$2" ] || return 0
-  (cd "$stubs" && exec mono "$2") >"$run/$1.log" 2>&1 &
+  local dir="$stubs/$1/bin/Debug/net48"
+  [ -f "$dir/$2" ] || return 0
+  (cd "$dir" && exec mono "$2") >"$run/$1.log" 2>&1 &
   echo $! > "$run/$1.pid"
   for i in $(seq 60); do (exec 3<>/dev/tcp/127.0.0.1/$3) 2>/dev/null && break; sleep 0.5; done
 }

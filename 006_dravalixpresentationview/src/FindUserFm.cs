@@ -57,37 +57,37 @@ namespace dravalix.presentation.view
 		{
 			base.InitControlText();
 
-			this.Text = MultiLanguage.GetText(MultiLanDravalix.USERSEARCH_TITLE);
+			this.Text = MultiLanguage.GetText(MultiLanUnique.USERSEARCH_TITLE);
 
-			this.BasicStyleMessage = MultiLanguage.GetText(MultiLanDravalix.USERSEARCH_MSG);
+			this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.USERSEARCH_MSG);
 
-			this.btnReadCard.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_READCARD);
-			this.btnClose.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_CLOSE);
+			this.btnReadCard.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_READCARD);
+			this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_CLOSE);
 
-			lblFindContents.Text = MultiLanguage.GetText(MultiLanDravalix.USERSEARCH_FINDCONTENT);
+			lblFindContents.Text = MultiLanguage.GetText(MultiLanUnique.USERSEARCH_FINDCONTENT);
 
-			grbOption.Text = MultiLanguage.GetText(MultiLanDravalix.USERSEARCH_OPTION);
-			chkUpperLopper.Text = MultiLanguage.GetText(MultiLanDravalix.USERSEARCH_CASESENSITIVE);
-			chkFullChar.Text = MultiLanguage.GetText(MultiLanDravalix.USERSEARCH_FULLMATCH);
+			grbOption.Text = MultiLanguage.GetText(MultiLanUnique.USERSEARCH_OPTION);
+			chkUpperLopper.Text = MultiLanguage.GetText(MultiLanUnique.USERSEARCH_CASESENSITIVE);
+			chkFullChar.Text = MultiLanguage.GetText(MultiLanUnique.USERSEARCH_FULLMATCH);
 
-			col_id.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_ID);
-			col_name.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_NAME);
-			col_unique.Text = MultiLanguage.GetText(MultiLanDravalix.INFO_USERID);
-			col_card.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_CARD);
-			col_type.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_USER_TYPE );
+			col_id.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_ID);
+			col_name.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_NAME);
+			col_unique.Text = MultiLanguage.GetText(MultiLanUnique.INFO_USERID);
+			col_card.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_CARD);
+			col_type.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_USER_TYPE );
 			
 			// The order of these items fixes the SelectedIndex values 0 to 4 that Find and
 			// cbbClass_SelectedIndexChanged switch on.
 			cbbClass.Items.Clear();
-			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanDravalix.COMMON_ID));
-			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanDravalix.COMMON_NAME));
-			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanDravalix.INFO_USERID));
-			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanDravalix.INFO_CARD));
+			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanUnique.COMMON_ID));
+			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanUnique.COMMON_NAME));
+			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanUnique.INFO_USERID));
+			cbbClass.Items.Add(MultiLanguage.GetText(MultiLanUnique.INFO_CARD));
 
 			// The fingerprint item, and so index 4, exists only when FindUserByFP is 1.
 			if (SystemConfig.ServerConfig.FingerPrint.FindUserByFP == 1)
 			{
-				cbbClass.Items.Add(MultiLanguage.GetText(MultiLanDravalix.INFO_FINGERPRINT));
+				cbbClass.Items.Add(MultiLanguage.GetText(MultiLanUnique.INFO_FINGERPRINT));
 			}
 
 
@@ -139,23 +139,23 @@ namespace dravalix.presentation.view
 
 			if (cbbClass.SelectedIndex == 0)  // #유저 ID #Find from User Id
 			{
-				btnFind.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_FIND); //#찾기
+				btnFind.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_FIND); //#찾기
 				// Width 0 hides the card column, which is filled only in card mode.
 				col_card.Width = 0;
 			}
 			else if (cbbClass.SelectedIndex == 1)  // #유저 이름 #Find from User Name
 			{
-				btnFind.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_FIND); //#찾기;
+				btnFind.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_FIND); //#찾기;
 				col_card.Width = 0;
 			}
 			else if (cbbClass.SelectedIndex == 2)  // #유저 고유번호 #Find from User Uid
 			{
-				btnFind.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_FIND); //#찾기;
+				btnFind.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_FIND); //#찾기;
 				col_card.Width = 0;
 			}
 			else if (cbbClass.SelectedIndex == 3)  // #카드 #Find from Card
 			{
-				btnFind.Text = MultiLanguage.GetText(MultiLanDravalix.COMMON_FIND); // #찾기;
+				btnFind.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_FIND); // #찾기;
 				col_card.Width = 100;
 				this.btnReadCard.Visible = true;
 			}
@@ -164,7 +164,7 @@ namespace dravalix.presentation.view
 				// Fingerprint input comes from the scanner, so the text box is disabled.
 				cbbFind.Enabled = false;
 
-				btnFind.Text = MultiLanguage.GetText(MultiLanDravalix.USERSEARCH_CHECKFP); // #본인지 확인하기;
+				btnFind.Text = MultiLanguage.GetText(MultiLanUnique.USERSEARCH_CHECKFP); // #본인지 확인하기;
 				col_card.Width = 0;
 			}
 		}
@@ -239,7 +239,7 @@ namespace dravalix.presentation.view
 								= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 							item.SubItems.Add(user.Name);
 							item.SubItems.Add(user.Unique);
-							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanDravalix.USER_ADMIN) : MultiLanguage.GetText(MultiLanDravalix.USER_USER));					
+							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));					
 
 							lsvFind.Items.Add(item);
 						}
@@ -291,7 +291,7 @@ namespace dravalix.presentation.view
 								= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 							item.SubItems.Add(user.Name);
 							item.SubItems.Add(user.Unique);
-							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanDravalix.USER_ADMIN) : MultiLanguage.GetText(MultiLanDravalix.USER_USER));
+							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 
 							lsvFind.Items.Add(item);
 						}
@@ -342,7 +342,7 @@ namespace dravalix.presentation.view
 								= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 							item.SubItems.Add(user.Name);
 							item.SubItems.Add(user.Unique);
-							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanDravalix.USER_ADMIN) : MultiLanguage.GetText(MultiLanDravalix.USER_USER));
+							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 		
 							lsvFind.Items.Add(item);
 						}
@@ -366,7 +366,7 @@ namespace dravalix.presentation.view
 					if (nRtn != (uint)UCBioAPI.Error.NONE)
 					{
 						MessageBoxEx.Show(String.Format("{0} (Error : 0x{1:x})",
-										MultiLanguage.GetText(MultiLanDravalix.COMMON_FPSCANNER_ERROR), nRtn));
+										MultiLanguage.GetText(MultiLanUnique.COMMON_FPSCANNER_ERROR), nRtn));
 						return;
 					}
 
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view
 									 = new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 									item.SubItems.Add(user.Name);
 									item.SubItems.Add(user.Unique);
-									item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanDravalix.USER_ADMIN) : MultiLanguage.GetText(MultiLanDravalix.USER_USER));
+									item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 									lsvFind.Items.Add(item);
 								}
 							}
@@ -410,7 +410,7 @@ namespace dravalix.presentation.view
 					{
 						if (nRtn == (int)UCBioAPI.Error.UCBSP_RV_TIMEOUT)
 						{
-							MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDravalix.COMMON_FPSCAN_TIMEOUT));
+							MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.COMMON_FPSCAN_TIMEOUT));
 						}
 						else
 						{
@@ -433,7 +433,7 @@ namespace dravalix.presentation.view
 
 			if (lsvFind.Items.Count <= 0)
 			{
-				MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDravalix.INFO_USE_NOT_FOUNT));
+				MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.INFO_USE_NOT_FOUNT));
 
 			}
 
@@ -538,7 +538,7 @@ namespace dravalix.presentation.view
 							= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 						item.SubItems.Add(user.Name);
 						item.SubItems.Add(user.Unique);
-						item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanDravalix.USER_ADMIN) : MultiLanguage.GetText(MultiLanDravalix.USER_USER));
+						item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 						item.SubItems.Add(strCard);
 
 						lsvFind.Items.Add(item);
@@ -633,7 +633,7 @@ namespace dravalix.presentation.view
 			}
 			else
 			{
-				BSPErrorMsg(MultiLanguage.GetText(MultiLanDravalix.COMMON_FPSCANNER_ERROR), nRtn);
+				BSPErrorMsg(MultiLanguage.GetText(MultiLanUnique.COMMON_FPSCANNER_ERROR), nRtn);
 				return;
 			}
 
@@ -642,7 +642,7 @@ namespace dravalix.presentation.view
 				nRtn = dravalix.common.Global.ucBioAPI.OpenDevice((short)(UCBioAPI.Type.DEVICE_ID.AUTO));
 				if (nRtn != (uint)(UCBioAPI.Error.NONE))
 				{
-					BSPErrorMsg(MultiLanguage.GetText(MultiLanDravalix.COMMON_FPSCANNER_ERROR), nRtn);
+					BSPErrorMsg(MultiLanguage.GetText(MultiLanUnique.COMMON_FPSCANNER_ERROR), nRtn);
 					return;
 				}
 
@@ -872,13 +872,13 @@ namespace dravalix.presentation.view
 					}
 					else if (nRtn == (uint)(UCBioAPI.Error.SMARTCARD) || nRtn == (uint)(UCBioAPI.Error.SMARTCARD_UNKOWN))
 					{
-						MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDravalix.COMMON_NOTSUPPORTED_CARD)); //#현재 리더는 지원하지 않는 카드입니다.
+						MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.COMMON_NOTSUPPORTED_CARD)); //#현재 리더는 지원하지 않는 카드입니다.
 
 						cbbFind.Text = "";
 					}
 					else if (nRtn == (uint)(UCBioAPI.Error.INVALID_PARAMETER))
 					{
-						MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDravalix.COMMON_NOSUPPORT_8FORMAT)); //#리더기 8Format 지원기능이 없습니다. 업그레이드 하세요.
+						MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.COMMON_NOSUPPORT_8FORMAT)); //#리더기 8Format 지원기능이 없습니다. 업그레이드 하세요.
 
 						cbbFind.Text = "";
 					}

@@ -528,7 +528,7 @@ namespace dravalix.presentation.view.blacklist
             // Deleting requires the Blacklist_del permission.
             if (!SystemConfig.LogonInfo.auth.Blacklist_del)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_Alert_30), MultiLanguage.GetText(MultiLanUnique.TDS_Delete));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_Alert_30), MultiLanguage.GetText(MultiLanUnique.TDS_DELETE));
                 return;
             }
             DeleteCheckedBlacklist();

@@ -69,42 +69,42 @@ namespace dravalix.presentation.view.employee
         {
             base.InitControlText();
 
-            lblFind.Text = MultiLanguage.GetText(MultiLan.각종검색_라벨_찾기);
-            btnSearch.Text = MultiLanguage.GetText(MultiLan.각종버튼_버튼_검색);
-            btnClose.Text = MultiLanguage.GetText(MultiLan.각종검색_버튼_닫기);
-            txtFind.WaterMarkContensText = MultiLanguage.GetText(MultiLan.사원등록_WaterMark_2);
+            lblFind.Text = MultiLanguage.GetText(MultiLanUnique.각종검색_라벨_찾기);
+            btnSearch.Text = MultiLanguage.GetText(MultiLanUnique.각종버튼_버튼_검색);
+            btnClose.Text = MultiLanguage.GetText(MultiLanUnique.각종검색_버튼_닫기);
+            txtFind.WaterMarkContensText = MultiLanguage.GetText(MultiLanUnique.사원등록_WaterMark_2);
 
             // Both branches set the same columns. Only the third column's header differs (a
             // resident-number label for employees, a visitor-pass label for visitors), while both
             // fill it from User.Unique.
             if (JobType == JOB.Employe)
             {
-                this.Text = MultiLanguage.GetText(MultiLan.사원_추가기능이름_사원인증수단조회);
-                this.BasicStyleMessage = MultiLanguage.GetText(MultiLan.사원_추가기능설명_사원인증수단조회);
-                col_id.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_ID);
-                col_name.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_이름);
-                col_socialid.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_주민번호);
-                col_authType.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_인증타입);
-                col_authPwd.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_비밀번호);
-                col_card.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_카드개수);
-                col_fp.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_지문개수);
-                col_face.Text = MultiLanguage.GetText(MultiLan.사원_관리화면_얼굴);
-                col_iris.Text = MultiLanguage.GetText(MultiLan.사원_관리화면_홍채);
+                this.Text = MultiLanguage.GetText(MultiLanUnique.사원_추가기능이름_사원인증수단조회);
+                this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.사원_추가기능설명_사원인증수단조회);
+                col_id.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_ID);
+                col_name.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_이름);
+                col_socialid.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_주민번호);
+                col_authType.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_인증타입);
+                col_authPwd.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_비밀번호);
+                col_card.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_카드개수);
+                col_fp.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_지문개수);
+                col_face.Text = MultiLanguage.GetText(MultiLanUnique.사원_관리화면_얼굴);
+                col_iris.Text = MultiLanguage.GetText(MultiLanUnique.사원_관리화면_홍채);
                 DisplayEmployeList();
             }
             else if (JobType == JOB.Visitor)
             {
-                this.Text = MultiLanguage.GetText(MultiLan.방문객_추가기능이름_방문객인증수단조회);
-                this.BasicStyleMessage = MultiLanguage.GetText(MultiLan.방문객_추가기능설명_방문객인증수단조회);
-                col_id.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_ID);
-                col_name.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_이름);
-                col_socialid.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_방문증);
-                col_authType.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_인증타입);
-                col_authPwd.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_비밀번호);
-                col_card.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_카드개수);
-                col_fp.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_지문개수);
-                col_face.Text = MultiLanguage.GetText(MultiLan.사원_관리화면_얼굴);
-                col_iris.Text = MultiLanguage.GetText(MultiLan.사원_관리화면_홍채);
+                this.Text = MultiLanguage.GetText(MultiLanUnique.방문객_추가기능이름_방문객인증수단조회);
+                this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.방문객_추가기능설명_방문객인증수단조회);
+                col_id.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_ID);
+                col_name.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_이름);
+                col_socialid.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_방문증);
+                col_authType.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_인증타입);
+                col_authPwd.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_비밀번호);
+                col_card.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_카드개수);
+                col_fp.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_지문개수);
+                col_face.Text = MultiLanguage.GetText(MultiLanUnique.사원_관리화면_얼굴);
+                col_iris.Text = MultiLanguage.GetText(MultiLanUnique.사원_관리화면_홍채);
                 DisplayVisitorList();
             }           
         }

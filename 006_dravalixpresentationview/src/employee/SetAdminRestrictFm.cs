@@ -37,14 +37,14 @@ namespace dravalix.presentation.view.employee
         {
             base.InitControlText();
 
-            this.Text = MultiLanguage.GetText(MultiLan.사원_추가기능이름_관리자제한그룹설정);
-            this.BasicStyleMessage = MultiLanguage.GetText(MultiLan.사원_추가기능설명_관리자제한그룹설정);
-            btnSave.Text = MultiLanguage.GetText(MultiLan.각종버튼_버튼_저장);
-            btnClose.Text = MultiLanguage.GetText(MultiLan.각종버튼_버튼_닫기);
-            col_check.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_선택);
-            col_code.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_코드);
-            col_name.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_이름);
-            col_remark.Text = MultiLanguage.GetText(MultiLan.각종목록_칼럼_설명);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.사원_추가기능이름_관리자제한그룹설정);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.사원_추가기능설명_관리자제한그룹설정);
+            btnSave.Text = MultiLanguage.GetText(MultiLanUnique.각종버튼_버튼_저장);
+            btnClose.Text = MultiLanguage.GetText(MultiLanUnique.각종버튼_버튼_닫기);
+            col_check.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_선택);
+            col_code.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_코드);
+            col_name.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_이름);
+            col_remark.Text = MultiLanguage.GetText(MultiLanUnique.각종목록_칼럼_설명);
         }
 
         #endregion

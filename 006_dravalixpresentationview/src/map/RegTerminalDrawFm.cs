@@ -96,24 +96,24 @@ namespace dravalix.presentation.view.map
         {
             base.InitControlText();
             
-            this.Text = MultiLanguage.GetText(FormMultiLan.Title_RegTerminalMapDrawing);
-            this.BasicStyleMessage = MultiLanguage.GetText(FormMultiLan.Title_DragAndDrop);            
-            this.lblCode.Text = MultiLanguage.GetText(FormMultiLan.Label_MapCode);
-            this.lblName.Text = MultiLanguage.GetText(FormMultiLan.Label_Name);
-            this.btnGetImg.Text = MultiLanguage.GetText(FormMultiLan.Button_GetImg);
-            this.col_tid.Text = MultiLanguage.GetText(FormMultiLan.TID);
-            this.col_name.Text = MultiLanguage.GetText(FormMultiLan.Label_Name);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.Title_RegTerminalMapDrawing);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.Title_DragAndDrop);            
+            this.lblCode.Text = MultiLanguage.GetText(MultiLanUnique.Label_MapCode);
+            this.lblName.Text = MultiLanguage.GetText(MultiLanUnique.Label_Name);
+            this.btnGetImg.Text = MultiLanguage.GetText(MultiLanUnique.Button_GetImg);
+            this.col_tid.Text = MultiLanguage.GetText(MultiLanUnique.TID);
+            this.col_name.Text = MultiLanguage.GetText(MultiLanUnique.Label_Name);
 
             if (this.Type == 0)
             {
-                this.btnOk.Text = MultiLanguage.GetText(FormMultiLan.Button_Save);
+                this.btnOk.Text = MultiLanguage.GetText(MultiLanUnique.Button_Save);
             }
             else
             {
-                this.btnOk.Text = MultiLanguage.GetText(FormMultiLan.Button_Modify);
+                this.btnOk.Text = MultiLanguage.GetText(MultiLanUnique.Button_Modify);
             }
 
-            this.btnCancel.Text = MultiLanguage.GetText(FormMultiLan.Button_Cancel);
+            this.btnCancel.Text = MultiLanguage.GetText(MultiLanUnique.Button_Cancel);
         }
 
         public override void InitFont()
@@ -180,7 +180,7 @@ namespace dravalix.presentation.view.map
             // check rejects shorter input.
             if (string.IsNullOrEmpty(this.txtCode.Text) || this.txtCode.Text.Length != 4)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(FormMultiLan.Message_MapCode));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Message_MapCode));
                 this.txtCode.Focus();
                 
                 return;
@@ -188,7 +188,7 @@ namespace dravalix.presentation.view.map
             
             if (string.IsNullOrEmpty(this.txtName.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(FormMultiLan.Message_InputName));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Message_InputName));
                 this.txtName.Focus();
 
                 return;
@@ -208,7 +208,7 @@ namespace dravalix.presentation.view.map
                 // field is locked.
                 if (this.MapImages.Contains(this.txtCode.Text))
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText(FormMultiLan.Message_MapCodeOverlap));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Message_MapCodeOverlap));
                     this.txtCode.Focus();
 
                     return;
@@ -252,7 +252,7 @@ namespace dravalix.presentation.view.map
             // The first drop then locks the code so every placed terminal keeps the same MapCode.
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(FormMultiLan.Message_MapCode));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Message_MapCode));
                 this.txtCode.Focus();
 
                 return;

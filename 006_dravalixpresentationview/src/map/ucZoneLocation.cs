@@ -23,7 +23,7 @@ namespace dravalix.presentation.view.map
 
         public void InitControlText()
         {
-            lblZoneLocation.Text = common.MultiLanguage.GetText(FormMultiLan.Title_ZonePositionImage);
+            lblZoneLocation.Text = common.MultiLanguage.GetText(MultiLanUnique.Title_ZonePositionImage);
         }
 
         public void InitFont(System.Drawing.Font font)

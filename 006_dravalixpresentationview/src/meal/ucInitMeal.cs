@@ -31,9 +31,9 @@ namespace dravalix.presentation.view.meal
         /// </summary>
         public void InitControlText()
         {
-            lblQustion.Text = MultiLanguage.GetText(MultiLan.GSTR_MSG_INIT_MEALSETTING);
-            rdbInit.Text = MultiLanguage.GetText(MultiLan.GSTR_CAP_MEALCODE_INIT);
-            rdbNotInit.Text = MultiLanguage.GetText(MultiLan.GSTR_CAP_KEEP_SETTING);
+            lblQustion.Text = MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_INIT_MEALSETTING);
+            rdbInit.Text = MultiLanguage.GetText(MultiLanUnique.GSTR_CAP_MEALCODE_INIT);
+            rdbNotInit.Text = MultiLanguage.GetText(MultiLanUnique.GSTR_CAP_KEEP_SETTING);
         }
 
         public void InitFont(System.Drawing.Font font)

@@ -52,10 +52,10 @@ namespace dravalix.presentation.view.meal
 
         public void InitControlText()
         {
-            btnWizard.Text = MultiLanguage.GetText(MultiLan.GSTR_MSG_MEAL_SETTING);
-            btnSetCode.Text = MultiLanguage.GetText(MultiLan.GSTR_MSG_SETTING_CODES);
-            btnRegMealsCode.Text = MultiLanguage.GetText(MultiLan.GSTR_MSG_REGISTER_CODE);
-            btnRegMealPay.Text = MultiLanguage.GetText(MultiLan.GSTR_CAP_SET_UPMENUPRICE);
+            btnWizard.Text = MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_MEAL_SETTING);
+            btnSetCode.Text = MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_SETTING_CODES);
+            btnRegMealsCode.Text = MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_REGISTER_CODE);
+            btnRegMealPay.Text = MultiLanguage.GetText(MultiLanUnique.GSTR_CAP_SET_UPMENUPRICE);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace dravalix.presentation.view.meal
             // Every entry requires the Meal_set permission before the view changes.
             if (!SystemConfig.LogonInfo.auth.Meal_set)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.GSTR_MSG_NOT_AUTH_USER));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_NOT_AUTH_USER));
                 return;
             }
 
@@ -122,7 +122,7 @@ namespace dravalix.presentation.view.meal
         {
             if (!SystemConfig.LogonInfo.auth.Meal_set)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.GSTR_MSG_NOT_AUTH_USER));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_NOT_AUTH_USER));
                 return;
             }
 
@@ -133,7 +133,7 @@ namespace dravalix.presentation.view.meal
         {
             if (!SystemConfig.LogonInfo.auth.Meal_set)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.GSTR_MSG_NOT_AUTH_USER));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_NOT_AUTH_USER));
                 return;
             }
             MainControl.ChangeView(MainClassType.DietMenu, SubClassType.MealsRegister);
@@ -143,7 +143,7 @@ namespace dravalix.presentation.view.meal
         {
             if (!SystemConfig.LogonInfo.auth.Meal_set)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.GSTR_MSG_NOT_AUTH_USER));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_NOT_AUTH_USER));
                 return;
             }
 

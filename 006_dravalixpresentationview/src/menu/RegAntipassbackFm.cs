@@ -26,21 +26,21 @@ namespace dravalix.presentation.view.menu
         public override void InitControlText()
         {
             base.InitControlText();
-            this.Text = MultiLanguage.GetText(MultiLan.L_ANTIPASVK_BACK);
-            this.BasicStyleMessage = MultiLanguage.GetText(MultiLan.L_ENG_MENU_ANTIPASVK_BACK_MESSAGE);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.L_ANTIPASVK_BACK);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.L_ENG_MENU_ANTIPASVK_BACK_MESSAGE);
 
-            this.lblCode.Text = MultiLanguage.GetText(MultiLan.L_REG_CODE);
-            this.lblName.Text = MultiLanguage.GetText(MultiLan.L_REG_NAME);
-            this.chkZoneOut.Text = MultiLanguage.GetText(MultiLan.L_REG_OUT_ZONE);
+            this.lblCode.Text = MultiLanguage.GetText(MultiLanUnique.L_REG_CODE);
+            this.lblName.Text = MultiLanguage.GetText(MultiLanUnique.L_REG_NAME);
+            this.chkZoneOut.Text = MultiLanguage.GetText(MultiLanUnique.L_REG_OUT_ZONE);
 
-            this.btnRegist.Text = MultiLanguage.GetText(MultiLan.L_REG5);
-            this.btnModify.Text = MultiLanguage.GetText(MultiLan.L_REG6);
-            this.btnDelete.Text = MultiLanguage.GetText(MultiLan.L_REG7);
-            this.btnClose.Text = MultiLanguage.GetText(MultiLan.L_REG8);
+            this.btnRegist.Text = MultiLanguage.GetText(MultiLanUnique.L_REG5);
+            this.btnModify.Text = MultiLanguage.GetText(MultiLanUnique.L_REG6);
+            this.btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.L_REG7);
+            this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.L_REG8);
 
-            this.col_code.Text = MultiLanguage.GetText(MultiLan.L_REG_CODE);
-            this.col_name.Text = MultiLanguage.GetText(MultiLan.L_REG_NAME);
-            this.col_out.Text = MultiLanguage.GetText(MultiLan.L_REG_OUT_ZONE);
+            this.col_code.Text = MultiLanguage.GetText(MultiLanUnique.L_REG_CODE);
+            this.col_name.Text = MultiLanguage.GetText(MultiLanUnique.L_REG_NAME);
+            this.col_out.Text = MultiLanguage.GetText(MultiLanUnique.L_REG_OUT_ZONE);
         }
 
         public override void InitFont()
@@ -80,7 +80,7 @@ namespace dravalix.presentation.view.menu
 
             if (lsvData.Items.ContainsKey(txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.W_ALREADY_EXIST_GROUP_CODE));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.W_ALREADY_EXIST_GROUP_CODE));
                 return;
             }
 
@@ -126,12 +126,12 @@ namespace dravalix.presentation.view.menu
             int index = lsvData.Items.IndexOfKey(txtCode.Text);
             if (index < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.NO_ALREADY_EXIST_GROUP_CODE));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.NO_ALREADY_EXIST_GROUP_CODE));
                 return;
             }
 
             // If the user cancels, nothing has been written yet.
-            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.MSG_L_REG_WANT_MODIFY_AP), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MSG_L_REG_WANT_MODIFY_AP), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
 
             // Single quotes are doubled because the code is placed inside a quoted SQL literal.
@@ -168,25 +168,25 @@ namespace dravalix.presentation.view.menu
         {
             if (txtCode.Text == "****")
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.L_ENG_IDG_INFO7));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.L_ENG_IDG_INFO7));
                 return;
             }
 
             // Delete checks only the code format, because the name is not used to remove the row.
             if (Common.IsRightCode(txtCode.Text, 4) == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.W_REG_INPUT_FOUR_DIGIT_CODE));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.W_REG_INPUT_FOUR_DIGIT_CODE));
                 return;
             }
 
             int index = lsvData.Items.IndexOfKey(txtCode.Text);
             if (index < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.NO_ALREADY_EXIST_GROUP_CODE));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.NO_ALREADY_EXIST_GROUP_CODE));
                 return;
             }
 
-            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.MSG_L_REG_WANT_DELETE_AP), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MSG_L_REG_WANT_DELETE_AP), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
 
             string strWhere = string.Format("where c_code = '{0}'", txtCode.Text.Replace("'", "''"));
@@ -217,7 +217,7 @@ namespace dravalix.presentation.view.menu
         {
             if (txtCode.Text == "****")
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.L_ENG_IDG_INFO7));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.L_ENG_IDG_INFO7));
                 txtCode.Focus();
                 return false;
             }
@@ -228,21 +228,21 @@ namespace dravalix.presentation.view.menu
             {
                 if (Common.IsRightCode(txtCode.Text, txtCode.Text.Length) == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.W_REG_INPUT_FOUR_DIGIT_CODE));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.W_REG_INPUT_FOUR_DIGIT_CODE));
                     txtCode.Focus();
                     return false;
                 }
             }
             else
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.W_REG_INPUT_FOUR_DIGIT_CODE));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.W_REG_INPUT_FOUR_DIGIT_CODE));
                 txtCode.Focus();
                 return false;
             }
 
             if (string.IsNullOrEmpty(txtName.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.W_REG_INPUT_NAME));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.W_REG_INPUT_NAME));
                 txtName.Focus();
                 return false;
             }

@@ -34,24 +34,24 @@ namespace dravalix.presentation.view.menu
         {
             base.InitControlText();
 
-            this.Text = MultiLanguage.GetText(MultiLanDef.FM_DVRCONFIGURATION);
-            this.lblID.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRID);
-            this.lblIP.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRIPORDOMAIN);
-            this.lblPort.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRPORT);
-            this.lblLoginID.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRLOGINID);
-            this.lblPwd.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRLOGINPASSWORD);
-            this.lblPreTime.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_PREVTIME);
-            this.btnAdd.Text = MultiLanguage.GetText(MultiLanDef.COMMON_ADD);
-            this.btnModify.Text = MultiLanguage.GetText(MultiLanDef.COMMON_CHANGE);
-            this.btnDelete.Text = MultiLanguage.GetText(MultiLanDef.COMMON_DELETE);
-            this.btnClose.Text = MultiLanguage.GetText(MultiLanDef.COMMON_CLOSE);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.FM_DVRCONFIGURATION);
+            this.lblID.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRID);
+            this.lblIP.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRIPORDOMAIN);
+            this.lblPort.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRPORT);
+            this.lblLoginID.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRLOGINID);
+            this.lblPwd.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRLOGINPASSWORD);
+            this.lblPreTime.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_PREVTIME);
+            this.btnAdd.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_ADD);
+            this.btnModify.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_CHANGE);
+            this.btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_DELETE);
+            this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.COMMON_CLOSE);
 
-            this.col_No.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRID);
-            this.col_IpAddress.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRIPORDOMAIN);
-            this.col_PortNo.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRPORT);
-            this.col_LogID.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRLOGINID);
-            this.col_LogPwd.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_DVRLOGINPASSWORD);
-            this.col_PlayTime.Text = MultiLanguage.GetText(MultiLanDef.STRING_REC_PREVTIME);
+            this.col_No.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRID);
+            this.col_IpAddress.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRIPORDOMAIN);
+            this.col_PortNo.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRPORT);
+            this.col_LogID.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRLOGINID);
+            this.col_LogPwd.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRLOGINPASSWORD);
+            this.col_PlayTime.Text = MultiLanguage.GetText(MultiLanUnique.STRING_REC_PREVTIME);
         }
 
         public override void InitFont()
@@ -125,7 +125,7 @@ namespace dravalix.presentation.view.menu
         {
             if (this.cbbDvrID.SelectedIndex < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDef.STRING_SEL_DVR));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STRING_SEL_DVR));
                 return;
             }
 
@@ -187,7 +187,7 @@ namespace dravalix.presentation.view.menu
         {
             if (this.cbbDvrID.SelectedIndex < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDef.STRING_SEL_DVR));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STRING_SEL_DVR));
                 return;
             }
 
@@ -226,13 +226,13 @@ namespace dravalix.presentation.view.menu
             // Only the address and login ID are required. The password may be empty.
             if (this.txtDvrIP.Text.Length <= 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDef.STRING_SET_DVR_IP));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STRING_SET_DVR_IP));
                 return false;
             }
 
             if (this.txtDvrLogID.Text.Length <= 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDef.STRING_SET_DVRID));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STRING_SET_DVRID));
                 return false;
             }
 
@@ -316,7 +316,7 @@ namespace dravalix.presentation.view.menu
                 string id = lsvDVR.Items[i].SubItems[0].Text;
                 if (Convert.ToInt32(id) == dvrID)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanDef.FM_ALREADY_EXIST));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.FM_ALREADY_EXIST));
                     return false;
                 }
             }

@@ -31,18 +31,18 @@ namespace dravalix.presentation.view.menu
         {
             base.InitControlText();
 
-            this.Text = MultiLanguage.GetText(MLN.Label_mkey_Login);
-            this.BasicStyleMessage = MultiLanguage.GetText(MLN.USE_CERTIFICATION_MSG);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.Label_mkey_Login);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.USE_CERTIFICATION_MSG);
 
-            this.lblEmail.Text = MultiLanguage.GetText(MLN.F_Email);
-            this.lblPwd.Text = MultiLanguage.GetText(MLN.Login_Passwd);
+            this.lblEmail.Text = MultiLanguage.GetText(MultiLanUnique.F_Email);
+            this.lblPwd.Text = MultiLanguage.GetText(MultiLanUnique.Login_Passwd);
 
-            this.btnLogin.Text = MultiLanguage.GetText(MLN.OP_Login);
-            this.btnLogOut.Text = MultiLanguage.GetText(MLN.OP_Logout);
-            this.btnRegAdmin.Text = MultiLanguage.GetText(MLN.Label_mkey_RegAdmin);
-            this.btnClose.Text = MultiLanguage.GetText(MLN.OP_Close);      // Close
+            this.btnLogin.Text = MultiLanguage.GetText(MultiLanUnique.OP_Login);
+            this.btnLogOut.Text = MultiLanguage.GetText(MultiLanUnique.OP_Logout);
+            this.btnRegAdmin.Text = MultiLanguage.GetText(MultiLanUnique.Label_mkey_RegAdmin);
+            this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.OP_Close);      // Close
 
-            this.linkPurchase.Text = MultiLanguage.GetText(MLN.MKEY_003);
+            this.linkPurchase.Text = MultiLanguage.GetText(MultiLanUnique.MKEY_003);
 
             this.btnLogOut.Enabled = false;
         }
@@ -176,8 +176,8 @@ namespace dravalix.presentation.view.menu
                         {
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, bool>(this, I => btnLogin.Enabled = false);
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, bool>(this, I => btnLogOut.Enabled = true);
-                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MLN.MSG_A0007));      // Success Login
-                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => btnRegAdmin.Text = MultiLanguage.GetText(MLN.Button_mkey_StoreRegister));
+                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MultiLanUnique.MSG_A0007));      // Success Login
+                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => btnRegAdmin.Text = MultiLanguage.GetText(MultiLanUnique.Button_mkey_StoreRegister));
                             DBFunction db = new DBFunction();
                             db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG_CODE.PBR, LOG_DETAIL_CODE.LI, LOG_RESULT.SUCCESS, "Login", "");
 
@@ -192,15 +192,15 @@ namespace dravalix.presentation.view.menu
                         {
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, bool>(this, I => btnLogin.Enabled = true);
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, bool>(this, I => btnLogOut.Enabled = false);
-                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MLN.Msg_LogIn));      // LogOut Success
-                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => btnRegAdmin.Text = MultiLanguage.GetText(MLN.Label_mkey_RegAdmin));    // 관리자 등록
+                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MultiLanUnique.Msg_LogIn));      // LogOut Success
+                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => btnRegAdmin.Text = MultiLanguage.GetText(MultiLanUnique.Label_mkey_RegAdmin));    // 관리자 등록
                             DBFunction db = new DBFunction();
                             db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG_CODE.PBR, LOG_DETAIL_CODE.LI, LOG_RESULT.SUCCESS, "Logout", "");
 
                         }
                         else
                         {
-                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MLN.Msg_LogOut));      // LogOut Fail
+                            SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MultiLanUnique.Msg_LogOut));      // LogOut Fail
                         }
                         break;
                 }
@@ -215,13 +215,13 @@ namespace dravalix.presentation.view.menu
 
             if (txtEmail.Text.Length <= 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MLN.SHOW_MESSAGE_2020));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.SHOW_MESSAGE_2020));
                 return false;
             }
 
             if (txtPassword.Text.Length <= 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MLN.ENROLL_MSG_0027));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ENROLL_MSG_0027));
                 return false;
             }
 
@@ -246,20 +246,20 @@ namespace dravalix.presentation.view.menu
             switch (retVal)
             {
                 case 0:
-                    btnRegAdmin.Text = MultiLanguage.GetText(MLN.Button_mkey_StoreRegister);
+                    btnRegAdmin.Text = MultiLanguage.GetText(MultiLanUnique.Button_mkey_StoreRegister);
                     btnLogin.Enabled = false;
                     btnLogOut.Enabled = true;
-                    return MultiLanguage.GetText(MLN.MSG_A0007); ;      // Success Login
+                    return MultiLanguage.GetText(MultiLanUnique.MSG_A0007); ;      // Success Login
                 case 1:
                     btnLogin.Enabled = true;
                     btnLogOut.Enabled = false;
-                    return MultiLanguage.GetText(MLN.MSG_LOGIN_FAIL);
+                    return MultiLanguage.GetText(MultiLanUnique.MSG_LOGIN_FAIL);
                 case 2:
-                    return MultiLanguage.GetText(MLN.MSG_ServerError);
+                    return MultiLanguage.GetText(MultiLanUnique.MSG_ServerError);
                 case 3:
                     btnLogin.Enabled = true;
                     btnLogOut.Enabled = false;
-                    return MultiLanguage.GetText(MLN.MSG_LOGIN_FAIL);
+                    return MultiLanguage.GetText(MultiLanUnique.MSG_LOGIN_FAIL);
             }
             return "";
         }
@@ -277,7 +277,7 @@ namespace dravalix.presentation.view.menu
         private void linkPurchase_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (btnLogin.Enabled)
-                MessageBoxEx.Show(MultiLanguage.GetText(MLN.MKEY_004));  // 로그인을 하시면 기기 추가 구매가 가능합니다
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MKEY_004));  // 로그인을 하시면 기기 추가 구매가 가능합니다
         }
     }
 }

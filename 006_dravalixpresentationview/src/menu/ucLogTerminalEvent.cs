@@ -38,40 +38,40 @@ namespace dravalix.presentation.view.menu
         #region IBasicStyle 멤버
         public void InitControlText()
         {
-            lblPeriod.Text = MultiLanguage.GetText(MultiLan.ID_PeriodSettings);
-            lblCondition.Text = MultiLanguage.GetText(MultiLan.ID_ConditionSettings);
-            lblDetail.Text = MultiLanguage.GetText(MultiLan.ID_DetailSettings);
+            lblPeriod.Text = MultiLanguage.GetText(MultiLanUnique.ID_PeriodSettings);
+            lblCondition.Text = MultiLanguage.GetText(MultiLanUnique.ID_ConditionSettings);
+            lblDetail.Text = MultiLanguage.GetText(MultiLanUnique.ID_DetailSettings);
 
-            btnSearch.Text = MultiLanguage.GetText(MultiLan.ID_Search);
-            btnDelete.Text = MultiLanguage.GetText(MultiLan.ID_Delete);
-            btnPrint.Text = MultiLanguage.GetText(MultiLan.ID_Print);
-            btnSave.Text = MultiLanguage.GetText(MultiLan.ID_Save);
-            this.mnuPreview.Text = MultiLanguage.GetText(MultiLan.ID_Preview);
-            this.mnuPageSetup.Text = MultiLanguage.GetText(MultiLan.ID_PageSetup);
-            this.mnuPrint.Text = MultiLanguage.GetText(MultiLan.ID_Print);
+            btnSearch.Text = MultiLanguage.GetText(MultiLanUnique.ID_Search);
+            btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.ID_Delete);
+            btnPrint.Text = MultiLanguage.GetText(MultiLanUnique.ID_Print);
+            btnSave.Text = MultiLanguage.GetText(MultiLanUnique.ID_Save);
+            this.mnuPreview.Text = MultiLanguage.GetText(MultiLanUnique.ID_Preview);
+            this.mnuPageSetup.Text = MultiLanguage.GetText(MultiLanUnique.ID_PageSetup);
+            this.mnuPrint.Text = MultiLanguage.GetText(MultiLanUnique.ID_Print);
 
-            this.col_check.Text = MultiLanguage.GetText(MultiLan.ID_Item);
-            this.col_date.Text = MultiLanguage.GetText(MultiLan.ID_Date);
-            this.col_time.Text = MultiLanguage.GetText(MultiLan.ID_Time);
-            this.col_tid.Text = MultiLanguage.GetText(MultiLan.ID_Tid);
-            this.col_tname.Text = MultiLanguage.GetText(MultiLan.ID_TName);
-            this.col_partition.Text = MultiLanguage.GetText(MultiLan.ID_PartitionName);
-            this.col_account.Text = MultiLanguage.GetText(MultiLan.ID_Account);
-            this.col_class.Text = MultiLanguage.GetText(MultiLan.ID_Class);
-            this.col_event.Text = MultiLanguage.GetText(MultiLan.ID_Event);
-            this.col_qualifier.Text = MultiLanguage.GetText(MultiLan.ID_Qualifier);
-            this.col_targetid.Text = MultiLanguage.GetText(MultiLan.ID_Check);
-            this.col_remark.Text = MultiLanguage.GetText(MultiLan.ID_Property);
+            this.col_check.Text = MultiLanguage.GetText(MultiLanUnique.ID_Item);
+            this.col_date.Text = MultiLanguage.GetText(MultiLanUnique.ID_Date);
+            this.col_time.Text = MultiLanguage.GetText(MultiLanUnique.ID_Time);
+            this.col_tid.Text = MultiLanguage.GetText(MultiLanUnique.ID_Tid);
+            this.col_tname.Text = MultiLanguage.GetText(MultiLanUnique.ID_TName);
+            this.col_partition.Text = MultiLanguage.GetText(MultiLanUnique.ID_PartitionName);
+            this.col_account.Text = MultiLanguage.GetText(MultiLanUnique.ID_Account);
+            this.col_class.Text = MultiLanguage.GetText(MultiLanUnique.ID_Class);
+            this.col_event.Text = MultiLanguage.GetText(MultiLanUnique.ID_Event);
+            this.col_qualifier.Text = MultiLanguage.GetText(MultiLanUnique.ID_Qualifier);
+            this.col_targetid.Text = MultiLanguage.GetText(MultiLanUnique.ID_Check);
+            this.col_remark.Text = MultiLanguage.GetText(MultiLanUnique.ID_Property);
 
             // Items.Clear resets the index to -1, so setting 0 below raises SelectedIndexChanged,
             // which fills cbbDetail.
             this.cbbTarget.Items.Clear();
-            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLan.ID_All));
-            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLan.ID_Access));
-            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLan.ID_Auth));
-            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLan.ID_Alarm));
-            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLan.ID_System));
-            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLan.ID_TerminalConnect));
+            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_All));
+            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Access));
+            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Auth));
+            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Alarm));
+            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_System));
+            this.cbbTarget.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_TerminalConnect));
             this.cbbTarget.SelectedIndex = 0;
         }
 
@@ -95,14 +95,14 @@ namespace dravalix.presentation.view.menu
             // Searching needs the TerminalMgr right; deletion is checked separately by uid.
             if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_NoAuth), MultiLanguage.GetText(MultiLan.ID_Info));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_NoAuth), MultiLanguage.GetText(MultiLanUnique.ID_Info));
                 return;
             }
 
             // Compared even when a picker's checkbox is cleared and its bound is not used.
             if (dtpStartDate.Value > dtpEndDate.Value)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_CheckTime));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_CheckTime));
                 return;
             }
 
@@ -168,12 +168,12 @@ namespace dravalix.presentation.view.menu
                 {
                     lsvData.Items.Clear();
                     toolTip.SetToolTip(lsvData, string.Format("Count: 0"));
-                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_NoInformation));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_NoInformation));
                     return;
                 }
                 if (nCount > SystemConfig.RemoteConfig.General.SearchLstMaxCnt)
                 {
-                    MessageBoxEx.Show(string.Format("{0} Count: {1}", MultiLanguage.GetText(MultiLan.ID_ExceedsItems), nCount));
+                    MessageBoxEx.Show(string.Format("{0} Count: {1}", MultiLanguage.GetText(MultiLanUnique.ID_ExceedsItems), nCount));
                     return;
                 }                    
             }
@@ -327,9 +327,9 @@ namespace dravalix.presentation.view.menu
             item.SubItems.Add(strEvent);
 
             if (nQualifier == (int)LOG.Work)
-                strDateTemp = MultiLanguage.GetText(MultiLan.ID_Work);
+                strDateTemp = MultiLanguage.GetText(MultiLanUnique.ID_Work);
             else if (nQualifier == (int)LOG.UnWork)
-                strDateTemp = MultiLanguage.GetText(MultiLan.ID_UnWork);
+                strDateTemp = MultiLanguage.GetText(MultiLanUnique.ID_UnWork);
             else
                 strDateTemp = "";
             item.SubItems.Add(strDateTemp);
@@ -365,13 +365,13 @@ namespace dravalix.presentation.view.menu
         {
             if (SystemConfig.LogonInfo.uid != 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_NoAuth));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_NoAuth));
                 return;
             }
 
             if (lsvData.CheckedItems.Count == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_NoSelected));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_NoSelected));
                 return;
             }
 
@@ -390,14 +390,14 @@ namespace dravalix.presentation.view.menu
             if (flag == true)
             {
                 msg = string.Format("[{0} {1}] {2}", wItemIndex,
-                    MultiLanguage.GetText(MultiLan.ID_Items),
-                    MultiLanguage.GetText(MultiLan.ID_Delete));
+                    MultiLanguage.GetText(MultiLanUnique.ID_Items),
+                    MultiLanguage.GetText(MultiLanUnique.ID_Delete));
                 if (MessageBoxEx.Show(msg, "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     return;
             }
             else
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_SelectDeleteItem));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_SelectDeleteItem));
                 return;
             }
 
@@ -467,7 +467,7 @@ namespace dravalix.presentation.view.menu
             DBFunction df = new DBFunction();
             df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Manage, LOG.Mng_Terminal, LOG.Delete,
                 (dtpStartDate.Value.ToString("yyyyMMdd") + dtpEndDate.Value.ToString("yyyyMMdd")), "");
-            MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_DeleteFinish));
+            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_DeleteFinish));
         }
 
         private void onUpdateMsg(int tCount, int cCount, string msg)
@@ -480,7 +480,7 @@ namespace dravalix.presentation.view.menu
         {
             if (lsvData.CheckedItems.Count == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_NoSelected));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_NoSelected));
                 return;
             }
 
@@ -504,11 +504,11 @@ namespace dravalix.presentation.view.menu
                 {
                     // Closed before the message so it does not cover it.
                     WaitDialog.Close();
-                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_FileNameCSV));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_FileNameCSV));
                     return;
                 }
                 if (lsvData.SaveTextFile(saveFile1.FileName, 1) == true)
-                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_SaveOK), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_SaveOK), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 WaitDialog.Close();
             }
         }
@@ -517,7 +517,7 @@ namespace dravalix.presentation.view.menu
         {
             if (lsvData.CheckedItems.Count == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.ID_NoSelected));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_NoSelected));
                 return;
             }
             // Opens the print menu at the button's top-left corner.
@@ -526,7 +526,7 @@ namespace dravalix.presentation.view.menu
 
         private void mnuPreview_Click(object sender, EventArgs e)
         {
-            this.lsvData.Preview(MultiLanguage.GetText(MultiLan.ID_EventLog));
+            this.lsvData.Preview(MultiLanguage.GetText(MultiLanUnique.ID_EventLog));
         }
 
         private void mnuPageSetup_Click(object sender, EventArgs e)
@@ -536,86 +536,86 @@ namespace dravalix.presentation.view.menu
 
         private void mnuPrint_Click(object sender, EventArgs e)
         {
-            this.lsvData.Print(MultiLanguage.GetText(MultiLan.ID_EventLog));
+            this.lsvData.Print(MultiLanguage.GetText(MultiLanUnique.ID_EventLog));
         }
 
         private void cbbTarget_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Matches on displayed text, so these lists and GetMapEventCode must use the same
             // MultiLanguage strings.
-            if (cbbTarget.Text == MultiLanguage.GetText(MultiLan.ID_All))
+            if (cbbTarget.Text == MultiLanguage.GetText(MultiLanUnique.ID_All))
             {
                 cbbDetail.Items.Clear();
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_All));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_All));
                 cbbDetail.SelectedIndex = 0;
                 // "All" needs no detail, so the detail box is locked to its single entry.
                 cbbDetail.Enabled = false;
             }
-            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLan.ID_Access))
+            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLanUnique.ID_Access))
             {
                 cbbDetail.Items.Clear();
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_All));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Pass));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Fail));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Tamper));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_DeviceFail));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Condition));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_DoorLeftOpen));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Duress));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_All));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Pass));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Fail));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Tamper));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_DeviceFail));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Condition));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_DoorLeftOpen));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Duress));
                 cbbDetail.SelectedIndex = 0;
                 cbbDetail.Enabled = true;
             }
-            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLan.ID_Auth))
+            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLanUnique.ID_Auth))
             {
                 cbbDetail.Items.Clear();
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_All));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Fans));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Iris));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_FPCard));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Card));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Pass));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Pin));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_IrisFans));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_FaceFansCard));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_All));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Fans));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Iris));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_FPCard));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Card));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Pass));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Pin));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_IrisFans));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_FaceFansCard));
 
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_FacePinCard));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_FacePinCard));
                 cbbDetail.SelectedIndex = 0;
                 cbbDetail.Enabled = true;
             }
-            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLan.ID_Alarm))
+            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLanUnique.ID_Alarm))
             {
                 cbbDetail.Items.Clear();
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_All));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_InputAlarm));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_OutputControl));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_TamperAlarm));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_PowerOn));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_All));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_InputAlarm));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_OutputControl));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_TamperAlarm));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_PowerOn));
                 cbbDetail.SelectedIndex = 0;
                 cbbDetail.Enabled = true;
             }
-            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLan.ID_System))
+            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLanUnique.ID_System))
             {
                 cbbDetail.Items.Clear();
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_All));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_LoadData));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Formatting));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_SoftwareUpdate));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_CloseApplication));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Upgrade));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_WriteRFCard));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_All));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_LoadData));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Formatting));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_SoftwareUpdate));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_CloseApplication));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Upgrade));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_WriteRFCard));
                 cbbDetail.SelectedIndex = 0;
                 cbbDetail.Enabled = true;
             }
-            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLan.ID_TerminalConnect))
+            else if (cbbTarget.Text == MultiLanguage.GetText(MultiLanUnique.ID_TerminalConnect))
             {
                 cbbDetail.Items.Clear();
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_All));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Connect));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Disconnect));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Reset));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_Reboot));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_TimeSync));
-                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLan.ID_DBVersionControl));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_All));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Connect));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Disconnect));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Reset));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_Reboot));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_TimeSync));
+                cbbDetail.Items.Add(MultiLanguage.GetText(MultiLanUnique.ID_DBVersionControl));
                 cbbDetail.SelectedIndex = 0;
                 cbbDetail.Enabled = true;
             }

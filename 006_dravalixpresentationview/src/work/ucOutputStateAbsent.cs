@@ -85,23 +85,23 @@ namespace dravalix.presentation.view.work
 
         public void InitControlText()
         {
-            this.Text = MultiLanguage.GetText(MultiLan.wd_OutputStateAbsent);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.wd_OutputStateAbsent);
 
-            btnSearch.Text = MultiLanguage.GetText(MultiLan.wd_Search);  // 조회
-            btnSave.Text = MultiLanguage.GetText(MultiLan.wd_Save);  // 저장
-            btnPrint.Text = MultiLanguage.GetText(MultiLan.wd_Prints);  // 인쇄
-            btnSet.Text = MultiLanguage.GetText(MultiLan.wd_Configure);  // 설정
-            btnReset.Text = MultiLanguage.GetText(MultiLan.wd_Reset);  // 초기화
-            lblBranch.Text = MultiLanguage.GetText(MultiLan.wd_Enterprise);  // 사업장
-            lblDept.Text = MultiLanguage.GetText(MultiLan.wd_Department);  // 소속부서
+            btnSearch.Text = MultiLanguage.GetText(MultiLanUnique.wd_Search);  // 조회
+            btnSave.Text = MultiLanguage.GetText(MultiLanUnique.wd_Save);  // 저장
+            btnPrint.Text = MultiLanguage.GetText(MultiLanUnique.wd_Prints);  // 인쇄
+            btnSet.Text = MultiLanguage.GetText(MultiLanUnique.wd_Configure);  // 설정
+            btnReset.Text = MultiLanguage.GetText(MultiLanUnique.wd_Reset);  // 초기화
+            lblBranch.Text = MultiLanguage.GetText(MultiLanUnique.wd_Enterprise);  // 사업장
+            lblDept.Text = MultiLanguage.GetText(MultiLanUnique.wd_Department);  // 소속부서
 
-            ctmPreview.Text = MultiLanguage.GetText(MultiLan.wd_PrintPreview);  // 미리보기
-            ctmPageSetup.Text = MultiLanguage.GetText(MultiLan.wd_PageSetup);  // 페이지설정
-            ctmPagePrint.Text = MultiLanguage.GetText(MultiLan.wd_Prints);  // 인쇄
+            ctmPreview.Text = MultiLanguage.GetText(MultiLanUnique.wd_PrintPreview);  // 미리보기
+            ctmPageSetup.Text = MultiLanguage.GetText(MultiLanUnique.wd_PageSetup);  // 페이지설정
+            ctmPagePrint.Text = MultiLanguage.GetText(MultiLanUnique.wd_Prints);  // 인쇄
 
-            grbPeriod.Text = MultiLanguage.GetText(MultiLan.wd_PeriodLookup);  // 조회 기간 지정
-            dtpStart.CustomFormat = MultiLanguage.GetText(MultiLan.wd_DateFormat);  // 일자 포맷
-            dtpEnd.CustomFormat = MultiLanguage.GetText(MultiLan.wd_DateFormat);  // 일자 포맷
+            grbPeriod.Text = MultiLanguage.GetText(MultiLanUnique.wd_PeriodLookup);  // 조회 기간 지정
+            dtpStart.CustomFormat = MultiLanguage.GetText(MultiLanUnique.wd_DateFormat);  // 일자 포맷
+            dtpEnd.CustomFormat = MultiLanguage.GetText(MultiLanUnique.wd_DateFormat);  // 일자 포맷
             // One chained assignment gives both pickers the same instant, so their time parts
             // match for the 31-day check.
             dtpStart.Value = dtpEnd.Value = DateTime.Now;
@@ -135,117 +135,117 @@ namespace dravalix.presentation.view.work
             m_cntContent = 0;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_EmployeeCode);  	// 직원번호
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_EmployeeCode);  	// 직원번호
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 100; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_Name);  		// 이름
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_Name);  		// 이름
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 100; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_UniqueID);  	// 고유번호
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_UniqueID);  	// 고유번호
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 100; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_Enterprise);  	// 사업장
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_Enterprise);  	// 사업장
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_Department);  	// 소속부서
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_Department);  	// 소속부서
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_Staff);  	// 직급
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_Staff);  	// 직급
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_Date);  	// 일자
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_Date);  	// 일자
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 2;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_Weekday);  	// 요일
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_Weekday);  	// 요일
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.swh_ShiftName);  	// 일정명
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.swh_ShiftName);  	// 일정명
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_SPCheckIn);  			// 출근시각
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_SPCheckIn);  			// 출근시각
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_SPCheckOut);  		// 퇴근시각
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_SPCheckOut);  		// 퇴근시각
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 1;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT1_In);  	// 외출 1 출소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT1_In);  	// 외출 1 출소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT1_Out);  	// 외출 1 귀소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT1_Out);  	// 외출 1 귀소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT2_In);  	// 외출 2 출소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT2_In);  	// 외출 2 출소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT2_Out);  	// 외출 2 귀소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT2_Out);  	// 외출 2 귀소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT3_In);  	// 외출 3 출소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT3_In);  	// 외출 3 출소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT3_Out);  	// 외출 3 귀소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT3_Out);  	// 외출 3 귀소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT4_In);  	// 외출 4 출소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT4_In);  	// 외출 4 출소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT4_Out);  	// 외출 4 귀소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT4_Out);  	// 외출 4 귀소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT5_In);  	// 외출 5 출소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT5_In);  	// 외출 5 출소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT5_Out);  	// 외출 5 귀소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT5_Out);  	// 외출 5 귀소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT6_In);  	// 외출 6 출소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT6_In);  	// 외출 6 출소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
 
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLan.wd_FT6_Out);  	// 외출 6 귀소
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.wd_FT6_Out);  	// 외출 6 귀소
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent; m_stDefContent[m_cntContent].nColSize = 80; m_stDefContent[m_cntContent].fOutput = 0;
             ++m_cntContent;
         }
@@ -392,7 +392,7 @@ namespace dravalix.presentation.view.work
             // 사업장
             if (SystemConfig.LogonInfo.auth.mgrScope == 0)
             {
-                strItem = String.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLan.sd_All));
+                strItem = String.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.sd_All));
                 cbbBranch.Items.Add(strItem);
                 cbbBranch.Items.Add(Common.GetCodeNameString(SystemConfig.BranchInfo.GetCodeName(SystemConfig.LogonInfo.cOffice)));
                 cbbBranch.SelectedIndex = 0;
@@ -421,7 +421,7 @@ namespace dravalix.presentation.view.work
             // 부서
             if (SystemConfig.LogonInfo.auth.mgrScope == 0)
             {
-                strItem = String.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLan.sd_All));
+                strItem = String.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.sd_All));
                 cbbDept.Items.Add(strItem);
                 cbbDept.Items.Add(Common.GetCodeNameString(SystemConfig.DepartmentInfo.GetCodeName(SystemConfig.LogonInfo.cPost)));
                 // With scope 0 the user's own department starts selected rather than "all".
@@ -470,7 +470,7 @@ namespace dravalix.presentation.view.work
             if (dtpStart.Value > dtpEnd.Value)
             {
                 dtpStart.Focus();
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.smsg_InvalidPeriod));  // 조회시작일자는 종료일자와 같거나 이전이어야 합니다.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.smsg_InvalidPeriod));  // 조회시작일자는 종료일자와 같거나 이전이어야 합니다.
                 return;
             }
 
@@ -481,7 +481,7 @@ namespace dravalix.presentation.view.work
             if (tsRange.TotalDays > 31)
             {
                 dtpEnd.Focus();
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.smsg_OverRange));  // 조건항목이 허용 범위(환경설정)를 초과하였습니다.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.smsg_OverRange));  // 조건항목이 허용 범위(환경설정)를 초과하였습니다.
                 return;
             }
 
@@ -669,7 +669,7 @@ namespace dravalix.presentation.view.work
                 SocketManager.UDBClient.dbFetchEnd();
             }
 
-            lblStatus.Text = string.Format("{0} : {1}", MultiLanguage.GetText(MultiLan.wd_TotalCount), lsvResult.Items.Count);  // 조회건수
+            lblStatus.Text = string.Format("{0} : {1}", MultiLanguage.GetText(MultiLanUnique.wd_TotalCount), lsvResult.Items.Count);  // 조회건수
         }
 
         /// <summary>
@@ -775,7 +775,7 @@ namespace dravalix.presentation.view.work
 
         private void mnuPreview_Click(object sender, EventArgs e)
         {
-            lsvResult.Preview(MultiLanguage.GetText(MultiLan.wd_AbsentStatus));
+            lsvResult.Preview(MultiLanguage.GetText(MultiLanUnique.wd_AbsentStatus));
         }
 
         private void mnuPageSetup_Click(object sender, EventArgs e)
@@ -785,7 +785,7 @@ namespace dravalix.presentation.view.work
 
         private void mnuPrint_Click(object sender, EventArgs e)
         {
-            lsvResult.Print(MultiLanguage.GetText(MultiLan.wd_AbsentStatus));
+            lsvResult.Print(MultiLanguage.GetText(MultiLanUnique.wd_AbsentStatus));
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -806,7 +806,7 @@ namespace dravalix.presentation.view.work
             if (lsvResult.SaveTextFile(dlg.FileName))
             {
                 // 데이타가 저장되었습니다.
-                MessageBoxEx.Show(MultiLanguage.GetText(MultiLan.smsg_SavedMessage), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.smsg_SavedMessage), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {

@@ -123,7 +123,7 @@ namespace dravalix.presentation
             Global.MainFormSize = Size;
 
             Splasher.Status = "Start Main Form";
-            lblTitle.Text = MultiLanguage.GetText(LangNameRes.dravalix_rm_name);
+            lblTitle.Text = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_name);
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
 
             #region * Check connection to server *
@@ -300,7 +300,7 @@ namespace dravalix.presentation
                     ChangeRemotePwdFm cpFm = new ChangeRemotePwdFm();
                     if (cpFm.ShowDialog() == DialogResult.Cancel)
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText(LangNameRes.dravalix_rm_msg14));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg14));
                         log.Info("<---------- Stop DRAVALIX Remote Manager ---------->");
                         Environment.Exit(Environment.ExitCode);
                     }
@@ -476,7 +476,7 @@ namespace dravalix.presentation
                     if (SystemConfig.LogonInfo.auth.mgrScope == 1)
                     {
                         SystemConfig.BranchInfo = new CodeNames();
-                        SystemConfig.BranchInfo.Add("****", MultiLanguage.GetText(LangNameRes.dravalix_rm_all));
+                        SystemConfig.BranchInfo.Add("****", MultiLanguage.GetText(MultiLanUnique.dravalix_rm_all));
                         SystemConfig.BranchInfo.Add(dbFunc.GetCodeNameList(DBTable.COFFICE,
                             string.Format("Where C_Code = '{0}'", EscapeSql(SystemConfig.LogonInfo.cOffice))).GetCodeName(SystemConfig.LogonInfo.cOffice));
                     }
@@ -491,7 +491,7 @@ namespace dravalix.presentation
                     if (SystemConfig.LogonInfo.auth.mgrScope == 0)
                     {
                         SystemConfig.DepartmentInfo = new CodeNames();
-                        SystemConfig.DepartmentInfo.Add("****", MultiLanguage.GetText(LangNameRes.dravalix_rm_all));
+                        SystemConfig.DepartmentInfo.Add("****", MultiLanguage.GetText(MultiLanUnique.dravalix_rm_all));
                         SystemConfig.DepartmentInfo.Add(dbFunc.GetCodeNameList(DBTable.CPOST,
                             string.Format("Where C_Code = '{0}'", EscapeSql(SystemConfig.LogonInfo.cPost))).GetCodeName(SystemConfig.LogonInfo.cPost));
                     }
@@ -533,13 +533,13 @@ namespace dravalix.presentation
 
                 // yoil holds the seven localized weekday names, in indexes 0 to 6. These are
                 // filled even when the loads above fail.
-                SystemConfig.yoil[0] = MultiLanguage.GetText(LangNameRes.dravalix_rm_weekday1);
-                SystemConfig.yoil[1] = MultiLanguage.GetText(LangNameRes.dravalix_rm_weekday2);
-                SystemConfig.yoil[2] = MultiLanguage.GetText(LangNameRes.dravalix_rm_weekday3);
-                SystemConfig.yoil[3] = MultiLanguage.GetText(LangNameRes.dravalix_rm_weekday4);
-                SystemConfig.yoil[4] = MultiLanguage.GetText(LangNameRes.dravalix_rm_weekday5);
-                SystemConfig.yoil[5] = MultiLanguage.GetText(LangNameRes.dravalix_rm_weekday6);
-                SystemConfig.yoil[6] = MultiLanguage.GetText(LangNameRes.dravalix_rm_weekday7);
+                SystemConfig.yoil[0] = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_weekday1);
+                SystemConfig.yoil[1] = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_weekday2);
+                SystemConfig.yoil[2] = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_weekday3);
+                SystemConfig.yoil[3] = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_weekday4);
+                SystemConfig.yoil[4] = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_weekday5);
+                SystemConfig.yoil[5] = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_weekday6);
+                SystemConfig.yoil[6] = MultiLanguage.GetText(MultiLanUnique.dravalix_rm_weekday7);
             }
             #endregion
         }
@@ -602,14 +602,14 @@ namespace dravalix.presentation
                 udbClient.svrDisconnect();
             }
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(LangNameRes.dravalix_rm_msg182));
+            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg182));
             SetListDelegate ModifyView1 = new SetListDelegate(m_employee.InitData);
             // BeginInvoke on a delegate runs InitData on a thread-pool thread, so the message
             // cleared just after may disappear before the list is filled.
             ModifyView1.BeginInvoke(null, null);
             m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, null);
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, MultiLanguage.GetText(LangNameRes.dravalix_rm_msg183));
+            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg183));
             SetListDelegate ModifyView2 = new SetListDelegate(m_visitor.InitData);
             ModifyView2.BeginInvoke(null, null);
             m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, null);
@@ -622,7 +622,7 @@ namespace dravalix.presentation
         /// </summary>
         private void GetEmployeeDB()
         {
-            m_main.Msg(TDS_INITMSG.TDS_LOADUSERINFO, MultiLanguage.GetText(LangNameRes.dravalix_rm_msg181));
+            m_main.Msg(TDS_INITMSG.TDS_LOADUSERINFO, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg181));
 
             UDBClient udbClient = new UDBClient("GetEmployeeListExUDB");
             try
@@ -674,7 +674,7 @@ namespace dravalix.presentation
                 udbClient.svrDisconnect();
             }
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(LangNameRes.dravalix_rm_msg182));
+            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg182));
             SetListDelegate ModifyView1 = new SetListDelegate(m_employee.InitData);
             ModifyView1.BeginInvoke(null, null);
             m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, null);
@@ -740,7 +740,7 @@ namespace dravalix.presentation
                 udbClient.svrDisconnect();
             }
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, MultiLanguage.GetText(LangNameRes.dravalix_rm_msg183));
+            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg183));
             SetListDelegate ModifyView2 = new SetListDelegate(m_visitor.InitData);
             ModifyView2.BeginInvoke(null, null);
             m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, null);
