@@ -26,7 +26,7 @@ namespace dravalix.controls {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("dravalix.controls.Resource", typeof(Resource).Assembly);
+                    global::System.Resources.ResourceManager temp = new PlaceholderResourceManager("dravalix.controls.Resource", typeof(Resource).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

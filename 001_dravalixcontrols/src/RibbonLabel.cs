@@ -23,6 +23,19 @@ namespace dravalix.controls
     }
 
     /// <summary>
+    /// Where RibbonLabel draws its text: left or centred, at the top, middle or bottom.
+    /// </summary>
+    public enum TextAlignStyle
+    {
+        TAlignLeftTop,
+        TAlignLeftMiddle,
+        TAlignLeftBottom,
+        TAlignMiddleTop,
+        TAlignMiddleMiddle,
+        TAlignMiddleBottom
+    }
+
+    /// <summary>
     /// RibbonLabel is similar to Label except that it provides a flexible way to customize
     /// its properties along with cool up/down gradients that give it a ribbon/ruler look
     /// style. RibbonLabel may not support all properties related to Label.

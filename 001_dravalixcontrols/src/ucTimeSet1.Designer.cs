@@ -138,7 +138,7 @@ namespace dravalix.controls
             // pic_m2
             // 
             this.pic_m2.ContextMenuStrip = this.ctmNum;
-            this.pic_m2.Image = ((System.Drawing.Image)(resources.GetObject("pic_m2.Image")));
+            this.pic_m2.Image = dravalix.controls.Resource.num_0;
             this.pic_m2.Location = new System.Drawing.Point(140, 0);
             this.pic_m2.Name = "pic_m2";
             this.pic_m2.Size = new System.Drawing.Size(28, 43);
@@ -150,7 +150,7 @@ namespace dravalix.controls
             // pic_m1
             // 
             this.pic_m1.ContextMenuStrip = this.ctmNum;
-            this.pic_m1.Image = ((System.Drawing.Image)(resources.GetObject("pic_m1.Image")));
+            this.pic_m1.Image = dravalix.controls.Resource.num_0;
             this.pic_m1.Location = new System.Drawing.Point(112, 0);
             this.pic_m1.Name = "pic_m1";
             this.pic_m1.Size = new System.Drawing.Size(28, 43);
@@ -162,7 +162,7 @@ namespace dravalix.controls
             // pic_H2
             // 
             this.pic_H2.ContextMenuStrip = this.ctmNum;
-            this.pic_H2.Image = ((System.Drawing.Image)(resources.GetObject("pic_H2.Image")));
+            this.pic_H2.Image = dravalix.controls.Resource.num_0;
             this.pic_H2.Location = new System.Drawing.Point(68, 0);
             this.pic_H2.Name = "pic_H2";
             this.pic_H2.Size = new System.Drawing.Size(28, 43);
@@ -174,7 +174,7 @@ namespace dravalix.controls
             // pic_H1
             // 
             this.pic_H1.ContextMenuStrip = this.ctmNum;
-            this.pic_H1.Image = ((System.Drawing.Image)(resources.GetObject("pic_H1.Image")));
+            this.pic_H1.Image = dravalix.controls.Resource.num_0;
             this.pic_H1.Location = new System.Drawing.Point(40, 0);
             this.pic_H1.Name = "pic_H1";
             this.pic_H1.Size = new System.Drawing.Size(28, 43);

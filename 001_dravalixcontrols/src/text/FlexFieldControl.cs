@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using System.ComponentModel;
 
 using dravalix.controls.collections;
 
@@ -108,7 +109,139 @@ namespace dravalix.controls.text
 			}
 		}
 
+        /// <summary>
+        /// Lets Tab move from field to field inside the control. When false only the first field
+        /// is a tab stop, so Tab leaves the control.
+        /// </summary>
+        public bool AllowInternalTab
+        {
+            get
+            {
+                return _allowInternalTab;
+            }
+            set
+            {
+                _allowInternalTab = value;
+                if (_flexFieldManager != null)
+                {
+                    _flexFieldManager.SetTabStops(value);
+                }
+            }
+        }
+        private bool _allowInternalTab;
+
+        /// <summary>
+        /// Keeps the height at the minimum height that the font and border need.
+        /// </summary>
+        public bool AutoHeight
+        {
+            get
+            {
+                return _autoHeight;
+            }
+            set
+            {
+                _autoHeight = value;
+                if (value && _flexFieldManager != null)
+                {
+                    Height = MinimumSize.Height;
+                }
+            }
+        }
+        private bool _autoHeight;
+
+        public bool ReadOnly
+        {
+            get
+            {
+                return _readOnly;
+            }
+            set
+            {
+                _readOnly = value;
+                if (_flexFieldManager != null)
+                {
+                    _flexFieldManager.SetReadOnly(value);
+                }
+            }
+        }
+        private bool _readOnly;
+
+        /// <summary>
+        /// The fields joined by their separators, e.g. "192.168.0.10" or "09:30~18:00". Setting
+        /// it splits the text at the separators into the fields.
+        /// </summary>
+        [Browsable(true)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text
+        {
+            get
+            {
+                return _flexFieldManager == null ? string.Empty : _flexFieldManager.GetText();
+            }
+            set
+            {
+                if (_flexFieldManager != null)
+                {
+                    _flexFieldManager.SetText(value);
+                }
+            }
+        }
+
         #endregion Properties
+
+        #region Field events
+
+        /// <summary>
+        /// The fields hold the focus, so their keys, mouse presses and text changes are raised as
+        /// this control's own events.
+        /// </summary>
+        internal void AttachField(TextBox field)
+        {
+            field.KeyDown += (s, e) => OnKeyDown(e);
+            field.KeyUp += (s, e) => OnKeyUp(e);
+            field.KeyPress += (s, e) => OnKeyPress(e);
+            field.MouseDown += (s, e) => OnMouseDown(e);
+            field.TextChanged += (s, e) => OnTextChanged(e);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (_flexFieldManager != null)
+            {
+                _flexFieldManager.LayoutFields();
+            }
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            if (_autoHeight && _flexFieldManager != null)
+            {
+                Height = MinimumSize.Height;
+            }
+        }
+
+        protected override void OnBackColorChanged(EventArgs e)
+        {
+            base.OnBackColorChanged(e);
+            if (_flexFieldManager != null)
+            {
+                _flexFieldManager.SetBackColor(BackColor);
+            }
+        }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (_autoHeight && _flexFieldManager != null)
+            {
+                height = MinimumSize.Height;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        #endregion Field events
 
         #region Public Methods
 
