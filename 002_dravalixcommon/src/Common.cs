@@ -440,6 +440,33 @@ namespace dravalix.common
             }
             return true;
         }
+
+        /// <summary>
+        /// What a code may hold: TYPE_INT digits only, TYPE_STR letters and digits.
+        /// </summary>
+        public enum ENUM_CODE_TYPE
+        {
+            TYPE_INT,
+            TYPE_STR
+        }
+
+        /// <summary>
+        /// Any length up to 30, as IsRightCode(code, 0); TYPE_INT also refuses letters.
+        /// </summary>
+        public static bool IsRightCode(string code, ENUM_CODE_TYPE type)
+        {
+            if (!IsRightCode(code, 0))
+                return false;
+            if (type == ENUM_CODE_TYPE.TYPE_INT)
+            {
+                foreach (char c in code)
+                {
+                    if (c < '0' || c > '9')
+                        return false;
+                }
+            }
+            return true;
+        }
         #endregion
 
         #region 지문 고속검색
@@ -976,28 +1003,26 @@ namespace dravalix.common
         }
 
         /// <summary>
-        /// WriteIntPtr writes pointer-sized data, so it writes 4 bytes in a 32-bit process and 8
-        /// bytes in a 64-bit one. dest needs room for the larger size at idx.
+        /// Writes the 4 bytes of the value (little-endian), as the 32-bit program did.
         /// </summary>
         public static void memcpy(byte[] dest, int idx, int source)
         {
-            Marshal.WriteIntPtr(dest, idx, (IntPtr)source);
+            Buffer.BlockCopy(BitConverter.GetBytes(source), 0, dest, idx, 4);
         }
 
         public static void memcpy(byte[] dest, int idx, double source)
         {
-            Marshal.WriteIntPtr(dest, idx, (IntPtr)(long)source);
+            memcpy(dest, idx, (int)(long)source);
         }
 
         public static void memcpy(byte[] dest, int idx, object source)
         {
-            Marshal.WriteIntPtr(dest, idx, (IntPtr)source);
+            memcpy(dest, idx, (int)(IntPtr)source);
         }
 
         /// <summary>
         /// Copies src into dest according to its runtime type. A string is encoded with GetBytes
-        /// and copied whole, ignoring srcIdx and len. An int, long or byte goes through WriteIntPtr
-        /// (pointer-sized). An array must be a byte[], or the cast throws. A short, ushort or
+        /// and copied whole, ignoring srcIdx and len. An int, long or byte is written as 4 bytes. An array must be a byte[], or the cast throws. A short, ushort or
         /// double is taken from its BitConverter bytes at srcIdx for len bytes.
         /// </summary>
         public static void memcpy(byte[] dest, int dstIdx, object src, int srcIdx, int len)
@@ -1010,12 +1035,12 @@ namespace dravalix.common
             }
             if (src is int)
             {
-                Marshal.WriteIntPtr(dest, dstIdx, (IntPtr)(int)src);
+                memcpy(dest, dstIdx, (int)src);
                 return;
             }
             if (src is long)
             {
-                Marshal.WriteIntPtr(dest, dstIdx, (IntPtr)(long)src);
+                memcpy(dest, dstIdx, (int)(long)src);
                 return;
             }
             if (src is Array)
@@ -1037,7 +1062,7 @@ namespace dravalix.common
             }
             if (src is byte)
             {
-                Marshal.WriteIntPtr(dest, dstIdx, (IntPtr)(int)(byte)src);
+                memcpy(dest, dstIdx, (int)(byte)src);
                 return;
             }
             if (src is double)

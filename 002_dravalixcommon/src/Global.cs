@@ -50,6 +50,9 @@ public class Global
 	/// Each digit 0–9 appears exactly once, one position per finger out of MAX_FINGER (10).
 	/// </summary>
 	public const string DEF_FINGER_ORDER = "0516273849";
+	public const int YES = 1;
+	public const int NO = 0;
+
 	public const string NONE_DEFINED = "****";
 	public const string NONE_DEFINED2 = "**";
 

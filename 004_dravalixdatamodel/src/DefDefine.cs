@@ -310,6 +310,17 @@ namespace dravalix.datamodel
 
         /// 로그 PROCESS 관리
         PROC_READY = 0, PROC_SEARCH, PROC_INSERT, PROC_MODIFY, PROC_DELETE, PROC_SEND, PROC_APPLY, PROC_BLACKLIST, PROC_BLACKLIST_RELEASE, PROC_AUTODOWNLOAD,
+
+        /// 단말기 이벤트(tTerminalStateLog) Qualifier: 1 발생, 3 복구 (Contact ID)
+        Work = 1, UnWork = 3,
+
+        // Details with no member above: an emergency set, the door button mode
+        LOG_EMERGENCY = 87,
+        TERMINAL_BUTTON_MODE_CONTROL = 88,
+
+        // tClientLog codes: L_Type 2 is a logout, L_Result 1 a success
+        LOGOFF = 2,
+        LOG_SERVER = 1,
     }
 
     /// <summary>
@@ -340,7 +351,18 @@ namespace dravalix.datamodel
 
         SubMenu,
 
-        Temp
+        Temp,
+
+        // Appended, so the values above stay: the video menus and the kinds of the delete
+        // confirmation that no screen handles.
+        LIVEVIEW,
+        DVR_VIEW,
+        PLAYBACK,
+        STATE_VIEW,
+        DayTableClass,
+        TimeTableClass,
+        GroupTimeTableClass,
+        JobCodeNameClass,
     }
 
     #endregion > Enum

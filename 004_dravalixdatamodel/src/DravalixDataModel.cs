@@ -14,6 +14,25 @@ namespace dravalix.datamodel
         RESERVED = 1,
         MCP040 = 2,
         DUMMY = 3,
+        IClock = 4,
+        LocationControl = 5,
+        CSET = 6,
+
+        // ACU models, as a terminal reports itself in Param3[3]; from TERMINAL_ACU_B_MINI on the
+        // serial number comes in the extra data.
+        TERMINAL_ACU = 16,
+        TERMINAL_ACU_HF = 17,
+        TERMINAL_ACU_B = 18,
+        TERMINAL_ACU_B_MINI = 19,
+        TERMINAL_ACU_B_MED = 20,
+        TERMINAL_ACU_B2 = 21,
+        TERMINAL_ACU_BT = 22,
+        TERMINAL_ACU_C = 23,
+        TERMINAL_ACU_A_NEXT = 24,
+        TERMINAL_ACU_B_NEXT = 25,
+        TERMINAL_ACU_C_NEXT = 26,
+        TERMINAL_ACU_H_NEXT = 27,
+        TERMINAL_ACU_P_NEXT = 28,
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ namespace dravalix.loader {
     using presentation.splash;
 
     public class DravalixContext : ApplicationContext {
-        private LogManager log = new LogManager(LogType.ERROR, Application.StartupPath);
+        private LogManager log = new LogManager(LogType.Manager, Application.StartupPath);
 
         public DravalixContext() {
             //---------------- for StartSplashFm ----------------

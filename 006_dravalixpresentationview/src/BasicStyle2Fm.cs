@@ -188,7 +188,7 @@ namespace dravalix.presentation.view
 			InitControlText();
 			InitFont();
 			base.OnLoad(e);
-			if (Animation)
+			if (Animation && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				// 131072 is AW_ACTIVATE, 262145 is AW_SLIDE|AW_HOR_POSITIVE and 524288 is
 				// AW_BLEND. It runs after base.OnLoad, so Load handlers finish before the window
@@ -411,7 +411,7 @@ namespace dravalix.presentation.view
 				num = 17;
 				break;
 			}
-			if (num != -1)
+			if (num != -1 && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				// The grip panel holds mouse capture from MouseDown, so capture is released before
 				// posing as a border click. The system then runs its own move/size loop.

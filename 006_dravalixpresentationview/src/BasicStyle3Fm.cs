@@ -178,7 +178,7 @@ namespace dravalix.presentation.view
             // Runs after Load, once the handle exists. With _UseSlideAnimation false, as the
             // constructor sets it, the flags are AW_ACTIVATE | AW_BLEND, a 300 ms fade-in. The
             // other branch would slide the window in from left to right.
-            if (Animation)
+            if (Animation && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 AnimateWindow(this.Handle, 300,
                     BasicStyle3Fm.AW_ACTIVATE | (this._UseSlideAnimation ? BasicStyle3Fm.AW_SLIDE | BasicStyle3Fm.AW_HOR_POSITIVE : BasicStyle3Fm.AW_BLEND));
@@ -450,7 +450,7 @@ namespace dravalix.presentation.view
                     loc = HTBOTTOMRIGHT;
                     break;
             }
-            if (loc != -1)
+            if (loc != -1 && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 WinAPI.ReleaseCapture();
                 // Releasing capture and then sending WM_NCLBUTTONDOWN with a border hit-test code

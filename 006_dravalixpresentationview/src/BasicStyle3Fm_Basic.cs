@@ -151,7 +151,7 @@ namespace dravalix.presentation.view
             this.InitFont();
             base.OnLoad(e);
 
-            if (this.Animation)
+            if (this.Animation && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 // The window is shown over 300 ms. With _UseSlideAnimation it slides in left to
                 // right, otherwise it fades in. AW_ACTIVATE makes the form active when the
@@ -405,7 +405,7 @@ namespace dravalix.presentation.view
                     break;
             }
 
-            if (intSide != -1)
+            if (intSide != -1 && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 // Releasing capture first hands the press back to Windows. The WM_NCLBUTTONDOWN
                 // with a hit-test code then starts the system's own sizing on that edge, which

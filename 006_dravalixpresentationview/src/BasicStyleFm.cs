@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using dravalix.datamodel;
 using dravalix.common;
 using dravalix.presentation.controls;
-using dravalix.common.constant;
+using dravalix.common;
 
 namespace dravalix.presentation.view
 {
@@ -129,7 +129,7 @@ namespace dravalix.presentation.view
 
             base.OnLoad(e);
 
-            if (this.Animation)
+            if (this.Animation && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 // The | operator binds tighter than ?:, so the slide branch combines AW_SLIDE with
                 // AW_HOR_POSITIVE.
@@ -382,7 +382,7 @@ namespace dravalix.presentation.view
                     break;
             }
 
-            if (direction != -1)
+            if (direction != -1 && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 // The panel holds mouse capture from its MouseDown. Capture is let go first so the
                 // sent hit-test message starts the system's own sizing on the form.

@@ -55,7 +55,7 @@ namespace dravalix.presentation.view
             ColumnHeader column;
             switch (this.m_type)
             {
-                case MainClassType.TerminalClass:
+                case MainClassType.Terminal:
                     this.Text = MultiLanguage.GetText(MultiLanUnique.DRAVALIX_TERMINAL_DELETE) + string.Format(" ({0}: {1})", MultiLanguage.GetText(MultiLanUnique.TERMINAL_COUNT), this.m_codes.Count);
                     this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.MSG_TERMINALDELETE);
                     column = new ColumnHeader();
@@ -91,7 +91,7 @@ namespace dravalix.presentation.view
                     break;
                 // Employee rows have seven columns, so the result cell is sub-item 6 rather than
                 // 5.
-                case MainClassType.EmployeeUserClass:
+                case MainClassType.Employee:
                     this.Text = MultiLanguage.GetText(MultiLanUnique.DRAVALIX_EMPLOYEE_DELETE) + string.Format(" ({0}: {1})", MultiLanguage.GetText(MultiLanUnique.TERMINAL_COUNT), this.m_codes.Count);
                     this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.MSG_EMPLOYEE_USERDELETE);
                     column = new ColumnHeader();
@@ -130,7 +130,7 @@ namespace dravalix.presentation.view
                     column.TextAlign = HorizontalAlignment.Center;
                     this.lsvDelete.Columns.Add(column);
                     break;
-                case MainClassType.VisitorClass:
+                case MainClassType.Visitor:
                     this.Text = MultiLanguage.GetText(MultiLanUnique.DRAVALIX_VISITORINFO_DELETE) + string.Format(" ({0}: {1})", MultiLanguage.GetText(MultiLanUnique.TERMINAL_COUNT), this.m_codes.Count);
                     this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.MSG_VISITORINFODELETE);
                     column = new ColumnHeader();
@@ -164,7 +164,7 @@ namespace dravalix.presentation.view
                     column.TextAlign = HorizontalAlignment.Center;
                     this.lsvDelete.Columns.Add(column);
                     break;
-                case MainClassType.AuthFlagClass:
+                case MainClassType.Blacklist:
                     this.Text = MultiLanguage.GetText(MultiLanUnique.DRAVALIX_READERINFO_DELETE) + string.Format(" ({0}: {1})", MultiLanguage.GetText(MultiLanUnique.TERMINAL_COUNT), this.m_codes.Count);
                     this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.MSG_GROUPREADERINFODELETE);
                     column = new ColumnHeader();
@@ -247,7 +247,7 @@ namespace dravalix.presentation.view
             // empty result cell that the delete pass fills in.
             switch (this.m_type)
             {
-                case MainClassType.TerminalClass:
+                case MainClassType.Terminal:
                     Terminal terminal;
                     ListViewItem item;
                     foreach (CodeName codename in this.m_codes.GetCodeNames())
@@ -272,7 +272,7 @@ namespace dravalix.presentation.view
                         this.lsvDelete.Items.Add(item);
                     }
                     break;
-                case MainClassType.EmployeeUserClass:
+                case MainClassType.Employee:
                     User user;
                     Employee employee;
                     foreach (CodeName codename in this.m_codes.GetCodeNames())
@@ -308,7 +308,7 @@ namespace dravalix.presentation.view
                         this.lsvDelete.Items.Add(item);
                     }
                     break;
-                case MainClassType.VisitorClass:
+                case MainClassType.Visitor:
                     foreach (CodeName codename in this.m_codes.GetCodeNames())
                     {
                         user = SystemConfig.UserInfo.GetUser(Convert.ToInt32(codename.Code));
@@ -324,7 +324,7 @@ namespace dravalix.presentation.view
                         this.lsvDelete.Items.Add(item);
                     }
                     break;
-                case MainClassType.AuthFlagClass:
+                case MainClassType.Blacklist:
                     foreach (CodeName codename in this.m_codes.GetCodeNames())
                     {
                         user = SystemConfig.UserInfo.GetUser(Convert.ToInt32(codename.Code));
@@ -389,7 +389,7 @@ namespace dravalix.presentation.view
             bool isSucces = true;
             switch (this.m_type)
             {
-                case MainClassType.TerminalClass:
+                case MainClassType.Terminal:
                     for (int i = 0; i < this.lsvDelete.Items.Count; i++)
                     {
                         // This is checked only before each row, so the row in progress finishes.
@@ -438,7 +438,7 @@ namespace dravalix.presentation.view
                         Application.DoEvents();
                     }
                     break;
-                case MainClassType.EmployeeUserClass:
+                case MainClassType.Employee:
                     for (int i = 0; i < this.lsvDelete.Items.Count; i++)
                     {
                         if (isCancel)
@@ -460,7 +460,7 @@ namespace dravalix.presentation.view
                                 // This queues device updates for the removed id with the user's
                                 // access group. It passes an empty string when the user was not
                                 // cached.
-                                socfunction.InsertAutoDownList(JOB.USER, JOB.CARD, id, user != null ? user.AccessGroup : "", "");
+                                socfunction.InsertAutoDownList(JOB.JOB_USER, JOB.CARD, id, user != null ? user.AccessGroup : "", "");
 
                                 this.lsvDelete.Items[i].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.COMMON_SUCCESS);
                                 this.lsvDelete.Items[i].BackColor = Color.LightSkyBlue;
@@ -488,7 +488,7 @@ namespace dravalix.presentation.view
                         Application.DoEvents();
                     }
                     break;
-                case MainClassType.VisitorClass:
+                case MainClassType.Visitor:
                     for (int i = 0; i < this.lsvDelete.Items.Count; i++)
                     {
                         if (isCancel)
@@ -530,7 +530,7 @@ namespace dravalix.presentation.view
                         Application.DoEvents();
                     }
                     break;
-                case MainClassType.AuthFlagClass:
+                case MainClassType.Blacklist:
                     for (int i = 0; i < this.lsvDelete.Items.Count; i++)
                     {
                         if (isCancel)
@@ -557,7 +557,7 @@ namespace dravalix.presentation.view
                                     DBFunction socfunction = new DBFunction();
                                     // Unlike the employee case, this always passes an empty access
                                     // group, even when the user was cached.
-                                    socfunction.InsertAutoDownList(JOB.USER, JOB.CARD, id, "", "");
+                                    socfunction.InsertAutoDownList(JOB.JOB_USER, JOB.CARD, id, "", "");
 
                                     this.lsvDelete.Items[i].SubItems[5].Text = MultiLanguage.GetText(MultiLanUnique.COMMON_SUCCESS);
                                     this.lsvDelete.Items[i].BackColor = Color.LightSkyBlue;

@@ -215,5 +215,10 @@ namespace dravalix.presentation.view {
                 this.onDoubleClick(Convert.ToInt32(this.lsvFind.SelectedItems[0].SubItems[0].Text));
             }
         }
+
+        private enum enumFindTerminalType {
+            ID,
+            NAME
+        }
     }
 }

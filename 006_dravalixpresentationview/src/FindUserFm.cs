@@ -575,15 +575,15 @@ namespace dravalix.presentation.view
 													 "iCardInfo"
 													 , 5
 													 , ""
-													 , "L_CardSize", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, byRfidCardSizeData, 4, byRfidAuthkeyTypeData
-													 , "L_CardType", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, byRfidCardTypeData, 4, byRfidAuthkeyTypeData
-													 , "L_ReadType", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, byRfidReadTypeData, 4, byRfidAuthkeyTypeData
-													 , "L_TemplateSize", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, byRfidTemplateSizeData, 4, byRfidAuthkeyTypeData
-													 , "L_TemplateCount", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, byRfidTemplateCountData, 4, byRfidAuthkeyTypeData);
+													 , "L_CardSize", dravalix.socket.client.UDBClient.DefColType.COL_LONG, byRfidCardSizeData, 4, byRfidAuthkeyTypeData
+													 , "L_CardType", dravalix.socket.client.UDBClient.DefColType.COL_LONG, byRfidCardTypeData, 4, byRfidAuthkeyTypeData
+													 , "L_ReadType", dravalix.socket.client.UDBClient.DefColType.COL_LONG, byRfidReadTypeData, 4, byRfidAuthkeyTypeData
+													 , "L_TemplateSize", dravalix.socket.client.UDBClient.DefColType.COL_LONG, byRfidTemplateSizeData, 4, byRfidAuthkeyTypeData
+													 , "L_TemplateCount", dravalix.socket.client.UDBClient.DefColType.COL_LONG, byRfidTemplateCountData, 4, byRfidAuthkeyTypeData);
 
 			// OK uses the stored settings, Fail falls back to the defaults, and any other result
 			// stops the read.
-			if (queryRet == (byte)(dravalix.socket.udb.DBRetFlag.eDBRetFlag_OK) )
+			if (queryRet == (byte)(dravalix.socket.client.UDBClient.DefRsp.RSP_OK) )
 			{				
 				_nRfidCardSize = System.BitConverter.ToInt32(byRfidCardSizeData, 0);
 				_nRfidCardType = System.BitConverter.ToInt32(byRfidCardTypeData, 0);
@@ -603,7 +603,7 @@ namespace dravalix.presentation.view
 				}
 
 			}
-			else if (queryRet == (byte)(dravalix.socket.udb.DBRetFlag.eDBRetFlag_Fail))
+			else if (queryRet == (byte)(dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR))
 			{
 				_nRfidAuthkeyType = 0;
 			}
@@ -691,21 +691,21 @@ namespace dravalix.presentation.view
 						 "iCardLayout"
 						 , 6
 						 , "order by L_Index"
-						 , "L_Sector", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, sector_EM, sector_EM.Length, sectorLen_EM
-						 , "L_Block", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, block_EM, block_EM.Length, blockLen_EM
-						 , "L_Start", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, start_EM, start_EM.Length, startLen_EM
-						 , "L_Length", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, length_EM, length_EM.Length, lengthLen_EM
-						 , "L_KeyType", dravalix.socket.client.UDBClient.DefColType.COL_INTEGER, KeyType_EM, KeyType_EM.Length, KeyTypeLen_EM
-						 , "C_KeyValue", dravalix.socket.client.UDBClient.DefColType.COL_BLOB, ba6_EM, ba6_EM.Length, tmp_len_EM);
+						 , "L_Sector", dravalix.socket.client.UDBClient.DefColType.COL_LONG, sector_EM, sector_EM.Length, sectorLen_EM
+						 , "L_Block", dravalix.socket.client.UDBClient.DefColType.COL_LONG, block_EM, block_EM.Length, blockLen_EM
+						 , "L_Start", dravalix.socket.client.UDBClient.DefColType.COL_LONG, start_EM, start_EM.Length, startLen_EM
+						 , "L_Length", dravalix.socket.client.UDBClient.DefColType.COL_LONG, length_EM, length_EM.Length, lengthLen_EM
+						 , "L_KeyType", dravalix.socket.client.UDBClient.DefColType.COL_LONG, KeyType_EM, KeyType_EM.Length, KeyTypeLen_EM
+						 , "C_KeyValue", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, ba6_EM, ba6_EM.Length, tmp_len_EM);
 
 
 						// Each layout row, in L_Index order, names a sector and block to read; the
 						// bytes from L_Start for L_Length are appended, so the card number is the
 						// concatenation of all rows in that order.
-						while (queryRet == (byte)(dravalix.socket.udb.DBRetFlag.eDBRetFlag_OK))
+						while (queryRet == (byte)(dravalix.socket.client.UDBClient.DefRsp.RSP_OK))
 						{
 							queryRet = SocketManager.UDBClient.dbFetchGet();
-							if (queryRet == (byte)(dravalix.socket.udb.DBRetFlag.eDBRetFlag_OK))
+							if (queryRet == (byte)(dravalix.socket.client.UDBClient.DefRsp.RSP_OK))
 							{
 								int _sector = BitConverter.ToInt32(sector_EM, 0);
 								int _block = BitConverter.ToInt32(block_EM, 0);
@@ -736,7 +736,7 @@ namespace dravalix.presentation.view
 							}
 						}
 
-						if (queryRet == (byte)(dravalix.socket.udb.DBRetFlag.eDBRetFlag_NOT_FOUND))
+						if (queryRet == (byte)(dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA))
 						{
 							MessageBoxEx.Show("[FR:iCardLayout] Fail to Read Card");
 							cbbFind.Text = "Read Error. !!!";
@@ -1018,7 +1018,7 @@ namespace dravalix.presentation.view
 			this.btnReadCard.ButtonText = "#찾기";
 			this.btnReadCard.ButtonTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.btnReadCard.ButtonTextColor = System.Drawing.Color.White;
-			this.btnReadCard.ButtonTextSize = 9F;
+			this.btnReadCard.ButtonTextSize = 9;
 			this.btnReadCard.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_blue;
 			this.btnReadCard.Location = new System.Drawing.Point(290, 13);
 			this.btnReadCard.Name = "btnReadCard";
@@ -1119,7 +1119,7 @@ namespace dravalix.presentation.view
 			this.btnClose.ButtonText = "#닫기";
 			this.btnClose.ButtonTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.btnClose.ButtonTextColor = System.Drawing.Color.White;
-			this.btnClose.ButtonTextSize = 9F;
+			this.btnClose.ButtonTextSize = 9;
 			this.btnClose.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_gry;
 			this.btnClose.Location = new System.Drawing.Point(438, 139);
 			this.btnClose.Name = "btnClose";
@@ -1139,7 +1139,7 @@ namespace dravalix.presentation.view
 			this.btnFind.ButtonText = "#찾기";
 			this.btnFind.ButtonTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.btnFind.ButtonTextColor = System.Drawing.Color.White;
-			this.btnFind.ButtonTextSize = 9F;
+			this.btnFind.ButtonTextSize = 9;
 			this.btnFind.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_blue;
 			this.btnFind.Location = new System.Drawing.Point(332, 139);
 			this.btnFind.Name = "btnFind";
@@ -1198,5 +1198,15 @@ namespace dravalix.presentation.view
 		private dravalix.controls.PictureBoxEx btnFind;
 		private dravalix.controls.PictureBoxEx btnReadCard;
 		private System.Windows.Forms.ColumnHeader col_page;
+
+		/// <summary>
+		/// How the serial of a read card becomes its number, as iCardInfo stores it.
+		/// </summary>
+		private enum RFIDCARDTYPE
+		{
+			CARD_READTYPE_ASCII = 1,
+			CARD_READTYPE_HEXA = 2,
+			CARD_READTYPE_FINFORM = 3
+		}
 	}
 }

@@ -81,7 +81,6 @@ namespace dravalix.presentation.view
             this.Controls.Add(this.lblMsg);
             this.Controls.Add(this.loadingCircle1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "LoadingFm";
             this.Opacity = 0.95D;
             this.ShowInTaskbar = false;

@@ -67,7 +67,7 @@ namespace dravalix.presentation.view
             String config_data = null;
             String[] column = null;
 
-            if(m_type == ColumnType.Monitor)
+            if(m_type == ColumnType.Monitoring)
             {
                 config_data = fm.ReadToEnd(String.Format("{0}\\config\\MonitorListColumn.dat", Global.StartupPath));
                 
@@ -197,7 +197,7 @@ namespace dravalix.presentation.view
 
             FileManager fm = new FileManager();
 
-            if(m_type == ColumnType.Monitor)
+            if(m_type == ColumnType.Monitoring)
             {
                 // FileMode.Create replaces the previous file contents rather than appending.
                 fm.Write(String.Format("{0}\\config\\MonitorListColumn.dat", Global.StartupPath), config_data, System.IO.FileMode.Create);

@@ -90,12 +90,12 @@ namespace dravalix.presentation.view
                             // to tidCipher digits. For example, terminal 7 with tidCipher 4 gives
                             // "AC0007". PadLeft leaves IDs that already have that many digits
                             // unchanged.
-                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONFIGURATION, LOG.LOG_CARD_LAYOUT, LOG.LOG_ACCESS_CONTROLLER,
+                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_SEND,
                                 "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "Standard Card"
                             );
                             break;
                         case 1:
-                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONFIGURATION, LOG.LOG_CARD_LAYOUT, LOG.LOG_ACCESS_CONTROLLER,
+                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_SEND,
                                 "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "FP Card");
                             break;
                         default:
@@ -158,7 +158,7 @@ namespace dravalix.presentation.view
                                             lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = strState;
                                         }); 
                                     dbFunc = new DBFunction();
-                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_DOWNLOAD, LOG.LOG_HOLIDAY, LOG.LOG_ACCESS_CONTROLLER,
+                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_HOLIDAY, LOG.PROC_SEND,
                                         "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                                     break;
                                 case 1:
@@ -175,7 +175,7 @@ namespace dravalix.presentation.view
                                         }); 
 
                                     dbFunc = new DBFunction();
-                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_DOWNLOAD, LOG.LOG_ACCESS_TIME, LOG.LOG_ACCESS_CONTROLLER,
+                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_ACCESSTIME, LOG.PROC_SEND,
                                         "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                                     break;
                                 case 2:
@@ -192,7 +192,7 @@ namespace dravalix.presentation.view
                                         }); 
 
                                     dbFunc = new DBFunction();
-                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_DOWNLOAD, LOG.LOG_ACCESS_GROUP, LOG.LOG_ACCESS_CONTROLLER,
+                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_ACCESSGROUP, LOG.PROC_SEND,
                                         "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                                     break;
                                 case 3:
@@ -206,7 +206,7 @@ namespace dravalix.presentation.view
 
                                         });
                                     dbFunc = new DBFunction();
-                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_DOWNLOAD, LOG.LOG_TIMEZONE, LOG.LOG_ACCESS_CONTROLLER,
+                                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_TIMEZONE, LOG.PROC_SEND,
                                         "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                                     // m_ProcessingCount is reset so the next terminal's holiday
                                     // sequence counts again from 1. The reset happens only on step
@@ -693,12 +693,12 @@ namespace dravalix.presentation.view
                     // value sets the success status without an audit entry.
                     if (ph.Param3[1] == 2)
                     {
-                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONFIGURATION, LOG.LOG_WIEGAND_FORMAT, LOG.LOG_ACCESS_CONTROLLER,
+                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_SET_WIEGAND_FORMAT, LOG.PROC_SEND,
                             "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "In");
                     }
                     else if (ph.Param3[1] == 1)
                     {
-                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONFIGURATION, LOG.LOG_WIEGAND_FORMAT, LOG.LOG_ACCESS_CONTROLLER,
+                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_SET_WIEGAND_FORMAT, LOG.PROC_SEND,
                             "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "Out");
                     }
                 }
@@ -738,7 +738,7 @@ namespace dravalix.presentation.view
 
                         });
                     dbFunc = new DBFunction();
-                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONFIGURATION, LOG.LOG_ZONE_ANTIPASSBACK, LOG.LOG_ACCESS_CONTROLLER,
+                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_ANTIPASSBACK, LOG.PROC_SEND,
                         "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                 }
                 else
@@ -772,7 +772,7 @@ namespace dravalix.presentation.view
 
                         });
                     dbFunc = new DBFunction();
-                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONTROL, LOG.LOG_LOCKDOWN, LOG.LOG_ACCESS_CONTROLLER,
+                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_LOCKDOWN, LOG.PROC_SEND,
                         "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                 }
                 else
@@ -809,12 +809,12 @@ namespace dravalix.presentation.view
                     // entry.
                     if (ph.Param3[0] == 1)
                     {
-                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONTROL, LOG.LOG_EMERGENCY, LOG.LOG_ACCESS_CONTROLLER,
+                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.LOG_EMERGENCY, LOG.PROC_SEND,
                             "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                     }
                     else if (ph.Param3[0] == 0)
                     {
-                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONTROL, LOG.LOG_CLEAR, LOG.LOG_ACCESS_CONTROLLER,
+                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_RESET_EMERGENCY, LOG.PROC_SEND,
                             "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                     }
                 }
@@ -856,17 +856,17 @@ namespace dravalix.presentation.view
                     // locked.
                     if (ph.Param2 == 0)
                     {
-                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONTROL, LOG.LOG_DOOR_OPEN, LOG.LOG_ACCESS_CONTROLLER,
+                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_OPEN, LOG.PROC_SEND,
                             "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                     }
                     else if (ph.Param2 == 1)
                     {
-                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONTROL, LOG.LOG_UNLOCKED, LOG.LOG_ACCESS_CONTROLLER,
+                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_UNLOCK, LOG.PROC_SEND,
                             "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                     }
                     else if (ph.Param2 == 2)
                     {
-                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_CONTROL, LOG.LOG_LOCKED, LOG.LOG_ACCESS_CONTROLLER,
+                        dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_LOCK, LOG.PROC_SEND,
                             "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
                     }
                 }

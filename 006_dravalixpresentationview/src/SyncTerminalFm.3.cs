@@ -75,9 +75,9 @@ namespace dravalix.presentation.view
                             // Ids are zero-padded to the configured widths. For example, user 42
                             // with uidCipher 6 becomes "000042", and the terminal id gets the "AC"
                             // prefix after padding.
-                            dbc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SYSTEM_LOG_AUDIT,
-                                LOG.SYSTEM_AUDIT_DOWNLOAD,
-                                LOG.SYSTEM_AUDIT_USER,
+                            dbc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL,
+                                LOG.DETAIL_TERMINAL_USER,
+                                LOG.PROC_SEND,
                                 ph.Param1.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                                 "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                             if (lsvTerminal.InvokeRequired)
@@ -134,9 +134,9 @@ namespace dravalix.presentation.view
                             var dbc1 = new DBFunction();
                             // Skipped users are audited with SYSTEM_AUDIT_DELETE, not
                             // SYSTEM_AUDIT_USER.
-                            dbc1.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SYSTEM_LOG_AUDIT,
-                                LOG.SYSTEM_AUDIT_DOWNLOAD,
-                                LOG.SYSTEM_AUDIT_DELETE,
+                            dbc1.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL,
+                                LOG.DETAIL_TERMINAL_USER,
+                                LOG.PROC_DELETE,
                                 ph.Param1.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                                 "AC" + ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                             if (lsvTerminal.InvokeRequired)
@@ -339,15 +339,15 @@ namespace dravalix.presentation.view
                 var nFaceExtraLen = 0;
                 byte[] d_AuthType = new byte[4];
                 byte[] l_AuthType = new byte[4];
-                var terminalAuthType = new TERMINAL_AUTHPROPERTY();
+                var terminalAuthType = new TERMINAL_AUTHTYPE();
                 // A terminal's auth type is read once and cached. If the read fails nothing is
-                // cached, the default TERMINAL_AUTHPROPERTY is used, and the read is tried again
+                // cached, the default TERMINAL_AUTHTYPE is used, and the read is tried again
                 // on the next send.
                 if (!m_SendTerminalAuthType.ContainsKey(nTid))
                 {
                     string strQuery = string.Format("where L_ID={0}", nTid);
                     var nErr = SocketManager.UDBClient.dbRecordRead("tTerminal", 1, strQuery,
-                        "L_AuthType", DefColType.DB_DWORD, l_AuthType, l_AuthType.Length, d_AuthType);
+                        "L_AuthType", DefColType.COL_LONG, l_AuthType, l_AuthType.Length, d_AuthType);
                     if (nErr == 0)
                     {
                         var val = BitConverter.ToUInt16(l_AuthType, 0);
@@ -565,21 +565,21 @@ namespace dravalix.presentation.view
             byte u_Error = 0;
             strQuery = string.Format("where L_Id = {0}", UserID);
             u_Error = SocketManager.UDBClient.dbRecordRead("tUser", 15, strQuery,
-                "C_Name", DefColType.DB_BINARY, d_Name, d_Name.Length, l_Name,
-                "C_Unique", DefColType.DB_BINARY, d_Unique, d_Unique.Length, l_Unique,
-                "L_OptDateLimit", DefColType.DB_DWORD, d_OptDateLimit, sizeof (UInt32), tmpShort,
-                "C_DateLimit", DefColType.DB_UTF8TEXT, d_DateLimit, d_DateLimit.Length, l_DateLimit,
-                "L_AuthValue", DefColType.DB_DWORD, d_AuthValue, sizeof (UInt32), tmpShort,
-                "C_Password", DefColType.DB_BINARY, d_Password, d_Password.Length, l_Password,
-                "L_Identify", DefColType.DB_DWORD, d_Identify, sizeof (UInt32), tmpShort,
-                "L_VerifyLevel", DefColType.DB_DWORD, d_VerifyLevel, sizeof (UInt32), tmpShort,
-                "C_AccessGroup", DefColType.DB_UTF8TEXT, d_AccessGroup, d_AccessGroup.Length, tmpShort,
-                "L_Blacklist", DefColType.DB_DWORD, d_blacklist, sizeof (UInt32), tmpShort,
-                "L_ExceptPassback", DefColType.DB_DWORD, d_exceptpassback, sizeof (UInt32), tmpShort,
-                "L_Partition", DefColType.DB_DWORD, d_Partition, sizeof (UInt32), tmpShort,
-                "L_FaceIdentify", DefColType.DB_DWORD, d_Face1toN, sizeof (UInt32), tmpShort,
-                "B_DuressFinger", DefColType.DB_BLOB, d_DuressFinger, d_DuressFinger.Length, l_DuressFinger,
-                "L_IrisIdentify", DefColType.DB_DWORD, d_Iris1toN, sizeof (UInt32), tmpShort
+                "C_Name", DefColType.COL_VCHAR, d_Name, d_Name.Length, l_Name,
+                "C_Unique", DefColType.COL_VCHAR, d_Unique, d_Unique.Length, l_Unique,
+                "L_OptDateLimit", DefColType.COL_LONG, d_OptDateLimit, sizeof (UInt32), tmpShort,
+                "C_DateLimit", DefColType.COL_CHAR, d_DateLimit, d_DateLimit.Length, l_DateLimit,
+                "L_AuthValue", DefColType.COL_LONG, d_AuthValue, sizeof (UInt32), tmpShort,
+                "C_Password", DefColType.COL_VCHAR, d_Password, d_Password.Length, l_Password,
+                "L_Identify", DefColType.COL_LONG, d_Identify, sizeof (UInt32), tmpShort,
+                "L_VerifyLevel", DefColType.COL_LONG, d_VerifyLevel, sizeof (UInt32), tmpShort,
+                "C_AccessGroup", DefColType.COL_CHAR, d_AccessGroup, d_AccessGroup.Length, tmpShort,
+                "L_Blacklist", DefColType.COL_LONG, d_blacklist, sizeof (UInt32), tmpShort,
+                "L_ExceptPassback", DefColType.COL_LONG, d_exceptpassback, sizeof (UInt32), tmpShort,
+                "L_Partition", DefColType.COL_LONG, d_Partition, sizeof (UInt32), tmpShort,
+                "L_FaceIdentify", DefColType.COL_LONG, d_Face1toN, sizeof (UInt32), tmpShort,
+                "B_DuressFinger", DefColType.COL_LVBINARY, d_DuressFinger, d_DuressFinger.Length, l_DuressFinger,
+                "L_IrisIdentify", DefColType.COL_LONG, d_Iris1toN, sizeof (UInt32), tmpShort
                 );
             if (u_Error == 0)
             {

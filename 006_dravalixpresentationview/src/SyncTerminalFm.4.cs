@@ -26,9 +26,9 @@ namespace dravalix.presentation.view
             byte ret = 0;
 
             strSQLWhere = string.Format("where L_TID = {0} and L_UID = {1}", TerminalID, UserID);
-            ret = SocketManager.UDBClient.dbRecordRead("iTerminalAdmin", 1, strSQLWhere, "L_UID", UDBClient.DefColType.DEF_COL_INTEGER, pTID, pTID.Length, pUID);
+            ret = SocketManager.UDBClient.dbRecordRead("iTerminalAdmin", 1, strSQLWhere, "L_UID", UDBClient.DefColType.COL_LONG, pTID, pTID.Length, pUID);
 
-            if (ret == Errcode.SUCCESS)
+            if (ret == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 return true;
             }
@@ -65,13 +65,13 @@ namespace dravalix.presentation.view
                     IsWideCharSize = new byte[4];
                 condition = string.Format("WHERE L_UID = {0}", UserID);
 
-                ret = SocketManager.UDBClient.dbRecordRead("iUserFinger", 2, condition, "L_IsWideChar", UDBClient.DefColType.DEF_COL_INTEGER, IsWideChar, IsWideChar.Length, IsWideCharSize
-                    , "B_TextFIR", UDBClient.DefColType.DEF_COL_BINARY, TextFIR, TextFIR.Length, SizeOfLength);
+                ret = SocketManager.UDBClient.dbRecordRead("iUserFinger", 2, condition, "L_IsWideChar", UDBClient.DefColType.COL_LONG, IsWideChar, IsWideChar.Length, IsWideCharSize
+                    , "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, TextFIR, TextFIR.Length, SizeOfLength);
 
                 // The stored length is checked only after the read, so a failed read or an empty
                 // template adds no fingerprint records.
                 int nTextFIRLength = BitConverter.ToInt32(SizeOfLength, 0);
-                if (ret == Errcode.SUCCESS && nTextFIRLength > 0)
+                if (ret == (byte)UDBClient.DefRsp.RSP_OK && nTextFIRLength > 0)
                 {
                     UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.FIR_TEXTENCODE textFIR = new UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.FIR_TEXTENCODE();
                     UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR inputfir = new UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR();
@@ -218,13 +218,13 @@ namespace dravalix.presentation.view
                 condition = string.Format("WHERE L_UID = {0}", UserID);
                 try
                 {
-                    ret = SocketManager.UDBClient.dbFetchRead("iUserCard", 1, condition, "C_CardNum", UDBClient.DefColType.DEF_COL_CHAR, CardNum, CardNum.Length, Size);
-                    if (ret == Errcode.SUCCESS)
+                    ret = SocketManager.UDBClient.dbFetchRead("iUserCard", 1, condition, "C_CardNum", UDBClient.DefColType.COL_VCHAR, CardNum, CardNum.Length, Size);
+                    if (ret == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         // Each fetched row turns into one card record, so a user with several
                         // cards gets several records. dbFetchEnd in the finally block runs even
                         // when the read or the loop throws.
-                        while (SocketManager.UDBClient.dbFetchGet() == Errcode.SUCCESS)
+                        while (SocketManager.UDBClient.dbFetchGet() == (byte)UDBClient.DefRsp.RSP_OK)
                         {
                             string strCardNum = Common.GetString(CardNum, 0, BitConverter.ToInt32(Size, 0));
                             bool bCardValid = true;
@@ -271,8 +271,8 @@ namespace dravalix.presentation.view
                 byte[] pLength = new byte[4]; ;
 
                 condition = string.Format("WHERE L_UID = {0}", UserID);
-                ret = SocketManager.UDBClient.dbRecordRead("iUserPicture", 1, condition, "B_Picture", UDBClient.DefColType.DEF_COL_BINARY, pPictureData, pPictureData.Length, pLength);
-                if (ret == Errcode.SUCCESS)
+                ret = SocketManager.UDBClient.dbRecordRead("iUserPicture", 1, condition, "B_Picture", UDBClient.DefColType.COL_BINARY, pPictureData, pPictureData.Length, pLength);
+                if (ret == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     // The picture length is cast to Int16 for the 2-byte length field. Lengths
                     // above 32767 become negative and fail the greater-than-zero test, so such a
@@ -299,9 +299,9 @@ namespace dravalix.presentation.view
                 byte[] pLength = new byte[4];
                 byte ret1 = 0;
                 condition = string.Format("WHERE L_ID = {0}", UserID);
-                ret1 = SocketManager.UDBClient.dbRecordRead("tUser", 1, condition, "C_UserMessage", UDBClient.DefColType.DEF_COL_STRING, UserMessage, UserMessage.Length, pLength);
+                ret1 = SocketManager.UDBClient.dbRecordRead("tUser", 1, condition, "C_UserMessage", UDBClient.DefColType.COL_VCHAR, UserMessage, UserMessage.Length, pLength);
                 Int16 pLength16 = (Int16)BitConverter.ToInt32(pLength, 0);
-                if (ret1 == Errcode.SUCCESS && pLength16 > 0)
+                if (ret1 == (byte)UDBClient.DefRsp.RSP_OK && pLength16 > 0)
                 {
                     pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_USER_MESSAGE;
                     pExtraDataLen++;
@@ -355,19 +355,19 @@ namespace dravalix.presentation.view
             // The join with tEmploye and cPost brings in the department name and code. A user with
             // no matching employee or post row returns no record, and the VoIP block is skipped.
             condition_vd = string.Format("WHERE a.L_ID = {0} and a.L_ID = b.L_UID and b.C_Post = c.c_code", UserID);
-            ret = SocketManager.UDBClient.dbRecordRead("tUser a, tEmploye b, cPost c", 13, condition_vd, "a.L_VOIPUsed", UDBClient.DefColType.DEF_COL_INTEGER, property_voip, property_voip.Length, property_voip_size,
-                "a.L_DoorOpen", UDBClient.DefColType.DEF_COL_INTEGER, door_open_sec, door_open_sec.Length, door_open_sec_size,
-                "a.L_AutoAnswer", UDBClient.DefColType.DEF_COL_INTEGER, addr1_auto_answer, addr1_auto_answer.Length, addr1_auto_answer_size,
-                "a.L_EnableMeta1", UDBClient.DefColType.DEF_COL_INTEGER, addr1_meta, addr1_meta.Length, addr1_meta_size,
-                "a.L_RingCount1", UDBClient.DefColType.DEF_COL_INTEGER, addr1_ringcount, addr1_ringcount.Length, addr1_ringcount_size,
-                "a.C_LoginID1", UDBClient.DefColType.DEF_COL_STRING, addr1_logon_id, addr1_logon_id.Length, addr1_logon_id_size,
-                "a.C_SipAddr1", UDBClient.DefColType.DEF_COL_STRING, addr1_sip_addr, addr1_sip_addr.Length, addr1_sip_addr_size,
-                "a.L_EnableMeta2", UDBClient.DefColType.DEF_COL_INTEGER, addr2_meta, addr2_meta.Length, addr2_meta_size,
-                "a.L_RingCount2", UDBClient.DefColType.DEF_COL_INTEGER, addr2_ringcount, addr2_ringcount.Length, addr2_ringcount_size, 
-                "a.C_LoginID2", UDBClient.DefColType.DEF_COL_STRING, addr2_logon_id, addr2_logon_id.Length, addr2_logon_id_size,
-                "a.C_SipAddr2", UDBClient.DefColType.DEF_COL_STRING, addr2_sip_addr, addr2_sip_addr.Length, addr2_sip_addr_size, 
-                "c.c_name", UDBClient.DefColType.DEF_COL_STRING, property_department, property_department.Length, property_department_size,
-                "c.c_code", UDBClient.DefColType.DEF_COL_STRING, property_department_code, property_department_code.Length, property_department_code_size);
+            ret = SocketManager.UDBClient.dbRecordRead("tUser a, tEmploye b, cPost c", 13, condition_vd, "a.L_VOIPUsed", UDBClient.DefColType.COL_LONG, property_voip, property_voip.Length, property_voip_size,
+                "a.L_DoorOpen", UDBClient.DefColType.COL_LONG, door_open_sec, door_open_sec.Length, door_open_sec_size,
+                "a.L_AutoAnswer", UDBClient.DefColType.COL_LONG, addr1_auto_answer, addr1_auto_answer.Length, addr1_auto_answer_size,
+                "a.L_EnableMeta1", UDBClient.DefColType.COL_LONG, addr1_meta, addr1_meta.Length, addr1_meta_size,
+                "a.L_RingCount1", UDBClient.DefColType.COL_LONG, addr1_ringcount, addr1_ringcount.Length, addr1_ringcount_size,
+                "a.C_LoginID1", UDBClient.DefColType.COL_VCHAR, addr1_logon_id, addr1_logon_id.Length, addr1_logon_id_size,
+                "a.C_SipAddr1", UDBClient.DefColType.COL_VCHAR, addr1_sip_addr, addr1_sip_addr.Length, addr1_sip_addr_size,
+                "a.L_EnableMeta2", UDBClient.DefColType.COL_LONG, addr2_meta, addr2_meta.Length, addr2_meta_size,
+                "a.L_RingCount2", UDBClient.DefColType.COL_LONG, addr2_ringcount, addr2_ringcount.Length, addr2_ringcount_size, 
+                "a.C_LoginID2", UDBClient.DefColType.COL_VCHAR, addr2_logon_id, addr2_logon_id.Length, addr2_logon_id_size,
+                "a.C_SipAddr2", UDBClient.DefColType.COL_VCHAR, addr2_sip_addr, addr2_sip_addr.Length, addr2_sip_addr_size, 
+                "c.c_name", UDBClient.DefColType.COL_VCHAR, property_department, property_department.Length, property_department_size,
+                "c.c_code", UDBClient.DefColType.COL_CHAR, property_department_code, property_department_code.Length, property_department_code_size);
 
             int property_voip_value = 0, 
                 door_open_sec_flag = 0, 
@@ -388,7 +388,7 @@ namespace dravalix.presentation.view
 
             // Only DB_NO_RECORD is treated as a failure here. Any other error still takes the else
             // branch and decodes whatever the buffers hold.
-            if (ret == Errcode.DB_NO_RECORD)
+            if (ret == (byte)UDBClient.DefRsp.RSP_NODATA)
             {
                 log.Error(string.Format("[R:tUser] Fail to get download VoipInfo.!!! UserID:{0}", UserID));
 
@@ -499,7 +499,7 @@ namespace dravalix.presentation.view
                     // The lift floor bytes for the access group are read directly into addr1_meta,
                     // and they overwrite the meta and ring count values set above whenever a row
                     // is found.
-                    ret = SocketManager.UDBClient.dbRecordRead("cAccessLiftOption", 1, condition_acl, "B_LiftFloor", UDBClient.DefColType.DEF_COL_BINARY, voip_data.user_info.addr1_meta, voip_data.user_info.addr1_meta.Length, lift_floor);
+                    ret = SocketManager.UDBClient.dbRecordRead("cAccessLiftOption", 1, condition_acl, "B_LiftFloor", UDBClient.DefColType.COL_LVBINARY, voip_data.user_info.addr1_meta, voip_data.user_info.addr1_meta.Length, lift_floor);
 
                     pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_VOIP_INFO;
                     pExtraDataLen++;
@@ -537,12 +537,12 @@ namespace dravalix.presentation.view
                 condition_mkey = string.Format("On (a.L_ID = b.L_UID) where a.L_ID = {0}", UserID);
 
                 ret = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 4, condition_mkey,
-                    "b.C_CountryCode", UDBClient.DefColType.DEF_COL_STRING, CountryCode, CountryCode.Length, CountryCodeSize,
-                    "b.L_IssueCount", UDBClient.DefColType.DEF_COL_INTEGER, IssueCount, IssueCount.Length, IssueCountSize,
-                    "b.C_MobilePhone", UDBClient.DefColType.DEF_COL_STRING, MobilePhone, MobilePhone.Length, MobilePhoneSize,
-                    "b.B_UUID", UDBClient.DefColType.DEF_COL_BINARY, UUID, UUID.Length, UUIDParamSize);
+                    "b.C_CountryCode", UDBClient.DefColType.COL_VCHAR, CountryCode, CountryCode.Length, CountryCodeSize,
+                    "b.L_IssueCount", UDBClient.DefColType.COL_LONG, IssueCount, IssueCount.Length, IssueCountSize,
+                    "b.C_MobilePhone", UDBClient.DefColType.COL_VCHAR, MobilePhone, MobilePhone.Length, MobilePhoneSize,
+                    "b.B_UUID", UDBClient.DefColType.COL_LVBINARY, UUID, UUID.Length, UUIDParamSize);
 
-                if (ret != Errcode.SUCCESS)
+                if (ret != (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     log.Error("[R:tUser a left outer join iUserMobilekey b] Fail to get download MobileKeyInfo.!!!");
 
@@ -588,9 +588,9 @@ namespace dravalix.presentation.view
                 byte[] pIrisLength = new byte[4]; ;
 
                 condition = string.Format("WHERE L_UID = {0}", UserID);
-                ret = SocketManager.UDBClient.dbRecordRead("iUserIris", 1, condition, "B_Iris", UDBClient.DefColType.DEF_COL_BINARY, pIrisData, pIrisData.Length, pIrisLength);
+                ret = SocketManager.UDBClient.dbRecordRead("iUserIris", 1, condition, "B_Iris", UDBClient.DefColType.COL_LVBINARY, pIrisData, pIrisData.Length, pIrisLength);
                 int nIrisLength = BitConverter.ToInt32(pIrisLength, 0);
-                if (ret == Errcode.SUCCESS && nIrisLength > 0)
+                if (ret == (byte)UDBClient.DefRsp.RSP_OK && nIrisLength > 0)
                 {
                     int irisPos = 0;
 
@@ -663,9 +663,9 @@ namespace dravalix.presentation.view
             byte[] pFaceBuf = new byte[80000 + 1];
             byte[] pTotalDataSize = new byte[4];
             condition = string.Format("WHERE L_UID = {0}", UserID);
-            ret = SocketManager.UDBClient.dbRecordRead("iUserFace", 1, condition, "B_Face", UDBClient.DefColType.DEF_COL_BINARY, pFaceBuf, pFaceBuf.Length, pTotalDataSize);
+            ret = SocketManager.UDBClient.dbRecordRead("iUserFace", 1, condition, "B_Face", UDBClient.DefColType.COL_LVBINARY, pFaceBuf, pFaceBuf.Length, pTotalDataSize);
             int totalsize = BitConverter.ToInt32(pTotalDataSize, 0);
-            if (ret == Errcode.SUCCESS)
+            if (ret == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 if (totalsize > 0)
                 {
@@ -737,8 +737,8 @@ namespace dravalix.presentation.view
             byte[] TID = new byte[4], AreaCode = new byte[4];
             
             strSQLWhere = string.Format("where L_UID = {0} and L_TID = {1}", UserID, TerminalID);
-            retResult = SocketManager.UDBClient.dbRecordRead("iTerminalAdmin", 1, strSQLWhere, "L_TID", UDBClient.DefColType.DEF_COL_INTEGER, TID, TID.Length, AreaCode);
-            if (Errcode.SUCCESS == retResult)
+            retResult = SocketManager.UDBClient.dbRecordRead("iTerminalAdmin", 1, strSQLWhere, "L_TID", UDBClient.DefColType.COL_LONG, TID, TID.Length, AreaCode);
+            if ((byte)UDBClient.DefRsp.RSP_OK == retResult)
             {
                 return 1;
             }
@@ -747,13 +747,13 @@ namespace dravalix.presentation.view
             // Only access group rows with L_Type 1 count, and their access code must name an area
             // that contains this terminal.
             strSQLWhere = string.Format("where a.C_Code = '{0}' and a.L_Type = 1 and a.C_AccessCode = b.C_Code and b.L_TID = {1}", EscapeSqlValue(Common.GetCode(pAccessGroup)), TerminalID);
-            retResult = SocketManager.UDBClient.dbRecordRead("iAccessGroup a, iAccessArea b", 1, strSQLWhere, "b.L_TID", UDBClient.DefColType.DEF_COL_INTEGER, TID, TID.Length, AreaCode);
-            if (Errcode.SUCCESS == retResult)
+            retResult = SocketManager.UDBClient.dbRecordRead("iAccessGroup a, iAccessArea b", 1, strSQLWhere, "b.L_TID", UDBClient.DefColType.COL_LONG, TID, TID.Length, AreaCode);
+            if ((byte)UDBClient.DefRsp.RSP_OK == retResult)
             {
                 return 1;
             }
 
-            if (Errcode.DB_NO_RECORD == retResult)
+            if ((byte)UDBClient.DefRsp.RSP_NODATA == retResult)
             {
                 ret = -1;
             }

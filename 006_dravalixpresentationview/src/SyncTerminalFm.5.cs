@@ -21,7 +21,7 @@ namespace dravalix.presentation.view
             int nRecordNo = 0;
             byte[] pHoliday = new byte[0];
             DBFunction DB = new DBFunction();
-            SystemConfig.HolidayInfo = DB.GetCodeNameList(DBTable.iHOLIDAY, "");
+            SystemConfig.HolidayInfo = DB.GetCodeNameList(DBTable.cHoliday, "");
             int StructureSize = 0;
             byte[] bCode = null;
             foreach (CodeName item in SystemConfig.HolidayInfo.GetCodeNames())
@@ -67,7 +67,7 @@ namespace dravalix.presentation.view
                 try
                 {
                     code = SocketManager.UDBClient.dbFetchRead("iHoliday", 1, strCondition,
-                    "C_Holiday", UDBClient.DefColType.C_BYTEARRAY, ptHoliday, ptHoliday.Length, nSize);
+                    "C_Holiday", UDBClient.DefColType.COL_VCHAR, ptHoliday, ptHoliday.Length, nSize);
 
                     if (code == 0)
                     {
@@ -242,9 +242,9 @@ namespace dravalix.presentation.view
                 // An empty condition reads every time zone row. The code, the auth byte and the
                 // zone remark come back together in each fetch.
                 code = SocketManager.UDBClient.dbFetchRead("cTimezone", 3, strCondition,
-                     "C_Code", UDBClient.DefColType.C_BYTEARRAY, ptTimezone, ptTimezone.Length, nCodeSize,
-                     "L_AuthValue", UDBClient.DefColType.C_DWORD, pAuthValue, pAuthValue.Length, nAuthValueSize,
-                     "C_Remark", UDBClient.DefColType.C_STRING, pRemark, pRemark.Length, nRemarkSize);
+                     "C_Code", UDBClient.DefColType.COL_CHAR, ptTimezone, ptTimezone.Length, nCodeSize,
+                     "L_AuthValue", UDBClient.DefColType.COL_LONG, pAuthValue, pAuthValue.Length, nAuthValueSize,
+                     "C_Remark", UDBClient.DefColType.COL_CHAR, pRemark, pRemark.Length, nRemarkSize);
                 if (code == 0)
                 {
                     while (SocketManager.UDBClient.dbFetchGet() == 0)
@@ -370,7 +370,7 @@ namespace dravalix.presentation.view
                 try
                 {
                     code = SocketManager.UDBClient.dbFetchRead("iTimezone", 1, strCondition2,
-                        "C_Timezone", UDBClient.DefColType.C_BYTEARRAY, pTimezone, pTimezone.Length, nTimezone);
+                        "C_Timezone", UDBClient.DefColType.COL_VCHAR, pTimezone, pTimezone.Length, nTimezone);
                     if (code == 0)
                     {
                         int k = 0;
@@ -689,16 +689,16 @@ namespace dravalix.presentation.view
                 // An empty condition reads every access time row with all ten columns bound, one
                 // buffer per day plus the two holiday columns.
                 code = SocketManager.UDBClient.dbFetchRead("cAccessTime", 10, strCondition,
-                    "C_Code", UDBClient.DefColType.C_BYTEARRAY, ptAccessTime, ptAccessTime.Length, nAccessTime,
-                    "C_Holiday", UDBClient.DefColType.C_BYTEARRAY, pHoliday, pHoliday.Length, nHoliday,
-                    "C_Sun", UDBClient.DefColType.C_BYTEARRAY, pD0, pD0.Length, nD0,
-                    "C_Mon", UDBClient.DefColType.C_BYTEARRAY, pD1, pD1.Length, nD1,
-                    "C_The", UDBClient.DefColType.C_BYTEARRAY, pD2, pD2.Length, nD2,
-                    "C_Wed", UDBClient.DefColType.C_BYTEARRAY, pD3, pD3.Length, nD3,
-                    "C_Thu", UDBClient.DefColType.C_BYTEARRAY, pD4, pD4.Length, nD4,
-                    "C_Fri", UDBClient.DefColType.C_BYTEARRAY, pD5, pD5.Length, nD5,
-                    "C_Sat", UDBClient.DefColType.C_BYTEARRAY, pD6, pD6.Length, nD6,
-                    "C_Hol", UDBClient.DefColType.C_BYTEARRAY, pHN, pHN.Length, nHN);
+                    "C_Code", UDBClient.DefColType.COL_CHAR, ptAccessTime, ptAccessTime.Length, nAccessTime,
+                    "C_Holiday", UDBClient.DefColType.COL_VCHAR, pHoliday, pHoliday.Length, nHoliday,
+                    "C_Sun", UDBClient.DefColType.COL_VCHAR, pD0, pD0.Length, nD0,
+                    "C_Mon", UDBClient.DefColType.COL_VCHAR, pD1, pD1.Length, nD1,
+                    "C_The", UDBClient.DefColType.COL_VCHAR, pD2, pD2.Length, nD2,
+                    "C_Wed", UDBClient.DefColType.COL_VCHAR, pD3, pD3.Length, nD3,
+                    "C_Thu", UDBClient.DefColType.COL_VCHAR, pD4, pD4.Length, nD4,
+                    "C_Fri", UDBClient.DefColType.COL_VCHAR, pD5, pD5.Length, nD5,
+                    "C_Sat", UDBClient.DefColType.COL_VCHAR, pD6, pD6.Length, nD6,
+                    "C_Hol", UDBClient.DefColType.COL_VCHAR, pHN, pHN.Length, nHN);
                 // A "****" row only skips the copy. code stays 0 from dbFetchGet, so the loop goes
                 // on to the next row, and the loop ends on the first nonzero fetch result.
                 while (code == 0)
@@ -779,7 +779,7 @@ namespace dravalix.presentation.view
             {
                 // Reads every access group code, with an empty condition.
                 code = SocketManager.UDBClient.dbFetchRead("cAccessGroup", 1, "",
-                    "C_Code", UDBClient.DefColType.C_BYTEARRAY, ptAccessGroup, ptAccessGroup.Length, nAccessGroup);
+                    "C_Code", UDBClient.DefColType.COL_CHAR, ptAccessGroup, ptAccessGroup.Length, nAccessGroup);
                 // The same loop shape as the access-time fetch: a skipped "****" row keeps code at
                 // 0, so fetching goes on until dbFetchGet returns nonzero.
                 while (code == 0)
@@ -838,11 +838,11 @@ namespace dravalix.presentation.view
                 {
                     code = SocketManager.UDBClient.dbFetchRead(
                         "iAccessGroup a, iAccessArea b, cAccessArea c", 5, strCondition,
-                        "c.C_Code", UDBClient.DefColType.C_BYTEARRAY, ptAccessGroup2, ptAccessGroup2.Length, nAccessGroup2,
-                        "c.C_AccessTime", UDBClient.DefColType.C_BYTEARRAY, pAC0, pAC0.Length, nAC0,
-                        "c.C_AccessTime2", UDBClient.DefColType.C_BYTEARRAY, pAC1, pAC1.Length, nAC1,
-                        "c.C_AccessTime3", UDBClient.DefColType.C_BYTEARRAY, pAC2, pAC2.Length, nAC2,
-                        "c.C_AccessTime4", UDBClient.DefColType.C_BYTEARRAY, pAC3, pAC3.Length, nAC3);
+                        "c.C_Code", UDBClient.DefColType.COL_CHAR, ptAccessGroup2, ptAccessGroup2.Length, nAccessGroup2,
+                        "c.C_AccessTime", UDBClient.DefColType.COL_VCHAR, pAC0, pAC0.Length, nAC0,
+                        "c.C_AccessTime2", UDBClient.DefColType.COL_VCHAR, pAC1, pAC1.Length, nAC1,
+                        "c.C_AccessTime3", UDBClient.DefColType.COL_VCHAR, pAC2, pAC2.Length, nAC2,
+                        "c.C_AccessTime4", UDBClient.DefColType.COL_VCHAR, pAC3, pAC3.Length, nAC3);
                     // Only the first matching row is used. The break leaves the loop after one
                     // copy, and k is reset to 0 on each pass, so the four access time codes always
                     // land at offsets 4, 8, 12 and 16 of record j.

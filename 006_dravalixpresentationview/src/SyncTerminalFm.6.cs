@@ -17,8 +17,8 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = int.Parse(this.lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
-            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD._SET_USER_SCHEDULE;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_GROUPSHIFT;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID; ;
             packet_header.Param1 = this.m_nShiftCount;
@@ -49,17 +49,17 @@ namespace dravalix.presentation.view
             byte resultOfDbOper = 0;
             resultOfDbOper = dravalix.socket.SocketManager.UDBClient.dbRecordRead("iCardInfo", 3, "",
                 "L_CardType",
-                dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                 btCardType,
                 btCardType.Length,
                 btLen,
                 "L_ReadType",
-                dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                 btReadType,
                 btReadType.Length,
                 btLen,
                 "L_TemplateSize",
-                dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                 btTemplateSize,
                 btTemplateSize.Length,
                 btLen);
@@ -85,27 +85,27 @@ namespace dravalix.presentation.view
             {
                 resultOfDbOper = dravalix.socket.SocketManager.UDBClient.dbFetchRead("iCardLayout", 7, "",
                         "L_Sector",
-                        dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                        dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                         btSector,
                         btSector.Length,
                         btLen,
                         "L_Block",
-                        dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                        dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                         btBlock,
                         btBlock.Length,
                         btLen,
                         "L_Start",
-                        dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                        dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                         btStart,
                         btStart.Length,
                         btLen,
                         "L_Length",
-                        dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                        dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                         btDataLen,
                         btDataLen.Length,
                         btLen,
                         "L_KeyType",
-                        dravalix.socket.client.UDBClient.DefColType.COL_INT32,
+                        dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                         btKeyType,
                         btKeyType.Length,
                         btLen,
@@ -115,7 +115,7 @@ namespace dravalix.presentation.view
                         btKeyValue.Length,
                         btKeyLen,
                         "C_AIDCode",
-                        dravalix.socket.client.UDBClient.DefColType.COL_WCHAR,
+                        dravalix.socket.client.UDBClient.DefColType.COL_VCHAR,
                         btAIDCode,
                         btAIDCode.Length,
                         btAiidCodeLen);
@@ -179,8 +179,8 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = Convert.ToInt32(this.lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
-            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD._DEF_CARD_INFO;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_CARDLAYOUT;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID; ;
             packet_header.TerminalID = m_TerminalID;
             packet_header.Param1 = this.m_CardType;
@@ -212,8 +212,8 @@ namespace dravalix.presentation.view
             byte bDoorNo = (byte)(nDoorNumber);
             byte bFunction = 1;
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
-            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD._OPEN_DOOR;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_OPENDOOR;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
             packet_header.Param2 = bDoorNo;
@@ -240,8 +240,8 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = Convert.ToInt32(lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
-            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD._SET_DYNAMIC_SRVROP;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SET_EMERGENCY;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
             packet_header.Param1 = 0;
@@ -267,8 +267,8 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = Convert.ToInt32(lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
-            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD._LOCK_TERMINAL;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.TERMINAL_LOCK_CONTROL;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
             // m_procType 1 sets the lock flag; any other value sends 0.
@@ -296,7 +296,7 @@ namespace dravalix.presentation.view
         void GetTerminalAccessLogData()
         {
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -361,7 +361,7 @@ namespace dravalix.presentation.view
             m_LogCount = 0;
             m_LogBase = 0;
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -434,7 +434,7 @@ namespace dravalix.presentation.view
             m_LogCount = 0;
             m_LogBase = 0;
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -456,7 +456,7 @@ namespace dravalix.presentation.view
         int GetTerminalAuditLogData()
         {
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -572,11 +572,11 @@ namespace dravalix.presentation.view
             // Send method starts it again after sending.
             timer_sync.Stop();
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
+            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)this.m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = this.m_TerminalID;
-            packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode((int)dravalix.datamodel.ErrorHandleDefinde.ERROR_TIMEOUT);
+            packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode((int)dravalix.datamodel.ErrorCode.TIMEOUT);
             packet_header.ExtraDataLen = 0;
             // A timeout is reported by building a header that looks like a terminal reply carrying
             // ERROR_TIMEOUT and passing it to the normal receive handler, so timeouts go through
@@ -600,11 +600,11 @@ namespace dravalix.presentation.view
             {
                 m_multiSendTimer.Remove(tid);
                 dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-                packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
+                packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
                 packet_header.Command = (Byte)this.m_SendType;
                 packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
                 packet_header.TerminalID = tid;
-                packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode((int)dravalix.datamodel.ErrorHandleDefinde.ERROR_TIMEOUT);
+                packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode((int)dravalix.datamodel.ErrorCode.TIMEOUT);
                 packet_header.ExtraDataLen = 0;
                 // The terminal ID comes from the timer's Tag rather than m_TerminalID, so each
                 // parallel send reports a timeout against its own terminal.
@@ -619,8 +619,8 @@ namespace dravalix.presentation.view
             // greater than m_LogBase; otherwise the timer stops and nothing is sent.
             if (m_LogCount > m_LogBase)
             {
-                packet_header.Start = (Byte)dravalix.socket.SocketManager.ProtocolId.OG_STX;
-                packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD._GET_EVENT_COUNT;
+                packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+                packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_ACCESSLOG;
                 packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
                 packet_header.TerminalID = m_TerminalID;
                 packet_header.Param1 = m_LogBase;

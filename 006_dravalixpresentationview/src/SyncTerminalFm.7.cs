@@ -43,7 +43,7 @@ namespace dravalix.presentation.view
             // Per-user details are listed only after a user-data send, and only for rows whose Tag
             // was filled by AddErrorMsg. For other send types, or for a terminal with no recorded
             // errors, a double-click does nothing.
-            if (selectedItem.Tag != null && selectedItem.Tag is ErrorInfos && m_SendType == SocketManager.CMD.SYNC_USER_SEND_DATA)
+            if (selectedItem.Tag != null && selectedItem.Tag is ErrorInfos && m_SendType == SocketManager.CMD.SEND_USER3)
             {
                 InfoBoxFm infoBox = new InfoBoxFm();
                 // SubItems[0] is the checkbox column, so indices 1 and 2 are the ID and Name
@@ -181,7 +181,7 @@ namespace dravalix.presentation.view
             this.btnFind = new Button();
             this.grbTerminal = new GroupBox();
             this.errorCodeHelper = new PopupHelpCtrl();
-            this.txtFind = new WaterMarkText();
+            this.txtFind = new TextBoxEx();
             this.chkReAllReceive = new CheckBoxEx();
             this.chkSetPeriod = new CheckBoxEx();
             this.dtpStart = new DateTimePicker();
@@ -281,7 +281,7 @@ namespace dravalix.presentation.view
             // errorCodeHelper
             // 
             this.errorCodeHelper.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.errorCodeHelper.BackgroundImage = (Image)resources.GetObject("errorCodeHelper.BackgroundImage");
+            this.errorCodeHelper.BackgroundImage = Resources.worktime_info;
             this.errorCodeHelper.BackgroundImageLayout = ImageLayout.Stretch;
             this.errorCodeHelper.F1HelpText = "";
             this.errorCodeHelper.Location = new Point(389, 20);
@@ -510,5 +510,56 @@ namespace dravalix.presentation.view
         }
 
         #endregion
+
+        /// <summary>
+        /// One user that a terminal refused, with the reason.
+        /// </summary>
+        private class ErrorInfo
+        {
+            public int ID;
+            public string Message;
+        }
+
+        /// <summary>
+        /// The refused users of one terminal row, in the order they came.
+        /// </summary>
+        private class ErrorInfos
+        {
+            private List<ErrorInfo> m_list = new List<ErrorInfo>();
+
+            public void Add(ErrorInfo info)
+            {
+                m_list.Add(info);
+            }
+
+            public List<ErrorInfo> Gets()
+            {
+                return m_list;
+            }
+        }
+
+        /// <summary>
+        /// A window that shows lines of text, one Add a line.
+        /// </summary>
+        private class InfoBoxFm : Form
+        {
+            private TextBox txtInfo = new TextBox();
+
+            public InfoBoxFm()
+            {
+                txtInfo.Dock = DockStyle.Fill;
+                txtInfo.Multiline = true;
+                txtInfo.ReadOnly = true;
+                txtInfo.ScrollBars = ScrollBars.Both;
+                Controls.Add(txtInfo);
+                ClientSize = new Size(480, 320);
+                StartPosition = FormStartPosition.CenterParent;
+            }
+
+            public void Add(string line)
+            {
+                txtInfo.AppendText(line + Environment.NewLine);
+            }
+        }
     }
 }

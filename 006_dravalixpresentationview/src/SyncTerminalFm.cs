@@ -22,7 +22,7 @@ namespace dravalix.presentation.view
 {
     public partial class SyncTerminalFm : BasicStyle3Fm
     {
-        LogManager log = new LogManager(LogType.Wih);
+        LogManager log = new LogManager(LogType.Manager);
 
         private const int TIMER_SYNCH = 234;
         private const int TIMER_ERRFPID = 235;
@@ -103,7 +103,7 @@ namespace dravalix.presentation.view
         public byte[] m_pSynchData = new byte[65000];
         private byte[] m_pTimeZone = new byte[0]; // timezone extra data
 
-        private Dictionary<int, TERMINAL_AUTHPROPERTY> m_SendTerminalAuthType;
+        private Dictionary<int, TERMINAL_AUTHTYPE> m_SendTerminalAuthType;
         public Dictionary<int, System.Windows.Forms.Timer> m_multiSendTimer = new Dictionary<int, System.Windows.Forms.Timer>();
         public int m_ProcessCount;
         private int m_ProcessingCount;
@@ -139,7 +139,7 @@ namespace dravalix.presentation.view
         private DateTimePicker dtpStart;
         private DateTimePicker dtpEnd;
         private Label lblFromTo;
-        private WaterMarkText txtFind;
+        private TextBoxEx txtFind;
         private System.Windows.Forms.Timer timer_sync;
         private System.Windows.Forms.Timer timer_log;
         private System.Windows.Forms.Timer timer_errFpId;
@@ -167,14 +167,14 @@ namespace dravalix.presentation.view
             {
                 // CSET terminals are left out of the list for door open, lock control, siren or
                 // notice, and option commands, so they can never be chosen for those sends.
-                if (terminal.Type == (int)TerminalType.CSET && ((m_SendType == CMD.CMD_DOOR_OPEN) || (m_SendType == CMD.CMD_TERMINAL_OPERATION)))
+                if (terminal.Type == (int)TerminalType.CSET && ((m_SendType == CMD.SEND_OPENDOOR) || (m_SendType == CMD.TERMINAL_LOCK_CONTROL)))
                     continue;
 
                 //noti and siren
-                if (terminal.Type == (int)TerminalType.CSET && (m_SendType == CMD.CMD_UPDATE_SIREN_INFO))
+                if (terminal.Type == (int)TerminalType.CSET && (m_SendType == CMD.SEND_SIREN))
                     continue;
 
-                if (terminal.Type == (int)TerminalType.CSET && (m_SendType == CMD.CMD_OPTION))
+                if (terminal.Type == (int)TerminalType.CSET && (m_SendType == CMD.SEND_CONFIG))
                     continue;
 
 
@@ -211,19 +211,19 @@ namespace dravalix.presentation.view
 
             switch (m_SendType)
             {
-                case CMD.CMD_TIMEZONE:
+                case CMD.SEND_ACCESSINFO:
                     Text = MultiLanguage.GetText((MultiLanUnique)5655);   //Time Zone
                     btnProcess.Text = MultiLanguage.GetText((MultiLanUnique)5230);
                     this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13660);
                     break;
 
-                case CMD.CMD_OPTION:
-                case CMD.CMD_UPDATE_SIREN_INFO:
-                case CMD.CMD_UPDATE_NOTI_INFO:
+                case CMD.SEND_CONFIG:
+                case CMD.SEND_SIREN:
+                case CMD.SEND_ALL_NOTICE:
                     Text = MultiLanguage.GetText((MultiLanUnique)3005);
                     break;
 
-                case CMD.CMD_USER_UPDATE:
+                case CMD.SEND_USER3:
                     // A caller may set Text before the form loads; the default title is only
                     // applied when Text is still empty, which the constructor ensures.
                     if (Text == "")
@@ -241,7 +241,7 @@ namespace dravalix.presentation.view
                     m_ProcessCount = m_SelectList.Count;
                     break;
 
-                case CMD.CMD_ACCESS_LOG_REQUEST:
+                case CMD.SEND_ACCESSLOG:
                     chkReAllReceive.Visible = true;
                     chkSetPeriod.Visible = true;
                     chkPicture.Visible = true;
@@ -254,28 +254,28 @@ namespace dravalix.presentation.view
                     this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13840);
                     break;
 
-                case CMD.CMD_AUDIT_LOG_REQUEST:
+                case CMD.NOTIFY_AUDITLOG:
                     chkReAllReceive.Visible = true;
                     chkReAllReceive.Text = MultiLanguage.GetText((MultiLanUnique)3040);
                     Text = MultiLanguage.GetText((MultiLanUnique)5665);
                     btnProcess.Text = MultiLanguage.GetText((MultiLanUnique)5235);
                     break;
 
-                case CMD.CMD_WIEGAND_FORMAT:
+                case CMD.WIEGAND_FORMAT:
                     Text = MultiLanguage.GetText((MultiLanUnique)9042);   //WIEGAND CONFIG
                     this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13852);
                     break;
 
-                case CMD.CMD_CARD_DESIGN:
+                case CMD.SEND_CARDLAYOUT:
                     Text = MultiLanguage.GetText((MultiLanUnique)5650);
                     this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13855);
                     break;
 
-                case CMD.CMD_ACCESS_SHIFT:
+                case CMD.SEND_GROUPSHIFT:
                     Text = MultiLanguage.GetText((MultiLanUnique)9540);   //Access Shift Schedule
                     break;
 
-                case CMD.CMD_TERMINAL_OPERATION:
+                case CMD.TERMINAL_LOCK_CONTROL:
                     Text = MultiLanguage.GetText((MultiLanUnique)11029);
                     if (m_procType == 1)
                         BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13860);
@@ -283,16 +283,16 @@ namespace dravalix.presentation.view
                         BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13861);
                     break;
 
-                case CMD.CMD_DOOR_OPEN:
+                case CMD.SEND_OPENDOOR:
                     Text = MultiLanguage.GetText((MultiLanUnique)13575);
                     this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13870);
                     break;
 
-                case CMD.CMD_EMERGENCY:
+                case CMD.SET_EMERGENCY:
                     Text = MultiLanguage.GetText((MultiLanUnique)10520);
                     this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13859);
                     break;
-                case CMD.CMD_NETWORK:
+                case CMD.SEND_WIFI_CONFIG:
                     Text = MultiLanguage.GetText((MultiLanUnique)9005);
                     break;
             }
@@ -352,22 +352,22 @@ namespace dravalix.presentation.view
             }
             switch (m_SendType)
             {
-                case CMD.CMD_TIMEZONE:
+                case CMD.SEND_ACCESSINFO:
                     // Time zone data goes out in four steps, and m_ProcessCount tells the progress
                     // handling how many replies to expect.
                     m_ProcessCount = 4;
                     SendTimezoneData();
                     break;
-                case CMD.CMD_OPTION:
+                case CMD.SEND_CONFIG:
                     SendOptionData();
                     break;
-                case CMD.CMD_TERMINAL_OPERATION:
+                case CMD.TERMINAL_LOCK_CONTROL:
                     SendTerminalLockControl();
                     break;
-                case CMD.CMD_DOOR_OPEN:
+                case CMD.SEND_OPENDOOR:
                     SendDoorOpen();
                     break;
-                case CMD.CMD_ACCESS_LOG_REQUEST:
+                case CMD.SEND_ACCESSLOG:
                     {
                         // Unchecked "receive all" asks only for logs after the terminal cursor;
                         // with it checked, the period box picks between every log and a date
@@ -406,17 +406,17 @@ namespace dravalix.presentation.view
                         GetTerminalAccessLogCount();
                     }
                     break;
-                case CMD.CMD_AUDIT_LOG_REQUEST:
+                case CMD.NOTIFY_AUDITLOG:
                     m_LogType = chkReAllReceive.Checked ? (int)LogType.AllLogs : (int)LogType.CursorLogs;
                     GetTerminalAuditLogCount();
                     break;
-                case CMD.CMD_USER_UPDATE:
+                case CMD.SEND_USER3:
                     // A finger order shorter than ten digits is replaced with a default order
                     // before any user data is built.
                     if (SystemConfig.ServerConfig.FingerPrint.fingerOrder.Length < 10)
                         SystemConfig.ServerConfig.FingerPrint.fingerOrder = "0516273849";
 
-                    m_SendTerminalAuthType = new Dictionary<int, TERMINAL_AUTHPROPERTY>();
+                    m_SendTerminalAuthType = new Dictionary<int, TERMINAL_AUTHTYPE>();
                     m_SelectTerminalList = new Dictionary<int, int>();
                     for (int i = 0; i < this.lsvTerminal.Items.Count; i++)
                     {
@@ -432,25 +432,25 @@ namespace dravalix.presentation.view
                     //Send all selected terminal at this time.
                     ProcUserMultiSend();
                     break;
-                case CMD.CMD_EMERGENCY:
+                case CMD.SET_EMERGENCY:
                     SendSetEmergency();
                     break;
-                case CMD.CMD_WIEGAND_FORMAT:
+                case CMD.WIEGAND_FORMAT:
                     SendWiegandFormat();
                     break;
-                case CMD.CMD_CARD_DESIGN:
+                case CMD.SEND_CARDLAYOUT:
                     m_CardDataLen = 0;
                     if (MakeCardLayoutData() == 0)
                     {
                         SendCardLayoutData();
                     }
                     break;
-                case CMD.CMD_UPDATE_SIREN_INFO:
-                case CMD.CMD_UPDATE_NOTI_INFO:
+                case CMD.SEND_SIREN:
+                case CMD.SEND_ALL_NOTICE:
                     SendSirenData();
                     break;
 
-                case CMD.CMD_ACCESS_SHIFT:
+                case CMD.SEND_GROUPSHIFT:
                     SendAccessShiftSchedule();
                     break;
             }
@@ -513,8 +513,8 @@ namespace dravalix.presentation.view
                 // Send AccessLogRequest
                 PACKET_HEADER pHeader = new PACKET_HEADER();
 
-                pHeader.Start = (byte)CMD.STX;
-                pHeader.Command = (byte)CMD.CMD_ACCESS_LOG_REQUEST;
+                pHeader.Start = (byte)SocketManager.START_MARK;
+                pHeader.Command = (byte)CMD.SEND_ACCESSLOG;
                 pHeader.ClientID = SystemConfig.CID;
                 pHeader.TerminalID = m_TerminalID;
                 pHeader.Param1 = m_LogBase;

@@ -31,7 +31,7 @@ namespace dravalix.presentation.view
 
         #region Define Variables
 
-        private LogManager log = new LogManager(LogType.LogFile);
+        private LogManager log = new LogManager(LogType.Manager);
 
         private byte[] m_nLogonLocked = new byte[4];
         private byte[] m_nWrongCount = new byte[4];
@@ -168,8 +168,8 @@ namespace dravalix.presentation.view
                             "tLogonHistory",                             // 테이블 이름
                             2,
                             strCmd,
-                        "L_UID", UDBClient.DefColType.DCT_INTEGER, uid, uid.Length, uid_cnt,
-                        "MAX(C_DateTime)", UDBClient.DefColType.DCT_STRING, last_logon_datetime, last_logon_datetime.Length, last_logon_datetime_size
+                        "L_UID", UDBClient.DefColType.COL_LONG, uid, uid.Length, uid_cnt,
+                        "MAX(C_DateTime)", UDBClient.DefColType.COL_VCHAR, last_logon_datetime, last_logon_datetime.Length, last_logon_datetime_size
                         );
 
                     SystemConfig.LogonInfo.sLastLogonTime = Common.GetString(last_logon_datetime, 0, BitConverter.ToInt32(last_logon_datetime_size, 0));
@@ -428,90 +428,90 @@ namespace dravalix.presentation.view
                     "tUser a, tEmploye b, cAuthority c",                               // 테이블 이름
                     73,
                     condition,
-                "a.L_ID", UDBClient.DefColType.DCT_INTEGER, uid_val, uid_val.Length, col_size,
-                "a.C_Name", UDBClient.DefColType.DCT_WSTRING, emp_name, emp_name.Length, emp_name_cnt,
-                "a.C_Password", UDBClient.DefColType.DCT_WSTRING, password, password.Length, password_cnt,
-                "a.C_RemotePW", UDBClient.DefColType.DCT_WSTRING, emp_remote_password, emp_remote_password.Length, emp_remote_password_cnt,                
-                "a.L_LogonLocked", UDBClient.DefColType.DCT_INTEGER, m_nLogonLocked, m_nLogonLocked.Length, col_size,
-                "a.L_WrongCount", UDBClient.DefColType.DCT_INTEGER, m_nWrongCount, m_nWrongCount.Length, col_size,
-                "a.C_MustChgPwd", UDBClient.DefColType.DCT_STRING, logon_locked, logon_locked.Length, col_size,
-                "a.C_UdatePassword", UDBClient.DefColType.DCT_STRING, udate_password, udate_password.Length, udate_password_cnt,
-                "a.C_LogonDateTime", UDBClient.DefColType.DCT_STRING, last_logon_datetime, last_logon_datetime.Length, col_size,
-                "b.C_Office", UDBClient.DefColType.DCT_WSTRING, emp_office, emp_office.Length, emp_office_cnt,
-                "b.C_Post", UDBClient.DefColType.DCT_WSTRING, emp_post, emp_post.Length, emp_post_cnt,
-                "b.C_Authority", UDBClient.DefColType.DCT_STRING, authority, authority.Length, auth_cnt,
-                "c.L_MgrScope", UDBClient.DefColType.DCT_INTEGER, mgr_scope, intF, col_size,
-                "c.L_MntMgr", UDBClient.DefColType.DCT_INTEGER, mnt_mgr, intF, col_size,
-                "c.L_MntClient", UDBClient.DefColType.DCT_INTEGER, mnt_client, intF, col_size,
-                "c.L_MntTerminal", UDBClient.DefColType.DCT_INTEGER, mnt_terminal, intF, col_size,
-                "c.L_MntAuthLog", UDBClient.DefColType.DCT_INTEGER, mnt_authLog, intF, col_size,
-                "c.L_MntEvent", UDBClient.DefColType.DCT_INTEGER, mnt_event, intF, col_size,
+                "a.L_ID", UDBClient.DefColType.COL_LONG, uid_val, uid_val.Length, col_size,
+                "a.C_Name", UDBClient.DefColType.COL_VCHAR, emp_name, emp_name.Length, emp_name_cnt,
+                "a.C_Password", UDBClient.DefColType.COL_VCHAR, password, password.Length, password_cnt,
+                "a.C_RemotePW", UDBClient.DefColType.COL_VCHAR, emp_remote_password, emp_remote_password.Length, emp_remote_password_cnt,                
+                "a.L_LogonLocked", UDBClient.DefColType.COL_LONG, m_nLogonLocked, m_nLogonLocked.Length, col_size,
+                "a.L_WrongCount", UDBClient.DefColType.COL_LONG, m_nWrongCount, m_nWrongCount.Length, col_size,
+                "a.C_MustChgPwd", UDBClient.DefColType.COL_VCHAR, logon_locked, logon_locked.Length, col_size,
+                "a.C_UdatePassword", UDBClient.DefColType.COL_CHAR, udate_password, udate_password.Length, udate_password_cnt,
+                "a.C_LogonDateTime", UDBClient.DefColType.COL_VCHAR, last_logon_datetime, last_logon_datetime.Length, col_size,
+                "b.C_Office", UDBClient.DefColType.COL_VCHAR, emp_office, emp_office.Length, emp_office_cnt,
+                "b.C_Post", UDBClient.DefColType.COL_VCHAR, emp_post, emp_post.Length, emp_post_cnt,
+                "b.C_Authority", UDBClient.DefColType.COL_CHAR, authority, authority.Length, auth_cnt,
+                "c.L_MgrScope", UDBClient.DefColType.COL_LONG, mgr_scope, intF, col_size,
+                "c.L_MntMgr", UDBClient.DefColType.COL_LONG, mnt_mgr, intF, col_size,
+                "c.L_MntClient", UDBClient.DefColType.COL_LONG, mnt_client, intF, col_size,
+                "c.L_MntTerminal", UDBClient.DefColType.COL_LONG, mnt_terminal, intF, col_size,
+                "c.L_MntAuthLog", UDBClient.DefColType.COL_LONG, mnt_authLog, intF, col_size,
+                "c.L_MntEvent", UDBClient.DefColType.COL_LONG, mnt_event, intF, col_size,
                 
-                "c.L_TmnMgr", UDBClient.DefColType.DCT_INTEGER, tmn_mgr, intF, col_size,
-                "c.L_TmnAdd", UDBClient.DefColType.DCT_INTEGER, tmn_add, intF, col_size,
-                "c.L_TmnMod", UDBClient.DefColType.DCT_INTEGER, tmn_mod, intF, col_size,
-                "c.L_TmnDel", UDBClient.DefColType.DCT_INTEGER, tmn_del, intF, col_size,
-                "c.L_TmnUpgrade", UDBClient.DefColType.DCT_INTEGER, tmn_upgrade, intF, col_size,
-                "c.L_TmnOption", UDBClient.DefColType.DCT_INTEGER, tmn_option, intF, col_size,
-                "c.L_TmnAdmin", UDBClient.DefColType.DCT_INTEGER, tmn_admin, intF, col_size,                
-                "c.L_TmnSendFile", UDBClient.DefColType.DCT_INTEGER, tmn_sendFile, intF, col_size,
+                "c.L_TmnMgr", UDBClient.DefColType.COL_LONG, tmn_mgr, intF, col_size,
+                "c.L_TmnAdd", UDBClient.DefColType.COL_LONG, tmn_add, intF, col_size,
+                "c.L_TmnMod", UDBClient.DefColType.COL_LONG, tmn_mod, intF, col_size,
+                "c.L_TmnDel", UDBClient.DefColType.COL_LONG, tmn_del, intF, col_size,
+                "c.L_TmnUpgrade", UDBClient.DefColType.COL_LONG, tmn_upgrade, intF, col_size,
+                "c.L_TmnOption", UDBClient.DefColType.COL_LONG, tmn_option, intF, col_size,
+                "c.L_TmnAdmin", UDBClient.DefColType.COL_LONG, tmn_admin, intF, col_size,                
+                "c.L_TmnSendFile", UDBClient.DefColType.COL_LONG, tmn_sendFile, intF, col_size,
 
-                "c.L_EmpMgr", UDBClient.DefColType.DCT_INTEGER, emp_mgr, intF, col_size,
-                "c.L_EmpAdd", UDBClient.DefColType.DCT_INTEGER, emp_add, intF, col_size,
-                "c.L_EmpMod", UDBClient.DefColType.DCT_INTEGER, emp_mod, intF, col_size,
-                "c.L_EmpDel", UDBClient.DefColType.DCT_INTEGER, emp_del, intF, col_size,
-                "c.L_EmpSendTerminal", UDBClient.DefColType.DCT_INTEGER, emp_send, intF, col_size,
-                "c.L_EmpTerminalMng", UDBClient.DefColType.DCT_INTEGER, emp_tmnMgr, intF, col_size,
-                "c.L_EmpRegAdmin", UDBClient.DefColType.DCT_INTEGER, emp_admin, intF, col_size,
+                "c.L_EmpMgr", UDBClient.DefColType.COL_LONG, emp_mgr, intF, col_size,
+                "c.L_EmpAdd", UDBClient.DefColType.COL_LONG, emp_add, intF, col_size,
+                "c.L_EmpMod", UDBClient.DefColType.COL_LONG, emp_mod, intF, col_size,
+                "c.L_EmpDel", UDBClient.DefColType.COL_LONG, emp_del, intF, col_size,
+                "c.L_EmpSendTerminal", UDBClient.DefColType.COL_LONG, emp_send, intF, col_size,
+                "c.L_EmpTerminalMng", UDBClient.DefColType.COL_LONG, emp_tmnMgr, intF, col_size,
+                "c.L_EmpRegAdmin", UDBClient.DefColType.COL_LONG, emp_admin, intF, col_size,
                         
-                "c.L_VstMgr", UDBClient.DefColType.DCT_INTEGER, vst_mgr, intF, col_size,
-                "c.L_VstAdd", UDBClient.DefColType.DCT_INTEGER, vst_add, intF, col_size,
-                "c.L_VstMod", UDBClient.DefColType.DCT_INTEGER, vst_mod, intF, col_size,
-                "c.L_VstDel", UDBClient.DefColType.DCT_INTEGER, vst_del, intF, col_size,
+                "c.L_VstMgr", UDBClient.DefColType.COL_LONG, vst_mgr, intF, col_size,
+                "c.L_VstAdd", UDBClient.DefColType.COL_LONG, vst_add, intF, col_size,
+                "c.L_VstMod", UDBClient.DefColType.COL_LONG, vst_mod, intF, col_size,
+                "c.L_VstDel", UDBClient.DefColType.COL_LONG, vst_del, intF, col_size,
                 
-                "c.L_BlckMgr", UDBClient.DefColType.DCT_INTEGER, blck_mgr, intF, col_size,
-                "c.L_BlckChange", UDBClient.DefColType.DCT_INTEGER, blck_change, intF, col_size,
-                "c.L_BlckRelease", UDBClient.DefColType.DCT_INTEGER, blck_release, intF, col_size,
-                "c.L_BlckDel", UDBClient.DefColType.DCT_INTEGER, blck_del, intF, col_size,
-                "c.L_BlckMod", UDBClient.DefColType.DCT_INTEGER, blck_mod, intF, col_size,
+                "c.L_BlckMgr", UDBClient.DefColType.COL_LONG, blck_mgr, intF, col_size,
+                "c.L_BlckChange", UDBClient.DefColType.COL_LONG, blck_change, intF, col_size,
+                "c.L_BlckRelease", UDBClient.DefColType.COL_LONG, blck_release, intF, col_size,
+                "c.L_BlckDel", UDBClient.DefColType.COL_LONG, blck_del, intF, col_size,
+                "c.L_BlckMod", UDBClient.DefColType.COL_LONG, blck_mod, intF, col_size,
                 
-                "c.L_AccMgr", UDBClient.DefColType.DCT_INTEGER, acc_mgr, intF, col_size,
-                "c.L_AccSet", UDBClient.DefColType.DCT_INTEGER, acc_set, intF, col_size,
+                "c.L_AccMgr", UDBClient.DefColType.COL_LONG, acc_mgr, intF, col_size,
+                "c.L_AccSet", UDBClient.DefColType.COL_LONG, acc_set, intF, col_size,
                 
-                "c.L_MapMgr", UDBClient.DefColType.DCT_INTEGER, map_mgr, intF, col_size,
-                "c.L_MapSet", UDBClient.DefColType.DCT_INTEGER, map_set, intF, col_size,
+                "c.L_MapMgr", UDBClient.DefColType.COL_LONG, map_mgr, intF, col_size,
+                "c.L_MapSet", UDBClient.DefColType.COL_LONG, map_set, intF, col_size,
                 
-                "c.L_TnaMgr", UDBClient.DefColType.DCT_INTEGER, tna_mgr, intF, col_size,
-                "c.L_TnaSet", UDBClient.DefColType.DCT_INTEGER, tna_set, intF, col_size,
-                "c.L_TnaSpecial", UDBClient.DefColType.DCT_INTEGER, tna_spec, intF, col_size,
-                "c.L_TnaWork", UDBClient.DefColType.DCT_INTEGER, tna_work, intF, col_size,
-                "c.L_TnaOutState", UDBClient.DefColType.DCT_INTEGER, tna_outWs, intF, col_size,
-                "c.L_TnaOutExcRecord", UDBClient.DefColType.DCT_INTEGER, tna_outRec, intF, col_size,
-                "c.L_TnaSummary", UDBClient.DefColType.DCT_INTEGER, tna_summary, intF, col_size,
-                "c.L_TnaSendResult", UDBClient.DefColType.DCT_INTEGER, tna_sendRes, intF, col_size,
-                "c.L_TnaDelData", UDBClient.DefColType.DCT_INTEGER, tna_delData, intF, col_size,
+                "c.L_TnaMgr", UDBClient.DefColType.COL_LONG, tna_mgr, intF, col_size,
+                "c.L_TnaSet", UDBClient.DefColType.COL_LONG, tna_set, intF, col_size,
+                "c.L_TnaSpecial", UDBClient.DefColType.COL_LONG, tna_spec, intF, col_size,
+                "c.L_TnaWork", UDBClient.DefColType.COL_LONG, tna_work, intF, col_size,
+                "c.L_TnaOutState", UDBClient.DefColType.COL_LONG, tna_outWs, intF, col_size,
+                "c.L_TnaOutExcRecord", UDBClient.DefColType.COL_LONG, tna_outRec, intF, col_size,
+                "c.L_TnaSummary", UDBClient.DefColType.COL_LONG, tna_summary, intF, col_size,
+                "c.L_TnaSendResult", UDBClient.DefColType.COL_LONG, tna_sendRes, intF, col_size,
+                "c.L_TnaDelData", UDBClient.DefColType.COL_LONG, tna_delData, intF, col_size,
                 
-                "c.L_MealMgr", UDBClient.DefColType.DCT_INTEGER, meal_mgr, intF, col_size,
-                "c.L_MealOutRecord", UDBClient.DefColType.DCT_INTEGER, meal_outRec, intF, col_size,
-                "c.L_MealDelData", UDBClient.DefColType.DCT_INTEGER, meal_delData, intF, col_size,
-                "c.L_MealOutDept", UDBClient.DefColType.DCT_INTEGER, meal_outDept, intF, col_size,
-                "c.L_MealOutPerson", UDBClient.DefColType.DCT_INTEGER, meal_outPers, intF, col_size,
-                "c.L_MealSet", UDBClient.DefColType.DCT_INTEGER, meal_set, intF, col_size,
+                "c.L_MealMgr", UDBClient.DefColType.COL_LONG, meal_mgr, intF, col_size,
+                "c.L_MealOutRecord", UDBClient.DefColType.COL_LONG, meal_outRec, intF, col_size,
+                "c.L_MealDelData", UDBClient.DefColType.COL_LONG, meal_delData, intF, col_size,
+                "c.L_MealOutDept", UDBClient.DefColType.COL_LONG, meal_outDept, intF, col_size,
+                "c.L_MealOutPerson", UDBClient.DefColType.COL_LONG, meal_outPers, intF, col_size,
+                "c.L_MealSet", UDBClient.DefColType.COL_LONG, meal_set, intF, col_size,
                 
-                "c.L_LogMgr", UDBClient.DefColType.DCT_INTEGER, log_mgr, intF, col_size,
-                "c.L_LogOutRecord", UDBClient.DefColType.DCT_INTEGER, log_outRec, intF, col_size,
-                "c.L_LogDelRecord", UDBClient.DefColType.DCT_INTEGER, log_delData, intF, col_size,
+                "c.L_LogMgr", UDBClient.DefColType.COL_LONG, log_mgr, intF, col_size,
+                "c.L_LogOutRecord", UDBClient.DefColType.COL_LONG, log_outRec, intF, col_size,
+                "c.L_LogDelRecord", UDBClient.DefColType.COL_LONG, log_delData, intF, col_size,
                 
-                "c.L_DataBackup", UDBClient.DefColType.DCT_INTEGER, dataBupMgr, intF, col_size,
+                "c.L_DataBackup", UDBClient.DefColType.COL_LONG, dataBupMgr, intF, col_size,
 
-                "c.L_SetMgr", UDBClient.DefColType.DCT_INTEGER, set_mgr, intF, col_size,
-                "c.L_SetLocal", UDBClient.DefColType.DCT_INTEGER, set_local, intF, col_size,
-                "c.L_SetServer", UDBClient.DefColType.DCT_INTEGER, set_serv, intF, col_size,
-                "c.L_SetPwd", UDBClient.DefColType.DCT_INTEGER, set_pw, intF, col_size,
-                "c.L_SetMail", UDBClient.DefColType.DCT_INTEGER, set_mail, intF, col_size,
-                "c.L_SetWork", UDBClient.DefColType.DCT_INTEGER, set_work, intF, col_size,
-                "c.L_SetEtc", UDBClient.DefColType.DCT_INTEGER, set_etc, intF, col_size,
-                "c.L_SetRegInfo", UDBClient.DefColType.DCT_INTEGER, set_regInfo, intF, col_size
+                "c.L_SetMgr", UDBClient.DefColType.COL_LONG, set_mgr, intF, col_size,
+                "c.L_SetLocal", UDBClient.DefColType.COL_LONG, set_local, intF, col_size,
+                "c.L_SetServer", UDBClient.DefColType.COL_LONG, set_serv, intF, col_size,
+                "c.L_SetPwd", UDBClient.DefColType.COL_LONG, set_pw, intF, col_size,
+                "c.L_SetMail", UDBClient.DefColType.COL_LONG, set_mail, intF, col_size,
+                "c.L_SetWork", UDBClient.DefColType.COL_LONG, set_work, intF, col_size,
+                "c.L_SetEtc", UDBClient.DefColType.COL_LONG, set_etc, intF, col_size,
+                "c.L_SetRegInfo", UDBClient.DefColType.COL_LONG, set_regInfo, intF, col_size
                 );
 
             if (bRet == 0)
@@ -835,7 +835,7 @@ namespace dravalix.presentation.view
                             "tLogonHistory",             // 테이블 이름
                             1,
                     strCmd,
-                            "L_UID", UDBClient.DefColType.DCT_INTEGER, cnt_val, cnt_val.Length, size_val);
+                            "L_UID", UDBClient.DefColType.COL_LONG, cnt_val, cnt_val.Length, size_val);
 
 
             if (bRet == 0)
@@ -915,7 +915,7 @@ namespace dravalix.presentation.view
                              "tUser",                               // 테이블 이름
                              1,
                              condition1,
-                             "L_ID", UDBClient.DefColType.DCT_INTEGER, uid_val, uid_val.Length, uid_cnt
+                             "L_ID", UDBClient.DefColType.COL_LONG, uid_val, uid_val.Length, uid_cnt
                          );
 
                     if (ByRet == 0)

@@ -90,7 +90,7 @@ namespace dravalix.presentation.view
             // m_monitor
             // 
             this.m_monitor.BackColor = System.Drawing.SystemColors.Control;
-            this.m_monitor.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_monitor.BackgroundImage")));
+            this.m_monitor.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_monitoring;
             this.m_monitor.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_monitor.Location = new System.Drawing.Point(0, 0);
             this.m_monitor.Name = "m_monitor";
@@ -102,7 +102,7 @@ namespace dravalix.presentation.view
             // m_terminal
             // 
             this.m_terminal.BackColor = System.Drawing.SystemColors.Control;
-            this.m_terminal.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_terminal.BackgroundImage")));
+            this.m_terminal.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_terminal;
             this.m_terminal.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_terminal.Location = new System.Drawing.Point(124, 0);
             this.m_terminal.Name = "m_terminal";
@@ -114,7 +114,7 @@ namespace dravalix.presentation.view
             // m_user
             // 
             this.m_user.BackColor = System.Drawing.SystemColors.Control;
-            this.m_user.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_user.BackgroundImage")));
+            this.m_user.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_user;
             this.m_user.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_user.Location = new System.Drawing.Point(248, 124);
             this.m_user.Name = "m_user";
@@ -126,7 +126,7 @@ namespace dravalix.presentation.view
             // m_visitor
             // 
             this.m_visitor.BackColor = System.Drawing.SystemColors.Control;
-            this.m_visitor.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_visitor.BackgroundImage")));
+            this.m_visitor.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_visitor;
             this.m_visitor.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_visitor.Location = new System.Drawing.Point(372, 124);
             this.m_visitor.Name = "m_visitor";
@@ -138,7 +138,7 @@ namespace dravalix.presentation.view
             // m_blacklist
             // 
             this.m_blacklist.BackColor = System.Drawing.SystemColors.Control;
-            this.m_blacklist.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_blacklist.BackgroundImage")));
+            this.m_blacklist.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_blacklist;
             this.m_blacklist.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_blacklist.Location = new System.Drawing.Point(496, 124);
             this.m_blacklist.Name = "m_blacklist";
@@ -150,7 +150,7 @@ namespace dravalix.presentation.view
             // m_access
             // 
             this.m_access.BackColor = System.Drawing.SystemColors.Control;
-            this.m_access.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_access.BackgroundImage")));
+            this.m_access.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_accesscontrol;
             this.m_access.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_access.Location = new System.Drawing.Point(620, 124);
             this.m_access.Name = "m_access";
@@ -162,7 +162,7 @@ namespace dravalix.presentation.view
             // m_location
             // 
             this.m_location.BackColor = System.Drawing.SystemColors.Control;
-            this.m_location.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_location.BackgroundImage")));
+            this.m_location.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_locationmap;
             this.m_location.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_location.Location = new System.Drawing.Point(0, 248);
             this.m_location.Name = "m_location";
@@ -174,7 +174,7 @@ namespace dravalix.presentation.view
             // m_tna
             // 
             this.m_tna.BackColor = System.Drawing.SystemColors.Control;
-            this.m_tna.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_tna.BackgroundImage")));
+            this.m_tna.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_tna;
             this.m_tna.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_tna.Location = new System.Drawing.Point(248, 248);
             this.m_tna.Name = "m_tna";
@@ -186,7 +186,7 @@ namespace dravalix.presentation.view
             // m_meal
             // 
             this.m_meal.BackColor = System.Drawing.SystemColors.Control;
-            this.m_meal.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("m_meal.BackgroundImage")));
+            this.m_meal.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_meal;
             this.m_meal.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.m_meal.Location = new System.Drawing.Point(372, 248);
             this.m_meal.Name = "m_meal";

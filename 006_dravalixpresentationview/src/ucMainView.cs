@@ -10,7 +10,7 @@ using dravalix.socket;
 
 namespace dravalix.presentation.view
 {
-    public partial class ucMainView : UserControl, InterfaceClass.IBasicStyle
+    public partial class ucMainView : UserControl, IBasicStyle
     {
         private readonly object _noticeSyncLock = new object();
         private Dictionary<string, string> m_Msg = new Dictionary<string, string>();
@@ -20,15 +20,15 @@ namespace dravalix.presentation.view
             InitializeComponent();
             // mb_onClick passes each tile's Type to ChangeView, so these assignments decide which
             // view each tile opens.
-            m_monitor.Type = MainClassType.MONITOR;
-            m_terminal.Type = MainClassType.TERMINAL;
-            m_user.Type = MainClassType.USER;
-            m_visitor.Type = MainClassType.VISITOR;
-            m_blacklist.Type = MainClassType.BLACKLIST;
-            m_access.Type = MainClassType.ACCESS;
-            m_location.Type = MainClassType.LOCATION;
-            m_tna.Type = MainClassType.TNA;
-            m_meal.Type = MainClassType.MEAL;
+            m_monitor.Type = MainClassType.Monitor;
+            m_terminal.Type = MainClassType.Terminal;
+            m_user.Type = MainClassType.Employee;
+            m_visitor.Type = MainClassType.Visitor;
+            m_blacklist.Type = MainClassType.Blacklist;
+            m_access.Type = MainClassType.Access;
+            m_location.Type = MainClassType.Location;
+            m_tna.Type = MainClassType.TimeAndAttendance;
+            m_meal.Type = MainClassType.Meal;
 
             if (!SystemConfig.LogonInfo.auth.MonitorMgr)
             {
@@ -172,13 +172,13 @@ namespace dravalix.presentation.view
 
         private void mb_onClick(MainClassType type)
         {
-            MainControl.ChangeView(type, SubClassType.LISTVIEW);
+            MainControl.ChangeView(type, SubClassType.None);
         }
 
         private void btnHome_Click(object sender, EventArgs e)
         {
             // Returns to the list view of MainControl.PreView.
-            MainControl.ChangeView(MainControl.PreView, SubClassType.LISTVIEW);            
+            MainControl.ChangeView(MainControl.PreView, SubClassType.None);            
         }
 
         private void ucMainView_Resize(object sender, EventArgs e)
@@ -332,6 +332,14 @@ namespace dravalix.presentation.view
                     this.m_Msg [ key ] = msg;
                 }
             }
+        }
+
+        /// <summary>
+        /// A notice keyed by one of the program's text ids.
+        /// </summary>
+        public void Msg(MultiLanUnique key, string msg)
+        {
+            Msg(key.ToString(), msg);
         }
 
         private void timer_msg_Tick(object sender, EventArgs e)

@@ -40,14 +40,14 @@ namespace dravalix.presentation.view
     public ucMainView_Basic()
     {
       this.InitializeComponent();
-      this.m_monitor.Type = MainClassType.CCTV;
-      this.m_terminal.Type = MainClassType.Event;
+      this.m_monitor.Type = MainClassType.Monitor;
+      this.m_terminal.Type = MainClassType.Terminal;
       this.m_user.Type = MainClassType.Employee;
       this.m_visitor.Type = MainClassType.Visitor;
       this.m_blacklist.Type = MainClassType.Blacklist;
       this.m_access.Type = MainClassType.Access;
       this.m_location.Type = MainClassType.Location;
-      this.m_tna.Type = MainClassType.Time_Attendance;
+      this.m_tna.Type = MainClassType.TimeAndAttendance;
       this.m_meal.Type = MainClassType.Meal;
       if (!SystemConfig.LogonInfo.auth.MonitorMgr)
         this.m_monitor.Enabled = false;
@@ -159,14 +159,14 @@ namespace dravalix.presentation.view
 
     private void mb_onClick(MainClassType type)
     {
-      MainControl.ChangeView(type, SubClassType.Default);
+      MainControl.ChangeView(type, SubClassType.None);
     }
 
     private void btnHome_Click(object sender, EventArgs e)
     {
       // The conversion button goes back to whichever view MainControl recorded as the previous
       // one.
-      MainControl.ChangeView(MainControl.PreView, SubClassType.Default);
+      MainControl.ChangeView(MainControl.PreView, SubClassType.None);
     }
 
     private void ucMainView_Resize(object sender, EventArgs e)

@@ -358,7 +358,7 @@ namespace dravalix.presentation.view
 					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.TERMINAL_COPY);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_COPY);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_DATABASE_BACKUP.ToString() ) )
@@ -408,7 +408,7 @@ namespace dravalix.presentation.view
 					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.PASSWORD);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ChangeMasterPwd);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_MGR.ToString() ) )
@@ -421,7 +421,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_MGR);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.LOG_MGR);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_SEARCH.ToString() ) )
@@ -432,7 +432,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_SEARCH);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.LOG_SEARCH);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_DELETE.ToString() ) )
@@ -443,7 +443,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_DELETE);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.LOG_DELETE);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_USER_AUTHORITY.ToString() ) )
@@ -456,7 +456,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.USER_AUTHORITY);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.USER_AUTHORITY);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_USER_LOG.ToString() ) )
@@ -467,7 +467,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.USER_LOG);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.USER_LOG);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_BACKUP_CONFIG.ToString() ) )
@@ -478,7 +478,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.BACKUP_CONFIG);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.BACKUP_CONFIG);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_LOG_CONFIG.ToString() ) )
@@ -489,7 +489,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_LOG_CONFIG) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.LOG_CONFIG);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.LOG_CONFIG);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_NETWORK_INFO.ToString() ) )
@@ -502,7 +502,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_NETWORK_INFO) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.NETWORK_INFO);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.NETWORK_INFO);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_COMPANY_INFO.ToString() ) )
@@ -515,7 +515,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_SYSTEM_CONFIG) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.COMPANY_INFO);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CompanyInfo);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_SYSTEM_OPTION.ToString() ) )
@@ -526,7 +526,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.SYSTEM_OPTION);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_OPTION);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_DEFAULT_VALUE.ToString() ) )
@@ -537,7 +537,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.DEFAULT_VALUE);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DEFAULT_VALUE);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_FINGER_AUTO_CAPTURE.ToString() ) )
@@ -548,7 +548,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.FINGER_AUTO_CAPTURE);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.FINGER_AUTO_CAPTURE);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_SERVER_OPERATING_TIME.ToString() ) )
@@ -559,7 +559,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.SERVER_OPERATING_TIME);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SERVER_OPERATING_TIME);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_TERMINAL_SYNC_TIME.ToString() ) )
@@ -570,7 +570,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.TERMINAL_SYNC_TIME);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_SYNC_TIME);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_TERMINAL_INFO.ToString() ) )
@@ -581,7 +581,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.TERMINAL_INFO);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_INFO);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_MGR.ToString() ) )
@@ -592,7 +592,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_MGR);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_MGR);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_HIS_MGR.ToString() ) )
@@ -603,7 +603,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_HIS_MGR);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_HIS_MGR);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_RFID_MATCH_HISTORY.ToString() ) )
@@ -615,7 +615,7 @@ namespace dravalix.presentation.view
 					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_OPERATION_ONLY_BY_ADMINISTRATOR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.RFID_MATCH_HISTORY);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.RFID_MATCH_HISTORY);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_MULTI_ISSUE_KEY.ToString() ) )
@@ -626,7 +626,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.MULTI_ISSUE_KEY);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.MULTI_ISSUE_KEY);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_DEFINE_PREFIX.ToString() ) )
@@ -637,7 +637,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.DEFINE_PREFIX);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DEFINE_PREFIX);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_SCANNED.ToString() ) )
@@ -648,7 +648,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_SCANNED);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_SCANNED);
 				return;
 			}
 
@@ -660,7 +660,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_PICTURE);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_PICTURE);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_AUTHORITY.ToString() ) )
@@ -671,7 +671,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_AUTHORITY);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_AUTHORITY);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_EMPLOYEE_ACCESS_CTRL.ToString() ) )
@@ -682,7 +682,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.EMPLOYEE_ACCESS_CTRL);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_ACCESS_CTRL);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_VISITOR_MGR.ToString() ) )
@@ -693,7 +693,7 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.VISITOR_MGR);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.VISITOR_MGR);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_CASE_MGR.ToString() ) )
@@ -704,19 +704,19 @@ namespace dravalix.presentation.view
 						MultiLanguage.GetText(MultiLanUnique.LAN_INFORMATION_MGR) );
 					return;
 				}
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.CASE_MGR);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CASE_MGR);
 				return;
 			}
 			// Operation management and About have no rights check and open for every logged-on
 			// user.
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_OPERATION_MGR.ToString() ) )
 			{
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.OPERATION_MGR);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.OPERATION_MGR);
 				return;
 			}
 			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_ABOUT.ToString() ) )
 			{
-				MainControl.ChangeView(MainClassType.SUB_SITE_MAP, SubClassType.ABOUT);
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.Info);
 				return;
 			}
 		}
@@ -734,7 +734,7 @@ namespace dravalix.presentation.view
 			}
 			// The sub-view argument is 0 here, because monitoring opens its main view with no
 			// sub-selection.
-			MainControl.ChangeView(MainClassType.SUB_MONITORING_MGR, 0);
+			MainControl.ChangeView(MainClassType.Monitor, 0);
 		}
 	}
 }

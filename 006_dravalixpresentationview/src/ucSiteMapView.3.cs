@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using dravalix.common;
-using dravalix.common.Control;
+using dravalix.common;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.presentation.control;
@@ -24,7 +24,7 @@ namespace dravalix.presentation.view
             }
             // The first argument picks the section and the second picks the page within it. BASE
             // is that section's landing page.
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.None);
         }
 
         private void btnTerminal_Add_Click(object sender, EventArgs e)
@@ -37,7 +37,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_ADD);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.Add);
         }
 
         private void btnTerminal_del_Click(object sender, EventArgs e)
@@ -47,7 +47,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_DEL);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.Delete);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_SENDFIRMWARE);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.SendFirmware);
         }
 
         private void btnTerminal_setOption_Click(object sender, EventArgs e)
@@ -71,7 +71,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_SETOPTION);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.TerminalOption);
         }
 
         private void btnTerminal_setAdmin_Click(object sender, EventArgs e)
@@ -81,7 +81,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_ADMIN);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.TerminalAdmin);
         }
 
         private void btnTerminal_sendFile_Click(object sender, EventArgs e)
@@ -91,7 +91,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_SENDFILE);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.SendUserFile);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.EMP, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.None);
         }
 
         private void btnEmp_add_Click(object sender, EventArgs e)
@@ -115,7 +115,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.EMP, SubClassType.EMP_ADD);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.Add);
         }
 
         private void btnEmp_del_Click(object sender, EventArgs e)
@@ -125,7 +125,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.EMP, SubClassType.EMP_DEL);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.Delete);
         }
 
         private void btnEmp_sendTerminal_Click(object sender, EventArgs e)
@@ -135,7 +135,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.EMP, SubClassType.EMP_SENDTERMINAL);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.SendUserToTerminal);
         }
         private void btnEmp_userMngr_Click(object sender, EventArgs e)
         {
@@ -145,15 +145,15 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.EMP, SubClassType.EMP_TERMINAL_MGM);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.TerminalUserMgr);
         }
         private void btnEmp_mobileKeyIssueMgr_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.EMP, SubClassType.MOBILEKEY_ISSUE_RESOURCE);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.MobileKeyIssueManagements);
         }
         private void btnEmp_searchType_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.EMP, SubClassType.EMP_SEARCHTYPE);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.SearchUserAuthType);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.None);
         }
 
         private void btnVisit_add_Click(object sender, EventArgs e)
@@ -177,7 +177,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.VISITOR_ADD);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.Add);
         }
 
         private void btnVisit_del_Click(object sender, EventArgs e)
@@ -187,12 +187,12 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.VISITOR_DEL);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.Delete);
         }
 
         private void btnVisit_searchType_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.VISITOR_SEARCHTYPE);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.SearchUserAuthType);
         }
 
         private void btnBlacklist_Click(object sender, EventArgs e)
@@ -202,7 +202,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.BLACKLIST, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Blacklist, SubClassType.None);
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.BLACKLIST, SubClassType.BLACKLIST_DEL);
+            MainControl.ChangeView(MainClassType.Blacklist, SubClassType.Delete);
         }
         /// <summary>
         /// Download is gated by the blacklist section right alone; no separate action right is
@@ -228,7 +228,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.BLACKLIST, SubClassType.BLACKLIST_DOWNLOAD);
+            MainControl.ChangeView(MainClassType.Blacklist, SubClassType.BlacklistDownload);
         }
         /// <summary>
         /// The access section's base page needs only AccessMgr.
@@ -240,7 +240,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.None);
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.ACCESS_TIMEZONE_WIZARD);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.TimeZone);
         }
 
         private void btnAccess_addAccessTime_Click(object sender, EventArgs e)
@@ -264,7 +264,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.ACCESS_WIZARD);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessTime);
         }
 
         private void btnAccess_addArea_Click(object sender, EventArgs e)
@@ -274,7 +274,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.ACCESS_AREA_WIZARD);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessArea);
         }
 
         private void btnAccess_addGroup_Click(object sender, EventArgs e)
@@ -284,7 +284,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.ACCESS_GROUP_WIZARD);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessGroup);
         }
 
         private void btnAccess_del_Click(object sender, EventArgs e)
@@ -294,7 +294,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.ACCESS_DEL);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.Delete);
         }
 
         private void btnAccess_sendTerminal_Click(object sender, EventArgs e)
@@ -304,7 +304,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.ACCESS_SENDTERMINAL);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.SendAccessToTerminal);
         }
 
         private void btnAccess_wizard_Click(object sender, EventArgs e)
@@ -314,7 +314,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.ACCESS, SubClassType.ACCESS_POPEDOM_WIZARD);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessWizard);
         }
 
         private void btnMap_Click(object sender, EventArgs e)
@@ -324,7 +324,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MAP, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Location, SubClassType.None);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MAP, SubClassType.MAP_SEARCH);
+            MainControl.ChangeView(MainClassType.Location, SubClassType.SearchEventLog);
         }
 
         private void btnMap_setTerminalLoc_Click(object sender, EventArgs e)
@@ -348,7 +348,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MAP, SubClassType.MAP_SETTERMINALLOC);
+            MainControl.ChangeView(MainClassType.Location, SubClassType.TerminalLocation);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MAP, SubClassType.MAP_DISPLAY);
+            MainControl.ChangeView(MainClassType.Location, SubClassType.MapLocation);
         }
         /// <summary>
         /// The attendance section's base page needs only TNAMgr.
@@ -374,7 +374,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.None);
         }
         /// <summary>
         /// Special shifts have their own right, Tna_special, apart from the work and summary
@@ -387,7 +387,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.SPECIALSHIFT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SpecialShift);
         }
         /// <summary>
         /// Processing, modifying and both result searches all share Tna_work. Granting it opens all
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.PROCEMPWORK);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ProcEmpWork);
         }
         private void btnTNA_ModWorkResult_Click(object sender, EventArgs e)
         {
@@ -409,7 +409,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.MODEMPRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ModWorkResult);
         }
         private void btnTNA_SearchPeriodResult_Click(object sender, EventArgs e)
         {
@@ -418,7 +418,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.SEARCHPERIODRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPeriodResult);
         }
         private void btnTNA_SearchPersonResult_Click(object sender, EventArgs e)
         {
@@ -427,7 +427,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.SEARCHPERSONRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPersonResult);
         }
         /// <summary>
         /// Work state and exception results each have a separate output right.
@@ -439,7 +439,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.WORKSTATE);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.WorkState);
         }
         private void btnTNA_exceptResult_Click(object sender, EventArgs e)
         {
@@ -448,7 +448,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.EXCEPTIONRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ExceptResult);
         }
         /// <summary>
         /// Summary processing, modification and both summary searches share Tna_summary.
@@ -460,7 +460,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.PROCWORKSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ProcWorkSummary);
         }
         private void btnTNA_ModWorkSummary_Click(object sender, EventArgs e)
         {
@@ -469,7 +469,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.MODWORKSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ModWorkSummary);
         }
         private void btnTNA_SearchPeriodSummary_Click(object sender, EventArgs e)
         {
@@ -478,7 +478,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.SEARCHPERIODSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPeriodSummary);
         }
         private void btnTNA_SearchPersonSummary_Click(object sender, EventArgs e)
         {
@@ -487,7 +487,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.SEARCHPERSONSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPersonSummary);
         }
         /// <summary>
         /// Sending results needs Tna_sendResult as well as TNAMgr.
@@ -499,7 +499,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.SENDRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SendResult);
         }
         /// <summary>
         /// The TNA setup links, from this wizard through pay registration, are gated by Tna_set
@@ -513,7 +513,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.TNA_WIZARD);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.WizardWork);
         }
         private void btnTNA_RegWorkShift_Click(object sender, EventArgs e)
         {
@@ -522,7 +522,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.REGWORKSHIFT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.RegWorkShift);
         }
         private void btnTNA_RegWorkType_Click(object sender, EventArgs e)
         {
@@ -531,7 +531,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.REGWORKTYPE);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.RegWorkType);
         }
         private void btnTNA_SetEmployeeWork_Click(object sender, EventArgs e)
         {
@@ -540,7 +540,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.SETEMPLOYEEWORK);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SetEmployeeWork);
         }
         private void btnTNA_RegPayMoney_Click(object sender, EventArgs e)
         {
@@ -549,7 +549,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNA, SubClassType.REGPAYMONEY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.RegPayMoney);
         }
         /// <summary>
         /// The meal section's base page needs only MealMgr.
@@ -561,7 +561,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.None);
         }
         /// <summary>
         /// Each meal search link has its own output right: Meal_outRecord, Meal_outDept or
@@ -574,7 +574,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.SEARCHHISTORY);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SearchMealHistory);
         }
         private void btnMeal_searchDept_Click(object sender, EventArgs e)
         {
@@ -583,7 +583,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.SEARCHDEPT);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SearchDeptMeal);
         }
         private void btnMeal_searchPerson_Click(object sender, EventArgs e)
         {
@@ -592,7 +592,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.SEARCHPERSON);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SearchPersonMeal);
         }
         /// <summary>
         /// The wizard, code setup, meal code registration and meal pay links share Meal_set
@@ -605,7 +605,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.WIZARD);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.WizardMeal);
         }
         private void btnMeal_setCode_Click(object sender, EventArgs e)
         {
@@ -614,7 +614,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.SETCODE);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealCode);
         }
         private void btnMeal_regMealsCode_Click(object sender, EventArgs e)
         {
@@ -623,7 +623,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.REGMEALSCODE);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealsCode);
         }
 
          private void btnMeal_mealPay_Click(object sender, EventArgs e)
@@ -633,7 +633,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
                 return;
             }
-            MainControl.ChangeView(MainClassType.MEAL, SubClassType.MEALPAY);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealPay);
         }
 
         /// <summary>
@@ -641,7 +641,7 @@ namespace dravalix.presentation.view
         /// </summary>
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.HOME, SubClassType.BASE);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
         /// <summary>
         /// Opens the slide menu through MainControl; this screen does not change view here.

@@ -8,10 +8,6 @@ namespace dravalix.presentation.view
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        protected override void Dispose(bool disposing)
-        {
-        }
-
         #region 구성 요소 디자이너에서 생성한 코드
 
         /// <summary> 
@@ -1005,7 +1001,7 @@ namespace dravalix.presentation.view
             // 
             // txtSearch
             // 
-            this.txtSearch.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.ALL_CHAR;
+            this.txtSearch.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.All;
             this.txtSearch.ExceptChar = null;
             this.txtSearch.Font = new System.Drawing.Font("굴림", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.txtSearch.Location = new System.Drawing.Point(34, 14);
@@ -1019,7 +1015,7 @@ namespace dravalix.presentation.view
             // 
             // picSearch
             // 
-            this.picSearch.Image = ((System.Drawing.Image)(resources.GetObject("picSearch.Image")));
+            this.picSearch.Image = global::dravalix.presentation.Properties.Resources.list_search;
             this.picSearch.Location = new System.Drawing.Point(10, 15);
             this.picSearch.Name = "picSearch";
             this.picSearch.Size = new System.Drawing.Size(20, 20);

@@ -157,7 +157,7 @@ namespace dravalix.presentation.view
             // 
             // picSearch
             // 
-            this.picSearch.Image = ((System.Drawing.Image)(resources.GetObject("picSearch.Image")));
+            this.picSearch.Image = global::dravalix.presentation.Properties.Resources.list_search;
             this.picSearch.Location = new System.Drawing.Point(10, 15);
             this.picSearch.Name = "picSearch";
             this.picSearch.Size = new System.Drawing.Size(20, 20);

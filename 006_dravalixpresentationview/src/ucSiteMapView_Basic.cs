@@ -736,7 +736,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_CHANGEPW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ChangeMasterPwd);
             }
             //DB백업
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_DBBACKUP.ToString()))
@@ -782,7 +782,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_DBRESTORE);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_DBRESTORE);
             }
             //시스템 로그
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_SYSTEMLOG.ToString()))
@@ -795,7 +795,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SYSTEMLOG);    
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SYSTEMLOG);    
             }
             //단말기 액세스 로그
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_TERMINALLOG.ToString()))
@@ -806,7 +806,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_LOG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_LOG);
             }
             //방문자 로그
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_VISITORLOG.ToString()))
@@ -817,7 +817,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_VISITOR_LOG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_VISITOR_LOG);
             }
             //보고서 로그
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_REPORTLOG.ToString()))
@@ -828,7 +828,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_REPORT_LOG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_REPORT_LOG);
             }
             //연동프로그램 로그 조회
             else if (text == MultiLanguage.GetText(MultiLanUnique.IE_SYSTEM_EXTERNLOG_SEARCH.ToString()))
@@ -841,7 +841,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_EXTERNLOG_SEARCH);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_EXTERNLOG_SEARCH);
             }
             //연동파일 만들기
             else if (text == MultiLanguage.GetText(MultiLanUnique.IE_SYSTEM_CREATE_EXTERNDATA.ToString()))
@@ -852,7 +852,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_CREATE_EXTERNDATA);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_CREATE_EXTERNDATA);
             }
             //간편읽기내역조회
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_SIMPLEREADING.ToString()))
@@ -863,7 +863,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_SIMPLEREADINGLOG_SEARCH);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_SIMPLEREADINGLOG_SEARCH);
             }
             //서버환경설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_SERVERSETTING.ToString()))
@@ -876,7 +876,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_SERVERSETTING);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_SERVERSETTING);
             }
             //기본정보
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_BASICINFORMATION.ToString()))
@@ -889,7 +889,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_BASICINFORMATION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_BASICINFORMATION);
             }
             //단말기 정보
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_TERMINALINFORMAITON.ToString()))
@@ -900,7 +900,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_INFORMATION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_INFORMATION);
             }
             //다운로드
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_DOWNLOAD.ToString()))
@@ -911,7 +911,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_DOWNLOAD);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_DOWNLOAD);
             }
             //원하는 단말기 찾기
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_TERMINAL_INFOSEARCH.ToString()))
@@ -922,7 +922,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_INFOSEARCH);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_INFOSEARCH);
             }
             //단말기 이동이력 조회
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_TERMINAL_GATEHISTORY.ToString()))
@@ -933,7 +933,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_GATEHISTORY);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_GATEHISTORY);
             }
             //단말기 습득이력 조회
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_TERMINAL_GATHERHISTORY.ToString()))
@@ -944,7 +944,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_GATHERHISTORY);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_GATHERHISTORY);
             }  
             //단말기 복구이력 조회
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_TERMINAL_RECOVERHISTORY.ToString()))
@@ -955,7 +955,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINAL_RECOVERHISTORY);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINAL_RECOVERHISTORY);
             }
 
             //제품사용 신청현황 조회
@@ -967,7 +967,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_LICANDIDATEMNG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_LICANDIDATEMNG);
             }
             //사용자  ActiveX확인 솔류션  
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_ACTXCHECK.ToString()))
@@ -978,7 +978,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_ACTXCHECK);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_ACTXCHECK);
             }
             //기타환경 설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_ETCCONFIG.ToString()))
@@ -989,7 +989,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_ETCCONFIG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_ETCCONFIG);
             }
             //단말기 사원환경설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_TERMINALEMPLOYEEOPTION.ToString()))
@@ -1000,7 +1000,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMIANLEMPLOYEEOPTION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMIANLEMPLOYEEOPTION);
             }
             //단말기 방문자환경설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_TERMINALVISITOROPTION.ToString()))
@@ -1011,7 +1011,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_TERMINALVISITOROPTION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_TERMINALVISITOROPTION);
             }
             //연동 위탁환경설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_LINKAGETRUSTCONFIG.ToString()))
@@ -1022,7 +1022,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_LINKAGETRUSTCONFIG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_LINKAGETRUSTCONFIG);
             }
             //배치설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_BATCH.ToString()))
@@ -1033,7 +1033,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_BATCH);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_BATCH);
             }
             //DLL 사용환경 설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_DLLMODE.ToString()))
@@ -1044,7 +1044,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_DLLMODE);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_DLLMODE);
             }
             //SDK 웹캠 설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_VIDEOCONFIG.ToString()))
@@ -1055,7 +1055,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_DEVICECONFIG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_DEVICECONFIG);
             }
             //SSO확장 프로그램 설정
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_SSOCONFIG.ToString()))
@@ -1066,7 +1066,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_SSOCONFIG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_SSOCONFIG);
             }
             //3rd Party 인증 및 UI
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_INTERFACECOMPONENT.ToString()))
@@ -1077,21 +1077,21 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_INTERFACECOMPONENT);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_INTERFACECOMPONENT);
             }
             else if (text == MultiLanguage.GetText(MultiLanUnique.MENU_LOG_POWERUP.ToString()))
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_POWER_UP_CONFIG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_POWER_UP_CONFIG);
             }
             else if (text == MultiLanguage.GetText(MultiLanUnique.BTN_SYSTEM_MSSQLBACKUP.ToString()))
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_SITEMAP_MSSQL_BACKUP);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_SITEMAP_MSSQL_BACKUP);
             }
         }
         #region event
         /// <summary>
         /// Each section heading checks only its section right, then opens that section with
-        /// SubClassType.NULL.
+        /// SubClassType.None.
         /// </summary>
         private void btnMonitor_Click(object sender, EventArgs e)
         {
@@ -1101,7 +1101,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.APPLICATION, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
 
         private void btnTerminal_Click(object sender, EventArgs e)
@@ -1112,7 +1112,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.None);
         }
 
         /// <summary>
@@ -1127,7 +1127,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_ADD);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.Add);
         }
 
         private void btnTerminal_del_Click(object sender, EventArgs e)
@@ -1138,7 +1138,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_DEL);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.Delete);
         }
 
         private void btnTerminal_sendFirm_Click(object sender, EventArgs e)
@@ -1149,7 +1149,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_SENDFIRM);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.SendFirmware);
         }
 
         private void btnTerminal_setOption_Click(object sender, EventArgs e)
@@ -1160,7 +1160,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_SETOPTION);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.TerminalOption);
         }
 
         private void btnTerminal_setAdmin_Click(object sender, EventArgs e)
@@ -1171,7 +1171,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_SETADMIN);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.TerminalAdmin);
         }
 
         private void btnTerminal_sendFile_Click(object sender, EventArgs e)
@@ -1182,7 +1182,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TERMINAL, SubClassType.TERMINAL_SENDFILE);
+            MainControl.ChangeView(MainClassType.Terminal, SubClassType.SendUserFile);
         }
 
         private void btnEmployee_Click(object sender, EventArgs e)
@@ -1193,7 +1193,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.EMPLOYEE, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.None);
         }
 
         private void btnEmp_add_Click(object sender, EventArgs e)
@@ -1204,7 +1204,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.EMPLOYEE, SubClassType.EMPLOYEE_ADD);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.Add);
         }
 
         private void btnEmp_del_Click(object sender, EventArgs e)
@@ -1215,7 +1215,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.EMPLOYEE, SubClassType.EMPLOYEE_DEL);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.Delete);
         }
 
         private void btnEmp_sendTerminal_Click(object sender, EventArgs e)
@@ -1226,7 +1226,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.EMPLOYEE, SubClassType.EMPLOYEE_SENDTERMINAL);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.SendUserToTerminal);
         }
 
         private void btnEmp_userMngr_Click(object sender, EventArgs e)
@@ -1237,7 +1237,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.EMPLOYEE, SubClassType.EMPLOYEE_TERMINALMANAGEMENT);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.TerminalUserMgr);
         }
 
         /// <summary>
@@ -1246,12 +1246,12 @@ namespace dravalix.presentation.view
         /// </summary>
         private void btnEmp_mobileKeyIssueMgr_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.EMPLOYEE, SubClassType.EMPLOYEE_MOINILEKEYISSUEMGR);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.MobileKeyIssueManagements);
         }
 
         private void btnEmp_searchType_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.EMPLOYEE, SubClassType.EMPLOYEE_SEARCHTYPE);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.SearchUserAuthType);
         }
 
         private void btnVisitor_Click(object sender, EventArgs e)
@@ -1262,7 +1262,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.None);
         }
 
         private void btnVisit_add_Click(object sender, EventArgs e)
@@ -1273,7 +1273,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.VISITOR_ADD);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.Add);
         }
 
         private void btnVisit_del_Click(object sender, EventArgs e)
@@ -1284,12 +1284,12 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.VISITOR_DEL);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.Delete);
         }
 
         private void btnVisit_searchType_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.VISITOR, SubClassType.VISITOR_SEARCHTYPE);
+            MainControl.ChangeView(MainClassType.Visitor, SubClassType.SearchUserAuthType);
         }
 
         private void btnBlacklist_Click(object sender, EventArgs e)
@@ -1300,7 +1300,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.BLACKLIST, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Blacklist, SubClassType.None);
         }
 
         private void btnBlacklist_del_Click(object sender, EventArgs e)
@@ -1311,7 +1311,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.BLACKLIST, SubClassType.BLACKLIST_DEL);
+            MainControl.ChangeView(MainClassType.Blacklist, SubClassType.Delete);
         }
 
         /// <summary>
@@ -1325,7 +1325,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.BLACKLIST, SubClassType.BLACKLIST_DOWNLOAD);
+            MainControl.ChangeView(MainClassType.Blacklist, SubClassType.BlacklistDownload);
         }
 
         private void btnAccess_Click(object sender, EventArgs e)
@@ -1336,7 +1336,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.None);
         }
 
         private void btnAccess_addTimeZone_Click(object sender, EventArgs e)
@@ -1347,7 +1347,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.ACCESSCONTROL_ADDTIMEZONE);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.TimeZone);
         }
 
         private void btnAccess_addAccessTime_Click(object sender, EventArgs e)
@@ -1358,7 +1358,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.ACCESSCONTROL_ADDACCESSTIME);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessTime);
         }
 
         private void btnAccess_addArea_Click(object sender, EventArgs e)
@@ -1369,7 +1369,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.ACCESSCONTROL_ADDAREA);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessArea);
         }
 
         private void btnAccess_addGroup_Click(object sender, EventArgs e)
@@ -1380,7 +1380,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.ACCESSCONTROL_ADDGROUP);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessGroup);
         }
 
         private void btnAccess_del_Click(object sender, EventArgs e)
@@ -1391,7 +1391,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.ACCESSCONTROL_DEL);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.Delete);
         }
 
         private void btnAccess_sendTerminal_Click(object sender, EventArgs e)
@@ -1402,7 +1402,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.ACCESSCONTROL_SENDTERMINAL);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.SendAccessToTerminal);
         }
 
         private void btnAccess_wizard_Click(object sender, EventArgs e)
@@ -1413,7 +1413,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.ACCESSCONTROL, SubClassType.ACCESSCONTROL_WIZARD);
+            MainControl.ChangeView(MainClassType.Access, SubClassType.AccessWizard);
         }
 
         private void btnMap_Click(object sender, EventArgs e)
@@ -1428,7 +1428,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MAP, SubClassType.MAP_SEARCHLOG);
+            MainControl.ChangeView(MainClassType.Location, SubClassType.SearchEventLog);
         }
 
         private void btnMap_setTerminalLoc_Click(object sender, EventArgs e)
@@ -1448,7 +1448,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.None);
         }
 
         private void btnTNA_specialShift_Click(object sender, EventArgs e)
@@ -1459,7 +1459,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SPECIALSHIFT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SpecialShift);
         }
 
         private void btnTNA_ProcEmpWork_Click(object sender, EventArgs e)
@@ -1469,7 +1469,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_PROCEMPWORKTIME);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ProcEmpWork);
         }
 
         private void btnTNA_ModWorkResult_Click(object sender, EventArgs e)
@@ -1479,7 +1479,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_MODIFYWORKRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ModWorkResult);
         }
 
         private void btnTNA_SearchPeriodResult_Click(object sender, EventArgs e)
@@ -1489,7 +1489,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SEARCHPERIODRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPeriodResult);
         }
 
         private void btnTNA_SearchPersonResult_Click(object sender, EventArgs e)
@@ -1499,7 +1499,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SEARCHPERSONRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPersonResult);
         }
 
         private void btnTNA_workState_Click(object sender, EventArgs e)
@@ -1509,7 +1509,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SEARCHWORKSTATE);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.WorkState);
         }
 
         private void btnTNA_exceptResult_Click(object sender, EventArgs e)
@@ -1519,7 +1519,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SEARCHEXCEPTRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ExceptResult);
         }
 
         private void btnTNA_ProcWorkSummary_Click(object sender, EventArgs e)
@@ -1529,7 +1529,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_PROCWORKSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ProcWorkSummary);
         }
 
         private void btnTNA_ModWorkSummary_Click(object sender, EventArgs e)
@@ -1539,7 +1539,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_MODIFYWORKSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ModWorkSummary);
         }
 
         private void btnTNA_SearchPeriodSummary_Click(object sender, EventArgs e)
@@ -1549,7 +1549,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SEARCHPERIODSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPeriodSummary);
         }
 
         private void btnTNA_SearchPersonSummary_Click(object sender, EventArgs e)
@@ -1559,7 +1559,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SEARCHPERSONSUMMARY);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPersonSummary);
         }
 
         private void btnTNA_SendResult_Click(object sender, EventArgs e)
@@ -1570,7 +1570,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SENDRESULT);
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SendResult);
         }
 
         /// <summary>
@@ -1584,7 +1584,7 @@ namespace dravalix.presentation.view
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
                 return;
             }
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_WIZARD);            
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.WizardWork);            
         }
 
         private void btnTNA_RegWorkShift_Click(object sender, EventArgs e)
@@ -1595,7 +1595,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_REGWORKSHIFT);           
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.RegWorkShift);           
         }
 
         private void btnTNA_RegWorkType_Click(object sender, EventArgs e)
@@ -1606,7 +1606,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_REGWORKTYPE);            
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.RegWorkType);            
         }
 
         private void btnTNA_SetEmployeeWork_Click(object sender, EventArgs e)
@@ -1617,7 +1617,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_SETEMPLOYEEWORK);   
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SetEmployeeWork);   
         }
 
         private void btnTNA_RegPayMoney_Click(object sender, EventArgs e)
@@ -1628,7 +1628,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.TNAMANAGEMENT, SubClassType.TM_REGPAYMONEY);    
+            MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.RegPayMoney);    
         }
 
         private void btnMeal_Click(object sender, EventArgs e)
@@ -1639,7 +1639,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.None);
         }
 
         private void btnMeal_searchHistory_Click(object sender, EventArgs e)
@@ -1650,7 +1650,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.MEAL_SEARCHHISTORY);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SearchMealHistory);
         }
 
         private void btnMeal_searchDept_Click(object sender, EventArgs e)
@@ -1661,7 +1661,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.MEAL_SEARCHDEPT);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SearchDeptMeal);
         }
 
         private void btnMeal_searchPerson_Click(object sender, EventArgs e)
@@ -1672,7 +1672,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.MEAL_SEARCHMEALPRESENTSTATE);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SearchPersonMeal);
         }
 
         private void btnMeal_wizard_Click(object sender, EventArgs e)
@@ -1683,7 +1683,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.MEAL_WIZARD);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.WizardMeal);
         }
 
         private void btnMeal_setCode_Click(object sender, EventArgs e)
@@ -1694,7 +1694,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.MEAL_SETMEALSCODE);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealCode);
         }
 
         private void btnMeal_regMealsCode_Click(object sender, EventArgs e)
@@ -1705,7 +1705,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.MEAL_REGMENUCODE);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealsCode);
         }
 
         private void btnMeal_mealPay_Click(object sender, EventArgs e)
@@ -1716,7 +1716,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.MEALMANAGEMENT, SubClassType.MEAL_REGMENUPAYS);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealPay);
         }
 
         /// <summary>
@@ -1724,7 +1724,7 @@ namespace dravalix.presentation.view
         /// </summary>
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.MAIN, SubClassType.NULL);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
 
         private void btnShwoSlideMenu_Click(object sender, EventArgs e)

@@ -105,7 +105,7 @@ namespace dravalix.presentation.view
             this.btnTop.ButtonText = "";
             this.btnTop.ButtonTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnTop.ButtonTextColor = System.Drawing.Color.Empty;
-            this.btnTop.ButtonTextSize = 1F;
+            this.btnTop.ButtonTextSize = 1;
             this.btnTop.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_menu_up;
             this.btnTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.btnTop.Location = new System.Drawing.Point(0, 0);
@@ -129,7 +129,7 @@ namespace dravalix.presentation.view
             this.btnDown.ButtonText = "";
             this.btnDown.ButtonTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnDown.ButtonTextColor = System.Drawing.Color.Empty;
-            this.btnDown.ButtonTextSize = 1F;
+            this.btnDown.ButtonTextSize = 1;
             this.btnDown.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_menu_down;
             this.btnDown.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.btnDown.Location = new System.Drawing.Point(0, 86);

@@ -20,7 +20,7 @@ namespace dravalix.presentation.view
         /// <summary>
         /// File logger; in this class it records only a failed database backup.
         /// </summary>
-        private dravalix.common.LogManager log = new dravalix.common.LogManager(LogType.FILE);
+        private dravalix.common.LogManager log = new dravalix.common.LogManager(LogType.Manager);
         public ucSlideTabMenu()
         {
             InitializeComponent();
@@ -858,7 +858,7 @@ namespace dravalix.presentation.view
         /// </summary>
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.HOME);
+            MainControl.ChangeView(MainClassType.Main);
             CloseMenu();
         }
         #endregion
@@ -866,7 +866,7 @@ namespace dravalix.presentation.view
         #region btnMainMenu Click
         private void btnMainMenu_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.MAIN_MENU);
+            MainControl.ChangeView(MainClassType.Main);
             CloseMenu();
         }
         #endregion
@@ -975,7 +975,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.bDravalixWork == true)
             {
-                MainControl.ChangeView(MainClassType.TNA_MENU);
+                MainControl.ChangeView(MainClassType.TimeAndAttendance);
                 CloseMenu();
             }
         }
@@ -988,7 +988,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.bDravalixMeal == true)
             {
-                MainControl.ChangeView(MainClassType.MEAL_MENU);
+                MainControl.ChangeView(MainClassType.Meal);
                 CloseMenu();
             }
         }
@@ -1111,7 +1111,7 @@ namespace dravalix.presentation.view
         /// </summary>
         private void btnExit_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.EXIT);
+            MainControl.ChangeView(MainClassType.Exit);
         }
         #endregion
         #endregion
@@ -1132,11 +1132,11 @@ namespace dravalix.presentation.view
             }
             if (text == (MultiLanUnique.UID_MENU_MONITORING).ToString())
             {
-                MainControl.ChangeView(MainClassType.MONITORING);
+                MainControl.ChangeView(MainClassType.Monitor);
             }
             else if (text == (MultiLanUnique.UID_MENU_E_MAP).ToString())
             {
-                MainControl.ChangeView(MainClassType.E_MAP);
+                MainControl.ChangeView(MainClassType.Location);
             }
             else if (text == (MultiLanUnique.UID_MENU_LIVE_VIEW1).ToString())
             {
@@ -1167,7 +1167,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.MEAL_LIVE_STATE_VIEW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.MEAL_LIVE_STATE_VIEW);
             }
             else if (text == (MultiLanUnique.UID_LIVE_VIEW_WORK_STATE).ToString())
             {
@@ -1196,7 +1196,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_ALARM_ALARM_SEARCH_SETTING));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.ALARM_SEARCH_SETTING_VIEW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ALARM_SEARCH_SETTING_VIEW);
             }
             else if (text == (MultiLanUnique.UID_EMP_IMPORT_LOG).ToString())
             {
@@ -1205,7 +1205,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_EMP_IMPORT_LOG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.IMPORT_USER_LOG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.IMPORT_USER_LOG);
             }
             else if (text == (MultiLanUnique.UID_LIVE_ALARM_SEARCH_SETTING).ToString())
             {
@@ -1214,7 +1214,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_EMP_IMPORT_LOG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.LIVE_ALARM_SEARCH_SETTING_VIEW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.LIVE_ALARM_SEARCH_SETTING_VIEW);
             }
             else if (text == (MultiLanUnique.UID_POPUP_ALARM_SETTING).ToString())
             {
@@ -1223,7 +1223,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_EMP_IMPORT_LOG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.POPUP_ALARM_VIEW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.POPUP_ALARM_VIEW);
             }
             else if (text == ((MultiLanUnique.UID_WORK_STATE_RECORD)).ToString())
             {
@@ -1254,7 +1254,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.IMPORT_USER_VIEW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.IMPORT_USER_VIEW);
             }
             else if (text == (MultiLanUnique.UID_IMPORT_EMPLOYEE_LIST).ToString())
             {
@@ -1263,7 +1263,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.IMPORT_USER_SCREEN);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.IMPORT_USER_SCREEN);
             }
             else if (text == (MultiLanUnique.UID_BIO_EMP_INFO_IMPORT_LOG).ToString())
             {
@@ -1272,7 +1272,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_EMP_IMPORT_LOG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.BIO_INFO_IMPORT_LOG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.BIO_INFO_IMPORT_LOG);
             }
             else if (text == (MultiLanUnique.UID_LOG_AUTO_INQUIRY_LOG).ToString())
             {
@@ -1281,7 +1281,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_EMP_IMPORT_LOG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.LOG_AUTO_INQUIRY);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.LOG_AUTO_INQUIRY);
             }
             else if (text == (MultiLanUnique.UID_EMP_IMPORT_INQUIRY_LOG).ToString())
             {
@@ -1290,7 +1290,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_EMP_IMPORT_LOG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.EMPLOYEE_INFO_IMPORT_AUTO_INQUIRY_Log_FORM);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_INFO_IMPORT_AUTO_INQUIRY_Log_FORM);
             }
             else if (text == (MultiLanUnique.UID_SETTINGS).ToString())
             {
@@ -1303,7 +1303,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_SETTING_MANAGE));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.SETTINGS);
+                MainControl.ChangeView(MainClassType.Envirenment);
             }
             else if (text == (MultiLanUnique.UID_CAMERA_IMPORT).ToString())
             {
@@ -1312,7 +1312,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.CAMERA_IMPORT_VIEW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CAMERA_IMPORT_VIEW);
             }
             else if (text == (MultiLanUnique.UID_MENU_DVR_VIEW9).ToString())
             {
@@ -1345,19 +1345,19 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.IMPORT_USER_PHOTO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.IMPORT_USER_PHOTO);
             }
             else if (text == (MultiLanUnique.UID_MONITORING_DOOR).ToString())
             {
-                MainControl.ChangeView(MainClassType.MONITORING, SubClassType.MONITORING_DOOR);
+                MainControl.ChangeView(MainClassType.Monitor, SubClassType.MONITORING_DOOR);
             }
             else if (text == (MultiLanUnique.UID_MONITORING_TERMINAL).ToString())
             {
-                MainControl.ChangeView(MainClassType.MONITORING, SubClassType.MONITORING_TERMINAL);
+                MainControl.ChangeView(MainClassType.Monitor, SubClassType.MONITORING_TERMINAL);
             }
             else if (text == (MultiLanUnique.UID_MONITORING_ALARM).ToString())
             {
-                MainControl.ChangeView(MainClassType.MONITORING, SubClassType.MONITORING_ALARM);
+                MainControl.ChangeView(MainClassType.Monitor, SubClassType.MONITORING_ALARM);
             }
             else if (text == (MultiLanUnique.UID_EMP_CARD_INFO).ToString())
             {
@@ -1366,7 +1366,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.EMPLOYEES_CARD_INFO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEES_CARD_INFO);
             }
             else if (text == (MultiLanUnique.UID_EMP_PHOTO_INFO).ToString())
             {
@@ -1375,7 +1375,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.EMPLOYEES_PHOTO_INFO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEES_PHOTO_INFO);
             }
             else if (text == (MultiLanUnique.UID_EMP_ACCESS_INFO).ToString())
             {
@@ -1384,7 +1384,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.EMPLOYEES_ACCESS_INFO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEES_ACCESS_INFO);
             }
             else if (text == (MultiLanUnique.UID_EMP_MESSAGE_INFO).ToString())
             {
@@ -1393,31 +1393,31 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.EMPLOYEES_MESSAGE_INFO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEES_MESSAGE_INFO);
             }
             else if (text == (MultiLanUnique.UID_DVR_INFORMATION).ToString())
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.DVR_INFORMATION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DVR_INFORMATION);
             }
             else if (text == (MultiLanUnique.UID_NET_INFORMATION).ToString())
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.NET_INFORMATION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.NET_INFORMATION);
             }
             else if (text == (MultiLanUnique.UID_DVR_STATE_INFORMATION).ToString())
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.DVR_STATE_INFORMATION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DVR_STATE_INFORMATION);
             }
             else if (text == (MultiLanUnique.UID_SYSTEM_BACKUP).ToString())
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_BACKUP);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_BACKUP);
             }
             else if (text == (MultiLanUnique.UID_SYSTEM_RESTORE).ToString())
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_RESTORE);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_RESTORE);
             }
             else if (text == (MultiLanUnique.UID_SYSTEM_RESET).ToString())
             {
-                MainControl.ChangeView(MainClassType.SYSTEM, SubClassType.SYSTEM_RESET);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_RESET);
             }
             else if (text == (MultiLanUnique.UID_MENU_DB_CONVERT).ToString())
             {
@@ -1428,7 +1428,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.DB_CONVERT);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DB_CONVERT);
             }
             else if (text == (MultiLanUnique.UID_PERSONAL_MESSAGE).ToString())
             {
@@ -1437,15 +1437,15 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.PERSONAL_MESSAGE);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.PERSONAL_MESSAGE);
             }
             else if (text == (MultiLanUnique.UID_ABOUT).ToString())
             {
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.ABOUT);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.Info);
             }
             else if (text == (MultiLanUnique.UID_USER_MANUAL).ToString())
             {
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.USER_MANUAL);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.Help);
             }
             else if (text == (MultiLanUnique.UID_MENU_SYSTEM_INIT).ToString())
             {
@@ -1454,7 +1454,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.SYSTEM_INIT);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_INIT);
             }
             else if (text == (MultiLanUnique.UID_MENU_MDB_BACKUP).ToString())
             {
@@ -1499,7 +1499,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.MDB_IMPORT);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.MDB_IMPORT);
             }
             else if (text == (MultiLanUnique.UID_POWER_USER_INFO).ToString())
             {
@@ -1508,7 +1508,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.POWER_USER_INFO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.POWER_USER_INFO);
             }
             else if (text == (MultiLanUnique.UID_HOST_TERMINAL_SERVER).ToString())
             {
@@ -1517,7 +1517,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_HOST_TERMINAL_SERVER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TERMINAL_HOST_CONFIG);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_HOST_CONFIG);
             }
             else if (text == (MultiLanUnique.UID_TERMINAL_ENVIRONMENT_SETTING).ToString())
             {
@@ -1529,7 +1529,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TEMINAL_ENVIRONMENT_SETTINGS);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TEMINAL_ENVIRONMENT_SETTINGS);
             }
             else if (text == (MultiLanUnique.UID_TERMINAL_MANAGE).ToString())
             {
@@ -1538,7 +1538,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_TERMINAL_MNG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TERMINAL_MANAGEMENT);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_MANAGEMENT);
             }
             else if (text == (MultiLanUnique.UID_TERMINAL_TIME_LOCATION).ToString())
             {
@@ -1547,7 +1547,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_TERMINAL_MNG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TERMINAL_TIME_LOCATION);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_TIME_LOCATION);
             }
             else if (text == (MultiLanUnique.UID_TERMINAL_BUTTON_ICON).ToString())
             {
@@ -1556,7 +1556,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_TERMINAL_MNG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TERMINAL_BUTTON_ICON);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_BUTTON_ICON);
             }
             else if (text == (MultiLanUnique.UID_TERMINAL_SCREEN_IMAGE).ToString())
             {
@@ -1565,7 +1565,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_TERMINAL_MNG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TERMINAL_SCREEN_IMAGE);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_SCREEN_IMAGE);
             }
             else if (text == (MultiLanUnique.UID_TERMINAL_SERVER_INFO).ToString())
             {
@@ -1574,7 +1574,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_TERMINAL_MNG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TERMINAL_SERVER_INFO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_SERVER_INFO);
             }
             else if (text == (MultiLanUnique.UID_TERMINAL_SERVER_BACKUP).ToString())
             {
@@ -1583,7 +1583,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_TERMINAL_MNG));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.TERMINAL_SERVER_BACKUP);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_SERVER_BACKUP);
             }
             else if (text == (MultiLanUnique.UID_EMP_BIO_INFO).ToString())
             {
@@ -1592,7 +1592,7 @@ namespace dravalix.presentation.view
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.CONFIG, SubClassType.EMPLOYEES_BIO_INFO);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEES_BIO_INFO);
             }
         }
         #endregion

@@ -26,7 +26,7 @@ namespace dravalix.socket
             // uid is an int, so the formatted filter can only contain a number.
             string queryData = String.Format(" where L_UID = {0}", uid);
 
-            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.DBT_USERFINGER, 3, queryData,
+            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.iUserFinger, 3, queryData,
                     "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal,
                         "L_isWideChar", UDBClient.DefColType.COL_LONG, L_isWideChar, L_isWideChar.Length, returnVal,
                         "B_textFIR", UDBClient.DefColType.COL_LVBINARY, B_textFIR, B_textFIR.Length, textLen
@@ -72,7 +72,7 @@ namespace dravalix.socket
             // stays 0, and progress is reported against a total of 0.
             udbClient.dbGetRecordCount("iUserCard", "", ref totCnt);
 
-            byte ret = udbClient.dbFetchRead(DBTable.DBT_USERCARD, 2, "",
+            byte ret = udbClient.dbFetchRead(DBTable.iUserCard, 2, "",
                     "C_CardNum", UDBClient.DefColType.COL_VCHAR, C_CardNum, C_CardNum.Length, C_CardNumLen,
                         "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal);
 
@@ -151,7 +151,7 @@ namespace dravalix.socket
 
             try
             {
-                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.DBT_USERCARD, 2, queryData,
+                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.iUserCard, 2, queryData,
                            "C_CardNum", UDBClient.DefColType.COL_VCHAR, C_CardNum, C_CardNum.Length, C_CardNumLen,
                                "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal);
                 
@@ -218,7 +218,7 @@ namespace dravalix.socket
                 queryData = "where a.L_ID=b.L_UID and a.L_ID=c.L_UID orderby a.L_ID";
             }
 
-            byte ret = udbClient.dbFetchRead(DBTable.DBT_USERPICTURE, 2, queryData,
+            byte ret = udbClient.dbFetchRead(DBTable.iUserPicture, 2, queryData,
                     "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal,
                         "B_Picture", UDBClient.DefColType.COL_LVBINARY, B_Picture, B_Picture.Length, B_PictureLen);
 
@@ -253,7 +253,7 @@ namespace dravalix.socket
 
             string queryData = String.Format("Where L_UID={0}", uid);
 
-            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.DBT_USERPICTURE, 2, queryData,
+            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.iUserPicture, 2, queryData,
                         "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal,
                         "B_Picture", UDBClient.DefColType.COL_LVBINARY, B_Picture, B_Picture.Length, B_PictureLen);
 
@@ -290,7 +290,7 @@ namespace dravalix.socket
             byte[] B_FaceLen = new byte[4];
             byte[] returnVal = new byte[4];
 
-            byte ret = udbClient.dbFetchRead(DBTable.DBT_USERFACE, 2, "",
+            byte ret = udbClient.dbFetchRead(DBTable.iUserFace, 2, "",
                         "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal,
                         "B_Face", UDBClient.DefColType.COL_LVBINARY, B_Face, B_Face.Length, B_FaceLen);
 
@@ -324,7 +324,7 @@ namespace dravalix.socket
 
         /// <summary>
         /// This method passes the table name as the literal "iUserFace" rather than a DBTable
-        /// constant. The list variant uses DBTable.DBT_USERFACE.
+        /// constant. The list variant uses DBTable.iUserFace.
         /// </summary>
         public UserFace GetUserFace(int uid)
         {
@@ -371,7 +371,7 @@ namespace dravalix.socket
             byte[] B_IrisLen = new byte[4];
             byte[] returnVal = new byte[4];
 
-            byte ret = udbClient.dbFetchRead(DBTable.DBT_USERIRIS, 2, "",
+            byte ret = udbClient.dbFetchRead(DBTable.iUserIris, 2, "",
                         "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal,
                         "B_Iris", UDBClient.DefColType.COL_LVBINARY, B_Iris, B_Iris.Length, B_IrisLen);
             while (ret == 0)
@@ -409,7 +409,7 @@ namespace dravalix.socket
 
             string queryData = String.Format("Where L_UID={0}", uid);
 
-            // Uses the literal table name "iUserIris". The list variant uses DBTable.DBT_USERIRIS.
+            // Uses the literal table name "iUserIris". The list variant uses DBTable.iUserIris.
             byte ret = SocketManager.UDBClient.dbRecordRead("iUserIris", 2, queryData,
                         "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, returnVal,
                         "B_Iris", UDBClient.DefColType.COL_LVBINARY, B_Iris, B_Iris.Length, B_IrisLen);
@@ -460,7 +460,7 @@ namespace dravalix.socket
 
             try
             {
-                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.DBT_USERMOBILEKEY, 9, "",
+                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.iUserMobileKey, 9, "",
                 "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, L_UID_Len,
                 "C_MobilePhone", UDBClient.DefColType.COL_VCHAR, C_MobilePhone, C_MobilePhone.Length, C_MobilePhone_Len,
                 "C_CountryCode", UDBClient.DefColType.COL_VCHAR, C_CountryCode, C_CountryCode.Length, C_CountryCode_Len,
@@ -533,7 +533,7 @@ namespace dravalix.socket
 
             string queryData = String.Format("Where L_UID={0}", uid);
 
-            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.DBT_USERMOBILEKEY, 9, queryData,
+            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.iUserMobileKey, 9, queryData,
                         "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length, L_UID_Len,
                         "C_MobilePhone", UDBClient.DefColType.COL_VCHAR, C_MobilePhone, C_MobilePhone.Length, C_MobilePhone_Len,
                         "C_CountryCode", UDBClient.DefColType.COL_VCHAR, C_CountryCode, C_CountryCode.Length, C_CountryCode_Len,
@@ -599,7 +599,7 @@ namespace dravalix.socket
                 // Only C_Name, C_Unique and C_RegDate are bound as COL_VCHAR. The remaining
                 // columns are bound as COL_CHAR, so their returned text may carry fixed-width
                 // padding, which is kept as-is.
-                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.DBT_VISITOR , 10, "",
+                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.tVisitor , 10, "",
                         "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, C_Name_Len,
                         "C_Unique", UDBClient.DefColType.COL_VCHAR, C_Unique, C_Unique.Length, C_Unique_Len,
                         "C_RegDate", UDBClient.DefColType.COL_VCHAR, C_RegDate, C_RegDate.Length, C_RegDate_Len,

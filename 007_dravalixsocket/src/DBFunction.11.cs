@@ -30,7 +30,7 @@ namespace dravalix.socket
             byte ret_db;
             
             //Authority Code 경우
-            if (table == datamodel.DBTable.AUTHORITY)
+            if (table == datamodel.DBTable.cAuthority)
             {
                 // Each permission column is a 4-byte long decoded with BitConverter.ToInt32. The
                 // buffer size must stay 4 to match the len value passed to the fetch.
@@ -433,7 +433,7 @@ namespace dravalix.socket
             {
                 // The column count of 4 must match the four column groups: code, name, zone-out
                 // and remark.
-                ret_db = SocketManager.UDBClient.dbFetchRead(datamodel.DBTable.ANTIPASSBACK, 4
+                ret_db = SocketManager.UDBClient.dbFetchRead(datamodel.DBTable.cPassback, 4
                    , "order by C_Code",
                    "C_Code"
                    , client.UDBClient.DefColType.COL_CHAR

@@ -11,9 +11,8 @@ namespace dravalix.socket
     /// Data-access helper that reads rows through SocketManager.UDBClient into raw byte buffers and
     /// converts them into datamodel objects.
     /// </summary>
-    public class DBFunction
+    public partial class DBFunction
     {
-        dravalix.common.LogManager log;
 
         /// <summary>
         /// Reads the shift whose C_Code equals code and returns its code and name, with the full
@@ -134,7 +133,7 @@ namespace dravalix.socket
             // special-time values, so 2 + 9 + 8 + 4 + 10 + 50 = 83. Adding or removing a column
             // means changing this number too. Each binding is a group of five: column name, column
             // type, target buffer, capacity and length output.
-            byte Rval = SocketManager.UDBClient.dbRecordRead(DBTable.Shift, 83, szClause,
+            byte Rval = SocketManager.UDBClient.dbRecordRead(DBTable.wWorkShift, 83, szClause,
                 "C_Code", client.UDBClient.DefColType.COL_CHAR, strCode, strCode.Length, nCode,
                 "C_Name", client.UDBClient.DefColType.COL_VCHAR, strName, strName.Length, nName,
                 "L_InOutMode", client.UDBClient.DefColType.COL_LONG, nInOutMode, 4, nLength,
@@ -221,7 +220,7 @@ namespace dravalix.socket
 
             // Only an OK status builds a result. Every buffer is decoded only inside this branch,
             // so failed reads never produce partially filled objects.
-            if (Rval == (byte)client.UDBClient.UDBRequestStatus.UDBRequest_OK)
+            if (Rval == (byte)client.UDBClient.DefRsp.RSP_OK)
             {
                 CodeName work = new CodeName();
                 // BitConverter reads the length in the host's byte order, so the byte layout the
@@ -343,7 +342,7 @@ namespace dravalix.socket
                 work.ExInfo = shift;
                 return work;
             }
-            else if (Rval == (byte)client.UDBClient.UDBRequestStatus.UDBDBMS_Error)
+            else if (Rval == (byte)client.UDBClient.DefRsp.RSP_ERROR)
             {
                 // The tag in brackets is the string searched for in the logs; keep it if you
                 // change the message.

@@ -144,7 +144,7 @@ namespace dravalix.socket
 				// work-time and 7 sum-time), 7 + 6 × 15 = 97. Adding or removing a column in the
 				// list below means changing this number too.
 				ret = SocketManager.UDBClient.dbFetchRead(
-					DBTable.DB_WTIME,
+					DBTable.tWorkType,
 					97,
 					"order by C_Code",
 					new object[]

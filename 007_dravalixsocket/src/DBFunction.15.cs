@@ -45,7 +45,7 @@ namespace dravalix.socket
                 // The column count 9 must match the nine column groups below. Fixed-width columns
                 // share pDataLen as their length output, because their values are read at a fixed
                 // size and that length is never consulted.
-                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.TMONEY, 9, "order by C_Code",
+                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.tMoney, 9, "order by C_Code",
                     "C_Code", UDBClient.DefColType.COL_CHAR, C_Code, C_Code.Length, P_C_Code,
                     "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, P_C_Name,
                     "L_PayUnit", UDBClient.DefColType.COL_LONG, L_PayUnit, 4, pDataLen,
@@ -138,7 +138,7 @@ namespace dravalix.socket
             string CW = string.Format("Where C_Code = '{0}' order by C_Code", code == null ? null : code.Replace("'", "''"));
 
             // A single-row read fills the bound buffers directly, with no cursor to open or close.
-            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.TMONEY, 9, CW,
+            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.tMoney, 9, CW,
                                 "C_Code", UDBClient.DefColType.COL_CHAR, C_Code, C_Code.Length, P_C_Code,
                                 "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, P_C_Name,
                                 "L_PayUnit", UDBClient.DefColType.COL_LONG, L_PayUnit, 4, pDataLen,
@@ -208,7 +208,7 @@ namespace dravalix.socket
             {
                 // Five column groups follow, matching the count 5. The two limits share pDataLen
                 // because only their fixed 4 bytes are read.
-                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.TMEALTYPE, 5, "order by C_Code",
+                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.tMealType, 5, "order by C_Code",
                     "C_Code", UDBClient.DefColType.COL_CHAR, C_Code, C_Code.Length, P_C_Code,
                     "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, P_C_Name,
                     "L_DayLimit", UDBClient.DefColType.COL_LONG, L_DayLimit, 4, pDataLen,
@@ -273,7 +273,7 @@ namespace dravalix.socket
             // literal.
             string WHERE = string.Format("WHERE C_Code = '{0}'", code == null ? null : code.Replace("'", "''"));
 
-            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.TMEALTYPE, 5, WHERE,
+            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.tMealType, 5, WHERE,
                 "C_Code", UDBClient.DefColType.COL_CHAR, C_Code, C_Code.Length, P_C_Code,
                 "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, P_C_Name,
                 "L_DayLimit", UDBClient.DefColType.COL_LONG, L_DayLimit, 4, pDataLen,

@@ -11,7 +11,7 @@ namespace dravalix.socket
     /// as groups of five arguments: the column name, its type, the output buffer, that buffer's
     /// capacity, and a 4-byte buffer that receives the length actually written.
     /// </summary>
-    public class DBFunction
+    public partial class DBFunction
     {
         /// <summary>
         /// 根据终端ID获取终端设备信息

@@ -31,7 +31,7 @@ namespace dravalix.socket
             // All deletes below are staged in one transaction. Each failure only clears result
             // rather than returning, so every table is still tried, the failures are logged, and
             // one rollback at the end undoes them all.
-            err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_ON);
+            err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             condSql = String.Format("where L_ID = {0}", id);
             err = SocketManager.UDBClient.dbRecordDelete("tUser", condSql);
@@ -107,8 +107,8 @@ namespace dravalix.socket
             // never told about a delete that was rolled back.
             if (result == true)
             {
-                err = SocketManager.UDBClient.dbExecuteTransact(TRANSACTION_MODE.TRANSACT_COMMIT);
-                err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_OFF);
+                err = SocketManager.UDBClient.dbExecuteTransact((int)UDBClient.TransacMode.SQL_COMMIT);
+                err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 SocketFunction function = new SocketFunction();
 
@@ -120,14 +120,14 @@ namespace dravalix.socket
                     // The target id is zero-padded to the configured uid width; with a width of 8,
                     // id 42 is logged as "00000042".
                     DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                    LOG.LOG_SECTION_AC_USER_EMPLOYEE,
-                    LOG.LOG_DETAIL_D_USER_SELF,
-                    LOG.LOG_PROC_SUCCESS,
+                    LOG.SECTION_EMPLOYEE,
+                    LOG.DETAIL_INFOMATION,
+                    LOG.PROC_DELETE,
                     id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 
                     function.BroadcastClientModify(
                         JOB.JOB_LOG_USER_EMPLOYEE, //target
-                        JOB.JOB_SUB_DELETE,        //Process
+                        JOB.DELETE,        //Process
                         (int)(id),
                         default(CHANGED_USERDATA_PROPERTY_1),
                         default(CHANGED_USERDATA_PROPERTY_2));
@@ -135,14 +135,14 @@ namespace dravalix.socket
                 else
                 {
                     DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                    LOG.LOG_SECTION_AC_USER_ADMIN,
-                    LOG.LOG_DETAIL_D_USER_SELF,
-                    LOG.LOG_PROC_SUCCESS,
+                    LOG.SECTION_BLACKLIST,
+                    LOG.DETAIL_INFOMATION,
+                    LOG.PROC_DELETE,
                     id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 
                     function.BroadcastClientModify(
                     JOB.JOB_LOG_USER_ADMIN, //target
-                    JOB.JOB_SUB_DELETE, //Process
+                    JOB.DELETE, //Process
                     (int)(id),
                     default(CHANGED_USERDATA_PROPERTY_1),
                     default(CHANGED_USERDATA_PROPERTY_2));
@@ -150,8 +150,8 @@ namespace dravalix.socket
             }
             else
             {
-                err = SocketManager.UDBClient.dbExecuteTransact(TRANSACTION_MODE.TRANSACT_ROLLBACK);
-                err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_OFF);
+                err = SocketManager.UDBClient.dbExecuteTransact((int)UDBClient.TransacMode.SQL_ROLLBACK);
+                err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             }
 
             return result;
@@ -177,7 +177,7 @@ namespace dravalix.socket
 
             // This uses the same single-transaction pattern as the employee delete: every table is
             // attempted, and any one failure rolls back all of them.
-            err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_ON);
+            err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             condSql = String.Format("where L_ID = {0}", id);
             err = SocketManager.UDBClient.dbRecordDelete("tUser", condSql);
@@ -231,8 +231,8 @@ namespace dravalix.socket
             }
             if (result == true)
             {
-                err = SocketManager.UDBClient.dbExecuteTransact(TRANSACTION_MODE.TRANSACT_COMMIT);
-                err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_OFF);
+                err = SocketManager.UDBClient.dbExecuteTransact((int)UDBClient.TransacMode.SQL_COMMIT);
+                err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 SocketFunction function = new SocketFunction();
 
@@ -243,15 +243,15 @@ namespace dravalix.socket
                 if (blacklist == 0)
                 {
                     DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                        LOG.LOG_SECTION_AC_USER_VISITOR,
-                        LOG.LOG_DETAIL_D_USER_SELF,
-                        LOG.LOG_PROC_SUCCESS,
+                        LOG.SECTION_VISITOR,
+                        LOG.DETAIL_INFOMATION,
+                        LOG.PROC_DELETE,
                         id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 
 
                     function.BroadcastClientModify(
                         JOB.JOB_LOG_USER_VISITOR, //target
-                        JOB.JOB_SUB_DELETE, //Process
+                        JOB.DELETE, //Process
                         (int)(id),
                         default(CHANGED_USERDATA_PROPERTY_1),
                         default(CHANGED_USERDATA_PROPERTY_2));
@@ -259,14 +259,14 @@ namespace dravalix.socket
                 else
                 {
                     DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                        LOG.LOG_SECTION_AC_USER_ADMIN,
-                        LOG.LOG_DETAIL_D_USER_SELF,
-                        LOG.LOG_PROC_SUCCESS,
+                        LOG.SECTION_BLACKLIST,
+                        LOG.DETAIL_INFOMATION,
+                        LOG.PROC_DELETE,
                         id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 
                     function.BroadcastClientModify(
                         JOB.JOB_LOG_USER_ADMIN, //target
-                        JOB.JOB_SUB_DELETE, //Process
+                        JOB.DELETE, //Process
                         (int)(id),
                         default(CHANGED_USERDATA_PROPERTY_1),
                         default(CHANGED_USERDATA_PROPERTY_2));
@@ -274,8 +274,8 @@ namespace dravalix.socket
             }
             else
             {
-                err = SocketManager.UDBClient.dbExecuteTransact(TRANSACTION_MODE.TRANSACT_ROLLBACK);
-                err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_OFF);
+                err = SocketManager.UDBClient.dbExecuteTransact((int)UDBClient.TransacMode.SQL_ROLLBACK);
+                err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             }
 
             return result;
@@ -288,7 +288,7 @@ namespace dravalix.socket
 
             // This uses the same single-transaction pattern: the terminal row and its map and ACU
             // info rows are removed together or not at all.
-            err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_ON);
+            err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             condSql = String.Format("where L_ID = {0}", id);
             err = SocketManager.UDBClient.dbRecordDelete("tTerminal", condSql);
@@ -321,29 +321,29 @@ namespace dravalix.socket
 
             if (result == true)
             {
-                err = SocketManager.UDBClient.dbExecuteTransact(TRANSACTION_MODE.TRANSACT_COMMIT);
-                err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_OFF);
+                err = SocketManager.UDBClient.dbExecuteTransact((int)UDBClient.TransacMode.SQL_COMMIT);
+                err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 // The terminal id is padded to tidCipher digits, not uidCipher, so terminal and
                 // user ids may be shown at different widths.
                 DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                    LOG.LOG_SECTION_AC_TERMINAL,
-                    LOG.LOG_DETAIL_D_TERMINAL_SELF,
-                    LOG.LOG_PROC_SUCCESS,
+                    LOG.SECTION_TERMINAL,
+                    LOG.DETAIL_INFOMATION,
+                    LOG.PROC_DELETE,
                     id.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
 
                 SocketFunction function = new SocketFunction();
                 function.BroadcastClientModify(
                     JOB.JOB_LOG_TERMINAL, //target
-                    JOB.JOB_SUB_DELETE, //Process
+                    JOB.DELETE, //Process
                     (int)(id),
                     default(CHANGED_USERDATA_PROPERTY_1),
                     default(CHANGED_USERDATA_PROPERTY_2));
             }
             else
             {
-                err = SocketManager.UDBClient.dbExecuteTransact(TRANSACTION_MODE.TRANSACT_ROLLBACK);
-                err = SocketManager.UDBClient.dbSetTransactMode(TRANSACTION_MODE.TRANSACT_OFF);
+                err = SocketManager.UDBClient.dbExecuteTransact((int)UDBClient.TransacMode.SQL_ROLLBACK);
+                err = SocketManager.UDBClient.dbSetTransactMode((int)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             }
 
             return result;
@@ -399,6 +399,17 @@ namespace dravalix.socket
 
             return true;
         }
+
+        public bool DBSaveAuditServerLog(uint logonID, LOG section, LOG detail, LOG proc, string target, string remark = "")
+        {
+            return DBSaveAuditServerLog((int)logonID, section, detail, proc, target, remark);
+        }
+
+        public bool DBSaveAuditServerLog(int logonID, byte section, byte detail, byte proc, string target, string remark = "")
+        {
+            return DBSaveAuditServerLog(logonID, (LOG)section, (LOG)detail, (LOG)proc, target, remark);
+        }
+
         public bool InsertAutoDownList(JOB Target, JOB Process, int id, string AccessGroup, string OffceCode)
         {
             return InsertAutoDownList(SocketManager.UDBClient, Target, Process, id, AccessGroup, OffceCode);
@@ -620,17 +631,6 @@ namespace dravalix.socket
 
             name = Common.GetString(outName, 0, BitConverter.ToInt32(outSize, 0));
             return res;
-        }
-
-        /// <summary>
-        /// Doubles every single quote so that the value can sit inside a SQL literal wrapped in
-        /// single quotes; for example O'Neil becomes O''Neil. A null value passes through as null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            if (value == null)
-                return null;
-            return value.Replace("'", "''");
         }
     }
 }

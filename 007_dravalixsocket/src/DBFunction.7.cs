@@ -39,7 +39,7 @@ namespace dravalix.socket
             // other SQL text.
             string sQuery = string.Format(" where L_UID = {0}", uid);
 
-            byte rtn = SocketManager.UDBClient.dbRecordRead("tEmploye", (UInt32)UDBClient.TACTION_DEF.TDS_EMPLOYEE,
+            byte rtn = SocketManager.UDBClient.dbRecordRead("tEmploye", 13,
                 sQuery,
                 "C_IncludeDate", UDBClient.DefColType.COL_VCHAR, bIncludeDate, bIncludeDate.Length, lIncludeDate,
                 "C_RetiredDate", UDBClient.DefColType.COL_VCHAR, bRetiredDate, bRetiredDate.Length, lRetiredDate,
@@ -56,7 +56,7 @@ namespace dravalix.socket
                 "C_Remark", UDBClient.DefColType.COL_CHAR, bRemark, bRemark.Length, lRemark);
 
 
-            if (rtn == UDBClient.TDR_COMMON_SUCCESS)
+            if (rtn == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 emp = new Employee();
                 emp.ID = uid;
@@ -76,7 +76,7 @@ namespace dravalix.socket
                 emp.Address = Common.GetString(bAddress, 0, BitConverter.ToInt32(lAddress, 0));
                 emp.Remark = Common.GetString(bRemark, 0, BitConverter.ToInt32(lRemark, 0));
             }
-            if (rtn == UDBClient.TDR_USER_IS_NOT_FOUND)
+            if (rtn == (byte)UDBClient.DefRsp.RSP_NODATA)
             {
                 log.Error("[R:tEmploye] Fail to get Employe Item.!!!");
             }
@@ -97,12 +97,12 @@ namespace dravalix.socket
 
             // The left outer join keeps the employee row even when its office code has no cOffice
             // entry. In that case the code and name come back empty and the result is " : ".
-            byte rtn = SocketManager.UDBClient.dbRecordRead("tEmploye a left outer join cOffice b on (a.c_office = b.c_code) ", (UInt32)UDBClient.TACTION_DEF.TDS_OFFICE,
+            byte rtn = SocketManager.UDBClient.dbRecordRead("tEmploye a left outer join cOffice b on (a.c_office = b.c_code) ", 2,
                 sQuery,
                 "b.C_Code", UDBClient.DefColType.COL_VCHAR, bOffice, bOffice.Length, lOffice,
                 "b.C_Name", UDBClient.DefColType.COL_VCHAR, bOfficeNm, bOfficeNm.Length, lOfficeNm);
 
-            if (rtn == UDBClient.TDR_COMMON_SUCCESS)
+            if (rtn == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 rValue = string.Format("{0} : {1}", Common.GetString(bOffice, 0, BitConverter.ToInt32(lOffice, 0)), Common.GetString(bOfficeNm, 0, BitConverter.ToInt32(lOfficeNm, 0)));
             }
@@ -181,18 +181,18 @@ namespace dravalix.socket
             {
                 // Both tables are joined on a.L_ID = b.L_UID in every scope, so a user row with no
                 // matching tVisitor row is never returned.
-                sQuery = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID", UDBClient.UCS_FLAG_VISITOR);
+                sQuery = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID", 1);
             }
             else if (SystemConfig.LogonInfo.auth.mgrScope == 1)
             {
                 // A null office becomes an empty string, and single quotes are doubled so the
                 // value stays inside its SQL string literal. For example, O'Neil becomes O''Neil.
-                sQuery = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Office = '{1}' or b.C_Office = '{2}') ", UDBClient.UCS_FLAG_VISITOR, Constant.ALL, (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
+                sQuery = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Office = '{1}' or b.C_Office = '{2}') ", 1, Constant.ALL, (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
             }
             else
             {
                 // Same escaping as the office filter above, applied to the operator's post code.
-                sQuery = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Post = '{1}' or b.C_Post = '{2}') ", UDBClient.UCS_FLAG_VISITOR, Constant.ALL, (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
+                sQuery = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Post = '{1}' or b.C_Post = '{2}') ", 1, Constant.ALL, (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
             }
 
             // 사용자 전체수
@@ -206,7 +206,7 @@ namespace dravalix.socket
             // the filter.
             sQuery = sQuery + " order by a.L_ID";
 
-            byte rtn = udbClient.dbFetchRead("tUser a, tVisitor b", (UInt32)UDBClient.TACTION_DEF.TDS_USER_VISITOR_INFO, sQuery,
+            byte rtn = udbClient.dbFetchRead("tUser a, tVisitor b", 39, sQuery,
                 "a.L_ID", UDBClient.DefColType.COL_LONG, lUid, lUid.Length, lUidStatic,
                 "a.C_Name", UDBClient.DefColType.COL_VCHAR, bUserName, bUserName.Length, lUserName,
                 "a.C_Unique", UDBClient.DefColType.COL_VCHAR, bUnique, bUnique.Length, lUnique,
@@ -250,12 +250,12 @@ namespace dravalix.socket
             int nCount = 0;
             // The loop keeps fetching while the last call succeeded; the first non-success from
             // dbFetchGet ends it, and that code is what the not-found check below inspects.
-            while (rtn == UDBClient.TDR_COMMON_SUCCESS)
+            while (rtn == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 // Each successful dbFetchGet overwrites the same bound buffers with the next row,
                 // so every field must be copied into new objects before the next fetch.
                 rtn = udbClient.dbFetchGet();
-                if (rtn == UDBClient.TDR_COMMON_SUCCESS)
+                if (rtn == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     // User Info
                     User user = new User();
@@ -353,7 +353,7 @@ namespace dravalix.socket
 
             // Only the not-found code is logged. Other failure codes end the loop without any log
             // entry.
-            if (rtn == UDBClient.TDR_USER_IS_NOT_FOUND)
+            if (rtn == (byte)UDBClient.DefRsp.RSP_NODATA)
             {
                 log.Error("[R:tUser] Fail to get User List.!!!");
             }

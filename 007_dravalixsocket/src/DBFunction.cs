@@ -10,11 +10,16 @@ namespace dravalix.socket
 	{
 		#region EventHandler
 		
-		/// <summary>
-		/// Used to pass progress text and a log mode to subscribers.
-		/// </summary>
-		public delegate void UpdateMsgDelegate(string message, Common.LogMode mode);
 		public event UpdateMsgDelegate onUpdateMsg;
+
+		/// <summary>
+		/// Reports list-load progress to the onUpdateMsg subscribers.
+		/// </summary>
+		private void f(string msg, int cCount, int tCount)
+		{
+			if (onUpdateMsg != null)
+				onUpdateMsg(msg, cCount, tCount);
+		}
 		
 		#endregion
 

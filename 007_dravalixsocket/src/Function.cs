@@ -12,16 +12,15 @@ namespace dravalix.socket
     /// Loads tUser rows joined to tEmploye into the in-memory SystemConfig.UserInfo and
     /// SystemConfig.EmployeeInfo lists, limited by the logged-in administrator's scope.
     /// </summary>
-    public class DBFunction
+    public partial class DBFunction
     {
         /// <summary>
         /// Progress callback that receives a tag, the number of rows handled so far and the total
         /// row count.
         /// </summary>
         public delegate void UpdateMsgDelegate(string msg, int cCount, int tCount);
-        UpdateMsgDelegate updateMsgCB;
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
 
         /// <summary>
         /// Doubles each single quote so the value stays inside one quoted SQL literal, e.g. O'Neil
@@ -367,10 +366,7 @@ namespace dravalix.socket
                     // Counts only the rows that were added. The tag passed to the callback
                     // identifies this load step.
                     sendCount++;
-                    if (updateMsgCB != null)
-                    {
-                        updateMsgCB("TDS_USER_INFO", sendCount, totalCount);
-                    }
+                    f("TDS_USER_INFO", sendCount, totalCount);
                 }
             }
 

@@ -174,6 +174,31 @@ namespace dravalix.socket
         }
 
 
+        /// <summary>
+        /// Link kinds shown by the monitor view's status lights.
+        /// </summary>
+        public enum ServerType
+        {
+            UDBSVR = 0,
+            SVR = 1
+        }
+
+        /// <summary>
+        /// File kind in Param3[1] of a Wiegand format file read or write.
+        /// </summary>
+        public enum FileKind
+        {
+            FILE_KIND_WIEGAND_IN = 1,
+            FILE_KIND_WIEGAND_OUT = 2
+        }
+
+        /// <summary>
+        /// Shared reassembly buffers for callers that split received data into frames.
+        /// </summary>
+        public static byte[] tmpBuffer = new byte[SocketBuffSize];
+        public static int TmpBufferOffset;
+        public static ReceiveSession socketEvent = new ReceiveSession(SessionType.Data, SocketBuffSize);
+
         public static IClientManager Client { get; set; }
         public static client.UDBClient UDBClient { get; set; }
         public static client.DDNSSocketClient DDNSClient { get; set; }
@@ -183,5 +208,28 @@ namespace dravalix.socket
         /// and 7.
         /// </summary>
         public static byte[] CmdInfo = new byte[10];
+    }
+
+    /// <summary>
+    /// Replies the employee form tells apart, by the command that carries them. No command
+    /// carries SENDED_USER_ID_EX, so its value is outside the one-byte range.
+    /// </summary>
+    public enum SocketResult
+    {
+        SENDED_USER_ID = (int)SocketManager.CMD.REQUEST_BLANKID,
+        SENDED_USER_ID_EX = 0x100,
+        ADDED_MOBILE_KEY_INFO = (int)SocketManager.CMD.SET_MOBILEKEY,
+        REMOVED_MOBILE_KEY_INFO = (int)SocketManager.CMD.MOBILEKEY_DISCARD
+    }
+
+    /// <summary>
+    /// Mobile key error codes the server returns in Param2; each value is the number in its name.
+    /// </summary>
+    public enum SOCKET_ERROR_CODES
+    {
+        MOBILEKEY_PROCESSING_SECURITY_10004 = 10004,
+        MOBILEKEY_PROCESSING_CERTIFICATION_10005 = 10005,
+        MOBILEKEY_PROCESSING_CERTIFICATION_10006 = 10006,
+        EXECUTE_10007 = 10007
     }
 }

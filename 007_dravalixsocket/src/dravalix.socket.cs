@@ -12,10 +12,8 @@ namespace dravalix.socket
     /// that connection holds one fetch cursor, a read here must not overlap another fetch on the
     /// same client.
     /// </summary>
-    public class DBFunction
+    public partial class DBFunction
     {
-        private dravalix.common.LogManager log = null;
-
         /// <summary>
         /// Returns one CodeName per work shift row, ordered by C_Code, with a ShiftData in ExInfo.
         /// If the query or the first fetch fails, the list comes back empty rather than null. An

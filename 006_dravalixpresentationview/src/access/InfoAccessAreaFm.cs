@@ -129,7 +129,7 @@ namespace dravalix.presentation.view.access
 				// it returns nonzero. Exceptions are swallowed, so the list may be partial, but
 				// dbFetchEnd still runs.
 				byte btRet = SocketManager.UDBClient.dbFetchRead("cAccessArea", 1, "",
-					"C_Code", UDBClient.DefColType.DefColChar, bCode, bCode.Length, bCodeLen);
+					"C_Code", UDBClient.DefColType.COL_CHAR, bCode, bCode.Length, bCodeLen);
 				while (btRet == 0)
 				{
 					btRet = SocketManager.UDBClient.dbFetchGet();
@@ -177,8 +177,8 @@ namespace dravalix.presentation.view.access
 			try
 			{
 				byte btRet = SocketManager.UDBClient.dbFetchRead("cAccessTime", 2, "",
-					"C_Code", UDBClient.DefColType.DefColText, bCode, bCode.Length, bCodeLen,
-					"C_Name", UDBClient.DefColType.DefColText, bName, bName.Length, bNameLen);
+					"C_Code", UDBClient.DefColType.COL_CHAR, bCode, bCode.Length, bCodeLen,
+					"C_Name", UDBClient.DefColType.COL_VCHAR, bName, bName.Length, bNameLen);
 				while (btRet == 0)
 				{
 					btRet = SocketManager.UDBClient.dbFetchGet();
@@ -229,8 +229,8 @@ namespace dravalix.presentation.view.access
 				try
 				{
 					byte btRet = SocketManager.UDBClient.dbFetchRead("iAccessArea a left outer join cAccessArea b on a.C_Code = b.C_Code", 2, strCondition,
-						   "a.C_Code", UDBClient.DefColType.DefColChar, bCode, bCode.Length, bCodeLen,
-						   "b.C_Name", UDBClient.DefColType.DefColText, bName, bName.Length, bNameLen);
+						   "a.C_Code", UDBClient.DefColType.COL_CHAR, bCode, bCode.Length, bCodeLen,
+						   "b.C_Name", UDBClient.DefColType.COL_VCHAR, bName, bName.Length, bNameLen);
 					while (btRet == 0)
 					{
 						btRet = SocketManager.UDBClient.dbFetchGet();
@@ -302,11 +302,11 @@ namespace dravalix.presentation.view.access
 			// Single quotes are doubled so the code stays inside the SQL literal.
 			strCondition = string.Format("where C_Code = '{0}'", strCode.Replace("'", "''"));
 			byte aRet = SocketManager.UDBClient.dbRecordRead("cAccessArea", 5, strCondition,
-				"C_Name", UDBClient.DefColType.DefColText, bName, bName.Length, bNameLen,
-				"C_AccessTime", UDBClient.DefColType.DefColText, bAccessTime1, bAccessTime1.Length, bAccessTimelen1,
-				"C_AccessTime2", UDBClient.DefColType.DefColText, bAccessTime2, bAccessTime2.Length, bAccessTimelen2,
-				"C_AccessTime3", UDBClient.DefColType.DefColText, bAccessTime3, bAccessTime3.Length, bAccessTimelen3,
-				"C_AccessTime4", UDBClient.DefColType.DefColText, bAccessTime4, bAccessTime4.Length, bAccessTimelen4);
+				"C_Name", UDBClient.DefColType.COL_VCHAR, bName, bName.Length, bNameLen,
+				"C_AccessTime", UDBClient.DefColType.COL_VCHAR, bAccessTime1, bAccessTime1.Length, bAccessTimelen1,
+				"C_AccessTime2", UDBClient.DefColType.COL_VCHAR, bAccessTime2, bAccessTime2.Length, bAccessTimelen2,
+				"C_AccessTime3", UDBClient.DefColType.COL_VCHAR, bAccessTime3, bAccessTime3.Length, bAccessTimelen3,
+				"C_AccessTime4", UDBClient.DefColType.COL_VCHAR, bAccessTime4, bAccessTime4.Length, bAccessTimelen4);
 			if (aRet == 0)
 			{
 				strName = Common.GetString(bName, 0, BitConverter.ToInt32(bNameLen, 0));
@@ -326,8 +326,8 @@ namespace dravalix.presentation.view.access
 					string strAccessTime1 = "";
 					strCondition = string.Format("where C_Code = '{0}'", strAccessTime[i].Replace("'", "''"));
 					aRet = SocketManager.UDBClient.dbRecordRead("cAccessTime", 2, strCondition,
-						"C_Code", UDBClient.DefColType.DefColChar, bAccessTime, bAccessTime.Length, bAccessTimeLen,
-						"C_Name", UDBClient.DefColType.DefColText, bName, bName.Length, bNameLen);
+						"C_Code", UDBClient.DefColType.COL_CHAR, bAccessTime, bAccessTime.Length, bAccessTimeLen,
+						"C_Name", UDBClient.DefColType.COL_VCHAR, bName, bName.Length, bNameLen);
 					if (aRet == 0)
 					{
 						strAccessTime1 = string.Format("{0} : {1}",
@@ -376,7 +376,7 @@ namespace dravalix.presentation.view.access
 					strCondition = string.Format(" where a.C_Code = '{0}'", strCode.Replace("'", "''"));
 				}
 
-				aRet = SocketManager.UDBClient.dbFetchRead(field, 1, strCondition, "a.L_TID", UDBClient.DefColType.DefColInt, bLTID, bLTID.Length, bLTIDLen);
+				aRet = SocketManager.UDBClient.dbFetchRead(field, 1, strCondition, "a.L_TID", UDBClient.DefColType.COL_LONG, bLTID, bLTID.Length, bLTIDLen);
 				while (aRet == 0)
 				{
 					aRet = SocketManager.UDBClient.dbFetchGet();
@@ -465,7 +465,7 @@ namespace dravalix.presentation.view.access
 			strCondition = string.Format("where C_Code = '{0}'", strCode.Replace("'", "''"));
 
 			// Whether the code already exists decides between update and insert.
-			byte btRet = SocketManager.UDBClient.dbRecordRead("cAccessArea", 1, strCondition, "C_Code", UDBClient.DefColType.DefColChar, bCode, bCode.Length, bCodeLen);
+			byte btRet = SocketManager.UDBClient.dbRecordRead("cAccessArea", 1, strCondition, "C_Code", UDBClient.DefColType.COL_CHAR, bCode, bCode.Length, bCodeLen);
 
 			SocketManager.UDBClient.dbSetTransactMode(0);
 
@@ -475,27 +475,27 @@ namespace dravalix.presentation.view.access
 			if (btRet == 0)
 				//수정
 				btRet = SocketManager.UDBClient.dbRecordUpdate("cAccessArea", 7, strCondition,
-							"C_Name", UDBClient.DefColType.DefColText, strName, Common.GetLength(strName),
-							"L_Flag", UDBClient.DefColType.DefColInt, flag, 4,
-							"C_AccessTime", UDBClient.DefColType.DefColChar, strAccessTime1, Common.GetLength(strAccessTime1),
-							"C_AccessTime2", UDBClient.DefColType.DefColChar, strAccessTime2, Common.GetLength(strAccessTime2),
-							"C_AccessTime3", UDBClient.DefColType.DefColChar, strAccessTime3, Common.GetLength(strAccessTime3),
-							"C_AccessTime4", UDBClient.DefColType.DefColChar, strAccessTime4, Common.GetLength(strAccessTime4),
-							"C_Remark", UDBClient.DefColType.DefColChar, strRemark, Common.GetLength(strRemark));
+							"C_Name", UDBClient.DefColType.COL_VCHAR, strName, Common.GetLength(strName),
+							"L_Flag", UDBClient.DefColType.COL_LONG, flag, 4,
+							"C_AccessTime", UDBClient.DefColType.COL_CHAR, strAccessTime1, Common.GetLength(strAccessTime1),
+							"C_AccessTime2", UDBClient.DefColType.COL_CHAR, strAccessTime2, Common.GetLength(strAccessTime2),
+							"C_AccessTime3", UDBClient.DefColType.COL_CHAR, strAccessTime3, Common.GetLength(strAccessTime3),
+							"C_AccessTime4", UDBClient.DefColType.COL_CHAR, strAccessTime4, Common.GetLength(strAccessTime4),
+							"C_Remark", UDBClient.DefColType.COL_CHAR, strRemark, Common.GetLength(strRemark));
 			else
 			{
 				bIns = true;
 
 				//추가
 				btRet = SocketManager.UDBClient.dbRecordWrite("cAccessArea", 8,
-							"C_Code", UDBClient.DefColType.DefColChar, strCode, Common.GetLength(strCode),
-							"C_Name", UDBClient.DefColType.DefColText, strName, Common.GetLength(strName),
-							"L_Flag", UDBClient.DefColType.DefColInt, flag, 4,
-							"C_AccessTime", UDBClient.DefColType.DefColChar, strAccessTime1, Common.GetLength(strAccessTime1),
-							"C_AccessTime2", UDBClient.DefColType.DefColChar, strAccessTime2, Common.GetLength(strAccessTime2),
-							"C_AccessTime3", UDBClient.DefColType.DefColChar, strAccessTime3, Common.GetLength(strAccessTime3),
-							"C_AccessTime4", UDBClient.DefColType.DefColChar, strAccessTime4, Common.GetLength(strAccessTime4),
-							"C_Remark", UDBClient.DefColType.DefColChar, strRemark, Common.GetLength(strRemark));
+							"C_Code", UDBClient.DefColType.COL_CHAR, strCode, Common.GetLength(strCode),
+							"C_Name", UDBClient.DefColType.COL_VCHAR, strName, Common.GetLength(strName),
+							"L_Flag", UDBClient.DefColType.COL_LONG, flag, 4,
+							"C_AccessTime", UDBClient.DefColType.COL_CHAR, strAccessTime1, Common.GetLength(strAccessTime1),
+							"C_AccessTime2", UDBClient.DefColType.COL_CHAR, strAccessTime2, Common.GetLength(strAccessTime2),
+							"C_AccessTime3", UDBClient.DefColType.COL_CHAR, strAccessTime3, Common.GetLength(strAccessTime3),
+							"C_AccessTime4", UDBClient.DefColType.COL_CHAR, strAccessTime4, Common.GetLength(strAccessTime4),
+							"C_Remark", UDBClient.DefColType.COL_CHAR, strRemark, Common.GetLength(strRemark));
 			}
 
 			if (btRet != 0)
@@ -523,8 +523,8 @@ namespace dravalix.presentation.view.access
 						iLTID = Convert.ToInt32(strLTID);
 
 						btRet = SocketManager.UDBClient.dbRecordWrite("iAccessArea", 2,
-							"C_Code", UDBClient.DefColType.DefColChar, strCode, Common.GetLength(strCode),
-							"L_Tid", UDBClient.DefColType.DefColInt, iLTID, 4);
+							"C_Code", UDBClient.DefColType.COL_CHAR, strCode, Common.GetLength(strCode),
+							"L_Tid", UDBClient.DefColType.COL_LONG, iLTID, 4);
 						if (btRet != 0)
 						{
 							btransRet = false;
@@ -559,9 +559,9 @@ namespace dravalix.presentation.view.access
 				if(bIns)
 					cbAreaCode.Items.Add(strCode);
 
-				dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.INFO_MODIFY, LOG.INFO_ACCESSAREA, LOG.UID, strCode, "");
+				dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSAREA, LOG.PROC_MODIFY, strCode, "");
 
-				m_socFunc.BroadcastClientModify(JOB.ACCESSAREA, JOB.UPDATE, strCode);
+				m_socFunc.BroadcastClientModify(JOB.ACCESSAREA, JOB.MODIFY, strCode);
 
 				// Existing rows are found by key, so this only rewrites column 3 and keeps the
 				// current check marks.
@@ -584,12 +584,12 @@ namespace dravalix.presentation.view.access
 							// Download jobs are queued only for terminals whose checked state
 							// differs from the state recorded in terminalTable.
 							if (terminalTable.ContainsKey(strID) && !terminalTable[strID])
-								m_dbFunc.InsertAutoDownList(JOB.SEND_SERVERDATA, JOB.UPDATE, did, "****", "****");
+								m_dbFunc.InsertAutoDownList(JOB.SEND_SERVERDATA, JOB.MODIFY, did, "****", "****");
 						}
 						else
 						{
 							if (terminalTable.ContainsKey(strID) && terminalTable[strID])
-								m_dbFunc.InsertAutoDownList(JOB.SEND_SERVERDATA, JOB.UPDATE, did, "****", "****");
+								m_dbFunc.InsertAutoDownList(JOB.SEND_SERVERDATA, JOB.MODIFY, did, "****", "****");
 						}
 					}
 				}

@@ -116,13 +116,13 @@ namespace dravalix.presentation.view.access
                 // The count 6 matches the column bindings that follow, and each dbFetchGet
                 // overwrites these buffers with the next row.
                 byte result = SocketManager.UDBClient.dbFetchRead("cAccessArea", 6,
-                    "order by C_Code", "C_Code", UDBClient.DefColType.STRING,
+                    "order by C_Code", "C_Code", UDBClient.DefColType.COL_CHAR,
                     bysCode, bysCode.Length, bysCodeByteLen, "C_Name",
-                    UDBClient.DefColType.FIXEDSTRING, bysName, bysName.Length, bysNameByteLen,
-                    "C_AccessTime", UDBClient.DefColType.STRING, bysAccessTime1, bysAccessTime1.Length, bysTid1,
-                    "C_AccessTime2", UDBClient.DefColType.STRING, bysAccessTime2, bysAccessTime2.Length, bysTid2,
-                    "C_AccessTime3", UDBClient.DefColType.STRING, bysAccessTime3, bysAccessTime3.Length, bysTid3,
-                    "C_AccessTime4", UDBClient.DefColType.STRING, bysAccessTime4, bysAccessTime4.Length, bysTid4);
+                    UDBClient.DefColType.COL_VCHAR, bysName, bysName.Length, bysNameByteLen,
+                    "C_AccessTime", UDBClient.DefColType.COL_VCHAR, bysAccessTime1, bysAccessTime1.Length, bysTid1,
+                    "C_AccessTime2", UDBClient.DefColType.COL_VCHAR, bysAccessTime2, bysAccessTime2.Length, bysTid2,
+                    "C_AccessTime3", UDBClient.DefColType.COL_VCHAR, bysAccessTime3, bysAccessTime3.Length, bysTid3,
+                    "C_AccessTime4", UDBClient.DefColType.COL_VCHAR, bysAccessTime4, bysAccessTime4.Length, bysTid4);
                 String strErrorCodeName = "";
                 while (result == 0)
                 {
@@ -223,7 +223,7 @@ namespace dravalix.presentation.view.access
             // Single quotes are doubled for the SQL literal, e.g. A'B becomes 'A''B'.
             string sWhere = string.Format("where C_Code = '{0}'", strCode.Replace("'", "''"));
             byte result = SocketManager.UDBClient.dbRecordRead("cAccessGroup", 1, sWhere,
-              "C_Name", UDBClient.DefColType.FIXEDSTRING, bysAccessGroupName,
+              "C_Name", UDBClient.DefColType.COL_VCHAR, bysAccessGroupName,
               bysAccessGroupName.Length, bysAccessGroupNameByteLen);
             if (result == 0)
             {
@@ -234,8 +234,8 @@ namespace dravalix.presentation.view.access
                     // Reuses the same where clause on the link table; each row pairs an L_Type
                     // with an area code.
                     result = SocketManager.UDBClient.dbFetchRead("iAccessGroup", 2, sWhere,
-                    "L_Type", UDBClient.DefColType.LONG, bysType, bysType.Length, bysTypeByteLen,
-                    "C_AccessCode", UDBClient.DefColType.STRING, bysCode1, bysCode1.Length, bysCodeByteLen1);
+                    "L_Type", UDBClient.DefColType.COL_LONG, bysType, bysType.Length, bysTypeByteLen,
+                    "C_AccessCode", UDBClient.DefColType.COL_VCHAR, bysCode1, bysCode1.Length, bysCodeByteLen1);
                     if (result == 0)
                     {
                         while (SocketManager.UDBClient.dbFetchGet() == 0)
@@ -298,23 +298,23 @@ namespace dravalix.presentation.view.access
             // "no such group", so the code is inserted, the audit entry is ADD and the code is
             // added to the combo and the cache.
             byte result = SocketManager.UDBClient.dbRecordRead("cAccessGroup", 1, sWhere,
-                      "C_Code", UDBClient.DefColType.STRING, bysTime, bysTime.Length,
+                      "C_Code", UDBClient.DefColType.COL_CHAR, bysTime, bysTime.Length,
                       bysTimeByteLen);
             if (result == 0)
             {
                 // An update also overwrites L_Flag with 0 and C_Remark with an empty string.
                 result = SocketManager.UDBClient.dbRecordUpdate("cAccessGroup", 3, sWhere,
-                "C_Name", UDBClient.DefColType.FIXEDSTRING, strName, Common.GetLength(strName),
-                "L_Flag", UDBClient.DefColType.LONG, nType, nLen, "C_Remark", UDBClient.DefColType.FIXEDSTRING,
+                "C_Name", UDBClient.DefColType.COL_VCHAR, strName, Common.GetLength(strName),
+                "L_Flag", UDBClient.DefColType.COL_LONG, nType, nLen, "C_Remark", UDBClient.DefColType.COL_CHAR,
                 strRemark, Common.GetLength(strRemark));
             }
             else
             {
                 isInsertAudit = true;
                 result = SocketManager.UDBClient.dbRecordWrite("cAccessGroup", 4,
-                 "C_Code", UDBClient.DefColType.FIXEDSTRING, strCode, Common.GetLength(strCode),
-                 "C_Name", UDBClient.DefColType.FIXEDSTRING, strName, Common.GetLength(strName),
-                 "L_Flag", UDBClient.DefColType.LONG, nType, nLen, "C_Remark", UDBClient.DefColType.FIXEDSTRING,
+                 "C_Code", UDBClient.DefColType.COL_CHAR, strCode, Common.GetLength(strCode),
+                 "C_Name", UDBClient.DefColType.COL_VCHAR, strName, Common.GetLength(strName),
+                 "L_Flag", UDBClient.DefColType.COL_LONG, nType, nLen, "C_Remark", UDBClient.DefColType.COL_CHAR,
                  strRemark, Common.GetLength(strRemark));
             }
             if (result != 0)
@@ -346,9 +346,9 @@ namespace dravalix.presentation.view.access
                         // L_Type 1 is the only value cbAccessGroup_SelectedIndexChanged treats as
                         // checked.
                         result = SocketManager.UDBClient.dbRecordWrite("iAccessGroup", 3,
-                          "C_Code", UDBClient.DefColType.STRING, strCode, Common.GetLength(strCode),
-                        "L_Type", UDBClient.DefColType.LONG, l_Type, nLen,
-                        "C_AccessCode", UDBClient.DefColType.STRING, strData, Common.GetLength(strData));
+                          "C_Code", UDBClient.DefColType.COL_CHAR, strCode, Common.GetLength(strCode),
+                        "L_Type", UDBClient.DefColType.COL_LONG, l_Type, nLen,
+                        "C_AccessCode", UDBClient.DefColType.COL_VCHAR, strData, Common.GetLength(strData));
                         if (result != 0)
                         {
                             bSuccess = false;
@@ -363,7 +363,7 @@ namespace dravalix.presentation.view.access
                         {
                             // Terminal ids are gathered for every listed area, checked or not.
                             result = SocketManager.UDBClient.dbFetchRead("iAccessArea", 1, search,
-                                    "L_Tid", UDBClient.DefColType.LONG, bysType, bysType.Length, bysTypeByteLen);
+                                    "L_Tid", UDBClient.DefColType.COL_LONG, bysType, bysType.Length, bysTypeByteLen);
                             int nCnt = 0;
                             while (result == 0)
                             {
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view.access
                         try
                         {
                             result = SocketManager.UDBClient.dbFetchRead("iAccessArea", 1, search,
-                                    "L_Tid", UDBClient.DefColType.LONG, bysType, bysType.Length, bysTypeByteLen);
+                                    "L_Tid", UDBClient.DefColType.COL_LONG, bysType, bysType.Length, bysTypeByteLen);
                             int nCnt = 0;
                             while (result == 0)
                             {
@@ -454,7 +454,7 @@ namespace dravalix.presentation.view.access
                     onUpdate(strCode, strName, textUser);
                     
                 }
-                m_socFunc.BroadcastClientModify(JOB.ACCESS_GROUP_INFO, JOB.END,
+                m_socFunc.BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.END,
                        strCode);
                 CodeName codeName = new CodeName();
                 codeName.Code = strCode;
@@ -463,7 +463,7 @@ namespace dravalix.presentation.view.access
                 if (isInsertAudit)
                 {
                    
-                    dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION_ACCESS_CONTROL_SYSTEM, LOG.ACCESS_GROUP, LOG.ADD, strCode, "");
+                    dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_INSERT, strCode, "");
                     // Only a new code is added to the combo and the cache; an edit updates the
                     // cached entry in place.
                     cbAccessGroup.Items.Add(strCode);
@@ -471,7 +471,7 @@ namespace dravalix.presentation.view.access
                 }
                 else
                 {
-                    dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION_ACCESS_CONTROL_SYSTEM, LOG.ACCESS_GROUP, LOG.MODIFY, strCode, "");
+                    dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_MODIFY, strCode, "");
                     SystemConfig.AccessInfo.Update(codeName);
                     // Only an edit of an existing group queues downloads, and only when autodown
                     // is 1. Every Type 0 user whose AccessGroup equals this code gets a USER_INFO

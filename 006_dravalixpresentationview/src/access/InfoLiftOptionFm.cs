@@ -112,11 +112,11 @@ namespace dravalix.presentation.view.access
             // code is treated as an empty code.
             strSql = string.Format("where C_Code = '{0}'", (strAccessGroupCode ?? "").Replace("'", "''"));
 
-            byte result = SocketManager.UDBClient.dbRecordRead("cAccessLiftOption", 1, strSql, "B_LiftFloor", UDBClient.DefColType.BYTES, b_LiftFloor, b_LiftFloor.Length, TempBuf);
+            byte result = SocketManager.UDBClient.dbRecordRead("cAccessLiftOption", 1, strSql, "B_LiftFloor", UDBClient.DefColType.COL_LVBINARY, b_LiftFloor, b_LiftFloor.Length, TempBuf);
 
             // Only a successful read changes the boxes. Any other result leaves every box
             // unticked.
-            if (result == (int)UDBClient.DefReturn.RET_OK)
+            if (result == (int)UDBClient.DefRsp.RSP_OK)
             {
                 int j = 0;
                 BitArray ba;
@@ -132,7 +132,7 @@ namespace dravalix.presentation.view.access
                     j %= 8;
                 }
             }
-            else if (result == (int)UDBClient.DefReturn.RET_QUERY_FAIL)
+            else if (result == (int)UDBClient.DefRsp.RSP_ERROR)
             {
                 MessageBoxEx.Show("[R:cLiftOption] Fail to Get LiftOption");
             }
@@ -255,7 +255,7 @@ namespace dravalix.presentation.view.access
 			// Saving replaces the group's row: any old row is deleted first, then a single new row
 			// is written.
 			rtnValue = SocketManager.UDBClient.dbRecordDelete("cAccessLiftOption", strSql);
-			if (rtnValue != (int)UDBClient.DefReturn.RET_OK)
+			if (rtnValue != (int)UDBClient.DefRsp.RSP_OK)
 			{
 				SocketManager.UDBClient.dbSetTransactMode(1);
 				SocketManager.UDBClient.dbSetTransactMode(1);
@@ -263,8 +263,8 @@ namespace dravalix.presentation.view.access
 			}
 			else
 			{					
-				rtnValue = SocketManager.UDBClient.dbRecordWrite("cAccessLiftOption", 2, "C_Code", UDBClient.DefColType.CHAR, C_Code, C_Code.Length, "B_LiftFloor", UDBClient.DefColType.BYTES, b_LiftFloor, b_LiftFloor.Length);
-				if (rtnValue != (int)UDBClient.DefReturn.RET_OK)
+				rtnValue = SocketManager.UDBClient.dbRecordWrite("cAccessLiftOption", 2, "C_Code", UDBClient.DefColType.COL_CHAR, C_Code, C_Code.Length, "B_LiftFloor", UDBClient.DefColType.COL_LVBINARY, b_LiftFloor, b_LiftFloor.Length);
+				if (rtnValue != (int)UDBClient.DefRsp.RSP_OK)
 				{
 					SocketManager.UDBClient.dbSetTransactMode(1);
 					SocketManager.UDBClient.dbSetTransactMode(1);

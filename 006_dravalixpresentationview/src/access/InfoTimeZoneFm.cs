@@ -172,7 +172,7 @@ namespace dravalix.presentation.view.access
                 // Reads C_Code from every cTimezone row. The length of each value comes back in
                 // cCode_len as a 4-byte integer.
                 byte nRet = SocketManager.UDBClient.dbFetchRead("cTimezone", 1, "",
-                     "C_Code", UDBClient.DefColType.DEF_CHAR, cCode_buf, cCode_buf.Length, cCode_len);
+                     "C_Code", UDBClient.DefColType.COL_CHAR, cCode_buf, cCode_buf.Length, cCode_len);
                 if (nRet == 0)
                 {
                     while (SocketManager.UDBClient.dbFetchGet() == 0)
@@ -218,9 +218,9 @@ namespace dravalix.presentation.view.access
             // literal of the where clause.
             String strCon = String.Format("where C_Code = '{0}'", cCode.Replace("'", "''"));
             byte nRet = SocketManager.UDBClient.dbRecordRead("cTimezone", 3, strCon,
-                 "C_Name", UDBClient.DefColType.DEF_VARCHAR, cName_buf, cName_buf.Length, cName_length,
-                 "L_AuthValue", UDBClient.DefColType.DEF_LONG, AuthType_buf, AuthType_buf.Length, nAuthType_length,
-                 "C_Remark", UDBClient.DefColType.DEF_VARCHAR, remark_buf, remark_buf.Length, remark_length);
+                 "C_Name", UDBClient.DefColType.COL_VCHAR, cName_buf, cName_buf.Length, cName_length,
+                 "L_AuthValue", UDBClient.DefColType.COL_LONG, AuthType_buf, AuthType_buf.Length, nAuthType_length,
+                 "C_Remark", UDBClient.DefColType.COL_CHAR, remark_buf, remark_buf.Length, remark_length);
 
             if (nRet == 0)
             {
@@ -284,7 +284,7 @@ namespace dravalix.presentation.view.access
             try
             {
                 nRet = SocketManager.UDBClient.dbFetchRead("iTimezone", 1, strCon,
-                    "C_Timezone", UDBClient.DefColType.DEF_CHAR, bTimezone, bTimezone.Length, bTimezone_length);
+                    "C_Timezone", UDBClient.DefColType.COL_CHAR, bTimezone, bTimezone.Length, bTimezone_length);
 
 
                 String strTime = "";
@@ -508,7 +508,7 @@ namespace dravalix.presentation.view.access
             // The result picks the write: 0 means the code exists and is updated, 1 means it is
             // new and is inserted. For any other result nothing is saved and no message is shown.
             byte nRet = SocketManager.UDBClient.dbRecordRead("cTimezone", 1, strCon,
-                "C_Code", UDBClient.DefColType.DEF_CHAR, cCode_buf, cCode_buf.Length, cCode_length);
+                "C_Code", UDBClient.DefColType.COL_CHAR, cCode_buf, cCode_buf.Length, cCode_length);
             AUTH_PROPERTY auser = new global::dravalix.datamodel.AUTH_PROPERTY();
 
             auser.card = chkCard.Checked;
@@ -559,20 +559,20 @@ namespace dravalix.presentation.view.access
             if (nRet == 0)
             {
                 nRet = SocketManager.UDBClient.dbRecordUpdate("cTimezone", 4, strCon,
-                    "C_Name", UDBClient.DefColType.DEF_CHAR, strName, Common.GetLength(strName),
-                    "L_Flag", UDBClient.DefColType.DEF_LONG, nFlag, nIntSize,
-                    "L_AuthValue", UDBClient.DefColType.DEF_LONG, nSelectPort, nIntSize,
-                    "C_Remark", UDBClient.DefColType.DEF_CHAR, strRemark, Common.GetLength(strRemark));
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, strName, Common.GetLength(strName),
+                    "L_Flag", UDBClient.DefColType.COL_LONG, nFlag, nIntSize,
+                    "L_AuthValue", UDBClient.DefColType.COL_LONG, nSelectPort, nIntSize,
+                    "C_Remark", UDBClient.DefColType.COL_CHAR, strRemark, Common.GetLength(strRemark));
             }
             else if (nRet == 1)
             {
                 bNewValue = true;
                 nRet = SocketManager.UDBClient.dbRecordWrite("cTimezone", 5,
-                    "C_Code", UDBClient.DefColType.DEF_CHAR, strCode, Common.GetLength(strCode),
-                    "C_Name", UDBClient.DefColType.DEF_VARCHAR, strName, Common.GetLength(strName),
-                    "L_Flag", UDBClient.DefColType.DEF_LONG, nFlag, nIntSize,
-                    "L_AuthValue", UDBClient.DefColType.DEF_LONG, nSelectPort, nIntSize,
-                    "C_Remark", UDBClient.DefColType.DEF_VARCHAR, strRemark, Common.GetLength(strRemark));
+                    "C_Code", UDBClient.DefColType.COL_CHAR, strCode, Common.GetLength(strCode),
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, strName, Common.GetLength(strName),
+                    "L_Flag", UDBClient.DefColType.COL_LONG, nFlag, nIntSize,
+                    "L_AuthValue", UDBClient.DefColType.COL_LONG, nSelectPort, nIntSize,
+                    "C_Remark", UDBClient.DefColType.COL_CHAR, strRemark, Common.GetLength(strRemark));
             }
 
             if (nRet == 0)
@@ -595,8 +595,8 @@ namespace dravalix.presentation.view.access
                         // form cbCode_SelectedIndexChanged parses back.
                         String strTime = String.Format("{0:d2}{1:d2}{2:d2}{3:d2}", nStartHour, nStartMin, nEndHour, nEndMin);
                         nRet = SocketManager.UDBClient.dbRecordWrite("iTimezone", 2,
-                            "C_Code", UDBClient.DefColType.DEF_CHAR, strCode, Common.GetLength(strCode),
-                            "C_TimeZone", UDBClient.DefColType.DEF_CHAR, strTime, Common.GetLength(strTime));
+                            "C_Code", UDBClient.DefColType.COL_CHAR, strCode, Common.GetLength(strCode),
+                            "C_TimeZone", UDBClient.DefColType.COL_CHAR, strTime, Common.GetLength(strTime));
                     }
                 }
 
@@ -612,16 +612,16 @@ namespace dravalix.presentation.view.access
                     // A new code is added to the list so it can be picked again without reopening
                     // the dialog. The audit entry records an add or a modify to match.
                     cbbTimeZoneCode.Items.Add(strCode);
-                    dbf.DBSaveAuditServerLog((UInt32)SystemConfig.LogonInfo.uid, LOG.LOG_BASIC, LOG.LOG_UPDATE, LOG.LOG_EVENT_FIELD_ADD, strCode, "");
+                    dbf.DBSaveAuditServerLog((UInt32)SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_TIMEZONE, LOG.PROC_INSERT, strCode, "");
                 }
                 else
                 {
-                    dbf.DBSaveAuditServerLog((UInt32)SystemConfig.LogonInfo.uid, LOG.LOG_BASIC, LOG.LOG_UPDATE, LOG.LOG_EVENT_FIELD_MODIFY, strCode, "");
+                    dbf.DBSaveAuditServerLog((UInt32)SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_TIMEZONE, LOG.PROC_MODIFY, strCode, "");
                 }
 
                 // Other clients are told that the time zone with this code changed. The same job
                 // and sub-job are sent for new and modified codes.
-                m_sockFunc.BroadcastClientModify(JOB.Def_Job_BrdTz, JOB.DEF_SJ_ADD, strCode, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                m_sockFunc.BroadcastClientModify(JOB.Def_Job_BrdTz, JOB.ADD, strCode, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
 
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_CHANGE_COMPLETE),
                     "", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -149,9 +149,9 @@ namespace dravalix.presentation.view.blacklist
             // also write the new values into user before the result is known. A non-zero result
             // aborts with no audit entry, broadcast or download.
             if (SocketManager.UDBClient.dbRecordUpdate("tUser", 3, sWhere,
-                "L_Blacklist", UDBClient.DefColType.eInt, user.Blacklist = nBlacklist, 4,
-                "C_AccessGroup", UDBClient.DefColType.eString, user.AccessGroup = accessgroup, Common.GetLength(accessgroup),
-                "C_RegDate", UDBClient.DefColType.eString, user.RegDate = time, Common.GetLength(time)) != 0)
+                "L_Blacklist", UDBClient.DefColType.COL_LONG, user.Blacklist = nBlacklist, 4,
+                "C_AccessGroup", UDBClient.DefColType.COL_CHAR, user.AccessGroup = accessgroup, Common.GetLength(accessgroup),
+                "C_RegDate", UDBClient.DefColType.COL_CHAR, user.RegDate = time, Common.GetLength(time)) != 0)
             {
                 log.Error("[U:tUser] Fail to Release Blacklist");
                 MessageBoxEx.Show("[U:tUser] Fail to Release Blacklist");
@@ -177,26 +177,26 @@ namespace dravalix.presentation.view.blacklist
                 //로그남기기
                 DBFunction dbo = new DBFunction();
                 dbo.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                    LOG.Category_System, LOG.Type_Event, LOG.Event_Blacklist_Release,
+                                                    LOG.SECTION_BLACKLIST, LOG.DETAIL_INFOMATION, LOG.PROC_BLACKLIST_RELEASE,
                                                     m_nUid.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
 
                 if (this.onUpdate != null)
                 {
-                    this.onUpdate(JOB.MOD, m_nUid);
+                    this.onUpdate(JOB.MODIFY, m_nUid);
                 }
 
                 SocketFunction cSock = new SocketFunction();
-                cSock.BroadcastClientModify(JOB.USER, JOB.MOD, m_nUid);
+                cSock.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, m_nUid);
 
 
                 //자동다운로드 리스트 추가
                 if (user.Type == 0)
                 {
-                    dbo.InsertAutoDownList(JOB.ADD, JOB.EMPLOYEE, m_nUid, accessgroup, "****");
+                    dbo.InsertAutoDownList(JOB.ADD, JOB.JOB_USER, m_nUid, accessgroup, "****");
                 }
                 else if (user.Type == 1)
                 {
-                    dbo.InsertAutoDownList(JOB.ADD, JOB.VISITOR, m_nUid, accessgroup, "****");
+                    dbo.InsertAutoDownList(JOB.ADD, JOB.JOB_VISITOR, m_nUid, accessgroup, "****");
                 }
             }
 

@@ -178,7 +178,7 @@ namespace dravalix.presentation.view.blacklist
         #region Socket API 관련 이벤트
         private void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
-            if (e.PacketHeader.Command != (byte)SocketManager.CMD.TDC_SC_RTUSER_INFO_RESPONSE)
+            if (e.PacketHeader.Command != (byte)SocketManager.CMD.SEND_USER3)
                 return;
 
             PACKET_HEADER pkt = e.PacketHeader;
@@ -483,7 +483,7 @@ namespace dravalix.presentation.view.blacklist
                     cdn.Add(lsvBlacklist.Items[i].SubItems[(int)(COL.ID)].Text, "");
             }
 
-            DeleteConfirmFm dletefm = new DeleteConfirmFm(MainClassType.Logview, cdn);
+            DeleteConfirmFm dletefm = new DeleteConfirmFm(MainClassType.Blacklist, cdn);
             dletefm.onDelete += new DeleteConfirmFm.DeleteDelegate(dletefm_onDelete);
             dletefm.ShowDialog(this);
         }
@@ -563,7 +563,7 @@ namespace dravalix.presentation.view.blacklist
 
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.Control, SubClassType.Control);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
         #endregion
 
@@ -587,7 +587,7 @@ namespace dravalix.presentation.view.blacklist
             fm.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TERMGROUP);
             // The terminal form receives the zero-padded ID strings exactly as shown in the list.
             fm.m_SelectList = lsvBlacklist.CheckedItems.Cast<ListViewItem>().Select(item => item.SubItems[(int)COL.ID].Text).ToList();
-            fm.m_SendType = SocketManager.CMD.TDC_CS_RTUSER_INFO_LIST_REQUEST;
+            fm.m_SendType = SocketManager.CMD.SEND_USER3;
             fm.ShowDialog(this);
         }
 

@@ -530,7 +530,7 @@ namespace dravalix.presentation.view.employee
                     // returns zero fills the bound buffers with one more row, and any non-zero
                     // value ends the loop.
                     result = SocketManager.UDBClient.dbFetchRead("iAdminRestrict", 1, sWhere,
-                        "C_AccessGroup", dravalix.socket.client.UDBClient.DefColType.DF_NCHAR, bAbsAccGroup, bAbsAccGroup.Length, bAccLen);
+                        "C_AccessGroup", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, bAbsAccGroup, bAbsAccGroup.Length, bAccLen);
                     while (result == 0)
                     {
                         result = SocketManager.UDBClient.dbFetchGet();

@@ -244,11 +244,11 @@ namespace dravalix.presentation.view.employee
             byte rtn;
             rtn = SocketManager.UDBClient.dbRecordRead(
                 "iCardInfo", 5, "", new object[] { 
-                    "L_CardSize", UDBClient.DefColType.OBJFLAG_COL_DATA, CardSize, 4, CardSizeLen, 
-                    "L_CardType", UDBClient.DefColType.OBJFLAG_COL_DATA, CardType, 4, CardTypeLen, 
-                    "L_ReadType", UDBClient.DefColType.OBJFLAG_COL_DATA, ReadType, 4, ReadTypeLen, 
-                    "L_TemplateSize", UDBClient.DefColType.OBJFLAG_COL_DATA, TemplateSize, 4, TemplateSizeLen, 
-                    "L_TemplateCount", UDBClient.DefColType.OBJFLAG_COL_DATA, TemplateCount, 4, TemplateCountLen, 
+                    "L_CardSize", UDBClient.DefColType.COL_LONG, CardSize, 4, CardSizeLen, 
+                    "L_CardType", UDBClient.DefColType.COL_LONG, CardType, 4, CardTypeLen, 
+                    "L_ReadType", UDBClient.DefColType.COL_LONG, ReadType, 4, ReadTypeLen, 
+                    "L_TemplateSize", UDBClient.DefColType.COL_LONG, TemplateSize, 4, TemplateSizeLen, 
+                    "L_TemplateCount", UDBClient.DefColType.COL_LONG, TemplateCount, 4, TemplateCountLen, 
                 });
             // Only 0x99 aborts. Any other read code goes on with whatever the buffers hold.
             if (rtn == 0x99)
@@ -329,7 +329,7 @@ namespace dravalix.presentation.view.employee
                 return;
             }
 
-            if (CheckValidInput(JOB.EMPLOYEE_BLOCKED) == false) return;
+            if (CheckValidInput(JOB.BLACKLIST) == false) return;
 
             //////////////////////////////////////////////////////////////////////////
             // Check
@@ -338,8 +338,8 @@ namespace dravalix.presentation.view.employee
             byte[] rtrn = new byte[4];
             String strWhere = string.Format("where L_Id = {0}", Convert.ToInt32(txtID.Text));
             byte rtnc = SocketManager.UDBClient.dbRecordRead(
-                DBTable.EMPLOYEE_EXTENSION, 1, strWhere, new object[] { 
-                    "C_Name", UDBClient.DefColType.OBJFLAG_COL_BUFFER, tName, tName.Length, rtrn 
+                DBTable.tUser, 1, strWhere, new object[] { 
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, tName, tName.Length, rtrn 
                 });
 
             // 1 is taken to mean no EMPLOYEE_EXTENSION row exists for this ID, and 0 that it does.
@@ -383,8 +383,8 @@ namespace dravalix.presentation.view.employee
                     // The assignments inside the object arrays also change the cached user and emp
                     // objects. Those objects reach SystemConfig only after a successful commit.
                     rtnc = SocketManager.UDBClient.dbRecordUpdate("tUser", 2, strWhere, new object[] { 
-                        "L_Blacklist", UDBClient.DefColType.OBJFLAG_COL_DATA, user.Blacklist = blacklist, longSize,
-                        "C_RegDate", UDBClient.DefColType.OBJFLAG_COL_STRING, user.RegDate = currTime, currLength
+                        "L_Blacklist", UDBClient.DefColType.COL_LONG, user.Blacklist = blacklist, longSize,
+                        "C_RegDate", UDBClient.DefColType.COL_CHAR, user.RegDate = currTime, currLength
                     });
                     if (rtnc != 0)
                     {
@@ -397,7 +397,7 @@ namespace dravalix.presentation.view.employee
                         // failure skips the rest and leads to rollback.
                         strWhere = string.Format("where L_UID = {0}", UID);
                         rtnc = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strWhere, new object[] { 
-                            "C_Authority", UDBClient.DefColType.OBJFLAG_COL_STRING, emp.Authority = emString, nEmpLength
+                            "C_Authority", UDBClient.DefColType.COL_CHAR, emp.Authority = emString, nEmpLength
                         });
                         if (rtnc != 0)
                         {
@@ -432,7 +432,7 @@ namespace dravalix.presentation.view.employee
 
                         // The ID is left-padded with zeros to uidCipher digits, e.g. "42" with
                         // uidCipher 8 becomes "00000042".
-                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.MAIN_SYSTEM, LOG.ACTION_DELETE_ID, LOG.RESULT_SUCCESS, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
+                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_INFOMATION, LOG.PROC_BLACKLIST, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
 
                         if (SocketManager.UDBClient.dbType == 1) System.Threading.Thread.Sleep(500);
                         else System.Threading.Thread.Sleep(100);
@@ -442,10 +442,10 @@ namespace dravalix.presentation.view.employee
 
                         // The caches are updated before the callback, broadcast and auto-download
                         // entry, so listeners see the blacklisted state. The callback is optional.
-                        if (jy != null) jy(JOB.EMPLOYEE_BLOCKED, int.Parse(txtID.Text));
+                        if (jy != null) jy(JOB.BLACKLIST, int.Parse(txtID.Text));
 
-                        m_socFunc.BroadcastClientModify(JOB.MODIFY, JOB.EMPLOYEE_BLOCKED, int.Parse(txtID.Text));
-                        m_dbFunc.InsertAutoDownList(JOB.MODIFY, JOB.ACCESSGROUP, int.Parse(txtID.Text), d_accessgroup, "****");
+                        m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, int.Parse(txtID.Text));
+                        m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.MODIFY, int.Parse(txtID.Text), d_accessgroup, "****");
 
                         Close();
                     }
@@ -489,7 +489,7 @@ namespace dravalix.presentation.view.employee
 
         private void btnProcess_Click(object sender, EventArgs e)
         {
-            if (m_procType == JOB.EMPLOYEE_REGIST)
+            if (m_procType == JOB.ADD)
             {
                 if (!SystemConfig.LogonInfo.auth.Emp_add)
                 {
@@ -504,7 +504,7 @@ namespace dravalix.presentation.view.employee
                     InitializeData();
                 }
             }
-            else if (m_procType == JOB.EMPLOYEE_MODIFY)
+            else if (m_procType == JOB.MODIFY)
             {
                 if (!SystemConfig.LogonInfo.auth.Emp_mod)
                 {

@@ -31,7 +31,7 @@ namespace dravalix.presentation.view.employee
             
             if (!this.CheckNecessaryField())
                 return false;
-            if (!this.CheckValidInput(JOB.USER))
+            if (!this.CheckValidInput(JOB.ADD))
                 return false;
             if (!this.CheckAdminPassword())
                 return false;
@@ -50,7 +50,7 @@ namespace dravalix.presentation.view.employee
             // Convert.ToInt32 throws on non-numeric text. This line sits outside the try block, so
             // it relies on the checks above having accepted the ID.
             string strCommand = string.Format("where L_Id = {0}", Convert.ToInt32(txtID.Text));
-            byte dr = SocketManager.UDBClient.dbRecordRead(DBTable.USERINFO, 1, strCommand, "C_Name", UDBClient.DefColType.STRING, arrUID, Common.GetLength(arrUID), arrLen);
+            byte dr = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, strCommand, "C_Name", UDBClient.DefColType.COL_VCHAR, arrUID, Common.GetLength(arrUID), arrLen);
             // dbRecordRead returns 0 when a row matched, so here 0 means the ID is already taken
             // and registration is refused. 1 means no row matched and registration goes ahead. Any
             // other value is treated as a read failure.
@@ -79,7 +79,7 @@ namespace dravalix.presentation.view.employee
                     string strCommand1 = string.Format("where C_Unique = '{0}'", this.txtUnique.Text.Replace("'", "''"));
                     // The meaning of 0 is the same as above: a matching row means another user
                     // already holds this unique value.
-                    dr = SocketManager.UDBClient.dbRecordRead(DBTable.USERINFO, 1, strCommand1, "C_Name", UDBClient.DefColType.STRING, arrUID, arrUID.Length, arrLen);
+                    dr = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, strCommand1, "C_Name", UDBClient.DefColType.COL_VCHAR, arrUID, arrUID.Length, arrLen);
                     if (dr == 0)
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg6771));
@@ -106,7 +106,7 @@ namespace dravalix.presentation.view.employee
                     // Excludes the current UID, so the count covers only other users who already
                     // have this mobile number.
                     fromQuery += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", this.UID, this.d_mobilephone.Replace("'", "''"));
-                    dr = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, fromQuery, "COUNT(1)", UDBClient.DefColType.INT32, arrCnt, arrCnt.Length, pstrLen);
+                    dr = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, fromQuery, "COUNT(1)", UDBClient.DefColType.COL_LONG, arrCnt, arrCnt.Length, pstrLen);
                     // arrCnt starts as four zero bytes. If the read fills nothing, the count reads
                     // as 0 and the check passes.
                     if (BitConverter.ToInt32(arrCnt, 0) > 0)
@@ -120,7 +120,7 @@ namespace dravalix.presentation.view.employee
                 bool success = true;
                 // Runs before the transaction opens, so a rollback below does not restore what
                 // this call removes.
-                m_dbFunc.DeleteAutoDownCommand(JOB.USER, this.UID);
+                m_dbFunc.DeleteAutoDownCommand(JOB.JOB_USER, this.UID);
 
 
                 // Card data is created only when the user confirms. The confirmation dialog
@@ -141,44 +141,44 @@ namespace dravalix.presentation.view.employee
                     // that follow. Each inline assignment also fills m_user, which is the object
                     // added to the cached user list after commit.
                     dr = SocketManager.UDBClient.dbRecordWrite("tUser", 38,
-                        "L_ID", UDBClient.DefColType.INT32, this.UID, longSize,
-                        "C_Name", UDBClient.DefColType.STRING, this.d_name, Common.GetLength(this.d_name),
-                        "C_Unique", UDBClient.DefColType.STRING, this.d_unique, Common.GetLength(this.d_unique),
-                        "L_Type", UDBClient.DefColType.INT32, m_user.Type = d_type, longSize,
-                        "C_Regdate", UDBClient.DefColType.CHAR, m_user.RegDate = this.d_regdate, Common.GetLength(this.d_regdate),
-                        "L_OptDateLimit", UDBClient.DefColType.INT32, m_user.OptDateLimit = this.d_optdatelimit, longSize,
-                        "C_DateLimit", UDBClient.DefColType.CHAR, m_user.DateLimit = this.d_datelimit, Common.GetLength(this.d_datelimit),
-                        "L_AccessType", UDBClient.DefColType.INT32, m_user.AccessType = d_accesstype, longSize,
-                        "C_Password", UDBClient.DefColType.STRING, this.d_password, Common.GetLength(this.d_password),
-                        "L_Identify", UDBClient.DefColType.INT32, m_user.Identify = this.d_identify, longSize,
-                        "L_VerifyLevel", UDBClient.DefColType.INT32, m_user.VerifyLevel = d_verifylevel, longSize,
-                        "C_AccessGroup", UDBClient.DefColType.CHAR, m_user.AccessGroup = this.d_accessgroup, Common.GetLength(this.d_accessgroup),
-                        "C_PassbackStatus", UDBClient.DefColType.CHAR, m_user.PassbackStatus = this.d_passbackstatus, Common.GetLength(this.d_passbackstatus),
-                        "L_IsNotice", UDBClient.DefColType.INT32, m_user.IsNotice = d_isnotice, longSize,
-                        "C_UserMessage", UDBClient.DefColType.STRING, m_user.UserMessage = this.d_usermsg, Common.GetLength(this.d_usermsg),
-                        "L_Blacklist", UDBClient.DefColType.INT32, m_user.Blacklist = d_blacklist, longSize,
-                        "C_RemotePW", UDBClient.DefColType.STRING, this.d_remotepwd, Common.GetLength(this.d_remotepwd),
-                        "L_LogonLocked", UDBClient.DefColType.INT32, m_user.LogonLocked = d_logonlocked, longSize,
-                        "C_UdatePassword", UDBClient.DefColType.CHAR, m_user.UdatePassword = UdatePW, Common.GetLength(UdatePW),
-                        "C_Notice", UDBClient.DefColType.STRING, m_user.Notice = this.d_notice, Common.GetLength(this.d_notice),
-                        "L_ExceptPassback", UDBClient.DefColType.INT32, m_user.ExceptPassback = d_exceptpassback, longSize,
-                        "L_Partition", UDBClient.DefColType.INT32, m_user.Partition = d_Partition, longSize,
-                        "L_VOIPUsed", UDBClient.DefColType.INT32, m_user.UserVoip.Voipused = d_voipused, longSize,
-                        "L_DoorOpen", UDBClient.DefColType.INT32, m_user.UserVoip.Dooropen = d_dooropen, longSize,
-                        "L_AutoAnswer", UDBClient.DefColType.INT32, m_user.UserVoip.Autoanswer = d_autoanswer, longSize,
-                        "L_EnableMeta1", UDBClient.DefColType.INT32, m_user.UserVoip.EnableMeta1 = d_enablemeta1, longSize,
-                        "L_RingCount1", UDBClient.DefColType.INT32, m_user.UserVoip.Ringcount1 = d_ringcount1, longSize,
-                        "C_LoginID1", UDBClient.DefColType.STRING, m_user.UserVoip.Loginid1 = d_loginid1, Common.GetLength(d_loginid1),
-                        "C_SipAddr1", UDBClient.DefColType.STRING, m_user.UserVoip.Sipaddr1 = d_sipaddr1, Common.GetLength(d_sipaddr1),
-                        "L_EnableMeta2", UDBClient.DefColType.INT32, m_user.UserVoip.EnableMeta2 = d_enablemeta2, longSize,
-                        "L_RingCount2", UDBClient.DefColType.INT32, m_user.UserVoip.Ringcount2 = d_ringcount2, longSize,
-                        "C_LoginID2", UDBClient.DefColType.STRING, m_user.UserVoip.Loginid2 = d_loginid2, Common.GetLength(d_loginid2),
-                        "C_SipAddr2", UDBClient.DefColType.STRING, m_user.UserVoip.Sipaddr2 = d_sipaddr2, Common.GetLength(d_sipaddr2),
-                        "L_FaceIdentify", UDBClient.DefColType.INT32, m_user.FaceIdentify = d_Face1toN, longSize,
-                        "B_DuressFinger", UDBClient.DefColType.BINARY, m_user.DuressFinger = d_duressfinger, d_duressfinger.Length,
-                        "L_AuthValue", UDBClient.DefColType.INT32, m_user.AuthValue = this.d_AuthValue, longSize,
-                        "L_RegServer", UDBClient.DefColType.INT32, m_user.RegServer = 1, longSize,
-                        "L_IrisIdentify", UDBClient.DefColType.INT32, m_user.IrisIdentify = d_Iris1toN, longSize);
+                        "L_ID", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                        "C_Name", UDBClient.DefColType.COL_VCHAR, this.d_name, Common.GetLength(this.d_name),
+                        "C_Unique", UDBClient.DefColType.COL_VCHAR, this.d_unique, Common.GetLength(this.d_unique),
+                        "L_Type", UDBClient.DefColType.COL_LONG, m_user.Type = d_type, longSize,
+                        "C_Regdate", UDBClient.DefColType.COL_CHAR, m_user.RegDate = this.d_regdate, Common.GetLength(this.d_regdate),
+                        "L_OptDateLimit", UDBClient.DefColType.COL_LONG, m_user.OptDateLimit = this.d_optdatelimit, longSize,
+                        "C_DateLimit", UDBClient.DefColType.COL_CHAR, m_user.DateLimit = this.d_datelimit, Common.GetLength(this.d_datelimit),
+                        "L_AccessType", UDBClient.DefColType.COL_LONG, m_user.AccessType = d_accesstype, longSize,
+                        "C_Password", UDBClient.DefColType.COL_VCHAR, this.d_password, Common.GetLength(this.d_password),
+                        "L_Identify", UDBClient.DefColType.COL_LONG, m_user.Identify = this.d_identify, longSize,
+                        "L_VerifyLevel", UDBClient.DefColType.COL_LONG, m_user.VerifyLevel = d_verifylevel, longSize,
+                        "C_AccessGroup", UDBClient.DefColType.COL_CHAR, m_user.AccessGroup = this.d_accessgroup, Common.GetLength(this.d_accessgroup),
+                        "C_PassbackStatus", UDBClient.DefColType.COL_CHAR, m_user.PassbackStatus = this.d_passbackstatus, Common.GetLength(this.d_passbackstatus),
+                        "L_IsNotice", UDBClient.DefColType.COL_LONG, m_user.IsNotice = d_isnotice, longSize,
+                        "C_UserMessage", UDBClient.DefColType.COL_VCHAR, m_user.UserMessage = this.d_usermsg, Common.GetLength(this.d_usermsg),
+                        "L_Blacklist", UDBClient.DefColType.COL_LONG, m_user.Blacklist = d_blacklist, longSize,
+                        "C_RemotePW", UDBClient.DefColType.COL_VCHAR, this.d_remotepwd, Common.GetLength(this.d_remotepwd),
+                        "L_LogonLocked", UDBClient.DefColType.COL_LONG, m_user.LogonLocked = d_logonlocked, longSize,
+                        "C_UdatePassword", UDBClient.DefColType.COL_CHAR, m_user.UdatePassword = UdatePW, Common.GetLength(UdatePW),
+                        "C_Notice", UDBClient.DefColType.COL_VCHAR, m_user.Notice = this.d_notice, Common.GetLength(this.d_notice),
+                        "L_ExceptPassback", UDBClient.DefColType.COL_LONG, m_user.ExceptPassback = d_exceptpassback, longSize,
+                        "L_Partition", UDBClient.DefColType.COL_LONG, m_user.Partition = d_Partition, longSize,
+                        "L_VOIPUsed", UDBClient.DefColType.COL_LONG, m_user.UserVoip.Voipused = d_voipused, longSize,
+                        "L_DoorOpen", UDBClient.DefColType.COL_LONG, m_user.UserVoip.Dooropen = d_dooropen, longSize,
+                        "L_AutoAnswer", UDBClient.DefColType.COL_LONG, m_user.UserVoip.Autoanswer = d_autoanswer, longSize,
+                        "L_EnableMeta1", UDBClient.DefColType.COL_LONG, m_user.UserVoip.EnableMeta1 = d_enablemeta1, longSize,
+                        "L_RingCount1", UDBClient.DefColType.COL_LONG, m_user.UserVoip.Ringcount1 = d_ringcount1, longSize,
+                        "C_LoginID1", UDBClient.DefColType.COL_VCHAR, m_user.UserVoip.Loginid1 = d_loginid1, Common.GetLength(d_loginid1),
+                        "C_SipAddr1", UDBClient.DefColType.COL_VCHAR, m_user.UserVoip.Sipaddr1 = d_sipaddr1, Common.GetLength(d_sipaddr1),
+                        "L_EnableMeta2", UDBClient.DefColType.COL_LONG, m_user.UserVoip.EnableMeta2 = d_enablemeta2, longSize,
+                        "L_RingCount2", UDBClient.DefColType.COL_LONG, m_user.UserVoip.Ringcount2 = d_ringcount2, longSize,
+                        "C_LoginID2", UDBClient.DefColType.COL_VCHAR, m_user.UserVoip.Loginid2 = d_loginid2, Common.GetLength(d_loginid2),
+                        "C_SipAddr2", UDBClient.DefColType.COL_VCHAR, m_user.UserVoip.Sipaddr2 = d_sipaddr2, Common.GetLength(d_sipaddr2),
+                        "L_FaceIdentify", UDBClient.DefColType.COL_LONG, m_user.FaceIdentify = d_Face1toN, longSize,
+                        "B_DuressFinger", UDBClient.DefColType.COL_LVBINARY, m_user.DuressFinger = d_duressfinger, d_duressfinger.Length,
+                        "L_AuthValue", UDBClient.DefColType.COL_LONG, m_user.AuthValue = this.d_AuthValue, longSize,
+                        "L_RegServer", UDBClient.DefColType.COL_LONG, m_user.RegServer = 1, longSize,
+                        "L_IrisIdentify", UDBClient.DefColType.COL_LONG, m_user.IrisIdentify = d_Iris1toN, longSize);
                     if (dr != 0)
                     {
                         strMsg = "[W:tUser] Fail to Regist Employe";
@@ -191,11 +191,11 @@ namespace dravalix.presentation.view.employee
                         Action = "N";
                         //tPasswdHistory Table
                         dr = SocketManager.UDBClient.dbRecordWrite("tPasswdHistory", 5,
-                            "L_UID", UDBClient.DefColType.INT32, this.UID, longSize,
-                            "C_NewRemotePW", UDBClient.DefColType.STRING, this.d_remotepwd, Common.GetLength(this.d_remotepwd),
-                            "C_Action", UDBClient.DefColType.CHAR, Action, Common.GetLength(Action),
-                            "L_AdminID", UDBClient.DefColType.INT32, SystemConfig.LogonInfo.uid, longSize,
-                            "C_UDateTime", UDBClient.DefColType.CHAR, UdatePW, Common.GetLength(UdatePW));
+                            "L_UID", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                            "C_NewRemotePW", UDBClient.DefColType.COL_VCHAR, this.d_remotepwd, Common.GetLength(this.d_remotepwd),
+                            "C_Action", UDBClient.DefColType.COL_CHAR, Action, Common.GetLength(Action),
+                            "L_AdminID", UDBClient.DefColType.COL_LONG, SystemConfig.LogonInfo.uid, longSize,
+                            "C_UDateTime", UDBClient.DefColType.COL_CHAR, UdatePW, Common.GetLength(UdatePW));
                         if (dr != 0)
                         {
                             strMsg = "[W:tPasswdHistory] Fail to Regist Password History";
@@ -204,18 +204,18 @@ namespace dravalix.presentation.view.employee
                         else
                         {
                             dr = SocketManager.UDBClient.dbRecordWrite("tEmploye", 12,
-                                "L_UID", UDBClient.DefColType.INT32, m_employee.ID = this.UID, longSize,
-                                "C_Office", UDBClient.DefColType.STRING, m_employee.Office = this.d_office, Common.GetLength(this.d_office),
-                                "C_Post", UDBClient.DefColType.STRING, m_employee.Post = this.d_post, Common.GetLength(this.d_post),
-                                "C_Staff", UDBClient.DefColType.STRING, m_employee.Staff = this.d_staff, Common.GetLength(this.d_staff),
-                                "C_Authority", UDBClient.DefColType.CHAR, m_employee.Authority = this.d_authority, Common.GetLength(this.d_authority),
-                                "C_Work", UDBClient.DefColType.CHAR, m_employee.Work = this.d_work, Common.GetLength(this.d_work),
-                                "C_Meal", UDBClient.DefColType.CHAR, m_employee.Meal = this.d_meal, Common.GetLength(this.d_meal),
-                                "C_Money", UDBClient.DefColType.CHAR, m_employee.Money = this.d_money, Common.GetLength(this.d_money),
-                                "C_Phone", UDBClient.DefColType.STRING, m_employee.Phone = this.d_phone, Common.GetLength(this.d_phone),
-                                "C_Email", UDBClient.DefColType.STRING, m_employee.Email = this.d_email, Common.GetLength(this.d_email),
-                                "C_Address", UDBClient.DefColType.STRING, m_employee.Address = this.d_address, Common.GetLength(this.d_address),
-                                "C_Remark", UDBClient.DefColType.STRING, m_employee.Remark = this.d_remark, Common.GetLength(this.d_remark));
+                                "L_UID", UDBClient.DefColType.COL_LONG, m_employee.ID = this.UID, longSize,
+                                "C_Office", UDBClient.DefColType.COL_VCHAR, m_employee.Office = this.d_office, Common.GetLength(this.d_office),
+                                "C_Post", UDBClient.DefColType.COL_VCHAR, m_employee.Post = this.d_post, Common.GetLength(this.d_post),
+                                "C_Staff", UDBClient.DefColType.COL_VCHAR, m_employee.Staff = this.d_staff, Common.GetLength(this.d_staff),
+                                "C_Authority", UDBClient.DefColType.COL_CHAR, m_employee.Authority = this.d_authority, Common.GetLength(this.d_authority),
+                                "C_Work", UDBClient.DefColType.COL_CHAR, m_employee.Work = this.d_work, Common.GetLength(this.d_work),
+                                "C_Meal", UDBClient.DefColType.COL_CHAR, m_employee.Meal = this.d_meal, Common.GetLength(this.d_meal),
+                                "C_Money", UDBClient.DefColType.COL_CHAR, m_employee.Money = this.d_money, Common.GetLength(this.d_money),
+                                "C_Phone", UDBClient.DefColType.COL_CHAR, m_employee.Phone = this.d_phone, Common.GetLength(this.d_phone),
+                                "C_Email", UDBClient.DefColType.COL_CHAR, m_employee.Email = this.d_email, Common.GetLength(this.d_email),
+                                "C_Address", UDBClient.DefColType.COL_CHAR, m_employee.Address = this.d_address, Common.GetLength(this.d_address),
+                                "C_Remark", UDBClient.DefColType.COL_CHAR, m_employee.Remark = this.d_remark, Common.GetLength(this.d_remark));
                             if (dr != 0)
                             {
                                 strMsg = "[W:tEmploye] Fail to Regist Employe";
@@ -233,8 +233,8 @@ namespace dravalix.presentation.view.employee
                                     this.d_cardnum = lsbCard.Items[i].ToString();
                                     UserCard card = new UserCard();
                                     dr = SocketManager.UDBClient.dbRecordWrite("iUserCard", 2,
-                                        "C_CardNum", UDBClient.DefColType.STRING, card.CardNum = this.d_cardnum, Common.GetLength(this.d_cardnum),
-                                        "L_UID", UDBClient.DefColType.INT32, card.ID = UID, longSize);
+                                        "C_CardNum", UDBClient.DefColType.COL_VCHAR, card.CardNum = this.d_cardnum, Common.GetLength(this.d_cardnum),
+                                        "L_UID", UDBClient.DefColType.COL_LONG, card.ID = UID, longSize);
                                     if (dr != 0)
                                     {
                                         strMsg = "[W:iUserCard] Fail to Regist Employe";
@@ -247,9 +247,9 @@ namespace dravalix.presentation.view.employee
                                 if (success && m_curFIR.TextFIR != null)
                                 {
                                     dr = SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3,
-                                    "L_UID", UDBClient.DefColType.INT32, this.UID, longSize,
-                                     "L_IsWideChar", UDBClient.DefColType.INT32, d_iswidechar, longSize,
-                                    "B_TextFIR", UDBClient.DefColType.BINARY, this.d_textfir, Common.GetLength(this.d_textfir));
+                                    "L_UID", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                                     "L_IsWideChar", UDBClient.DefColType.COL_LONG, d_iswidechar, longSize,
+                                    "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, this.d_textfir, Common.GetLength(this.d_textfir));
                                     if (dr != 0)
                                     {
                                         strMsg = "[W:iUserFinger] Fail to Regist Employe";
@@ -261,8 +261,8 @@ namespace dravalix.presentation.view.employee
                                 if (success && this.picUserPicture.Image != null)
                                 {
                                     dr = SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2,
-                                        "L_UID", UDBClient.DefColType.INT32, this.UID, longSize,
-                                        "B_Picture", UDBClient.DefColType.BINARY, (byte[])d_picture.Clone(), l_picture);
+                                        "L_UID", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                                        "B_Picture", UDBClient.DefColType.COL_BINARY, (byte[])d_picture.Clone(), l_picture);
                                     if (dr != 0)
                                     {
                                         strMsg = "[W:iUserPicture] Fail to Regist Employe";
@@ -274,8 +274,8 @@ namespace dravalix.presentation.view.employee
                                 if (success && l_faceA > 0)
                                 {
                                     dr = SocketManager.UDBClient.dbRecordWrite("iUserFace", 2,
-                                        "L_UID", UDBClient.DefColType.INT32, this.UID, longSize,
-                                        "B_Face", UDBClient.DefColType.BINARY, d_faceA, l_faceA);
+                                        "L_UID", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                                        "B_Face", UDBClient.DefColType.COL_LVBINARY, d_faceA, l_faceA);
                                     if (dr != 0)
                                     {
                                         strMsg = "[W:iUserFace] Fail to Regist Employe";
@@ -287,8 +287,8 @@ namespace dravalix.presentation.view.employee
                                 if (success && l_iris > 0)
                                 {
                                     dr = SocketManager.UDBClient.dbRecordWrite("iUserIris", 2,
-                                        "L_UID", UDBClient.DefColType.INT32, this.UID, longSize,
-                                        "B_Iris", UDBClient.DefColType.BINARY, d_iris, l_iris);
+                                        "L_UID", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                                        "B_Iris", UDBClient.DefColType.COL_LVBINARY, d_iris, l_iris);
                                     if (dr != 0)
                                     {
                                         strMsg = "[W:iUserIris] Fail to Regist Employe";
@@ -313,12 +313,12 @@ namespace dravalix.presentation.view.employee
                                     dr = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", strCommand);
 
                                     dr = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6,
-                                        "L_UID", UDBClient.DefColType.INT32, this.UID, longSize,
-                                        "C_MobilePhone", UDBClient.DefColType.STRING, d_mobilephone, Common.GetLength(this.d_mobilephone),
-                                        "C_CountryCode", UDBClient.DefColType.STRING, this.d_countrycode, Common.GetLength(this.d_countrycode),
-                                        "L_KeyType", UDBClient.DefColType.INT32, this.d_mobile_keytype, longSize,
-                                        "C_ImkeyPeriod", UDBClient.DefColType.STRING, this.d_mobile_period, Common.GetLength(this.d_mobile_period),
-                                        "L_NowIssue", UDBClient.DefColType.INT32, this.d_imkeyissue, longSize);
+                                        "L_UID", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                                        "C_MobilePhone", UDBClient.DefColType.COL_VCHAR, d_mobilephone, Common.GetLength(this.d_mobilephone),
+                                        "C_CountryCode", UDBClient.DefColType.COL_VCHAR, this.d_countrycode, Common.GetLength(this.d_countrycode),
+                                        "L_KeyType", UDBClient.DefColType.COL_LONG, this.d_mobile_keytype, longSize,
+                                        "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, this.d_mobile_period, Common.GetLength(this.d_mobile_period),
+                                        "L_NowIssue", UDBClient.DefColType.COL_LONG, this.d_imkeyissue, longSize);
 
                                     if (dr != 0)
                                     {
@@ -346,8 +346,8 @@ namespace dravalix.presentation.view.employee
                                         foreach (CodeName code in lstUseAG)
                                         {
                                             dr = SocketManager.UDBClient.dbRecordWrite("iAdminRestrict", 2,
-                                                       "L_UID", UDBClient.DefColType.INT32, this.UID, 4,
-                                                       "C_AccessGroup", UDBClient.DefColType.STRING, code.Code, Common.GetLength(code.Code));
+                                                       "L_UID", UDBClient.DefColType.COL_LONG, this.UID, 4,
+                                                       "C_AccessGroup", UDBClient.DefColType.COL_CHAR, code.Code, Common.GetLength(code.Code));
                                             if (dr != 0)
                                             {
                                                 strMsg = "[W:iAdminRestrict] Fail to Regist Employe.!!!";
@@ -373,7 +373,7 @@ namespace dravalix.presentation.view.employee
 
                         int method = 0;
                         SaveHistoyUser(SystemConfig.LogonInfo.sName, method);
-                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SERVER, LOG.CREATE, LOG.EMPLOYEE, this.txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
+                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_INFOMATION, LOG.PROC_INSERT, this.txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
 
                         // Pauses so that server-side triggers fired by the commit can finish
                         // before clients are notified. The wait is 500 ms when dbType is 1 and 100
@@ -392,14 +392,14 @@ namespace dravalix.presentation.view.employee
 
                         // Tells any subscriber that this user ID was created.
                         if (jy != null)
-                            jy(JOB.USER, Int32.Parse(this.txtID.Text));
+                            jy(JOB.ADD, Int32.Parse(this.txtID.Text));
 
                         CHANGED_USERDATA_PROPERTY_1 p1 = new CHANGED_USERDATA_PROPERTY_1();
                         p1.finger = this.m_ChangedFinger;
                         p1.rfid = this.m_ChangedRFID;
                         // Other clients are told which parts changed, finger and RFID, so they can
                         // refresh.
-                        m_socFunc.BroadcastClientModify(JOB.USER, JOB.USER, UID, p1, new CHANGED_USERDATA_PROPERTY_2());
+                        m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, UID, p1, new CHANGED_USERDATA_PROPERTY_2());
 
                         // The change flags are reset after the broadcast so the next save starts
                         // clean.
@@ -407,7 +407,7 @@ namespace dravalix.presentation.view.employee
                         m_ChangedRFID = false;
 
                         //인증제한 인증그룹이나, 소속 변경은 고려해줘야 한다.
-                        m_dbFunc.InsertAutoDownList(JOB.USER, JOB.USER, this.UID, d_accessgroup, d_office);
+                        m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.ADD, this.UID, d_accessgroup, d_office);
                         
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg6440));
                     }
@@ -456,21 +456,21 @@ namespace dravalix.presentation.view.employee
                 strUsrstat = string.Format("등록");
 
                 byte dr = SocketManager.UDBClient.dbRecordWrite("tHistoryUser", 15,
-                    "l_id", UDBClient.DefColType.INT32, this.UID, longSize,
-                    "c_name", UDBClient.DefColType.STRING, this.d_name, Common.GetLength(this.d_name),
-                    "c_unique", UDBClient.DefColType.STRING, this.d_unique, Common.GetLength(this.d_unique),
-                    "c_regdate", UDBClient.DefColType.CHAR, this.d_regdate, Common.GetLength(this.d_regdate),
-                    "c_accessgroup", UDBClient.DefColType.STRING, this.d_accessgroup, Common.GetLength(this.d_accessgroup),
-                    "L_Authvalue", UDBClient.DefColType.INT32, this.l_AuthValue, longSize,
-                    "c_office", UDBClient.DefColType.STRING, this.d_office, Common.GetLength(this.d_office),
-                    "c_post", UDBClient.DefColType.STRING, this.d_post, Common.GetLength(this.d_post),
-                    "c_staff", UDBClient.DefColType.STRING, this.d_staff, Common.GetLength(this.d_staff),
-                    "c_authority", UDBClient.DefColType.STRING, this.d_authority, Common.GetLength(this.d_authority),
-                    "c_work", UDBClient.DefColType.CHAR, this.d_work, Common.GetLength(this.d_work),
-                    "c_meal", UDBClient.DefColType.CHAR, this.d_meal, Common.GetLength(this.d_meal),
-                    "hisdate", UDBClient.DefColType.CHAR, this.d_regdate, Common.GetLength(this.d_regdate),
-                    "Loginusrnm", UDBClient.DefColType.STRING, strLoginnm, Common.GetLength(strLoginnm),
-                    "c_usrstat", UDBClient.DefColType.STRING, strUsrstat, Common.GetLength(strUsrstat));
+                    "l_id", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                    "c_name", UDBClient.DefColType.COL_VCHAR, this.d_name, Common.GetLength(this.d_name),
+                    "c_unique", UDBClient.DefColType.COL_VCHAR, this.d_unique, Common.GetLength(this.d_unique),
+                    "c_regdate", UDBClient.DefColType.COL_CHAR, this.d_regdate, Common.GetLength(this.d_regdate),
+                    "c_accessgroup", UDBClient.DefColType.COL_CHAR, this.d_accessgroup, Common.GetLength(this.d_accessgroup),
+                    "L_Authvalue", UDBClient.DefColType.COL_LONG, this.l_AuthValue, longSize,
+                    "c_office", UDBClient.DefColType.COL_VCHAR, this.d_office, Common.GetLength(this.d_office),
+                    "c_post", UDBClient.DefColType.COL_VCHAR, this.d_post, Common.GetLength(this.d_post),
+                    "c_staff", UDBClient.DefColType.COL_VCHAR, this.d_staff, Common.GetLength(this.d_staff),
+                    "c_authority", UDBClient.DefColType.COL_CHAR, this.d_authority, Common.GetLength(this.d_authority),
+                    "c_work", UDBClient.DefColType.COL_CHAR, this.d_work, Common.GetLength(this.d_work),
+                    "c_meal", UDBClient.DefColType.COL_CHAR, this.d_meal, Common.GetLength(this.d_meal),
+                    "hisdate", UDBClient.DefColType.COL_CHAR, this.d_regdate, Common.GetLength(this.d_regdate),
+                    "Loginusrnm", UDBClient.DefColType.COL_VCHAR, strLoginnm, Common.GetLength(strLoginnm),
+                    "c_usrstat", UDBClient.DefColType.COL_VCHAR, strUsrstat, Common.GetLength(strUsrstat));
 
                 if (dr != 0)
                 {
@@ -492,21 +492,21 @@ namespace dravalix.presentation.view.employee
                 strUsrstat = string.Format("변경");
 
                 byte dr = SocketManager.UDBClient.dbRecordWrite("tHistoryUser", 15,
-                    "l_id", UDBClient.DefColType.INT32, this.UID, longSize,
-                    "c_name", UDBClient.DefColType.STRING, this.d_name, Common.GetLength(this.d_name),
-                    "c_unique", UDBClient.DefColType.STRING, this.d_unique, Common.GetLength(this.d_unique),
-                    "c_regdate", UDBClient.DefColType.CHAR, this.d_regdate, Common.GetLength(this.d_regdate),
-                    "c_accessgroup", UDBClient.DefColType.STRING, this.d_accessgroup, Common.GetLength(this.d_accessgroup),
-                     "L_Authvalue", UDBClient.DefColType.INT32, this.l_AuthValue, longSize,
-                    "c_office", UDBClient.DefColType.STRING, this.d_office, Common.GetLength(this.d_office),
-                    "c_post", UDBClient.DefColType.STRING, this.d_post, Common.GetLength(this.d_post),
-                    "c_staff", UDBClient.DefColType.STRING, this.d_staff, Common.GetLength(this.d_staff),
-                    "c_authority", UDBClient.DefColType.STRING, this.d_authority, Common.GetLength(this.d_authority),
-                    "c_work", UDBClient.DefColType.CHAR, this.d_work, Common.GetLength(this.d_work),
-                    "c_meal", UDBClient.DefColType.CHAR, this.d_meal, Common.GetLength(this.d_meal),
-                    "hisdate", UDBClient.DefColType.CHAR, strDate, Common.GetLength(strDate),
-                    "Loginusrnm", UDBClient.DefColType.STRING, strLoginnm, Common.GetLength(strLoginnm),
-                    "c_usrstat", UDBClient.DefColType.STRING, strUsrstat, Common.GetLength(strUsrstat));
+                    "l_id", UDBClient.DefColType.COL_LONG, this.UID, longSize,
+                    "c_name", UDBClient.DefColType.COL_VCHAR, this.d_name, Common.GetLength(this.d_name),
+                    "c_unique", UDBClient.DefColType.COL_VCHAR, this.d_unique, Common.GetLength(this.d_unique),
+                    "c_regdate", UDBClient.DefColType.COL_CHAR, this.d_regdate, Common.GetLength(this.d_regdate),
+                    "c_accessgroup", UDBClient.DefColType.COL_CHAR, this.d_accessgroup, Common.GetLength(this.d_accessgroup),
+                     "L_Authvalue", UDBClient.DefColType.COL_LONG, this.l_AuthValue, longSize,
+                    "c_office", UDBClient.DefColType.COL_VCHAR, this.d_office, Common.GetLength(this.d_office),
+                    "c_post", UDBClient.DefColType.COL_VCHAR, this.d_post, Common.GetLength(this.d_post),
+                    "c_staff", UDBClient.DefColType.COL_VCHAR, this.d_staff, Common.GetLength(this.d_staff),
+                    "c_authority", UDBClient.DefColType.COL_CHAR, this.d_authority, Common.GetLength(this.d_authority),
+                    "c_work", UDBClient.DefColType.COL_CHAR, this.d_work, Common.GetLength(this.d_work),
+                    "c_meal", UDBClient.DefColType.COL_CHAR, this.d_meal, Common.GetLength(this.d_meal),
+                    "hisdate", UDBClient.DefColType.COL_CHAR, strDate, Common.GetLength(strDate),
+                    "Loginusrnm", UDBClient.DefColType.COL_VCHAR, strLoginnm, Common.GetLength(strLoginnm),
+                    "c_usrstat", UDBClient.DefColType.COL_VCHAR, strUsrstat, Common.GetLength(strUsrstat));
 
                 if (dr != 0)
                 {

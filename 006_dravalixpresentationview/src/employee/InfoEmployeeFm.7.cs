@@ -187,12 +187,12 @@ namespace dravalix.presentation.view.employee
                             byte[] array5 = new byte[4];
                             SocketManager.UDBClient.dbRecordRead("tUser", 2, msg, new object[]{
 						"C_Name",
-						UDBClient.DefColType.String,
+						UDBClient.DefColType.COL_VCHAR,
 						array2,
 						array2.Length,
 						array3,
 						"L_Blacklist",
-						UDBClient.DefColType.Int,
+						UDBClient.DefColType.COL_LONG,
 						array4,
 						array4.Length,
 						array5
@@ -642,12 +642,12 @@ namespace dravalix.presentation.view.employee
             // needs them. If this read fails, nothing is deleted.
             byte b = SocketManager.UDBClient.dbRecordRead("tUser u, tEmploye e", 2, text, new object[]{
 				"u.C_AccessGroup",
-				UDBClient.DefColType.String,
+				UDBClient.DefColType.COL_CHAR,
 				bytes,
 				bytes.Length,
 				array,
 				"e.C_Office",
-				UDBClient.DefColType.String,
+				UDBClient.DefColType.COL_VCHAR,
 				bytes2,
 				bytes2.Length,
 				array2
@@ -661,7 +661,7 @@ namespace dravalix.presentation.view.employee
                     CHANGED_USERDATA_PROPERTY_1 changedProperty = default(CHANGED_USERDATA_PROPERTY_1);
                     changedProperty.finger = this.m_ChangedFinger;
                     changedProperty.rfid = this.m_ChangedRFID;
-                    this.m_socFunc.BroadcastClientModify(JOB.JOB_UPDATE_USER, JOB.JOB_DELETE_MOBILEKEY, uid, changedProperty, default(CHANGED_USERDATA_PROPERTY_2));
+                    this.m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.JOB_DELETE_MOBILEKEY, uid, changedProperty, default(CHANGED_USERDATA_PROPERTY_2));
                     // The change flags are cleared once they have been broadcast, so a later
                     // broadcast does not report them again.
                     this.m_ChangedFinger = false;
@@ -670,7 +670,7 @@ namespace dravalix.presentation.view.employee
                     string sOffice = "";
                     sAccessGroup = Common.GetString(bytes, 0, BitConverter.ToInt32(array, 0));
                     sOffice = Common.GetString(bytes2, 0, BitConverter.ToInt32(array2, 0));
-                    this.m_dbFunc.InsertAutoDownList(JOB.JOB_UPDATE_USER, JOB.JOB_DELETE_MOBILEKEY, uid, sAccessGroup, sOffice);
+                    this.m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.JOB_DELETE_MOBILEKEY, uid, sAccessGroup, sOffice);
                     this.chkimmediatelyIssue.Checked = false;
                     this.chkimmediatelyIssue.Enabled = true;
                     this.d_keyno = "";

@@ -13,10 +13,10 @@ namespace dravalix.presentation.view.employee
 
         private void SelectSocketCmdUI(SocketReceivedInfoEvent e)
         {
-            switch (e.PacketHeader.Type)
+            switch ((int)e.PacketHeader.Command)
             {
-                case (int)SocketResult.SENDED_USER_ID:
-                case (int)SocketResult.SENDED_USER_ID_EX:
+                case (int)dravalix.socket.SocketResult.SENDED_USER_ID:
+                case (int)dravalix.socket.SocketResult.SENDED_USER_ID_EX:
                     // Invoke runs the update on the thread that owns the form's controls,
                     // whichever thread raised the socket event.
                     this.Invoke((MethodInvoker)delegate
@@ -32,13 +32,13 @@ namespace dravalix.presentation.view.employee
                         }
                     });
                     break;
-                case (int)SocketResult.ADDED_MOBILE_KEY_INFO:
+                case (int)dravalix.socket.SocketResult.ADDED_MOBILE_KEY_INFO:
                     Invoke((MethodInvoker)delegate 
                     {
                         this.RemoveMobileKeyInfo(e.PacketHeader.Param1);
                     });
                     break;
-                case (int)SocketResult.REMOVED_MOBILE_KEY_INFO:
+                case (int)dravalix.socket.SocketResult.REMOVED_MOBILE_KEY_INFO:
                     Invoke((MethodInvoker)delegate 
                     {
                         // Start date and phone fields become editable again, but the end date

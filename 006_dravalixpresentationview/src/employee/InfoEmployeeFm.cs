@@ -12,7 +12,7 @@ using System.Threading;
 
 namespace dravalix.presentation.view.employee {
     public partial class InfoEmployeeFm : dravalix.controls.BasicStyle3Fm {
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         private DBFunction m_dbFunc = new DBFunction();
         private SocketFunction m_socFunc = new SocketFunction();
 
@@ -379,7 +379,7 @@ namespace dravalix.presentation.view.employee {
             RefreshContent();
 
             // 등록일 경우 
-            if (m_procType == JOB.INSERT) {
+            if (m_procType == JOB.ADD) {
                 btnBlackList.Visible = false;
                 InitializeData();
                 if (!SystemConfig.LogonInfo.auth.Emp_regAdmin) {
@@ -387,7 +387,7 @@ namespace dravalix.presentation.view.employee {
                 }
             }
             // 수정일 경우
-            else if (m_procType == JOB.UPDATE) {
+            else if (m_procType == JOB.MODIFY) {
                 // The user ID identifies an existing record, so it cannot be edited during an
                 // update.
                 txtID.Enabled = false;

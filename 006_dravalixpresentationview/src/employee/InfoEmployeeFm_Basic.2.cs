@@ -209,7 +209,7 @@ namespace dravalix.presentation.view.employee
 
                 // The ID is taken only while creating a new employee and only when the server
                 // reports success in Param1; an edit keeps its ID.
-                if (m_procType == JOB.NEW && e.PacketHeader.Param1 == 0)
+                if (m_procType == JOB.ADD && e.PacketHeader.Param1 == 0)
                 {
 
                     // Socket events arrive off the UI thread, so control updates are marshalled

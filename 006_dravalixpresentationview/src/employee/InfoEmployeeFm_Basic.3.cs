@@ -344,7 +344,7 @@ namespace dravalix.presentation.view.employee
                     ret = SocketManager.UDBClient.dbFetchRead("iAdminRestrict"
                                                              , 0x01
                                                              , condition
-                                                             , "C_AccessGroup", UDBClient.DefColType.UDB_STRING, accessGroup, accessGroup.Length, count);
+                                                             , "C_AccessGroup", UDBClient.DefColType.COL_CHAR, accessGroup, accessGroup.Length, count);
                     while (ret == 0)
                     {
                         ret = SocketManager.UDBClient.dbFetchGet();

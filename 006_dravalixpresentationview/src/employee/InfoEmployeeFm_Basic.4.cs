@@ -28,7 +28,7 @@ namespace dravalix.presentation.view.employee
             //정말로 블랙리스트기능을 수행하시겠습니까?
             if (MessageBoxEx.Show(MultiLanguage.GetText(10860), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-            if (!CheckValidInput(JOB.EMPLOYEE)) return;
+            if (!CheckValidInput(JOB.MODIFY)) return;
 
             // 65-byte buffer for C_Name plus a 4-byte status. Only whether a row exists matters
             // here; the name itself is not used.
@@ -38,7 +38,7 @@ namespace dravalix.presentation.view.employee
             // CheckValidInput runs first. Convert.ToInt32 still throws on text that is not a
             // number.
             string conStr = string.Format("where L_Id = {0}", Convert.ToInt32(txtID.Text));
-            int ret = SocketManager.UDBClient.dbRecordRead(DBTable.tEMPLOYE_1, 1, conStr, new object[] { "C_Name", UDBClient.DefColType.COL_VARCHAR, temp, temp.Length, l_stat});
+            int ret = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, conStr, new object[] { "C_Name", UDBClient.DefColType.COL_VCHAR, temp, temp.Length, l_stat});
 
             // A read result of 1 means no row matched the ID, so only an existing employee can be
             // blacklisted. A result of 0 means the row was found. Any other value is logged at the
@@ -88,7 +88,7 @@ namespace dravalix.presentation.view.employee
                     // length. The count argument must equal the number of groups, here 2. The
                     // assignments inside the array also update the cached userB, so the cache
                     // matches the written row.
-                    ret = SocketManager.UDBClient.dbRecordUpdate("tUser", 2, condition, new object[] {"L_Blacklist", UDBClient.DefColType.COL_NUMBER, userB.Blacklist = blacklist, longSize,
+                    ret = SocketManager.UDBClient.dbRecordUpdate("tUser", 2, condition, new object[] {"L_Blacklist", UDBClient.DefColType.COL_LONG, userB.Blacklist = blacklist, longSize,
                                                                                              "C_RegDate", UDBClient.DefColType.COL_CHAR, userB.RegDate = currentTime, currentTimeLength                                                                                                 
                                                                                              });
 
@@ -112,7 +112,7 @@ namespace dravalix.presentation.view.employee
                             ret = SocketManager.UDBClient.dbRecordDelete("iTerminalAdmin", condition);
                             // Only the record-not-exist code rolls this back. Any other return
                             // value from the delete goes on to commit.
-                            if (ret == (int)upDBErrCode.QUERY_EXECUTE_RECORD_NOT_EXIST)
+                            if (ret == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                             {
                                 ExceptionMsg = "[W:iTerminalAdmin] Fail to Change Blacklist.";
                                 bRegister = false;
@@ -135,7 +135,7 @@ namespace dravalix.presentation.view.employee
                         }
 
                         //operation log
-                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CLIENT, LOG.EVENT, LOG.CARD_BLACKLIST, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
+                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_INFOMATION, LOG.PROC_BLACKLIST, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
 
                         // Waits before other clients and devices are told. This gives the DB
                         // thread time to record the values first: 500 ms on MSDB, 100 ms
@@ -151,14 +151,14 @@ namespace dravalix.presentation.view.employee
                         SystemConfig.EmployeeInfo.Update(empB);
 
                         if (this.onProcessComplete != null)
-                            onProcessComplete(JOB.EMPLOYEE, int.Parse(txtID.Text));
+                            onProcessComplete(JOB.MODIFY, int.Parse(txtID.Text));
 
                         // Empty change structures are sent, so no finger or RFID change is
                         // flagged.
-                        m_socFunc.BroadcastClientModify(JOB.SERVER, JOB.EMPLOYEE, int.Parse(txtID.Text), new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+                        m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, int.Parse(txtID.Text), new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
 
                         //자동 등록,수정 to Device.
-                        m_dbFunc.InsertAutoDownList(JOB.SERVER, JOB.MODIFY, int.Parse(txtID.Text), d_accessgroup, "****");
+                        m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.MODIFY, int.Parse(txtID.Text), d_accessgroup, "****");
 
                         this.Close();
                     }
@@ -205,7 +205,7 @@ namespace dravalix.presentation.view.employee
         void btnProcess_Click(object sender, EventArgs e)
         {
            
-            if(m_procType == JOB.REGIST)
+            if(m_procType == JOB.ADD)
             {
                 if (!SystemConfig.LogonInfo.auth.Emp_add)
                 {                    
@@ -243,7 +243,7 @@ namespace dravalix.presentation.view.employee
 
             // Validation stops at the first check that fails, before any database access.
             if (!CheckNecessaryField()) return false;
-            if (!CheckValidInput(JOB.REGIST)) return false;
+            if (!CheckValidInput(JOB.ADD)) return false;
             if (!CheckAdminPassword()) return false;
             if (!CheckDuplicateCardNumber()) return false;
             if(!CheckRemotePassword()) return false;
@@ -256,7 +256,7 @@ namespace dravalix.presentation.view.employee
             byte[] l_stat = new byte[4];
 
             string conStr = string.Format("where L_Id = {0}", Convert.ToInt32(txtID.Text));
-            byte result = SocketManager.UDBClient.dbRecordRead(DBTable.tEMPLOYE_1, 1, conStr, new object[] { "C_Name", UDBClient.DefColType.COL_VARCHAR, temp, Common.GetLength(temp), l_stat});
+            byte result = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, conStr, new object[] { "C_Name", UDBClient.DefColType.COL_VCHAR, temp, Common.GetLength(temp), l_stat});
 
             // A result of 0 means the ID is already taken. Deleting the old employee or asking for
             // a blank ID both return false, so the user must press the button again to register.
@@ -290,7 +290,7 @@ namespace dravalix.presentation.view.employee
                     // Apostrophes are doubled so the unique value stays inside the SQL literal. A
                     // result of 0 means another employee already has it.
                     string conditionU = string.Format("where C_Unique = '{0}'", txtUnique.Text.Replace("'", "''"));
-                    result = SocketManager.UDBClient.dbRecordRead(DBTable.tEMPLOYE_1, 1, conditionU, new object[] { "C_Name", UDBClient.DefColType.COL_VARCHAR, temp, temp.Length, l_stat });
+                    result = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, conditionU, new object[] { "C_Name", UDBClient.DefColType.COL_VCHAR, temp, temp.Length, l_stat });
                     if (result == 0)
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(6771));
@@ -325,7 +325,7 @@ namespace dravalix.presentation.view.employee
                             // literal.
                             strQuery += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", UID, d_mobilephone.Replace("'", "''"));
 
-                            result = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, strQuery, new object[] { "COUNT(1)", UDBClient.DefColType.COL_NUMBER, l_val, l_val.Length, retLen });
+                            result = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, strQuery, new object[] { "COUNT(1)", UDBClient.DefColType.COL_LONG, l_val, l_val.Length, retLen });
 
                             // COUNT(1) comes back as four bytes in l_val. Any count above zero
                             // blocks registration.
@@ -343,7 +343,7 @@ namespace dravalix.presentation.view.employee
                 bool bRegister = true;
                 // This call runs before the transaction opens, so the rollback below does not undo
                 // it.
-                m_dbFunc.DeleteAutoDownCommand(JOB.REGIST, UID);
+                m_dbFunc.DeleteAutoDownCommand(JOB.ADD, UID);
 
                 if (chkFPCard.Checked)
                 {
@@ -362,43 +362,43 @@ namespace dravalix.presentation.view.employee
                     SocketManager.UDBClient.dbSetTransactMode(0);
 
                     //tUser
-                    result = SocketManager.UDBClient.dbRecordWrite("tUser", 37, new object[] {  "L_ID", UDBClient.DefColType.COL_NUMBER, UID, longSize, 
-                                "C_Name", UDBClient.DefColType.COL_VARCHAR, d_name, Common.GetLength(d_name),   
-                                "C_Unique", UDBClient.DefColType.COL_VARCHAR, d_unique, Common.GetLength(d_unique), 
-                                "L_Type", UDBClient.DefColType.COL_NUMBER, user.Type = d_type, longSize, 
+                    result = SocketManager.UDBClient.dbRecordWrite("tUser", 37, new object[] {  "L_ID", UDBClient.DefColType.COL_LONG, UID, longSize, 
+                                "C_Name", UDBClient.DefColType.COL_VCHAR, d_name, Common.GetLength(d_name),   
+                                "C_Unique", UDBClient.DefColType.COL_VCHAR, d_unique, Common.GetLength(d_unique), 
+                                "L_Type", UDBClient.DefColType.COL_LONG, user.Type = d_type, longSize, 
                                 "C_Regdate", UDBClient.DefColType.COL_CHAR, user.RegDate = d_regdate, Common.GetLength(d_regdate), 
-                                "L_OptDateLimit", UDBClient.DefColType.COL_NUMBER, user.OptDateLimit = d_optdatelimit, longSize, 
+                                "L_OptDateLimit", UDBClient.DefColType.COL_LONG, user.OptDateLimit = d_optdatelimit, longSize, 
                                 "C_DateLimit", UDBClient.DefColType.COL_CHAR, user.DateLimit = d_datelimit, Common.GetLength(d_datelimit), 
-                                "L_AccessType", UDBClient.DefColType.COL_NUMBER, user.AccessType = d_accesstype, longSize,                          
-                                "C_Password", UDBClient.DefColType.COL_VARCHAR,  d_password, Common.GetLength(d_password), 
-                                "L_Identify", UDBClient.DefColType.COL_NUMBER, user.Identify = d_identify, longSize, 
-                                "L_VerifyLevel", UDBClient.DefColType.COL_NUMBER, user.VerifyLevel = d_verifylevel, longSize, 
+                                "L_AccessType", UDBClient.DefColType.COL_LONG, user.AccessType = d_accesstype, longSize,                          
+                                "C_Password", UDBClient.DefColType.COL_VCHAR,  d_password, Common.GetLength(d_password), 
+                                "L_Identify", UDBClient.DefColType.COL_LONG, user.Identify = d_identify, longSize, 
+                                "L_VerifyLevel", UDBClient.DefColType.COL_LONG, user.VerifyLevel = d_verifylevel, longSize, 
                                 "C_AccessGroup", UDBClient.DefColType.COL_CHAR, user.AccessGroup = d_accessgroup, Common.GetLength(d_accessgroup), 
                                 "C_PassbackStatus", UDBClient.DefColType.COL_CHAR, user.PassbackStatus = d_passbackstatus, Common.GetLength(d_passbackstatus), 
-                                "L_IsNotice", UDBClient.DefColType.COL_NUMBER, user.IsNotice = d_isnotice, longSize, 
-                                "C_UserMessage", UDBClient.DefColType.COL_VARCHAR, user.UserMessage = d_usermsg, Common.GetLength(d_usermsg),
-                                "L_Blacklist", UDBClient.DefColType.COL_NUMBER, user.Blacklist = d_blacklist, longSize,                                                                        
-                                "C_RemotePW", UDBClient.DefColType.COL_VARCHAR, d_remotepwd, Common.GetLength(d_remotepwd), 
-                                "L_LogonLocked", UDBClient.DefColType.COL_NUMBER, user.LogonLocked = d_logonlocked, longSize,
+                                "L_IsNotice", UDBClient.DefColType.COL_LONG, user.IsNotice = d_isnotice, longSize, 
+                                "C_UserMessage", UDBClient.DefColType.COL_VCHAR, user.UserMessage = d_usermsg, Common.GetLength(d_usermsg),
+                                "L_Blacklist", UDBClient.DefColType.COL_LONG, user.Blacklist = d_blacklist, longSize,                                                                        
+                                "C_RemotePW", UDBClient.DefColType.COL_VCHAR, d_remotepwd, Common.GetLength(d_remotepwd), 
+                                "L_LogonLocked", UDBClient.DefColType.COL_LONG, user.LogonLocked = d_logonlocked, longSize,
                                 "C_UdatePassword", UDBClient.DefColType.COL_CHAR, user.UdatePassword = currentTime, Common.GetLength(currentTime), 
-                                "C_Notice", UDBClient.DefColType.COL_VARCHAR, user.Notice = d_notice, Common.GetLength(d_notice),
-                                "L_ExceptPassback", UDBClient.DefColType.COL_NUMBER, user.ExceptPassback = d_exceptpassback, longSize,
-                                "L_Partition", UDBClient.DefColType.COL_NUMBER, user.Partition= d_Partition, longSize,                            
-                                "L_VOIPUsed", UDBClient.DefColType.COL_NUMBER, user.UserVoip.Voipused = d_voipused, longSize,
-                                "L_DoorOpen", UDBClient.DefColType.COL_NUMBER, user.UserVoip.Dooropen = d_dooropen, longSize,
-                                "L_AutoAnswer", UDBClient.DefColType.COL_NUMBER, user.UserVoip.Autoanswer = d_autoanswer, longSize,
-                                "L_EnableMeta1", UDBClient.DefColType.COL_NUMBER, user.UserVoip.EnableMeta1 = d_enablemeta1, longSize,
-                                "L_RingCount1", UDBClient.DefColType.COL_NUMBER, user.UserVoip.Ringcount1 = d_ringcount1, longSize,
-                                "C_LoginID1", UDBClient.DefColType.COL_VARCHAR, user.UserVoip.Loginid1 = d_loginid1, Common.GetLength(d_loginid1),
-                                "C_SipAddr1", UDBClient.DefColType.COL_VARCHAR, user.UserVoip.Sipaddr1 = d_sipaddr1, Common.GetLength(d_sipaddr1),
-                                "L_EnableMeta2", UDBClient.DefColType.COL_NUMBER, user.UserVoip.EnableMeta2 = d_enablemeta2, longSize,
-                                "L_RingCount2", UDBClient.DefColType.COL_NUMBER, user.UserVoip.Ringcount2 = d_ringcount2, longSize,
-                                "C_LoginID2", UDBClient.DefColType.COL_VARCHAR, user.UserVoip.Loginid2 = d_loginid2, Common.GetLength(d_loginid2),
-                                "C_SipAddr2", UDBClient.DefColType.COL_VARCHAR, user.UserVoip.Sipaddr2 = d_sipaddr2, Common.GetLength(d_sipaddr2),
-                                "L_FaceIdentify", UDBClient.DefColType.COL_NUMBER, user.FaceIdentify = d_Face1toN, longSize,
+                                "C_Notice", UDBClient.DefColType.COL_VCHAR, user.Notice = d_notice, Common.GetLength(d_notice),
+                                "L_ExceptPassback", UDBClient.DefColType.COL_LONG, user.ExceptPassback = d_exceptpassback, longSize,
+                                "L_Partition", UDBClient.DefColType.COL_LONG, user.Partition= d_Partition, longSize,                            
+                                "L_VOIPUsed", UDBClient.DefColType.COL_LONG, user.UserVoip.Voipused = d_voipused, longSize,
+                                "L_DoorOpen", UDBClient.DefColType.COL_LONG, user.UserVoip.Dooropen = d_dooropen, longSize,
+                                "L_AutoAnswer", UDBClient.DefColType.COL_LONG, user.UserVoip.Autoanswer = d_autoanswer, longSize,
+                                "L_EnableMeta1", UDBClient.DefColType.COL_LONG, user.UserVoip.EnableMeta1 = d_enablemeta1, longSize,
+                                "L_RingCount1", UDBClient.DefColType.COL_LONG, user.UserVoip.Ringcount1 = d_ringcount1, longSize,
+                                "C_LoginID1", UDBClient.DefColType.COL_VCHAR, user.UserVoip.Loginid1 = d_loginid1, Common.GetLength(d_loginid1),
+                                "C_SipAddr1", UDBClient.DefColType.COL_VCHAR, user.UserVoip.Sipaddr1 = d_sipaddr1, Common.GetLength(d_sipaddr1),
+                                "L_EnableMeta2", UDBClient.DefColType.COL_LONG, user.UserVoip.EnableMeta2 = d_enablemeta2, longSize,
+                                "L_RingCount2", UDBClient.DefColType.COL_LONG, user.UserVoip.Ringcount2 = d_ringcount2, longSize,
+                                "C_LoginID2", UDBClient.DefColType.COL_VCHAR, user.UserVoip.Loginid2 = d_loginid2, Common.GetLength(d_loginid2),
+                                "C_SipAddr2", UDBClient.DefColType.COL_VCHAR, user.UserVoip.Sipaddr2 = d_sipaddr2, Common.GetLength(d_sipaddr2),
+                                "L_FaceIdentify", UDBClient.DefColType.COL_LONG, user.FaceIdentify = d_Face1toN, longSize,
                                 "B_DuressFinger", UDBClient.DefColType.COL_BINARY, user.DuressFinger = d_duressfinger, d_duressfinger.Length,
-                                "L_AuthValue", UDBClient.DefColType.COL_NUMBER, user.AuthValue = d_AuthValue, longSize,
-                                "L_RegServer", UDBClient.DefColType.COL_NUMBER, user.RegServer = 1, longSize
+                                "L_AuthValue", UDBClient.DefColType.COL_LONG, user.AuthValue = d_AuthValue, longSize,
+                                "L_RegServer", UDBClient.DefColType.COL_LONG, user.RegServer = 1, longSize
                                                                 
                             });                   
                    
@@ -414,10 +414,10 @@ namespace dravalix.presentation.view.employee
                         // Action code written to the history row.
                         string l_task = "N";
                         //Password History
-                        result = SocketManager.UDBClient.dbRecordWrite("tPasswdHistory", 5, new object[] {   "L_UID", UDBClient.DefColType.COL_NUMBER, UID, longSize,
-                                    "C_NewRemotePW", UDBClient.DefColType.COL_VARCHAR, d_remotepwd, Common.GetLength(d_remotepwd),
+                        result = SocketManager.UDBClient.dbRecordWrite("tPasswdHistory", 5, new object[] {   "L_UID", UDBClient.DefColType.COL_LONG, UID, longSize,
+                                    "C_NewRemotePW", UDBClient.DefColType.COL_VCHAR, d_remotepwd, Common.GetLength(d_remotepwd),
                                     "C_Action", UDBClient.DefColType.COL_CHAR,  l_task, Common.GetLength(l_task), //NEW
-                        					"L_AdminID", UDBClient.DefColType.COL_NUMBER, SystemConfig.LogonInfo.uid, longSize,
+                        					"L_AdminID", UDBClient.DefColType.COL_LONG, SystemConfig.LogonInfo.uid, longSize,
                                     "C_UDateTime", UDBClient.DefColType.COL_CHAR, currentTime, Common.GetLength(currentTime)
                                 
                                 });
@@ -430,18 +430,18 @@ namespace dravalix.presentation.view.employee
                         else
                         {
                             //tEmploye
-                            result = SocketManager.UDBClient.dbRecordWrite("tEmploye", 12, new object[] {  "L_UID", UDBClient.DefColType.COL_NUMBER, _emp.ID = UID, longSize,
-                                        "C_Office", UDBClient.DefColType.COL_VARCHAR, _emp.Office = d_office, Common.GetLength(d_office),
-                                        "C_Post", UDBClient.DefColType.COL_VARCHAR, _emp.Post = d_post, Common.GetLength(d_post),
-                                        "C_Staff", UDBClient.DefColType.COL_VARCHAR, _emp.Staff = d_staff, Common.GetLength(d_staff),
+                            result = SocketManager.UDBClient.dbRecordWrite("tEmploye", 12, new object[] {  "L_UID", UDBClient.DefColType.COL_LONG, _emp.ID = UID, longSize,
+                                        "C_Office", UDBClient.DefColType.COL_VCHAR, _emp.Office = d_office, Common.GetLength(d_office),
+                                        "C_Post", UDBClient.DefColType.COL_VCHAR, _emp.Post = d_post, Common.GetLength(d_post),
+                                        "C_Staff", UDBClient.DefColType.COL_VCHAR, _emp.Staff = d_staff, Common.GetLength(d_staff),
                                         "C_Authority", UDBClient.DefColType.COL_CHAR, _emp.Authority = d_authority, Common.GetLength(d_authority),
                                         "C_Work", UDBClient.DefColType.COL_CHAR, _emp.Work = d_work, Common.GetLength(d_work),
                                         "C_Meal", UDBClient.DefColType.COL_CHAR, _emp.Meal = d_meal, Common.GetLength(d_meal),
                                         "C_Money", UDBClient.DefColType.COL_CHAR, _emp.Money = d_money, Common.GetLength(d_money),
-                                        "C_Phone", UDBClient.DefColType.COL_VARCHAR, _emp.Phone = d_phone, Common.GetLength(d_phone),
-                                        "C_Email", UDBClient.DefColType.COL_VARCHAR, _emp.Email = d_email, Common.GetLength(d_email),
-                                        "C_Address", UDBClient.DefColType.COL_VARCHAR, _emp.Address = d_address, Common.GetLength(d_address),
-                                        "C_Remark", UDBClient.DefColType.COL_VARCHAR, _emp.Remark = d_remark, Common.GetLength(d_remark)
+                                        "C_Phone", UDBClient.DefColType.COL_CHAR, _emp.Phone = d_phone, Common.GetLength(d_phone),
+                                        "C_Email", UDBClient.DefColType.COL_CHAR, _emp.Email = d_email, Common.GetLength(d_email),
+                                        "C_Address", UDBClient.DefColType.COL_CHAR, _emp.Address = d_address, Common.GetLength(d_address),
+                                        "C_Remark", UDBClient.DefColType.COL_CHAR, _emp.Remark = d_remark, Common.GetLength(d_remark)
                                     
                                     });
 
@@ -463,8 +463,8 @@ namespace dravalix.presentation.view.employee
                                     d_cardnum = lsbCard.Items[compCnt].ToString();
                                     UserCard card = new UserCard();
 
-                                    result = SocketManager.UDBClient.dbRecordWrite("iUserCard", 2, new object[] {  "C_CardNum", UDBClient.DefColType.COL_VARCHAR, card.CardNum = d_cardnum, Common.GetLength(d_cardnum),
-                                                                                            "L_UID", UDBClient.DefColType.COL_NUMBER, card.ID = UID, longSize
+                                    result = SocketManager.UDBClient.dbRecordWrite("iUserCard", 2, new object[] {  "C_CardNum", UDBClient.DefColType.COL_VCHAR, card.CardNum = d_cardnum, Common.GetLength(d_cardnum),
+                                                                                            "L_UID", UDBClient.DefColType.COL_LONG, card.ID = UID, longSize
                                                                                             });
 
                                     if (result != 0)
@@ -478,8 +478,8 @@ namespace dravalix.presentation.view.employee
                                 //Finger                            
                                 if (bRegister && m_curFIR.TextFIR != null)
                                 {
-                                    result = SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3, new object[] {  "L_UID", UDBClient.DefColType.COL_NUMBER, UID, longSize,                                                                               
-                                                                                           "L_IsWideChar", UDBClient.DefColType.COL_NUMBER, d_iswidechar, longSize,
+                                    result = SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3, new object[] {  "L_UID", UDBClient.DefColType.COL_LONG, UID, longSize,                                                                               
+                                                                                           "L_IsWideChar", UDBClient.DefColType.COL_LONG, d_iswidechar, longSize,
                                                                                            "B_TextFIR", UDBClient.DefColType.COL_BINARY, d_textfir, Common.GetLength(d_textfir)
                                                                                             });
 
@@ -495,7 +495,7 @@ namespace dravalix.presentation.view.employee
                                 {
                                     // A copy of the picture buffer is passed, with l_picture as
                                     // its length.
-                                    result = SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2, new object[] {  "L_UID", UDBClient.DefColType.COL_NUMBER, UID, longSize,
+                                    result = SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2, new object[] {  "L_UID", UDBClient.DefColType.COL_LONG, UID, longSize,
                                                                                             "B_Picture", UDBClient.DefColType.COL_BINARY, ((byte[])(d_picture.Clone())), l_picture
                                                                                             });
 
@@ -510,7 +510,7 @@ namespace dravalix.presentation.view.employee
                                 //Face
                                 if (bRegister && l_faceA > 0)
                                 {
-                                    result = SocketManager.UDBClient.dbRecordWrite("iUserFace", 2, new object[] {  "L_UID", UDBClient.DefColType.COL_NUMBER, UID, longSize,
+                                    result = SocketManager.UDBClient.dbRecordWrite("iUserFace", 2, new object[] {  "L_UID", UDBClient.DefColType.COL_LONG, UID, longSize,
                                                                                             "B_Face", UDBClient.DefColType.COL_BINARY, d_faceA, l_faceA
                                                                                             });
 
@@ -538,12 +538,12 @@ namespace dravalix.presentation.view.employee
                                         // missing row is not treated as a failure.
                                         result = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", conString);
 
-                                        result = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6, new object[] {  "L_UID", UDBClient.DefColType.COL_NUMBER, UID, longSize,
-                                                                                       "C_MobilePhone", UDBClient.DefColType.COL_VARCHAR,  d_mobilephone, Common.GetLength(d_mobilephone),
-                                                                                       "C_CountryCode", UDBClient.DefColType.COL_VARCHAR,  d_countrycode, Common.GetLength(d_countrycode),
-                                                                                       "L_KeyType", UDBClient.DefColType.COL_NUMBER, d_mobile_keytype, longSize,
-                                                                                       "C_ImkeyPeriod", UDBClient.DefColType.COL_VARCHAR,  d_mobile_period, Common.GetLength(d_mobile_period),  
-                                                                                       "L_NowIssue", UDBClient.DefColType.COL_NUMBER, d_imkeyissue, longSize                                                           
+                                        result = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6, new object[] {  "L_UID", UDBClient.DefColType.COL_LONG, UID, longSize,
+                                                                                       "C_MobilePhone", UDBClient.DefColType.COL_VCHAR,  d_mobilephone, Common.GetLength(d_mobilephone),
+                                                                                       "C_CountryCode", UDBClient.DefColType.COL_VCHAR,  d_countrycode, Common.GetLength(d_countrycode),
+                                                                                       "L_KeyType", UDBClient.DefColType.COL_LONG, d_mobile_keytype, longSize,
+                                                                                       "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR,  d_mobile_period, Common.GetLength(d_mobile_period),  
+                                                                                       "L_NowIssue", UDBClient.DefColType.COL_LONG, d_imkeyissue, longSize                                                           
                                                                                         });
 
                                         if (result != 0)
@@ -572,8 +572,8 @@ namespace dravalix.presentation.view.employee
                                         //추가해준다.
                                         foreach (CodeName cd in this.lstUseAG)
                                         {
-                                            result = SocketManager.UDBClient.dbRecordWrite("iAdminRestrict", 2, new object[] {  "L_UID", UDBClient.DefColType.COL_NUMBER, UID, 4,
-                                                                    "C_AccessGroup", UDBClient.DefColType.COL_VARCHAR,  cd.Code, Common.GetLength(cd.Code)                                                           
+                                            result = SocketManager.UDBClient.dbRecordWrite("iAdminRestrict", 2, new object[] {  "L_UID", UDBClient.DefColType.COL_LONG, UID, 4,
+                                                                    "C_AccessGroup", UDBClient.DefColType.COL_CHAR,  cd.Code, Common.GetLength(cd.Code)                                                           
                                                                                         });
                                             if (result != 0)
                                             {
@@ -597,7 +597,7 @@ namespace dravalix.presentation.view.employee
 
 
                         //operation log
-                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CLIENT, LOG.EVENT, LOG.CARD_REG, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
+                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_INFOMATION, LOG.PROC_INSERT, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
 
                         //DB Thread에서 해당 값 기록전 데이터 사용방지.
                         if (SocketManager.UDBClient.dbType == (int)sys_db_type.MSDB)
@@ -613,7 +613,7 @@ namespace dravalix.presentation.view.employee
                         SystemConfig.EmployeeInfo.Add(_emp);
 
                         if (this.onProcessComplete != null)
-                            onProcessComplete(JOB.REGIST, int.Parse(txtID.Text));
+                            onProcessComplete(JOB.ADD, int.Parse(txtID.Text));
 
                         
                         // Only the finger and RFID flags are reported to other clients.
@@ -623,14 +623,14 @@ namespace dravalix.presentation.view.employee
                             changed_property_1.rfid = m_ChangedRFID;
                         }
                         
-                        m_socFunc.BroadcastClientModify(JOB.SERVER, JOB.REGIST, UID, changed_property_1, new CHANGED_USERDATA_PROPERTY_2());
+                        m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, UID, changed_property_1, new CHANGED_USERDATA_PROPERTY_2());
                         
                         //reset property pannel.
                         m_ChangedFinger = false;
                         m_ChangedRFID = false;
 
                         //자동 등록,수정 to Device.
-                        m_dbFunc.InsertAutoDownList(JOB.SERVER, JOB.REGIST, UID, d_accessgroup, d_office);
+                        m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.ADD, UID, d_accessgroup, d_office);
 
 
                         

@@ -88,8 +88,8 @@ namespace dravalix.presentation.view.employee
             // the exception reaches the caller.
             String tmpStr = string.Format("where L_Id = {0}", Convert.ToInt32(txtID.Text));
 
-            byOpen = SocketManager.UDBClient.dbRecordRead(DBTable.USER, 1,
-                tmpStr, "C_Name", UDBClient.DefColType.Str, cn_namebytes, cn_namebytes.Length, cn_option);
+            byOpen = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1,
+                tmpStr, "C_Name", UDBClient.DefColType.COL_VCHAR, cn_namebytes, cn_namebytes.Length, cn_option);
 
             // The user may have been deleted by another client while this form was open. A missing
             // row stops the save with a message and nothing is written.
@@ -110,8 +110,8 @@ namespace dravalix.presentation.view.employee
                     // unique value skips the check.
                     tmpStr = string.Format("where L_ID <> {0} and C_Unique = '{1}'",
                         Convert.ToInt32(txtID.Text), txtUnique.Text.Replace("'", "''"));
-                    byOpen = SocketManager.UDBClient.dbRecordRead(DBTable.USER, 1,
-                        tmpStr, "C_Name", UDBClient.DefColType.Str, cn_namebytes, cn_namebytes.Length, cn_option);
+                    byOpen = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1,
+                        tmpStr, "C_Name", UDBClient.DefColType.COL_VCHAR, cn_namebytes, cn_namebytes.Length, cn_option);
 
                     // A row found means the value is already taken, so the save stops.
                     if (byOpen == (byte)RES_DATABASE.E_OK)
@@ -152,7 +152,7 @@ namespace dravalix.presentation.view.employee
                         mquery += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", UID, d_mobilephone.Replace("'", "''"));
 
                         byOpen = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b",
-                            1, mquery, "COUNT(1)", UDBClient.DefColType.Int, mobileCnt, mobileCnt.Length, mobileOpen);
+                            1, mquery, "COUNT(1)", UDBClient.DefColType.COL_LONG, mobileCnt, mobileCnt.Length, mobileOpen);
 
                         // The count is read from the first 4 bytes of the buffer. A count of 0
                         // lets the save continue.
@@ -169,7 +169,7 @@ namespace dravalix.presentation.view.employee
                 // Pending auto-down commands for this employee are removed before the transaction
                 // starts, so a later rollback does not bring them back. New ones are queued only
                 // after a commit.
-                m_dbFunc.DeleteAutoDownCommand(JOB.EMPLOYEE, UID);
+                m_dbFunc.DeleteAutoDownCommand(JOB.JOB_USER, UID);
 
                 // Regist Card Start
                 if (chkFPCard.Checked)
@@ -203,41 +203,41 @@ namespace dravalix.presentation.view.employee
                     // is always written as 1.
                     dbres = SocketManager.UDBClient.dbRecordUpdate("tUser", 35,
                         tmpStr,
-                        "C_Name", UDBClient.DefColType.Str, d_name, Common.GetLength(d_name),
-                        "C_Unique", UDBClient.DefColType.Str, d_unique, Common.GetLength(d_unique),
-                        "L_Type", UDBClient.DefColType.Int, beforeUser.Type = d_type, sizeof(int),
-                        "C_Regdate", UDBClient.DefColType.Char, beforeUser.RegDate = d_regdate, Common.GetLength(d_regdate),
-                        "L_OptDateLimit", UDBClient.DefColType.Int, beforeUser.OptDateLimit = d_optdatelimit, sizeof(int),
-                        "C_DateLimit", UDBClient.DefColType.Char, beforeUser.DateLimit = d_datelimit, Common.GetLength(d_datelimit),
-                        "L_AccessType", UDBClient.DefColType.Int, beforeUser.AccessType = d_accesstype, sizeof(int),
-                        "C_Password", UDBClient.DefColType.Str, d_password, Common.GetLength(d_password),
-                        "L_Identify", UDBClient.DefColType.Int, beforeUser.Identify = d_identify, sizeof(int),
-                        "L_VerifyLevel", UDBClient.DefColType.Int, beforeUser.VerifyLevel = d_verifylevel, sizeof(int),
-                        "C_AccessGroup", UDBClient.DefColType.Char, beforeUser.AccessGroup = d_accessgroup, Common.GetLength(d_accessgroup),
-                        "C_PassbackStatus", UDBClient.DefColType.Char, beforeUser.PassbackStatus = d_passbackstatus, Common.GetLength(d_passbackstatus),
-                        "L_IsNotice", UDBClient.DefColType.Int, beforeUser.IsNotice = d_isnotice, sizeof(int),
-                        "C_UserMessage", UDBClient.DefColType.Str, beforeUser.UserMessage = d_usermsg, Common.GetLength(d_usermsg),
-                        "L_Blacklist", UDBClient.DefColType.Int, beforeUser.Blacklist = d_blacklist, sizeof(int),
-                        "C_RemotePW", UDBClient.DefColType.Str, d_remotepwd, Common.GetLength(d_remotepwd),
-                        "L_LogonLocked", UDBClient.DefColType.Int, beforeUser.LogonLocked = d_logonlocked, sizeof(int),
-                        "C_Notice", UDBClient.DefColType.Str, beforeUser.Notice = d_notice, Common.GetLength(d_notice),
-                        "L_ExceptPassback", UDBClient.DefColType.Int, beforeUser.ExceptPassback = d_exceptpassback, sizeof(int),
-                        "L_Partition", UDBClient.DefColType.Int, beforeUser.Partition = d_Partition, sizeof(int),
-                        "L_VOIPUsed", UDBClient.DefColType.Int, beforeUser.UserVoip.Voipused = d_voipused, sizeof(int),
-                        "L_DoorOpen", UDBClient.DefColType.Int, beforeUser.UserVoip.Dooropen = d_dooropen, sizeof(int),
-                        "L_AutoAnswer", UDBClient.DefColType.Int, beforeUser.UserVoip.Autoanswer = d_autoanswer, sizeof(int),
-                        "L_EnableMeta1", UDBClient.DefColType.Int, beforeUser.UserVoip.EnableMeta1 = d_enablemeta1, sizeof(int),
-                        "L_RingCount1", UDBClient.DefColType.Int, beforeUser.UserVoip.Ringcount1 = d_ringcount1, sizeof(int),
-                        "C_LoginID1", UDBClient.DefColType.Str, beforeUser.UserVoip.Loginid1 = d_loginid1, Common.GetLength(d_loginid1),
-                        "C_SipAddr1", UDBClient.DefColType.Str, beforeUser.UserVoip.Sipaddr1 = d_sipaddr1, Common.GetLength(d_sipaddr1),
-                        "L_EnableMeta2", UDBClient.DefColType.Int, beforeUser.UserVoip.EnableMeta2 = d_enablemeta2, sizeof(int),
-                        "L_RingCount2", UDBClient.DefColType.Int, beforeUser.UserVoip.Ringcount2 = d_ringcount2, sizeof(int),
-                        "C_LoginID2", UDBClient.DefColType.Str, beforeUser.UserVoip.Loginid2 = d_loginid2, Common.GetLength(d_loginid2),
-                        "C_SipAddr2", UDBClient.DefColType.Str, beforeUser.UserVoip.Sipaddr2 = d_sipaddr2, Common.GetLength(d_sipaddr2),
-                        "L_FaceIdentify", UDBClient.DefColType.Int, beforeUser.FaceIdentify = d_Face1toN, sizeof(int),
-                        "B_DuressFinger", UDBClient.DefColType.Bin, beforeUser.DuressFinger = d_duressfinger, d_duressfinger.Length,
-                        "L_AuthValue", UDBClient.DefColType.Int, beforeUser.AuthValue = d_AuthValue, sizeof(int),
-                        "L_RegServer", UDBClient.DefColType.Int, beforeUser.RegServer = 1, sizeof(int)
+                        "C_Name", UDBClient.DefColType.COL_VCHAR, d_name, Common.GetLength(d_name),
+                        "C_Unique", UDBClient.DefColType.COL_VCHAR, d_unique, Common.GetLength(d_unique),
+                        "L_Type", UDBClient.DefColType.COL_LONG, beforeUser.Type = d_type, sizeof(int),
+                        "C_Regdate", UDBClient.DefColType.COL_CHAR, beforeUser.RegDate = d_regdate, Common.GetLength(d_regdate),
+                        "L_OptDateLimit", UDBClient.DefColType.COL_LONG, beforeUser.OptDateLimit = d_optdatelimit, sizeof(int),
+                        "C_DateLimit", UDBClient.DefColType.COL_CHAR, beforeUser.DateLimit = d_datelimit, Common.GetLength(d_datelimit),
+                        "L_AccessType", UDBClient.DefColType.COL_LONG, beforeUser.AccessType = d_accesstype, sizeof(int),
+                        "C_Password", UDBClient.DefColType.COL_VCHAR, d_password, Common.GetLength(d_password),
+                        "L_Identify", UDBClient.DefColType.COL_LONG, beforeUser.Identify = d_identify, sizeof(int),
+                        "L_VerifyLevel", UDBClient.DefColType.COL_LONG, beforeUser.VerifyLevel = d_verifylevel, sizeof(int),
+                        "C_AccessGroup", UDBClient.DefColType.COL_CHAR, beforeUser.AccessGroup = d_accessgroup, Common.GetLength(d_accessgroup),
+                        "C_PassbackStatus", UDBClient.DefColType.COL_CHAR, beforeUser.PassbackStatus = d_passbackstatus, Common.GetLength(d_passbackstatus),
+                        "L_IsNotice", UDBClient.DefColType.COL_LONG, beforeUser.IsNotice = d_isnotice, sizeof(int),
+                        "C_UserMessage", UDBClient.DefColType.COL_VCHAR, beforeUser.UserMessage = d_usermsg, Common.GetLength(d_usermsg),
+                        "L_Blacklist", UDBClient.DefColType.COL_LONG, beforeUser.Blacklist = d_blacklist, sizeof(int),
+                        "C_RemotePW", UDBClient.DefColType.COL_VCHAR, d_remotepwd, Common.GetLength(d_remotepwd),
+                        "L_LogonLocked", UDBClient.DefColType.COL_LONG, beforeUser.LogonLocked = d_logonlocked, sizeof(int),
+                        "C_Notice", UDBClient.DefColType.COL_VCHAR, beforeUser.Notice = d_notice, Common.GetLength(d_notice),
+                        "L_ExceptPassback", UDBClient.DefColType.COL_LONG, beforeUser.ExceptPassback = d_exceptpassback, sizeof(int),
+                        "L_Partition", UDBClient.DefColType.COL_LONG, beforeUser.Partition = d_Partition, sizeof(int),
+                        "L_VOIPUsed", UDBClient.DefColType.COL_LONG, beforeUser.UserVoip.Voipused = d_voipused, sizeof(int),
+                        "L_DoorOpen", UDBClient.DefColType.COL_LONG, beforeUser.UserVoip.Dooropen = d_dooropen, sizeof(int),
+                        "L_AutoAnswer", UDBClient.DefColType.COL_LONG, beforeUser.UserVoip.Autoanswer = d_autoanswer, sizeof(int),
+                        "L_EnableMeta1", UDBClient.DefColType.COL_LONG, beforeUser.UserVoip.EnableMeta1 = d_enablemeta1, sizeof(int),
+                        "L_RingCount1", UDBClient.DefColType.COL_LONG, beforeUser.UserVoip.Ringcount1 = d_ringcount1, sizeof(int),
+                        "C_LoginID1", UDBClient.DefColType.COL_VCHAR, beforeUser.UserVoip.Loginid1 = d_loginid1, Common.GetLength(d_loginid1),
+                        "C_SipAddr1", UDBClient.DefColType.COL_VCHAR, beforeUser.UserVoip.Sipaddr1 = d_sipaddr1, Common.GetLength(d_sipaddr1),
+                        "L_EnableMeta2", UDBClient.DefColType.COL_LONG, beforeUser.UserVoip.EnableMeta2 = d_enablemeta2, sizeof(int),
+                        "L_RingCount2", UDBClient.DefColType.COL_LONG, beforeUser.UserVoip.Ringcount2 = d_ringcount2, sizeof(int),
+                        "C_LoginID2", UDBClient.DefColType.COL_VCHAR, beforeUser.UserVoip.Loginid2 = d_loginid2, Common.GetLength(d_loginid2),
+                        "C_SipAddr2", UDBClient.DefColType.COL_VCHAR, beforeUser.UserVoip.Sipaddr2 = d_sipaddr2, Common.GetLength(d_sipaddr2),
+                        "L_FaceIdentify", UDBClient.DefColType.COL_LONG, beforeUser.FaceIdentify = d_Face1toN, sizeof(int),
+                        "B_DuressFinger", UDBClient.DefColType.COL_LVBINARY, beforeUser.DuressFinger = d_duressfinger, d_duressfinger.Length,
+                        "L_AuthValue", UDBClient.DefColType.COL_LONG, beforeUser.AuthValue = d_AuthValue, sizeof(int),
+                        "L_RegServer", UDBClient.DefColType.COL_LONG, beforeUser.RegServer = 1, sizeof(int)
                         );
 
                     if (dbres != (byte)RES_DATABASE.E_OK)
@@ -280,12 +280,12 @@ namespace dravalix.presentation.view.employee
                         dbres = SocketManager.UDBClient.dbRecordWrite(
                                     "tPasswdHistory",
                                     6,
-                                  "L_UID", UDBClient.DefColType.Int, UID, sizeof(int),
-                                  "C_OldRemotePW", UDBClient.DefColType.Str, m_szOriginRemotePwd, Common.GetLength(m_szOriginRemotePwd),
-                                  "C_NewRemotePW", UDBClient.DefColType.Str, d_remotepwd, Common.GetLength(d_remotepwd),
-                                  "C_Action", UDBClient.DefColType.Char, strAction, Common.GetLength(strAction),
-                                  "L_AdminID", UDBClient.DefColType.Int, SystemConfig.LogonInfo.uid, sizeof(int),
-                                  "C_UDateTime", UDBClient.DefColType.Char, dotNow, Common.GetLength(dotNow)
+                                  "L_UID", UDBClient.DefColType.COL_LONG, UID, sizeof(int),
+                                  "C_OldRemotePW", UDBClient.DefColType.COL_VCHAR, m_szOriginRemotePwd, Common.GetLength(m_szOriginRemotePwd),
+                                  "C_NewRemotePW", UDBClient.DefColType.COL_VCHAR, d_remotepwd, Common.GetLength(d_remotepwd),
+                                  "C_Action", UDBClient.DefColType.COL_CHAR, strAction, Common.GetLength(strAction),
+                                  "L_AdminID", UDBClient.DefColType.COL_LONG, SystemConfig.LogonInfo.uid, sizeof(int),
+                                  "C_UDateTime", UDBClient.DefColType.COL_CHAR, dotNow, Common.GetLength(dotNow)
                         );
 
                         if (dbres != (byte)RES_DATABASE.E_OK)
@@ -304,10 +304,10 @@ namespace dravalix.presentation.view.employee
                             // account, so the cached user must get the same values.
                             nLogonLocked = 0;
                             dbres = SocketManager.UDBClient.dbRecordUpdate("tUser", 4, tmpStr,
-                                   "C_UdatePassword", UDBClient.DefColType.Char, beforeUser.UdatePassword = dotNow, Common.GetLength(dotNow),
-                                   "C_MustChgPwd", UDBClient.DefColType.Char, beforeUser.MustChgPwd = strInitRemotePwd, Common.GetLength(strInitRemotePwd),
-                                   "L_WrongCount", UDBClient.DefColType.Int, beforeUser.WrongCount = nWirteCount, sizeof(int),                  // local password 실패 횟수 초기화
-                                   "L_LogonLocked", UDBClient.DefColType.Int, beforeUser.LogonLocked = nLogonLocked, sizeof(int)                // 계정 잠금 해제
+                                   "C_UdatePassword", UDBClient.DefColType.COL_CHAR, beforeUser.UdatePassword = dotNow, Common.GetLength(dotNow),
+                                   "C_MustChgPwd", UDBClient.DefColType.COL_CHAR, beforeUser.MustChgPwd = strInitRemotePwd, Common.GetLength(strInitRemotePwd),
+                                   "L_WrongCount", UDBClient.DefColType.COL_LONG, beforeUser.WrongCount = nWirteCount, sizeof(int),                  // local password 실패 횟수 초기화
+                                   "L_LogonLocked", UDBClient.DefColType.COL_LONG, beforeUser.LogonLocked = nLogonLocked, sizeof(int)                // 계정 잠금 해제
                                   );
                         }
                         else
@@ -315,8 +315,8 @@ namespace dravalix.presentation.view.employee
                             // The status write in both branches has no result check, so the
                             // following tEmploye update overwrites dbres.
                             dbres = SocketManager.UDBClient.dbRecordUpdate("tUser", 2, tmpStr,
-                                   "C_UdatePassword", UDBClient.DefColType.Char, beforeUser.UdatePassword = dotNow, Common.GetLength(dotNow),
-                                   "C_MustChgPwd", UDBClient.DefColType.Char, beforeUser.MustChgPwd = strInitRemotePwd, Common.GetLength(strInitRemotePwd)
+                                   "C_UdatePassword", UDBClient.DefColType.COL_CHAR, beforeUser.UdatePassword = dotNow, Common.GetLength(dotNow),
+                                   "C_MustChgPwd", UDBClient.DefColType.COL_CHAR, beforeUser.MustChgPwd = strInitRemotePwd, Common.GetLength(strInitRemotePwd)
                                   );
                         }
                     }
@@ -327,17 +327,17 @@ namespace dravalix.presentation.view.employee
                     // The count 11 must match the column groups. As with tUser, the cached
                     // employee is updated inline.
                     dbres = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 11, tmpStr,
-                        "C_Office", UDBClient.DefColType.Str, beforeEmploy.Office = d_office, Common.GetLength(d_office),
-                        "C_Post", UDBClient.DefColType.Str, beforeEmploy.Post = d_post, Common.GetLength(d_post),
-                        "C_Staff", UDBClient.DefColType.Str, beforeEmploy.Staff = d_staff, Common.GetLength(d_staff),
-                        "C_Authority", UDBClient.DefColType.Char, beforeEmploy.Authority = d_authority, Common.GetLength(d_authority),
-                        "C_Work", UDBClient.DefColType.Char, beforeEmploy.Work = d_work, Common.GetLength(d_work),
-                        "C_Meal", UDBClient.DefColType.Char, beforeEmploy.Meal = d_meal, Common.GetLength(d_meal),
-                        "C_Money", UDBClient.DefColType.Char, beforeEmploy.Money = d_money, Common.GetLength(d_money),
-                        "C_Phone", UDBClient.DefColType.Str, beforeEmploy.Phone = d_phone, Common.GetLength(d_phone),
-                        "C_Email", UDBClient.DefColType.Str, beforeEmploy.Email = d_email, Common.GetLength(d_email),
-                        "C_Address", UDBClient.DefColType.Str, beforeEmploy.Address = d_address, Common.GetLength(d_address),
-                        "C_Remark", UDBClient.DefColType.Str, beforeEmploy.Remark = d_remark, Common.GetLength(d_remark)
+                        "C_Office", UDBClient.DefColType.COL_VCHAR, beforeEmploy.Office = d_office, Common.GetLength(d_office),
+                        "C_Post", UDBClient.DefColType.COL_VCHAR, beforeEmploy.Post = d_post, Common.GetLength(d_post),
+                        "C_Staff", UDBClient.DefColType.COL_VCHAR, beforeEmploy.Staff = d_staff, Common.GetLength(d_staff),
+                        "C_Authority", UDBClient.DefColType.COL_CHAR, beforeEmploy.Authority = d_authority, Common.GetLength(d_authority),
+                        "C_Work", UDBClient.DefColType.COL_CHAR, beforeEmploy.Work = d_work, Common.GetLength(d_work),
+                        "C_Meal", UDBClient.DefColType.COL_CHAR, beforeEmploy.Meal = d_meal, Common.GetLength(d_meal),
+                        "C_Money", UDBClient.DefColType.COL_CHAR, beforeEmploy.Money = d_money, Common.GetLength(d_money),
+                        "C_Phone", UDBClient.DefColType.COL_CHAR, beforeEmploy.Phone = d_phone, Common.GetLength(d_phone),
+                        "C_Email", UDBClient.DefColType.COL_CHAR, beforeEmploy.Email = d_email, Common.GetLength(d_email),
+                        "C_Address", UDBClient.DefColType.COL_CHAR, beforeEmploy.Address = d_address, Common.GetLength(d_address),
+                        "C_Remark", UDBClient.DefColType.COL_CHAR, beforeEmploy.Remark = d_remark, Common.GetLength(d_remark)
                         );
                     if (dbres != (byte)RES_DATABASE.E_OK)
                     {
@@ -367,8 +367,8 @@ namespace dravalix.presentation.view.employee
                         d_cardnum = lsbCard.Items[i].ToString();
                         UserCard listdata = new UserCard();
                         dbres = SocketManager.UDBClient.dbRecordWrite("iUserCard", 2,
-                             "C_CardNum", UDBClient.DefColType.Str, listdata.CardNum = d_cardnum, Common.GetLength(d_cardnum),
-                             "L_UID", UDBClient.DefColType.Int, listdata.ID = UID, sizeof(int));
+                             "C_CardNum", UDBClient.DefColType.COL_VCHAR, listdata.CardNum = d_cardnum, Common.GetLength(d_cardnum),
+                             "L_UID", UDBClient.DefColType.COL_LONG, listdata.ID = UID, sizeof(int));
                         if (dbres != (byte)RES_DATABASE.E_OK)
                         {
                             err = "[FP:iUserCard] Fail to Modify Employe";
@@ -383,7 +383,7 @@ namespace dravalix.presentation.view.employee
                     // Reads only to learn whether a finger row exists. The 4-byte buffers are
                     // scratch space whose contents are not used.
                     dbres = SocketManager.UDBClient.dbRecordRead("iUserFinger", 1,
-                    tmpStr, "L_UID", UDBClient.DefColType.Int, tmpbyte, sizeof(int), tmpendbyte);
+                    tmpStr, "L_UID", UDBClient.DefColType.COL_LONG, tmpbyte, sizeof(int), tmpendbyte);
 
 
                     // An existing row is updated when template text is present, and deleted when
@@ -393,8 +393,8 @@ namespace dravalix.presentation.view.employee
                         if (!string.IsNullOrEmpty(d_textfir))
                         {
                             dbres = SocketManager.UDBClient.dbRecordUpdate("iUserFinger", 2, tmpStr,
-                            "L_IsWideChar", UDBClient.DefColType.Int, d_iswidechar, 4,
-                            "B_TextFIR", UDBClient.DefColType.Bin, d_textfir, Common.GetLength(d_textfir));
+                            "L_IsWideChar", UDBClient.DefColType.COL_LONG, d_iswidechar, 4,
+                            "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, d_textfir, Common.GetLength(d_textfir));
                             if (dbres != (byte)RES_DATABASE.E_OK)
                             {
                                 err = "[U:iUserFinger] Fail to Modify Employe";
@@ -418,9 +418,9 @@ namespace dravalix.presentation.view.employee
                         if (!string.IsNullOrEmpty(d_textfir))
                         {
                             dbres = SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3,
-                             "L_UID", UDBClient.DefColType.Int, UID, 4,
-                             "L_IsWideChar", UDBClient.DefColType.Int, d_iswidechar, 4,
-                             "B_TextFIR", UDBClient.DefColType.Bin, d_textfir, Common.GetLength(d_textfir));
+                             "L_UID", UDBClient.DefColType.COL_LONG, UID, 4,
+                             "L_IsWideChar", UDBClient.DefColType.COL_LONG, d_iswidechar, 4,
+                             "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, d_textfir, Common.GetLength(d_textfir));
                             if (dbres != (byte)RES_DATABASE.E_OK)
                             {
                                 err = "[W:iUserFinger] Fail to Regist Employe";
@@ -435,7 +435,7 @@ namespace dravalix.presentation.view.employee
                     // Picture Update/Delete/Write Start
                     tmpStr = string.Format("where L_UID = {0}", UID);
                     dbres = SocketManager.UDBClient.dbRecordRead("iUserPicture", 1,
-                    tmpStr, "L_UID", UDBClient.DefColType.Int, tmpbyte, sizeof(int), tmpendbyte);
+                    tmpStr, "L_UID", UDBClient.DefColType.COL_LONG, tmpbyte, sizeof(int), tmpendbyte);
 
                     if (dbres == (byte)RES_DATABASE.E_OK)
                     {
@@ -445,7 +445,7 @@ namespace dravalix.presentation.view.employee
                         {
                             // A clone of the buffer is passed to the update.
                             dbres = SocketManager.UDBClient.dbRecordUpdate("iUserPicture", 1, tmpStr,
-                                "B_Picture", UDBClient.DefColType.Bin, (byte[])d_picture.Clone(), l_picture);
+                                "B_Picture", UDBClient.DefColType.COL_BINARY, (byte[])d_picture.Clone(), l_picture);
                             if (dbres != (byte)RES_DATABASE.E_OK)
                             {
                                 err = "[U:iUserPicture] Fail to Modify Employe";
@@ -463,8 +463,8 @@ namespace dravalix.presentation.view.employee
                         if (d_picture != null && l_picture > Marshal.SizeOf(new Picture_header()))
                         {
                             dbres = SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2,
-                             "L_UID", UDBClient.DefColType.Int, UID, 4,
-                             "B_Picture", UDBClient.DefColType.Bin, d_picture, l_picture);
+                             "L_UID", UDBClient.DefColType.COL_LONG, UID, 4,
+                             "B_Picture", UDBClient.DefColType.COL_BINARY, d_picture, l_picture);
                             if (dbres != (byte)RES_DATABASE.E_OK)
                             {
                                 err = "[W:iUserPicture] Fail to Regist Employe";
@@ -482,7 +482,7 @@ namespace dravalix.presentation.view.employee
 
                     tmpStr = string.Format("where L_UID = {0}", UID);
                     dbres = SocketManager.UDBClient.dbRecordRead("iUserFace", 1,
-                     tmpStr, "L_UID", UDBClient.DefColType.Int, tmpbyte1, sizeof(int), tmpendbyte1);
+                     tmpStr, "L_UID", UDBClient.DefColType.COL_LONG, tmpbyte1, sizeof(int), tmpendbyte1);
 
                     if (dbres == (byte)RES_DATABASE.E_OK)
                     {
@@ -490,8 +490,8 @@ namespace dravalix.presentation.view.employee
                         if (l_faceA > 0)
                         {
                             dbres = SocketManager.UDBClient.dbRecordUpdate("iUserFace", 2, tmpStr,
-                            "L_UID", UDBClient.DefColType.Int, UID, 4,
-                            "B_Face", UDBClient.DefColType.Bin, d_faceA, l_faceA);
+                            "L_UID", UDBClient.DefColType.COL_LONG, UID, 4,
+                            "B_Face", UDBClient.DefColType.COL_LVBINARY, d_faceA, l_faceA);
                             if (dbres != (byte)RES_DATABASE.E_OK)
                             {
                                 err = "[U:iUserFace] Fail to Modify Employe";
@@ -515,8 +515,8 @@ namespace dravalix.presentation.view.employee
                         if (l_faceA > 0)
                         {
                             dbres = SocketManager.UDBClient.dbRecordWrite("iUserFace", 2,
-                            "L_UID", UDBClient.DefColType.Int, UID, 4,
-                            "B_Face", UDBClient.DefColType.Bin, d_faceA, l_faceA);
+                            "L_UID", UDBClient.DefColType.COL_LONG, UID, 4,
+                            "B_Face", UDBClient.DefColType.COL_LVBINARY, d_faceA, l_faceA);
                             if (dbres != (byte)RES_DATABASE.E_OK)
                             {
                                 err = "[W:iUserFace] Fail to Regist Employe";
@@ -553,12 +553,12 @@ namespace dravalix.presentation.view.employee
                         // This only runs when no device UUID is stored, which requests a new key.
                         // The count 6 must match the column groups.
                         dbres = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6,
-                        "L_UID", UDBClient.DefColType.Int, UID, sizeof(int),
-                        "C_MobilePhone", UDBClient.DefColType.Str, d_mobilephone, Common.GetLength(d_mobilephone),
-                        "C_CountryCode", UDBClient.DefColType.Str, d_countrycode, Common.GetLength(d_countrycode),
-                        "L_KeyType", UDBClient.DefColType.Int, d_mobile_keytype, sizeof(int),
-                        "C_ImkeyPeriod", UDBClient.DefColType.Char, d_mobile_period, Common.GetLength(d_mobile_period),
-                        "L_NowIssue", UDBClient.DefColType.Int, d_imkeyissue, sizeof(int)
+                        "L_UID", UDBClient.DefColType.COL_LONG, UID, sizeof(int),
+                        "C_MobilePhone", UDBClient.DefColType.COL_VCHAR, d_mobilephone, Common.GetLength(d_mobilephone),
+                        "C_CountryCode", UDBClient.DefColType.COL_VCHAR, d_countrycode, Common.GetLength(d_countrycode),
+                        "L_KeyType", UDBClient.DefColType.COL_LONG, d_mobile_keytype, sizeof(int),
+                        "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, d_mobile_period, Common.GetLength(d_mobile_period),
+                        "L_NowIssue", UDBClient.DefColType.COL_LONG, d_imkeyissue, sizeof(int)
                         );
 
                         if (dbres == 153)
@@ -599,8 +599,8 @@ namespace dravalix.presentation.view.employee
                             foreach(CodeName code in lstUseAG)
                             {
                                 dbres = SocketManager.UDBClient.dbRecordWrite("iAdminRestrict", 2,
-                                    "L_UID", UDBClient.DefColType.Int, UID, sizeof(int),
-                                    "C_AccessGroup", UDBClient.DefColType.Str, code.Code, Common.GetLength(code.Code)
+                                    "L_UID", UDBClient.DefColType.COL_LONG, UID, sizeof(int),
+                                    "C_AccessGroup", UDBClient.DefColType.COL_CHAR, code.Code, Common.GetLength(code.Code)
                                 );
 
                                 if (dbres != (byte)RES_DATABASE.E_OK)
@@ -630,7 +630,7 @@ namespace dravalix.presentation.view.employee
 
                         // The user ID is zero-padded to the configured width. For example, UID 42
                         // with width 6 becomes "000042".
-                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.UID_EMPLOYEE, LOG.CATEGORY_USER, LOG.SUB_USER_MODIFY, UID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
+                        m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_INFOMATION, LOG.PROC_MODIFY, UID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 
                         // The wait is longer when dbType is 1, giving the committed data time
                         // before other clients are told to reload.
@@ -661,7 +661,7 @@ namespace dravalix.presentation.view.employee
                         flag.finger = this.m_ChangedFinger;
                         flag.rfid = this.m_ChangedRFID;
 
-                        m_socFunc.BroadcastClientModify(JOB.EMPLOYEE, JOB.MODIFY, UID, flag);
+                        m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, UID, flag);
 
                         // The flags are cleared after the broadcast so a later save does not
                         // report the same change again.
@@ -669,7 +669,7 @@ namespace dravalix.presentation.view.employee
                         this.m_ChangedRFID = false;
 
                         // Queues a device download using the committed access group and office.
-                        m_dbFunc.InsertAutoDownList(JOB.EMPLOYEE, JOB.MODIFY, UID, d_accessgroup, d_office);
+                        m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.MODIFY, UID, d_accessgroup, d_office);
 
                         MessageBoxEx.Show(MultiLanguage.GetText(6445));
                     }

@@ -691,7 +691,7 @@ namespace dravalix.presentation.view.employee
                     CHANGED_USERDATA_PROPERTY_1 property1 = new CHANGED_USERDATA_PROPERTY_1();
                     property1.finger = m_ChangedFinger;
                     property1.rfid = m_ChangedRFID;
-                    m_socFunc.BroadcastClientModify(JOB.ADD_USER, JOB.DEL_USER_MOBILEKEY, uid, property1, new CHANGED_USERDATA_PROPERTY_2());
+                    m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.JOB_DELETE_MOBILEKEY, uid, property1, new CHANGED_USERDATA_PROPERTY_2());
                     // The change flags are cleared only after the broadcast has carried them.
                     m_ChangedFinger = false;
                     m_ChangedRFID = false;
@@ -702,7 +702,7 @@ namespace dravalix.presentation.view.employee
                     strUserGroupName = Common.GetString(bt_Category, 0, BitConverter.ToInt32(bt_Category_size, 0));
                     sOffice = Common.GetString(bt_Office, 0, BitConverter.ToInt32(bt_Office_size, 0));
 
-                    m_dbFunc.InsertAutoDownList(JOB.ADD_USER, JOB.DEL_USER_MOBILEKEY, uid,
+                    m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.JOB_DELETE_MOBILEKEY, uid,
                                                     strUserGroupName, sOffice);
 
                     // The form goes back to no key: the uuid is zeroed and validity resets to

@@ -8,7 +8,7 @@ using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.common;
 using dravalix.pubinterface;
-using dravalix.common.command;
+using dravalix.common;
 using Quanenix.Platform.DataAccess;
 using Quanenix.Platform.Framework.Facilitation;
 using Quanenix.Platform.ReferenceInterfaces.Enumerate;

@@ -33,7 +33,7 @@ namespace dravalix.presentation.view.employee
             catch (Exception ex)
             {
                 loger.Error(ex.Message, ex);
-                MessageBoxEx.Show(this, SystemConfig.GetMessage("ERRMSG_819"), "DRAVALIX");
+                dravalix.common.MessageBoxEx.Show(this, SystemConfig.GetMessage("ERRMSG_819"), "DRAVALIX");
             }
         }
 
@@ -47,7 +47,7 @@ namespace dravalix.presentation.view.employee
             catch (Exception ex)
             {
                 loger.Error(ex.Message, ex);
-                MessageBoxEx.Show(this, SystemConfig.GetMessage("ERRMSG_819"), "DRAVALIX");
+                dravalix.common.MessageBoxEx.Show(this, SystemConfig.GetMessage("ERRMSG_819"), "DRAVALIX");
             }
         }
 
@@ -60,7 +60,7 @@ namespace dravalix.presentation.view.employee
             catch (Exception ex)
             {
                 loger.Error(ex.Message, ex);
-                MessageBoxEx.Show(this, SystemConfig.GetMessage("ERRMSG_819"), "DRAVALIX");
+                dravalix.common.MessageBoxEx.Show(this, SystemConfig.GetMessage("ERRMSG_819"), "DRAVALIX");
             }
         }
 

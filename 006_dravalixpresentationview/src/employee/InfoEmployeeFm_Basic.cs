@@ -28,7 +28,7 @@ namespace dravalix.presentation.view.employee
             remove { hp -= value; }
         }
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         private DBFunction m_dbFunc = new DBFunction();
         private SocketFunction m_socFunc = new SocketFunction();
 
@@ -415,7 +415,7 @@ namespace dravalix.presentation.view.employee
             RefreshContent();
 
             //사원등록이면 Default setting 셋팅    
-            if (m_procType == JOB.REG) // 사원 등록이면
+            if (m_procType == JOB.ADD) // 사원 등록이면
             {
                 // In register mode the blacklist button is always hidden. It only appears in edit
                 // mode, when the server setting allows it.
@@ -432,7 +432,7 @@ namespace dravalix.presentation.view.employee
                 }
             }
 
-            else if (m_procType == JOB.MOD) // 사원 수정이면
+            else if (m_procType == JOB.MODIFY) // 사원 수정이면
             {
                 // The ID is fixed once a person exists, so it cannot be edited in modify mode.
                 this.txtID.Enabled = false;
@@ -564,9 +564,9 @@ namespace dravalix.presentation.view.employee
             this.btnClose.ButtonText = MultiLanguage.GetText(MultiLanUnique.LAN_CANCEL);
             this.btnBlackList.Text = MultiLanguage.GetText(MultiLanUnique.LAN_BlackList);
 
-            // Only JOB.REG gets the create caption and the blue "add" button. Any other job value
+            // Only JOB.ADD gets the create caption and the blue "add" button. Any other job value
             // falls through to the edit caption and the green "change" button.
-            if (m_procType == JOB.REG)
+            if (m_procType == JOB.ADD)
             {
                 Text = MultiLanguage.GetText(MultiLanUnique.LAN_CreateMenu);
                 BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.LAN_CreateMenu_lowercase);

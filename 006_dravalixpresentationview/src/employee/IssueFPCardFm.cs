@@ -165,9 +165,9 @@ namespace dravalix.presentation.view.employee
                 {
                     // Layout rows come in L_Sector order, and each row supplies the sector, the
                     // key type and the hex key for the next chunk.
-                    resultCode = SocketManager.UDBClient.dbFetchRead("iCardLayout", 3, "order by L_Sector", "L_Sector", dravalix.socket.client.UDBClient.DefColType.DEFTYPE_INT, DefSecNo, 4, DefKeyType,
-                                "L_KeyType", dravalix.socket.client.UDBClient.DefColType.DEFTYPE_INT, DefKeyValue, 4, DefKeyValue2,
-                                "C_KeyValue", dravalix.socket.client.UDBClient.DefColType.DEFTYPE_STRING, szKeyValue, szKeyValue.Length, KeyValueLen);
+                    resultCode = SocketManager.UDBClient.dbFetchRead("iCardLayout", 3, "order by L_Sector", "L_Sector", dravalix.socket.client.UDBClient.DefColType.COL_LONG, DefSecNo, 4, DefKeyType,
+                                "L_KeyType", dravalix.socket.client.UDBClient.DefColType.COL_LONG, DefKeyValue, 4, DefKeyValue2,
+                                "C_KeyValue", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, szKeyValue, szKeyValue.Length, KeyValueLen);
                     // The loop stops once DataLen is fully written, a write fails, or the rows run
                     // out.
                     while (resultCode == (int)CodeMessage.SQL3_DATA)

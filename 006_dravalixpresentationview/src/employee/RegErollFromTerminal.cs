@@ -731,8 +731,8 @@ namespace dravalix.presentation.view.employee
                                             byte[] blacklist = new byte[4];
                                             byte[] flag = new byte[4];
 
-                                            dravalix.socket.SocketManager.UDBClient.dbRecordRead("tUser", 0x02, whereStr, new object[]{"C_Name", dravalix.socket.client.UDBClient.DefColType.DB_ENUM_DEF_COLTYPE_STRING, name, name.Length, lenName,
-                                "L_Blacklist", dravalix.socket.client.UDBClient.DefColType.DB_ENUM_DEF_COLTYPE_INT, blacklist, blacklist.Length, flag});
+                                            dravalix.socket.SocketManager.UDBClient.dbRecordRead("tUser", 0x02, whereStr, new object[]{"C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, name, name.Length, lenName,
+                                "L_Blacklist", dravalix.socket.client.UDBClient.DefColType.COL_LONG, blacklist, blacklist.Length, flag});
 
                                             //  이름을 읽어온다.  
                                             string UserName = Common.GetString(name, 0, BitConverter.ToInt32(lenName, 0));

@@ -61,7 +61,7 @@ namespace dravalix.presentation.view.employee
 
 			try
 			{
-                ret = SocketManager.UDBClient.dbFetchRead("tTerminal", 3, wStrLaborRegList, new object[] { "L_ID", UDBClient.DefColType.Number, lTid, lTid.Length, albTid, "C_Name", UDBClient.DefColType.String, bName, bName.Length, albName, "L_AuthType", UDBClient.DefColType.Number, bAuthType, bAuthType.Length, albAuthType });
+                ret = SocketManager.UDBClient.dbFetchRead("tTerminal", 3, wStrLaborRegList, new object[] { "L_ID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, lTid, lTid.Length, albTid, "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, bName, bName.Length, albName, "L_AuthType", dravalix.socket.client.UDBClient.DefColType.COL_LONG, bAuthType, bAuthType.Length, albAuthType });
                 while (ret == 0)
                 {
                     Array.Clear(lTid, 0, lTid.Length);
@@ -71,7 +71,7 @@ namespace dravalix.presentation.view.employee
                     if (ret != 0)
                         continue;
 
-                    TERMINAL_AUTHPROPERTY authProperty = new TERMINAL_AUTHPROPERTY();
+                    TERMINAL_AUTHTYPE authProperty = new TERMINAL_AUTHTYPE();
                     UInt16 tType = BitConverter.ToUInt16(bAuthType, 0);
                     authProperty.SetShort(tType);
                     // Only terminals whose auth type has the face flag are listed.

@@ -17,7 +17,7 @@ namespace dravalix.presentation.view.employee
 
         private void InitializeComponent()
         {
-            this.txtFind = new dravalix.controls.WaterMarkText();
+            this.txtFind = new dravalix.controls.TextBoxEx();
             this.lblFind = new System.Windows.Forms.Label();
             this.lsvData = new dravalix.controls.ListViewEx();
             this.col_id = new System.Windows.Forms.ColumnHeader();
@@ -172,7 +172,7 @@ namespace dravalix.presentation.view.employee
 
         #endregion
 
-        private dravalix.controls.WaterMarkText txtFind;
+        private dravalix.controls.TextBoxEx txtFind;
         private System.Windows.Forms.Label lblFind;
         private dravalix.controls.ListViewEx lsvData;
         private System.Windows.Forms.ColumnHeader col_id;

@@ -21,7 +21,7 @@ namespace dravalix.presentation.view.employee
         public JOB JobType;
         private List<string> m_strAuthArray = null;
 
-        LogManager log = new LogManager(LogType.FILE);
+        LogManager log = new LogManager(LogType.Manager);
 
         #region 폼 이벤트
 
@@ -77,7 +77,7 @@ namespace dravalix.presentation.view.employee
             // Both branches set the same columns. Only the third column's header differs (a
             // resident-number label for employees, a visitor-pass label for visitors), while both
             // fill it from User.Unique.
-            if (JobType == JOB.Employe)
+            if (JobType == JOB.JOB_USER)
             {
                 this.Text = MultiLanguage.GetText(MultiLanUnique.사원_추가기능이름_사원인증수단조회);
                 this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.사원_추가기능설명_사원인증수단조회);
@@ -92,7 +92,7 @@ namespace dravalix.presentation.view.employee
                 col_iris.Text = MultiLanguage.GetText(MultiLanUnique.사원_관리화면_홍채);
                 DisplayEmployeList();
             }
-            else if (JobType == JOB.Visitor)
+            else if (JobType == JOB.JOB_VISITOR)
             {
                 this.Text = MultiLanguage.GetText(MultiLanUnique.방문객_추가기능이름_방문객인증수단조회);
                 this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.방문객_추가기능설명_방문객인증수단조회);
@@ -212,7 +212,7 @@ namespace dravalix.presentation.view.employee
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            if (JobType == JOB.Employe)
+            if (JobType == JOB.JOB_USER)
                 DisplayEmployeList();
             else
                 DisplayVisitorList();

@@ -50,7 +50,7 @@ namespace dravalix.presentation.view.employee
             this.btnAllDelete = new dravalix.controls.ColorButton();
             this.btnDelete = new dravalix.controls.ColorButton();
             this.btnSave = new System.Windows.Forms.PictureBox();
-            this.txtFind = new dravalix.controls.WaterMarkText();
+            this.txtFind = new dravalix.controls.TextBoxEx();
             this.codeHelper = new dravalix.controls.PopupHelpCtrl();
             this.lblFind = new System.Windows.Forms.Label();
             this.chkConfirmUser = new dravalix.controls.CheckBoxEx();
@@ -436,7 +436,7 @@ namespace dravalix.presentation.view.employee
         private dravalix.controls.PictureBoxEx btnClose;
         private dravalix.controls.PictureBoxEx btnUpLoad;
         private System.Windows.Forms.PictureBox btnSave;
-        private dravalix.controls.WaterMarkText txtFind;
+        private dravalix.controls.TextBoxEx txtFind;
         private dravalix.controls.PopupHelpCtrl codeHelper;
         private System.Windows.Forms.Label lblFind;
         private dravalix.controls.CheckBoxEx chkConfirmUser;

@@ -347,7 +347,7 @@ namespace dravalix.presentation.view.employee
                         codeItems.Add(item);
                     }
                     WaitDialog.Close();
-                    DeleteConfirmFm deleteConfirmFm = new DeleteConfirmFm(MainClassType.TERMINAL, codeItems);
+                    DeleteConfirmFm deleteConfirmFm = new DeleteConfirmFm(MainClassType.Terminal, codeItems);
                     if (deleteConfirmFm.ShowDialog() == DialogResult.OK)
                     {
                         GetNextDeleteUserData();
@@ -586,16 +586,16 @@ namespace dravalix.presentation.view.employee
                 {
                     bool bTransact = false;
                     SocketManager.UDBClient.dbSetTransactMode(0);
-                    if (AddUserInfo() == UDBErrorCode.CODE_SUCCESS)
+                    if (AddUserInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
-                        if (AddEmployeInfo() == UDBErrorCode.CODE_SUCCESS)
+                        if (AddEmployeInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                         {
-                            if (AddCardInfo() == UDBErrorCode.CODE_SUCCESS)
+                            if (AddCardInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                             {
-                                if (AddFingerInfo() == UDBErrorCode.CODE_SUCCESS)
+                                if (AddFingerInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
-                                    if (AddFaceInfo() == UDBErrorCode.CODE_SUCCESS &&
-                                       AddIrisInfo() == UDBErrorCode.CODE_SUCCESS)
+                                    if (AddFaceInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK &&
+                                       AddIrisInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                     {
                                         bTransact = true;
                                         SocketManager.UDBClient.dbExecuteTransact(0);
@@ -605,9 +605,9 @@ namespace dravalix.presentation.view.employee
                                         if (this.onUpdate != null)
                                         {
                                             if (!aFlag.blacklist)
-                                                this.onUpdate(JOB.USER_ADD, d_id);
+                                                this.onUpdate(JOB.ADD, d_id);
                                             else
-                                                this.onUpdate(JOB.SVCUSER_ADD, d_id);
+                                                this.onUpdate(JOB.BLACKLIST, d_id);
                                         }
 
                                         dravalix.datamodel.CHANGED_USERDATA_PROPERTY_1 ChangeItem = new dravalix.datamodel.CHANGED_USERDATA_PROPERTY_1();
@@ -623,13 +623,13 @@ namespace dravalix.presentation.view.employee
                                             {
                                                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_MODIFY, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
-                                                m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.USER_ADD, d_id, ChangeItem);
+                                                m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                             }
                                             else
                                             {
                                                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
-                                                m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.SVCUSER_ADD, d_id, ChangeItem);
+                                                m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id, ChangeItem);
                                             }
                                         }
                                         else
@@ -638,13 +638,13 @@ namespace dravalix.presentation.view.employee
                                             {
                                                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_ADD, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
-                                                m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.EMPLOYE_ADD, d_id, ChangeItem);
+                                                m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                             }
                                             else
                                             {
                                                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
-                                                m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.SVCUSER_ADD, d_id, ChangeItem);
+                                                m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id, ChangeItem);
                                             }
                                         }
 
@@ -948,16 +948,16 @@ namespace dravalix.presentation.view.employee
                             try
                             {
                                 SocketManager.UDBClient.dbSetTransactMode(0);
-                                if (AddUserInfo() == UDBErrorCode.CODE_SUCCESS)
+                                if (AddUserInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
-                                    if (AddEmployeInfo() == UDBErrorCode.CODE_SUCCESS)
+                                    if (AddEmployeInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                     {
-                                        if (AddCardInfo() == UDBErrorCode.CODE_SUCCESS)
+                                        if (AddCardInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                         {
-                                            if (AddFingerInfo() == UDBErrorCode.CODE_SUCCESS)
+                                            if (AddFingerInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                             {
-                                                if ((AddFaceInfo() == UDBErrorCode.CODE_SUCCESS) &&
-                                                    (AddIrisInfo() == UDBErrorCode.CODE_SUCCESS))
+                                                if ((AddFaceInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK) &&
+                                                    (AddIrisInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK))
                                                 {
                                                     r = true;
                                                     SocketManager.UDBClient.dbSetTransactMode(0);
@@ -967,9 +967,9 @@ namespace dravalix.presentation.view.employee
                                                     if (this.onUpdate != null)
                                                     {
                                                         if (!aFlag.blacklist)
-                                                            this.onUpdate(JOB.USER_ADD, d_id);
+                                                            this.onUpdate(JOB.ADD, d_id);
                                                         else
-                                                            this.onUpdate(JOB.SVCUSER_ADD, d_id);
+                                                            this.onUpdate(JOB.BLACKLIST, d_id);
                                                     }
 
                                                     CHANGED_USERDATA_PROPERTY_1 ChangeItem = new CHANGED_USERDATA_PROPERTY_1();
@@ -984,12 +984,12 @@ namespace dravalix.presentation.view.employee
                                                         if (!aFlag.blacklist)
                                                         {
                                                             dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_MODIFY, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
-                                                            m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.USER_ADD, d_id, ChangeItem);
+                                                            m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                                         }
                                                         else
                                                         {
                                                             dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
-                                                            m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.SVCUSER_ADD, d_id);
+                                                            m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id);
                                                         }
                                                     }
                                                     else
@@ -997,12 +997,12 @@ namespace dravalix.presentation.view.employee
                                                         if (!aFlag.blacklist)
                                                         {
                                                             dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_ADD, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
-                                                            m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.EMPLOYE_ADD, d_id, ChangeItem);
+                                                            m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                                         }
                                                         else
                                                         {
                                                             dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
-                                                            m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.SVCUSER_ADD, d_id);
+                                                            m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id);
                                                         }
                                                     }
 
@@ -1081,7 +1081,7 @@ namespace dravalix.presentation.view.employee
                     ChangeItem.rfid = true;
                     if (m_socFunc == null)
                         m_socFunc = new SocketFunction();
-                    m_socFunc.BroadcastClientModify(JOB.EMPLOYE_ADD, JOB.USER_ADD, -1, ChangeItem);
+                    m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, -1, ChangeItem);
                 }
                 return;
             }
@@ -1895,20 +1895,20 @@ namespace dravalix.presentation.view.employee
                 if (password.Length == 0)
                 {
                     r = SocketManager.UDBClient.dbRecordUpdate("tUser", 12, condition,
-                        "C_Name", DefColType.COL_VARCHAR, d_name, l_name,
+                        "C_Name", DefColType.COL_VCHAR, d_name, l_name,
                         "C_Regdate", DefColType.COL_CHAR, d_regdate, d_regdate.Length, 			// "Apr 30 2008  2:38PM"
-                        "L_AuthValue", DefColType.COL_NUMBER, d_authvalue, 4, 		// 0x01
-                        "L_Identify", DefColType.COL_NUMBER, d_identify, 4, 			// 0 - Identify
-                        "L_VerifyLevel", DefColType.COL_NUMBER, d_verifylevel, 4,		// 0
+                        "L_AuthValue", DefColType.COL_LONG, d_authvalue, 4, 		// 0x01
+                        "L_Identify", DefColType.COL_LONG, d_identify, 4, 			// 0 - Identify
+                        "L_VerifyLevel", DefColType.COL_LONG, d_verifylevel, 4,		// 0
                         "C_AccessGroup", DefColType.COL_CHAR, d_accessgroup, d_accessgroup.Length,	// "****"
                         "C_PassbackStatus", DefColType.COL_CHAR, d_passbackstatus, l_passbackstatus,	// "NONE"
-                        "L_Partition", DefColType.COL_NUMBER, d_Partition, 4,// 1
-                        "L_FaceIdentify", DefColType.COL_NUMBER, d_Face1toN, 4,
-                        "L_IrisIdentify", DefColType.COL_NUMBER, d_Iris1toN, 4,
-                        "B_DuressFinger", DefColType.COL_CUSTOM, d_DuressFinger, d_DuressFinger.Length,
-                        "L_Blacklist", DefColType.COL_NUMBER, d_blacklist, 4
+                        "L_Partition", DefColType.COL_LONG, d_Partition, 4,// 1
+                        "L_FaceIdentify", DefColType.COL_LONG, d_Face1toN, 4,
+                        "L_IrisIdentify", DefColType.COL_LONG, d_Iris1toN, 4,
+                        "B_DuressFinger", DefColType.COL_LVBINARY, d_DuressFinger, d_DuressFinger.Length,
+                        "L_Blacklist", DefColType.COL_LONG, d_blacklist, 4
                         );
-                    if (r != UDBErrorCode.CODE_SUCCESS)
+                    if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         log.Error("[U:tUser] Fail to Update User Data.!!!");
                         return r;
@@ -1917,28 +1917,28 @@ namespace dravalix.presentation.view.employee
                 else
                 {
                     r = SocketManager.UDBClient.dbRecordUpdate("tUser", 13, condition,
-                        "C_Name", DefColType.COL_VARCHAR, d_name, l_name,
+                        "C_Name", DefColType.COL_VCHAR, d_name, l_name,
                         "C_Regdate", DefColType.COL_CHAR, d_regdate, d_regdate.Length, 			// "Apr 30 2008  2:38PM"
-                        "L_AuthValue", DefColType.COL_NUMBER, d_authvalue, 4, 		// 0x01
-                        "C_Password", DefColType.COL_VARCHAR, d_password, l_password,
-                        "L_Identify", DefColType.COL_NUMBER, d_identify, 4, 			// 0 - Identify
-                        "L_VerifyLevel", DefColType.COL_NUMBER, d_verifylevel, 4,		// 0
+                        "L_AuthValue", DefColType.COL_LONG, d_authvalue, 4, 		// 0x01
+                        "C_Password", DefColType.COL_VCHAR, d_password, l_password,
+                        "L_Identify", DefColType.COL_LONG, d_identify, 4, 			// 0 - Identify
+                        "L_VerifyLevel", DefColType.COL_LONG, d_verifylevel, 4,		// 0
                         "C_AccessGroup", DefColType.COL_CHAR, d_accessgroup, d_accessgroup.Length,	// "****"
                         "C_PassbackStatus", DefColType.COL_CHAR, d_passbackstatus, l_passbackstatus,	// "NONE"
-                        "L_Partition", DefColType.COL_NUMBER, d_Partition, 4,// 1
-                        "L_FaceIdentify", DefColType.COL_NUMBER, d_Face1toN, 4,
-                        "L_IrisIdentify", DefColType.COL_NUMBER, d_Iris1toN, 4,
-                        "B_DuressFinger", DefColType.COL_CUSTOM, d_DuressFinger, d_DuressFinger.Length,
-                        "L_Blacklist", DefColType.COL_NUMBER, d_blacklist, 4
+                        "L_Partition", DefColType.COL_LONG, d_Partition, 4,// 1
+                        "L_FaceIdentify", DefColType.COL_LONG, d_Face1toN, 4,
+                        "L_IrisIdentify", DefColType.COL_LONG, d_Iris1toN, 4,
+                        "B_DuressFinger", DefColType.COL_LVBINARY, d_DuressFinger, d_DuressFinger.Length,
+                        "L_Blacklist", DefColType.COL_LONG, d_blacklist, 4
                         );
-                    if (r != UDBErrorCode.CODE_SUCCESS)
+                    if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         log.Error("[U:tUser] Fail to Update User Data.!!!");
                         return r;
                     }
                 }
 
-                if (r == UDBErrorCode.CODE_SUCCESS)
+                if (r == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     var chkUser = SystemConfig.UserInfo.GetUser(d_id);
                     chkUser.Name = Common.GetString(d_name);
@@ -1963,42 +1963,42 @@ namespace dravalix.presentation.view.employee
                     r = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", condition);
 
                     r = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6,
-                        "L_UID", DefColType.COL_NUMBER, d_id, 4,
-                        "L_KeyType", DefColType.COL_NUMBER, d_keytype, 4,
-                        "C_CountryCode", DefColType.COL_VARCHAR, d_countrycode, l_countrycode,
-                        "L_IssueCount", DefColType.COL_NUMBER, d_issuecount, 4,
-                        "C_MobilePhone", DefColType.COL_VARCHAR, d_mobilephone, l_mobilephone,
-                        "B_UUID", DefColType.COL_CUSTOM, d_uuid, d_uuid.Length);
-                    if (r != UDBErrorCode.CODE_SUCCESS)
+                        "L_UID", DefColType.COL_LONG, d_id, 4,
+                        "L_KeyType", DefColType.COL_LONG, d_keytype, 4,
+                        "C_CountryCode", DefColType.COL_VCHAR, d_countrycode, l_countrycode,
+                        "L_IssueCount", DefColType.COL_LONG, d_issuecount, 4,
+                        "C_MobilePhone", DefColType.COL_VCHAR, d_mobilephone, l_mobilephone,
+                        "B_UUID", DefColType.COL_LVBINARY, d_uuid, d_uuid.Length);
+                    if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                         log.Error("[W:iUserMobileKey] Fail to write UserMobileKey Data.!!!");
                 }
             }
             else
             {
                 r = SocketManager.UDBClient.dbRecordWrite("tUser", 21,
-                    "L_ID", DefColType.COL_NUMBER, d_id, 4,
-                    "C_Name", DefColType.COL_VARCHAR, d_name, l_name,
-                    "C_Unique", DefColType.COL_VARCHAR, d_unique, l_unique,
-                    "L_Type", DefColType.COL_NUMBER, d_type, 4,
+                    "L_ID", DefColType.COL_LONG, d_id, 4,
+                    "C_Name", DefColType.COL_VCHAR, d_name, l_name,
+                    "C_Unique", DefColType.COL_VCHAR, d_unique, l_unique,
+                    "L_Type", DefColType.COL_LONG, d_type, 4,
                     "C_Regdate", DefColType.COL_CHAR, d_regdate, d_regdate.Length, 			// "Apr 30 2008  2:38PM"
-                    "L_OptDateLimit", DefColType.COL_NUMBER, d_optdatelimit, 4,
+                    "L_OptDateLimit", DefColType.COL_LONG, d_optdatelimit, 4,
                     "C_DateLimit", DefColType.COL_CHAR, d_datelimit, d_datelimit.Length, 		// "00000000"
-                    "L_AuthValue", DefColType.COL_NUMBER, d_authvalue, 4, 		// 0x01
-                    "C_Password", DefColType.COL_VARCHAR, d_password, l_password,
-                    "L_Identify", DefColType.COL_NUMBER, d_identify, 4, 			// 0 - Identify
-                    "L_VerifyLevel", DefColType.COL_NUMBER, d_verifylevel, 4,		// 0
+                    "L_AuthValue", DefColType.COL_LONG, d_authvalue, 4, 		// 0x01
+                    "C_Password", DefColType.COL_VCHAR, d_password, l_password,
+                    "L_Identify", DefColType.COL_LONG, d_identify, 4, 			// 0 - Identify
+                    "L_VerifyLevel", DefColType.COL_LONG, d_verifylevel, 4,		// 0
                     "C_AccessGroup", DefColType.COL_CHAR, d_accessgroup, d_accessgroup.Length,	// "****"
                     "C_PassbackStatus", DefColType.COL_CHAR, d_passbackstatus, l_passbackstatus,       // "NONE"
-                    "L_IsNotice", DefColType.COL_NUMBER, d_isnotice, l_isnotice,
-                    "C_Notice", DefColType.COL_VARCHAR, d_notice, l_notice,          // "NONE"
-                    "L_Partition", DefColType.COL_NUMBER, d_Partition, 4,// 1
-                    "L_FaceIdentify", DefColType.COL_NUMBER, d_Face1toN, 4,
-                    "L_IrisIdentify", DefColType.COL_NUMBER, d_Iris1toN, 4,
-                    "B_DuressFinger", DefColType.COL_CUSTOM, d_DuressFinger, d_DuressFinger.Length,
-                    "C_UserMessage", DefColType.COL_VARCHAR, d_userMsg, l_userMsg,
-                   "L_Blacklist", DefColType.COL_NUMBER, d_blacklist, 4
+                    "L_IsNotice", DefColType.COL_LONG, d_isnotice, l_isnotice,
+                    "C_Notice", DefColType.COL_VCHAR, d_notice, l_notice,          // "NONE"
+                    "L_Partition", DefColType.COL_LONG, d_Partition, 4,// 1
+                    "L_FaceIdentify", DefColType.COL_LONG, d_Face1toN, 4,
+                    "L_IrisIdentify", DefColType.COL_LONG, d_Iris1toN, 4,
+                    "B_DuressFinger", DefColType.COL_LVBINARY, d_DuressFinger, d_DuressFinger.Length,
+                    "C_UserMessage", DefColType.COL_VCHAR, d_userMsg, l_userMsg,
+                   "L_Blacklist", DefColType.COL_LONG, d_blacklist, 4
                     );
-                if (r != UDBErrorCode.CODE_SUCCESS)
+                if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     log.Error("[W:tUser] Fail to write User Data.!!!");
                     return r;
@@ -2006,24 +2006,24 @@ namespace dravalix.presentation.view.employee
 
                 string condition = string.Format("where L_UID = {0}", d_id);
                 r = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", condition);
-                if (r != UDBErrorCode.CODE_SUCCESS)
+                if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     log.Error("[D:iUserMobileKey] Fail to Delete UserMobileKey Data.!!!");
 
                 if (Common.GetLength(Common.GetString(d_mobilephone)) > 0)
                 {
                     r = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6,
-                        "L_UID", DefColType.COL_NUMBER, d_id, 4,
-                        "L_KeyType", DefColType.COL_NUMBER, d_keytype, 4,
-                        "C_CountryCode", DefColType.COL_VARCHAR, d_countrycode, l_countrycode,
-                        "L_IssueCount", DefColType.COL_NUMBER, d_issuecount, 4,
-                        "C_MobilePhone", DefColType.COL_VARCHAR, d_mobilephone, l_mobilephone,
-                        "B_UUID", DefColType.COL_CUSTOM, d_uuid, d_uuid.Length);
-                    if (r != UDBErrorCode.CODE_SUCCESS)
+                        "L_UID", DefColType.COL_LONG, d_id, 4,
+                        "L_KeyType", DefColType.COL_LONG, d_keytype, 4,
+                        "C_CountryCode", DefColType.COL_VCHAR, d_countrycode, l_countrycode,
+                        "L_IssueCount", DefColType.COL_LONG, d_issuecount, 4,
+                        "C_MobilePhone", DefColType.COL_VCHAR, d_mobilephone, l_mobilephone,
+                        "B_UUID", DefColType.COL_LVBINARY, d_uuid, d_uuid.Length);
+                    if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                         log.Error("[W:tUser] Fail to Write UserMobileKey Data.!!!");
                 }
             }
 
-            if (r != UDBErrorCode.CODE_SUCCESS)
+            if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2600);//"Fail - "
             }
@@ -2036,21 +2036,21 @@ namespace dravalix.presentation.view.employee
                     string condition = string.Format("where L_UID = {0}", d_id);
                     r = SocketManager.UDBClient.dbRecordRead("iUserPicture", 1,
                                                              condition,
-                                                             "L_UID", DefColType.COL_NUMBER, id, 4, date);
-                    if (r == UDBErrorCode.CODE_SUCCESS)
+                                                             "L_UID", DefColType.COL_LONG, id, 4, date);
+                    if (r == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         r = SocketManager.UDBClient.dbRecordUpdate("iUserPicture", 1,
                                                                    condition,
-                                                                   "B_Picture", DefColType.COL_CUSTOM, d_picture, l_picture);
-                        if (r != UDBErrorCode.CODE_SUCCESS)
+                                                                   "B_Picture", DefColType.COL_BINARY, d_picture, l_picture);
+                        if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                             log.Error("[U:iUserPicture] Fail to Update UserPicture Data.!!!");
                     }
-                    else if (r == UDBErrorCode.RVAL_NOTEXIST)
+                    else if (r == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                     {
                         r = SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2,
-                            "L_UID", DefColType.COL_NUMBER, d_id, 4,
-                            "B_Picture", DefColType.COL_CUSTOM, d_picture, l_picture);
-                        if (r != UDBErrorCode.CODE_SUCCESS)
+                            "L_UID", DefColType.COL_LONG, d_id, 4,
+                            "B_Picture", DefColType.COL_BINARY, d_picture, l_picture);
+                        if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                             log.Error("[W:iUserPicture] Fail to Write UserPicture Data.!!!");
                     }
                     else
@@ -2067,16 +2067,16 @@ namespace dravalix.presentation.view.employee
                     string condition = string.Format("where L_TID={0} and L_UID = {1}", m_TerminalID, d_id);
                     uint r1 = SocketManager.UDBClient.dbRecordRead("iTerminalAdmin", 1,
                                                                    condition,
-                                                                   "L_TID", DefColType.COL_NUMBER, id, 4, date);
-                    if (r1 == UDBErrorCode.RVAL_NOTEXIST)
+                                                                   "L_TID", DefColType.COL_LONG, id, 4, date);
+                    if (r1 == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                     {
                         r = SocketManager.UDBClient.dbRecordWrite("iTerminalAdmin", 2,
-                            "L_TID", DefColType.COL_NUMBER, m_TerminalID, 4,
-                            "L_UID", DefColType.COL_NUMBER, d_id, 4);
-                        if (r != UDBErrorCode.CODE_SUCCESS)
+                            "L_TID", DefColType.COL_LONG, m_TerminalID, 4,
+                            "L_UID", DefColType.COL_LONG, d_id, 4);
+                        if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                             log.Error("[W:iTerminalAdmin] Fail to Write TerminalAdmin Data.!!!");
                     }
-                    else if (r1 == UDBErrorCode.RVAL_NODATA)
+                    else if (r1 == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                     {
                         log.Error("[R:iTerminalAdmin] Fail to Read TerminalAdmin Data.!!!");
                     }
@@ -2123,20 +2123,20 @@ namespace dravalix.presentation.view.employee
             d_remark = Common.GetBytes("");
             l_remark = d_remark.Length;
             r = SocketManager.UDBClient.dbRecordWrite("tEmploye", 12,
-                                                      "L_UID", DefColType.COL_NUMBER, d_id, 4,
-                                                      "C_Office", DefColType.COL_VARCHAR, d_office, l_office,
-                                                      "C_Post", DefColType.COL_VARCHAR, d_post, l_post,
-                                                      "C_Staff", DefColType.COL_VARCHAR, d_staff, l_staff,
+                                                      "L_UID", DefColType.COL_LONG, d_id, 4,
+                                                      "C_Office", DefColType.COL_VCHAR, d_office, l_office,
+                                                      "C_Post", DefColType.COL_VCHAR, d_post, l_post,
+                                                      "C_Staff", DefColType.COL_VCHAR, d_staff, l_staff,
                                                       "C_Authority", DefColType.COL_CHAR, d_authority, l_authority,
                                                       "C_Work", DefColType.COL_CHAR, d_work, l_work,
                                                       "C_Meal", DefColType.COL_CHAR, d_meal, l_meal,
                                                       "C_Money", DefColType.COL_CHAR, d_money, l_money,
-                                                      "C_Phone", DefColType.COL_VARCHAR, d_phone, l_phone,
-                                                      "C_Email", DefColType.COL_VARCHAR, d_email, l_email,
-                                                      "C_Address", DefColType.COL_VARCHAR, d_address, l_address,
-                                                      "C_Remark", DefColType.COL_VARCHAR, d_remark, l_remark
+                                                      "C_Phone", DefColType.COL_CHAR, d_phone, l_phone,
+                                                      "C_Email", DefColType.COL_CHAR, d_email, l_email,
+                                                      "C_Address", DefColType.COL_CHAR, d_address, l_address,
+                                                      "C_Remark", DefColType.COL_CHAR, d_remark, l_remark
                                                       );
-            if (r != UDBErrorCode.CODE_SUCCESS)
+            if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 log.Error("[W:tEmploye] Fail to Regist Employe");
             }
@@ -2163,10 +2163,10 @@ namespace dravalix.presentation.view.employee
                 if (Common.GetString(d_cardnum).Length > 0)
                 {
                     r = SocketManager.UDBClient.dbRecordWrite("iUserCard", 2,
-                        "C_CardNum", DefColType.COL_VARCHAR, cardNumber, Common.GetLength(cardNumber),
-                        "L_UID", DefColType.COL_NUMBER, d_id, 4
+                        "C_CardNum", DefColType.COL_VCHAR, cardNumber, Common.GetLength(cardNumber),
+                        "L_UID", DefColType.COL_LONG, d_id, 4
                         );
-                    if (r != UDBErrorCode.CODE_SUCCESS)
+                    if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         log.Error("[W:iUserCard] Fail to write UserCard Data.!!!");
                         return r;
@@ -2194,11 +2194,11 @@ namespace dravalix.presentation.view.employee
             if (Common.GetString(d_textfir).Length > 0)
             {
                 r = SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3,
-                                "L_UID", DefColType.COL_NUMBER, d_id, 4,
-                                "L_IsWideChar", DefColType.COL_NUMBER, d_iswidechar, 4,
-                                "B_TextFIR", DefColType.COL_CUSTOM, d_textfir, l_textfir
+                                "L_UID", DefColType.COL_LONG, d_id, 4,
+                                "L_IsWideChar", DefColType.COL_LONG, d_iswidechar, 4,
+                                "B_TextFIR", DefColType.COL_LVBINARY, d_textfir, l_textfir
                                 );
-                if (r != UDBErrorCode.CODE_SUCCESS)
+                if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     log.Error("[W:iUserFinger] Fail to write UserFinger Data.!!!");
             }
             return r;
@@ -2218,9 +2218,9 @@ namespace dravalix.presentation.view.employee
                 }
 
                 r = SocketManager.UDBClient.dbRecordWrite("iUserFace", 2,
-                                "L_UID", DefColType.COL_NUMBER, d_id, 4,
-                                "B_Face", DefColType.COL_CUSTOM, d_face, l_face);
-                if (r != UDBErrorCode.CODE_SUCCESS)
+                                "L_UID", DefColType.COL_LONG, d_id, 4,
+                                "B_Face", DefColType.COL_LVBINARY, d_face, l_face);
+                if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     log.Error("[W:iUserFace] Fail to write UserFace Data.!!!");
             }
             else
@@ -2244,9 +2244,9 @@ namespace dravalix.presentation.view.employee
                 }
 
                 r = SocketManager.UDBClient.dbRecordWrite("iUserIris", 2,
-                                "L_UID", DefColType.COL_NUMBER, d_id, 4,
-                                "B_Iris", DefColType.COL_CUSTOM, d_iris, l_iris);
-                if (r != UDBErrorCode.CODE_SUCCESS)
+                                "L_UID", DefColType.COL_LONG, d_id, 4,
+                                "B_Iris", DefColType.COL_LVBINARY, d_iris, l_iris);
+                if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     log.Error("[W:iUserIris] Fail to write UserIris Data.!!!");
             }
             else
@@ -2339,19 +2339,19 @@ namespace dravalix.presentation.view.employee
             string condition = string.Format("where L_ID = {0}", d_id);
             byte r = SocketManager.UDBClient.dbRecordUpdate("tUser", 11,
                                                       condition,
-                                                      "L_VOIPUsed", DefColType.COL_NUMBER, d_voipused, 4,
-                                                      "L_DoorOpen", DefColType.COL_NUMBER, d_dooropen, 4,
-                                                      "L_AutoAnswer", DefColType.COL_NUMBER, d_autoanswer, 4,
-                                                      "L_EnableMeta1", DefColType.COL_NUMBER, d_enablemeta[0], 4,
-                                                      "L_RingCount1", DefColType.COL_NUMBER, d_ringcount[0], 4,
-                                                      "C_LoginID1", DefColType.COL_VARCHAR, d_loginid[0], d_loginid[0].Length,
-                                                      "C_SipAddr1", DefColType.COL_VARCHAR, d_sipaddr[0], d_sipaddr[0].Length,
-                                                      "L_EnableMeta2", DefColType.COL_NUMBER, d_enablemeta[1], 4,
-                                                      "L_RingCount2", DefColType.COL_NUMBER, d_ringcount[1], 4,
-                                                      "C_LoginID2", DefColType.COL_VARCHAR, d_loginid[1], d_loginid[1].Length,
-                                                      "C_SipAddr2", DefColType.COL_VARCHAR, d_sipaddr[1], d_sipaddr[1].Length
+                                                      "L_VOIPUsed", DefColType.COL_LONG, d_voipused, 4,
+                                                      "L_DoorOpen", DefColType.COL_LONG, d_dooropen, 4,
+                                                      "L_AutoAnswer", DefColType.COL_LONG, d_autoanswer, 4,
+                                                      "L_EnableMeta1", DefColType.COL_LONG, d_enablemeta[0], 4,
+                                                      "L_RingCount1", DefColType.COL_LONG, d_ringcount[0], 4,
+                                                      "C_LoginID1", DefColType.COL_VCHAR, d_loginid[0], d_loginid[0].Length,
+                                                      "C_SipAddr1", DefColType.COL_VCHAR, d_sipaddr[0], d_sipaddr[0].Length,
+                                                      "L_EnableMeta2", DefColType.COL_LONG, d_enablemeta[1], 4,
+                                                      "L_RingCount2", DefColType.COL_LONG, d_ringcount[1], 4,
+                                                      "C_LoginID2", DefColType.COL_VCHAR, d_loginid[1], d_loginid[1].Length,
+                                                      "C_SipAddr2", DefColType.COL_VCHAR, d_sipaddr[1], d_sipaddr[1].Length
                                                       );
-            if (r != UDBErrorCode.CODE_SUCCESS)
+            if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 log.Error("[W:tUser] Fail to write Voip Data.!!!");
         }
         private void txtFind_KeyPress(object sender, KeyPressEventArgs e)
@@ -2448,8 +2448,8 @@ namespace dravalix.presentation.view.employee
                         byte[] byBlackList = new byte[4];
                         byte[] byDate = new byte[4];
                         SocketManager.UDBClient.dbRecordRead("tUser", 2, condition,
-                                        "C_Name", DefColType.COL_VARCHAR, bt, bt.Length, byLen,
-                                        "L_Blacklist", DefColType.COL_NUMBER, byBlackList, byBlackList.Length, byDate);
+                                        "C_Name", DefColType.COL_VCHAR, bt, bt.Length, byLen,
+                                        "L_Blacklist", DefColType.COL_LONG, byBlackList, byBlackList.Length, byDate);
                         string name = Common.GetString(bt, 0, BitConverter.ToInt32(byLen, 0));
                         byte[] d_input = new byte[65];
                         if (SystemConfig.ServerConfig.Gerneral.encryptedUserinfo == 1)

@@ -40,7 +40,7 @@ namespace dravalix.presentation.view.employee
 			if ( ! CheckNecessaryField() )
 				return false;
 
-			if ( ! CheckValidInput( JOB.USER ) )
+			if ( ! CheckValidInput( JOB.MODIFY ) )
 				return false;
 
 			if ( ! CheckAdminPassword() )
@@ -76,7 +76,7 @@ namespace dravalix.presentation.view.employee
 			// gone, and the method stops. Any result other than SEARCH_SUCCESS or SEARCH_END falls
 			// to the error log at the end.
 			strClauseModify = string.Format( "where L_Id = {0}", Convert.ToInt32(txtID.Text) );
-			result = SocketManager.UDBClient.dbRecordRead( DBTable.USER, ( int )USER_INDEX.NAME, strClauseModify, "C_Name", UDBClient.DefColType.eux_COL_WCHAR, tmpBuffer, tmpBuffer.Length, tmpLength );
+			result = SocketManager.UDBClient.dbRecordRead( DBTable.tUser, ( int )USER_INDEX.NAME, strClauseModify, "C_Name", UDBClient.DefColType.COL_VCHAR, tmpBuffer, tmpBuffer.Length, tmpLength );
 			if(result == (byte)DEF.eux_SEARCH_END)
 			{
 				MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.MLU_InUseID ) );
@@ -90,7 +90,7 @@ namespace dravalix.presentation.view.employee
 					// unique value is not reported as a duplicate. Single quotes are doubled
 					// because the value is placed directly into the clause text.
 					strClauseModify = string.Format( "where L_ID <> {0} and C_Unique = '{1}'", Convert.ToInt32(txtID.Text), txtUnique.Text.Replace( "'", "''" ) );
-					result = SocketManager.UDBClient.dbRecordRead( DBTable.USER, ( int )USER_INDEX.NAME, strClauseModify, "C_Name", UDBClient.DefColType.eux_COL_WCHAR, tmpBuffer, tmpBuffer.Length, tmpLength );
+					result = SocketManager.UDBClient.dbRecordRead( DBTable.tUser, ( int )USER_INDEX.NAME, strClauseModify, "C_Name", UDBClient.DefColType.COL_VCHAR, tmpBuffer, tmpBuffer.Length, tmpLength );
 					if(result == (byte)DEF.eux_SEARCH_SUCCESS)
 					{
 						MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.MLU_DupUserUnique ) );
@@ -121,7 +121,7 @@ namespace dravalix.presentation.view.employee
 					// read as a 4-byte little-endian int from tmpBuffer2.
 					strClauseModify += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", UID, d_mobilephone.Replace( "'", "''" ) );
 
-					result = SocketManager.UDBClient.dbRecordRead( "tUser a left outer join iUserMobileKey b", 1, strClauseModify, "COUNT(1)", UDBClient.DefColType.eux_COL_INT, tmpBuffer2, tmpBuffer2.Length, dbLength2 );
+					result = SocketManager.UDBClient.dbRecordRead( "tUser a left outer join iUserMobileKey b", 1, strClauseModify, "COUNT(1)", UDBClient.DefColType.COL_LONG, tmpBuffer2, tmpBuffer2.Length, dbLength2 );
 					if( BitConverter.ToInt32( tmpBuffer2, 0) > 0 )
 					{
 						MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.MLU_s_already_registered_phone ) );
@@ -132,7 +132,7 @@ namespace dravalix.presentation.view.employee
 
 				// Pending auto-download commands for this user are removed before saving.
 				// InsertAutoDownList re-adds one only when the save succeeds.
-				m_dbFunc.DeleteAutoDownCommand( JOB.MODIFY, UID );
+				m_dbFunc.DeleteAutoDownCommand( JOB.JOB_USER, UID );
 
 				if(chkFPCard.Checked && (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MLU_do_you_want_create_Fingerprint), "", MessageBoxButtons.YesNo)) == DialogResult.Yes)
 				{
@@ -147,7 +147,7 @@ namespace dravalix.presentation.view.employee
 					// Switching transact mode OFF starts the manual transaction that all the
 					// following writes join. Nothing is committed until INXTRAN_COMMIT below, so a
 					// failed step can roll back every table touched in this method.
-					result = SocketManager.UDBClient.dbSetTransactMode( (byte)UDBDef.eum_Transact.INXMODE_TRANSACT_OFF );
+					result = SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
 					if(result != (int)DEF.eux_SUCCESS)
 					{
 						MessageBoxEx.Show( "[SetTransact] Fail to Modify Employe" );
@@ -159,49 +159,49 @@ namespace dravalix.presentation.view.employee
 					// name, type, value and length, and integer columns use longSize. Adding or
 					// removing a column without changing the count breaks the call.
 					result = SocketManager.UDBClient.dbRecordUpdate( "tUser", 36, strClauseModify,
-						"C_Name",			UDBClient.DefColType.eux_COL_WCHAR,	d_name,									Common.GetLength(d_name),
-						"C_Unique",			UDBClient.DefColType.eux_COL_WCHAR,	d_unique,								Common.GetLength(d_unique),
+						"C_Name",			UDBClient.DefColType.COL_VCHAR,	d_name,									Common.GetLength(d_name),
+						"C_Unique",			UDBClient.DefColType.COL_VCHAR,	d_unique,								Common.GetLength(d_unique),
 
-						"L_Type",			UDBClient.DefColType.eux_COL_INT,	user.Type = d_type,						longSize,
-						"C_Regdate",		UDBClient.DefColType.eux_COL_CHAR,	user.RegDate = d_regdate,				Common.GetLength(d_regdate),
-						"L_OptDateLimit",	UDBClient.DefColType.eux_COL_INT,	user.OptDateLimit = d_optdatelimit,		longSize,
-						"C_DateLimit",		UDBClient.DefColType.eux_COL_CHAR,	user.DateLimit = d_datelimit,			Common.GetLength(d_datelimit),
-						"L_AccessType",		UDBClient.DefColType.eux_COL_INT,	user.AccessType = d_accesstype,			longSize,
+						"L_Type",			UDBClient.DefColType.COL_LONG,	user.Type = d_type,						longSize,
+						"C_Regdate",		UDBClient.DefColType.COL_CHAR,	user.RegDate = d_regdate,				Common.GetLength(d_regdate),
+						"L_OptDateLimit",	UDBClient.DefColType.COL_LONG,	user.OptDateLimit = d_optdatelimit,		longSize,
+						"C_DateLimit",		UDBClient.DefColType.COL_CHAR,	user.DateLimit = d_datelimit,			Common.GetLength(d_datelimit),
+						"L_AccessType",		UDBClient.DefColType.COL_LONG,	user.AccessType = d_accesstype,			longSize,
 
-						"C_Password",		UDBClient.DefColType.eux_COL_WCHAR,	d_password,								Common.GetLength(d_password),
-						"L_Identify",		UDBClient.DefColType.eux_COL_INT,	user.Identify = d_identify,				longSize,
+						"C_Password",		UDBClient.DefColType.COL_VCHAR,	d_password,								Common.GetLength(d_password),
+						"L_Identify",		UDBClient.DefColType.COL_LONG,	user.Identify = d_identify,				longSize,
 
-						"L_VerifyLevel",	UDBClient.DefColType.eux_COL_INT,	user.VerifyLevel = d_verifylevel,		longSize,
-						"C_AccessGroup",	UDBClient.DefColType.eux_COL_CHAR,	user.AccessGroup = d_accessgroup,		Common.GetLength(d_accessgroup),
+						"L_VerifyLevel",	UDBClient.DefColType.COL_LONG,	user.VerifyLevel = d_verifylevel,		longSize,
+						"C_AccessGroup",	UDBClient.DefColType.COL_CHAR,	user.AccessGroup = d_accessgroup,		Common.GetLength(d_accessgroup),
 
-						"C_PassbackStatus",	UDBClient.DefColType.eux_COL_CHAR,	user.PassbackStatus = d_passbackstatus,	Common.GetLength(d_passbackstatus),
-						"L_IsNotice",		UDBClient.DefColType.eux_COL_INT,	user.IsNotice = d_isnotice,				longSize,
-						"C_UserMessage",	UDBClient.DefColType.eux_COL_WCHAR,	user.UserMessage = d_usermsg,			Common.GetLength(d_usermsg),
-						"L_Blacklist",		UDBClient.DefColType.eux_COL_INT,	user.Blacklist = d_blacklist,			longSize,
-						"C_RemotePW",		UDBClient.DefColType.eux_COL_WCHAR,	d_remotepwd,							Common.GetLength(d_remotepwd),
-						"L_LogonLocked",	UDBClient.DefColType.eux_COL_INT,	user.LogonLocked = d_logonlocked,		longSize,
-						"C_Notice",			UDBClient.DefColType.eux_COL_WCHAR,	user.Notice = d_notice,					Common.GetLength(d_notice),
+						"C_PassbackStatus",	UDBClient.DefColType.COL_CHAR,	user.PassbackStatus = d_passbackstatus,	Common.GetLength(d_passbackstatus),
+						"L_IsNotice",		UDBClient.DefColType.COL_LONG,	user.IsNotice = d_isnotice,				longSize,
+						"C_UserMessage",	UDBClient.DefColType.COL_VCHAR,	user.UserMessage = d_usermsg,			Common.GetLength(d_usermsg),
+						"L_Blacklist",		UDBClient.DefColType.COL_LONG,	user.Blacklist = d_blacklist,			longSize,
+						"C_RemotePW",		UDBClient.DefColType.COL_VCHAR,	d_remotepwd,							Common.GetLength(d_remotepwd),
+						"L_LogonLocked",	UDBClient.DefColType.COL_LONG,	user.LogonLocked = d_logonlocked,		longSize,
+						"C_Notice",			UDBClient.DefColType.COL_VCHAR,	user.Notice = d_notice,					Common.GetLength(d_notice),
 
-						"L_ExceptPassback",	UDBClient.DefColType.eux_COL_INT,	user.ExceptPassback = d_exceptpassback,	longSize,
+						"L_ExceptPassback",	UDBClient.DefColType.COL_LONG,	user.ExceptPassback = d_exceptpassback,	longSize,
 
-						"L_Partition",		UDBClient.DefColType.eux_COL_INT,	user.Partition = d_Partition,			longSize,
-						"L_VOIPUsed",		UDBClient.DefColType.eux_COL_INT,	user.UserVoip.Voipused = d_voipused,	longSize,
-						"L_DoorOpen",		UDBClient.DefColType.eux_COL_INT,	user.UserVoip.Dooropen = d_dooropen,	longSize,
-						"L_AutoAnswer",		UDBClient.DefColType.eux_COL_INT,	user.UserVoip.Autoanswer = d_autoanswer,	longSize,
-						"L_EnableMeta1",	UDBClient.DefColType.eux_COL_INT,	user.UserVoip.EnableMeta1 = d_enablemeta1,	longSize,
-						"L_RingCount1",		UDBClient.DefColType.eux_COL_INT,	user.UserVoip.Ringcount1 = d_ringcount1,	longSize,
-						"C_LoginID1",		UDBClient.DefColType.eux_COL_WCHAR,	user.UserVoip.Loginid1 = d_loginid1,	Common.GetLength(d_loginid1),
-						"C_SipAddr1",		UDBClient.DefColType.eux_COL_WCHAR,	user.UserVoip.Sipaddr1 = d_sipaddr1,	Common.GetLength(d_sipaddr1),
-						"L_EnableMeta2",	UDBClient.DefColType.eux_COL_INT,	user.UserVoip.EnableMeta2 = d_enablemeta2,	longSize,
-						"L_RingCount2",		UDBClient.DefColType.eux_COL_INT,	user.UserVoip.Ringcount2 = d_ringcount2,	longSize,
-						"C_LoginID2",		UDBClient.DefColType.eux_COL_WCHAR,	user.UserVoip.Loginid2 = d_loginid2,	Common.GetLength(d_loginid2),
-						"C_SipAddr2",		UDBClient.DefColType.eux_COL_WCHAR,	user.UserVoip.Sipaddr2 = d_sipaddr2,	Common.GetLength(d_sipaddr2),
+						"L_Partition",		UDBClient.DefColType.COL_LONG,	user.Partition = d_Partition,			longSize,
+						"L_VOIPUsed",		UDBClient.DefColType.COL_LONG,	user.UserVoip.Voipused = d_voipused,	longSize,
+						"L_DoorOpen",		UDBClient.DefColType.COL_LONG,	user.UserVoip.Dooropen = d_dooropen,	longSize,
+						"L_AutoAnswer",		UDBClient.DefColType.COL_LONG,	user.UserVoip.Autoanswer = d_autoanswer,	longSize,
+						"L_EnableMeta1",	UDBClient.DefColType.COL_LONG,	user.UserVoip.EnableMeta1 = d_enablemeta1,	longSize,
+						"L_RingCount1",		UDBClient.DefColType.COL_LONG,	user.UserVoip.Ringcount1 = d_ringcount1,	longSize,
+						"C_LoginID1",		UDBClient.DefColType.COL_VCHAR,	user.UserVoip.Loginid1 = d_loginid1,	Common.GetLength(d_loginid1),
+						"C_SipAddr1",		UDBClient.DefColType.COL_VCHAR,	user.UserVoip.Sipaddr1 = d_sipaddr1,	Common.GetLength(d_sipaddr1),
+						"L_EnableMeta2",	UDBClient.DefColType.COL_LONG,	user.UserVoip.EnableMeta2 = d_enablemeta2,	longSize,
+						"L_RingCount2",		UDBClient.DefColType.COL_LONG,	user.UserVoip.Ringcount2 = d_ringcount2,	longSize,
+						"C_LoginID2",		UDBClient.DefColType.COL_VCHAR,	user.UserVoip.Loginid2 = d_loginid2,	Common.GetLength(d_loginid2),
+						"C_SipAddr2",		UDBClient.DefColType.COL_VCHAR,	user.UserVoip.Sipaddr2 = d_sipaddr2,	Common.GetLength(d_sipaddr2),
 
-						"L_FaceIdentify",	UDBClient.DefColType.eux_COL_INT,	user.FaceIdentify = d_Face1toN,			longSize,
-						"B_DuressFinger",	UDBClient.DefColType.eux_COL_BLOB,	user.DuressFinger = d_duressfinger,		d_duressfinger.Length,
-						"L_AuthValue",		UDBClient.DefColType.eux_COL_INT,	user.AuthValue = d_AuthValue,			longSize,
-						"L_RegServer",		UDBClient.DefColType.eux_COL_INT,	user.RegServer = (int) dravalix.datamodel.REGISTER.CARD,	longSize,
-						"L_IrisIdentify",	UDBClient.DefColType.eux_COL_INT,	user.IrisIdentify = d_Iris1toN,			longSize
+						"L_FaceIdentify",	UDBClient.DefColType.COL_LONG,	user.FaceIdentify = d_Face1toN,			longSize,
+						"B_DuressFinger",	UDBClient.DefColType.COL_LVBINARY,	user.DuressFinger = d_duressfinger,		d_duressfinger.Length,
+						"L_AuthValue",		UDBClient.DefColType.COL_LONG,	user.AuthValue = d_AuthValue,			longSize,
+						"L_RegServer",		UDBClient.DefColType.COL_LONG,	user.RegServer = (int) dravalix.datamodel.REGISTER.CARD,	longSize,
+						"L_IrisIdentify",	UDBClient.DefColType.COL_LONG,	user.IrisIdentify = d_Iris1toN,			longSize
 					);                                                      
 
 					if(result != (int)DEF.eux_SUCCESS)
@@ -228,12 +228,12 @@ namespace dravalix.presentation.view.employee
 							}
 
 							result = SocketManager.UDBClient.dbRecordWrite( "tPasswdHistory", 6,
-								"L_UID",			UDBClient.DefColType.eux_COL_INT,	UID,									longSize,
-								"C_OldRemotePW",	UDBClient.DefColType.eux_COL_WCHAR,	m_szOriginRemotePwd,					Common.GetLength(m_szOriginRemotePwd),
-								"C_NewRemotePW",	UDBClient.DefColType.eux_COL_WCHAR,	d_remotepwd,							Common.GetLength(d_remotepwd),
-								"C_Action",			UDBClient.DefColType.eux_COL_CHAR,	c2,										Common.GetLength(c2),
-								"L_AdminID",		UDBClient.DefColType.eux_COL_INT,	dravalix.datamodel.SystemConfig.LogonInfo.uid,	longSize,
-								"C_UDateTime",		UDBClient.DefColType.eux_COL_CHAR,	now,									Common.GetLength(now)
+								"L_UID",			UDBClient.DefColType.COL_LONG,	UID,									longSize,
+								"C_OldRemotePW",	UDBClient.DefColType.COL_VCHAR,	m_szOriginRemotePwd,					Common.GetLength(m_szOriginRemotePwd),
+								"C_NewRemotePW",	UDBClient.DefColType.COL_VCHAR,	d_remotepwd,							Common.GetLength(d_remotepwd),
+								"C_Action",			UDBClient.DefColType.COL_CHAR,	c2,										Common.GetLength(c2),
+								"L_AdminID",		UDBClient.DefColType.COL_LONG,	dravalix.datamodel.SystemConfig.LogonInfo.uid,	longSize,
+								"C_UDateTime",		UDBClient.DefColType.COL_CHAR,	now,									Common.GetLength(now)
 							);
 
 							if(result != (int)DEF.eux_SUCCESS)
@@ -252,17 +252,17 @@ namespace dravalix.presentation.view.employee
 								logonLocked = (int)LOGON_LOCKED.NOT_ALLOWED;
 
 								result = SocketManager.UDBClient.dbRecordUpdate( "tUser", 4, strClauseModify,
-									"C_UdatePassword",	UDBClient.DefColType.eux_COL_CHAR,	user.UdatePassword = now,		Common.GetLength(now),
-									"C_MustChgPwd",		UDBClient.DefColType.eux_COL_CHAR,	user.MustChgPwd = c,			Common.GetLength(c),
-									"L_WrongCount",		UDBClient.DefColType.eux_COL_INT,	user.WrongCount = wrongCount,	longSize,
-									"L_LogonLocked",	UDBClient.DefColType.eux_COL_INT,	user.LogonLocked = logonLocked,	longSize
+									"C_UdatePassword",	UDBClient.DefColType.COL_CHAR,	user.UdatePassword = now,		Common.GetLength(now),
+									"C_MustChgPwd",		UDBClient.DefColType.COL_CHAR,	user.MustChgPwd = c,			Common.GetLength(c),
+									"L_WrongCount",		UDBClient.DefColType.COL_LONG,	user.WrongCount = wrongCount,	longSize,
+									"L_LogonLocked",	UDBClient.DefColType.COL_LONG,	user.LogonLocked = logonLocked,	longSize
 									);
 							}
 							else
 							{
 								result = SocketManager.UDBClient.dbRecordUpdate( "tUser", 2, strClauseModify,
-									"C_UdatePassword",	UDBClient.DefColType.eux_COL_CHAR,	user.UdatePassword = now,		Common.GetLength(now),
-									"C_MustChgPwd",		UDBClient.DefColType.eux_COL_CHAR,	user.MustChgPwd = c,			Common.GetLength(c)
+									"C_UdatePassword",	UDBClient.DefColType.COL_CHAR,	user.UdatePassword = now,		Common.GetLength(now),
+									"C_MustChgPwd",		UDBClient.DefColType.COL_CHAR,	user.MustChgPwd = c,			Common.GetLength(c)
 									);
 							}
 						}
@@ -271,17 +271,17 @@ namespace dravalix.presentation.view.employee
 						#region tEmploye
 						strClauseModify = string.Format( "where L_UID = {0}", UID );
 						result = SocketManager.UDBClient.dbRecordUpdate( "tEmploye", 11, strClauseModify,
-															"C_Office",		UDBClient.DefColType.eux_COL_WCHAR,	emp.Office = d_office,		Common.GetLength(d_office),
-															"C_Post",		UDBClient.DefColType.eux_COL_WCHAR,	emp.Post = d_post,			Common.GetLength(d_post),
-															"C_Staff",		UDBClient.DefColType.eux_COL_WCHAR,	emp.Staff = d_staff,		Common.GetLength(d_staff),
-															"C_Authority",	UDBClient.DefColType.eux_COL_CHAR,	emp.Authority = d_authority,	Common.GetLength(d_authority),
-															"C_Work",		UDBClient.DefColType.eux_COL_CHAR,	emp.Work = d_work,			Common.GetLength(d_work),
-															"C_Meal",		UDBClient.DefColType.eux_COL_CHAR,	emp.Meal = d_meal,			Common.GetLength(d_meal),
-															"C_Money",		UDBClient.DefColType.eux_COL_CHAR,	emp.Money = d_money,		Common.GetLength(d_money),
-															"C_Phone",		UDBClient.DefColType.eux_COL_WCHAR,	emp.Phone = d_phone,		Common.GetLength(d_phone),
-															"C_Email",		UDBClient.DefColType.eux_COL_WCHAR,	emp.Email = d_email,		Common.GetLength(d_email),
-															"C_Address",	UDBClient.DefColType.eux_COL_WCHAR,	emp.Address = d_address,	Common.GetLength(d_address),
-															"C_Remark",		UDBClient.DefColType.eux_COL_WCHAR,	emp.Remark = d_remark,		Common.GetLength(d_remark)
+															"C_Office",		UDBClient.DefColType.COL_VCHAR,	emp.Office = d_office,		Common.GetLength(d_office),
+															"C_Post",		UDBClient.DefColType.COL_VCHAR,	emp.Post = d_post,			Common.GetLength(d_post),
+															"C_Staff",		UDBClient.DefColType.COL_VCHAR,	emp.Staff = d_staff,		Common.GetLength(d_staff),
+															"C_Authority",	UDBClient.DefColType.COL_CHAR,	emp.Authority = d_authority,	Common.GetLength(d_authority),
+															"C_Work",		UDBClient.DefColType.COL_CHAR,	emp.Work = d_work,			Common.GetLength(d_work),
+															"C_Meal",		UDBClient.DefColType.COL_CHAR,	emp.Meal = d_meal,			Common.GetLength(d_meal),
+															"C_Money",		UDBClient.DefColType.COL_CHAR,	emp.Money = d_money,		Common.GetLength(d_money),
+															"C_Phone",		UDBClient.DefColType.COL_CHAR,	emp.Phone = d_phone,		Common.GetLength(d_phone),
+															"C_Email",		UDBClient.DefColType.COL_CHAR,	emp.Email = d_email,		Common.GetLength(d_email),
+															"C_Address",	UDBClient.DefColType.COL_CHAR,	emp.Address = d_address,	Common.GetLength(d_address),
+															"C_Remark",		UDBClient.DefColType.COL_CHAR,	emp.Remark = d_remark,		Common.GetLength(d_remark)
 						);	
 
 						if(result != (int)DEF.eux_SUCCESS)
@@ -315,8 +315,8 @@ namespace dravalix.presentation.view.employee
 									UserCard tmpUserCard = new UserCard();
 
 									result = SocketManager.UDBClient.dbRecordWrite( "iUserCard", 2,
-										"C_CardNum",	UDBClient.DefColType.eux_COL_WCHAR,	tmpUserCard.CardNum = d_cardnum,	Common.GetLength(d_cardnum),
-										"L_UID",		UDBClient.DefColType.eux_COL_INT,	tmpUserCard.ID = UID,				longSize
+										"C_CardNum",	UDBClient.DefColType.COL_VCHAR,	tmpUserCard.CardNum = d_cardnum,	Common.GetLength(d_cardnum),
+										"L_UID",		UDBClient.DefColType.COL_LONG,	tmpUserCard.ID = UID,				longSize
 									);
 
 									if(result != (int)DEF.eux_SUCCESS)
@@ -339,14 +339,14 @@ namespace dravalix.presentation.view.employee
 							// doesn't. A missing row is inserted only when data exists. Read
 							// results other than SUCCESS or END skip the table without changing
 							// ret.
-							result = SocketManager.UDBClient.dbRecordRead( "iUserFinger", 1, strClauseModify, "L_UID", UDBClient.DefColType.eux_COL_INT, dbIdx, longSize, dbLength );
+							result = SocketManager.UDBClient.dbRecordRead( "iUserFinger", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
 							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
 							{
 								if(string.IsNullOrEmpty(d_textfir) == false)
 								{
 									result = SocketManager.UDBClient.dbRecordUpdate( "iUserFinger", 2, strClauseModify,
-										"L_IsWideChar",	UDBClient.DefColType.eux_COL_INT,	d_iswidechar,	4,
-										"B_TextFIR",	UDBClient.DefColType.eux_COL_BLOB,	d_textfir,		Common.GetLength(d_textfir)
+										"L_IsWideChar",	UDBClient.DefColType.COL_LONG,	d_iswidechar,	4,
+										"B_TextFIR",	UDBClient.DefColType.COL_LVBINARY,	d_textfir,		Common.GetLength(d_textfir)
 										);
 
 									if(result != (byte)DEF.eux_SUCCESS)
@@ -374,9 +374,9 @@ namespace dravalix.presentation.view.employee
 								if(string.IsNullOrEmpty(d_textfir) == false)
 								{
 									result = SocketManager.UDBClient.dbRecordWrite( "iUserFinger", 3,
-										"L_UID",		UDBClient.DefColType.eux_COL_INT,	UID,			4,
-										"L_IsWideChar",	UDBClient.DefColType.eux_COL_INT,	d_iswidechar,	4,
-										"B_TextFIR",	UDBClient.DefColType.eux_COL_BLOB,	d_textfir,		Common.GetLength(d_textfir)
+										"L_UID",		UDBClient.DefColType.COL_LONG,	UID,			4,
+										"L_IsWideChar",	UDBClient.DefColType.COL_LONG,	d_iswidechar,	4,
+										"B_TextFIR",	UDBClient.DefColType.COL_LVBINARY,	d_textfir,		Common.GetLength(d_textfir)
 									);
 
 									if(result != (int)DEF.eux_SUCCESS)
@@ -390,7 +390,7 @@ namespace dravalix.presentation.view.employee
 							#endregion
 							#region iUserPicture Modify
 							strClauseModify = string.Format( "where L_UID = {0}", UID );
-							result = SocketManager.UDBClient.dbRecordRead( "iUserPicture", 1, strClauseModify, "L_UID", UDBClient.DefColType.eux_COL_INT, dbIdx, longSize, dbLength );
+							result = SocketManager.UDBClient.dbRecordRead( "iUserPicture", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
 
 							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
 							{
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view.employee
 								if(d_picture != null && l_picture > Marshal.SizeOf(typeof(Picture_header)))
 								{
 									result = SocketManager.UDBClient.dbRecordUpdate( "iUserPicture", 1, strClauseModify,
-										"B_Picture", UDBClient.DefColType.eux_COL_BLOB, (byte[])d_picture.Clone(), l_picture
+										"B_Picture", UDBClient.DefColType.COL_BINARY, (byte[])d_picture.Clone(), l_picture
 									);
 
 									if(result != (byte)DEF.eux_SUCCESS)
@@ -422,8 +422,8 @@ namespace dravalix.presentation.view.employee
 								if(d_picture != null && l_picture > Marshal.SizeOf(typeof(Picture_header)))
 								{
 									result = SocketManager.UDBClient.dbRecordWrite( "iUserPicture", 2,
-										"L_UID",		UDBClient.DefColType.eux_COL_INT,	UID,		longSize,
-										"B_Picture",	UDBClient.DefColType.eux_COL_BLOB,	d_picture,	l_picture
+										"L_UID",		UDBClient.DefColType.COL_LONG,	UID,		longSize,
+										"B_Picture",	UDBClient.DefColType.COL_BINARY,	d_picture,	l_picture
 									);
 
 									if(result != (int)DEF.eux_SUCCESS)
@@ -444,14 +444,14 @@ namespace dravalix.presentation.view.employee
 							dbLength = new byte[4];
 
 							strClauseModify = string.Format( "where L_UID = {0}", UID );
-							result = SocketManager.UDBClient.dbRecordRead( "iUserFace", 1, strClauseModify, "L_UID", UDBClient.DefColType.eux_COL_INT, dbIdx, longSize, dbLength );
+							result = SocketManager.UDBClient.dbRecordRead( "iUserFace", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
 							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
 							{
 								if(l_faceA > 0)
 								{
 									result = SocketManager.UDBClient.dbRecordUpdate( "iUserFace", 2, strClauseModify,
-										"L_UID",	UDBClient.DefColType.eux_COL_INT,	UID,		4,
-										"B_Face",	UDBClient.DefColType.eux_COL_BLOB,	d_faceA,	l_faceA
+										"L_UID",	UDBClient.DefColType.COL_LONG,	UID,		4,
+										"B_Face",	UDBClient.DefColType.COL_LVBINARY,	d_faceA,	l_faceA
 										);
 
 									if(result != (byte)DEF.eux_SUCCESS)
@@ -478,8 +478,8 @@ namespace dravalix.presentation.view.employee
 								if(l_faceA > 0)
 								{
 									result = SocketManager.UDBClient.dbRecordWrite( "iUserFace", 2,
-										"L_UID",	UDBClient.DefColType.eux_COL_INT,	UID,		4,
-										"B_Face",	UDBClient.DefColType.eux_COL_BLOB,	d_faceA,	l_faceA
+										"L_UID",	UDBClient.DefColType.COL_LONG,	UID,		4,
+										"B_Face",	UDBClient.DefColType.COL_LVBINARY,	d_faceA,	l_faceA
 										);
 
 									if(result != (int)DEF.eux_SUCCESS)
@@ -496,14 +496,14 @@ namespace dravalix.presentation.view.employee
 							dbLength = new byte[4];
 
 							strClauseModify = string.Format( "where L_UID = {0}", UID );
-							result = SocketManager.UDBClient.dbRecordRead( "iUserIris", 1, strClauseModify, "L_UID", UDBClient.DefColType.eux_COL_INT, dbIdx, longSize, dbLength );
+							result = SocketManager.UDBClient.dbRecordRead( "iUserIris", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
 							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
 							{
 								if(l_iris > 0)
 								{
 									result = SocketManager.UDBClient.dbRecordUpdate( "iUserIris", 2, strClauseModify,
-										"L_UID",	UDBClient.DefColType.eux_COL_INT,	UID,	4,
-										"B_Iris",	UDBClient.DefColType.eux_COL_BLOB,	d_iris,	l_iris
+										"L_UID",	UDBClient.DefColType.COL_LONG,	UID,	4,
+										"B_Iris",	UDBClient.DefColType.COL_LVBINARY,	d_iris,	l_iris
 										);
 
 									if(result != (byte)DEF.eux_SUCCESS)
@@ -530,8 +530,8 @@ namespace dravalix.presentation.view.employee
 								if(l_iris > 0)
 								{
 									result = SocketManager.UDBClient.dbRecordWrite( "iUserIris", 2,
-										"L_UID",	UDBClient.DefColType.eux_COL_INT,	UID,	4,
-										"B_Iris",	UDBClient.DefColType.eux_COL_BLOB,	d_iris,	l_iris
+										"L_UID",	UDBClient.DefColType.COL_LONG,	UID,	4,
+										"B_Iris",	UDBClient.DefColType.COL_LVBINARY,	d_iris,	l_iris
 										);
 
 									if(result != (int)DEF.eux_SUCCESS)
@@ -561,12 +561,12 @@ namespace dravalix.presentation.view.employee
 								result = SocketManager.UDBClient.dbRecordDelete( "iUserMobileKey", strClauseModify);
 
 								result = SocketManager.UDBClient.dbRecordWrite( "iUserMobileKey", 6,
-									"L_UID",			UDBClient.DefColType.eux_COL_INT,	UID,				longSize,
-									"C_MobilePhone",	UDBClient.DefColType.eux_COL_WCHAR,	d_mobilephone,		Common.GetLength( d_mobilephone ),
-									"C_CountryCode",	UDBClient.DefColType.eux_COL_WCHAR,	d_countrycode,		Common.GetLength( d_countrycode ),
-									"L_KeyType",		UDBClient.DefColType.eux_COL_INT,	d_mobile_keytype,	longSize,
-									"C_ImkeyPeriod",	UDBClient.DefColType.eux_COL_CHAR,	d_mobile_period,	Common.GetLength( d_mobile_period ),
-									"L_NowIssue",		UDBClient.DefColType.eux_COL_INT,	d_imkeyissue,		longSize
+									"L_UID",			UDBClient.DefColType.COL_LONG,	UID,				longSize,
+									"C_MobilePhone",	UDBClient.DefColType.COL_VCHAR,	d_mobilephone,		Common.GetLength( d_mobilephone ),
+									"C_CountryCode",	UDBClient.DefColType.COL_VCHAR,	d_countrycode,		Common.GetLength( d_countrycode ),
+									"L_KeyType",		UDBClient.DefColType.COL_LONG,	d_mobile_keytype,	longSize,
+									"C_ImkeyPeriod",	UDBClient.DefColType.COL_VCHAR,	d_mobile_period,	Common.GetLength( d_mobile_period ),
+									"L_NowIssue",		UDBClient.DefColType.COL_LONG,	d_imkeyissue,		longSize
 								);
 
 								// Only EXEC_SET_PARAM_FAIL aborts here. Other non-success codes
@@ -612,8 +612,8 @@ namespace dravalix.presentation.view.employee
 									foreach( var d in lstUseAG )
 									{
 										result = SocketManager.UDBClient.dbRecordWrite( "iAdminRestrict", 2,
-											"L_UID",			UDBClient.DefColType.eux_COL_INT,	UID,	4,
-											"C_AccessGroup",	UDBClient.DefColType.eux_COL_WCHAR,	d.Code,	Common.GetLength( d.Code )
+											"L_UID",			UDBClient.DefColType.COL_LONG,	UID,	4,
+											"C_AccessGroup",	UDBClient.DefColType.COL_CHAR,	d.Code,	Common.GetLength( d.Code )
 											);
 
 										if(result != (int)DEF.eux_SUCCESS)
@@ -637,8 +637,8 @@ namespace dravalix.presentation.view.employee
 Skip_SaveTran:
 					if ( ret )
 					{
-						result = SocketManager.UDBClient.dbExecuteTransact( (byte)UDBDef.eum_Transact.INXTRAN_COMMIT );
-						result = SocketManager.UDBClient.dbSetTransactMode( (byte)UDBDef.eum_Transact.INXMODE_TRANSACT_ON );
+						result = SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_COMMIT );
+						result = SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
 						// Only the mode switch result is checked here, because result has already
 						// been overwritten by the commit call above. At this point the data is
 						// committed, so returning false skips the history, cache and broadcast
@@ -651,7 +651,7 @@ Skip_SaveTran:
 						int iBefore = (int)STATUS.BEFORE_DATA;
 						SaveHistoyUser( SystemConfig.LogonInfo.sName, iBefore );
 
-						m_dbFunc.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid, LOG.PROGRAM_START, (LOG)DEF.eum_LOG_LEVEL.INX_LOG_INFORMATION, (LOG)LOG_CLASS.CLASS_ADMIN, UID.ToString().PadLeft( SystemConfig.ServerConfig.uidCipher, '0' ), "" );
+						m_dbFunc.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, (LOG)DEF.eum_LOG_LEVEL.INX_LOG_INFORMATION, (LOG)LOG_CLASS.CLASS_ADMIN, UID.ToString().PadLeft( SystemConfig.ServerConfig.uidCipher, '0' ), "" );
 						// The pause differs by database type, 500 ms for Firebird and 100 ms
 						// otherwise. It sits between the commit and the cache updates and client
 						// broadcast below.
@@ -671,7 +671,7 @@ Skip_SaveTran:
 						SystemConfig.EmployeeInfo.Update(emp);
 
 						if(ev !=null)
-							ev(JOB.USER, UID);
+							ev(JOB.MODIFY, UID);
 
 						// notify clients of the changed user data.
 						CHANGED_USERDATA_PROPERTY_1 prop = new CHANGED_USERDATA_PROPERTY_1();
@@ -681,7 +681,7 @@ Skip_SaveTran:
 						// The finger and RFID change flags travel with the broadcast and are
 						// cleared afterwards. If this order is swapped, clients would be told that
 						// nothing changed.
-						m_socFunc.BroadcastClientModify(JOB.SETTING, JOB.USER, UID, prop, new CHANGED_USERDATA_PROPERTY_2()); 
+						m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, UID, prop, new CHANGED_USERDATA_PROPERTY_2()); 
 
 						m_ChangedFinger = false;
 						m_ChangedRFID = false;
@@ -689,21 +689,21 @@ Skip_SaveTran:
 						// The auto-download entry for this user is queued again with the saved
 						// access group and office. It is queued only after commit, so devices
 						// never fetch data that was rolled back.
-						m_dbFunc.InsertAutoDownList( JOB.MODIFY, JOB.USER, UID, d_accessgroup, d_office );
+						m_dbFunc.InsertAutoDownList( JOB.JOB_USER, JOB.MODIFY, UID, d_accessgroup, d_office );
 						MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.MLU_modify_complete ) );						
 					}
 					else
 					{
-						SocketManager.UDBClient.dbExecuteTransact( (byte)UDBDef.eum_Transact.INXTRAN_ROLLBACK );
-						SocketManager.UDBClient.dbSetTransactMode( (byte)UDBDef.eum_Transact.INXMODE_TRANSACT_ON );
+						SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK );
+						SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
 						log.Error( strErrorMsg );
 						MessageBoxEx.Show( strErrorMsg );
 					}
 				}
 				catch(Exception exception)
 				{
-					SocketManager.UDBClient.dbExecuteTransact( (byte)UDBDef.eum_Transact.INXTRAN_ROLLBACK );
-					SocketManager.UDBClient.dbSetTransactMode( (byte)UDBDef.eum_Transact.INXMODE_TRANSACT_ON );
+					SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK );
+					SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
 					log.Error( "[R:tUser] Fail to Modify Employe", exception, new StackTrace() );
 					MessageBoxEx.Show( "[R:tUser] Fail to Modify Employe" );
 					return false;

@@ -25,7 +25,7 @@ namespace dravalix.presentation.view.map
 
         #region Field
 
-        LogManager log = new dravalix.common.LogManager(LogType.FILE);
+        LogManager log = new dravalix.common.LogManager(LogType.Manager);
         MapImages m_curMapImages = new dravalix.datamodel.MapImages();
         /// <summary>
         /// Codes of zones removed from the plan in this session. Save resets their cached position
@@ -232,11 +232,11 @@ namespace dravalix.presentation.view.map
                         ret = SocketManager.UDBClient.dbRecordDelete("tMapImage", selWhere);
 
                         ret = SocketManager.UDBClient.dbRecordWrite("tMapImage", 5,
-                            "C_Code", UDBClient.DefColType.DEF_STRING, img.Code, Common.GetLength(img.Code),
-                            "C_Name", UDBClient.DefColType.DEF_KSSTRING, (object)img.Name, Common.GetLength(img.Name),
-                            "C_FileName", UDBClient.DefColType.DEF_STRING, img.FileName, Common.GetLength(img.FileName),
-                            "L_FileSize", UDBClient.DefColType.DEF_LONG, img.FileSize, 4,
-                            "B_FileData", UDBClient.DefColType.DEF_BLOB, ImgBuffer, ImgBuffer.Length);
+                            "C_Code", UDBClient.DefColType.COL_CHAR, img.Code, Common.GetLength(img.Code),
+                            "C_Name", UDBClient.DefColType.COL_VCHAR, (object)img.Name, Common.GetLength(img.Name),
+                            "C_FileName", UDBClient.DefColType.COL_VCHAR, img.FileName, Common.GetLength(img.FileName),
+                            "L_FileSize", UDBClient.DefColType.COL_LONG, img.FileSize, 4,
+                            "B_FileData", UDBClient.DefColType.COL_LVBINARY, ImgBuffer, ImgBuffer.Length);
 
                         // A failed write returns before the cache or any marker position is
                         // touched.
@@ -257,9 +257,9 @@ namespace dravalix.presentation.view.map
                 {
                     //도면 좌표
                     ret = SocketManager.UDBClient.dbRecordWrite("iMapDrawing", 3,
-                        "C_MapCode", UDBClient.DefColType.DEF_STRING, img.Code, Common.GetLength(img.Code),
-                        "L_PosX", UDBClient.DefColType.DEF_LONG, img.PosX, 4,
-                        "L_PosY", UDBClient.DefColType.DEF_LONG, img.PosY, 4);
+                        "C_MapCode", UDBClient.DefColType.COL_VCHAR, img.Code, Common.GetLength(img.Code),
+                        "L_PosX", UDBClient.DefColType.COL_LONG, img.PosX, 4,
+                        "L_PosY", UDBClient.DefColType.COL_LONG, img.PosY, 4);
 
                     if (ret != 0)
                         break;
@@ -272,9 +272,9 @@ namespace dravalix.presentation.view.map
                 }
 
                 SocketFunction func = new SocketFunction();
-                func.BroadcastClientModify(JOB.MAP, JOB.SAVE, 0);
+                func.BroadcastClientModify(JOB.MAP, JOB.MODIFY, 0);
                 dravalix.socket.DBFunction fun = new dravalix.socket.DBFunction();
-                fun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.DRAWING, LOG.SET, LOG.SAVE, "", m_fileName);
+                fun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_MODIFY, "", m_fileName);
             }
 
             // Runs even when no plan image is set.
@@ -326,10 +326,10 @@ namespace dravalix.presentation.view.map
             m_curMapImages.Clear();
 
             SocketFunction func = new SocketFunction();
-            func.BroadcastClientModify(JOB.MAP, JOB.SAVE, 0);
+            func.BroadcastClientModify(JOB.MAP, JOB.MODIFY, 0);
 
             dravalix.socket.DBFunction fun = new dravalix.socket.DBFunction();
-            fun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.DRAWING, LOG.SET, LOG.DELETE, "", "");
+            fun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_DELETE, "", "");
             DialogResult = DialogResult.OK;
         }
 

@@ -76,7 +76,7 @@ namespace dravalix.presentation.view.map
         private string m_fileName;
         private int m_fileSize = 0;
 
-		private LogManager log = new LogManager(LogType.FILE);
+		private LogManager log = new LogManager(LogType.Manager);
 
 		public RegTerminalDrawingFm()
 		{
@@ -275,7 +275,7 @@ namespace dravalix.presentation.view.map
 		{
 			// Only deletion is handled. A removed terminal leaves the working set and the drawing,
 			// and its padded TID is queued in m_delTerminal.
-			if (type == JOB.DEL)
+			if (type == JOB.DELETE)
             {
                 this.m_curMapTerminals.Remove(tid);
                 this.ptbDrawing.Controls.RemoveByKey(tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
@@ -376,11 +376,11 @@ namespace dravalix.presentation.view.map
             // The column count 5 must match the number of (name, type, value, length) groups that
             // follow.
             byte ret = SocketManager.UDBClient.dbRecordWrite("tMapImage", 5, new object[] {
-                "C_Code", UDBClient.DefColType.COLTYPE_STRING,  this.txtCode.Text,      Common.GetLength(this.txtCode.Text),
-                "C_Name",  UDBClient.DefColType.COLTYPE_MBSTRING,  this.txtName.Text,    Common.GetLength(this.txtName.Text),
-                "C_FileName",       UDBClient.DefColType.COLTYPE_STRING,    this.m_fileName,              Common.GetLength(this.m_fileName),
-                "L_FileSize",       UDBClient.DefColType.COLTYPE_INT,       this.m_fileSize,              sizeof(int), 
-                "B_FileData",       UDBClient.DefColType.COLTYPE_BINARY,    fileData,           fileData.Length
+                "C_Code", UDBClient.DefColType.COL_CHAR,  this.txtCode.Text,      Common.GetLength(this.txtCode.Text),
+                "C_Name",  UDBClient.DefColType.COL_VCHAR,  this.txtName.Text,    Common.GetLength(this.txtName.Text),
+                "C_FileName",       UDBClient.DefColType.COL_VCHAR,    this.m_fileName,              Common.GetLength(this.m_fileName),
+                "L_FileSize",       UDBClient.DefColType.COL_LONG,       this.m_fileSize,              sizeof(int), 
+                "B_FileData",       UDBClient.DefColType.COL_LVBINARY,    fileData,           fileData.Length
 			});
 
             if (ret != 0)
@@ -404,12 +404,12 @@ namespace dravalix.presentation.view.map
                 // Count 6 matches the six column groups. A failed row is logged and skipped, so
                 // the map stays registered with only the rows that were written.
                 ret = SocketManager.UDBClient.dbRecordWrite("iMapTerminal", 6, new object[] {
-                        "C_MapCode", UDBClient.DefColType.COLTYPE_STRING,   mapItem.MapCode,    Common.GetLength(mapItem.MapCode),
-                        "L_TID",     UDBClient.DefColType.COLTYPE_INT,      mapItem.TID,        sizeof(int), 
-                        "L_Type",    UDBClient.DefColType.COLTYPE_INT,      mapItem.Type,       sizeof(int), 
-                        "L_PosX",    UDBClient.DefColType.COLTYPE_INT,      mapItem.PosX,       sizeof(int), 
-                        "L_PosY",    UDBClient.DefColType.COLTYPE_INT,      mapItem.PosY,       sizeof(int),
-                        "L_Size",    UDBClient.DefColType.COLTYPE_INT,      mapItem.Size,       sizeof(int)
+                        "C_MapCode", UDBClient.DefColType.COL_VCHAR,   mapItem.MapCode,    Common.GetLength(mapItem.MapCode),
+                        "L_TID",     UDBClient.DefColType.COL_LONG,      mapItem.TID,        sizeof(int), 
+                        "L_Type",    UDBClient.DefColType.COL_LONG,      mapItem.Type,       sizeof(int), 
+                        "L_PosX",    UDBClient.DefColType.COL_LONG,      mapItem.PosX,       sizeof(int), 
+                        "L_PosY",    UDBClient.DefColType.COL_LONG,      mapItem.PosY,       sizeof(int),
+                        "L_Size",    UDBClient.DefColType.COL_LONG,      mapItem.Size,       sizeof(int)
                     });
 
                 if (ret != 0)
@@ -434,10 +434,10 @@ namespace dravalix.presentation.view.map
 			SocketFunction function = new SocketFunction();
 			// Register, modify and delete all broadcast JOB.CHANGE for TableType.MapImage, with 0
 			// as the id.
-			function.BroadcastClientModify(JOB.CHANGE, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
+			function.BroadcastClientModify(JOB.MAP, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
 
 			DBFunction dacom = new DBFunction();
-			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ADMIN, LOG.ADMIN_BOARD_MANAGE, LOG.ADMIN_BOARD_MANAGE_ADD, this.txtCode.Text, "");
+			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_INSERT, this.txtCode.Text, "");
 
 			// After a successful register the drawing, inputs and working set are reset for the
 			// next entry.
@@ -487,16 +487,16 @@ namespace dravalix.presentation.view.map
             {
                 byte[] fileData = ImgBuffer;
                 ret = SocketManager.UDBClient.dbRecordUpdate("tMapImage", 4, tWhere, new object[] {
-                        "c_Name",     UDBClient.DefColType.COLTYPE_MBSTRING, name,            Common.GetLength(name),
-                        "C_FileName", UDBClient.DefColType.COLTYPE_STRING,   this.m_fileName, Common.GetLength(this.m_fileName),
-                        "L_FileSize", UDBClient.DefColType.COLTYPE_INT,      this.m_fileSize,  imgBinaryLen, 
-                        "B_FileData", UDBClient.DefColType.COLTYPE_BINARY,   fileData,        fileData.Length
+                        "c_Name",     UDBClient.DefColType.COL_VCHAR, name,            Common.GetLength(name),
+                        "C_FileName", UDBClient.DefColType.COL_VCHAR,   this.m_fileName, Common.GetLength(this.m_fileName),
+                        "L_FileSize", UDBClient.DefColType.COL_LONG,      this.m_fileSize,  imgBinaryLen, 
+                        "B_FileData", UDBClient.DefColType.COL_LVBINARY,   fileData,        fileData.Length
                     });
             }
             else
             {
                 ret = SocketManager.UDBClient.dbRecordUpdate("tMapImage", 1, tWhere, new object[] {
-                        "c_Name",     UDBClient.DefColType.COLTYPE_MBSTRING, name,            Common.GetLength(name)
+                        "c_Name",     UDBClient.DefColType.COL_VCHAR, name,            Common.GetLength(name)
                     });
             }
 
@@ -533,12 +533,12 @@ namespace dravalix.presentation.view.map
             foreach (MapTerminal mapItem in this.m_curMapTerminals.GetMapTerminals())
             {
                 ret = SocketManager.UDBClient.dbRecordWrite("iMapTerminal", 6, new object[] {
-                        "C_MapCode",    UDBClient.DefColType.COLTYPE_STRING,   mapItem.MapCode,    Common.GetLength(mapItem.MapCode),
-                        "L_TID",        UDBClient.DefColType.COLTYPE_INT,      mapItem.TID,        sizeof(int), 
-                        "L_Type",       UDBClient.DefColType.COLTYPE_INT,      mapItem.Type,       sizeof(int), 
-                        "L_PosX",       UDBClient.DefColType.COLTYPE_INT,      mapItem.PosX,       sizeof(int), 
-                        "L_PosY",       UDBClient.DefColType.COLTYPE_INT,      mapItem.PosY,       sizeof(int),
-                        "L_Size",       UDBClient.DefColType.COLTYPE_INT,      mapItem.Size,       sizeof(int)
+                        "C_MapCode",    UDBClient.DefColType.COL_VCHAR,   mapItem.MapCode,    Common.GetLength(mapItem.MapCode),
+                        "L_TID",        UDBClient.DefColType.COL_LONG,      mapItem.TID,        sizeof(int), 
+                        "L_Type",       UDBClient.DefColType.COL_LONG,      mapItem.Type,       sizeof(int), 
+                        "L_PosX",       UDBClient.DefColType.COL_LONG,      mapItem.PosX,       sizeof(int), 
+                        "L_PosY",       UDBClient.DefColType.COL_LONG,      mapItem.PosY,       sizeof(int),
+                        "L_Size",       UDBClient.DefColType.COL_LONG,      mapItem.Size,       sizeof(int)
                     });
 
                 if (ret != 0)
@@ -554,13 +554,13 @@ namespace dravalix.presentation.view.map
             lsvRegData.Items[idx].SubItems[1].Text = this.txtName.Text;
             lsvRegData.Items[idx].SubItems[2].Text = this.m_fileName;
 
-            this.li(JOB.CHANGE, this.txtCode.Text);
+            this.li(JOB.MODIFY, this.txtCode.Text);
 
 			SocketFunction function = new SocketFunction();
-			function.BroadcastClientModify(JOB.CHANGE, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
+			function.BroadcastClientModify(JOB.MAP, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
 
 			DBFunction dacom = new DBFunction();
-			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ADMIN, LOG.ADMIN_BOARD_MANAGE, LOG.ADMIN_BOARD_MANAGE_MODIFY, this.txtCode.Text, "");
+			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_MODIFY, this.txtCode.Text, "");
 
 			ptbDrawing.Controls.Clear();
 			ptbDrawing.BackgroundImage = null;
@@ -628,14 +628,14 @@ namespace dravalix.presentation.view.map
             SystemConfig.MapTerminals.Remove(this.txtCode.Text);
             this.m_curMapTerminals.Remove(this.txtCode.Text);
 
-            this.li(JOB.DEL, this.txtCode.Text);
+            this.li(JOB.DELETE, this.txtCode.Text);
 
 
             SocketFunction function = new SocketFunction();
-            function.BroadcastClientModify(JOB.CHANGE, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
+            function.BroadcastClientModify(JOB.MAP, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
 
 			DBFunction dacom = new DBFunction();
-			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ADMIN, LOG.ADMIN_BOARD_MANAGE, LOG.ADMIN_BOARD_MANAGE_DELETE, this.txtCode.Text, "");
+			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_DELETE, this.txtCode.Text, "");
 
 			int idx = GetListItemWithCode(this.txtCode.Text);
 			lsvRegData.Items.RemoveAt(idx);

@@ -22,7 +22,7 @@ namespace dravalix.presentation.view.map
         public string Name { get; set; }
         MapType m_type;
         public List<string> DelCode;
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         public SelectItemMapFm(MapType type)
         {
             InitializeComponent();
@@ -85,7 +85,7 @@ namespace dravalix.presentation.view.map
 
                     // Only a return of 1 lists the image, and only if it is not already on this
                     // map; 153 is logged, and any other value skips the image without a log entry.
-                    byte success = SocketManager.UDBClient.dbRecordRead("iMapDrawing", 1, _szQuery, "C_MapCode", UDBClient.DefColType.COLUMN_TYPE_CHAR, pcMapCode, pcMapCode.Length, pnLength);
+                    byte success = SocketManager.UDBClient.dbRecordRead("iMapDrawing", 1, _szQuery, "C_MapCode", UDBClient.DefColType.COL_CHAR, pcMapCode, pcMapCode.Length, pnLength);
 
                     if (success == 1 && !MapImages.Contains(image.Code))
                     {
@@ -136,11 +136,11 @@ namespace dravalix.presentation.view.map
                 try
                 {
                     success = SocketManager.UDBClient.dbFetchRead("tTerminal", 5, _szQuery,
-                        "L_ID", UDBClient.DefColType.COLUMN_TYPE_INT, pnTID, pnTID.Length, pnTIDLen,
-                        "C_Name", UDBClient.DefColType.COLUMN_TYPE_STR, pszName, pszName.Length, pszNameLen,
-                        "L_FnWork", UDBClient.DefColType.COLUMN_TYPE_INT, pnWork, pnWork.Length, pnWorkLen,
-                        "L_FnMeal", UDBClient.DefColType.COLUMN_TYPE_INT, pnMeal, pnMeal.Length, pnMealLen,
-                        "L_FnSchool", UDBClient.DefColType.COLUMN_TYPE_INT, pnSchool, pnSchool.Length, pnSchoolLen);
+                        "L_ID", UDBClient.DefColType.COL_LONG, pnTID, pnTID.Length, pnTIDLen,
+                        "C_Name", UDBClient.DefColType.COL_VCHAR, pszName, pszName.Length, pszNameLen,
+                        "L_FnWork", UDBClient.DefColType.COL_LONG, pnWork, pnWork.Length, pnWorkLen,
+                        "L_FnMeal", UDBClient.DefColType.COL_LONG, pnMeal, pnMeal.Length, pnMealLen,
+                        "L_FnSchool", UDBClient.DefColType.COL_LONG, pnSchool, pnSchool.Length, pnSchoolLen);
                                         
                     // A 0 from the fetch start or from dbFetchGet means a row was copied into the
                     // buffers; any other value ends the loop.

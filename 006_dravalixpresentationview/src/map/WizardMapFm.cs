@@ -66,7 +66,7 @@ namespace dravalix.presentation.view.map
 		private ucSubBtn btnBefore;
 		private ucSubBtn btnCancel;
 
-		LogManager udb_log = new LogManager(LogType.LT_UDB_LOG);
+		LogManager udb_log = new LogManager(LogType.Database);
 
 		#endregion
 
@@ -388,7 +388,7 @@ namespace dravalix.presentation.view.map
 			{
 				// The count 5 matches the five quadruples of column name, type, value and length.
 				// SINT columns always pass length 4.
-				result = (byte)SocketManager.UDBClient.dbRecordWrite("tMapImage", 5, new object[] { "C_Code", UDBClient.DefColType.CT_STRING, mapImage.Code, Common.GetLength(mapImage.Code), "C_Name", UDBClient.DefColType.CT_WSTRING, mapImage.Name, Common.GetLength(mapImage.Name), "C_FileName", UDBClient.DefColType.CT_STRING, mapImage.FileName, Common.GetLength(mapImage.FileName), "L_FileSize", UDBClient.DefColType.CT_SINT, mapImage.FileSize, 4, "B_FileData", UDBClient.DefColType.CT_SOCIALARY, mapImage.FileData, mapImage.FileData.Length });
+				result = (byte)SocketManager.UDBClient.dbRecordWrite("tMapImage", 5, new object[] { "C_Code", UDBClient.DefColType.COL_CHAR, mapImage.Code, Common.GetLength(mapImage.Code), "C_Name", UDBClient.DefColType.COL_VCHAR, mapImage.Name, Common.GetLength(mapImage.Name), "C_FileName", UDBClient.DefColType.COL_VCHAR, mapImage.FileName, Common.GetLength(mapImage.FileName), "L_FileSize", UDBClient.DefColType.COL_LONG, mapImage.FileSize, 4, "B_FileData", UDBClient.DefColType.COL_LVBINARY, mapImage.FileData, mapImage.FileData.Length });
 
 				// A failed image write returns here. No terminals are written, nothing is
 				// broadcast and the form stays open.
@@ -403,18 +403,18 @@ namespace dravalix.presentation.view.map
 				// (0, 50) gets no iMapDrawing row.
 				if (mapImage.PosX > 0 && mapImage.PosY > 0)
 				{
-					result = (byte)SocketManager.UDBClient.dbRecordWrite("iMapDrawing", 3,	new object[]{"C_MapCode", UDBClient.DefColType.CT_STRING, mapImage.Code, Common.GetLength(mapImage.Code), "L_PosX", UDBClient.DefColType.CT_SINT, mapImage.PosX, 4, "L_PosY", UDBClient.DefColType.CT_SINT, mapImage.PosY, 4});
+					result = (byte)SocketManager.UDBClient.dbRecordWrite("iMapDrawing", 3,	new object[]{"C_MapCode", UDBClient.DefColType.COL_VCHAR, mapImage.Code, Common.GetLength(mapImage.Code), "L_PosX", UDBClient.DefColType.COL_LONG, mapImage.PosX, 4, "L_PosY", UDBClient.DefColType.COL_LONG, mapImage.PosY, 4});
 
 				}
 
 				// The whole map is audited by file name, other images by code.
 				if (mapImage.Code == "****")
 				{
-					dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LC_Setting_SN, LOG.L_auditterminalmap, LOG.LA_ctr_modify_insert, "", mapImage.FileName);
+					dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_TERMINALPOSITION, LOG.PROC_INSERT, "", mapImage.FileName);
 				}
 				else
 				{
-					dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LC_Setting_SN, LOG.L_auditmapdrawing, LOG.LA_ctr_modify_insert, mapImage.Code, "");
+					dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_INSERT, mapImage.Code, "");
 				}			
 			}
 
@@ -425,7 +425,7 @@ namespace dravalix.presentation.view.map
 			foreach (MapTerminal mapTerminal in m_mapTerminals.GetMapTerminals())
 			{
 				// Six quadruples, matching the count 6.
-				result = (byte)SocketManager.UDBClient.dbRecordWrite("iMapTerminal", 6, new object[] { "C_MapCode", UDBClient.DefColType.CT_STRING, mapTerminal.MapCode, Common.GetLength(mapTerminal.MapCode), "L_TID", UDBClient.DefColType.CT_SINT, mapTerminal.TID, 4, "L_Type", UDBClient.DefColType.CT_SINT, mapTerminal.Type, 4, "L_PosX", UDBClient.DefColType.CT_SINT, mapTerminal.PosX, 4, "L_PosY", UDBClient.DefColType.CT_SINT, mapTerminal.PosY, 4, "L_Size", UDBClient.DefColType.CT_SINT, mapTerminal.Size, 4 });
+				result = (byte)SocketManager.UDBClient.dbRecordWrite("iMapTerminal", 6, new object[] { "C_MapCode", UDBClient.DefColType.COL_VCHAR, mapTerminal.MapCode, Common.GetLength(mapTerminal.MapCode), "L_TID", UDBClient.DefColType.COL_LONG, mapTerminal.TID, 4, "L_Type", UDBClient.DefColType.COL_LONG, mapTerminal.Type, 4, "L_PosX", UDBClient.DefColType.COL_LONG, mapTerminal.PosX, 4, "L_PosY", UDBClient.DefColType.COL_LONG, mapTerminal.PosY, 4, "L_Size", UDBClient.DefColType.COL_LONG, mapTerminal.Size, 4 });
 
 				// A failed terminal write is logged and left out of the cache, and the loop goes
 				// on with the rest.

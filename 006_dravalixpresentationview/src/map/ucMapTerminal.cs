@@ -476,7 +476,7 @@ namespace dravalix.presentation.view.map
                  "iMapTerminal"
                 , 1
                 , szWhere
-                , "L_Size"    , UDBClient.DefColType.Int, size                  , 4
+                , "L_Size"    , UDBClient.DefColType.COL_LONG, size                  , 4
             );
             // The cached MapTerminal and the on-screen size change only when the database update
             // returns 0. Any other result leaves both unchanged with no message.

@@ -176,7 +176,7 @@ namespace dravalix.presentation.view.map
             if (e.KeyCode == Keys.Delete)
             {
                 if (this.onUpdate != null)
-                    this.onUpdate(JOB.JOB_ZONE_DEL, this.m_strCode);
+                    this.onUpdate(JOB.DELETE, this.m_strCode);
 
             }
         }

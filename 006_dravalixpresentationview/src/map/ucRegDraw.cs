@@ -189,7 +189,7 @@ namespace dravalix.presentation.view.map
         private void map_onUpdate(JOB type, string code)
         {
             // 이미지 맵이 삭제될 때 처리
-            if (type == JOB.Remove)
+            if (type == JOB.DELETE)
             {
                 // On removal the position goes back to the -1 "not placed" value, the map returns
                 // to the list, and its zone is removed by its code key.

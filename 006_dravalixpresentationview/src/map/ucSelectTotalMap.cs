@@ -19,7 +19,7 @@ namespace dravalix.presentation.view.map
 		public byte[] ImgBuffer;
 		private IContainer components;
 		private Label lblSelect;
-		private AeroButton btnSelect;
+		private dravalix.controls.AeroButton btnSelect;
 		public System.Windows.Forms.TextBox txtMapPath;
 		public System.Windows.Forms.PictureBox picMap;
 
@@ -115,7 +115,7 @@ namespace dravalix.presentation.view.map
 			txtMapPath = new TextBox();
 			lblSelect = new Label();
 			picMap = new PictureBox();
-			btnSelect = new AeroButton();
+			btnSelect = new dravalix.controls.AeroButton();
 			((ISupportInitialize)picMap).BeginInit();
 			base.SuspendLayout();
 			this.txtMapPath.Enabled = false;

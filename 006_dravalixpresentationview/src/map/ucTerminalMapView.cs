@@ -18,8 +18,8 @@ namespace dravalix.presentation.view.map
 {
     public partial class ucTerminalMapView : UserControl, IBasicStyle
     {
-        LogManager log = new LogManager(LogType.FILE);
-        LogManager udb_log = new LogManager(LogType.UDBFILE);
+        LogManager log = new LogManager(LogType.Manager);
+        LogManager udb_log = new LogManager(LogType.Database);
 
         /// <summary>
         /// These keys are also the MultiLanguage keys for the event-list headers. Their order must
@@ -186,7 +186,7 @@ namespace dravalix.presentation.view.map
             // Commands other than these two are ignored by this view.
             switch ((SocketManager.CMD)e.PacketHeader.Command)
             {
-                case SocketManager.CMD.ALM_NEW:
+                case SocketManager.CMD.NOTIFY_TO_CLIENT:
 
                     Time_info time = new Time_info();
 
@@ -208,7 +208,7 @@ namespace dravalix.presentation.view.map
                     });
                     break;
 
-                case SocketManager.CMD.ALM_SER:
+                case SocketManager.CMD.NOTIFY_ACU_ALARM:
                     Time_info t = new Time_info();
 
                     // 알람발생시간 
@@ -339,10 +339,10 @@ namespace dravalix.presentation.view.map
                 // capacity, and a 4-byte buffer that receives the returned length. The count
                 // argument must match the number of columns.
                 ret = SocketManager.UDBClient.dbFetchRead("tMapImage", 4, "", new object[] {
-                    "C_Code", UDBClient.DefColType.Char, code, code.Length, codeLen,
-                    "C_Name", UDBClient.DefColType.VarString, name, name.Length, nameLen,
-                    "C_FileName", UDBClient.DefColType.VarString, filename, filename.Length, filenameLen,
-                    "L_FileSize", UDBClient.DefColType.Long, filesize, filesize.Length, filesizeLen });
+                    "C_Code", UDBClient.DefColType.COL_CHAR, code, code.Length, codeLen,
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length, nameLen,
+                    "C_FileName", UDBClient.DefColType.COL_VCHAR, filename, filename.Length, filenameLen,
+                    "L_FileSize", UDBClient.DefColType.COL_LONG, filesize, filesize.Length, filesizeLen });
 
                 // A return of 0 means a row is ready. WIZ_F_EOF stops the loop, and so does any
                 // other non-zero code. Only 153 is logged as a failure.
@@ -365,7 +365,7 @@ namespace dravalix.presentation.view.map
 
                         SystemConfig.MapImgs.Add(mi);
                     }
-                    else if (ret == SocketManager.WIZ_F_EOF)
+                    else if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                     {
                         break;
                     }
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view.map
                 strQuery = string.Format(" where C_Code = '{0}'", mi.Code.Replace("'", "''"));
 
                 ret = SocketManager.UDBClient.dbRecordRead("tMapImage", 1, strQuery, new object[] {
-                    "B_FileData", UDBClient.DefColType.Binary, filedata, mi.FileSize, filedataLen
+                    "B_FileData", UDBClient.DefColType.COL_LVBINARY, filedata, mi.FileSize, filedataLen
                 });
 
                 if (ret == 0)
@@ -421,8 +421,8 @@ namespace dravalix.presentation.view.map
                     try
                     {
                         ret = SocketManager.UDBClient.dbFetchRead("iMapDrawing", 2, strQuery, new object[] {
-                        "L_PosX", UDBClient.DefColType.Long, posx, posx.Length, posxLen,
-                        "L_PosY", UDBClient.DefColType.Long, posy, posy.Length, posyLen
+                        "L_PosX", UDBClient.DefColType.COL_LONG, posx, posx.Length, posxLen,
+                        "L_PosY", UDBClient.DefColType.COL_LONG, posy, posy.Length, posyLen
                     });
 
                         while (ret == 0)
@@ -439,7 +439,7 @@ namespace dravalix.presentation.view.map
                                 mi.PosX = x;
                                 mi.PosY = y;
                             }
-                            else if (ret == SocketManager.WIZ_F_EOF)
+                            else if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                             {
                                 break;
                             }
@@ -474,12 +474,12 @@ namespace dravalix.presentation.view.map
             try
             {
                 ret = SocketManager.UDBClient.dbFetchRead("iMapTerminal", 6, "", new object[] {
-                    "C_MapCode", UDBClient.DefColType.Char, code, code.Length, codeLen,
-                    "L_TID", UDBClient.DefColType.Long, szTID, szTID.Length, tidLen,
-                    "L_Type", UDBClient.DefColType.Long, type, type.Length, typeLen,
-                    "L_PosX", UDBClient.DefColType.Long, posx, posx.Length, posxLen,
-                    "L_PosY", UDBClient.DefColType.Long, posy, posy.Length, posyLen,
-                    "L_Size", UDBClient.DefColType.Long, size, size.Length, sizeLen
+                    "C_MapCode", UDBClient.DefColType.COL_CHAR, code, code.Length, codeLen,
+                    "L_TID", UDBClient.DefColType.COL_LONG, szTID, szTID.Length, tidLen,
+                    "L_Type", UDBClient.DefColType.COL_LONG, type, type.Length, typeLen,
+                    "L_PosX", UDBClient.DefColType.COL_LONG, posx, posx.Length, posxLen,
+                    "L_PosY", UDBClient.DefColType.COL_LONG, posy, posy.Length, posyLen,
+                    "L_Size", UDBClient.DefColType.COL_LONG, size, size.Length, sizeLen
                 });
 
                 while (ret == 0)
@@ -502,7 +502,7 @@ namespace dravalix.presentation.view.map
                         if (SystemConfig.TerminalInfo.Contains(iTID))
                             SystemConfig.MapTerminals.Add(mi);
                     }
-                    else if (ret == SocketManager.WIZ_F_EOF)
+                    else if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                     {
                         break;
                     }
@@ -970,7 +970,7 @@ namespace dravalix.presentation.view.map
             string strQuery = string.Format(" Where C_MapCode ='{0}'", (m_selectCode ?? string.Empty).Replace("'", "''"));
 
             // The final 4 is the byte length of the Long value.
-            byte ret = SocketManager.UDBClient.dbRecordUpdate("iMapTerminal", 1, strQuery, new object[] { "L_Size", UDBClient.DefColType.Long, size, 4 });
+            byte ret = SocketManager.UDBClient.dbRecordUpdate("iMapTerminal", 1, strQuery, new object[] { "L_Size", UDBClient.DefColType.COL_LONG, size, 4 });
             // The icons have already been resized by the caller. The cache takes the new size only
             // when the server update returns 0.
             if (ret == 0)
@@ -1039,7 +1039,7 @@ namespace dravalix.presentation.view.map
 
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.MENU_VIEW, SubClassType.MENU_NONE);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
 
         private void pnlTop_Paint(object sender, PaintEventArgs e)

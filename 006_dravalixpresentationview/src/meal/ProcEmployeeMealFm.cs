@@ -14,7 +14,7 @@ namespace dravalix.presentation.view.meal
 {
     public partial class ProcEmployeeMealFm : BasicStyle3Fm
     {
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
 
         public ProcEmployeeMealFm()
         {
@@ -193,22 +193,22 @@ namespace dravalix.presentation.view.meal
                         // buffer.
                         rc = SocketManager.UDBClient.dbFetchRead("tEnter", 16,
                                                                    query,
-                                                                   "distinct tEnter.C_Date", UDBClient.DefColType.DEF_COLTYPE_CHAR, datetime, datetime.Length, date_l,
-                                                                   "tEnter.C_Time", UDBClient.DefColType.DEF_COLTYPE_CHAR, time, time.Length, time_l,
-                                                                   "tEnter.L_TID", UDBClient.DefColType.DEF_COLTYPE_LONG, terminal, terminal.Length, terminal_l,
-                                                                   "tEnter.L_UID", UDBClient.DefColType.DEF_COLTYPE_LONG, userId, userId.Length, userId_l,
-                                                                   "tEnter.C_Name", UDBClient.DefColType.DEF_COLTYPE_VARCHAR, name, name.Length, name_l,
-                                                                   "tEnter.C_Unique", UDBClient.DefColType.DEF_COLTYPE_VARCHAR, unique, unique.Length, unique_l,
-                                                                   "tEnter.C_Card", UDBClient.DefColType.DEF_COLTYPE_VARCHAR, card, card.Length, card_l,
-                                                                   "tEnter.L_UserType", UDBClient.DefColType.DEF_COLTYPE_LONG, usertype, usertype.Length, usertype_l,
-                                                                   "tEnter.L_Mode", UDBClient.DefColType.DEF_COLTYPE_LONG, mode, mode.Length, mode_l,
-                                                                   "tEnter.L_MatchingType", UDBClient.DefColType.DEF_COLTYPE_LONG, matching, matching.Length, matching_l,
-                                                                   "tEnter.L_Result", UDBClient.DefColType.DEF_COLTYPE_LONG, result, result.Length, result_l,
-                                                                   "tEnter.C_Property", UDBClient.DefColType.DEF_COLTYPE_VARCHAR, property, property.Length, property_l,
-                                                                   "tEnter.L_JobCode", UDBClient.DefColType.DEF_COLTYPE_LONG, jobcode, jobcode.Length, jobcode_l,
-                                                                   "tEnter.L_IsPicture", UDBClient.DefColType.DEF_COLTYPE_LONG, isPicture, isPicture.Length, isPicture_l,
-                                                                   "tEnter.L_Etc", UDBClient.DefColType.DEF_COLTYPE_LONG, etc, etc.Length, etc_l,
-                                                                   "tEnter.L_Device", UDBClient.DefColType.DEF_COLTYPE_LONG, device, device.Length, device_l);
+                                                                   "distinct tEnter.C_Date", UDBClient.DefColType.COL_CHAR, datetime, datetime.Length, date_l,
+                                                                   "tEnter.C_Time", UDBClient.DefColType.COL_CHAR, time, time.Length, time_l,
+                                                                   "tEnter.L_TID", UDBClient.DefColType.COL_LONG, terminal, terminal.Length, terminal_l,
+                                                                   "tEnter.L_UID", UDBClient.DefColType.COL_LONG, userId, userId.Length, userId_l,
+                                                                   "tEnter.C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length, name_l,
+                                                                   "tEnter.C_Unique", UDBClient.DefColType.COL_VCHAR, unique, unique.Length, unique_l,
+                                                                   "tEnter.C_Card", UDBClient.DefColType.COL_VCHAR, card, card.Length, card_l,
+                                                                   "tEnter.L_UserType", UDBClient.DefColType.COL_LONG, usertype, usertype.Length, usertype_l,
+                                                                   "tEnter.L_Mode", UDBClient.DefColType.COL_LONG, mode, mode.Length, mode_l,
+                                                                   "tEnter.L_MatchingType", UDBClient.DefColType.COL_LONG, matching, matching.Length, matching_l,
+                                                                   "tEnter.L_Result", UDBClient.DefColType.COL_LONG, result, result.Length, result_l,
+                                                                   "tEnter.C_Property", UDBClient.DefColType.COL_VCHAR, property, property.Length, property_l,
+                                                                   "tEnter.L_JobCode", UDBClient.DefColType.COL_LONG, jobcode, jobcode.Length, jobcode_l,
+                                                                   "tEnter.L_IsPicture", UDBClient.DefColType.COL_LONG, isPicture, isPicture.Length, isPicture_l,
+                                                                   "tEnter.L_Etc", UDBClient.DefColType.COL_LONG, etc, etc.Length, etc_l,
+                                                                   "tEnter.L_Device", UDBClient.DefColType.COL_LONG, device, device.Length, device_l);
 
                         // dbFetchRead opens the fetch and each dbFetchGet fills the buffers with
                         // one row. The loop stops at the first code other than ERR_SUCCESS.
@@ -340,7 +340,7 @@ namespace dravalix.presentation.view.meal
                                 " and L_UID = " + item.UID;
                             rc = SocketManager.UDBClient.dbRecordRead("tMealEnter", 1,
                                                                         query,
-                                                                        "L_UID", UDBClient.DefColType.DEF_COLTYPE_LONG, type, type.Length, type_l);
+                                                                        "L_UID", UDBClient.DefColType.COL_LONG, type, type.Length, type_l);
                             #endregion
                             #region [3]일식대정보
                             // A record is written only when no row with this key exists yet.
@@ -367,10 +367,10 @@ namespace dravalix.presentation.view.meal
                                     // the four LONG values are used afterwards.
                                     rc = SocketManager.UDBClient.dbRecordRead("iMealPay", 4,
                                                                                 query1,
-                                                                                "L_Menu1", UDBClient.DefColType.DEF_COLTYPE_LONG, menu1, menu1.Length, type_l,
-                                                                                "L_Menu2", UDBClient.DefColType.DEF_COLTYPE_LONG, menu2, menu2.Length, type_l,
-                                                                                "L_Menu3", UDBClient.DefColType.DEF_COLTYPE_LONG, menu3, menu3.Length, type_l,
-                                                                                "L_Menu4", UDBClient.DefColType.DEF_COLTYPE_LONG, menu4, menu4.Length, type_l);
+                                                                                "L_Menu1", UDBClient.DefColType.COL_LONG, menu1, menu1.Length, type_l,
+                                                                                "L_Menu2", UDBClient.DefColType.COL_LONG, menu2, menu2.Length, type_l,
+                                                                                "L_Menu3", UDBClient.DefColType.COL_LONG, menu3, menu3.Length, type_l,
+                                                                                "L_Menu4", UDBClient.DefColType.COL_LONG, menu4, menu4.Length, type_l);
                                     if (rc == DLL_ERRORCODE.ERR_SUCCESS)
                                     {
                                         int t1 = BitConverter.ToInt32(menu1, 0);
@@ -424,17 +424,17 @@ namespace dravalix.presentation.view.meal
                                 query = "tMealEnter";
                                 // The count 11 must match the number of column groups that follow.
                                 rc = SocketManager.UDBClient.dbRecordWrite(query, 11,
-                                                                     "C_StatsDate", UDBClient.DefColType.DEF_COLTYPE_CHAR, statsDate, Common.GetLength(statsDate),
-                                                                     "C_Date", UDBClient.DefColType.DEF_COLTYPE_CHAR, item.Date, Common.GetLength(item.Date),
-                                                                     "C_Time", UDBClient.DefColType.DEF_COLTYPE_CHAR, item.Time, Common.GetLength(item.Time),
-                                                                     "L_TID", UDBClient.DefColType.DEF_COLTYPE_LONG, item.TID, 4,
-                                                                     "L_UID", UDBClient.DefColType.DEF_COLTYPE_LONG, item.UID, 4,
-                                                                     "L_MealType", UDBClient.DefColType.DEF_COLTYPE_LONG, mealTimeCount, 4,
-                                                                     "C_Menu", UDBClient.DefColType.DEF_COLTYPE_CHAR, mealMenu, Common.GetLength(mealMenu),
-                                                                     "L_MealPay", UDBClient.DefColType.DEF_COLTYPE_LONG, payCount, 4,
-                                                                     "C_Reason", UDBClient.DefColType.DEF_COLTYPE_CHAR, reason, Common.GetLength(reason),
-                                                                     "C_Upmode", UDBClient.DefColType.DEF_COLTYPE_CHAR, upMode, Common.GetLength(upMode),
-                                                                     "L_MealCount", UDBClient.DefColType.DEF_COLTYPE_LONG, mealCount, 4);
+                                                                     "C_StatsDate", UDBClient.DefColType.COL_CHAR, statsDate, Common.GetLength(statsDate),
+                                                                     "C_Date", UDBClient.DefColType.COL_CHAR, item.Date, Common.GetLength(item.Date),
+                                                                     "C_Time", UDBClient.DefColType.COL_CHAR, item.Time, Common.GetLength(item.Time),
+                                                                     "L_TID", UDBClient.DefColType.COL_LONG, item.TID, 4,
+                                                                     "L_UID", UDBClient.DefColType.COL_LONG, item.UID, 4,
+                                                                     "L_MealType", UDBClient.DefColType.COL_LONG, mealTimeCount, 4,
+                                                                     "C_Menu", UDBClient.DefColType.COL_CHAR, mealMenu, Common.GetLength(mealMenu),
+                                                                     "L_MealPay", UDBClient.DefColType.COL_LONG, payCount, 4,
+                                                                     "C_Reason", UDBClient.DefColType.COL_CHAR, reason, Common.GetLength(reason),
+                                                                     "C_Upmode", UDBClient.DefColType.COL_CHAR, upMode, Common.GetLength(upMode),
+                                                                     "L_MealCount", UDBClient.DefColType.COL_LONG, mealCount, 4);
 
                                 if (rc != DLL_ERRORCODE.ERR_SUCCESS)
                                 {
@@ -479,7 +479,7 @@ namespace dravalix.presentation.view.meal
                     // or not processing succeeded, and its detail is the start and end dates
                     // joined into 16 digits.
                     Application.DoEvents();
-                    new DBFunction().DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.AUTHORITY_USER, LOG.MEAL_MASTER, LOG.EXECUTE, uid,
+                    new DBFunction().DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_PROC_MEAL_MANUALLY, LOG.PROC_APPLY, uid,
                                                         this.dtpStart.Value.ToString("yyyyMMdd") + this.dtpEnd.Value.ToString("yyyyMMdd"));
                     #endregion
 
@@ -523,9 +523,9 @@ namespace dravalix.presentation.view.meal
                 string query = "WHERE a.C_Code = b.C_Code2 AND b.C_Code1 = (SELECT C_Meal FROM tEmploye WHERE L_UID = " + uid + ")";
                 byte rc = SocketManager.UDBClient.dbFetchRead(DBQuery.Q_FROM_IMEAL_JOIN_TMEALINFO, (byte)3,
                                                                query,
-                                                               "a.L_MealType", UDBClient.DefColType.DEF_COLTYPE_LONG, type, type.Length, type_l,
-                                                               "a.C_MealTime1", UDBClient.DefColType.DEF_COLTYPE_VARCHAR, mealTime1, mealTime1.Length, mealTime1_l,
-                                                               "a.C_MealTime2", UDBClient.DefColType.DEF_COLTYPE_VARCHAR, mealTime2, mealTime2.Length, mealTime2_l);
+                                                               "a.L_MealType", UDBClient.DefColType.COL_LONG, type, type.Length, type_l,
+                                                               "a.C_MealTime1", UDBClient.DefColType.COL_VCHAR, mealTime1, mealTime1.Length, mealTime1_l,
+                                                               "a.C_MealTime2", UDBClient.DefColType.COL_VCHAR, mealTime2, mealTime2.Length, mealTime2_l);
 
                 while (rc == DLL_ERRORCODE.ERR_SUCCESS)
                 {
@@ -641,8 +641,8 @@ namespace dravalix.presentation.view.meal
                             + ")";
             rc = SocketManager.UDBClient.dbRecordRead(DBQuery.Q_FROM_IMEAL_JOIN_TMEALINFO, (byte)2,
                                                          query,
-                                                         "a.C_MealTime1", UDBClient.DefColType.DEF_COLTYPE_CHAR, mealTime1, mealTime1.Length, mealTime1_l,
-                                                         "a.C_MealTime2", UDBClient.DefColType.DEF_COLTYPE_CHAR, mealTime2, mealTime2.Length, mealTime2_l);
+                                                         "a.C_MealTime1", UDBClient.DefColType.COL_CHAR, mealTime1, mealTime1.Length, mealTime1_l,
+                                                         "a.C_MealTime2", UDBClient.DefColType.COL_CHAR, mealTime2, mealTime2.Length, mealTime2_l);
             if (rc == DLL_ERRORCODE.ERR_SUCCESS)
             {
                 string mealTime1_item = Common.GetString(mealTime1, 0, BitConverter.ToInt32(mealTime1_l, 0));

@@ -144,7 +144,7 @@ namespace dravalix.presentation.view.meal
                 // Each column binds a receive buffer and a 4-byte length slot; the length slot
                 // holds the bytes actually returned, so only that many buffer bytes are turned
                 // into text for each row.
-                if (SocketManager.UDBClient.dbFetchRead("iMeal", 6, strWhere, new object[] { "C_Code", UDBClient.DefColType.C_BYTE, caCode, caCode.Length, nSize1, "C_Name", UDBClient.DefColType.C_STRING, caName, caName.Length, nSize2, "L_MealType", UDBClient.DefColType.C_LONG, mealType, 4, nSize3, "L_MealLimit", UDBClient.DefColType.C_LONG, mealLimit, 4, nSize4, "C_MealTime1", UDBClient.DefColType.C_BYTE, mealTime1, mealTime1.Length, nSize5, "C_MealTime2", UDBClient.DefColType.C_BYTE, mealTime2, mealTime2.Length, nSize6 }) == 0)
+                if (SocketManager.UDBClient.dbFetchRead("iMeal", 6, strWhere, new object[] { "C_Code", UDBClient.DefColType.COL_CHAR, caCode, caCode.Length, nSize1, "C_Name", UDBClient.DefColType.COL_VCHAR, caName, caName.Length, nSize2, "L_MealType", UDBClient.DefColType.COL_LONG, mealType, 4, nSize3, "L_MealLimit", UDBClient.DefColType.COL_LONG, mealLimit, 4, nSize4, "C_MealTime1", UDBClient.DefColType.COL_VCHAR, mealTime1, mealTime1.Length, nSize5, "C_MealTime2", UDBClient.DefColType.COL_VCHAR, mealTime2, mealTime2.Length, nSize6 }) == 0)
                 {
                     while (SocketManager.UDBClient.dbFetchGet() == 0)
                     {
@@ -305,7 +305,7 @@ namespace dravalix.presentation.view.meal
                     // The audit entry and the reload happen only after the server reports success.
                     // Add logs action code 1 and Modify logs action code 2 under the same detail
                     // code.
-                    cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_EVTLEVEL_1, LOG.LOG_DETAILCODE_48, LOG.LOG_ACTIONCODE_1, this.txtCode.Text, "");
+                    cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE1, LOG.PROC_INSERT, this.txtCode.Text, "");
                     MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x1928L), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.RefreshData();
                 }
@@ -337,7 +337,7 @@ namespace dravalix.presentation.view.meal
                 if (SocketManager.UDBClient.dbExecuteQuery(strQuery) == 0)
                 {
                     DBFunction cls2 = new DBFunction();
-                    cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_EVTLEVEL_1, LOG.LOG_DETAILCODE_48, LOG.LOG_ACTIONCODE_2, this.txtCode.Text, "");
+                    cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE1, LOG.PROC_MODIFY, this.txtCode.Text, "");
                     MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x192dL), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.RefreshData();
                 }
@@ -381,7 +381,7 @@ namespace dravalix.presentation.view.meal
                         SocketManager.UDBClient.dbExecuteTransact(0);
                         SocketManager.UDBClient.dbSetTransactMode(1);
                         DBFunction cls2 = new DBFunction();
-                        cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_EVTLEVEL_1, LOG.LOG_DETAILCODE_49, LOG.LOG_ACTIONCODE_1, this.txtCode.Text, "");
+                        cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_INSERT, this.txtCode.Text, "");
                         MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x1932L));
                     }
                     else
@@ -658,7 +658,7 @@ namespace dravalix.presentation.view.meal
             this.txtEndTime.TabIndex = 0;
             this.txtEndTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // txtMealLimit
-            this.txtMealLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.ONLY_NUMBER;
+            this.txtMealLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMealLimit.ExceptChar = null;
             this.txtMealLimit.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMealLimit.Location = new System.Drawing.Point(259, 86);

@@ -60,7 +60,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtBreakfast1
             // 
-            this.txtBreakfast1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast1.ExceptChar = null;
             this.txtBreakfast1.Location = new System.Drawing.Point(199, 144);
             this.txtBreakfast1.MaxLength = 9;
@@ -72,7 +72,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtBreakfast2
             // 
-            this.txtBreakfast2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast2.ExceptChar = null;
             this.txtBreakfast2.Location = new System.Drawing.Point(279, 144);
             this.txtBreakfast2.MaxLength = 9;
@@ -83,7 +83,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtBreakfast3
             // 
-            this.txtBreakfast3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast3.ExceptChar = null;
             this.txtBreakfast3.Location = new System.Drawing.Point(359, 144);
             this.txtBreakfast3.MaxLength = 9;
@@ -94,7 +94,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtBreakfast4
             // 
-            this.txtBreakfast4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast4.ExceptChar = null;
             this.txtBreakfast4.Location = new System.Drawing.Point(439, 144);
             this.txtBreakfast4.MaxLength = 9;
@@ -105,7 +105,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLunch4
             // 
-            this.txtLunch4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch4.ExceptChar = null;
             this.txtLunch4.Location = new System.Drawing.Point(439, 171);
             this.txtLunch4.MaxLength = 9;
@@ -116,7 +116,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLunch3
             // 
-            this.txtLunch3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch3.ExceptChar = null;
             this.txtLunch3.Location = new System.Drawing.Point(359, 171);
             this.txtLunch3.MaxLength = 9;
@@ -127,7 +127,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLunch2
             // 
-            this.txtLunch2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch2.ExceptChar = null;
             this.txtLunch2.Location = new System.Drawing.Point(279, 171);
             this.txtLunch2.MaxLength = 9;
@@ -138,7 +138,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLunch1
             // 
-            this.txtLunch1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch1.ExceptChar = null;
             this.txtLunch1.Location = new System.Drawing.Point(199, 171);
             this.txtLunch1.MaxLength = 9;
@@ -150,7 +150,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtDinner1
             // 
-            this.txtDinner1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner1.ExceptChar = null;
             this.txtDinner1.Location = new System.Drawing.Point(199, 198);
             this.txtDinner1.MaxLength = 9;
@@ -162,7 +162,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtDinner2
             // 
-            this.txtDinner2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner2.ExceptChar = null;
             this.txtDinner2.Location = new System.Drawing.Point(279, 198);
             this.txtDinner2.MaxLength = 9;
@@ -173,7 +173,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtDinner4
             // 
-            this.txtDinner4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner4.ExceptChar = null;
             this.txtDinner4.Location = new System.Drawing.Point(439, 198);
             this.txtDinner4.MaxLength = 9;
@@ -184,7 +184,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtDinner3
             // 
-            this.txtDinner3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner3.ExceptChar = null;
             this.txtDinner3.Location = new System.Drawing.Point(359, 198);
             this.txtDinner3.MaxLength = 9;
@@ -195,7 +195,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLateSnack4
             // 
-            this.txtLateSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack4.ExceptChar = null;
             this.txtLateSnack4.Location = new System.Drawing.Point(439, 225);
             this.txtLateSnack4.MaxLength = 9;
@@ -206,7 +206,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLateSnack2
             // 
-            this.txtLateSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack2.ExceptChar = null;
             this.txtLateSnack2.Location = new System.Drawing.Point(279, 225);
             this.txtLateSnack2.MaxLength = 9;
@@ -217,7 +217,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLateSnack1
             // 
-            this.txtLateSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack1.ExceptChar = null;
             this.txtLateSnack1.Location = new System.Drawing.Point(199, 225);
             this.txtLateSnack1.MaxLength = 9;
@@ -229,7 +229,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtLateSnack3
             // 
-            this.txtLateSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack3.ExceptChar = null;
             this.txtLateSnack3.Location = new System.Drawing.Point(359, 225);
             this.txtLateSnack3.MaxLength = 9;
@@ -350,7 +350,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtSnack1
             // 
-            this.txtSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack1.ExceptChar = null;
             this.txtSnack1.Location = new System.Drawing.Point(199, 252);
             this.txtSnack1.MaxLength = 9;
@@ -362,7 +362,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtSnack2
             // 
-            this.txtSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack2.ExceptChar = null;
             this.txtSnack2.Location = new System.Drawing.Point(279, 252);
             this.txtSnack2.MaxLength = 9;
@@ -387,7 +387,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtSnack4
             // 
-            this.txtSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack4.ExceptChar = null;
             this.txtSnack4.Location = new System.Drawing.Point(439, 252);
             this.txtSnack4.MaxLength = 9;
@@ -398,7 +398,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtSnack3
             // 
-            this.txtSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack3.ExceptChar = null;
             this.txtSnack3.Location = new System.Drawing.Point(359, 252);
             this.txtSnack3.MaxLength = 9;

@@ -94,15 +94,15 @@ namespace dravalix.presentation.view.meal
             try
             {
                 retCode = SocketManager.UDBClient.dbFetchRead("iMealPay", 5, strQuery,
-                    "L_MealType", UDBClient.DefColType.LONGVAR, index1, index1.Length, extra,
-                    "L_Menu1", UDBClient.DefColType.LONGVAR, head1, 4, extra,
-                    "L_Menu2", UDBClient.DefColType.LONGVAR, head2, 4, extra,
-                    "L_Menu3", UDBClient.DefColType.LONGVAR, head3, 4, extra,
-                    "L_Menu4", UDBClient.DefColType.LONGVAR, head4, 4, extra);
+                    "L_MealType", UDBClient.DefColType.COL_LONG, index1, index1.Length, extra,
+                    "L_Menu1", UDBClient.DefColType.COL_LONG, head1, 4, extra,
+                    "L_Menu2", UDBClient.DefColType.COL_LONG, head2, 4, extra,
+                    "L_Menu3", UDBClient.DefColType.COL_LONG, head3, 4, extra,
+                    "L_Menu4", UDBClient.DefColType.COL_LONG, head4, 4, extra);
 
-                if (retCode == (byte)ErrorCode.ERR_NONE)
+                if (retCode == (byte)ErrorCode.Success)
                 {
-                    while (SocketManager.UDBClient.dbFetchGet() == (byte)ErrorCode.ERR_NONE)
+                    while (SocketManager.UDBClient.dbFetchGet() == (byte)ErrorCode.Success)
                     {
                         // Each LONGVAR column arrives as four bytes and is read as Int32 in
                         // machine byte order. Meal type 0 is breakfast, 1 lunch, 2 dinner, 3 late
@@ -314,9 +314,9 @@ namespace dravalix.presentation.view.meal
                 // This read only checks whether a row for meal type i exists. Any result other
                 // than ERR_NONE leads to an INSERT, not an UPDATE.
                 retCode = SocketManager.UDBClient.dbRecordRead("iMealpay", 1, strWhere, "L_MealType",
-                    UDBClient.DefColType.LONGVAR, rdType, 4, extra);
+                    UDBClient.DefColType.COL_LONG, rdType, 4, extra);
 
-                if (retCode == (byte)ErrorCode.ERR_NONE)
+                if (retCode == (byte)ErrorCode.Success)
                 {
                     strSql = "UPDATE iMealPay SET ";
 
@@ -404,7 +404,7 @@ namespace dravalix.presentation.view.meal
                 retCode = SocketManager.UDBClient.dbExecuteQuery(strSql);
                 // One audit entry is written on each pass, five per save, whatever dbExecuteQuery
                 // returned.
-                new DBFunction().DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SERVER_PAY, LOG.PAY_WRITE_LOG, LOG.PAY_SET, "", "");
+                new DBFunction().DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_SET_MEAL_COST, LOG.PROC_APPLY, "", "");
             }
 
         }

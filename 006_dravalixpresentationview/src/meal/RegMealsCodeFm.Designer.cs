@@ -64,7 +64,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtDayLimit
             // 
-            this.txtDayLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDayLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDayLimit.ExceptChar = null;
             this.txtDayLimit.Location = new System.Drawing.Point(86, 57);
             this.txtDayLimit.MaxLength = 3;
@@ -78,7 +78,7 @@ namespace dravalix.presentation.view.meal
             // 
             // txtMonthLimit
             // 
-            this.txtMonthLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtMonthLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMonthLimit.ExceptChar = null;
             this.txtMonthLimit.Location = new System.Drawing.Point(285, 57);
             this.txtMonthLimit.MaxLength = 3;

@@ -46,7 +46,7 @@ namespace dravalix.presentation.view.meal
         #endregion
         #region 대리자, 이벤트정의
         /// <summary>
-        /// Raised by Delete once per employee whose meal code was reset, with JOB.DB_UPDATE and
+        /// Raised by Delete once per employee whose meal code was reset, with JOB.MODIFY and
         /// that employee's UID.
         /// </summary>
         public delegate void UpdateDelegate(JOB info, int id);
@@ -127,10 +127,10 @@ namespace dravalix.presentation.view.meal
                 // dbFetchEnd runs in the finally block even when the read fails or throws, so the
                 // next fetch starts clean.
                 Result = SocketManager.UDBClient.dbFetchRead("tMealType", 1, strQuery, new object[]{ 
-                    "C_Code",       UDBClient.DefColType.db_char,   strCode,    strCode.Length,     strCodeLen });
-                if (Result == UDBClient.DB_SUCCESS)
+                    "C_Code",       UDBClient.DefColType.COL_CHAR,   strCode,    strCode.Length,     strCodeLen });
+                if (Result == (byte)UDBClient.DefRsp.RSP_OK)
                 {
-                    while (SocketManager.UDBClient.dbFetchGet() == UDBClient.DB_SUCCESS)
+                    while (SocketManager.UDBClient.dbFetchGet() == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         cbbCode.Items.Add(Common.GetString(strCode, 0, BitConverter.ToInt32(strCodeLen, 0)));
                     }
@@ -161,17 +161,17 @@ namespace dravalix.presentation.view.meal
             try
             {
                 Result = SocketManager.UDBClient.dbFetchRead("iMeal", 6, strQuery, new object[]{
-                "C_Code",       UDBClient.DefColType.db_char,   strCode,       strCode.Length,         strCodeLen,
-                "C_Name",       UDBClient.DefColType.db_varchar,   strName,       strName.Length,         strNameLen,
-                "L_MealType",   UDBClient.DefColType.db_int,    strMealType,   sizeof(int),                   strMealTypeLen,
-                "L_MealLimit",  UDBClient.DefColType.db_int,    nMealLimit,    sizeof(int),                   nMealLimitLen,
-                "C_MealTime1",  UDBClient.DefColType.db_char,   strMealTime1,  strMealTime1.Length,    strMealTime1Len,
-                "C_MealTime2",  UDBClient.DefColType.db_char,   strMealTime2,  strMealTime2.Length,    strMealTime2Len,
+                "C_Code",       UDBClient.DefColType.COL_CHAR,   strCode,       strCode.Length,         strCodeLen,
+                "C_Name",       UDBClient.DefColType.COL_VCHAR,   strName,       strName.Length,         strNameLen,
+                "L_MealType",   UDBClient.DefColType.COL_LONG,    strMealType,   sizeof(int),                   strMealTypeLen,
+                "L_MealLimit",  UDBClient.DefColType.COL_LONG,    nMealLimit,    sizeof(int),                   nMealLimitLen,
+                "C_MealTime1",  UDBClient.DefColType.COL_CHAR,   strMealTime1,  strMealTime1.Length,    strMealTime1Len,
+                "C_MealTime2",  UDBClient.DefColType.COL_CHAR,   strMealTime2,  strMealTime2.Length,    strMealTime2Len,
                 });
-                if (Result == UDBClient.DB_SUCCESS)
+                if (Result == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     lsvMeal.Items.Clear();
-                    while (SocketManager.UDBClient.dbFetchGet() == UDBClient.DB_SUCCESS)
+                    while (SocketManager.UDBClient.dbFetchGet() == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         string strMealCode = Common.GetString(strCode, 0, BitConverter.ToInt32(strCodeLen, 0));
                         string strMealName = Common.GetString(strName, 0, BitConverter.ToInt32(strNameLen, 0));
@@ -283,7 +283,7 @@ namespace dravalix.presentation.view.meal
             byte[] strNameLen = new byte[4];
             byte[] strPeriodLen = new byte[4];
             byte[] strIsNothing = new byte[4];
-            byte Result = (int)UDBCode.DB_EOF;
+            byte Result = (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA;
 
             int i = 0;
 
@@ -298,12 +298,12 @@ namespace dravalix.presentation.view.meal
             // strIsNothing is the length output for both int columns and later for C_Code2. Only
             // its value from the last fetch is read.
             Result = SocketManager.UDBClient.dbRecordRead("tMealType", 4, strQuery, new object[]{ 
-                "C_NAME", UDBClient.DefColType.db_char,   strName,    strName.Length,    strNameLen,   
-                "L_DayLimit", UDBClient.DefColType.db_int, nDayLimit, sizeof(int), strIsNothing,   
-                "L_MonthLimit",  UDBClient.DefColType.db_int,  nMonthLimit, sizeof(int), strIsNothing,  
-                "C_Period", UDBClient.DefColType.db_char,   strPeriod,    strPeriod.Length,    strPeriodLen  });
+                "C_NAME", UDBClient.DefColType.COL_VCHAR,   strName,    strName.Length,    strNameLen,   
+                "L_DayLimit", UDBClient.DefColType.COL_LONG, nDayLimit, sizeof(int), strIsNothing,   
+                "L_MonthLimit",  UDBClient.DefColType.COL_LONG,  nMonthLimit, sizeof(int), strIsNothing,  
+                "C_Period", UDBClient.DefColType.COL_CHAR,   strPeriod,    strPeriod.Length,    strPeriodLen  });
 
-            if(Result == UDBClient.DB_SUCCESS)
+            if(Result == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 txtName.Text = Common.GetString(strName, 0, BitConverter.ToInt32(strNameLen, 0));
                 txtDayLimit.Text = BitConverter.ToInt32(nDayLimit, 0).ToString();
@@ -340,10 +340,10 @@ namespace dravalix.presentation.view.meal
                 try
                 {
                     Result = SocketManager.UDBClient.dbFetchRead("tMealInfo", 1, strQuery, new object[]{
-                     "C_Code2", UDBClient.DefColType.db_char,   strSelCode, strSelCode.Length, strIsNothing});
-                    if(Result == UDBClient.DB_SUCCESS)
+                     "C_Code2", UDBClient.DefColType.COL_CHAR,   strSelCode, strSelCode.Length, strIsNothing});
+                    if(Result == (byte)UDBClient.DefRsp.RSP_OK)
                     {
-                        while(SocketManager.UDBClient.dbFetchGet() == UDBClient.DB_SUCCESS)
+                        while(SocketManager.UDBClient.dbFetchGet() == (byte)UDBClient.DefRsp.RSP_OK)
                         {
                             string szEmpCode = Common.GetString(strSelCode, 0, BitConverter.ToInt32(strIsNothing, 0));
                             for (i=0; i < lsvMeal.Items.Count; ++i)
@@ -386,7 +386,7 @@ namespace dravalix.presentation.view.meal
             int i=0;
             int nTypeUpdate=0;
             bool bResult = false;
-            byte Result = (int)UDBCode.DB_EOF;
+            byte Result = (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA;
 
             //Period Setting
             szPeriod = String.Format("{0}/{1}/{2}", chkPeriod.Checked?'Y':'N', dtpStart.Value.ToString("yyyyMMdd"), dtpEnd.Value.ToString("yyyyMMdd"));
@@ -396,14 +396,14 @@ namespace dravalix.presentation.view.meal
             // cbbCode_SelectedIndexChanged parses back.
             strQuery = String.Format(" WHERE C_Code = '{0}' ", EscapeSql(cbbCode.Text));
             Result = SocketManager.UDBClient.dbRecordRead("tMealType", 1, strQuery, new object[]{ 
-               "C_Code", UDBClient.DefColType.db_char,   strSelCode,    strSelCode.Length,    nEmployeeCode });
+               "C_Code", UDBClient.DefColType.COL_CHAR,   strSelCode,    strSelCode.Length,    nEmployeeCode });
 
             // Transact mode is off from here on. Both the commit branch and the rollback branch
             // switch it back on.
-            SocketManager.UDBClient.dbSetTransactMode((byte)UDBCode.TRANSACT_MODE_AUTO_OFF);
+            SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             string szSelCode= Common.GetString(strSelCode, 0, BitConverter.ToInt32(nEmployeeCode, 0));
-            if(Result == UDBClient.DB_SUCCESS)
+            if(Result == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 strQuery = String.Format("UPDATE tMealType SET C_Name = '{0}', L_DayLimit = {1}, L_MonthLimit= {2}, C_Period = '{3}' WHERE C_Code = '{4}' ", 
                                    new object[]{EscapeSql(txtName.Text), ToLimit(txtDayLimit.Text), ToLimit(txtMonthLimit.Text), szPeriod, EscapeSql(szSelCode) });
@@ -416,13 +416,13 @@ namespace dravalix.presentation.view.meal
                 nTypeUpdate = (int)UPDATE_TYPE.INSERT;
             }
             Result = SocketManager.UDBClient.dbExecuteQuery(strQuery);
-            if(Result == UDBClient.DB_SUCCESS)
+            if(Result == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 // Slot links are rewritten wholesale: delete them all, then insert one row per
                 // checked item.
                 strQuery = String.Format("DELETE FROM tMealInfo WHERE C_Code1 = '{0}' ", EscapeSql(szSelCode));
                 Result = SocketManager.UDBClient.dbExecuteQuery(strQuery);
-                if(Result == UDBClient.DB_SUCCESS)
+                if(Result == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     bResult = true;
                     for(i=0; i < lsvMeal.Items.Count;++i)
@@ -432,7 +432,7 @@ namespace dravalix.presentation.view.meal
                         strQuery = String.Format(" INSERT INTO tMealInfo (C_Code1, C_Code2) VALUES ('{0}', '{1}')",EscapeSql(cbbCode.Text), EscapeSql(lsvMeal.Items[i].SubItems[1].Text));
                         Result = SocketManager.UDBClient.dbExecuteQuery(strQuery);
                         // A DB_EOF result stops the inserts and makes the whole apply roll back.
-                        if(Result == (int)UDBCode.DB_EOF)
+                        if(Result == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                         {
                             bResult = false;
                             break;
@@ -451,7 +451,7 @@ namespace dravalix.presentation.view.meal
             if(bResult)
             {
                 SocketManager.UDBClient.dbExecuteTransact(TRANSACT_COMMIT);
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBCode.TRANSACT_MODE_AUTO_ON);
+                SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 MealType type = new MealType();
                 type.Code = cbbCode.Text;
@@ -467,14 +467,14 @@ namespace dravalix.presentation.view.meal
                     case (int)UPDATE_TYPE.INSERT:
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_MSG_INSERT_SUCCESS), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         SystemConfig.MealTypeInfo.Add(type);
-                        sockFunc.BroadcastClientModify(JOB.CHANGE_MEALTYPEINFO, JOB.DB_INSERT, cbbCode.Text);
-                        DBFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.TYPE_MEALTYPEINFO, LOG.LEVEL_ADD, LOG.INSERT, cbbCode.Text);
+                        sockFunc.BroadcastClientModify(JOB.JOB_TNAMEAL_PAYMENT, JOB.ADD, cbbCode.Text);
+                        DBFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_INSERT, cbbCode.Text);
                         break;
                     case (int)UPDATE_TYPE.UPDATE:
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_MSG_UPDATE), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         SystemConfig.MealTypeInfo.Update(type);
-                        sockFunc.BroadcastClientModify(JOB.CHANGE_MEALTYPEINFO, JOB.DB_UPDATE, cbbCode.Text);
-                        DBFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.TYPE_MEALTYPEINFO, LOG.LEVEL_ADD, LOG.UPDATE, cbbCode.Text);
+                        sockFunc.BroadcastClientModify(JOB.JOB_TNAMEAL_PAYMENT, JOB.MODIFY, cbbCode.Text);
+                        DBFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_MODIFY, cbbCode.Text);
                         break;
                     default:
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_MSG_INSERT_FAIL), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -485,7 +485,7 @@ namespace dravalix.presentation.view.meal
             else
             {
                 SocketManager.UDBClient.dbExecuteTransact(TRANSACT_ROLLBACK);
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBCode.TRANSACT_MODE_AUTO_ON);
+                SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_ERR_UPDATE));
             }
@@ -504,7 +504,7 @@ namespace dravalix.presentation.view.meal
         {
             string strQuery;
 
-            byte Result = (int)UDBCode.DB_EOF;
+            byte Result = (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA;
             bool bResult = false;
 
             if (string.IsNullOrEmpty(cbbCode.Text))
@@ -517,15 +517,15 @@ namespace dravalix.presentation.view.meal
                 return;
             }
 
-            SocketManager.UDBClient.dbSetTransactMode((byte)UDBCode.TRANSACT_MODE_AUTO_OFF);
+            SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
             strQuery = String.Format(" DELETE FROM tMealType WHERE C_Code = '{0}'", EscapeSql(cbbCode.Text));
 
             Result = SocketManager.UDBClient.dbExecuteQuery(strQuery);
-            if(Result == UDBClient.DB_SUCCESS)
+            if(Result == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 strQuery = String.Format(" DELETE FROM tMealInfo WHERE C_Code1 = '{0}' ", EscapeSql(cbbCode.Text));
                 Result = SocketManager.UDBClient.dbExecuteQuery(strQuery);
-                if(Result == UDBClient.DB_SUCCESS)
+                if(Result == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     bResult = true;
                 }
@@ -538,23 +538,23 @@ namespace dravalix.presentation.view.meal
             string where = String.Format("where C_Meal = '{0}'", EscapeSql(cbbCode.Text));
             Result = SocketManager.UDBClient.dbFetchRead(
                 "tEmploye", 1, where, new object[] {
-                    "L_UID",       UDBClient.DefColType.db_int, id, id.Length, temp
+                    "L_UID",       UDBClient.DefColType.COL_LONG, id, id.Length, temp
                 });
-            while (Result == UDBClient.DB_SUCCESS)
+            while (Result == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 Result = SocketManager.UDBClient.dbFetchGet();
-                if (Result == UDBClient.DB_SUCCESS)
+                if (Result == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     int uid = BitConverter.ToInt32(id, 0);
                     lsId.Add(uid);
                 }
 
-                if (Result == (int)UDBCode.DB_EOF)
+                if (Result == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
                 {
                     bResult = false;
                 }
             }
-            if (Result == (int)UDBCode.DB_EOF)
+            if (Result == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
             {
                 bResult = false;
             }
@@ -566,9 +566,9 @@ namespace dravalix.presentation.view.meal
             int nNothingLen = nothing.Length;
             where = String.Format("where C_Meal = '{0}'", EscapeSql(cbbCode.Text));
             Result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, where, new object[]{
-                "C_Meal", UDBClient.DefColType.db_char,   nothing,    nNothingLen
+                "C_Meal", UDBClient.DefColType.COL_CHAR,   nothing,    nNothingLen
             });
-            if (Result != UDBClient.DB_SUCCESS)
+            if (Result != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 bResult = false;
             }
@@ -576,7 +576,7 @@ namespace dravalix.presentation.view.meal
             if(bResult)
             {
                 SocketManager.UDBClient.dbExecuteTransact(TRANSACT_COMMIT);
-                SocketManager.UDBClient.dbSetTransactMode((int)UDBCode.TRANSACT_MODE_AUTO_ON);
+                SocketManager.UDBClient.dbSetTransactMode((int)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_MSG_DELETE_SUCCESS));
 
                 SocketFunction sockFunc = new SocketFunction();
@@ -585,10 +585,10 @@ namespace dravalix.presentation.view.meal
                 foreach (int uid in lsId)
                 {
                     SystemConfig.EmployeeInfo.Update(uid, MEAL_CODE_INDEX, nothing);
-                    sockFunc.BroadcastClientModify(JOB.MANAGE_USER, JOB.DB_UPDATE, uid);
+                    sockFunc.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, uid);
                     if (onUpdate != null)
                     {
-                        onUpdate(JOB.DB_UPDATE, uid);
+                        onUpdate(JOB.MODIFY, uid);
                     }
                     // Each employee adds a 50 ms pause on the UI thread. At 100 employees the
                     // dialog freezes for about 5 seconds.
@@ -598,14 +598,14 @@ namespace dravalix.presentation.view.meal
                 // The code itself is removed and broadcast only after every affected employee has
                 // been processed.
                 SystemConfig.MealTypeInfo.Remove(cbbCode.Text);
-                sockFunc.BroadcastClientModify(JOB.CHANGE_MEALTYPEINFO, JOB.DB_DELETE, cbbCode.Text);
+                sockFunc.BroadcastClientModify(JOB.JOB_TNAMEAL_PAYMENT, JOB.DELETE, cbbCode.Text);
                 DBFunction DBFunc = new DBFunction();
-                DBFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.TYPE_MEALTYPEINFO, LOG.LEVEL_ADD, LOG.DELETE, cbbCode.Text);
+                DBFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_DELETE, cbbCode.Text);
             }
             else
             {
                 SocketManager.UDBClient.dbExecuteTransact(TRANSACT_ROLLBACK);
-                SocketManager.UDBClient.dbSetTransactMode((int)UDBCode.TRANSACT_MODE_AUTO_ON);
+                SocketManager.UDBClient.dbSetTransactMode((int)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_MSG_DELETE_FAIL));
             }
             RefreshData();

@@ -550,12 +550,12 @@ namespace dravalix.presentation.view.meal {
 				nResult = SocketManager.UDBClient.dbFetchRead(
 					" tEnter a, tMealEnter b ", 6, sSQL,
 					new object[] {	
-					"a.C_Office",	UDBClient.DefColType.TYPE_STRING,	ab_office,		ab_office.Length,		al_office,
-					"a.C_Post",		UDBClient.DefColType.TYPE_STRING,	ab_post,		ab_post.Length,			al_post,
-					"b.C_StatsDate",UDBClient.DefColType.TYPE_STRING,	ab_stat_date,	ab_stat_date.Length,	al_stat_date,
-					"b.L_MealType",	UDBClient.DefColType.TYPE_INTEGER,	al_meal_type,	al_meal_type.Length,	al_meal_type_res,
-					"SUM(b.L_MealPay)",		UDBClient.DefColType.TYPE_INTEGER,	al_meal_pay,	al_meal_pay.Length ,	al_meal_pay_res,
-					"SUM(b.L_MealCount)",	UDBClient.DefColType.TYPE_INTEGER,	al_meal_count,	al_meal_count.Length ,	al_meal_count_res,
+					"a.C_Office",	UDBClient.DefColType.COL_VCHAR,	ab_office,		ab_office.Length,		al_office,
+					"a.C_Post",		UDBClient.DefColType.COL_VCHAR,	ab_post,		ab_post.Length,			al_post,
+					"b.C_StatsDate",UDBClient.DefColType.COL_VCHAR,	ab_stat_date,	ab_stat_date.Length,	al_stat_date,
+					"b.L_MealType",	UDBClient.DefColType.COL_LONG,	al_meal_type,	al_meal_type.Length,	al_meal_type_res,
+					"SUM(b.L_MealPay)",		UDBClient.DefColType.COL_LONG,	al_meal_pay,	al_meal_pay.Length ,	al_meal_pay_res,
+					"SUM(b.L_MealCount)",	UDBClient.DefColType.COL_LONG,	al_meal_count,	al_meal_count.Length ,	al_meal_count_res,
 					});
 
 				// Fetching stops at the first result that is not CD_SUCCESS. Rows are handled only

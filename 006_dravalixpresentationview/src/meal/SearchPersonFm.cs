@@ -512,15 +512,15 @@ namespace dravalix.presentation.view.meal
                 // column name, its type, its buffer, the buffer size and a 4-byte buffer receiving
                 // the actual length. A return of 0 means rows can be fetched.
                 res = SocketManager.UDBClient.dbFetchRead(selectPart, 9, orderPart, new object[] { 
-                                                                                    "c.C_Office", UDBClient.DefColType.COL_STRING, col1, col1.Length, col1Len, 
-                                                                                    "c.C_Post", UDBClient.DefColType.COL_STRING, col2, col2.Length, col2Len, 
-                                                                                    "c.L_UID", UDBClient.DefColType.COL_INTEGER, col3, col3.Length, col3Len,
-                                                                                    "d.C_Name", UDBClient.DefColType.COL_STRING, col4, col4.Length, col4Len,
-                                                                                    "d.C_Unique", UDBClient.DefColType.COL_STRING, col5, col5.Length, col5Len,
-                                                                                    "c.C_StatsDate", UDBClient.DefColType.COL_DATE, col6, col6.Length, col6Len, 
-                                                                                    "c.L_MealType", UDBClient.DefColType.COL_INTEGER, col7, col7.Length, col7Len,
-                                                                                    "c.L_SumMealPay", UDBClient.DefColType.COL_INTEGER, col8, col8.Length, col8Len,
-                                                                                    "c.L_SumMealCount", UDBClient.DefColType.COL_INTEGER, col9, col9.Length, col9Len,
+                                                                                    "c.C_Office", UDBClient.DefColType.COL_VCHAR, col1, col1.Length, col1Len, 
+                                                                                    "c.C_Post", UDBClient.DefColType.COL_VCHAR, col2, col2.Length, col2Len, 
+                                                                                    "c.L_UID", UDBClient.DefColType.COL_LONG, col3, col3.Length, col3Len,
+                                                                                    "d.C_Name", UDBClient.DefColType.COL_VCHAR, col4, col4.Length, col4Len,
+                                                                                    "d.C_Unique", UDBClient.DefColType.COL_VCHAR, col5, col5.Length, col5Len,
+                                                                                    "c.C_StatsDate", UDBClient.DefColType.COL_VCHAR, col6, col6.Length, col6Len, 
+                                                                                    "c.L_MealType", UDBClient.DefColType.COL_LONG, col7, col7.Length, col7Len,
+                                                                                    "c.L_SumMealPay", UDBClient.DefColType.COL_LONG, col8, col8.Length, col8Len,
+                                                                                    "c.L_SumMealCount", UDBClient.DefColType.COL_LONG, col9, col9.Length, col9Len,
                                                                                         });
                 
                 string mOldOffice = "";

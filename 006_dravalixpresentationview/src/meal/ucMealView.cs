@@ -19,7 +19,7 @@ namespace dravalix.presentation.view.meal
         CalanderYoilPanel m_calanderYoilPanel;
 
         public LabelEx btnRegMealPay, btnRegMealsCode, btnSetCode, btnSearchUser, btnSearchDept, btnSearchHistroy, btnWizard, btnSetMeal, btnProcMeal;
-        LogManager log = new LogManager(LogType.PRESENTATION);
+        LogManager log = new LogManager(LogType.Manager);
 
         public ucMealView()
         {
@@ -30,7 +30,7 @@ namespace dravalix.presentation.view.meal
             DateTime currentDate = DateTime.Now;
 
             // 차트
-            m_calanderPnl = new CalanderPanel(MainClassType.MEAL);
+            m_calanderPnl = new CalanderPanel(MainClassType.Meal);
             m_calanderPnl.Dock = DockStyle.Fill;
             m_calanderPnl.setRowColumns(6, 7);
             m_calanderPnl.BackColor = Color.FromArgb(61, 59, 70);
@@ -346,7 +346,7 @@ namespace dravalix.presentation.view.meal
 
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.HOME, SubClassType.HOME);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
 
         private void btnSearchDept_Click(object sender, EventArgs e)

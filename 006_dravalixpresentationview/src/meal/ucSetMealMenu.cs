@@ -115,7 +115,7 @@ namespace dravalix.presentation.view.meal
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.DietMenu, SubClassType.DietMealWizard);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.WizardMeal);
 
         }
         private void btnSetCode_Click(object sender, EventArgs e)
@@ -126,7 +126,7 @@ namespace dravalix.presentation.view.meal
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.DietMenu, SubClassType.MealTimeRegister);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealCode);
 
         }
         private void btnRegMealsCode_Click(object sender, EventArgs e)
@@ -136,7 +136,7 @@ namespace dravalix.presentation.view.meal
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.GSTR_MSG_NOT_AUTH_USER));
                 return;
             }
-            MainControl.ChangeView(MainClassType.DietMenu, SubClassType.MealsRegister);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealsCode);
 
         }
         private void btnRegMealPay_Click(object sender, EventArgs e)
@@ -147,7 +147,7 @@ namespace dravalix.presentation.view.meal
                 return;
             }
 
-            MainControl.ChangeView(MainClassType.DietMenu, SubClassType.MealsPriceRegister);
+            MainControl.ChangeView(MainClassType.Meal, SubClassType.SetMealPay);
         }
 
 

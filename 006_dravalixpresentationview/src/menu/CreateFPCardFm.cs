@@ -26,7 +26,7 @@ namespace dravalix.presentation.view.menu
 		private System.Windows.Forms.ColumnHeader col_cardSerial;
 		private System.Windows.Forms.ColumnHeader col_result;
 		private System.Windows.Forms.Timer timer_issue;
-		private dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.LOG_TYPE_ERROR);
+		private dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.Manager);
 		private System.Windows.Forms.ColumnHeader col_block;
         private ColorButton btnCreate;
         private ColorButton btcClose;
@@ -111,14 +111,14 @@ namespace dravalix.presentation.view.menu
 
 			// 카드 정보 테이블 조회
 			byte result = SocketManager.UDBClient.dbRecordRead("iCardInfo", 5, "",
-								  "L_CardSize"		, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_CardSize		, 4, N_CardSize,
-								  "L_CardType"		, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_CardType		, 4, N_CardType,
-								  "L_ReadType"		, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_ReadType		, 4, N_ReadType,
-								  "L_TemplateSize"	, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_TemplateSize	, 4, N_TemplateSize,
-								  "L_TemplateCount"	, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_TemplateCount	, 4, N_TemplateCount);
+								  "L_CardSize"		, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_CardSize		, 4, N_CardSize,
+								  "L_CardType"		, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_CardType		, 4, N_CardType,
+								  "L_ReadType"		, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ReadType		, 4, N_ReadType,
+								  "L_TemplateSize"	, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_TemplateSize	, 4, N_TemplateSize,
+								  "L_TemplateCount"	, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_TemplateCount	, 4, N_TemplateCount);
 			// Only FAILREAD counts as a failed read. Any other code goes on to the card type
 			// check.
-			if (result == (byte)dravalix.socket.client.UDBClient.DefErrCode.DEF_UDBERR_FAILREAD)
+			if (result == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
 			{
 				log.Error("[R:iFpCardLayout] Fail to Get CardInfo");
 				return false;		
@@ -136,17 +136,17 @@ namespace dravalix.presentation.view.menu
 			{
 				// 카드 Layout 정보 조회
 				result = SocketManager.UDBClient.dbFetchRead("iCardLayout", 4, "",
-						"L_Sector"		, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_Sector		, L_Sector.Length	, N_Sector,
-						"L_KeyType"		, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_KeyType	, L_KeyType.Length	, N_KeyType,
+						"L_Sector"		, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_Sector		, L_Sector.Length	, N_Sector,
+						"L_KeyType"		, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_KeyType	, L_KeyType.Length	, N_KeyType,
 						"C_KeyValue"	, dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_KeyValue	, C_KeyValue.Length	, N_KeyValue,
-						"L_Block"		, dravalix.socket.client.UDBClient.DefColType.COL_INT, L_Block		, L_Block.Length	, N_Block);
+						"L_Block"		, dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_Block		, L_Block.Length	, N_Block);
 
 				// dbFetchRead opens the fetch and each dbFetchGet fills the buffers with one row.
 				// The loop ends at the first non-OK code, and only FAILREAD is logged afterwards.
-				while(result == (byte)dravalix.socket.client.UDBClient.DefErrCode.DEF_UDBERR_OK)
+				while(result == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
 				{
 					result = SocketManager.UDBClient.dbFetchGet();
-					if(result == (byte)dravalix.socket.client.UDBClient.DefErrCode.DEF_UDBERR_OK)
+					if(result == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
 					{
 						// "d3" pads to three digits, so 7 becomes "007". Issuing parses it back to
 						// a byte.
@@ -161,7 +161,7 @@ namespace dravalix.presentation.view.menu
 			
 						ListViewItem item = new ListViewItem(szSector);
 						item.SubItems.Add(iBlock.ToString());
-						if (iKeyType == (int)DefBase.DEF_CARD_KEY_TYPE.DEF_CARD_KEY_A)
+						if (iKeyType == (int)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.SmartCard.AUTH_MODE.KEY_A)
 							item.SubItems.Add("A");
 						else
 							item.SubItems.Add("B");
@@ -186,7 +186,7 @@ namespace dravalix.presentation.view.menu
 				SocketManager.UDBClient.dbFetchEnd();
 			}
 
-			if (result == (byte)dravalix.socket.client.UDBClient.DefErrCode.DEF_UDBERR_FAILREAD)
+			if (result == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
 				log.Error("[FR:iFpCardSector] Fail to get Card Layout.!!!");
 
 			// An empty layout is treated the same as an undefined one.

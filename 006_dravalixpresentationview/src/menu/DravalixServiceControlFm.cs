@@ -30,7 +30,7 @@ namespace dravalix.presentation.view.menu
         //문서 로드시
         private void DravalixServiceControlFm_Load(object sender, EventArgs e)
         {
-            m_svManager = new ClientManager(SocketType.TCP);
+            m_svManager = new ClientManager(SocketType.AsyncSocket);
             // A configured port below 1 falls back to 9874. The receive handler is attached only
             // when Connect succeeds, but the first query is sent either way.
             if (m_svManager.Connect(SystemConfig.RemoteConfig.Connection.DRAVALIX_ServerIP, SystemConfig.RemoteConfig.Connection.ServiceManagerPort < 1 ? 9874 : SystemConfig.RemoteConfig.Connection.ServiceManagerPort))
@@ -51,7 +51,7 @@ namespace dravalix.presentation.view.menu
         {
             PACKET_HEADER header = new PACKET_HEADER();
             header.Start = 0x21;
-            header.Command = (byte)SocketCommand.REQ_SVCONTROL;
+            header.Command = (byte)SocketManager.CMD.SERVICE_CONTROL;
             header.ClientID = SystemConfig.CID;
             header.Param3[0] = (byte)0;
             header.Param3[1] = (byte)(OnlyStatus);
@@ -104,7 +104,7 @@ namespace dravalix.presentation.view.menu
         {
             switch (e.PacketHeader.Command)
             {
-                case (byte)SocketCommand.REQ_SVCONTROL:
+                case (byte)SocketManager.CMD.SERVICE_CONTROL:
                     {
                         SERVICE_CONTROL_INFO scinfo = new SERVICE_CONTROL_INFO();
                         int nStructSize = Marshal.SizeOf(scinfo);
@@ -153,7 +153,7 @@ namespace dravalix.presentation.view.menu
             PACKET_HEADER header = new PACKET_HEADER();
 
             header.Start = 0x21;
-            header.Command = (byte)SocketCommand.REQ_SVCONTROL;
+            header.Command = (byte)SocketManager.CMD.SERVICE_CONTROL;
             header.ClientID = SystemConfig.CID;
             header.Param3[0] = (byte)1;
             header.ExtraDataLen = (ushort)Marshal.SizeOf(scinfo);
@@ -181,7 +181,7 @@ namespace dravalix.presentation.view.menu
 
             DBFunction db = new DBFunction();
             // The audit entry is written once the settings are sent, without waiting for a reply.
-            db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.FM_DRAVALIX_SERVICE_CONTROL, LOG.RM_LOG_UPDATE, LOG.ACTION_DONE, "", "");
+            db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SYSTEM, LOG.DETAIL_SERVICE_MANAGER, LOG.PROC_APPLY, "", "");
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

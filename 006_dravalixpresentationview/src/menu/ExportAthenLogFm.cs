@@ -4,9 +4,8 @@ using dravalix.common;
 using dravalix.common.converter;
 using dravalix.common.crypto;
 using dravalix.common.file_IO;
-using dravalix.common.threadWork;
+using dravalix.common;
 using dravalix.datamodel;
-using dravalix.fp.enrol.core.control;
 using dravalix.presentation.Properties;
 using dravalix.socket;
 using dravalix.socket.client;
@@ -18,7 +17,7 @@ namespace dravalix.presentation.view.menu
     /// </summary>
     public class ExportAthenLogFm : BasicStyleFm
     {
-        LogManager log = new LogManager(LogType.ErrorLog);
+        LogManager log = new LogManager(LogType.Manager);
 
         public ExportAthenLogFm()
         {
@@ -108,11 +107,11 @@ namespace dravalix.presentation.view.menu
 
             byte ErrorCode = SocketManager.UDBClient.dbRecordRead(
                 "tEnter",
-                (int)UDBClient.DefReadQueryType.DefReadQueryType_InitialReadIsWork,
+                1,
                 where,
-                "COUNT(*)", UDBClient.DefColType.DefColType_Number, cnt, cnt.Length, length);
+                "COUNT(*)", UDBClient.DefColType.COL_LONG, cnt, cnt.Length, length);
 
-            if (ErrorCode != (byte)UDBClient.DefAPI.DefAPI_RESULT_OK)
+            if (ErrorCode != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 MessageBoxEx.Show("[R:tEnter] Fail to get record count");
                 return;
@@ -227,33 +226,33 @@ namespace dravalix.presentation.view.menu
                 {
                     ErrorCode = SocketManager.UDBClient.dbFetchRead(
                     "tEnter",
-                    (int)UDBClient.DefReadQueryType.DefReadQueryType_InitialReadWhere,
+                    16,
                     where,
 
                     // field
-                    "C_Date", UDBClient.DefColType.DefColType_Character, Date, Date.Length, DateLen,
-                    "C_Time", UDBClient.DefColType.DefColType_Character, Time, Time.Length, TimeLen,
-                    "L_TID", UDBClient.DefColType.DefColType_Number, TID, sizeof(Int32), TID_len,
-                    "L_UID", UDBClient.DefColType.DefColType_Number, UID, sizeof(Int32), UID_len,
-                    "C_Name", UDBClient.DefColType.DefColType_Hexa, CName, CName.Length, CNameLen,
-                    "C_Unique", UDBClient.DefColType.DefColType_Hexa, CUserUniqueID, CUserUniqueID.Length, CUserUniqueIDLen,
-                    "C_Office", UDBClient.DefColType.DefColType_Hexa, Office, Office.Length, OfficeLen,
-                    "C_Post", UDBClient.DefColType.DefColType_Hexa, Post, Post.Length, PostLen,
-                    "C_Card", UDBClient.DefColType.DefColType_Hexa, Card, Card.Length, CardLen,
-                    "L_UserType", UDBClient.DefColType.DefColType_Number, Type, sizeof(Int32), TypeLen,
-                    "L_Mode", UDBClient.DefColType.DefColType_Number, Mode, sizeof(Int32), ModeLen,
-                    "L_MatchingType", UDBClient.DefColType.DefColType_Number, Method, sizeof(Int32), MethodLen, 
-                    "L_Result", UDBClient.DefColType.DefColType_Number, Result, sizeof(Int32), ResultLen,
-                    "L_IsPicture", UDBClient.DefColType.DefColType_Number, IsPicture, sizeof(Int32), IsPictureLen,
-                    "L_Device", UDBClient.DefColType.DefColType_Number, Device, sizeof(Int32), DeviceLen,
-                    "L_Etc", UDBClient.DefColType.DefColType_Number, Etc, sizeof(Int32), EtcLen);
+                    "C_Date", UDBClient.DefColType.COL_CHAR, Date, Date.Length, DateLen,
+                    "C_Time", UDBClient.DefColType.COL_CHAR, Time, Time.Length, TimeLen,
+                    "L_TID", UDBClient.DefColType.COL_LONG, TID, sizeof(Int32), TID_len,
+                    "L_UID", UDBClient.DefColType.COL_LONG, UID, sizeof(Int32), UID_len,
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, CName, CName.Length, CNameLen,
+                    "C_Unique", UDBClient.DefColType.COL_VCHAR, CUserUniqueID, CUserUniqueID.Length, CUserUniqueIDLen,
+                    "C_Office", UDBClient.DefColType.COL_VCHAR, Office, Office.Length, OfficeLen,
+                    "C_Post", UDBClient.DefColType.COL_VCHAR, Post, Post.Length, PostLen,
+                    "C_Card", UDBClient.DefColType.COL_VCHAR, Card, Card.Length, CardLen,
+                    "L_UserType", UDBClient.DefColType.COL_LONG, Type, sizeof(Int32), TypeLen,
+                    "L_Mode", UDBClient.DefColType.COL_LONG, Mode, sizeof(Int32), ModeLen,
+                    "L_MatchingType", UDBClient.DefColType.COL_LONG, Method, sizeof(Int32), MethodLen, 
+                    "L_Result", UDBClient.DefColType.COL_LONG, Result, sizeof(Int32), ResultLen,
+                    "L_IsPicture", UDBClient.DefColType.COL_LONG, IsPicture, sizeof(Int32), IsPictureLen,
+                    "L_Device", UDBClient.DefColType.COL_LONG, Device, sizeof(Int32), DeviceLen,
+                    "L_Etc", UDBClient.DefColType.COL_LONG, Etc, sizeof(Int32), EtcLen);
 
                     // The first call opens the fetch; each dbFetchGet loads the next row into the
                     // buffers bound above. The loop stops at the first non-OK code.
-                    while (ErrorCode == (byte)UDBClient.DefAPI.DefAPI_RESULT_OK)
+                    while (ErrorCode == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         ErrorCode = SocketManager.UDBClient.dbFetchGet();
-                        if (ErrorCode == (byte)UDBClient.DefAPI.DefAPI_RESULT_OK)
+                        if (ErrorCode == (byte)UDBClient.DefRsp.RSP_OK)
                         {
                             #region Decrypt
                             string name = Common.GetString(CName, 0, BitConverter.ToInt32(CNameLen, 0));
@@ -423,8 +422,8 @@ namespace dravalix.presentation.view.menu
                     DBFunction dBFunction = new DBFunction();
                     // The audit detail is the two yyyyMMdd dates joined, 16 characters, start then
                     // end. Only successful exports are recorded.
-                    dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LM_Admin, LOG.LMADMIN_AdminsLog_ExportDataLog,
-                                                      LOG.LMADMIN_Result_Success, date1 + date2, "");
+                    dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOG, LOG.DETAIL_CREATE_LOGFILE,
+                                                      LOG.PROC_APPLY, date1 + date2, "");
                 }
             }
         }

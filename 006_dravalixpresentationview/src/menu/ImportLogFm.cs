@@ -18,7 +18,7 @@ namespace dravalix.presentation.view.menu
 	/// uploads them one at a time. Each upload waits for its reply or a timeout before the next is
 	/// sent.
 	/// </summary>
-	public class ImportLogFm : dravalix.presentation.BasicStyle3Fm
+	public class ImportLogFm : BasicStyle3Fm
 	{
 		private string m_strFolderPath;
 
@@ -161,7 +161,7 @@ namespace dravalix.presentation.view.menu
 			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 			if (folderBrowserDialog.ShowDialog(this) == DialogResult.OK)
 			{
-				WaitDialog.Show(enable: true);
+				WaitDialog.Show(true);
 				m_strFolderPath = folderBrowserDialog.SelectedPath;
 				if (folderBrowserDialog.SelectedPath.Contains("_logdata"))
 				{
@@ -220,7 +220,7 @@ namespace dravalix.presentation.view.menu
 				m_ProcessingIndex = 0;
 				SendLogData();
 				// The audit entry is written once, when the upload starts, not when it finishes.
-				new dravalix.socket.DBFunction().DBSaveAuditServerLog(dravalix.datamodel.SystemConfig.LogonInfo.uid, LOG.AUTH, LOG.IMPORT, LOG.AUTH_LOG, string.Empty, string.Empty);
+				new dravalix.socket.DBFunction().DBSaveAuditServerLog(dravalix.datamodel.SystemConfig.LogonInfo.uid, LOG.SECTION_LOG, LOG.DETAIL_IMPORTLOG_FILE, LOG.PROC_INSERT, string.Empty, string.Empty);
 			}
 		}
 
@@ -292,7 +292,7 @@ namespace dravalix.presentation.view.menu
 			string condition = $"where C_Date = '{date}' and C_Time = '{time}' and L_TID = {terminalID} and L_UID = {logData.UserID}";
 			// A result of 1 is the only one treated as "not found". Any other result counts as
 			// already stored, so the record is skipped.
-			byte result = SocketManager.UDBClient.dbRecordRead("tEnter", 1, condition, "L_UID", dravalix.socket.client.UDBClient.DefColType.INT, buffer, 4, dataLength);
+			byte result = SocketManager.UDBClient.dbRecordRead("tEnter", 1, condition, "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, buffer, 4, dataLength);
 			if (result == 1)
 			{
 				return false;
@@ -372,7 +372,7 @@ namespace dravalix.presentation.view.menu
 				byte[] uniqueLength = new byte[4];
 				// A return of 0 means the user was found. If not, the name and unique ID stay
 				// empty and userType stays 1.
-				if (SocketManager.UDBClient.dbRecordRead("tUser", 3, condition, "C_Name", dravalix.socket.client.UDBClient.DefColType.STRING, nameBuffer, nameBuffer.Length, nameLength, "C_Unique", dravalix.socket.client.UDBClient.DefColType.STRING, uniqueBuffer, uniqueBuffer.Length, uniqueLength, "L_Type", dravalix.socket.client.UDBClient.DefColType.INT, typeBuffer, 4, lengthBuffer) == 0)
+				if (SocketManager.UDBClient.dbRecordRead("tUser", 3, condition, "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, nameBuffer, nameBuffer.Length, nameLength, "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, uniqueBuffer, uniqueBuffer.Length, uniqueLength, "L_Type", dravalix.socket.client.UDBClient.DefColType.COL_LONG, typeBuffer, 4, lengthBuffer) == 0)
 				{
 					userName = Common.GetString(nameBuffer, 0, BitConverter.ToInt32(nameLength, 0));
 					uniqueID = Common.GetString(uniqueBuffer, 0, BitConverter.ToInt32(uniqueLength, 0));
@@ -394,12 +394,12 @@ namespace dravalix.presentation.view.menu
 					if (userType == 0)
 					{
 						condition = $"where L_UID = {pLogData.UserID}";
-						SocketManager.UDBClient.dbRecordRead("tEmploye", 2, condition, "C_Office", dravalix.socket.client.UDBClient.DefColType.STRING, officeBuffer, officeBuffer.Length, lengthBuffer, "C_Post", dravalix.socket.client.UDBClient.DefColType.STRING, postBuffer, postBuffer.Length, lengthBuffer);
+						SocketManager.UDBClient.dbRecordRead("tEmploye", 2, condition, "C_Office", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, officeBuffer, officeBuffer.Length, lengthBuffer, "C_Post", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, postBuffer, postBuffer.Length, lengthBuffer);
 					}
 					else
 					{
 						condition = $"where L_UID = {pLogData.UserID}";
-						SocketManager.UDBClient.dbRecordRead("tVisitor", 2, condition, "C_Office", dravalix.socket.client.UDBClient.DefColType.STRING, officeBuffer, officeBuffer.Length, lengthBuffer, "C_Post", dravalix.socket.client.UDBClient.DefColType.STRING, postBuffer, postBuffer.Length, lengthBuffer);
+						SocketManager.UDBClient.dbRecordRead("tVisitor", 2, condition, "C_Office", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, officeBuffer, officeBuffer.Length, lengthBuffer, "C_Post", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, postBuffer, postBuffer.Length, lengthBuffer);
 					}
 				}
 				// Inserting at the higher index first keeps the lower index valid. "yyyyMMdd"
@@ -522,7 +522,7 @@ namespace dravalix.presentation.view.menu
 			byte[] extraData = new byte[Marshal.SizeOf(logInfo.LogData) + logInfo.PictureDataLength];
 			Common.memcpy(extraData, 0, dravalix.common.converter.DataManager.StructToByte(logInfo.LogData), 0, Marshal.SizeOf(logInfo.LogData));
 			Common.memcpy(extraData, Marshal.SizeOf(logInfo.LogData), logInfo.PictureData, 0, logInfo.PictureDataLength);
-			SocketManager.Client.SendMessage(dravalix.common.converter.DataManager.StructToByte(header), extraData, isQueue: false);
+			SocketManager.Client.SendMessage(dravalix.common.converter.DataManager.StructToByte(header), extraData, false);
 			// The reply must arrive within the timer interval, which is 10 seconds. The tick
 			// handler does not advance m_ProcessingIndex.
 			timer_event.Start();

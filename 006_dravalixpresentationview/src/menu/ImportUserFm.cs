@@ -15,10 +15,10 @@ namespace dravalix.presentation.view.menu
     /// </summary>
     public partial class ImportUserFm : BasicStyle3Fm
     {
-        private dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.EVENT);
+        private dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.Manager);
 
         /// <summary>
-        /// Raised once per saved user with JOB.USER, JOB.ADD and the new uid, after the row's
+        /// Raised once per saved user with JOB.JOB_USER, JOB.ADD and the new uid, after the row's
         /// transaction has been executed.
         /// </summary>
         public delegate void UpdateDelegate(JOB clss, JOB type, int uid);
@@ -698,7 +698,7 @@ namespace dravalix.presentation.view.menu
 
                 // A 0 result means a tUser row with this L_ID was found. The row is then marked
                 // IDS_0030_0282 and skipped before any write.
-                if (dravalix.socket.SocketManager.UDBClient.dbRecordRead("tUser", 1, strWhere, "C_Name", UDBClient.DefColType.STRING, bPrimary, dravalix.common.Common.GetLength(bPrimary), BUID) == 0)
+                if (dravalix.socket.SocketManager.UDBClient.dbRecordRead("tUser", 1, strWhere, "C_Name", UDBClient.DefColType.COL_VCHAR, bPrimary, dravalix.common.Common.GetLength(bPrimary), BUID) == 0)
                 {//UserID 존재여부 체크
                     // Row status goes to subitem Count + 1, which is the status column that
                     // UpdateColumns builds last.
@@ -728,25 +728,25 @@ namespace dravalix.presentation.view.menu
                 dravalix.socket.SocketManager.UDBClient.dbSetTransactMode(0); // 트랜잭션 걸기(타 서버 및 모터링에 등록정보가 보내져 문제점 발생)
 
                 if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("tUser", 19,
-                    "L_ID", UDBClient.DefColType.INT32, uid, 4,
-                    "C_Name", UDBClient.DefColType.STRING, name, dravalix.common.Common.GetLength(name),
-                    "C_Unique", UDBClient.DefColType.STRING, uid_unique, dravalix.common.Common.GetLength(uid_unique),
-                    "L_Type", UDBClient.DefColType.INT32, customType, 4,
-                    "C_Regdate", UDBClient.DefColType.CHAR, strDateTime, dravalix.common.Common.GetLength(strDateTime),
-                    "L_OptDateLimit", UDBClient.DefColType.INT32, nOptDateLimit, 4,
-                    "C_DateLimit", UDBClient.DefColType.CHAR, dateLimit, dravalix.common.Common.GetLength(dateLimit),
-                    "L_AuthValue", UDBClient.DefColType.INT32, authValue, 4,
-                    "L_FaceIdentify", UDBClient.DefColType.INT32, nFaceIdentify, 4,
-                    "L_IrisIdentify", UDBClient.DefColType.INT32, nIrisIdentify, 4,
-                    "C_Password", UDBClient.DefColType.STRING, password, dravalix.common.Common.GetLength(password),
-                    "L_Identify", UDBClient.DefColType.INT32, customFlag, 4,
-                    "L_VerifyLevel", UDBClient.DefColType.INT32, nAccessNotice, 4,
-                    "C_AccessGroup", UDBClient.DefColType.CHAR, accessgroup, dravalix.common.Common.GetLength(accessgroup),
-                    "C_PassbackStatus", UDBClient.DefColType.CHAR, strPeriodType, dravalix.common.Common.GetLength(strPeriodType),
-                    "L_IsNotice", UDBClient.DefColType.INT32, iRegTmpDelFlag, 4,
-                    "C_Notice", UDBClient.DefColType.STRING, strPhotoHash, dravalix.common.Common.GetLength(strPhotoHash),
-                    "C_RemotePW", UDBClient.DefColType.STRING, uidRemotePwd, dravalix.common.Common.GetLength(uidRemotePwd),
-                    "L_ExceptPassback", UDBClient.DefColType.INT32, exceptPassBack, 4
+                    "L_ID", UDBClient.DefColType.COL_LONG, uid, 4,
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, name, dravalix.common.Common.GetLength(name),
+                    "C_Unique", UDBClient.DefColType.COL_VCHAR, uid_unique, dravalix.common.Common.GetLength(uid_unique),
+                    "L_Type", UDBClient.DefColType.COL_LONG, customType, 4,
+                    "C_Regdate", UDBClient.DefColType.COL_CHAR, strDateTime, dravalix.common.Common.GetLength(strDateTime),
+                    "L_OptDateLimit", UDBClient.DefColType.COL_LONG, nOptDateLimit, 4,
+                    "C_DateLimit", UDBClient.DefColType.COL_CHAR, dateLimit, dravalix.common.Common.GetLength(dateLimit),
+                    "L_AuthValue", UDBClient.DefColType.COL_LONG, authValue, 4,
+                    "L_FaceIdentify", UDBClient.DefColType.COL_LONG, nFaceIdentify, 4,
+                    "L_IrisIdentify", UDBClient.DefColType.COL_LONG, nIrisIdentify, 4,
+                    "C_Password", UDBClient.DefColType.COL_VCHAR, password, dravalix.common.Common.GetLength(password),
+                    "L_Identify", UDBClient.DefColType.COL_LONG, customFlag, 4,
+                    "L_VerifyLevel", UDBClient.DefColType.COL_LONG, nAccessNotice, 4,
+                    "C_AccessGroup", UDBClient.DefColType.COL_CHAR, accessgroup, dravalix.common.Common.GetLength(accessgroup),
+                    "C_PassbackStatus", UDBClient.DefColType.COL_CHAR, strPeriodType, dravalix.common.Common.GetLength(strPeriodType),
+                    "L_IsNotice", UDBClient.DefColType.COL_LONG, iRegTmpDelFlag, 4,
+                    "C_Notice", UDBClient.DefColType.COL_VCHAR, strPhotoHash, dravalix.common.Common.GetLength(strPhotoHash),
+                    "C_RemotePW", UDBClient.DefColType.COL_VCHAR, uidRemotePwd, dravalix.common.Common.GetLength(uidRemotePwd),
+                    "L_ExceptPassback", UDBClient.DefColType.COL_LONG, exceptPassBack, 4
                     ) != 0)
                 {
                     this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
@@ -756,18 +756,18 @@ namespace dravalix.presentation.view.menu
                 {
                     #region 인력 데이터 삽입(인증권한, 직위, 직책, 직군 부분)
                     if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("tEmploye", 12,
-                        "L_UID", UDBClient.DefColType.INT32, uid, 4,
-                        "C_Office", UDBClient.DefColType.STRING, allOffice, dravalix.common.Common.GetLength(allOffice),
-                        "C_Post", UDBClient.DefColType.STRING, allPost, dravalix.common.Common.GetLength(allPost),
-                        "C_Staff", UDBClient.DefColType.STRING, allStaff, dravalix.common.Common.GetLength(allStaff),
-                        "C_Authority", UDBClient.DefColType.CHAR, allAuthority, dravalix.common.Common.GetLength(allAuthority),
-                        "C_Work", UDBClient.DefColType.CHAR, allWork, dravalix.common.Common.GetLength(allWork),
-                        "C_Meal", UDBClient.DefColType.CHAR, allMeal, dravalix.common.Common.GetLength(allMeal),
-                        "C_Money", UDBClient.DefColType.CHAR, allMoney, dravalix.common.Common.GetLength(allMoney),
-                        "C_Phone", UDBClient.DefColType.STRING, employee_Number, dravalix.common.Common.GetLength(employee_Number),
-                        "C_Email", UDBClient.DefColType.STRING, employee_Number, dravalix.common.Common.GetLength(employee_Number),
-                        "C_Address", UDBClient.DefColType.STRING, employee_Number, dravalix.common.Common.GetLength(employee_Number),
-                        "C_Remark", UDBClient.DefColType.STRING, employee_Number, dravalix.common.Common.GetLength(employee_Number)
+                        "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                        "C_Office", UDBClient.DefColType.COL_VCHAR, allOffice, dravalix.common.Common.GetLength(allOffice),
+                        "C_Post", UDBClient.DefColType.COL_VCHAR, allPost, dravalix.common.Common.GetLength(allPost),
+                        "C_Staff", UDBClient.DefColType.COL_VCHAR, allStaff, dravalix.common.Common.GetLength(allStaff),
+                        "C_Authority", UDBClient.DefColType.COL_CHAR, allAuthority, dravalix.common.Common.GetLength(allAuthority),
+                        "C_Work", UDBClient.DefColType.COL_CHAR, allWork, dravalix.common.Common.GetLength(allWork),
+                        "C_Meal", UDBClient.DefColType.COL_CHAR, allMeal, dravalix.common.Common.GetLength(allMeal),
+                        "C_Money", UDBClient.DefColType.COL_CHAR, allMoney, dravalix.common.Common.GetLength(allMoney),
+                        "C_Phone", UDBClient.DefColType.COL_CHAR, employee_Number, dravalix.common.Common.GetLength(employee_Number),
+                        "C_Email", UDBClient.DefColType.COL_CHAR, employee_Number, dravalix.common.Common.GetLength(employee_Number),
+                        "C_Address", UDBClient.DefColType.COL_CHAR, employee_Number, dravalix.common.Common.GetLength(employee_Number),
+                        "C_Remark", UDBClient.DefColType.COL_CHAR, employee_Number, dravalix.common.Common.GetLength(employee_Number)
                     ) != 0)
                     {
                         this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
@@ -789,7 +789,7 @@ namespace dravalix.presentation.view.menu
                             // database error and stops the loop; other results are ignored.
                             strWhere = string.Format("where C_CardNum = '{0}'", strCardList[kk]);
 
-                            int nResult = dravalix.socket.SocketManager.UDBClient.dbRecordRead("iUserCard", 1, strWhere, "L_UID", UDBClient.DefColType.INT32, cardUID, 4, BUID);
+                            int nResult = dravalix.socket.SocketManager.UDBClient.dbRecordRead("iUserCard", 1, strWhere, "L_UID", UDBClient.DefColType.COL_LONG, cardUID, 4, BUID);
 
                             if (nResult == 0)
                             {
@@ -798,8 +798,8 @@ namespace dravalix.presentation.view.menu
                             else if (nResult == 1)
                             {
                                 nResult = dravalix.socket.SocketManager.UDBClient.dbRecordWrite("iUserCard", 2,
-                                    "C_CardNum", UDBClient.DefColType.STRING, strCardList[kk], dravalix.common.Common.GetLength(strCardList[kk]),
-                                    "L_UID", UDBClient.DefColType.INT32, uid, 4
+                                    "C_CardNum", UDBClient.DefColType.COL_VCHAR, strCardList[kk], dravalix.common.Common.GetLength(strCardList[kk]),
+                                    "L_UID", UDBClient.DefColType.COL_LONG, uid, 4
                                     );
                             }
                             if (nResult == 153)
@@ -821,9 +821,9 @@ namespace dravalix.presentation.view.menu
                     if (flagError && dravalix.common.Common.GetLength(FPVerendr) > 0)
                     {
                         if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3,
-                            "L_UID", UDBClient.DefColType.INT32, uid, 4,
-                            "L_IsWideChar", UDBClient.DefColType.INT32, isWideChar, 4,
-                            "B_TextFIR", UDBClient.DefColType.BINARY, FPVerendr, dravalix.common.Common.GetLength(FPVerendr)
+                            "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                            "L_IsWideChar", UDBClient.DefColType.COL_LONG, isWideChar, 4,
+                            "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, FPVerendr, dravalix.common.Common.GetLength(FPVerendr)
                             ) != 0)
                         {
                             this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
@@ -844,8 +844,8 @@ namespace dravalix.presentation.view.menu
 
 
                         if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("iUserFace", 2,
-                            "L_UID", UDBClient.DefColType.INT32, uid, 4,
-                            "B_Face", UDBClient.DefColType.BINARY, pBuffer, pBuffer.Length) != 0)
+                            "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                            "B_Face", UDBClient.DefColType.COL_LVBINARY, pBuffer, pBuffer.Length) != 0)
                         {
                             this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
                             flagError = false;
@@ -861,8 +861,8 @@ namespace dravalix.presentation.view.menu
 
 
                         if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("iUserIris", 2,
-                            "L_UID", UDBClient.DefColType.INT32, uid, 4,
-                            "B_Iris", UDBClient.DefColType.BINARY, pBuffer, pBuffer.Length) != 0)
+                            "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                            "B_Iris", UDBClient.DefColType.COL_LVBINARY, pBuffer, pBuffer.Length) != 0)
                         {
                             this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
                             flagError = false;
@@ -878,8 +878,8 @@ namespace dravalix.presentation.view.menu
 
 
                         if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2,
-                            "L_UID", UDBClient.DefColType.INT32, uid, 4,
-                            "B_Picture", UDBClient.DefColType.BINARY, pBuffer, pBuffer.Length) != 0)
+                            "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                            "B_Picture", UDBClient.DefColType.COL_BINARY, pBuffer, pBuffer.Length) != 0)
                         {
                             this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
                             flagError = false;
@@ -922,12 +922,12 @@ namespace dravalix.presentation.view.menu
                         SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", strTempWhere);
 
                         if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6,
-                            "L_UID", UDBClient.DefColType.INT32, uid, 4,
-                            "C_MobilePhone", UDBClient.DefColType.STRING, mobilePhoneNumber, dravalix.common.Common.GetLength(mobilePhoneNumber),
-                            "C_CountryCode", UDBClient.DefColType.STRING, strCountryCode, dravalix.common.Common.GetLength(strCountryCode),
-                            "L_KeyType", UDBClient.DefColType.INT32, iKeyType, 4,
-                            "C_ImkeyPeriod", UDBClient.DefColType.STRING, strImkeyPeriod, dravalix.common.Common.GetLength(strImkeyPeriod),
-                            "L_NowIssue", UDBClient.DefColType.INT32, iIssueCount, 4
+                            "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                            "C_MobilePhone", UDBClient.DefColType.COL_VCHAR, mobilePhoneNumber, dravalix.common.Common.GetLength(mobilePhoneNumber),
+                            "C_CountryCode", UDBClient.DefColType.COL_VCHAR, strCountryCode, dravalix.common.Common.GetLength(strCountryCode),
+                            "L_KeyType", UDBClient.DefColType.COL_LONG, iKeyType, 4,
+                            "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, strImkeyPeriod, dravalix.common.Common.GetLength(strImkeyPeriod),
+                            "L_NowIssue", UDBClient.DefColType.COL_LONG, iIssueCount, 4
                             ) != 0)
                         {
                             this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
@@ -948,7 +948,7 @@ namespace dravalix.presentation.view.menu
 
                     // The audit key is uid padded with zeros to uidCipher digits. For example, uid
                     // 15 with uidCipher 4 gives "0015".
-                    m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, datamodel.LOG.MANAGE, datamodel.LOG.LOG_ADD, datamodel.LOG.MANAGE_USER, uid.ToString().PadLeft(dravalix.datamodel.SystemConfig.ServerConfig.uidCipher, '0'),"");
+                    m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, datamodel.LOG.SECTION_EMPLOYEE, datamodel.LOG.DETAIL_IMPORTUSER_FILE, datamodel.LOG.PROC_INSERT, uid.ToString().PadLeft(dravalix.datamodel.SystemConfig.ServerConfig.uidCipher, '0'),"");
 
                     if (dravalix.socket.SocketManager.UDBClient.dbType == 1)
                     {
@@ -959,7 +959,7 @@ namespace dravalix.presentation.view.menu
                         System.Threading.Thread.Sleep(100);
                     }
 
-                    if (onUpdate != null) onUpdate(JOB.USER, JOB.ADD, uid);
+                    if (onUpdate != null) onUpdate(JOB.JOB_USER, JOB.ADD, uid);
 
                     CHANGED_USERDATA_PROPERTY_1 prop1 = new CHANGED_USERDATA_PROPERTY_1();
 
@@ -976,11 +976,11 @@ namespace dravalix.presentation.view.menu
 
                     dravalix.common.SocketFunction s = new dravalix.common.SocketFunction();
                     
-                    s.BroadcastClientModify(JOB.USER, JOB.ADD, uid, prop1, new CHANGED_USERDATA_PROPERTY_2());
+                    s.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, uid, prop1, new CHANGED_USERDATA_PROPERTY_2());
 
                     // The access group and office passed here are the values after the ':'
                     // trimming above, or "****" when those columns were not selected.
-                    m_dbFunc.InsertAutoDownList(JOB.USER, JOB.ADD, uid, accessgroup, allOffice);
+                    m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.ADD, uid, accessgroup, allOffice);
                 }
                 else
                 {

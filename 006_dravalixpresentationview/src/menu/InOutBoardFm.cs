@@ -363,15 +363,15 @@ namespace dravalix.presentation.view.menu
             byte result = dravalix.socket.SocketManager.UDBClient.dbFetchRead("tEnter",
                 5,
                 condition,
-                "distinct C_Date", dravalix.socket.client.UDBClient.DefColType.colChar,
+                "distinct C_Date", dravalix.socket.client.UDBClient.DefColType.COL_CHAR,
                 c_date, c_date.Length, ldate,
-                "C_Time", dravalix.socket.client.UDBClient.DefColType.colChar,
+                "C_Time", dravalix.socket.client.UDBClient.DefColType.COL_CHAR,
                 c_time, c_time.Length, ltime,
-                "L_TID", dravalix.socket.client.UDBClient.DefColType.colLong,
+                "L_TID", dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                 l_tid, l_tid.Length, ltid,
-                "L_UID", dravalix.socket.client.UDBClient.DefColType.colLong,
+                "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                 l_uid, l_uid.Length, luid,
-                "L_Result", dravalix.socket.client.UDBClient.DefColType.colLong,
+                "L_Result", dravalix.socket.client.UDBClient.DefColType.COL_LONG,
                 l_result, l_result.Length, lresult);
 
             // A nonzero result from dbFetchRead skips the loop, and a nonzero dbFetchGet ends it.

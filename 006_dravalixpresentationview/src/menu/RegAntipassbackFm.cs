@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using dravalix.presentation.service;
 using dravalix.common;
 using dravalix.datamodel;
 using dravalix.socket;
@@ -87,14 +86,14 @@ namespace dravalix.presentation.view.menu
             // The count of 3 must match the number of column groups that follow. The INT column is
             // sent with a length of 4 bytes.
             byte db_ret = SocketManager.UDBClient.dbRecordWrite("cPassback", 3,
-                "c_code", UDBClient.DefColType.DEF_COLUMN_TYPE_STRING, txtCode.Text, Common.GetLength(txtCode.Text),
-                "c_name", UDBClient.DefColType.DEF_COLUMN_TYPE_STRING, txtName.Text, Common.GetLength(txtName.Text),
-                "L_ZoneOut", UDBClient.DefColType.DEF_COLUMN_TYPE_INT, (chkZoneOut.Checked ? 1 : 0), 4
+                "c_code", UDBClient.DefColType.COL_CHAR, txtCode.Text, Common.GetLength(txtCode.Text),
+                "c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength(txtName.Text),
+                "L_ZoneOut", UDBClient.DefColType.COL_LONG, (chkZoneOut.Checked ? 1 : 0), 4
                 );
 
             // The list, the in-memory AntiPassbackInfo, the audit log and the broadcast are
             // updated only after the database write succeeds. On failure, nothing local changes.
-            if (db_ret == UDB_ERR.ERR_SUCCESS)
+            if (db_ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 ListViewItem li = new ListViewItem(txtCode.Text);
                 li.SubItems.Add(txtName.Text);
@@ -107,10 +106,10 @@ namespace dravalix.presentation.view.menu
                 SystemConfig.AntiPassbackInfo.Add(txtCode.Text, txtName.Text, (chkZoneOut.Checked ? 1 : 0));
 
                 DBFunction df = new DBFunction();
-                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOAD_MENU, LOG.ANTIPASSBACK, LOG.A_REG, txtCode.Text, "");
+                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_ANTIPASSBACK, LOG.PROC_INSERT, txtCode.Text, "");
 
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.USERDATA, JOB.ADD, txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                sf.BroadcastClientModify(JOB.JOB_ANTIPASSBACK, JOB.ADD, txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
             }
             else
                 MessageBoxEx.Show("[W:cPassback] Fail to Regist Antipassback");
@@ -140,11 +139,11 @@ namespace dravalix.presentation.view.menu
             // The count of 2 must match the two column groups. c_code is left out because it is
             // the row key.
             byte db_ret = SocketManager.UDBClient.dbRecordUpdate("cPassback", 2, strWhere,
-                "c_name", UDBClient.DefColType.DEF_COLUMN_TYPE_STRING, txtName.Text, Common.GetLength(txtName.Text),
-                "L_ZoneOut", UDBClient.DefColType.DEF_COLUMN_TYPE_INT, (chkZoneOut.Checked ? 1 : 0), 4
+                "c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength(txtName.Text),
+                "L_ZoneOut", UDBClient.DefColType.COL_LONG, (chkZoneOut.Checked ? 1 : 0), 4
                 );
 
-            if (db_ret == UDB_ERR.ERR_SUCCESS)
+            if (db_ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 CodeName cn = new CodeName();
                 cn.Code = txtCode.Text;
@@ -155,10 +154,10 @@ namespace dravalix.presentation.view.menu
                 SystemConfig.AntiPassbackInfo.Update(cn);
 
                 DBFunction df = new DBFunction();
-                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOAD_MENU, LOG.ANTIPASSBACK, LOG.A_MOD, txtCode.Text, "");
+                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_ANTIPASSBACK, LOG.PROC_MODIFY, txtCode.Text, "");
 
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.USERDATA, JOB.MODIFY, txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                sf.BroadcastClientModify(JOB.JOB_ANTIPASSBACK, JOB.MODIFY, txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
             }
             else
                 MessageBoxEx.Show("[U:cPassback] Fail to Modify Antipassback");
@@ -192,16 +191,16 @@ namespace dravalix.presentation.view.menu
             string strWhere = string.Format("where c_code = '{0}'", txtCode.Text.Replace("'", "''"));
             byte db_ret = SocketManager.UDBClient.dbRecordDelete("cPassback", strWhere);
 
-            if (db_ret == UDB_ERR.ERR_SUCCESS)
+            if (db_ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 lsvData.Items.RemoveAt(index);
                 SystemConfig.AntiPassbackInfo.Remove(txtCode.Text);
 
                 DBFunction df = new DBFunction();
-                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOAD_MENU, LOG.ANTIPASSBACK, LOG.A_DEL, txtCode.Text, "");
+                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_ANTIPASSBACK, LOG.PROC_DELETE, txtCode.Text, "");
 
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.USERDATA, JOB.DELETE, txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                sf.BroadcastClientModify(JOB.JOB_ANTIPASSBACK, JOB.DELETE, txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
             }
             else
                 MessageBoxEx.Show("[D:cPassback] Fail to Delete Antipassback");

@@ -170,7 +170,7 @@ namespace dravalix.presentation.view.menu
 		
 		private void btnRegist_Click(object sender, EventArgs e)
 		{
-			if (CheckValidInput(JOB.INSERT) == false) return;
+			if (CheckValidInput(JOB.ADD) == false) return;
 
             // 20061128 공휴일 정보 64개 제한 추가.
             if (SystemConfig.HolidayInfo.Count > 64)
@@ -188,16 +188,16 @@ namespace dravalix.presentation.view.menu
 				holiday = lsvHoliday.Items[i].SubItems[0].Text.Replace("/", "");
 				dayName = lsvHoliday.Items[i].SubItems[1].Text;
 				nResult = SocketManager.UDBClient.dbRecordWrite("iHoliday", 3,
-								 "C_Code", UDBClient.DefColType.COLUMN_TYPE_STRING, txtCode.Text, Common.GetLength(txtCode.Text),
-					             "C_Holiday", UDBClient.DefColType.COLUMN_TYPE_STRING, holiday, Common.GetLength(holiday),
-					             "C_DayName", UDBClient.DefColType.COLUMN_TYPE_STRING, dayName, Common.GetLength(dayName));
+								 "C_Code", UDBClient.DefColType.COL_CHAR, txtCode.Text, Common.GetLength(txtCode.Text),
+					             "C_Holiday", UDBClient.DefColType.COL_VCHAR, holiday, Common.GetLength(holiday),
+					             "C_DayName", UDBClient.DefColType.COL_VCHAR, dayName, Common.GetLength(dayName));
 			}
 			// The header is written after the date rows. nResult holds only this write's result,
 			// and that result alone decides whether the list, the cache, the audit log and the
 			// broadcast are updated.
 			nResult = SocketManager.UDBClient.dbRecordWrite("cHoliday", 2,
-							 "c_code", UDBClient.DefColType.COLUMN_TYPE_STRING, txtCode.Text, Common.GetLength(txtCode.Text),
-			                 "c_name", UDBClient.DefColType.COLUMN_TYPE_STRING, txtName.Text, Common.GetLength(txtName.Text));
+							 "c_code", UDBClient.DefColType.COL_CHAR, txtCode.Text, Common.GetLength(txtCode.Text),
+			                 "c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength(txtName.Text));
 
 			// The screen list, the shared HolidayInfo cache, the audit log and the broadcast to
 			// other workstations change only after the header write returns 0.
@@ -211,11 +211,11 @@ namespace dravalix.presentation.view.menu
                 SystemConfig.HolidayInfo.Add(holiday2);
 				//20100615 로그서버에 로그쌓음.
 				DBFunction dbfc = new DBFunction();
-				dbfc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION, LOG.CONFIGURATION_HOLIDAY, LOG.AUDIT_JOB_ADD, txtCode.Text, "");
+				dbfc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_HOLIDAY, LOG.PROC_INSERT, txtCode.Text, "");
 				
 				//다른 관리자 PC의 관련 데이터들을 갱신.
 				SocketFunction sclientlist = new SocketFunction();
-				sclientlist.BroadcastClientModify(JOB.HOLIDAY, JOB.ADD, txtCode.Text);
+				sclientlist.BroadcastClientModify(JOB.JOB_HOLIDAY, JOB.ADD, txtCode.Text);
 			}
 			else
 			{
@@ -248,7 +248,7 @@ namespace dravalix.presentation.view.menu
 				return;
 			}
 			
-			if (CheckValidInput(JOB.UPDATE) == false) return;		
+			if (CheckValidInput(JOB.MODIFY) == false) return;		
 			
 			string strQuery;
 			byte nResult;
@@ -272,29 +272,29 @@ namespace dravalix.presentation.view.menu
 				dayName  = lsvHoliday.Items[i].SubItems[1].Text;
                         
 				nResult = SocketManager.UDBClient.dbRecordWrite("iHoliday", 3,
-					"C_Code", UDBClient.DefColType.COLUMN_TYPE_STRING, txtCode.Text, Common.GetLength(txtCode.Text),
-					"C_Holiday", UDBClient.DefColType.COLUMN_TYPE_STRING, holiday, Common.GetLength(holiday),
-					"C_DayName", UDBClient.DefColType.COLUMN_TYPE_STRING, dayName, Common.GetLength(dayName));
+					"C_Code", UDBClient.DefColType.COL_CHAR, txtCode.Text, Common.GetLength(txtCode.Text),
+					"C_Holiday", UDBClient.DefColType.COL_VCHAR, holiday, Common.GetLength(holiday),
+					"C_DayName", UDBClient.DefColType.COL_VCHAR, dayName, Common.GetLength(dayName));
 			}
 			strQuery = string.Format("where c_code = '{0}'", txtCode.Text.Replace("'", "''"));				
 			nResult = SocketManager.UDBClient.dbRecordUpdate("cHoliday", 1,
 				strQuery,
-				"c_name", UDBClient.DefColType.COLUMN_TYPE_STRING, txtName.Text, Common.GetLength(txtName.Text));		
+				"c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength(txtName.Text));		
 
             if (nResult == 0)
             {
                 lsvData.Items[nIndex].SubItems[1].Text = txtName.Text;
-				CodeName holiday = new CodeName();
-                holiday.Code = txtCode.Text;
-				holiday.Name = txtName.Text;
-				SystemConfig.HolidayInfo.Update(holiday);
+				CodeName holidayCode = new CodeName();
+                holidayCode.Code = txtCode.Text;
+				holidayCode.Name = txtName.Text;
+				SystemConfig.HolidayInfo.Update(holidayCode);
 				
 				DBFunction dbfc = new DBFunction();
-				dbfc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION, LOG.CONFIGURATION_HOLIDAY, LOG.AUDIT_JOB_MODIFY, txtCode.Text, "");
+				dbfc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_HOLIDAY, LOG.PROC_MODIFY, txtCode.Text, "");
 						
 				//다른 관리자 PC의 관련 데이터들을 갱신.
 				SocketFunction sclientlist = new SocketFunction();
-				sclientlist.BroadcastClientModify(JOB.HOLIDAY, JOB.MODIFY, txtCode.Text);
+				sclientlist.BroadcastClientModify(JOB.JOB_HOLIDAY, JOB.MODIFY, txtCode.Text);
 	            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.M_DATA_SAVE_OK));
             }
 			else
@@ -337,10 +337,10 @@ namespace dravalix.presentation.view.menu
                 SystemConfig.HolidayInfo.Remove(txtCode.Text);
 				
 				DBFunction dbfc = new DBFunction();
-				dbfc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION, LOG.CONFIGURATION_HOLIDAY, LOG.AUDIT_JOB_DELETE, txtCode.Text, "");
+				dbfc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_HOLIDAY, LOG.PROC_DELETE, txtCode.Text, "");
 						
 				SocketFunction sclientlist = new SocketFunction();
-				sclientlist.BroadcastClientModify(JOB.HOLIDAY, JOB.DELETE, txtCode.Text);
+				sclientlist.BroadcastClientModify(JOB.JOB_HOLIDAY, JOB.DELETE, txtCode.Text);
 				
 				txtCode.Text = "";
 				txtName.Text = "";
@@ -382,14 +382,14 @@ namespace dravalix.presentation.view.menu
 
 			switch (type)
 			{
-				case JOB.INSERT:	//신규
+				case JOB.ADD:	//신규
 					if (this.lsvData.Items.ContainsKey(txtCode.Text))
 					{
 						MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.CODE_ALREADY_EXIST));
 						return false;
 					}
 					break;
-				case JOB.UPDATE:
+				case JOB.MODIFY:
 					break;
 				default:
 					return false;
@@ -458,8 +458,8 @@ namespace dravalix.presentation.view.menu
                     // The buffers are bound once here. Each dbFetchGet fills them with the next
                     // row and returns nonzero when there are no more rows.
                     byte bResult = SocketManager.UDBClient.dbFetchRead("iHoliday", 2, strQuery,
-                        "C_Holiday", UDBClient.DefColType.COLUMN_TYPE_STRING, bHoilday, bHoilday.Length, bLen,
-                        "C_DayName", UDBClient.DefColType.COLUMN_TYPE_STRING, bDayName, bDayName.Length, bLen2);
+                        "C_Holiday", UDBClient.DefColType.COL_VCHAR, bHoilday, bHoilday.Length, bLen,
+                        "C_DayName", UDBClient.DefColType.COL_VCHAR, bDayName, bDayName.Length, bLen2);
 
                     while (bResult == 0)
                     {
@@ -519,9 +519,9 @@ namespace dravalix.presentation.view.menu
             this.col_code = new System.Windows.Forms.ColumnHeader();
             this.col_codeName = new System.Windows.Forms.ColumnHeader();
             this.grbHoliday = new System.Windows.Forms.GroupBox();
-            this.btnDelDate = new dravalix.presentation.view.menu.ucSubBtn();
-            this.btnModifyDate = new dravalix.presentation.view.menu.ucSubBtn();
-            this.btnAddDate = new dravalix.presentation.view.menu.ucSubBtn();
+            this.btnDelDate = new dravalix.presentation.ucSubBtn();
+            this.btnModifyDate = new dravalix.presentation.ucSubBtn();
+            this.btnAddDate = new dravalix.presentation.ucSubBtn();
             this.dtpDate = new System.Windows.Forms.DateTimePicker();
             this.lblDate = new System.Windows.Forms.Label();
             this.txtDateName = new System.Windows.Forms.TextBox();

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.controls;
 using dravalix.datamodel;
-using dravalix.presentation.view.controls;
 
 namespace dravalix.presentation.view.menu
 {

@@ -268,8 +268,8 @@ namespace dravalix.presentation.view.menu
 
             #region SENDPACKET
             PACKET_HEADER sendPacket = new PACKET_HEADER();
-            sendPacket.Start = (byte)DevInfo.STX;
-            sendPacket.Command = (byte)DevCmd.USER;
+            sendPacket.Start = (byte)SocketManager.START_MARK;
+            sendPacket.Command = (byte)SocketManager.CMD.SEND_USER3;
             sendPacket.ClientID = SystemConfig.CID;
             sendPacket.TerminalID = m_TerminalID;
             sendPacket.Param3[0] = 3;  //COUNT요청
@@ -297,11 +297,9 @@ namespace dravalix.presentation.view.menu
                 Action<SearchTerminalDataFm> actionUserInfo = null;
 
                 PACKET_HEADER packet = e.PacketHeader;
-                switch ((DevCmd)packet.Command)
+                switch ((SocketManager.CMD)packet.Command)
                 {
-                    case DevCmd.ACK:
-                        break;
-                    case DevCmd.USER:
+                    case SocketManager.CMD.SEND_USER3:
                         SafeCallMethod.SafeInvoke(this, (frm) =>
                         {
                             this.timer_event.Stop();
@@ -346,8 +344,8 @@ namespace dravalix.presentation.view.menu
                 if (m_upcount > m_upbase)
                 {
                     bh = new PACKET_HEADER();
-                    bh.Start = (byte)DevInfo.STX;
-                    bh.Command = (byte)DevCmd.USER;
+                    bh.Start = (byte)SocketManager.START_MARK;
+                    bh.Command = (byte)SocketManager.CMD.SEND_USER3;
                     bh.ClientID = SystemConfig.CID;
                     bh.TerminalID = m_TerminalID;
                     bh.Param1 = m_upbase;
@@ -486,8 +484,8 @@ namespace dravalix.presentation.view.menu
                     if (m_upcount > m_upbase)
                     {
                         bh = new PACKET_HEADER();
-                        bh.Start = (byte)DevInfo.STX;
-                        bh.Command = (byte)DevCmd.USER;
+                        bh.Start = (byte)SocketManager.START_MARK;
+                        bh.Command = (byte)SocketManager.CMD.SEND_USER3;
                         bh.ClientID = SystemConfig.CID;
                         bh.TerminalID = m_TerminalID;
                         bh.Param1 = m_upbase;
@@ -536,8 +534,8 @@ namespace dravalix.presentation.view.menu
             this.timer_event.Stop();
 
             PACKET_HEADER bh = new PACKET_HEADER();
-            bh.Start = (byte)DevInfo.STX;
-            bh.Command = (byte)DevCmd.USER;
+            bh.Start = (byte)SocketManager.START_MARK;
+            bh.Command = (byte)SocketManager.CMD.SEND_USER3;
             bh.ClientID = SystemConfig.CID;
             bh.TerminalID = m_TerminalID;
             bh.Param3[0] = 3;  //COUNT요청

@@ -108,7 +108,7 @@ namespace dravalix.presentation.view.menu
 
         public new delegate void UpdateDelegate(datamodel.JOB clss, datamodel.JOB type, int uid);
         /// <summary>
-        /// Invoked only after a database delete succeeds, with (JOB.ONLINE or JOB.VISITOR,
+        /// Invoked only after a database delete succeeds, with (JOB.JOB_USER or JOB.JOB_VISITOR,
         /// JOB.DELETE, uid).
         /// </summary>
         private UpdateDelegate mt = null;
@@ -127,7 +127,7 @@ namespace dravalix.presentation.view.menu
         #region Member Variants
 
         //Common Classes
-        LogManager log = new LogManager(LogType.FILE);
+        LogManager log = new LogManager(LogType.Manager);
         
         /// <summary>
         /// Scratch buffers shared by every record in SaveTextFile. The array length is the capacity
@@ -748,11 +748,11 @@ namespace dravalix.presentation.view.menu
             }
             else if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OFFICE)
             {
-                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Office = '{1}'", (int)dravalix.datamodel.JOB.MASTER, (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
+                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Office = '{1}'", (int)dravalix.datamodel.USER_TYPE.EMPLOYEE, (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
             }
             else
             {
-                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Post = '{1}'", (int)dravalix.datamodel.JOB.MASTER, (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
+                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Post = '{1}'", (int)dravalix.datamodel.USER_TYPE.EMPLOYEE, (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
             }
 
             switch (cbbTarget.SelectedIndex)
@@ -844,43 +844,43 @@ namespace dravalix.presentation.view.menu
                 {
                     res = SocketManager.UDBClient.dbFetchRead(
                         "tUser a, tEmploye b", 18, strQuery,
-                        "a.L_ID", DefColType.T_INTEGER, c_UID, c_UID.Length, l_UID,
-                        "a.C_Name", DefColType.T_FIXSTRING, c_NAME, Common.GetLength(c_NAME), l_NAME,
-                        "a.C_Unique", DefColType.T_FIXSTRING, c_UNIQUE, Common.GetLength(c_UNIQUE), l_UNIQUE,
-                        "a.C_Password", DefColType.T_FIXSTRING, c_PASSWD, Common.GetLength(c_PASSWD), l_PASSWD,
-                        "a.C_RemotePW", DefColType.T_FIXSTRING, c_REMOTEPW, Common.GetLength(c_REMOTEPW), l_REMOTEPW,
-                        "a.L_AuthValue", DefColType.T_INTEGER, c_AUTHVALUE, Common.GetLength(c_AUTHVALUE), l_AUTHVALUE,
-                        "a.L_FaceIdentify", DefColType.T_INTEGER, c_FACEIDENTIFY, Common.GetLength(c_FACEIDENTIFY), l_FACEIDENTIFY,
-                        "a.L_IrisIdentify", DefColType.T_INTEGER, c_IRISIDENTIFY, Common.GetLength(c_IRISIDENTIFY), l_IRISIDENTIFY,
-                        "a.L_Identify", DefColType.T_INTEGER, c_IDENTIFY, Common.GetLength(c_IDENTIFY), l_IDENTIFY,
-                        "a.C_AccessGroup", DefColType.T_VARCHAR, c_ACCESSGROUP, Common.GetLength(c_ACCESSGROUP), l_ACCESSGROUP,
-                        "b.C_Office", DefColType.T_FIXSTRING, c_BRANCH, Common.GetLength(c_BRANCH), l_BRANCH,
-                        "b.C_Post", DefColType.T_FIXSTRING, c_DEPART, Common.GetLength(c_DEPART), l_DEPART,
-                        "b.C_Staff", DefColType.T_FIXSTRING, c_STAFF, Common.GetLength(c_STAFF), l_STAFF,
-                        "b.C_Authority", DefColType.T_VARCHAR, c_AUTH, Common.GetLength(c_AUTH), l_AUTH,
-                        "b.C_Work", DefColType.T_VARCHAR, c_WORK, Common.GetLength(c_WORK), l_WORK,
-                        "b.C_Meal", DefColType.T_VARCHAR, c_MEAL, Common.GetLength(c_MEAL), l_MEAL,
-                        "b.C_Money", DefColType.T_VARCHAR, c_MONEY, Common.GetLength(c_MONEY), l_MONEY,
-                        "a.L_ExceptPassback", DefColType.T_INTEGER, c_EXCEPTPASS, c_EXCEPTPASS.Length, l_EXCEPTPASS);
+                        "a.L_ID", DefColType.COL_LONG, c_UID, c_UID.Length, l_UID,
+                        "a.C_Name", DefColType.COL_VCHAR, c_NAME, Common.GetLength(c_NAME), l_NAME,
+                        "a.C_Unique", DefColType.COL_VCHAR, c_UNIQUE, Common.GetLength(c_UNIQUE), l_UNIQUE,
+                        "a.C_Password", DefColType.COL_VCHAR, c_PASSWD, Common.GetLength(c_PASSWD), l_PASSWD,
+                        "a.C_RemotePW", DefColType.COL_VCHAR, c_REMOTEPW, Common.GetLength(c_REMOTEPW), l_REMOTEPW,
+                        "a.L_AuthValue", DefColType.COL_LONG, c_AUTHVALUE, Common.GetLength(c_AUTHVALUE), l_AUTHVALUE,
+                        "a.L_FaceIdentify", DefColType.COL_LONG, c_FACEIDENTIFY, Common.GetLength(c_FACEIDENTIFY), l_FACEIDENTIFY,
+                        "a.L_IrisIdentify", DefColType.COL_LONG, c_IRISIDENTIFY, Common.GetLength(c_IRISIDENTIFY), l_IRISIDENTIFY,
+                        "a.L_Identify", DefColType.COL_LONG, c_IDENTIFY, Common.GetLength(c_IDENTIFY), l_IDENTIFY,
+                        "a.C_AccessGroup", DefColType.COL_CHAR, c_ACCESSGROUP, Common.GetLength(c_ACCESSGROUP), l_ACCESSGROUP,
+                        "b.C_Office", DefColType.COL_VCHAR, c_BRANCH, Common.GetLength(c_BRANCH), l_BRANCH,
+                        "b.C_Post", DefColType.COL_VCHAR, c_DEPART, Common.GetLength(c_DEPART), l_DEPART,
+                        "b.C_Staff", DefColType.COL_VCHAR, c_STAFF, Common.GetLength(c_STAFF), l_STAFF,
+                        "b.C_Authority", DefColType.COL_CHAR, c_AUTH, Common.GetLength(c_AUTH), l_AUTH,
+                        "b.C_Work", DefColType.COL_CHAR, c_WORK, Common.GetLength(c_WORK), l_WORK,
+                        "b.C_Meal", DefColType.COL_CHAR, c_MEAL, Common.GetLength(c_MEAL), l_MEAL,
+                        "b.C_Money", DefColType.COL_CHAR, c_MONEY, Common.GetLength(c_MONEY), l_MONEY,
+                        "a.L_ExceptPassback", DefColType.COL_LONG, c_EXCEPTPASS, c_EXCEPTPASS.Length, l_EXCEPTPASS);
                 }
                 else
                 {
                     res = SocketManager.UDBClient.dbFetchRead(
                         "tUser a, tVisitor b", 14, strQuery,
-                        "a.L_ID", DefColType.T_INTEGER, c_UID, Common.GetLength(c_UID), l_UID,
-                        "a.C_Name", DefColType.T_FIXSTRING, c_NAME, Common.GetLength(c_NAME), l_NAME,
-                        "a.C_Unique", DefColType.T_FIXSTRING, c_UNIQUE, Common.GetLength(c_UNIQUE), l_UNIQUE,
-                        "a.C_Password", DefColType.T_FIXSTRING, c_PASSWD, Common.GetLength(c_PASSWD), l_PASSWD,
-                        "a.C_RemotePW", DefColType.T_FIXSTRING, c_REMOTEPW, Common.GetLength(c_REMOTEPW), l_REMOTEPW,
-                        "a.L_AuthValue", DefColType.T_FIXSTRING, c_AUTHVALUE, Common.GetLength(c_AUTHVALUE), l_AUTHVALUE,
-                        "a.L_Identify", DefColType.T_INTEGER, c_IDENTIFY, Common.GetLength(c_IDENTIFY), l_IDENTIFY,
-                        "a.C_AccessGroup", DefColType.T_VARCHAR, c_ACCESSGROUP, Common.GetLength(c_ACCESSGROUP), l_ACCESSGROUP,
-                        "b.C_Office", DefColType.T_FIXSTRING, c_BRANCH, Common.GetLength(c_BRANCH), l_BRANCH,
-                        "b.C_Post", DefColType.T_FIXSTRING, c_DEPART, Common.GetLength(c_DEPART), l_DEPART,
-                        "b.C_Target", DefColType.T_FIXSTRING, c_TARGET, Common.GetLength(c_TARGET), l_TARGET,
-                        "b.C_Goal", DefColType.T_FIXSTRING, c_GOAL, Common.GetLength(c_GOAL), l_GOAL,
-                        "b.C_Company", DefColType.T_FIXSTRING, c_COMPANY, Common.GetLength(c_COMPANY), l_COMPANY,
-                        "b.C_Info", DefColType.T_FIXSTRING, c_INFO, Common.GetLength(c_INFO), l_INFO);
+                        "a.L_ID", DefColType.COL_LONG, c_UID, Common.GetLength(c_UID), l_UID,
+                        "a.C_Name", DefColType.COL_VCHAR, c_NAME, Common.GetLength(c_NAME), l_NAME,
+                        "a.C_Unique", DefColType.COL_VCHAR, c_UNIQUE, Common.GetLength(c_UNIQUE), l_UNIQUE,
+                        "a.C_Password", DefColType.COL_VCHAR, c_PASSWD, Common.GetLength(c_PASSWD), l_PASSWD,
+                        "a.C_RemotePW", DefColType.COL_VCHAR, c_REMOTEPW, Common.GetLength(c_REMOTEPW), l_REMOTEPW,
+                        "a.L_AuthValue", DefColType.COL_LONG, c_AUTHVALUE, Common.GetLength(c_AUTHVALUE), l_AUTHVALUE,
+                        "a.L_Identify", DefColType.COL_LONG, c_IDENTIFY, Common.GetLength(c_IDENTIFY), l_IDENTIFY,
+                        "a.C_AccessGroup", DefColType.COL_CHAR, c_ACCESSGROUP, Common.GetLength(c_ACCESSGROUP), l_ACCESSGROUP,
+                        "b.C_Office", DefColType.COL_VCHAR, c_BRANCH, Common.GetLength(c_BRANCH), l_BRANCH,
+                        "b.C_Post", DefColType.COL_VCHAR, c_DEPART, Common.GetLength(c_DEPART), l_DEPART,
+                        "b.C_Target", DefColType.COL_CHAR, c_TARGET, Common.GetLength(c_TARGET), l_TARGET,
+                        "b.C_Goal", DefColType.COL_CHAR, c_GOAL, Common.GetLength(c_GOAL), l_GOAL,
+                        "b.C_Company", DefColType.COL_CHAR, c_COMPANY, Common.GetLength(c_COMPANY), l_COMPANY,
+                        "b.C_Info", DefColType.COL_CHAR, c_INFO, Common.GetLength(c_INFO), l_INFO);
                 }
 
                 count2 = 0;
@@ -1096,7 +1096,7 @@ namespace dravalix.presentation.view.menu
 
                     res = SocketManager.UDBClient.dbRecordRead(
                         "iUserFinger", 1, strQuery,
-                        "B_TextFIR", DefColType.T_BINARY, fp, fp.Length, fp_psz);
+                        "B_TextFIR", DefColType.COL_LVBINARY, fp, fp.Length, fp_psz);
 
                     if (res == 0)
                     {
@@ -1114,7 +1114,7 @@ namespace dravalix.presentation.view.menu
                     {
                         res = SocketManager.UDBClient.dbFetchRead(
                             "iUserCard", 1, strQuery,
-                            "C_CardNum", DefColType.T_FIXSTRING, UID, UID.Length, uid_psize);
+                            "C_CardNum", DefColType.COL_VCHAR, UID, UID.Length, uid_psize);
 
                         string pattern = "^[a-zA-Z0-9]*$";  // 대소문자 영어와 숫자만 허용
 
@@ -1157,7 +1157,7 @@ namespace dravalix.presentation.view.menu
                     strQuery = string.Format("where L_UID = {0}", lsvData.Items[count2].SubItems[col_id].Text);
                     res = SocketManager.UDBClient.dbRecordRead(
                         "iUserFace", 1, strQuery,
-                        "B_Face", DefColType.T_BINARY, facedata, facedata.Length, data_psize);
+                        "B_Face", DefColType.COL_LVBINARY, facedata, facedata.Length, data_psize);
 
                     if (res == 0)
                     {
@@ -1176,8 +1176,8 @@ namespace dravalix.presentation.view.menu
 
                     res = SocketManager.UDBClient.dbRecordRead(
                         "iUserMobileKey", 2, strQuery,
-                        "C_CountryCode", DefColType.T_VARCHAR, cc, cc.Length, cc_d_psize,
-                        "C_MobilePhone", DefColType.T_VARCHAR, mobile, mobile.Length, cc_psize);
+                        "C_CountryCode", DefColType.COL_VCHAR, cc, cc.Length, cc_d_psize,
+                        "C_MobilePhone", DefColType.COL_VCHAR, mobile, mobile.Length, cc_psize);
 
                     if (res == 0)
                     {
@@ -1193,7 +1193,7 @@ namespace dravalix.presentation.view.menu
                     strQuery = string.Format("where L_UID = {0}", lsvData.Items[count2].SubItems[col_id].Text);
                     res = SocketManager.UDBClient.dbRecordRead(
                         "iUserIris", 1, strQuery,
-                        "B_Iris", DefColType.T_BINARY, irisdata, irisdata.Length, iris_d_psize);
+                        "B_Iris", DefColType.COL_LVBINARY, irisdata, irisdata.Length, iris_d_psize);
 
                     if (res == 0)
                     {
@@ -1250,9 +1250,9 @@ namespace dravalix.presentation.view.menu
             switch (detail)
             {
                 case 0: // 정보없음
-                    // Keeps only JOB.MASTER users.
+                    // Keeps only USER_TYPE.EMPLOYEE users.
                     targetUsers = users
-                        .Where(user => user.Type == (int)JOB.MASTER)
+                        .Where(user => user.Type == (int)USER_TYPE.EMPLOYEE)
                         .OrderBy(user => user.ID)
                         .ToList();
                     break;
@@ -1377,9 +1377,9 @@ namespace dravalix.presentation.view.menu
             switch (detail)
             {
                 case 0: // 정보없음
-                    // Keeps only JOB.SLAVE users.
+                    // Keeps only USER_TYPE.GUEST users.
                     targetVisitors = users
-                        .Where(user => user.Type == (int)JOB.SLAVE)
+                        .Where(user => user.Type == (int)USER_TYPE.GUEST)
                         .OrderBy(user => user.ID)
                         .ToList();
                     break;
@@ -1453,12 +1453,12 @@ namespace dravalix.presentation.view.menu
 
                 byte res = SocketManager.UDBClient.dbFetchRead(
                     sQuery, 6, findIDss,
-                    "a.L_UID", DefColType.T_INTEGER, uid, uid.Length, uid_psize,
-                    "c.L_isWideChar", DefColType.T_INTEGER, buffer_iswidechar, buffer_iswidechar.Length, buffer_iswidechar_psize,
-                    "c.B_textFIR", DefColType.T_BINARY, textfir_fi, textfir_fi.Length, textfir_psize_fi,
-                    "d.B_Face", DefColType.T_BINARY, buffer_faceA, buffer_faceA.Length, buffer_faceA_psize,
-                    "f.B_Iris", DefColType.T_BINARY, buffer_iris, buffer_iris.Length, buffer_iris_psize,
-                    "e.B_Picture", DefColType.T_BINARY, buffer_picture, buffer_picture.Length, buffer_picture_psize
+                    "a.L_UID", DefColType.COL_LONG, uid, uid.Length, uid_psize,
+                    "c.L_isWideChar", DefColType.COL_LONG, buffer_iswidechar, buffer_iswidechar.Length, buffer_iswidechar_psize,
+                    "c.B_textFIR", DefColType.COL_LVBINARY, textfir_fi, textfir_fi.Length, textfir_psize_fi,
+                    "d.B_Face", DefColType.COL_LVBINARY, buffer_faceA, buffer_faceA.Length, buffer_faceA_psize,
+                    "f.B_Iris", DefColType.COL_LVBINARY, buffer_iris, buffer_iris.Length, buffer_iris_psize,
+                    "e.B_Picture", DefColType.COL_BINARY, buffer_picture, buffer_picture.Length, buffer_picture_psize
                     );
 
                 int count = 0;
@@ -1842,7 +1842,7 @@ namespace dravalix.presentation.view.menu
                     {
                         if (mt != null)
                         {
-                            mt(JOB.ONLINE, JOB.DELETE, uid);
+                            mt(JOB.JOB_USER, JOB.DELETE, uid);
                         }
                         // RemoveAt shifts the rows, so the next pass reads CheckedIndices[0]
                         // again.
@@ -1864,7 +1864,7 @@ namespace dravalix.presentation.view.menu
                     {
                         if (mt != null)
                         {
-                            mt(JOB.VISITOR, JOB.DELETE, uid);
+                            mt(JOB.JOB_VISITOR, JOB.DELETE, uid);
                         }
                         lsvData.Items.RemoveAt(index);
                         SystemConfig.UserInfo.Remove(uid);
@@ -2004,11 +2004,11 @@ namespace dravalix.presentation.view.menu
                             string strQuery = string.Format("where a.L_ID={0}", record[1]);
                             byte res = SocketManager.UDBClient.dbRecordRead(
                                 "((((tuser a left outer join tEmploye b on a.L_ID=b.L_UID) left outer join iUserFinger c on a.L_ID = c.L_UID) left outer join iUserFace d on a.L_ID=d.L_UID) left outer join iUserIris f on a.L_ID=f.L_UID) left outer join iUserPicture e on a.L_ID=e.L_UID", 5, strQuery,
-                                "c.L_isWideChar", DefColType.T_INTEGER, d_iswidechar, d_iswidechar.Length, len,
-                                "c.B_textFIR", DefColType.T_BINARY, d_textfir, d_textfir.Length, l_textfir,
-                                "d.B_Face", DefColType.T_BINARY, d_faceA, d_faceA.Length, l_faceA,
-                                "f.B_Iris", DefColType.T_BINARY, d_iris, d_iris.Length, l_iris,
-                                "B_Picture", DefColType.T_BINARY, d_picture, d_picture.Length, l_picture
+                                "c.L_isWideChar", DefColType.COL_LONG, d_iswidechar, d_iswidechar.Length, len,
+                                "c.B_textFIR", DefColType.COL_LVBINARY, d_textfir, d_textfir.Length, l_textfir,
+                                "d.B_Face", DefColType.COL_LVBINARY, d_faceA, d_faceA.Length, l_faceA,
+                                "f.B_Iris", DefColType.COL_LVBINARY, d_iris, d_iris.Length, l_iris,
+                                "B_Picture", DefColType.COL_BINARY, d_picture, d_picture.Length, l_picture
                                 );
                             // Each part is taken only up to its returned length, and a length of 0
                             // leaves the field empty.
@@ -2127,7 +2127,7 @@ namespace dravalix.presentation.view.menu
             // Sends the padded ID text from column 1 of each checked row.
             form.m_SelectList = (from ListViewItem item in lsvData.CheckedItems
                                  select item.SubItems[1].Text).ToList();
-            form.m_SendType = SocketManager.CMD.TE_USER_WRITE;
+            form.m_SendType = SocketManager.CMD.SEND_USER3;
             form.ShowDialog();
         }
 

@@ -17,7 +17,7 @@ namespace dravalix.presentation.view.menu
         /// go to iCardLayout. The same L_TemplateSize column holds the serial format for data cards
         /// and the template size in bytes for fingerprint cards.
         /// </summary>
-        private LogManager log = new LogManager(LogType.BOTH);
+        private LogManager log = new LogManager(LogType.Manager);
 
         public SetCardLayoutFm()
         {
@@ -135,7 +135,7 @@ namespace dravalix.presentation.view.menu
                 "L_TemplateSize", UDBClient.DefColType.COL_BINARY, c4, 4, length,
                 "L_TemplateCount", UDBClient.DefColType.COL_BINARY, c5, 4, length
                 );
-            if (ret == (byte)ucConstant.TNRESULT.ERR_UDBAPI_SUCCESS)
+            if (ret == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 cardSize = BitConverter.ToInt32(c1, 0);
                 cardType = BitConverter.ToInt32(c2, 0);
@@ -322,7 +322,7 @@ namespace dravalix.presentation.view.menu
         {
             SyncTerminalFm fm = new SyncTerminalFm();
             // Tells SyncTerminalFm to send the layout download command to the chosen terminals.
-            fm.m_SendType = SocketManager.CMD.CMD_TS_DownLayout;
+            fm.m_SendType = SocketManager.CMD.SEND_CARDLAYOUT;
             fm.ShowDialog();
         }
 
@@ -429,7 +429,7 @@ namespace dravalix.presentation.view.menu
                 start = Convert.ToInt32(lsvData.Items[i].SubItems[2].Text);
                 length = Convert.ToInt32(lsvData.Items[i].SubItems[3].Text);
                 // Any key-type text other than "A" is stored as key B.
-                keytype = lsvData.Items[i].SubItems[4].Text == "A" ? (int)SENSORMODE2.KEY_TYPE_A:(int)SENSORMODE2.KEY_TYPE_B;
+                keytype = lsvData.Items[i].SubItems[4].Text == "A" ? (int)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.SmartCard.AUTH_MODE.KEY_A:(int)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.SmartCard.AUTH_MODE.KEY_B;
                 keyvalue = lsvData.Items[i].SubItems[5].Text;
                 // The list shows the key as six space-separated pairs. It is stored as 12
                 // characters without spaces, which is the form the load code splits at offsets 0,
@@ -454,7 +454,7 @@ namespace dravalix.presentation.view.menu
                     "L_Length", UDBClient.DefColType.COL_BINARY, length, 4,
                     "L_KeyType", UDBClient.DefColType.COL_BINARY, keytype, 4,
                     "C_KeyValue", UDBClient.DefColType.COL_CHAR, keyvalue, Common.GetLength(keyvalue),
-                    "C_AIDCode", UDBClient.DefColType.COL_VARCHAR, aid, Common.GetLength(aid)
+                    "C_AIDCode", UDBClient.DefColType.COL_VCHAR, aid, Common.GetLength(aid)
                     );
                 if (ret != 0)
                 {
@@ -470,7 +470,7 @@ namespace dravalix.presentation.view.menu
                 SocketManager.UDBClient.dbSetTransactMode(1);
 
                 DBFunction dbF = new DBFunction();
-                dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.UPDATE, LOG.SETTING, LOG.SETTING_DEVICE_CARDLAYOUT, "Standard Card", "");
+                dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_MODIFY, "Standard Card", "");
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6890));
             }
             else
@@ -541,11 +541,11 @@ namespace dravalix.presentation.view.menu
                 sector = Convert.ToInt32(lsvFP.Items[i].SubItems[0].Text);
                 if (lsvFP.Items[i].SubItems[1].Text == "A")
                 {
-                    keytype = (int)SENSORMODE2.KEY_TYPE_A;
+                    keytype = (int)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.SmartCard.AUTH_MODE.KEY_A;
                 }
                 else
                 {
-                    keytype = (int)SENSORMODE2.KEY_TYPE_B;
+                    keytype = (int)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.SmartCard.AUTH_MODE.KEY_B;
                 }
                 keyvalue = lsvFP.Items[i].SubItems[2].Text;
                 keyvalue = keyvalue.Replace(" ", "");
@@ -575,7 +575,7 @@ namespace dravalix.presentation.view.menu
                 SocketManager.UDBClient.dbSetTransactMode(1);
 
                 DBFunction dbF = new DBFunction();
-                dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.UPDATE, LOG.SETTING, LOG.SETTING_DEVICE_CARDLAYOUT, "FP Card", "");
+                dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_MODIFY, "FP Card", "");
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6890));
             }
             else
@@ -613,15 +613,15 @@ namespace dravalix.presentation.view.menu
                 "L_Length", UDBClient.DefColType.COL_BINARY, i_Length, i_Length.Length, length,
                 "L_KeyType", UDBClient.DefColType.COL_BINARY, i_KeyType, i_KeyType.Length, length,
                 "C_KeyValue", UDBClient.DefColType.COL_CHAR, str_KeyValue, str_KeyValue.Length, i_KeyValueLen,
-                "C_AIDCode", UDBClient.DefColType.COL_VARCHAR, str_AIDCode, str_AIDCode.Length, i_AIDCodeLen
+                "C_AIDCode", UDBClient.DefColType.COL_VCHAR, str_AIDCode, str_AIDCode.Length, i_AIDCodeLen
                 );
 
                 // The loop ends on the first non-success code. Only 153 is reported as a failure;
                 // any other code ends the loop without error.
-                while (API_ret == (byte)ucConstant.TNRESULT.ERR_UDBAPI_SUCCESS)
+                while (API_ret == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     API_ret = SocketManager.UDBClient.dbFetchGet();
-                    if (API_ret == (byte)ucConstant.TNRESULT.ERR_UDBAPI_SUCCESS)
+                    if (API_ret == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         int nSector = BitConverter.ToInt32(i_Sector, 0);
                         int nBlock = BitConverter.ToInt32(i_Block, 0);
@@ -640,7 +640,7 @@ namespace dravalix.presentation.view.menu
                         item.SubItems.Add(nBlock.ToString());
                         item.SubItems.Add(nStart.ToString());
                         item.SubItems.Add(nLength.ToString());
-                        if (nKeyType == (int)ucConstant.KEYMODE.KEY_TYPE_A)
+                        if (nKeyType == (int)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.SmartCard.AUTH_MODE.KEY_A)
                         {
                             item.SubItems.Add("A");
                         }
@@ -985,10 +985,10 @@ namespace dravalix.presentation.view.menu
                 "C_KeyValue", UDBClient.DefColType.COL_CHAR, str_KeyValue, str_KeyValue.Length, i_KeyValueLen
                 );
 
-                while (API_ret == (byte)ucConstant.TNRESULT.ERR_UDBAPI_SUCCESS)
+                while (API_ret == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     API_ret = SocketManager.UDBClient.dbFetchGet();
-                    if (API_ret == (byte)ucConstant.TNRESULT.ERR_UDBAPI_SUCCESS)
+                    if (API_ret == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         int nSector = BitConverter.ToInt32(i_Sector, 0);
                         int nKeyType = BitConverter.ToInt32(i_KeyType, 0);
@@ -996,7 +996,7 @@ namespace dravalix.presentation.view.menu
 
                         ListViewItem item = new ListViewItem(nSector.ToString().PadLeft(3, '0'));
                         item.Name = nSector.ToString().PadLeft(3, '0');
-                        if (nKeyType == (int)ucConstant.KEYMODE.KEY_TYPE_A)
+                        if (nKeyType == (int)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.SmartCard.AUTH_MODE.KEY_A)
                         {
                             item.SubItems.Add("A");
                         }

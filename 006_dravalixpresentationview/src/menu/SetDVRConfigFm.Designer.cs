@@ -191,7 +191,7 @@ namespace dravalix.presentation.view.menu
             // 
             // txtDvrLogID
             // 
-            this.txtDvrLogID.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.AlphaNumeric;
+            this.txtDvrLogID.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.DigitAndEnglish;
             this.txtDvrLogID.ExceptChar = null;
             this.txtDvrLogID.Location = new System.Drawing.Point(183, 96);
             this.txtDvrLogID.MaxLength = 50;
@@ -203,7 +203,7 @@ namespace dravalix.presentation.view.menu
             // 
             // txtDvrPort
             // 
-            this.txtDvrPort.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDvrPort.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDvrPort.ExceptChar = null;
             this.txtDvrPort.Location = new System.Drawing.Point(183, 69);
             this.txtDvrPort.MaxLength = 4;

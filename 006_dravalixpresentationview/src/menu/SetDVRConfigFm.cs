@@ -79,12 +79,12 @@ namespace dravalix.presentation.view.menu
             // The column count 6 must match the number of name/type/value/size groups that follow.
             // Integer columns use SIZE_OF_LONG, text columns their encoded length.
             byte ret = SocketManager.UDBClient.dbRecordWrite("iDVRInfo", 6,
-                "L_DVRID", DefColType.DB_INT32, dvrID, COL_SIZE.SIZE_OF_LONG,
-                "C_DVRIP", DefColType.DB_CHAR, this.txtDvrIP.Text, Common.GetLength(this.txtDvrIP.Text),
-                "L_DVRPort", DefColType.DB_INT32, Convert.ToInt32(this.txtDvrPort.Text), COL_SIZE.SIZE_OF_LONG,
-                "C_DVRLoginID", DefColType.DB_CHAR, this.txtDvrLogID.Text, Common.GetLength(this.txtDvrLogID.Text),
-                "C_DVRLoginPW", DefColType.DB_CHAR, this.txtDvrPwd.Text, Common.GetLength(this.txtDvrPwd.Text),
-                "L_PrevTime", DefColType.DB_INT32, txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
+                "L_DVRID", DefColType.COL_LONG, dvrID, COL_SIZE.SIZE_OF_LONG,
+                "C_DVRIP", DefColType.COL_CHAR, this.txtDvrIP.Text, Common.GetLength(this.txtDvrIP.Text),
+                "L_DVRPort", DefColType.COL_LONG, Convert.ToInt32(this.txtDvrPort.Text), COL_SIZE.SIZE_OF_LONG,
+                "C_DVRLoginID", DefColType.COL_CHAR, this.txtDvrLogID.Text, Common.GetLength(this.txtDvrLogID.Text),
+                "C_DVRLoginPW", DefColType.COL_CHAR, this.txtDvrPwd.Text, Common.GetLength(this.txtDvrPwd.Text),
+                "L_PrevTime", DefColType.COL_LONG, txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
             // Any nonzero result is a failure. Returning here leaves the list, the memory map and
             // the audit log untouched, so they only ever reflect rows the server accepted.
             if (ret != 0)
@@ -118,7 +118,7 @@ namespace dravalix.presentation.view.menu
 
             // DB에 감사로그 저장
             DBFunction func = new DBFunction();
-            func.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION, LOG.CONFIG_DVR, LOG.LOG_SET_ADD, dvrID.ToString(), "");
+            func.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_DVR_CONFIG, LOG.PROC_INSERT, dvrID.ToString(), "");
         }
 
         private void btnModify_Click(object sender, EventArgs e)
@@ -140,11 +140,11 @@ namespace dravalix.presentation.view.menu
             // Only five columns are sent. L_DVRID stays out of the update because it is the key in
             // the where clause.
             byte ret = SocketManager.UDBClient.dbRecordUpdate("iDVRInfo", 5, where,
-                "C_DVRIP", DefColType.DB_CHAR, this.txtDvrIP.Text, Common.GetLength(this.txtDvrIP.Text),
-                "L_DVRPort", DefColType.DB_INT32, Convert.ToInt32(this.txtDvrPort.Text), COL_SIZE.SIZE_OF_LONG,
-                "C_DVRLoginID", DefColType.DB_CHAR, this.txtDvrLogID.Text, Common.GetLength(this.txtDvrLogID.Text),
-                "C_DVRLoginPW", DefColType.DB_CHAR, this.txtDvrPwd.Text, Common.GetLength(this.txtDvrPwd.Text),
-                "L_PrevTime", DefColType.DB_INT32, this.txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
+                "C_DVRIP", DefColType.COL_CHAR, this.txtDvrIP.Text, Common.GetLength(this.txtDvrIP.Text),
+                "L_DVRPort", DefColType.COL_LONG, Convert.ToInt32(this.txtDvrPort.Text), COL_SIZE.SIZE_OF_LONG,
+                "C_DVRLoginID", DefColType.COL_CHAR, this.txtDvrLogID.Text, Common.GetLength(this.txtDvrLogID.Text),
+                "C_DVRLoginPW", DefColType.COL_CHAR, this.txtDvrPwd.Text, Common.GetLength(this.txtDvrPwd.Text),
+                "L_PrevTime", DefColType.COL_LONG, this.txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
             if (ret != 0)
             {
                 MessageBoxEx.Show("iDVRInfo DB Update Fail");
@@ -180,7 +180,7 @@ namespace dravalix.presentation.view.menu
             // DB에 감사로그 저장
             DBFunction func = new DBFunction();
             // This is logged after any successful update, even when no list row matched.
-            func.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION, LOG.CONFIG_DVR, LOG.LOG_SET_CHANGE, dvrID.ToString(), "");
+            func.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_DVR_CONFIG, LOG.PROC_MODIFY, dvrID.ToString(), "");
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -208,7 +208,7 @@ namespace dravalix.presentation.view.menu
 
                 // DB에 감사로그 저장
                 DBFunction func = new DBFunction();
-                func.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.CONFIGURATION, LOG.CONFIG_DVR, LOG.LOG_SET_DELETE, dvrID.ToString(), "");
+                func.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_DVR_CONFIG, LOG.PROC_DELETE, dvrID.ToString(), "");
             }
             else
             {
@@ -264,12 +264,12 @@ namespace dravalix.presentation.view.menu
                 // This binds the buffers to the columns. Each dbFetchGet then overwrites the same
                 // buffers with the next row, so values must be copied out before the next fetch.
                 byte ret = SocketManager.UDBClient.dbFetchRead("iDVRInfo", 6, order,
-                    "L_DVRID", DefColType.DB_INT32, yDVR, yDVR.Length, yDVRLen,
-                    "C_DVRIP", DefColType.DB_CHAR, yIP, yIP.Length, yIPLen,
-                    "L_DVRPort", DefColType.DB_INT32, yPort, yPort.Length, yPortLen,
-                    "C_DVRLoginID", DefColType.DB_CHAR, yLogID, yLogID.Length, yLogIDLen,
-                    "C_DVRLoginPW", DefColType.DB_CHAR, yLogPwd, yLogPwd.Length, yLogPwdLen,
-                    "L_PrevTime", DefColType.DB_INT32, yPlayTime, yPlayTime.Length, yPlayTimeLen);
+                    "L_DVRID", DefColType.COL_LONG, yDVR, yDVR.Length, yDVRLen,
+                    "C_DVRIP", DefColType.COL_CHAR, yIP, yIP.Length, yIPLen,
+                    "L_DVRPort", DefColType.COL_LONG, yPort, yPort.Length, yPortLen,
+                    "C_DVRLoginID", DefColType.COL_CHAR, yLogID, yLogID.Length, yLogIDLen,
+                    "C_DVRLoginPW", DefColType.COL_CHAR, yLogPwd, yLogPwd.Length, yLogPwdLen,
+                    "L_PrevTime", DefColType.COL_LONG, yPlayTime, yPlayTime.Length, yPlayTimeLen);
                 // If the read call fails, the loop never runs, but dbFetchEnd still runs in
                 // finally.
                 while (ret == 0)

@@ -52,7 +52,7 @@ namespace dravalix.presentation.view.menu
             PACKET_HEADER packet = new PACKET_HEADER();
 
             packet.Start = 33;
-            packet.Command = PacketHeader.REQUEST_MOBILE_KEY; //188
+            packet.Command = (byte)SocketManager.CMD.MOBILEKEY_ADMIN_LOGIN_INFO; //188
             packet.ClientID = SystemConfig.CID;
             packet.TerminalID = 0;
             packet.Param1 = 0;
@@ -140,11 +140,11 @@ namespace dravalix.presentation.view.menu
             byte[] buf_Pw = new byte[20]; byte[] rid_Pw = new byte[4];
 
             byte res = SocketManager.UDBClient.dbRecordRead("iMobileKeyAdmin", 2, "", new object[] {
-                "C_EMail", UDBClient.DefColType.TYPE_STRING, buf_Id, buf_Id.Length, rid_Id,
-                "C_Password", UDBClient.DefColType.TYPE_STRING, buf_Pw, buf_Pw.Length, rid_Pw,
+                "C_EMail", UDBClient.DefColType.COL_CHAR, buf_Id, buf_Id.Length, rid_Id,
+                "C_Password", UDBClient.DefColType.COL_VCHAR, buf_Pw, buf_Pw.Length, rid_Pw,
             });
 
-            if (res == UDBClient.ALL_SUCCESS)
+            if (res == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 string id = Common.GetString(buf_Id);
                 string pw = Common.GetString(buf_Pw);
@@ -160,7 +160,7 @@ namespace dravalix.presentation.view.menu
 
         private void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
-            if (e.PacketHeader.Command == PacketHeader.REQUEST_MOBILE_KEY) // recv from Server
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_ADMIN_LOGIN_INFO) // recv from Server
             {
                 SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm>(this, s =>
                 {
@@ -179,7 +179,7 @@ namespace dravalix.presentation.view.menu
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MultiLanUnique.MSG_A0007));      // Success Login
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => btnRegAdmin.Text = MultiLanguage.GetText(MultiLanUnique.Button_mkey_StoreRegister));
                             DBFunction db = new DBFunction();
-                            db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG_CODE.PBR, LOG_DETAIL_CODE.LI, LOG_RESULT.SUCCESS, "Login", "");
+                            db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_MOBILECARD, LOG.PROC_APPLY, "Login", "");
 
                         }
                         else
@@ -195,7 +195,7 @@ namespace dravalix.presentation.view.menu
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => txtStatus.Text = MultiLanguage.GetText(MultiLanUnique.Msg_LogIn));      // LogOut Success
                             SafeCallMethod.SafeInvoke<SetMobileKeyLoginFm, string>(this, I => btnRegAdmin.Text = MultiLanguage.GetText(MultiLanUnique.Label_mkey_RegAdmin));    // 관리자 등록
                             DBFunction db = new DBFunction();
-                            db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG_CODE.PBR, LOG_DETAIL_CODE.LI, LOG_RESULT.SUCCESS, "Logout", "");
+                            db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_MOBILECARD, LOG.PROC_APPLY, "Logout", "");
 
                         }
                         else

@@ -57,7 +57,7 @@ namespace dravalix.presentation.view.menu
             }
         }
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
 
         public SetUserBatchFm()
         {
@@ -344,58 +344,58 @@ namespace dravalix.presentation.view.menu
                     // length in the matching *Len buffer, and the strings are cut to that length
                     // below.
                     result = SocketManager.UDBClient.dbFetchRead("tUser a, tEmploye b", 9, strFilter2,
-                        "a.L_ID", UDBClient.DefColType.LONGINT, uid, uid.Length,
+                        "a.L_ID", UDBClient.DefColType.COL_LONG, uid, uid.Length,
                         uidLen,
 
-                        "a.C_Name", UDBClient.DefColType.CHAR, C_Name, Common.GetLength(C_Name),
+                        "a.C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, Common.GetLength(C_Name),
                         C_NameLen,
 
-                        "a.C_Unique", UDBClient.DefColType.CHAR, C_Unique, Common.GetLength(C_Unique),
+                        "a.C_Unique", UDBClient.DefColType.COL_VCHAR, C_Unique, Common.GetLength(C_Unique),
                         C_UniqueLen,
 
-                        "a.C_AccessGroup", UDBClient.DefColType.TINYINT, acc, Common.GetLength(acc),
+                        "a.C_AccessGroup", UDBClient.DefColType.COL_CHAR, acc, Common.GetLength(acc),
                         accLen,
 
-                        "b.C_Office", UDBClient.DefColType.CHAR, branch, Common.GetLength(branch),
+                        "b.C_Office", UDBClient.DefColType.COL_VCHAR, branch, Common.GetLength(branch),
                         branchLen,
 
-                        "b.C_Post", UDBClient.DefColType.CHAR, dept, Common.GetLength(dept),
+                        "b.C_Post", UDBClient.DefColType.COL_VCHAR, dept, Common.GetLength(dept),
                         deptLen,
 
-                        "b.C_Staff", UDBClient.DefColType.CHAR, posit, Common.GetLength(posit),
+                        "b.C_Staff", UDBClient.DefColType.COL_VCHAR, posit, Common.GetLength(posit),
                         positLen,
 
-                        "b.C_Work", UDBClient.DefColType.TINYINT, work, Common.GetLength(work),
+                        "b.C_Work", UDBClient.DefColType.COL_CHAR, work, Common.GetLength(work),
                         workLen,
 
-                        "b.C_Meal", UDBClient.DefColType.TINYINT, meal, Common.GetLength(meal),
+                        "b.C_Meal", UDBClient.DefColType.COL_CHAR, meal, Common.GetLength(meal),
                         mealLen,
 
-                        "a.L_ExceptPassback", UDBClient.DefColType.LONGINT, isExcep, isExcep.Length,
+                        "a.L_ExceptPassback", UDBClient.DefColType.COL_LONG, isExcep, isExcep.Length,
                         isExcepLen);
                 }
                 else
                 {
                     result = SocketManager.UDBClient.dbFetchRead("tUser a, tVisitor b", 6, strFilter2,
-                        "a.L_ID", UDBClient.DefColType.LONGINT, uid, Common.GetLength(uid),
+                        "a.L_ID", UDBClient.DefColType.COL_LONG, uid, Common.GetLength(uid),
                         uidLen,
 
-                        "a.C_Name", UDBClient.DefColType.CHAR, C_Name, Common.GetLength(C_Name),
+                        "a.C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, Common.GetLength(C_Name),
                         C_NameLen,
 
-                        "a.C_Unique", UDBClient.DefColType.CHAR, C_Unique, Common.GetLength(C_Unique),
+                        "a.C_Unique", UDBClient.DefColType.COL_VCHAR, C_Unique, Common.GetLength(C_Unique),
                         C_UniqueLen,
 
-                        "a.C_AccessGroup", UDBClient.DefColType.TINYINT, acc, Common.GetLength(acc),
+                        "a.C_AccessGroup", UDBClient.DefColType.COL_CHAR, acc, Common.GetLength(acc),
                         accLen,
 
-                        "b.C_Office", UDBClient.DefColType.CHAR, branch, Common.GetLength(branch),
+                        "b.C_Office", UDBClient.DefColType.COL_VCHAR, branch, Common.GetLength(branch),
                         branchLen,
 
-                        "b.C_Post", UDBClient.DefColType.CHAR, dept, Common.GetLength(dept),
+                        "b.C_Post", UDBClient.DefColType.COL_VCHAR, dept, Common.GetLength(dept),
                         deptLen,
 
-                        "b.C_Info", UDBClient.DefColType.CHAR, Info, Common.GetLength(Info),
+                        "b.C_Info", UDBClient.DefColType.COL_CHAR, Info, Common.GetLength(Info),
                         InfoLen);
                 }
 
@@ -720,12 +720,12 @@ namespace dravalix.presentation.view.menu
             String strFilter = string.Format(" Where L_ID = {0}", uid);
 
             byte result = SocketManager.UDBClient.dbRecordUpdate("tUser", 1, strFilter,
-                "C_AccessGroup", UDBClient.DefColType.TINYINT, accCode, Common.GetLength(accCode));
+                "C_AccessGroup", UDBClient.DefColType.COL_CHAR, accCode, Common.GetLength(accCode));
 
             if (result == 153) return false;
 
             DBFunction dbFunc = new DBFunction();
-            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.USER, LOG.USER_ACCESSGROUP, LOG.USER_EMPLOYEE,
+            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_ACCESSGROUP_CHANGE, LOG.PROC_MODIFY,
                 uid.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), accCode);
 
             //userInfo 갱신
@@ -735,7 +735,7 @@ namespace dravalix.presentation.view.menu
 
             if (rj != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.USER : JOB.VISITOR, JOB.RETAIN_ACCESSGROUP, accCode, uid);
+                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.RETAIN_ACCESSGROUP, accCode, uid);
             }
             return true;
         }
@@ -752,12 +752,12 @@ namespace dravalix.presentation.view.menu
             if (cbbTarget.SelectedIndex == 0)
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
-               "C_Work", UDBClient.DefColType.TINYINT, sCode, Common.GetLength(sCode));
+               "C_Work", UDBClient.DefColType.COL_CHAR, sCode, Common.GetLength(sCode));
                 if (result == 153) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
-            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.USER, LOG.USER_WORKTYPE, LOG.USER_EMPLOYEE,
+            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_SCHEDULE_CHANGE, LOG.PROC_MODIFY,
                 uid.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), sCode);
 
             // Convert.ToInt32 drops the padding, so "00000042" finds employee 42 in the cache.
@@ -767,7 +767,7 @@ namespace dravalix.presentation.view.menu
 
             if (rj != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.USER : JOB.VISITOR, JOB.WORKTYPE, sCode, uid);
+                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.WORKTYPE, sCode, uid);
             }
             return true;
         }
@@ -783,12 +783,12 @@ namespace dravalix.presentation.view.menu
             if (cbbTarget.SelectedIndex == 0)
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
-                "C_Meal", UDBClient.DefColType.TINYINT, sCode, Common.GetLength(sCode));
+                "C_Meal", UDBClient.DefColType.COL_CHAR, sCode, Common.GetLength(sCode));
                 if (result == 153) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
-            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.USER, LOG.USER_MEALTYPE, LOG.USER_EMPLOYEE,
+            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_MEALCODE_CHANGE, LOG.PROC_MODIFY,
                 uid.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), sCode);
 
             Employee emp = SystemConfig.EmployeeInfo.GetEmployee(Convert.ToInt32(uid));
@@ -797,7 +797,7 @@ namespace dravalix.presentation.view.menu
 
             if (rj != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.USER : JOB.VISITOR, JOB.MEALTYPE, sCode, uid);
+                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.MEALTYPE, sCode, uid);
             }
             return true;
         }
@@ -813,12 +813,12 @@ namespace dravalix.presentation.view.menu
             if (cbbTarget.SelectedIndex == 0)
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
-               "C_Office", UDBClient.DefColType.TINYINT, sCode, Common.GetLength(sCode));
+               "C_Office", UDBClient.DefColType.COL_VCHAR, sCode, Common.GetLength(sCode));
                 if (result == 153) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
-            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.USER, LOG.USER_WORKTYPE, LOG.USER_EMPLOYEE,
+            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_SCHEDULE_CHANGE, LOG.PROC_MODIFY,
                 uid.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), sCode);
 
             Employee emp = SystemConfig.EmployeeInfo.GetEmployee(Convert.ToInt32(uid));
@@ -827,7 +827,7 @@ namespace dravalix.presentation.view.menu
 
             if (rj != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.USER : JOB.VISITOR, JOB.BRANCH, sCode, uid);
+                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.BRANCH, sCode, uid);
             }
             return true;
         }
@@ -843,12 +843,12 @@ namespace dravalix.presentation.view.menu
             if (cbbTarget.SelectedIndex == 0)
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
-               "C_Post", UDBClient.DefColType.TINYINT, sCode, Common.GetLength(sCode));
+               "C_Post", UDBClient.DefColType.COL_VCHAR, sCode, Common.GetLength(sCode));
                 if (result == 153) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
-            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.USER, LOG.USER_WORKTYPE, LOG.USER_EMPLOYEE,
+            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_SCHEDULE_CHANGE, LOG.PROC_MODIFY,
                 uid.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), sCode);
 
             Employee emp = SystemConfig.EmployeeInfo.GetEmployee(Convert.ToInt32(uid));
@@ -857,7 +857,7 @@ namespace dravalix.presentation.view.menu
 
             if (rj != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.USER : JOB.VISITOR, JOB.DEPARTMENT, sCode, uid);
+                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.DEPARTMENT, sCode, uid);
             }
             return true;
         }
@@ -873,12 +873,12 @@ namespace dravalix.presentation.view.menu
             if (cbbTarget.SelectedIndex == 0)
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
-               "C_Staff", UDBClient.DefColType.TINYINT, sCode, Common.GetLength(sCode));
+               "C_Staff", UDBClient.DefColType.COL_VCHAR, sCode, Common.GetLength(sCode));
                 if (result == 153) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
-            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.USER, LOG.USER_WORKTYPE, LOG.USER_EMPLOYEE,
+            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_SCHEDULE_CHANGE, LOG.PROC_MODIFY,
                 uid.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), sCode);
 
             Employee emp = SystemConfig.EmployeeInfo.GetEmployee(Convert.ToInt32(uid));
@@ -887,7 +887,7 @@ namespace dravalix.presentation.view.menu
 
             if (rj != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.USER : JOB.VISITOR, JOB.STAFF, sCode, uid);
+                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.STAFF, sCode, uid);
             }
             return true;
         }
@@ -969,11 +969,11 @@ namespace dravalix.presentation.view.menu
                                     JOB job;
                                     if (cbbTarget.SelectedIndex == 0)
                                     {
-                                        job = JOB.USER;
+                                        job = JOB.JOB_USER;
                                     }
                                     else
                                     {
-                                        job = JOB.VISITOR;
+                                        job = JOB.JOB_VISITOR;
                                     }
 
                                     if (cbbFunction.SelectedIndex == 0)	//Access Group

@@ -102,7 +102,7 @@ namespace dravalix.presentation.view.menu
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
             pHeader.Start = 33;
-            pHeader.Command = (byte)SocketManager.CMD.CMD_EXCHANGE_FILE;
+            pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = tid;            
             pHeader.Param3[0] = 0;  //Param2 : 읽기/쓰기 구분 (0 : 읽기, 1 : 쓰기
@@ -142,7 +142,7 @@ namespace dravalix.presentation.view.menu
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
             pHeader.Start = 33;
-            pHeader.Command = (byte)SocketManager.CMD.CMD_EXCHANGE_FILE;
+            pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = 0;  //Terminal ID는 Sync시 설정
             pHeader.Param3[0] = 1;  //Param2 : 읽기/쓰기 구분 (0 : 읽기, 1 : 쓰기
@@ -154,7 +154,7 @@ namespace dravalix.presentation.view.menu
 
             // ShowDialog blocks, so the buttons below are re-enabled only after the sync window
             // closes.
-            SyncTerminalFm frm = new SyncTerminalFm { m_pHeader = pHeader, m_pExtraData = bFile, m_SendType = SocketManager.CMD.CMD_EXCHANGE_FILE };
+            SyncTerminalFm frm = new SyncTerminalFm { m_pHeader = pHeader, m_pExtraData = bFile, m_SendType = SocketManager.CMD.WIEGAND_FORMAT };
             frm.ShowDialog();
 
             btnOutFromTerminal.Enabled = true;
@@ -192,7 +192,7 @@ namespace dravalix.presentation.view.menu
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
             pHeader.Start = 33;
-            pHeader.Command = (byte)SocketManager.CMD.CMD_EXCHANGE_FILE;
+            pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = tid;
             pHeader.Param3[0] = 0;  //Param2 : 읽기/쓰기 구분 (0 : 읽기, 1 : 쓰기)
@@ -226,14 +226,14 @@ namespace dravalix.presentation.view.menu
             lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.MSG_EXCUTING);
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 33; pHeader.Command = (byte)SocketManager.CMD.CMD_EXCHANGE_FILE;
+            pHeader.Start = 33; pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID; pHeader.TerminalID = 0;  //Terminal ID는 Sync시 설정
             pHeader.Param3[0] = 1;  //Param2 : 읽기/쓰기 구분 (0 : 읽기, 1 : 쓰기
             pHeader.Param3[1] = (int)SocketManager.FileKind.FILE_KIND_WIEGAND_IN;  //Param3 : 파일타입
             pHeader.ExtraDataLen = (ushort)bFile.Length;
             pHeader.ExtraCheckSum = DataManager.GetExtraCheckSum(bFile, pHeader.ExtraDataLen);
 
-            SyncTerminalFm frm = new SyncTerminalFm { m_pHeader = pHeader, m_pExtraData = bFile, m_SendType = SocketManager.CMD.CMD_EXCHANGE_FILE };
+            SyncTerminalFm frm = new SyncTerminalFm { m_pHeader = pHeader, m_pExtraData = bFile, m_SendType = SocketManager.CMD.WIEGAND_FORMAT };
             frm.ShowDialog();
 
             btnOutFromTerminal.Enabled = true;
@@ -246,7 +246,7 @@ namespace dravalix.presentation.view.menu
         /// </summary>
         private void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
-            if (e.PacketHeader.Command == (byte)SocketManager.CMD.CMD_EXCHANGE_FILE)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.WIEGAND_FORMAT)
             {
                 // Any CMD_EXCHANGE_FILE reply stops the timeout, whatever its kind or direction,
                 // before the kind checks below.

@@ -248,7 +248,7 @@ namespace dravalix.presentation.view.menu
             // sent.
             sSendHd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(sSendHd));
             sSendHd.ExtraCheckSum = DataManager.GetExtraCheckSum(DataManager.StructToByte(sSendInfo));
-            SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), DataManager.StructToByte(sSendInfo));
+            SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), DataManager.StructToByte(sSendInfo), false);
         }
         /// <summary>
         /// 모델에게 전부 체크된 항목만
@@ -332,7 +332,7 @@ namespace dravalix.presentation.view.menu
                     sSendHd.ExtraDataLen = (ushort)Marshal.SizeOf(sSendInfo);
                     sSendHd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(sSendHd));
                     sSendHd.ExtraCheckSum = DataManager.GetExtraCheckSum(DataManager.StructToByte(sSendInfo));
-                    SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), DataManager.StructToByte(sSendInfo));
+                    SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), DataManager.StructToByte(sSendInfo), false);
                 }
             }
 
@@ -359,7 +359,7 @@ namespace dravalix.presentation.view.menu
                 sSendHd.ExtraDataLen = (ushort)Marshal.SizeOf(sSendBody);
                 sSendHd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(sSendHd));
                 sSendHd.ExtraCheckSum = DataManager.GetExtraCheckSum(DataManager.StructToByte(sSendBody));
-                SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), DataManager.StructToByte(sSendBody));
+                SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), DataManager.StructToByte(sSendBody), false);
                 nSendCnt++;
             }
 
@@ -412,14 +412,14 @@ namespace dravalix.presentation.view.menu
             // This reads eight columns of users that have a mobile key row with a UUID. colKeyno
             // receives a.L_ID, and each ...Len buffer gives the length used to cut its matching
             // value.
-            byte bStatus = SocketManager.UDBClient.dbFetchRead("tUser a left outer join iUserMobileKey b", 8, wQuery, "a.L_ID", UDBClient.DefColType.INT, colKeyno, colKeyno.Length, colKeynoLen
-                                                                                                 , "a.C_Name", UDBClient.DefColType.STR, colName, colName.Length, colNameLen
-                                                                                                 , "b.C_MobilePhone", UDBClient.DefColType.STR, colPhone, colPhone.Length, colPhoneLen
-                                                                                                 , "b.L_IssueCount", UDBClient.DefColType.INT, colIssueCnt, colIssueCnt.Length, colIssueCntLen
-                                                                                                 , "b.C_ImkeyPeriod", UDBClient.DefColType.STR, colPeriod, colPeriod.Length, colPeriodLen
-                                                                                                 , "a.L_AuthValue", UDBClient.DefColType.INT, colAuthValue, colAuthValue.Length, colAuthValueLen
-                                                                                                 , "b.C_KeyNo", UDBClient.DefColType.STR, colKeyNo, colKeyNo.Length, colKeyNoLen
-                                                                                                 , "b.B_UUID", UDBClient.DefColType.BIN, colUuid, colUuid.Length, colUuidLen);
+            byte bStatus = SocketManager.UDBClient.dbFetchRead("tUser a left outer join iUserMobileKey b", 8, wQuery, "a.L_ID", UDBClient.DefColType.COL_LONG, colKeyno, colKeyno.Length, colKeynoLen
+                                                                                                 , "a.C_Name", UDBClient.DefColType.COL_VCHAR, colName, colName.Length, colNameLen
+                                                                                                 , "b.C_MobilePhone", UDBClient.DefColType.COL_VCHAR, colPhone, colPhone.Length, colPhoneLen
+                                                                                                 , "b.L_IssueCount", UDBClient.DefColType.COL_LONG, colIssueCnt, colIssueCnt.Length, colIssueCntLen
+                                                                                                 , "b.C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, colPeriod, colPeriod.Length, colPeriodLen
+                                                                                                 , "a.L_AuthValue", UDBClient.DefColType.COL_LONG, colAuthValue, colAuthValue.Length, colAuthValueLen
+                                                                                                 , "b.C_KeyNo", UDBClient.DefColType.COL_VCHAR, colKeyNo, colKeyNo.Length, colKeyNoLen
+                                                                                                 , "b.B_UUID", UDBClient.DefColType.COL_LVBINARY, colUuid, colUuid.Length, colUuidLen);
 
             // A status of 0 from dbFetchRead starts the loop. Each dbFetchGet then fills the col
             // buffers with the next row, and a non-zero status ends the loop. dbFetchEnd below
@@ -523,7 +523,7 @@ namespace dravalix.presentation.view.menu
             sSendHd.ExtraDataLen = (ushort)Common.GetLength(strAuthKey);
             sSendHd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(sSendHd));
             sSendHd.ExtraCheckSum = DataManager.GetExtraCheckSum(Common.GetBytes(strAuthKey));
-            SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), Common.GetBytes(strAuthKey));
+            SocketManager.Client.SendMessage(DataManager.StructToByte(sSendHd), Common.GetBytes(strAuthKey), false);
         }
 
         private void SetmobileKeyRenewalListFm_FormClosing(object sender, FormClosingEventArgs e)
@@ -544,7 +544,7 @@ namespace dravalix.presentation.view.menu
 
             // uid comes from a parsed number, so only digits reach the where clause.
             wQuery = $"where L_ID = {uid}";
-            byte bStatus = SocketManager.UDBClient.dbRecordRead("tUser", 1, wQuery, "C_Name", UDBClient.DefColType.STR, colName, colName.Length, colNameLen);
+            byte bStatus = SocketManager.UDBClient.dbRecordRead("tUser", 1, wQuery, "C_Name", UDBClient.DefColType.COL_VCHAR, colName, colName.Length, colNameLen);
             if (bStatus == 0)
             {
                 retName = Common.GetString(colName, 0, BitConverter.ToInt32(colNameLen, 0));

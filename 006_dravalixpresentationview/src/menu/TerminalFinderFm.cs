@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using dravalix.header.serial;
 using dravalix.controls;
-using dravalix.presentation.process.task;
 using dravalix.socket.client;
-using dravalix.presentation.process.task.ss;
 using dravalix.common;
 
 namespace dravalix.presentation.view.menu{

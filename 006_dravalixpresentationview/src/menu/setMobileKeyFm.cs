@@ -34,7 +34,7 @@ namespace dravalix.presentation.view.menu
 
         public int m_nProcType;
 
-        private LogManager log = new LogManager(LogType.None);
+        private LogManager log = new LogManager(LogType.Manager);
 
         // 정상적인 data를 받아 등록되었는지 판별하는 변수 
         private bool m_bRegAdminFlag = true;
@@ -155,7 +155,7 @@ namespace dravalix.presentation.view.menu
             PACKET_HEADER ph = new PACKET_HEADER();
 
             ph.Start = 33;
-            ph.Command = (ushort)HEADER_COMMAND.PACKET_MOBILE_KEY_SETUP;
+            ph.Command = (byte)SocketManager.CMD.SET_MOBILEKEY;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = 0;
             ph.Param1 = 0;	                //IP,Mobile
@@ -206,14 +206,14 @@ namespace dravalix.presentation.view.menu
 
         private void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
-            if (e.PacketHeader.Command == (ushort)HEADER_COMMAND.PACKET_MOBILE_KEY_SETUP)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.SET_MOBILEKEY)
             {
                 this.SafeInvoke(s =>
                 {
                     SetMobileKey(e);
                 });
             }
-            else if (e.PacketHeader.Command == (ushort)HEADER_COMMAND.PACKET_MOBILE_KEY_STATUS)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_STATUS)
             {
                 this.SafeInvoke(s =>
                 {
@@ -230,8 +230,8 @@ namespace dravalix.presentation.view.menu
                 {
                     txtStatus.Text = MultiLanguage.GetText((long)MultiLanUnique.TXT_MKEY_REG_SUCCESS);
                     DBFunction dbFunction = new dravalix.socket.DBFunction();
-                    dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOGoADMIN_EDIT, LOG.LOGuADMIN_EDIT_MOBILE_KEY_ADMIN,
-                        LOG.LOGvNORMAL_OPERATION, "", "");
+                    dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_MOBILECARD,
+                        LOG.PROC_APPLY, "", "");
                     m_bRegAdminFlag = true;
                     this.OnRelogin();
                     this.Close();
@@ -264,8 +264,8 @@ namespace dravalix.presentation.view.menu
                     if (m_nProcType == 1)
                     {
                         DBFunction dbFunction = new dravalix.socket.DBFunction();
-                        dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOGoADMIN_EDIT, LOG.LOGuADMIN_EDIT_MOBILE_KEY_ADMIN,
-                            LOG.LOGvNORMAL_OPERATION, "Change login", "");
+                        dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_MOBILECARD,
+                            LOG.PROC_APPLY, "Change login", "");
                         MessageBoxEx.Show(MultiLanguage.GetText((long)MultiLanUnique.TXT_SET_MKEY_REG_LOGIN_MSG));
                     }
 
@@ -486,26 +486,26 @@ namespace dravalix.presentation.view.menu
                                 "",                                                 /* condition */
                                 new object[] 
                         {    
-                            "C_ServerDNS", UDBClient.DefColType.CHARTYPE, orgMks.szServerDNS, orgMks.szServerDNS.Length, serverDnsLen,
-                            "C_ClientID", UDBClient.DefColType.CHARTYPE, orgMks.szClientID, orgMks.szClientID.Length, clientIdLen,
-                            "C_Secret", UDBClient.DefColType.CHARTYPE, orgMks.szClientSecret, orgMks.szClientSecret.Length, secretLen,
-                            "C_EMail", UDBClient.DefColType.CHARTYPE, orgMks.szUserEMail, orgMks.szUserEMail.Length, emailLen,
-                            "C_Password", UDBClient.DefColType.CHARTYPE, orgMks.szUserPassword, orgMks.szUserPassword.Length, passwordLen,
-                            "C_CountryCode", UDBClient.DefColType.CHARTYPE, orgMks.szCountryCode, orgMks.szCountryCode.Length, countryCodeLen,
-                            "C_PhoneNo", UDBClient.DefColType.CHARTYPE, orgMks.szPhoneNo, orgMks.szPhoneNo.Length, phoneNoLen,
-                            "L_tzBias", UDBClient.DefColType.UINTTYPE, tzBias, tzBias.Length, tzBiasLen,
-                            "L_tzIndex", UDBClient.DefColType.UINTTYPE, tzIndex, tzIndex.Length, tzIndexLen,
-                            "C_tzKeyName", UDBClient.DefColType.CHARTYPE, tzKeyData, tzKeyData.Length, tzKeyLen,
-                            "C_SiteCode", UDBClient.DefColType.CHARTYPE, orgMks.szSiteCode, orgMks.szSiteCode.Length, siteCodeLen,
-                            "C_TimeZone", UDBClient.DefColType.CHARTYPE, orgMks.szTimeZone, orgMks.szTimeZone.Length, timeZoneLen,
-                            "L_SiteCode", UDBClient.DefColType.UINTTYPE, siteCodeIndex, siteCodeIndex.Length, siteCodeIndexLen,
-                            "C_Company", UDBClient.DefColType.CHARTYPE, orgMks.szCompany, orgMks.szCompany.Length, companyLen,
-                            "C_Country", UDBClient.DefColType.CHARTYPE, orgMks.szCountry, orgMks.szCountry.Length, countryLen
+                            "C_ServerDNS", UDBClient.DefColType.COL_CHAR, orgMks.szServerDNS, orgMks.szServerDNS.Length, serverDnsLen,
+                            "C_ClientID", UDBClient.DefColType.COL_CHAR, orgMks.szClientID, orgMks.szClientID.Length, clientIdLen,
+                            "C_Secret", UDBClient.DefColType.COL_CHAR, orgMks.szClientSecret, orgMks.szClientSecret.Length, secretLen,
+                            "C_EMail", UDBClient.DefColType.COL_CHAR, orgMks.szUserEMail, orgMks.szUserEMail.Length, emailLen,
+                            "C_Password", UDBClient.DefColType.COL_VCHAR, orgMks.szUserPassword, orgMks.szUserPassword.Length, passwordLen,
+                            "C_CountryCode", UDBClient.DefColType.COL_VCHAR, orgMks.szCountryCode, orgMks.szCountryCode.Length, countryCodeLen,
+                            "C_PhoneNo", UDBClient.DefColType.COL_CHAR, orgMks.szPhoneNo, orgMks.szPhoneNo.Length, phoneNoLen,
+                            "L_tzBias", UDBClient.DefColType.COL_LONG, tzBias, tzBias.Length, tzBiasLen,
+                            "L_tzIndex", UDBClient.DefColType.COL_LONG, tzIndex, tzIndex.Length, tzIndexLen,
+                            "C_tzKeyName", UDBClient.DefColType.COL_VCHAR, tzKeyData, tzKeyData.Length, tzKeyLen,
+                            "C_SiteCode", UDBClient.DefColType.COL_CHAR, orgMks.szSiteCode, orgMks.szSiteCode.Length, siteCodeLen,
+                            "C_TimeZone", UDBClient.DefColType.COL_CHAR, orgMks.szTimeZone, orgMks.szTimeZone.Length, timeZoneLen,
+                            "L_SiteCode", UDBClient.DefColType.COL_LONG, siteCodeIndex, siteCodeIndex.Length, siteCodeIndexLen,
+                            "C_Company", UDBClient.DefColType.COL_CHAR, orgMks.szCompany, orgMks.szCompany.Length, companyLen,
+                            "C_Country", UDBClient.DefColType.COL_CHAR, orgMks.szCountry, orgMks.szCountry.Length, countryLen
                         }
                     );
 
 
-            if (retval == (int)ERROR_STATUS.ERROR_DB_OK)
+            if (retval == (int)UDBClient.DefRsp.RSP_OK)
             {
                 txtServerDns.Text = Common.GetString(orgMks.szServerDNS);
                 txtEmail.Text = Common.GetString(orgMks.szUserEMail);
@@ -563,7 +563,7 @@ namespace dravalix.presentation.view.menu
                 }
 
             }
-            else if (retval == (int)ERROR_STATUS.ERROR_DB_NO_RECORD)
+            else if (retval == (int)UDBClient.DefRsp.RSP_NODATA)
             {
                 log.Error("IMobileKeyAdmin Read Fail");
             }
@@ -580,25 +580,25 @@ namespace dravalix.presentation.view.menu
                         15,                                                             /* column count */
                         new object[]                                                    /* column value(type is string) */
                         {
-                            "C_ServerDNS", UDBClient.DefColType.CHARTYPE, txtServerDns.Text.ToString(), Common.GetLength(txtServerDns.Text), 
-                            "C_ClientID", UDBClient.DefColType.CHARTYPE, mks.szClientID, Common.GetLength(mks.szClientID), 
-                            "C_Secret", UDBClient.DefColType.CHARTYPE, mks.szClientSecret, Common.GetLength(mks.szClientSecret), 
-                            "C_EMail", UDBClient.DefColType.CHARTYPE, txtEmail.Text.ToString(), Common.GetLength(txtEmail.Text),
-                            "C_Password", UDBClient.DefColType.CHARTYPE, txtPassword.Text.ToString(), Common.GetLength(txtPassword.Text),
-                            "C_CountryCode", UDBClient.DefColType.CHARTYPE, txtCountryCode.Text.ToString(), Common.GetLength(txtCountryCode.Text),
-                            "C_PhoneNo", UDBClient.DefColType.CHARTYPE, txtPhone.Text.ToString(), Common.GetLength(txtPhone.Text),
-                            "C_SiteCode", UDBClient.DefColType.CHARTYPE, txtSiteCode.Text.ToString(), Common.GetLength(txtSiteCode.Text),
-                            "L_tzBias", UDBClient.DefColType.UINTTYPE, this.m_nTimeZoneBias, 4,
-                            "L_tzIndex", UDBClient.DefColType.UINTTYPE, this.m_nTimeZoneIndex, 4,
-                            "C_tzKeyName", UDBClient.DefColType.CHARTYPE, this.m_strTimeZoneKeyName, Common.GetLength(this.m_strTimeZoneKeyName),
-                            "C_TimeZone", UDBClient.DefColType.CHARTYPE, mks.szTimeZone, Common.GetLength(mks.szTimeZone),
-                            "L_SiteCode", UDBClient.DefColType.UINTTYPE, mks.idxSitecode, 4,
-                            "C_Company", UDBClient.DefColType.CHARTYPE, txtCompany.Text.ToString(), Common.GetLength(txtCompany.Text),
-                            "C_Country", UDBClient.DefColType.CHARTYPE, txtCountry.Text.ToString(), Common.GetLength(txtCountry.Text)
+                            "C_ServerDNS", UDBClient.DefColType.COL_CHAR, txtServerDns.Text.ToString(), Common.GetLength(txtServerDns.Text), 
+                            "C_ClientID", UDBClient.DefColType.COL_CHAR, mks.szClientID, Common.GetLength(mks.szClientID), 
+                            "C_Secret", UDBClient.DefColType.COL_CHAR, mks.szClientSecret, Common.GetLength(mks.szClientSecret), 
+                            "C_EMail", UDBClient.DefColType.COL_CHAR, txtEmail.Text.ToString(), Common.GetLength(txtEmail.Text),
+                            "C_Password", UDBClient.DefColType.COL_VCHAR, txtPassword.Text.ToString(), Common.GetLength(txtPassword.Text),
+                            "C_CountryCode", UDBClient.DefColType.COL_VCHAR, txtCountryCode.Text.ToString(), Common.GetLength(txtCountryCode.Text),
+                            "C_PhoneNo", UDBClient.DefColType.COL_CHAR, txtPhone.Text.ToString(), Common.GetLength(txtPhone.Text),
+                            "C_SiteCode", UDBClient.DefColType.COL_CHAR, txtSiteCode.Text.ToString(), Common.GetLength(txtSiteCode.Text),
+                            "L_tzBias", UDBClient.DefColType.COL_LONG, this.m_nTimeZoneBias, 4,
+                            "L_tzIndex", UDBClient.DefColType.COL_LONG, this.m_nTimeZoneIndex, 4,
+                            "C_tzKeyName", UDBClient.DefColType.COL_VCHAR, this.m_strTimeZoneKeyName, Common.GetLength(this.m_strTimeZoneKeyName),
+                            "C_TimeZone", UDBClient.DefColType.COL_CHAR, mks.szTimeZone, Common.GetLength(mks.szTimeZone),
+                            "L_SiteCode", UDBClient.DefColType.COL_LONG, mks.idxSitecode, 4,
+                            "C_Company", UDBClient.DefColType.COL_CHAR, txtCompany.Text.ToString(), Common.GetLength(txtCompany.Text),
+                            "C_Country", UDBClient.DefColType.COL_CHAR, txtCountry.Text.ToString(), Common.GetLength(txtCountry.Text)
                         }
                      );
 
-            if (retval != (byte)ERROR_STATUS.ERROR_DB_OK)
+            if (retval != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 log.Error("CSetMobileKeyDlg::UpdateDBMobileKeyRegAdmin() Write Fail!");
             }
@@ -612,7 +612,7 @@ namespace dravalix.presentation.view.menu
 
 
             ph.Start = 33;
-            ph.Command = (ushort)HEADER_COMMAND.PACKET_MOBILE_KEY_STATUS;
+            ph.Command = (byte)SocketManager.CMD.MOBILEKEY_STATUS;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = 0;
             ph.Param1 = 0;	                    //IP,Mobile

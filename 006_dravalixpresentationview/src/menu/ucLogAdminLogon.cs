@@ -118,11 +118,11 @@ namespace dravalix.presentation.view.menu
                 // the IP. The same buffers are refilled on every dbFetchGet.
                 status = SocketManager.UDBClient.dbFetchRead("tClientLog", 5
                                                        , condition
-                                                       , "C_EventTime", UDBClient.DefColType.COLTYPE_CHAR, byteDate, byteDate.Length, byteLogon
-                                                       , "L_LogonID", UDBClient.DefColType.COLTYPE_LONG, byteLogonID, byteLogonID.Length, byteType
-                                                       , "L_Type", UDBClient.DefColType.COLTYPE_LONG, byteConnType, byteConnType.Length, byteResult
-                                                       , "L_Result", UDBClient.DefColType.COLTYPE_LONG, byteResultType, byteResultType.Length, byteResultLen
-                                                       , "C_IPAddr", UDBClient.DefColType.COLTYPE_CHAR, byteIP, byteIP.Length, byteIPLen);
+                                                       , "C_EventTime", UDBClient.DefColType.COL_CHAR, byteDate, byteDate.Length, byteLogon
+                                                       , "L_LogonID", UDBClient.DefColType.COL_LONG, byteLogonID, byteLogonID.Length, byteType
+                                                       , "L_Type", UDBClient.DefColType.COL_LONG, byteConnType, byteConnType.Length, byteResult
+                                                       , "L_Result", UDBClient.DefColType.COL_LONG, byteResultType, byteResultType.Length, byteResultLen
+                                                       , "C_IPAddr", UDBClient.DefColType.COL_VCHAR, byteIP, byteIP.Length, byteIPLen);
 
                 // The loop stops at the first nonzero status. Only 153 is reported; any other code
                 // ends the list without a message.
@@ -251,7 +251,7 @@ namespace dravalix.presentation.view.menu
                 DBFunction db = new DBFunction();
                 // The detail is the start and end dates as two 8-digit blocks (16 characters).
                 // They are taken from the pickers even when a picker is unchecked.
-                db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ELOGDATA, LOG.ELOGDATA_DELETE, LOG.ELOGDATA_DELETELOG, dtpStartDate.Value.ToString("yyyyMMdd") + dtpEndDate.Value.ToString("yyyyMMdd"), "");
+                db.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOG, LOG.DETAIL_ADMINLOGON_AUDIT_LOG, LOG.PROC_DELETE, dtpStartDate.Value.ToString("yyyyMMdd") + dtpEndDate.Value.ToString("yyyyMMdd"), "");
             }
             else
                 MessageBoxEx.Show("[D:tClientLog] Fail to delete Log");

@@ -6,7 +6,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using MCWF.Controls;
 
 using dravalix.common;
 using dravalix.controls;
@@ -333,7 +332,7 @@ namespace dravalix.presentation.view.menu
             // The count is taken with the same condition that the fetch uses, so the progress
             // total and the row limit both refer to the rows about to be read.
             byte ret = SocketManager.UDBClient.dbGetRecordCount("tAuditServer", where, ref tCount);
-            if (ret == (byte)UDBServerError.OK)
+            if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 // With no rows the tooltip still gets reset to zero, so an earlier count is not
                 // left showing.
@@ -385,20 +384,20 @@ namespace dravalix.presentation.view.menu
                 // the received length. The same buffers are refilled on every dbFetchGet, so each
                 // row's values are turned into ints and strings before the next call.
                 ret = SocketManager.UDBClient.dbFetchRead("tAuditServer", 7, strSQL,
-                    "C_EventTime", UDBClient.DefColType.UDB_TEXT,       bEventTime, bEventTime.Length,  ilEventTime,
-                    "L_LogonID",   UDBClient.DefColType.UDB_LONG,       bLogonID,   bLogonID.Length,    ilLogonID,
-                    "L_Section",   UDBClient.DefColType.UDB_LONG,       bSection,   bSection.Length,    ilSection,
-                    "L_Detail",    UDBClient.DefColType.UDB_LONG,       bDetail,    bDetail.Length,     ilDetail,
-                    "L_Process",   UDBClient.DefColType.UDB_LONG,       bProcess,   bProcess.Length,    ilProcess,
-                    "C_Target",    UDBClient.DefColType.UDB_VARCHAR,    bTarget,    bTarget.Length,     ilTarget,
-                    "C_Remark",    UDBClient.DefColType.UDB_VARCHAR,    bRemark,    bRemark.Length,     ilRemark );
+                    "C_EventTime", UDBClient.DefColType.COL_CHAR,       bEventTime, bEventTime.Length,  ilEventTime,
+                    "L_LogonID",   UDBClient.DefColType.COL_LONG,       bLogonID,   bLogonID.Length,    ilLogonID,
+                    "L_Section",   UDBClient.DefColType.COL_LONG,       bSection,   bSection.Length,    ilSection,
+                    "L_Detail",    UDBClient.DefColType.COL_LONG,       bDetail,    bDetail.Length,     ilDetail,
+                    "L_Process",   UDBClient.DefColType.COL_LONG,       bProcess,   bProcess.Length,    ilProcess,
+                    "C_Target",    UDBClient.DefColType.COL_CHAR,    bTarget,    bTarget.Length,     ilTarget,
+                    "C_Remark",    UDBClient.DefColType.COL_CHAR,    bRemark,    bRemark.Length,     ilRemark );
 
                 // The loop ends on the first non-OK code from dbFetchGet. Only DBQueryFail is
                 // reported; any other code is taken as the end of the rows.
-                while(ret == (byte)UDBServerError.OK )
+                while(ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK )
                 {
                     ret = SocketManager.UDBClient.dbFetchGet();
-                    if (ret == (byte)UDBServerError.OK)
+                    if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         // Each text column is cut to the length the server wrote into its 4-byte
                         // length buffer, not to the size of the buffer.
@@ -574,7 +573,7 @@ namespace dravalix.presentation.view.menu
                         WaitDialog.Message(Global.strProcessing, i, tCount);
                     }
                 }
-                if ( ret == (byte)UDBServerError.DBQueryFail )
+                if ( ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR )
                 {
                     MessageBoxEx.Show("[FR:tAuditServer] Fail to get AuditServer");
                 }
@@ -689,7 +688,7 @@ namespace dravalix.presentation.view.menu
 
             // The list is cleared only when the delete succeeds. On failure the old rows stay on
             // screen.
-            if (ret == (byte)UDBServerError.OK)
+            if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 this.lsvData.Items.Clear();
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.DELETE_SUCCESS));

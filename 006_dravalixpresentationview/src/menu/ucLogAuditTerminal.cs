@@ -103,7 +103,7 @@ namespace dravalix.presentation.view.menu
                 int nCount = 0;
                 byte btResult = SocketManager.UDBClient.dbGetRecordCount("tAuditTerminal", strQuery, ref nCount);
 
-                if (btResult == (int)DefResult.RS_SUCCESS)
+                if (btResult == (int)UDBClient.DefRsp.RSP_OK)
                 {
                     // The count is checked before any row is read. An empty or oversized result
                     // stops here, and the list keeps the rows from the previous search.
@@ -153,22 +153,22 @@ namespace dravalix.presentation.view.menu
                     // so each row must be read out before the next dbFetchGet.
                     btResult = SocketManager.UDBClient.dbFetchRead("tAuditTerminal", 7, strQuery, new object[]
                             {
-                                "C_EventTime", UDBClient.DefColType.COLTYPE_STRING, bResult, bResult.Length, bTo
-                                , "L_TID", UDBClient.DefColType.COLTYPE_INT, tID, tID.Length, bDBLength
-                                , "L_AdminID", UDBClient.DefColType.COLTYPE_INT, adminID, adminID.Length, bDBLength
-                                , "C_AdminName", UDBClient.DefColType.COLTYPE_VARCHAR, adminName, adminName.Length, bLength
-                                , "L_Type", UDBClient.DefColType.COLTYPE_INT, typeID, typeID.Length, bDBLength
-                                , "L_UserID", UDBClient.DefColType.COLTYPE_INT, userID, userID.Length, bDBLength
-                                , "C_UserName", UDBClient.DefColType.COLTYPE_VARCHAR, content, content.Length, bContentLength
+                                "C_EventTime", UDBClient.DefColType.COL_CHAR, bResult, bResult.Length, bTo
+                                , "L_TID", UDBClient.DefColType.COL_LONG, tID, tID.Length, bDBLength
+                                , "L_AdminID", UDBClient.DefColType.COL_LONG, adminID, adminID.Length, bDBLength
+                                , "C_AdminName", UDBClient.DefColType.COL_VCHAR, adminName, adminName.Length, bLength
+                                , "L_Type", UDBClient.DefColType.COL_LONG, typeID, typeID.Length, bDBLength
+                                , "L_UserID", UDBClient.DefColType.COL_LONG, userID, userID.Length, bDBLength
+                                , "C_UserName", UDBClient.DefColType.COL_VCHAR, content, content.Length, bContentLength
                             });
 
                     // Each dbFetchGet fills the bound buffers with one row. The loop stops at the
                     // first non-success code, and only RS_OPERATION_FAILURE is reported.
-                    while (btResult == (byte)DefResult.RS_SUCCESS)
+                    while (btResult == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         btResult = SocketManager.UDBClient.dbFetchGet();
 
-                        if (btResult == (byte)DefResult.RS_SUCCESS)
+                        if (btResult == (byte)UDBClient.DefRsp.RSP_OK)
                         {
                             strData = Common.GetString(bResult, 0, BitConverter.ToInt32(bTo, 0));
 
@@ -267,7 +267,7 @@ namespace dravalix.presentation.view.menu
                         }
                     }
 
-                    if (btResult == (byte)DefResult.RS_OPERATION_FAILURE)
+                    if (btResult == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         MessageBoxEx.Show("[FR:tAuditTerminal] Fail to get Log");
                     }
@@ -324,7 +324,7 @@ namespace dravalix.presentation.view.menu
 
             WaitDialog.Close();
 
-            if (btResult == (byte)DefResult.RS_SUCCESS)
+            if (btResult == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 this.lsvData.Items.Clear();
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MLU_Terminal_Log_delF));
@@ -334,9 +334,9 @@ namespace dravalix.presentation.view.menu
                 // digits.
                 dbF.DBSaveAuditServerLog(
                     SystemConfig.LogonInfo.uid,
-                    LOG.WORDS_10,  //로그인
-                    LOG.WORDS_71,  //%단말기 기록
-                    LOG.WORDS_4,   //일괄 삭제
+                    LOG.SECTION_LOG,  //로그인
+                    LOG.DETAIL_TERMINAL_AUDIT_LOG,  //%단말기 기록
+                    LOG.PROC_DELETE,   //일괄 삭제
                     dtpStartDate.Value.ToString("yyyyMMdd") + dtpEndDate.Value.ToString("yyyyMMdd"),
                     "");
                 return;
@@ -382,7 +382,7 @@ namespace dravalix.presentation.view.menu
             // with the processed count starting at zero.
             SyncTerminalFm fm = new SyncTerminalFm();
             fm.m_LogType = (int)DefAcsLog.LOG_AUDIT_TERMINAL;
-            fm.m_SendType = SocketManager.CMD.CMD_TERMINAL_RESPONSE_LOG;
+            fm.m_SendType = SocketManager.CMD.NOTIFY_AUDITLOG;
             fm.m_ProcessCount = 0;
 
             fm.ShowDialog();

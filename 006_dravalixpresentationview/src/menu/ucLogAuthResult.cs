@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Runtime.InteropServices;
-using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
@@ -12,7 +11,6 @@ using dravalix.common.crypto;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.presentation.popup;
-using dravalix.presentation.popup.Factory;
 using dravalix.presentation.view.menu.log;
 using dravalix.socket;
 using dravalix.socket.client;
@@ -29,7 +27,7 @@ namespace dravalix.presentation.view.menu
         /// thread, not the UI thread.
         /// </summary>
         public event TabLockDelegate onTabLock;
-        LogManager log = new LogManager(LogType.FILE);
+        LogManager log = new LogManager(LogType.Manager);
         private bool stopFlag;
         private bool isChangeSearchCondition = false;
         private UDBClient m_udbClient;
@@ -395,24 +393,24 @@ namespace dravalix.presentation.view.menu
                 // column applies to the whole select list, so fully identical rows come back once.
                 result = m_udbClient.dbFetchRead(strTable, 18,
                    strQuery,
-                   "distinct tEnter.C_Date", UDBClient.DefColType._SQL_C_CHAR, btcDateTemp, btcDateTemp.Length, lRecvTimeTemp,
-                   "tEnter.C_Time", UDBClient.DefColType._SQL_C_CHAR, btcTimeTemp, btcTimeTemp.Length, lRecvTerminalIDTemp,
-                   "tEnter.L_TID", UDBClient.DefColType._SQL_C_ULONG, lTerminalIDTemp, lTerminalIDTemp.Length, lRecvUserIDTemp,
-                   "tEnter.L_UID", UDBClient.DefColType._SQL_C_ULONG, lUserIDTemp, lUserIDTemp.Length, lRecvUserNameTemp,
-                   "tEnter.C_Name", UDBClient.DefColType._SQL_C_VARCHAR, lUserNameTemp, lUserNameTemp.Length, lRecvUniqueIDTemp,
-                   "tEnter.C_Unique", UDBClient.DefColType._SQL_C_VARCHAR, lUniqueIDTemp, lUniqueIDTemp.Length, lRecvPersonCardTemp,
-                   "tEnter.C_Card", UDBClient.DefColType._SQL_C_VARCHAR, lPersonCardTemp, lPersonCardTemp.Length, lRecvUserTypeTemp,
-                   "tEnter.L_UserType", UDBClient.DefColType._SQL_C_ULONG, lUserTypeTemp, lUserTypeTemp.Length, lRecvModeTemp,
-                   "tEnter.L_Mode", UDBClient.DefColType._SQL_C_ULONG, lModeTemp, lModeTemp.Length, lRecvModeTypeTemp,
-                   "tEnter.L_MatchingType", UDBClient.DefColType._SQL_C_ULONG, lModeTypeTemp, lModeTypeTemp.Length, lRecvResultTemp,
-                   "tEnter.L_Result", UDBClient.DefColType._SQL_C_ULONG, lResultTemp, lResultTemp.Length, lRecvPropertyTemp,
-                   "tEnter.C_Property", UDBClient.DefColType._SQL_C_VARCHAR, lPropertyTemp, lPropertyTemp.Length, lRecvJobCodeTemp,
-                   "tEnter.L_JobCode", UDBClient.DefColType._SQL_C_ULONG, lJobCodeTemp, lJobCodeTemp.Length, lRecvPictureTemp,
-                   "tEnter.L_IsPicture", UDBClient.DefColType._SQL_C_ULONG, lPictureTemp, lPictureTemp.Length, lRecvEtcTemp,
-                   "tEnter.L_Etc", UDBClient.DefColType._SQL_C_ULONG, lEtcTemp, lEtcTemp.Length, lRecvDeviceTemp,
-                   "tEnter.L_Device", UDBClient.DefColType._SQL_C_ULONG, lDeviceTemp, lDeviceTemp.Length, lRecvLatitude,
-                    "tEnter.D_Latitude", UDBClient.DefColType._SQL_C_DOUBLE, lLatitude, lLatitude.Length, lRecvLongitude,
-                    "tEnter.D_Longitude", UDBClient.DefColType._SQL_C_DOUBLE, lLongitude, lLongitude.Length, lRecvEndTemp);
+                   "distinct tEnter.C_Date", UDBClient.DefColType.COL_CHAR, btcDateTemp, btcDateTemp.Length, lRecvTimeTemp,
+                   "tEnter.C_Time", UDBClient.DefColType.COL_CHAR, btcTimeTemp, btcTimeTemp.Length, lRecvTerminalIDTemp,
+                   "tEnter.L_TID", UDBClient.DefColType.COL_LONG, lTerminalIDTemp, lTerminalIDTemp.Length, lRecvUserIDTemp,
+                   "tEnter.L_UID", UDBClient.DefColType.COL_LONG, lUserIDTemp, lUserIDTemp.Length, lRecvUserNameTemp,
+                   "tEnter.C_Name", UDBClient.DefColType.COL_VCHAR, lUserNameTemp, lUserNameTemp.Length, lRecvUniqueIDTemp,
+                   "tEnter.C_Unique", UDBClient.DefColType.COL_VCHAR, lUniqueIDTemp, lUniqueIDTemp.Length, lRecvPersonCardTemp,
+                   "tEnter.C_Card", UDBClient.DefColType.COL_VCHAR, lPersonCardTemp, lPersonCardTemp.Length, lRecvUserTypeTemp,
+                   "tEnter.L_UserType", UDBClient.DefColType.COL_LONG, lUserTypeTemp, lUserTypeTemp.Length, lRecvModeTemp,
+                   "tEnter.L_Mode", UDBClient.DefColType.COL_LONG, lModeTemp, lModeTemp.Length, lRecvModeTypeTemp,
+                   "tEnter.L_MatchingType", UDBClient.DefColType.COL_LONG, lModeTypeTemp, lModeTypeTemp.Length, lRecvResultTemp,
+                   "tEnter.L_Result", UDBClient.DefColType.COL_LONG, lResultTemp, lResultTemp.Length, lRecvPropertyTemp,
+                   "tEnter.C_Property", UDBClient.DefColType.COL_VCHAR, lPropertyTemp, lPropertyTemp.Length, lRecvJobCodeTemp,
+                   "tEnter.L_JobCode", UDBClient.DefColType.COL_LONG, lJobCodeTemp, lJobCodeTemp.Length, lRecvPictureTemp,
+                   "tEnter.L_IsPicture", UDBClient.DefColType.COL_LONG, lPictureTemp, lPictureTemp.Length, lRecvEtcTemp,
+                   "tEnter.L_Etc", UDBClient.DefColType.COL_LONG, lEtcTemp, lEtcTemp.Length, lRecvDeviceTemp,
+                   "tEnter.L_Device", UDBClient.DefColType.COL_LONG, lDeviceTemp, lDeviceTemp.Length, lRecvLatitude,
+                    "tEnter.D_Latitude", UDBClient.DefColType.COL_DOUBLE, lLatitude, lLatitude.Length, lRecvLongitude,
+                    "tEnter.D_Longitude", UDBClient.DefColType.COL_DOUBLE, lLongitude, lLongitude.Length, lRecvEndTemp);
 
                 while (result == 0)
                 {
@@ -1050,7 +1048,7 @@ namespace dravalix.presentation.view.menu
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MSG_DELETE_COMPLETE));
 
                        DBFunction observer = new DBFunction();
-                        observer.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.access, LOG.record, LOG.remove, "All", "");
+                        observer.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOG, LOG.DETAIL_ACCESS_LOG, LOG.PROC_DELETE, "All", "");
                     }
                     else
                     {
@@ -1088,7 +1086,7 @@ namespace dravalix.presentation.view.menu
                         nIdx++;
                         WaitDialog.Message(MultiLanguage.GetText(MultiLanUnique.LBL_DELETE), nIdx, nTotal);
                         DBFunction observer = new DBFunction();
-                        observer.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.access, LOG.record, LOG.remove, date +","+time + "," + terminal + "," + userId, "");
+                        observer.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOG, LOG.DETAIL_ACCESS_LOG, LOG.PROC_DELETE, date +","+time + "," + terminal + "," + userId, "");
                     }
                     else
                         isSuccess = false;
@@ -1510,7 +1508,7 @@ namespace dravalix.presentation.view.menu
             
             PicturePopup.ListClick.Update(iTerminal, iUser, strMatchingType, strDate + " " + strTime, null);
 
-            PicturePopup.LastPopup = ElmebexCamera.CAMERA1;
+            PicturePopup.LastPopup = (int)PicturePopup.LAST_POPUP.ListClick;
 
             // Date and time from the list are joined and stripped of '-', ' ' and ':' into a
             // 14-digit yyyyMMddHHmmss string. The Remove calls below cut fixed slices from it: 0-3
@@ -1539,7 +1537,7 @@ namespace dravalix.presentation.view.menu
 
             PACKET_HEADER head = new PACKET_HEADER();
             head.Start = 0x21;
-            head.Command = (int)SocketManager.CMD.cSearchImage;
+            head.Command = (byte)SocketManager.CMD.REQUEST_PICTURE;
             head.ClientID = SystemConfig.CID;
             head.Param3[0] = 1;
             // ExtraDataLen must equal the marshaled size of info. The same length feeds the extra
@@ -1567,7 +1565,7 @@ namespace dravalix.presentation.view.menu
          {
             SyncTerminalFm terminalSync = new SyncTerminalFm();
 
-            terminalSync.m_SendType = SocketManager.CMD.cMergeLogList;
+            terminalSync.m_SendType = SocketManager.CMD.SEND_ACCESSLOG;
             terminalSync.m_LogType = 0;
             terminalSync.m_ProcessCount = 0;
             terminalSync.ShowDialog();

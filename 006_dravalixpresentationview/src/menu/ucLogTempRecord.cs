@@ -97,9 +97,9 @@ namespace dravalix.presentation.view.menu
             string strLog = "";
 
             //*********************** Connect
-            if (udb.svrConnect(SystemConfig.RemoteConfig.Connection.UDBServerIP, SystemConfig.RemoteConfig.Connection.UDBServerPort, ref strLog) == UDBDef.UDB_OK)
+            if (udb.svrConnect(SystemConfig.RemoteConfig.Connection.UDBServerIP, SystemConfig.RemoteConfig.Connection.UDBServerPort, ref strLog) == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
-                if (udb.dbConnect("DRAVALIX_Temp", "unisuser", "<db-password>") == UDBDef.UDB_OK)
+                if (udb.dbConnect("DRAVALIX_Temp", "unisuser", "<db-password>") == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     bUDB = true;
                 }
@@ -130,7 +130,7 @@ namespace dravalix.presentation.view.menu
             // If the count call itself fails, the fetch still runs. totalCount then stays 0 and
             // the progress display has no total.
             bRet = udb.dbGetRecordCount("tEnter", "", ref totalCount);
-            if (bRet == UDBDef.UDB_OK)
+            if (bRet == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 // An empty table ends the search here. Both connections are closed, and the wait
                 // dialog has not been opened yet.
@@ -186,22 +186,22 @@ namespace dravalix.presentation.view.menu
             // receive buffer, its size and a 4-byte length buffer, so a column is added or removed
             // in both places together.
             bRet = udb.dbFetchRead("tEnter", 11, strLog,
-                                                  "C_Date", UDBClient.DefColType.Varchar, C_Date, C_Date.Length, C_Date_Len,
-                                                  "C_Time", UDBClient.DefColType.Varchar, C_Time, C_Time.Length, C_Time_Len,
-                                                  "L_TID", UDBClient.DefColType.Integer, tid, tid.Length, tid_Len,
-                                                  "L_UID", UDBClient.DefColType.Integer, uid, uid.Length, uid_Len,
-                                                  "C_Name", UDBClient.DefColType.NVarchar, C_Name, C_Name.Length, C_Name_Len,
-                                                  "C_Unique", UDBClient.DefColType.NVarchar, C_Unique, C_Unique.Length, C_Unique_Len,
-                                                  "C_Card", UDBClient.DefColType.NVarchar, C_Card, C_Card.Length, C_Card_Len,
-                                                  "L_UserType", UDBClient.DefColType.Integer, L_UserType, 4, L_UserType_Len,
-                                                  "L_Mode", UDBClient.DefColType.Integer, L_Mode, 4, L_Mode_Len,
-                                                  "L_MatchingType", UDBClient.DefColType.Integer, L_MatchingType, 4, L_MatchingType_Len,
-                                                  "L_Result", UDBClient.DefColType.Integer, L_Result, 4, L_Result_Len);
+                                                  "C_Date", UDBClient.DefColType.COL_VCHAR, C_Date, C_Date.Length, C_Date_Len,
+                                                  "C_Time", UDBClient.DefColType.COL_VCHAR, C_Time, C_Time.Length, C_Time_Len,
+                                                  "L_TID", UDBClient.DefColType.COL_LONG, tid, tid.Length, tid_Len,
+                                                  "L_UID", UDBClient.DefColType.COL_LONG, uid, uid.Length, uid_Len,
+                                                  "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, C_Name_Len,
+                                                  "C_Unique", UDBClient.DefColType.COL_VCHAR, C_Unique, C_Unique.Length, C_Unique_Len,
+                                                  "C_Card", UDBClient.DefColType.COL_VCHAR, C_Card, C_Card.Length, C_Card_Len,
+                                                  "L_UserType", UDBClient.DefColType.COL_LONG, L_UserType, 4, L_UserType_Len,
+                                                  "L_Mode", UDBClient.DefColType.COL_LONG, L_Mode, 4, L_Mode_Len,
+                                                  "L_MatchingType", UDBClient.DefColType.COL_LONG, L_MatchingType, 4, L_MatchingType_Len,
+                                                  "L_Result", UDBClient.DefColType.COL_LONG, L_Result, 4, L_Result_Len);
 
-            while (bRet == UDBDef.UDB_OK)
+            while (bRet == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 bRet = udb.dbFetchGet();
-                if (bRet == UDBDef.UDB_OK)
+                if (bRet == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     // Each successful dbFetchGet refills the bound arrays, so every value is read
                     // out here before the next fetch overwrites it. The length buffers give the
@@ -384,9 +384,9 @@ namespace dravalix.presentation.view.menu
             string strLog = "";
 
             //*********************** Connect
-            if (udb.svrConnect(SystemConfig.RemoteConfig.Connection.UDBServerIP, SystemConfig.RemoteConfig.Connection.UDBServerPort, ref strLog) == UDBDef.UDB_OK)
+            if (udb.svrConnect(SystemConfig.RemoteConfig.Connection.UDBServerIP, SystemConfig.RemoteConfig.Connection.UDBServerPort, ref strLog) == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
-                if (udb.dbConnect("DRAVALIX_Temp", "unisuser", "<db-password>") == UDBDef.UDB_OK)
+                if (udb.dbConnect("DRAVALIX_Temp", "unisuser", "<db-password>") == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     bUDB = true;
                 }
@@ -419,16 +419,16 @@ namespace dravalix.presentation.view.menu
             // behind it.
             WaitDialog.Close();
 
-            if (bRet == UDBDef.UDB_OK)
+            if (bRet == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 DBFunction dbFunc = new DBFunction();
 
                 // The audit entry is written only after the delete succeeds, under the logged-on
                 // user's uid.
                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                            dravalix.datamodel.LOG.LOG_10,
-                                            dravalix.datamodel.LOG.LOG_74,
-                                            dravalix.datamodel.LOG.LOG_4,
+                                            dravalix.datamodel.LOG.SECTION_LOG,
+                                            dravalix.datamodel.LOG.DETAIL_TEMP_RECORD,
+                                            dravalix.datamodel.LOG.PROC_DELETE,
                                             "", "");
 
                 // The list is cleared only on success. After a failure it still shows the rows

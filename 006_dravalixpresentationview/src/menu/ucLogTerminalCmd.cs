@@ -22,7 +22,7 @@ namespace dravalix.presentation.view.menu
     /// </summary>
     public class ucLogTerminalCmd : UserControl, IBasicStyle
     {
-        LogManager log = new LogManager(LogType.Application);
+        LogManager log = new LogManager(LogType.Manager);
         public delegate void SearchLogDelegate(int count);
 
         public delegate void TabLockDelegate(bool isLock);
@@ -207,23 +207,23 @@ namespace dravalix.presentation.view.menu
                 byte ret = m_udbClient.dbFetchRead("tCommandDown", 9, strQuery,
                     new object[] 
                     {
-                        "C_RegTime", UDBClient.DefColType.UDB_CHAR, cTime, cTime.Length,
+                        "C_RegTime", UDBClient.DefColType.COL_CHAR, cTime, cTime.Length,
                         cTimeSize,
-                        "L_CID", UDBClient.DefColType.UDB_INT, L_CID, L_CID.Length,
+                        "L_CID", UDBClient.DefColType.COL_LONG, L_CID, L_CID.Length,
                         L_CIDSize,
-                        "L_TID", UDBClient.DefColType.UDB_INT, L_TID, L_TID.Length,
+                        "L_TID", UDBClient.DefColType.COL_LONG, L_TID, L_TID.Length,
                         L_TIDSize,
-                        "L_Index", UDBClient.DefColType.UDB_INT, L_INDEX, L_INDEX.Length,
+                        "L_Index", UDBClient.DefColType.COL_LONG, L_INDEX, L_INDEX.Length,
                         L_INDEXSize,
-                        "L_UID", UDBClient.DefColType.UDB_INT, L_UID, L_UID.Length,
+                        "L_UID", UDBClient.DefColType.COL_LONG, L_UID, L_UID.Length,
                         L_UIDSize,
-                        "L_CMD", UDBClient.DefColType.UDB_INT, L_CMD, L_CMD.Length,
+                        "L_CMD", UDBClient.DefColType.COL_LONG, L_CMD, L_CMD.Length,
                         L_CMDSize,
-                        "L_DataType", UDBClient.DefColType.UDB_INT, L_DATATYPE, L_DATATYPE.Length,
+                        "L_DataType", UDBClient.DefColType.COL_LONG, L_DATATYPE, L_DATATYPE.Length,
                         L_DATATYPESIZE,
-                        "L_DataLen", UDBClient.DefColType.UDB_INT, L_DATA, L_DATA.Length,
+                        "L_DataLen", UDBClient.DefColType.COL_LONG, L_DATA, L_DATA.Length,
                         L_DATALEN,
-                        "L_RetryCount", UDBClient.DefColType.UDB_INT, L_RETRYCOUNT, L_RETRYCOUNT.Length
+                        "L_RetryCount", UDBClient.DefColType.COL_LONG, L_RETRYCOUNT, L_RETRYCOUNT.Length
                         , L_RETRYCOUNTLEN
                 });
 
@@ -377,8 +377,8 @@ namespace dravalix.presentation.view.menu
 
                     DBFunction dbFunc = new DBFunction();
                     // The audit entry is written only after a successful delete.
-                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_LEVEL_10, LOG.LOG_CMDLOG_COLLECT_APPROACH_DEL, 
-                        LOG.LOG_RIGHTS_W, "", "");
+                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOG, LOG.DETAIL_TERMINAL_COMMAND, 
+                        LOG.PROC_DELETE, "", "");
 
                     break;
                 default:

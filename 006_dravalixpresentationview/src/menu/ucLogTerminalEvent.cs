@@ -162,7 +162,7 @@ namespace dravalix.presentation.view.menu
             byte bResult = SocketManager.UDBClient.dbGetRecordCount("tTerminalStateLog", strSql, ref nCount);
             // Empty and oversized results are stopped here only when the count call succeeds;
             // otherwise the fetch still runs.
-            if (bResult == UDBClient.UDB_E_OK)
+            if (bResult == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 if (nCount < 1)
                 {
@@ -216,23 +216,23 @@ namespace dravalix.presentation.view.menu
                 // 11 must equal the number of column groups that follow. Each group is name, type,
                 // receive buffer, buffer length and a 4-byte returned-length buffer.
                 bResult = SocketManager.UDBClient.dbFetchRead("tTerminalStateLog", 11, strSql,
-                    "C_EventTime", UDBClient.DefColType.TEXT, d_Date, d_Date.Length, p_retDate,
-                    "L_TID", UDBClient.DefColType.INT32, l_TID, l_TID.Length, p_retTID,
-                    "L_UID", UDBClient.DefColType.INT32, l_UID, l_UID.Length, p_retUID,
-                    "L_Class", UDBClient.DefColType.INT32, l_Class, l_Class.Length, p_retClass,
-                    "L_Detail", UDBClient.DefColType.INT32, l_Detail, l_Detail.Length, p_retDetail,
-                    "L_SensorNo", UDBClient.DefColType.INT32, l_SNum, l_SNum.Length, p_retSNum,
-                    "L_Account", UDBClient.DefColType.INT32, l_Account, l_Account.Length, p_ret,
-                    "L_TargetID", UDBClient.DefColType.INT32, l_TargetID, l_TargetID.Length, p_ret,
-                    "L_Partition", UDBClient.DefColType.INT32, l_Partition, l_Partition.Length, p_ret,
-                    "L_Qualifier", UDBClient.DefColType.INT32, l_Qualifier, l_Qualifier.Length, p_ret,
-                    "C_EventInfo", UDBClient.DefColType.BLOB, l_eventinfo, l_eventinfo.Length, p_retEventInfo);
+                    "C_EventTime", UDBClient.DefColType.COL_CHAR, d_Date, d_Date.Length, p_retDate,
+                    "L_TID", UDBClient.DefColType.COL_LONG, l_TID, l_TID.Length, p_retTID,
+                    "L_UID", UDBClient.DefColType.COL_LONG, l_UID, l_UID.Length, p_retUID,
+                    "L_Class", UDBClient.DefColType.COL_LONG, l_Class, l_Class.Length, p_retClass,
+                    "L_Detail", UDBClient.DefColType.COL_LONG, l_Detail, l_Detail.Length, p_retDetail,
+                    "L_SensorNo", UDBClient.DefColType.COL_LONG, l_SNum, l_SNum.Length, p_retSNum,
+                    "L_Account", UDBClient.DefColType.COL_LONG, l_Account, l_Account.Length, p_ret,
+                    "L_TargetID", UDBClient.DefColType.COL_LONG, l_TargetID, l_TargetID.Length, p_ret,
+                    "L_Partition", UDBClient.DefColType.COL_LONG, l_Partition, l_Partition.Length, p_ret,
+                    "L_Qualifier", UDBClient.DefColType.COL_LONG, l_Qualifier, l_Qualifier.Length, p_ret,
+                    "C_EventInfo", UDBClient.DefColType.COL_VCHAR, l_eventinfo, l_eventinfo.Length, p_retEventInfo);
                 // Stops at SearchLstMaxCnt even when more rows remain. With the descending order,
                 // only the newest rows are kept.
-                while (bResult == UDBClient.UDB_E_OK && nItem < SystemConfig.RemoteConfig.General.SearchLstMaxCnt)
+                while (bResult == (byte)UDBClient.DefRsp.RSP_OK && nItem < SystemConfig.RemoteConfig.General.SearchLstMaxCnt)
                 {
                     bResult = SocketManager.UDBClient.dbFetchGet();
-                    if (bResult == UDBClient.UDB_E_OK)
+                    if (bResult == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         string date = Common.GetString(d_Date, 0, BitConverter.ToInt32(p_retDate, 0));
                         string virtualInfo = Common.GetString(l_eventinfo, 0, BitConverter.ToInt32(p_retEventInfo, 0));
@@ -260,7 +260,7 @@ namespace dravalix.presentation.view.menu
                 }
                 // Only UDB_E_TABLE is reported; any other non-OK code ends the loop without a
                 // message.
-                if (bResult == UDBClient.UDB_E_TABLE)
+                if (bResult == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     MessageBoxEx.Show("[FR:tTerminalStateLog] Fail to get event log.!!!");
                 }
@@ -343,8 +343,8 @@ namespace dravalix.presentation.view.menu
             #region // item add
             // Access events and RFID-write system events show the UID; all others show the
             // event-info text.
-            if ((nClass == (int)LOG.Access) ||
-                ((nClass == (int)LOG.System) && (nDetail == (int)LOG.Sys_RFID_Write)))
+            if ((nClass == Global.ALARM_CLASS_ACCESS_CONTROL) ||
+                ((nClass == Global.ALARM_CLASS_SYSTEM_TROUBLE) && (nDetail == (int)TDSLogEnum.SYSTEM_CATEGORY_RFID_REGIST)))
                 strDateTemp = nUid.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0');
             else
                 strDateTemp = Common.GetString(d_EventInfo, 0, BitConverter.ToInt32(l_eventinfo,0));
@@ -411,7 +411,7 @@ namespace dravalix.presentation.view.menu
             // per-row deletes.
             if (lsvData.Items.Count == lsvData.CheckedItems.Count)
             {
-                if (SocketManager.UDBClient.dbRecordDelete("tTerminalStateLog", "") == UDBClient.UDB_E_OK)
+                if (SocketManager.UDBClient.dbRecordDelete("tTerminalStateLog", "") == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     lsvData.Items.Clear();
                 }
@@ -449,7 +449,7 @@ namespace dravalix.presentation.view.menu
                         strSql = string.Format("where C_EventTime = '{0}' and L_TID = {1} and L_Class = {2} and L_Detail = {3}",
                             stime, dwTID, wType, wEvent);
 
-                        if (SocketManager.UDBClient.dbRecordDelete("tTerminalStateLog", strSql) != UDBClient.UDB_E_OK)
+                        if (SocketManager.UDBClient.dbRecordDelete("tTerminalStateLog", strSql) != (byte)UDBClient.DefRsp.RSP_OK)
                         {
                             MessageBoxEx.Show("[D:tTerminalStateLog] Fail to delete event log.!!!");
                         }
@@ -465,7 +465,7 @@ namespace dravalix.presentation.view.menu
             // two picker dates as yyyyMMdd joined into 16 characters, whether or not their
             // checkboxes are set.
             DBFunction df = new DBFunction();
-            df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Manage, LOG.Mng_Terminal, LOG.Delete,
+            df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOG, LOG.DETAIL_TERMINAL_EVENT_LOG, LOG.PROC_DELETE,
                 (dtpStartDate.Value.ToString("yyyyMMdd") + dtpEndDate.Value.ToString("yyyyMMdd")), "");
             MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ID_DeleteFinish));
         }

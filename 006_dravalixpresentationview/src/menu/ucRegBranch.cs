@@ -92,8 +92,8 @@ namespace dravalix.presentation.view.menu {
 			// number of groups. A result of 0 means success.
 			byte res = SocketManager.UDBClient.dbRecordWrite( "cOffice" , 2,
 													  new object[] {
-														  "c_code"	 , UDBClient.DefColType.DB_UNICODE_TEXT , txtCode.Text , Common.GetLength( txtCode.Text),
-														  "c_name"   , UDBClient.DefColType.DB_UNICODE_TEXT , txtName.Text , Common.GetLength( txtName.Text )
+														  "c_code"	 , UDBClient.DefColType.COL_CHAR , txtCode.Text , Common.GetLength( txtCode.Text),
+														  "c_name"   , UDBClient.DefColType.COL_VCHAR , txtName.Text , Common.GetLength( txtName.Text )
 													  } );
 			if( res == 0 ) {
 				ListViewItem li = new ListViewItem( txtCode.Text );
@@ -107,11 +107,11 @@ namespace dravalix.presentation.view.menu {
 				SystemConfig.BranchInfo.Add( code );
 
 				DBFunction server = new DBFunction();
-				server.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid , LOG.Board , LOG.Setting , LOG.Insert , txtCode.Text , "" );
-				onUpdate( JOB.PropertyBranch, JOB.Insert, txtCode.Text);
+				server.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid , LOG.SECTION_MANAGEMENT , LOG.DETAIL_COMPANY_BRANCH , LOG.PROC_INSERT , txtCode.Text , "" );
+				onUpdate( JOB.JOB_BRANCH, JOB.ADD, txtCode.Text);
 
 				SocketFunction func = new SocketFunction();
-				func.BroadcastClientModify( JOB.PropertyBranch , JOB.Insert , "" , CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE , extra.Common.GetBytes( txtCode.Text ) );
+				func.BroadcastClientModify( JOB.JOB_BRANCH , JOB.ADD , "" , CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE , extra.Common.GetBytes( txtCode.Text ) );
 
 				// The inputs are cleared only after the audit and broadcast, which still read
 				// txtCode.Text.
@@ -142,7 +142,7 @@ namespace dravalix.presentation.view.menu {
 			byte res = SocketManager.UDBClient.dbRecordUpdate( "cOffice" , 1,
 																   where ,
 																   new object[] {
-																	   "c_name"   , UDBClient.DefColType.DB_UNICODE_TEXT , txtName.Text , Common.GetLength( txtName.Text )
+																	   "c_name"   , UDBClient.DefColType.COL_VCHAR , txtName.Text , Common.GetLength( txtName.Text )
 																   } );
 
 			if( res != 0 ) {
@@ -161,11 +161,11 @@ namespace dravalix.presentation.view.menu {
 				SystemConfig.BranchInfo.Update( code );
 
 				DBFunction server = new DBFunction();
-				server.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid , LOG.Board , LOG.Setting , LOG.Update , txtCode.Text , "" );
-				onUpdate( JOB.PropertyBranch, JOB.Update, txtCode.Text );
+				server.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid , LOG.SECTION_MANAGEMENT , LOG.DETAIL_COMPANY_BRANCH , LOG.PROC_MODIFY , txtCode.Text , "" );
+				onUpdate( JOB.JOB_BRANCH, JOB.MODIFY, txtCode.Text );
 
 				SocketFunction func = new SocketFunction();
-				func.BroadcastClientModify( JOB.PropertyBranch , JOB.Update , "" , CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE , extra.Common.GetBytes( txtCode.Text ) );
+				func.BroadcastClientModify( JOB.JOB_BRANCH , JOB.MODIFY , "" , CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE , extra.Common.GetBytes( txtCode.Text ) );
 
 				this.txtCode.Focus();
 				this.txtCode.Text = "";
@@ -202,17 +202,17 @@ namespace dravalix.presentation.view.menu {
 			// deleted, so none still refer to the removed code. Each step runs only if the
 			// previous one returned 0. error keeps the first failure.
 			string where = string.Format( "where C_Office = '{0}'" , txtCode.Text.Replace( "'", "''" ) );
-			res = SocketManager.UDBClient.dbRecordUpdate( "tTerminal" , 1, where  , new object[] { "C_Office" , UDBClient.DefColType.DB_UNICODE_TEXT , "****" , extra.Common.GetLength("****") } );
+			res = SocketManager.UDBClient.dbRecordUpdate( "tTerminal" , 1, where  , new object[] { "C_Office" , UDBClient.DefColType.COL_VCHAR , "****" , extra.Common.GetLength("****") } );
 			if( res != 0 ) {
 				error = "[U:tTerminal] Fail to Update Terminal";
 				result = false;
 			} else {
-				res = SocketManager.UDBClient.dbRecordUpdate( "tEmploye" , 1,  where  , new object[] { "C_Office" , UDBClient.DefColType.DB_UNICODE_TEXT , "****" , extra.Common.GetLength("****") } );
+				res = SocketManager.UDBClient.dbRecordUpdate( "tEmploye" , 1,  where  , new object[] { "C_Office" , UDBClient.DefColType.COL_VCHAR , "****" , extra.Common.GetLength("****") } );
 				if( res != 0 ) {
 					error = "[U:tEmploye] Fail to Update Employe";
 					result = false;
 				} else {
-					res = SocketManager.UDBClient.dbRecordUpdate( "tVisitor" , 1, where  , new object[] { "C_Office" , UDBClient.DefColType.DB_UNICODE_TEXT , "****" , extra.Common.GetLength("****") } );
+					res = SocketManager.UDBClient.dbRecordUpdate( "tVisitor" , 1, where  , new object[] { "C_Office" , UDBClient.DefColType.COL_VCHAR , "****" , extra.Common.GetLength("****") } );
 					if( res != 0 ) {
 						error = "[U:tVisitor] Fail to Update Visitor";
 						result = false;
@@ -243,11 +243,11 @@ namespace dravalix.presentation.view.menu {
 				SystemConfig.BranchInfo.Remove( txtCode.Text );
 
 				DBFunction server = new DBFunction();
-				server.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid , LOG.Board , LOG.Setting , LOG.Delete , txtCode.Text , "" );
-				onUpdate(JOB.PropertyBranch, JOB.Delete, txtCode.Text);
+				server.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid , LOG.SECTION_MANAGEMENT , LOG.DETAIL_COMPANY_BRANCH , LOG.PROC_DELETE , txtCode.Text , "" );
+				onUpdate(JOB.JOB_BRANCH, JOB.DELETE, txtCode.Text);
 
 				SocketFunction func = new SocketFunction();
-				func.BroadcastClientModify(JOB.PropertyBranch, JOB.Delete, "", CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE, extra.Common.GetBytes( txtCode.Text ) );
+				func.BroadcastClientModify(JOB.JOB_BRANCH, JOB.DELETE, "", CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE, extra.Common.GetBytes( txtCode.Text ) );
 
 				this.txtCode.Focus();
 				this.txtCode.Text = "";

@@ -9,9 +9,7 @@ namespace dravalix.presentation.view.menu
     using dravalix.controls;
     using dravalix.datamodel;
     using dravalix.datamodel.Definitions;
-    using dravalix.getAssembly;
     using dravalix.presentation;
-    using dravalix.presentation.basestyle;
     using dravalix.socket;
     using dravalix.socket.client;
 
@@ -103,6 +101,10 @@ namespace dravalix.presentation.view.menu
             this.Font = font;
         }
 
+        public void Destroy()
+        {
+        }
+
         private void btnAdd_Click(object sender, EventArgs e)
         {
 
@@ -119,7 +121,7 @@ namespace dravalix.presentation.view.menu
             // Each column takes four entries (name, type, value, length), and the count argument
             // matches the number of columns written.
             byte result = SocketManager.UDBClient.dbRecordWrite("cPost", (short)2, new object[] { 
-                "c_code", UDBClient.DefColType.DctString, this.txtCode.Text, Common.GetLength(this.txtCode.Text), "c_name", UDBClient.DefColType.DctString, this.txtName.Text, Common.GetLength(this.txtName.Text)
+                "c_code", UDBClient.DefColType.COL_CHAR, this.txtCode.Text, Common.GetLength(this.txtCode.Text), "c_name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text)
              });
 
             // A result of 0 means success. Any other value leaves the list and cache unchanged.
@@ -136,11 +138,11 @@ namespace dravalix.presentation.view.menu
                 };
                 SystemConfig.DepartmentInfo.Add(name);
                 DBFunction function = new DBFunction();
-                function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Rel, LOG.M_VisPost, LOG.Add, this.txtCode.Text, "");
-                this.lr(JOB.Admin, JOB.Add, this.txtCode.Text);
+                function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_INSERT, this.txtCode.Text, "");
+                this.lr(JOB.JOB_OFFICE, JOB.ADD, this.txtCode.Text);
                 
                 SocketFunction function2 = new SocketFunction();
-                function2.BroadcastClientModify(JOB.Admin, JOB.Add, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
+                function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.ADD, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
                 
 
                 // Focus moves back to the code box before it is cleared, ready for the next entry.
@@ -179,7 +181,7 @@ namespace dravalix.presentation.view.menu
                 // Single quotes are doubled for the SQL literal, so O'Neil becomes 'O''Neil'. The
                 // same condition is used for both tEmploye and tVisitor.
                 string condition = string.Format("where C_Post = '{0}'", this.txtCode.Text.Replace("'", "''"));
-                num = SocketManager.UDBClient.dbRecordUpdate("tEmploye", (short)1, condition, new object[] { "C_Post", UDBClient.DefColType.DctString, "****", Common.GetLength("****") });
+                num = SocketManager.UDBClient.dbRecordUpdate("tEmploye", (short)1, condition, new object[] { "C_Post", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") });
 
                 if (num != 0)
                 {
@@ -187,7 +189,7 @@ namespace dravalix.presentation.view.menu
                 }
                 else
                 {
-                    num = SocketManager.UDBClient.dbRecordUpdate("tVisitor", (short)1, condition, new object[] { "C_Post", UDBClient.DefColType.DctString, "****", Common.GetLength("****") });
+                    num = SocketManager.UDBClient.dbRecordUpdate("tVisitor", (short)1, condition, new object[] { "C_Post", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") });
                     if (num != 0)
                     {
                         MessageBoxEx.Show("[U:tVisitor] Fail to Delete Post");
@@ -205,10 +207,10 @@ namespace dravalix.presentation.view.menu
                             this.lsvData.Items.RemoveByKey(this.txtCode.Text);
                             SystemConfig.DepartmentInfo.Remove(this.txtCode.Text);
                             DBFunction function = new DBFunction();
-                            function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Rel, LOG.M_VisPost, LOG.Delete, this.txtCode.Text, "");
-                            this.lr(JOB.Admin, JOB.Modify, this.txtCode.Text);
+                            function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_DELETE, this.txtCode.Text, "");
+                            this.lr(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
                             SocketFunction function2 = new SocketFunction();
-                            function2.BroadcastClientModify(JOB.Admin, JOB.Delete, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
+                            function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.DELETE, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
 
                             this.txtCode.Focus();
                             this.txtCode.Text = "";
@@ -238,7 +240,7 @@ namespace dravalix.presentation.view.menu
                 else if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ConfirmModify), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
                 {
                     string condition = string.Format("where c_code = '{0}'", this.txtCode.Text.Replace("'", "''"));
-                    byte result = SocketManager.UDBClient.dbRecordUpdate("cPost", (short)1, condition, new object[] { "c_name", UDBClient.DefColType.DctString, this.txtName.Text, Common.GetLength(this.txtName.Text) });
+                    byte result = SocketManager.UDBClient.dbRecordUpdate("cPost", (short)1, condition, new object[] { "c_name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text) });
 
                     if (result == 0)
                     {
@@ -254,11 +256,11 @@ namespace dravalix.presentation.view.menu
                         };
                         SystemConfig.DepartmentInfo.Update(name);
                         DBFunction function = new DBFunction();
-                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Rel, LOG.M_VisPost, LOG.Modify, this.txtCode.Text, "");
-                        this.lr(JOB.Admin, JOB.Modify, this.txtCode.Text);
+                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_MODIFY, this.txtCode.Text, "");
+                        this.lr(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
 
                         SocketFunction function2 = new SocketFunction();
-                        function2.BroadcastClientModify(JOB.Admin, JOB.Modify, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
+                        function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.MODIFY, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
 
                         this.txtCode.Focus();
                         this.txtCode.Text = "";

@@ -91,11 +91,11 @@ namespace dravalix.presentation.view.menu
 
             #region DB 갱신
             byte nReturn = SocketManager.UDBClient.dbRecordWrite( "cStaff", ( byte )( 2 ),
-                                                                  "c_code", UDBClient.DefColType.StrFix, txtCode.Text, Common.GetLength( txtCode.Text ),
-                                                                  "c_name", UDBClient.DefColType.StrFix, txtName.Text, Common.GetLength( txtName.Text ) );
+                                                                  "c_code", UDBClient.DefColType.COL_CHAR, txtCode.Text, Common.GetLength( txtCode.Text ),
+                                                                  "c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength( txtName.Text ) );
             // The list, StaffInfo, audit log and notifications change only after the database
             // write succeeds. On failure nothing local changes and the input stays for a retry.
-            if( nReturn == UDBData.D_DB_SUCCESS )
+            if( nReturn == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK )
             {
                 ListViewItem lsvItem = new ListViewItem( this.txtCode.Text );
                 lsvItem.SubItems.Add( this.txtName.Text );
@@ -111,17 +111,17 @@ namespace dravalix.presentation.view.menu
                 // Client Update
                 DBFunction dbex = new DBFunction( );
                 dbex.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid,
-				                           LOG.CRUD_CLASS_U,									    // 장부관리
-				                           LOG.CRUD_CURT_POSTURE,									// 자세코드 등록
-				                           LOG.CRUD_TYP_CREATE,									    // 추가
+				                           LOG.SECTION_MANAGEMENT,									    // 장부관리
+				                           LOG.DETAIL_COMPANY_TITLE,									// 자세코드 등록
+				                           LOG.PROC_INSERT,									    // 추가
 					                       this.txtCode.Text,										// 키	
 					                       "" );													//키2
                 // Local subscribers are told first, then other connected clients through the
                 // broadcast.
-                ls( JOB.Update, JOB.Staff, txtCode.Text );
+                ls( JOB.JOB_POST, JOB.ADD, txtCode.Text );
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.Update,
-                JOB.Staff,
+                sf.BroadcastClientModify(JOB.JOB_POST,
+                JOB.ADD,
                 "",
                 default(CHANGED_USERDATA_PROPERTY_1),
                 default(CHANGED_USERDATA_PROPERTY_2),
@@ -166,8 +166,8 @@ namespace dravalix.presentation.view.menu
             // becomes 'O''K'.
             string sWhere = String.Format( "where c_code = '{0}'", this.txtCode.Text.Replace( "'", "''" ) );
             byte nReturn = SocketManager.UDBClient.dbRecordUpdate( "cStaff", ( byte )( 1 ), sWhere,
-                                                        "c_name", UDBClient.DefColType.StrFix, txtName.Text, Common.GetLength( txtName.Text ) );
-            if( nReturn == UDBData.D_DB_SUCCESS )
+                                                        "c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength( txtName.Text ) );
+            if( nReturn == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK )
             {
                 // This cannot be -1 here because ContainsKey was checked above on the same text.
                 int iIndex = this.lsvData.Items.IndexOfKey( this.txtCode.Text );
@@ -182,15 +182,15 @@ namespace dravalix.presentation.view.menu
                 // Client Update
                 DBFunction dbex = new DBFunction( );
                 dbex.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid,
-				                           LOG.CRUD_CLASS_U,									    // 장부관리
-				                           LOG.CRUD_CURT_POSTURE,									// 자세코드 등록
-				                           LOG.CRUD_TYP_UPDATE,									    // 갱신
+				                           LOG.SECTION_MANAGEMENT,									    // 장부관리
+				                           LOG.DETAIL_COMPANY_TITLE,									// 자세코드 등록
+				                           LOG.PROC_MODIFY,									    // 갱신
 					                       this.txtCode.Text,										// 키	
 					                       "" );													//키2
-                ls( JOB.Update, JOB.BillingCharges, txtCode.Text );
+                ls( JOB.JOB_POST, JOB.MODIFY, txtCode.Text );
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.Update,
-                JOB.BillingCharges,
+                sf.BroadcastClientModify(JOB.JOB_POST,
+                JOB.MODIFY,
                 "",
                 default(CHANGED_USERDATA_PROPERTY_1),
                 default(CHANGED_USERDATA_PROPERTY_2),
@@ -242,8 +242,8 @@ namespace dravalix.presentation.view.menu
             // holding a code that no longer exists.
             string sWhere = string.Format( "where C_Staff = '{0}'", this.txtCode.Text.Replace( "'", "''" ) );
             nReturn = SocketManager.UDBClient.dbRecordUpdate( "tEmploye", ( byte )( 1 ), sWhere,
-                                                              "C_Staff", UDBClient.DefColType.StrFix, "****", Common.GetLength("****") );
-            if( nReturn != UDBData.D_DB_SUCCESS )
+                                                              "C_Staff", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") );
+            if( nReturn != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK )
             {
 				MessageBoxEx.Show( "[U:tEmploye] Fail to Delete Post" );
 		        return;
@@ -257,7 +257,7 @@ namespace dravalix.presentation.view.menu
             sWhere = String.Format("where c_code = '{0}'", this.txtCode.Text.Replace( "'", "''" ));
             nReturn = SocketManager.UDBClient.dbRecordDelete( "cStaff", sWhere );
             // The list and StaffInfo lose the code only once the row delete succeeds.
-            if( nReturn == UDBData.D_DB_SUCCESS )
+            if( nReturn == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK )
             {
                 this.lsvData.Items.RemoveByKey( this.txtCode.Text );
                 
@@ -266,19 +266,19 @@ namespace dravalix.presentation.view.menu
                 
                 DBFunction dbex = new DBFunction();
                 dbex.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                            LOG.CRUD_CLASS_U,									    // 장부관리
-                                            LOG.CRUD_CURT_POSTURE,									// 자세코드 등록
-                                            LOG.CRUD_TYP_DELETE,									    // 삭제
+                                            LOG.SECTION_MANAGEMENT,									    // 장부관리
+                                            LOG.DETAIL_COMPANY_TITLE,									// 자세코드 등록
+                                            LOG.PROC_DELETE,									    // 삭제
                                             this.txtCode.Text,										// 키	
                                             "");													//키2
 
                 // Client Update
 
-                ls(JOB.Update, JOB.BillingCharges, this.txtCode.Text );
+                ls(JOB.JOB_POST, JOB.MODIFY, this.txtCode.Text );
                 SocketFunction sf = new SocketFunction();
 
-                sf.BroadcastClientModify(JOB.Update,
-                JOB.Employee,
+                sf.BroadcastClientModify(JOB.JOB_POST,
+                JOB.DELETE,
                 "",
                 default(CHANGED_USERDATA_PROPERTY_1),
                 default(CHANGED_USERDATA_PROPERTY_2),

@@ -5,7 +5,7 @@ using dravalix.common;
 using dravalix.controls;
 using dravalix.socket;
 using dravalix.datamodel;
-using dravalix.datamodel.SystemConfig;
+using static dravalix.datamodel.SystemConfig;
 
 namespace dravalix.presentation.view.monitor
 {
@@ -16,7 +16,7 @@ namespace dravalix.presentation.view.monitor
         /// </summary>
         public int m_terminalID = 0;
 
-        LogManager log = new LogManager(LogType.FILE);
+        LogManager log = new LogManager(LogType.Manager);
         public ACUDetailStatusFm()
         {
             InitializeComponent();
@@ -28,7 +28,7 @@ namespace dravalix.presentation.view.monitor
         {
             // The id is left-padded with zeros to ServerConfig.tidCipher digits. For example, id 7
             // with a width of 4 becomes "0007".
-            BasicStyleMessage = string.Format("{0} {1}", m_terminalID.ToString().PadLeft(ServerConfig.tidCipher,'0'), TerminalInfo.GetTerminal(m_terminalID).Name);
+            BasicStyleMessage = string.Format("{0} {1}", m_terminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher,'0'), TerminalInfo.GetTerminal(m_terminalID).Name);
             LoadStatus();
         }
 
@@ -158,18 +158,18 @@ namespace dravalix.presentation.view.monitor
             byte result =
                 SocketManager.UDBClient.dbRecordRead("iACUInfo",
                 12, conditions,
-                "C_PartitionStatus", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cPartitionStatus, cPartitionStatus.Length, cPartitionStatusLen,
-                "C_ZoneStatus", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cZoneStatus, cZoneStatus.Length, cZoneStatusLen,
-                "C_LockStatus", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cLockStatus, cLockStatus.Length, cLockStatusLen,
-                "C_ReaderStatus", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderStatus, cReaderStatus.Length, cReaderStatusLen,
-                "C_ReaderVer1", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[0], cReaderVer[0].Length, cReaderVerLen[0],
-                "C_ReaderVer2", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[1], cReaderVer[1].Length, cReaderVerLen[1],
-                "C_ReaderVer3", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[2], cReaderVer[2].Length, cReaderVerLen[2],
-                "C_ReaderVer4", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[3], cReaderVer[3].Length, cReaderVerLen[3],
-                "C_ReaderVer5", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[4], cReaderVer[4].Length, cReaderVerLen[4],
-                "C_ReaderVer6", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[5], cReaderVer[5].Length, cReaderVerLen[5],
-                "C_ReaderVer7", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[6], cReaderVer[6].Length, cReaderVerLen[6],
-                "C_ReaderVer8", dravalix.socket.client.UDBClient.DefColType.UDB_CHAR, cReaderVer[7], cReaderVer[7].Length, cReaderVerLen[7]);
+                "C_PartitionStatus", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cPartitionStatus, cPartitionStatus.Length, cPartitionStatusLen,
+                "C_ZoneStatus", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cZoneStatus, cZoneStatus.Length, cZoneStatusLen,
+                "C_LockStatus", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cLockStatus, cLockStatus.Length, cLockStatusLen,
+                "C_ReaderStatus", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderStatus, cReaderStatus.Length, cReaderStatusLen,
+                "C_ReaderVer1", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[0], cReaderVer[0].Length, cReaderVerLen[0],
+                "C_ReaderVer2", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[1], cReaderVer[1].Length, cReaderVerLen[1],
+                "C_ReaderVer3", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[2], cReaderVer[2].Length, cReaderVerLen[2],
+                "C_ReaderVer4", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[3], cReaderVer[3].Length, cReaderVerLen[3],
+                "C_ReaderVer5", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[4], cReaderVer[4].Length, cReaderVerLen[4],
+                "C_ReaderVer6", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[5], cReaderVer[5].Length, cReaderVerLen[5],
+                "C_ReaderVer7", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[6], cReaderVer[6].Length, cReaderVerLen[6],
+                "C_ReaderVer8", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, cReaderVer[7], cReaderVer[7].Length, cReaderVerLen[7]);
             // A nonzero result only logs. The buttons and version list keep whatever they showed
             // after the last successful read.
             if (result == 0)

@@ -77,7 +77,7 @@ namespace dravalix.presentation.view.monitor
 
         private ContextPopup m_lstMenu;
 
-        private LogManager log = new LogManager(LogType.File);
+        private LogManager log = new LogManager(LogType.Manager);
         readonly Object _syncLock = new Object();
 
         public ucAuthentiLogList()
@@ -842,9 +842,9 @@ namespace dravalix.presentation.view.monitor
                 string _cond = String.Format(" where L_UID = {0}", logData.UserID);
 
 			    // Two columns are read: L_UID into nSize and B_Picture into pPicture.
-			    SocketManager.UDBClient.dbRecordRead(DBTable.AC_USER, 2, _cond,
-			        "L_UID", UDBClient.DefColType.COLUMNTYPE_NUMBER, nSize, nSize.Length, nPictureSize,
-			        "B_Picture", UDBClient.DefColType.COLUMNTYPE_BINARY, pPicture, pPicture.Length, nedt);
+			    SocketManager.UDBClient.dbRecordRead(DBTable.iUserPicture, 2, _cond,
+			        "L_UID", UDBClient.DefColType.COL_LONG, nSize, nSize.Length, nPictureSize,
+			        "B_Picture", UDBClient.DefColType.COL_BINARY, pPicture, pPicture.Length, nedt);
 
                 // A popup needs either the event's own picture or a valid stored user picture.
                 // Only the event's own picture sets the photo icon.
@@ -1251,73 +1251,73 @@ namespace dravalix.presentation.view.monitor
 					// buffer, buffer size and length buffer, and the count must change with them.
 					// L_Device lands in aryZone and L_Etc in aryEtc.
 					nRet = SocketManager.UDBClient.dbFetchRead("tEnter left outer join tUser on tEnter.L_UID=tUser.L_ID", 19, strWhere, 
-						"distinct tEnter.C_Date", UDBClient.DefColType.COLUMNTYPE_CHAR, aryCheckDate, aryCheckDate.Length, checkDateLen,
-						"tEnter.C_Time", UDBClient.DefColType.COLUMNTYPE_CHAR, aryCheckTime, aryCheckTime.Length, checkTimeLen,
-						"tEnter.L_TID", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryTID, aryTID.Length, tidlen,
-						"tEnter.L_UID", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryUID, aryUID.Length, uidlen,
-						"tEnter.C_Name", UDBClient.DefColType.COLUMNTYPE_STRING, aryUserName, aryUserName.Length, unamelen,
-						"tEnter.C_Unique", UDBClient.DefColType.COLUMNTYPE_STRING, aryUniqueCode, aryUniqueCode.Length, unqlen,
-						"tEnter.C_Card", UDBClient.DefColType.COLUMNTYPE_STRING, aryRFIDTag, aryRFIDTag.Length, rfidtaglen,
-						"tEnter.L_UserType", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryUserType, aryUserType.Length, usertypelen,
-						"tEnter.L_Mode", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryMode, aryMode.Length, modelen,
-						"tEnter.L_MatchingType", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryMatchingType, aryMatchingType.Length, matchingtypelen,
-						"tEnter.L_Result", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryResult, aryResult.Length, resultlen,
-						"tEnter.C_Property", UDBClient.DefColType.COLUMNTYPE_STRING, aryProperty, aryProperty.Length, propertylen,
-						"tEnter.L_JobCode", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryJobCode, aryJobCode.Length, jobcodelen,
-						"tEnter.L_IsPicture", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryIsPicture, aryIsPicture.Length, ispiclen,
-						"tEnter.L_Etc", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryEtc, aryEtc.Length, etclen,
-						"tEnter.L_Device", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryZone, aryZone.Length, zonelen,
-						"tEnter.C_Office", UDBClient.DefColType.COLUMNTYPE_CHAR, aryBranchCode, aryBranchCode.Length, branchlen,
-						"tUser.C_PassbackStatus", UDBClient.DefColType.COLUMNTYPE_CHAR, aryAntiPassbackStatus, aryAntiPassbackStatus.Length, antipssbklen,
-						"tUser.C_AccessGroup", UDBClient.DefColType.COLUMNTYPE_CHAR, aryAccessGroup, aryAccessGroup.Length, accesslen
+						"distinct tEnter.C_Date", UDBClient.DefColType.COL_CHAR, aryCheckDate, aryCheckDate.Length, checkDateLen,
+						"tEnter.C_Time", UDBClient.DefColType.COL_CHAR, aryCheckTime, aryCheckTime.Length, checkTimeLen,
+						"tEnter.L_TID", UDBClient.DefColType.COL_LONG, aryTID, aryTID.Length, tidlen,
+						"tEnter.L_UID", UDBClient.DefColType.COL_LONG, aryUID, aryUID.Length, uidlen,
+						"tEnter.C_Name", UDBClient.DefColType.COL_VCHAR, aryUserName, aryUserName.Length, unamelen,
+						"tEnter.C_Unique", UDBClient.DefColType.COL_VCHAR, aryUniqueCode, aryUniqueCode.Length, unqlen,
+						"tEnter.C_Card", UDBClient.DefColType.COL_VCHAR, aryRFIDTag, aryRFIDTag.Length, rfidtaglen,
+						"tEnter.L_UserType", UDBClient.DefColType.COL_LONG, aryUserType, aryUserType.Length, usertypelen,
+						"tEnter.L_Mode", UDBClient.DefColType.COL_LONG, aryMode, aryMode.Length, modelen,
+						"tEnter.L_MatchingType", UDBClient.DefColType.COL_LONG, aryMatchingType, aryMatchingType.Length, matchingtypelen,
+						"tEnter.L_Result", UDBClient.DefColType.COL_LONG, aryResult, aryResult.Length, resultlen,
+						"tEnter.C_Property", UDBClient.DefColType.COL_VCHAR, aryProperty, aryProperty.Length, propertylen,
+						"tEnter.L_JobCode", UDBClient.DefColType.COL_LONG, aryJobCode, aryJobCode.Length, jobcodelen,
+						"tEnter.L_IsPicture", UDBClient.DefColType.COL_LONG, aryIsPicture, aryIsPicture.Length, ispiclen,
+						"tEnter.L_Etc", UDBClient.DefColType.COL_LONG, aryEtc, aryEtc.Length, etclen,
+						"tEnter.L_Device", UDBClient.DefColType.COL_LONG, aryZone, aryZone.Length, zonelen,
+						"tEnter.C_Office", UDBClient.DefColType.COL_VCHAR, aryBranchCode, aryBranchCode.Length, branchlen,
+						"tUser.C_PassbackStatus", UDBClient.DefColType.COL_CHAR, aryAntiPassbackStatus, aryAntiPassbackStatus.Length, antipssbklen,
+						"tUser.C_AccessGroup", UDBClient.DefColType.COL_CHAR, aryAccessGroup, aryAccessGroup.Length, accesslen
 						);
 				}
 				else if (SocketManager.UDBClient.dbType==1 || SocketManager.UDBClient.dbType==2)
 				{
 					nRet = SocketManager.UDBClient.dbFetchRead("tEnter left outer join tUser on tEnter.L_UID=tUser.L_ID", 19, strWhere, 
-						String.Format("distinct top {0} tEnter.C_Date", SystemConfig.RemoteConfig.General.InitMonitorLstViewCnt), UDBClient.DefColType.COLUMNTYPE_CHAR, aryCheckDate, aryCheckDate.Length, checkDateLen,
-						"tEnter.C_Time", UDBClient.DefColType.COLUMNTYPE_CHAR, aryCheckTime, aryCheckTime.Length, checkTimeLen,
-						"tEnter.L_TID", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryTID, aryTID.Length, tidlen,
-						"tEnter.L_UID", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryUID, aryUID.Length, uidlen,
-						"tEnter.C_Name", UDBClient.DefColType.COLUMNTYPE_STRING, aryUserName, aryUserName.Length, unamelen,
-						"tEnter.C_Unique", UDBClient.DefColType.COLUMNTYPE_STRING, aryUniqueCode, aryUniqueCode.Length, unqlen,
-						"tEnter.C_Card", UDBClient.DefColType.COLUMNTYPE_STRING, aryRFIDTag, aryRFIDTag.Length, rfidtaglen,
-						"tEnter.L_UserType", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryUserType, aryUserType.Length, usertypelen,
-						"tEnter.L_Mode", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryMode, aryMode.Length, modelen,
-						"tEnter.L_MatchingType", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryMatchingType, aryMatchingType.Length, matchingtypelen,
-						"tEnter.L_Result", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryResult, aryResult.Length, resultlen,
-						"tEnter.C_Property", UDBClient.DefColType.COLUMNTYPE_STRING, aryProperty, aryProperty.Length, propertylen,
-						"tEnter.L_JobCode", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryJobCode, aryJobCode.Length, jobcodelen,
-						"tEnter.L_IsPicture", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryIsPicture, aryIsPicture.Length, ispiclen,						
-						"tEnter.L_Etc", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryEtc, aryEtc.Length, etclen,
-						"tEnter.L_Device", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryZone, aryZone.Length, zonelen,
-						"tEnter.C_Office", UDBClient.DefColType.COLUMNTYPE_CHAR, aryBranchCode, aryBranchCode.Length, branchlen,						
-						"tUser.C_PassbackStatus", UDBClient.DefColType.COLUMNTYPE_CHAR, aryAntiPassbackStatus, aryAntiPassbackStatus.Length, antipssbklen,
-						"tUser.C_AccessGroup", UDBClient.DefColType.COLUMNTYPE_CHAR, aryAccessGroup, aryAccessGroup.Length, accesslen
+						String.Format("distinct top {0} tEnter.C_Date", SystemConfig.RemoteConfig.General.InitMonitorLstViewCnt), UDBClient.DefColType.COL_CHAR, aryCheckDate, aryCheckDate.Length, checkDateLen,
+						"tEnter.C_Time", UDBClient.DefColType.COL_CHAR, aryCheckTime, aryCheckTime.Length, checkTimeLen,
+						"tEnter.L_TID", UDBClient.DefColType.COL_LONG, aryTID, aryTID.Length, tidlen,
+						"tEnter.L_UID", UDBClient.DefColType.COL_LONG, aryUID, aryUID.Length, uidlen,
+						"tEnter.C_Name", UDBClient.DefColType.COL_VCHAR, aryUserName, aryUserName.Length, unamelen,
+						"tEnter.C_Unique", UDBClient.DefColType.COL_VCHAR, aryUniqueCode, aryUniqueCode.Length, unqlen,
+						"tEnter.C_Card", UDBClient.DefColType.COL_VCHAR, aryRFIDTag, aryRFIDTag.Length, rfidtaglen,
+						"tEnter.L_UserType", UDBClient.DefColType.COL_LONG, aryUserType, aryUserType.Length, usertypelen,
+						"tEnter.L_Mode", UDBClient.DefColType.COL_LONG, aryMode, aryMode.Length, modelen,
+						"tEnter.L_MatchingType", UDBClient.DefColType.COL_LONG, aryMatchingType, aryMatchingType.Length, matchingtypelen,
+						"tEnter.L_Result", UDBClient.DefColType.COL_LONG, aryResult, aryResult.Length, resultlen,
+						"tEnter.C_Property", UDBClient.DefColType.COL_VCHAR, aryProperty, aryProperty.Length, propertylen,
+						"tEnter.L_JobCode", UDBClient.DefColType.COL_LONG, aryJobCode, aryJobCode.Length, jobcodelen,
+						"tEnter.L_IsPicture", UDBClient.DefColType.COL_LONG, aryIsPicture, aryIsPicture.Length, ispiclen,						
+						"tEnter.L_Etc", UDBClient.DefColType.COL_LONG, aryEtc, aryEtc.Length, etclen,
+						"tEnter.L_Device", UDBClient.DefColType.COL_LONG, aryZone, aryZone.Length, zonelen,
+						"tEnter.C_Office", UDBClient.DefColType.COL_VCHAR, aryBranchCode, aryBranchCode.Length, branchlen,						
+						"tUser.C_PassbackStatus", UDBClient.DefColType.COL_CHAR, aryAntiPassbackStatus, aryAntiPassbackStatus.Length, antipssbklen,
+						"tUser.C_AccessGroup", UDBClient.DefColType.COL_CHAR, aryAccessGroup, aryAccessGroup.Length, accesslen
 						);
 				}
 				else
 				{
 					nRet = SocketManager.UDBClient.dbFetchRead("tEnter left outer join tUser on tEnter.L_UID=tUser.L_ID", 19, strWhere, 
-						"tEnter.C_Date", UDBClient.DefColType.COLUMNTYPE_CHAR, aryCheckDate, aryCheckDate.Length, checkDateLen,
-						"tEnter.C_Time", UDBClient.DefColType.COLUMNTYPE_CHAR, aryCheckTime, aryCheckTime.Length, checkTimeLen,
-						"tEnter.L_TID", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryTID, aryTID.Length, tidlen,
-						"tEnter.L_UID", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryUID, aryUID.Length, uidlen,
-						"tEnter.C_Name", UDBClient.DefColType.COLUMNTYPE_STRING, aryUserName, aryUserName.Length, unamelen,
-						"tEnter.C_Unique", UDBClient.DefColType.COLUMNTYPE_STRING, aryUniqueCode, aryUniqueCode.Length, unqlen,
-						"tEnter.C_Card", UDBClient.DefColType.COLUMNTYPE_STRING, aryRFIDTag, aryRFIDTag.Length, rfidtaglen,
-						"tEnter.L_UserType", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryUserType, aryUserType.Length, usertypelen,
-						"tEnter.L_Mode", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryMode, aryMode.Length, modelen,
-						"tEnter.L_MatchingType", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryMatchingType, aryMatchingType.Length, matchingtypelen,
-						"tEnter.L_Result", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryResult, aryResult.Length, resultlen,
-						"tEnter.C_Property", UDBClient.DefColType.COLUMNTYPE_STRING, aryProperty, aryProperty.Length, propertylen,
-						"tEnter.L_JobCode", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryJobCode, aryJobCode.Length, jobcodelen,
-						"tEnter.L_IsPicture", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryIsPicture, aryIsPicture.Length, ispiclen,						
-						"tEnter.L_Etc", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryEtc, aryEtc.Length, etclen,
-						"tEnter.L_Device", UDBClient.DefColType.COLUMNTYPE_NUMBER, aryZone, aryZone.Length, zonelen,
-						"tEnter.C_Office", UDBClient.DefColType.COLUMNTYPE_CHAR, aryBranchCode, aryBranchCode.Length, branchlen,						
-						"tUser.C_PassbackStatus", UDBClient.DefColType.COLUMNTYPE_CHAR, aryAntiPassbackStatus, aryAntiPassbackStatus.Length, antipssbklen,
-						"tUser.C_AccessGroup", UDBClient.DefColType.COLUMNTYPE_CHAR, aryAccessGroup, aryAccessGroup.Length, accesslen
+						"tEnter.C_Date", UDBClient.DefColType.COL_CHAR, aryCheckDate, aryCheckDate.Length, checkDateLen,
+						"tEnter.C_Time", UDBClient.DefColType.COL_CHAR, aryCheckTime, aryCheckTime.Length, checkTimeLen,
+						"tEnter.L_TID", UDBClient.DefColType.COL_LONG, aryTID, aryTID.Length, tidlen,
+						"tEnter.L_UID", UDBClient.DefColType.COL_LONG, aryUID, aryUID.Length, uidlen,
+						"tEnter.C_Name", UDBClient.DefColType.COL_VCHAR, aryUserName, aryUserName.Length, unamelen,
+						"tEnter.C_Unique", UDBClient.DefColType.COL_VCHAR, aryUniqueCode, aryUniqueCode.Length, unqlen,
+						"tEnter.C_Card", UDBClient.DefColType.COL_VCHAR, aryRFIDTag, aryRFIDTag.Length, rfidtaglen,
+						"tEnter.L_UserType", UDBClient.DefColType.COL_LONG, aryUserType, aryUserType.Length, usertypelen,
+						"tEnter.L_Mode", UDBClient.DefColType.COL_LONG, aryMode, aryMode.Length, modelen,
+						"tEnter.L_MatchingType", UDBClient.DefColType.COL_LONG, aryMatchingType, aryMatchingType.Length, matchingtypelen,
+						"tEnter.L_Result", UDBClient.DefColType.COL_LONG, aryResult, aryResult.Length, resultlen,
+						"tEnter.C_Property", UDBClient.DefColType.COL_VCHAR, aryProperty, aryProperty.Length, propertylen,
+						"tEnter.L_JobCode", UDBClient.DefColType.COL_LONG, aryJobCode, aryJobCode.Length, jobcodelen,
+						"tEnter.L_IsPicture", UDBClient.DefColType.COL_LONG, aryIsPicture, aryIsPicture.Length, ispiclen,						
+						"tEnter.L_Etc", UDBClient.DefColType.COL_LONG, aryEtc, aryEtc.Length, etclen,
+						"tEnter.L_Device", UDBClient.DefColType.COL_LONG, aryZone, aryZone.Length, zonelen,
+						"tEnter.C_Office", UDBClient.DefColType.COL_VCHAR, aryBranchCode, aryBranchCode.Length, branchlen,						
+						"tUser.C_PassbackStatus", UDBClient.DefColType.COL_CHAR, aryAntiPassbackStatus, aryAntiPassbackStatus.Length, antipssbklen,
+						"tUser.C_AccessGroup", UDBClient.DefColType.COL_CHAR, aryAccessGroup, aryAccessGroup.Length, accesslen
 						);
 
 				}

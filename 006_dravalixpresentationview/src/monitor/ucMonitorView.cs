@@ -33,7 +33,7 @@ namespace dravalix.presentation.view.monitor
         public delegate void AsyncUpdateTerminalMethodCaller(int tid,UInt32 state,string strIP,string ver, string macAddr);
         public delegate void AsyncInsertEventMethodCaller(DateTime dt, int tid, int uid, int log_class, int log_detail);
 
-        private LogManager log = new LogManager(LogType.MONITOR);
+        private LogManager log = new LogManager(LogType.Manager);
 #endregion
         public ucMonitorView()
         {
@@ -182,7 +182,7 @@ namespace dravalix.presentation.view.monitor
         #region events
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.MANAGEMENT, SubClassType.MANAGE_NONE);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
         /// <summary>
         /// Dispatches one received packet by its command. Commands not listed here are ignored.
@@ -192,7 +192,7 @@ namespace dravalix.presentation.view.monitor
             switch ((SocketManager.CMD)e.PacketHeader.Command)
             {
                 #region event
-                case SocketManager.CMD.UDP_EVENT:
+                case SocketManager.CMD.NOTIFY_TO_CLIENT:
                     Time_info tmpTime = new Time_info();
                     DataManager.ByteToStruct(e.PacketHeader.Param3, tmpTime);
                     // The DateTime constructor throws ArgumentOutOfRangeException for out-of-range
@@ -217,7 +217,7 @@ namespace dravalix.presentation.view.monitor
                     caller2.BeginInvoke(dt, e.PacketHeader.TerminalID, e.PacketHeader.Param1, log_class, log_detail, null, null);
                     break;
 
-                case SocketManager.CMD.UDP_ALARM_EVENT:
+                case SocketManager.CMD.NOTIFY_ACU_ALARM:
                     Time_info tmpTime1 = new Time_info();
                     DataManager.ByteToStruct(e.PacketHeader.Param3, tmpTime1);
                     DateTime dt1 = new DateTime(tmpTime1.year, tmpTime1.mon, tmpTime1.day, tmpTime1.hour, tmpTime1.min, tmpTime1.sec);
@@ -233,7 +233,7 @@ namespace dravalix.presentation.view.monitor
                     m_event.InsertEventList(dt1, e.PacketHeader.TerminalID, 0, log_class2, log_detail2, tmpAlm.Source);
                     break;
 
-                case SocketManager.CMD.UDP_SEND_MT_STATUS2:
+                case SocketManager.CMD.REQUEST_TERMINALLIST_2:
                     // ExtraData is an array of fixed-size Terminal_status_2 records. A partial
                     // record at the end stops the loop. For example, 3 records plus 2 bytes are
                     // read as 3 records.
@@ -260,7 +260,7 @@ namespace dravalix.presentation.view.monitor
 #endregion
                 #region client
 
-                case SocketManager.CMD.UDP_SEND_CL_ALL_STATUS:
+                case SocketManager.CMD.REQUEST_CLIENTLIST:
                     #region client 전체 리스트 받기.
                     // Each client record is 76 bytes: client id at 0, user id at 4, four IP bytes
                     // at 8, and a 64-byte PC name at 12 (4 + 4 + 4 + 64 = 76). A trailing partial
@@ -295,7 +295,7 @@ namespace dravalix.presentation.view.monitor
                     #endregion
                     break;
 
-                case SocketManager.CMD.UDP_SEND_CL_ALL_STATUS2:
+                case SocketManager.CMD.REQUEST_CLIENTLIST_2:
                     #region client 전체 상태 변경
                     // Param2 of 0 marks the first packet of a full list, so the list is cleared
                     // only then and later packets append to it.
@@ -338,7 +338,7 @@ namespace dravalix.presentation.view.monitor
                     break;
 
                 #region 클라이언트 상태 변경 및 삭제.
-                case SocketManager.CMD.UDP_REM_CL_STATUS:
+                case SocketManager.CMD.BROADCAST_CLIENT_ONOFF:
                     #region Client End
                     // Param3[0] of 0 removes the client (status 2). Any other value adds or
                     // updates it from the header fields.
@@ -383,7 +383,7 @@ namespace dravalix.presentation.view.monitor
                     #endregion
                     break;
 
-                case SocketManager.CMD.UDP_SEND_CL_STATUS:
+                case SocketManager.CMD.REQUEST_CLIENTLOGON:
                     #region client status
                     string strName2 = "";
                     int tmpClID2 = e.PacketHeader.ClientID;
@@ -419,13 +419,13 @@ namespace dravalix.presentation.view.monitor
                     break;
                 #endregion
                 #region client connection close
-                case SocketManager.CMD.UDP_SEND_CL_CONNECTION_CLOSED:
+                case SocketManager.CMD.NOTIFY_CLIENTLOGOFF:
                     m_client.SetClientStatus(2, e.PacketHeader.ClientID, 0, "", "", "");
                     break;
                 #endregion
 #endregion
                 #region terminal
-                case SocketManager.CMD.UDP_TERM_STATE:
+                case SocketManager.CMD.NOTIFY_TERMINAL_STATE:
                     // Only an error code of "0000" updates the terminal. Any other reply is
                     // ignored.
                     if (Common.GetString(e.PacketHeader.ErrorCode) == "0000") // 정상
@@ -471,12 +471,12 @@ namespace dravalix.presentation.view.monitor
                     }
                     
                     break;
-                case SocketManager.CMD.UDP_TERM_CONNECT: // 터미널 연결정보
+                case SocketManager.CMD.NOTIFY_LOGON: // 터미널 연결정보
                     m_terminal.SetTerminalStatus(JOB.REFRESH, e.PacketHeader.TerminalID, null, new Terminal_state());
                     break;
                 #endregion
                 #region log
-                case SocketManager.CMD.UDP_LOG_IMAGE:
+                case SocketManager.CMD.REQUEST_PICTURE:
                     {
                         // The photo is used only when the declared length matches the bytes
                         // actually received and the data passes the picture check. A truncated
@@ -511,7 +511,7 @@ namespace dravalix.presentation.view.monitor
                         }
                     }
                     break;
-                case SocketManager.CMD.UDP_PK_LOG_DATA:
+                case SocketManager.CMD.NOTIFY_ACCESSLOG1:
                     {
                         Pk_log_data_30 logData = new Pk_log_data_30();
                         int structLen = Marshal.SizeOf(logData);
@@ -639,7 +639,7 @@ namespace dravalix.presentation.view.monitor
 #endregion
 
                 #region 서버 모니터링 리스트
-                case SocketManager.CMD.UDP_MONIT_ALL_STATUS_NEW:
+                case SocketManager.CMD.NOTIFY_STATUS:
 
                     if (e.PacketHeader.ExtraDataLen > 0 && GetExtraDataLength(e) == e.PacketHeader.ExtraDataLen && Common.IsValidPicture(e.ExtraData, (int)e.PacketHeader.ExtraDataLen))
                         {
@@ -728,7 +728,7 @@ namespace dravalix.presentation.view.monitor
                             // disconnected, since their shown state can no longer be refreshed.
                             m_client.lsvClient.ClearItems();
 
-                            m_terminal.UpdateAllTerminalStatus(TerminalStatusIcon.DISCONNECT);
+                            m_terminal.UpdateAllTerminalStatus(TerminalStatusIcon.Disconnect);
                             picServer.BackgroundImage = global::dravalix.presentation.Properties.Resources.icon_red_light;
                         }
                     }

@@ -55,10 +55,10 @@ namespace dravalix.presentation.view.setting
             // back to the defaults below.
             byte retVal = SocketManager.UDBClient.dbRecordRead(
                    "tConfig", 4, "",
-                   "L_DDNS", UDBClient.DefColType.Int, UDNSUse, 4, retLen,
-                   "C_HostName", UDBClient.DefColType.VarChar, HostName, Common.GetLength(HostName), HostLen,
-                   "C_ContractNo", UDBClient.DefColType.VarChar, ContractNo, Common.GetLength(ContractNo), ContractLen,
-                   "L_UpdateTerm", UDBClient.DefColType.Int, UpdateTerm, 4, retLen
+                   "L_DDNS", UDBClient.DefColType.COL_LONG, UDNSUse, 4, retLen,
+                   "C_HostName", UDBClient.DefColType.COL_VCHAR, HostName, Common.GetLength(HostName), HostLen,
+                   "C_ContractNo", UDBClient.DefColType.COL_VCHAR, ContractNo, Common.GetLength(ContractNo), ContractLen,
+                   "L_UpdateTerm", UDBClient.DefColType.COL_LONG, UpdateTerm, 4, retLen
                );
             if (retVal == 0)
             {

@@ -22,7 +22,7 @@ namespace dravalix.presentation.view.setting
         /// <summary>
         /// File log for per-user update failures during encryption changes.
         /// </summary>
-        private LogManager udb_log = new LogManager(LogType.FILE);
+        private LogManager udb_log = new LogManager(LogType.Database);
 
         #region 근태업무 [설정 - 서버 환경 관리]
 
@@ -1303,9 +1303,9 @@ namespace dravalix.presentation.view.setting
                 SystemConfig.RemoteConfig.AutoUpdate = m_localGeneral.AutoUpConfig;
 
                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                LOG.MODIFY,
-                                                LOG.USER_OPTION_LOCAL_GENERAL,
-                                                LOG.SET_ENVSTATUS_SET,
+                                                LOG.SECTION_ENVIRONMENT,
+                                                LOG.DETAIL_LOCAL_GENERAL,
+                                                LOG.PROC_MODIFY,
                                                 "",
                                                 "");
             }
@@ -1335,9 +1335,9 @@ namespace dravalix.presentation.view.setting
                 }
 
                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                LOG.MODIFY,
-                                                LOG.USER_OPTION_CONNECTION,
-                                                LOG.SET_ENVSTATUS_SET,
+                                                LOG.SECTION_ENVIRONMENT,
+                                                LOG.DETAIL_LOCAL_CONNECT,
+                                                LOG.PROC_MODIFY,
                                                 "",
                                                 "");
             }
@@ -1347,9 +1347,9 @@ namespace dravalix.presentation.view.setting
                 SystemConfig.RemoteConfig.AlarmPopup = m_alarmOption.Config;
 
                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                LOG.MODIFY,
-                                                LOG.USER_OPTION_ALARM_POPUP,
-                                                LOG.SET_ENVSTATUS_SET,
+                                                LOG.SECTION_ENVIRONMENT,
+                                                LOG.DETAIL_LOCAL_ALARM,
+                                                LOG.PROC_MODIFY,
                                                 "",
                                                 "");
             }
@@ -1359,9 +1359,9 @@ namespace dravalix.presentation.view.setting
                 SystemConfig.RemoteConfig.PicturePopup = m_picturePopup.Config;
 
                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                LOG.MODIFY,
-                                                LOG.USER_OPTION_PICTURE_POPUP,
-                                                LOG.SET_ENVSTATUS_SET,
+                                                LOG.SECTION_ENVIRONMENT,
+                                                LOG.DETAIL_LOCAL_PICTURE,
+                                                LOG.PROC_MODIFY,
                                                 "",
                                                 "");
             }
@@ -1422,12 +1422,12 @@ namespace dravalix.presentation.view.setting
                         // This clears the stored fingerprint records; the condition string is
                         // passed empty.
                         byte ret = SocketManager.UDBClient.dbRecordDelete("iUserFinger", @"");
-                        if (ret == (byte)UDBClient.ERRORCODE.NORMAL)
+                        if (ret == (byte)UDBClient.DefRsp.RSP_OK)
                         {
                             int MinEmpID = 0;
                             // JOB.ALL with an ID of 0 addresses the change to everyone rather than
                             // to one user.
-                            socketFunc.BroadcastClientModify(JOB.MODIFY_FP, JOB.ALL, MinEmpID, CHANGED_USERDATA_PROPERTY_1.NoINFORMATION, CHANGED_USERDATA_PROPERTY_2.NoINFORMATION);
+                            socketFunc.BroadcastClientModify(JOB.JOB_PREF_BASE, JOB.ALL, MinEmpID, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
 
                             List<UserFinger> usrFinger = dbFunc.GetUserFingerList();
                             // The list is read on the UI thread first, and the thread only
@@ -1506,9 +1506,9 @@ namespace dravalix.presentation.view.setting
                     if (m_updateStatus.serverGeneral)
                     {
                         dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                        LOG.MODIFY,
-                                                        LOG.USER_OPTION_SERVER_GENERAL,
-                                                        LOG.SET_ENVSTATUS_SET,
+                                                        LOG.SECTION_ENVIRONMENT,
+                                                        LOG.DETAIL_SERVER_GENERAL,
+                                                        LOG.PROC_MODIFY,
                                                         "",
                                                         "");
                     }
@@ -1516,9 +1516,9 @@ namespace dravalix.presentation.view.setting
                     if (m_updateStatus.fingerprint)
                     {
                         dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                        LOG.MODIFY,
-                                                        LOG.USER_OPTION_SERVER_FPOPTION,
-                                                        LOG.SET_ENVSTATUS_SET,
+                                                        LOG.SECTION_ENVIRONMENT,
+                                                        LOG.DETAIL_SERVER_FINGERPRINT,
+                                                        LOG.PROC_MODIFY,
                                                         "",
                                                         "");
                     }
@@ -1526,13 +1526,13 @@ namespace dravalix.presentation.view.setting
                     if (m_updateStatus.emergencyControl)
                     {
                         dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                        LOG.MODIFY,
-                                                        LOG.USER_OPTION_TERMINAL_CONTROL,
-                                                        LOG.SET_ENVSTATUS_SET,
+                                                        LOG.SECTION_ENVIRONMENT,
+                                                        LOG.DETAIL_SERVER_EMERGENCY,
+                                                        LOG.PROC_MODIFY,
                                                         "",
                                                         "");
                     }
-                    socketFunc.BroadcastClientModify(JOB.SERVER_CONFIG, JOB.OTHERS, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NoINFORMATION, CHANGED_USERDATA_PROPERTY_2.NoINFORMATION);
+                    socketFunc.BroadcastClientModify(JOB.JOB_PREF_BASE, JOB.MODIFY, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
                 }
 
             }
@@ -1545,12 +1545,12 @@ namespace dravalix.presentation.view.setting
                 if (dbFunc.SetMailConfig(m_mailConfig))
                 {
                     dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                    LOG.MODIFY,
-                                                    LOG.USER_OPTION_SERVER_MAILOPTION,
-                                                    LOG.SET_ENVSTATUS_SET,
+                                                    LOG.SECTION_ENVIRONMENT,
+                                                    LOG.DETAIL_SERVER_MAIL,
+                                                    LOG.PROC_MODIFY,
                                                     "",
                                                     "");
-                    socketFunc.BroadcastClientModify(JOB.MAIL_CONFIG, JOB.OTHERS, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NoINFORMATION, CHANGED_USERDATA_PROPERTY_2.NoINFORMATION);
+                    socketFunc.BroadcastClientModify(JOB.JOB_PREF_BASE, JOB.MODIFY, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
                 }
             }
 
@@ -1562,12 +1562,12 @@ namespace dravalix.presentation.view.setting
                 if (dbFunc.SetPasswordConfig(SystemConfig.PwdConfig))
                 {
                     dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                    LOG.MODIFY,
-                                                    LOG.USER_OPTION_SERVER_PASSWORD,
-                                                    LOG.SET_ENVSTATUS_SET,
+                                                    LOG.SECTION_ENVIRONMENT,
+                                                    LOG.DETAIL_SERVER_PWD_SECURITY,
+                                                    LOG.PROC_MODIFY,
                                                     "",
                                                     "");
-                    socketFunc.BroadcastClientModify(JOB.PASSWORD_CONFIG, JOB.OTHERS, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NoINFORMATION, CHANGED_USERDATA_PROPERTY_2.NoINFORMATION);
+                    socketFunc.BroadcastClientModify(JOB.JOB_PREF_BASE_ACCESS, JOB.MODIFY, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
                 }
             }
 
@@ -1603,12 +1603,12 @@ namespace dravalix.presentation.view.setting
                 if (dbFunc.SetWorkConfig(SystemConfig.ServerConfig.TNA))
                 {
                     dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                    LOG.MODIFY,
-                                                    LOG.USER_OPTION_SERVER_WORKOPTION,
-                                                    LOG.SET_ENVSTATUS_SET,
+                                                    LOG.SECTION_ENVIRONMENT,
+                                                    LOG.DETAIL_SERVER_TNA,
+                                                    LOG.PROC_MODIFY,
                                                     "",
                                                     "");
-                    socketFunc.BroadcastClientModify(JOB.WORK_CONFIG, JOB.OTHERS, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NoINFORMATION, CHANGED_USERDATA_PROPERTY_2.NoINFORMATION);
+                    socketFunc.BroadcastClientModify(JOB.JOB_PREF_PROCESS, JOB.MODIFY, SystemConfig.LogonInfo.uid, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
                 }
             }
 
@@ -1688,9 +1688,9 @@ namespace dravalix.presentation.view.setting
                 #endregion
                 
                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                                                LOG.MODIFY,
-                                                LOG.USER_OPTION_REMOTE_ACCESS,
-                                                LOG.SET_ENVSTATUS_SET,
+                                                LOG.SECTION_ENVIRONMENT,
+                                                LOG.DETAIL_SERVER_OTHERMODULE,
+                                                LOG.PROC_MODIFY,
                                                 "",
                                                 "");
             }
@@ -1763,11 +1763,11 @@ namespace dravalix.presentation.view.setting
                 // The 4 is the number of columns; each column takes four entries: name, type,
                 // value and length.
                 byte ret = SocketManager.UDBClient.dbRecordUpdate("tUser", 4, sqlWhere, new object[] {
-                                                                      "C_Name", UDBClient.DefColType.STRING, name, Common.GetLength(name),
-                                                                      "C_Unique", UDBClient.DefColType.NUMBER, unique, Common.GetLength(unique),
-                                                                      "C_Password", UDBClient.DefColType.NUMBER, Password, Common.GetLength(Password),
-                                                                      "C_RemotePW", UDBClient.DefColType.NUMBER, remotePW, Common.GetLength(remotePW)});
-                if (ret != (int)UDBClient.ERRORCODE.NORMAL) udb_log.Error(string.Format("[U:tUser] Encryp,Decryption failure UID:{0}", _user.ID));
+                                                                      "C_Name", UDBClient.DefColType.COL_VCHAR, name, Common.GetLength(name),
+                                                                      "C_Unique", UDBClient.DefColType.COL_VCHAR, unique, Common.GetLength(unique),
+                                                                      "C_Password", UDBClient.DefColType.COL_VCHAR, Password, Common.GetLength(Password),
+                                                                      "C_RemotePW", UDBClient.DefColType.COL_VCHAR, remotePW, Common.GetLength(remotePW)});
+                if (ret != (int)UDBClient.DefRsp.RSP_OK) udb_log.Error(string.Format("[U:tUser] Encryp,Decryption failure UID:{0}", _user.ID));
                 // Progress is reported per user as i of the total count.
                 WaitDialog.Message(string.Format("{0} ID:{1}", Global.strProcessing, _user.ID), i, _users.Count);
 

@@ -255,7 +255,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtNet2_Port
             // 
-            this.txtNet2_Port.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtNet2_Port.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtNet2_Port.ExceptChar = null;
             this.txtNet2_Port.Location = new System.Drawing.Point(135, 86);
             this.txtNet2_Port.MaxLength = 5;
@@ -273,14 +273,14 @@ namespace dravalix.presentation.view.setting
             this.lblMessage.BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor1 = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor2 = System.Drawing.Color.FromArgb(200, 200, 200);
-            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.Custom;
+            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.OSXLightGray;
             this.lblMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMessage.Location = new System.Drawing.Point(0, 502);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.ShowShadow = false;
             this.lblMessage.Size = new System.Drawing.Size(716, 50);
             this.lblMessage.TabIndex = 6;
-            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.Left;
+            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.TAlignLeftMiddle;
             // 
             // ucOtherOption
             // 

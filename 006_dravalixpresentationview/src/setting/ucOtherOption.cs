@@ -192,8 +192,8 @@ namespace dravalix.presentation.view.setting
 
             byte retValue;
             retValue = SocketManager.UDBClient.dbRecordRead("tConfig", (byte)2, "",
-                new object[] { "C_WebOpen", UDBClient.DefColType.DEFCOLTYPE_TEXT, bWebOpen, bWebOpen.Length, bWebOpenLength,
-                               "C_MobileOpen", UDBClient.DefColType.DEFCOLTYPE_TEXT, bMobileOpen, bMobileOpen.Length, bMobileOpenLength});
+                new object[] { "C_WebOpen", UDBClient.DefColType.COL_VCHAR, bWebOpen, bWebOpen.Length, bWebOpenLength,
+                               "C_MobileOpen", UDBClient.DefColType.COL_VCHAR, bMobileOpen, bMobileOpen.Length, bMobileOpenLength});
             // If the read fails, the boxes keep their designer defaults (unchecked), and the
             // baseline below records those.
             if (0 == retValue)
@@ -270,8 +270,8 @@ namespace dravalix.presentation.view.setting
                 sMobileOpen += "0";
 
             SocketManager.UDBClient.dbRecordUpdate("tConfig", (byte)2, "",
-                new object[] { "C_WebOpen", UDBClient.DefColType.DEFCOLTYPE_TEXT, sWebOpen, Common.GetLength(sWebOpen),
-                               "C_MobileOpen", UDBClient.DefColType.DEFCOLTYPE_TEXT, sMobileOpen, Common.GetLength(sMobileOpen)});
+                new object[] { "C_WebOpen", UDBClient.DefColType.COL_VCHAR, sWebOpen, Common.GetLength(sWebOpen),
+                               "C_MobileOpen", UDBClient.DefColType.COL_VCHAR, sMobileOpen, Common.GetLength(sMobileOpen)});
         }
 
         /// <summary>

@@ -164,7 +164,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtSearchLstMaxCnt
             // 
-            this.txtSearchLstMaxCnt.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Number;
+            this.txtSearchLstMaxCnt.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSearchLstMaxCnt.ExceptChar = null;
             this.txtSearchLstMaxCnt.Location = new System.Drawing.Point(390, 87);
             this.txtSearchLstMaxCnt.MaxLength = 7;
@@ -179,7 +179,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtMonitorLstMaxCnt
             // 
-            this.txtMonitorLstMaxCnt.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Number;
+            this.txtMonitorLstMaxCnt.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMonitorLstMaxCnt.ExceptChar = null;
             this.txtMonitorLstMaxCnt.Location = new System.Drawing.Point(390, 60);
             this.txtMonitorLstMaxCnt.MaxLength = 4;
@@ -457,7 +457,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtInitMonitorLstCount
             // 
-            this.txtInitMonitorLstCount.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Number;
+            this.txtInitMonitorLstCount.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtInitMonitorLstCount.ExceptChar = null;
             this.txtInitMonitorLstCount.Location = new System.Drawing.Point(395, 98);
             this.txtInitMonitorLstCount.MaxLength = 5;
@@ -557,14 +557,14 @@ namespace dravalix.presentation.view.setting
             this.lblMessage.BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor1 = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor2 = System.Drawing.Color.FromArgb(200, 200, 200);
-            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.Custom;
+            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.OSXLightGray;
             this.lblMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMessage.Location = new System.Drawing.Point(0, 500);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.ShowShadow = false;
             this.lblMessage.Size = new System.Drawing.Size(701, 50);
             this.lblMessage.TabIndex = 5;
-            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.MiddleLeft;
+            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.TAlignLeftMiddle;
             // 
             // ucSetLocalGeneral
             // 

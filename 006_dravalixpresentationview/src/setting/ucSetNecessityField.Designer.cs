@@ -336,14 +336,14 @@ namespace dravalix.presentation.view.setting
             this.lblMessage.BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor1 = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor2 = System.Drawing.Color.FromArgb(200, 200, 200);
-            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.Custom;
+            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.OSXLightGray;
             this.lblMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMessage.Location = new System.Drawing.Point(0, 350);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.ShowShadow = false;
             this.lblMessage.Size = new System.Drawing.Size(700, 50);
             this.lblMessage.TabIndex = 8;
-            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.Center;
+            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.TAlignMiddleMiddle;
             // 
             // ucSetNecessityField
             // 

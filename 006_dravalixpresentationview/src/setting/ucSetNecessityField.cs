@@ -303,8 +303,8 @@ namespace dravalix.presentation.view.setting
                     // Each column is passed as four entries: name, column type, value and byte
                     // size. The 2 passed alongside is the number of columns.
                     object[] objValues = new object[]
-                    { "L_Type", UDBClient.DefColType.COLUMN_TYPE_INT, type, sizeof(int),
-                      "L_Index", UDBClient.DefColType.COLUMN_TYPE_INT, i, sizeof(int)
+                    { "L_Type", UDBClient.DefColType.COL_LONG, type, sizeof(int),
+                      "L_Index", UDBClient.DefColType.COL_LONG, i, sizeof(int)
                     };
 
                     bResult = SocketManager.UDBClient.dbRecordWrite("iNecessityField", 2, objValues);
@@ -372,8 +372,8 @@ namespace dravalix.presentation.view.setting
                 {
                     int type = 1;
                     object[] objValues = new object[]
-                    { "L_Type", UDBClient.DefColType.COLUMN_TYPE_INT, type, sizeof(int),
-                      "L_Index", UDBClient.DefColType.COLUMN_TYPE_INT, i, sizeof(int)
+                    { "L_Type", UDBClient.DefColType.COL_LONG, type, sizeof(int),
+                      "L_Index", UDBClient.DefColType.COL_LONG, i, sizeof(int)
                     };
 
                     bResult = SocketManager.UDBClient.dbRecordWrite("iNecessityField", 2, objValues);
@@ -438,8 +438,8 @@ namespace dravalix.presentation.view.setting
                 {
                     int type = 2;
                     object[] objValues = new object[]
-                    { "L_Type", UDBClient.DefColType.COLUMN_TYPE_INT, type, sizeof(int),
-                      "L_Index", UDBClient.DefColType.COLUMN_TYPE_INT, i, sizeof(int)
+                    { "L_Type", UDBClient.DefColType.COL_LONG, type, sizeof(int),
+                      "L_Index", UDBClient.DefColType.COL_LONG, i, sizeof(int)
                     };
 
                     bResult = SocketManager.UDBClient.dbRecordWrite("iNecessityField", 2, objValues);

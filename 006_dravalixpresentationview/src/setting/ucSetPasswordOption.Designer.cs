@@ -71,7 +71,7 @@ namespace dravalix.presentation.view.setting
             // 
             this.grbCreateOption.BackgroundColor = System.Drawing.Color.White;
             this.grbCreateOption.BackgroundGradientColor = System.Drawing.Color.Silver;
-            this.grbCreateOption.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.Diagonal;
+            this.grbCreateOption.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.ForwardDiagonal;
             this.grbCreateOption.BorderColor = System.Drawing.Color.Silver;
             this.grbCreateOption.BorderThickness = 1F;
             this.grbCreateOption.Controls.Add(this.chkCharOption);
@@ -251,7 +251,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtMaxLength
             // 
-            this.txtMaxLength.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Digit;
+            this.txtMaxLength.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMaxLength.ExceptChar = null;
             this.txtMaxLength.Location = new System.Drawing.Point(238, 107);
             this.txtMaxLength.MaxLength = 2;
@@ -266,7 +266,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtMinLength
             // 
-            this.txtMinLength.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Digit;
+            this.txtMinLength.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMinLength.ExceptChar = null;
             this.txtMinLength.Location = new System.Drawing.Point(159, 107);
             this.txtMinLength.MaxLength = 2;
@@ -283,7 +283,7 @@ namespace dravalix.presentation.view.setting
             // 
             this.grbInitOption.BackgroundColor = System.Drawing.Color.White;
             this.grbInitOption.BackgroundGradientColor = System.Drawing.Color.Silver;
-            this.grbInitOption.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.Diagonal;
+            this.grbInitOption.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.ForwardDiagonal;
             this.grbInitOption.BorderColor = System.Drawing.Color.Silver;
             this.grbInitOption.BorderThickness = 1F;
             this.grbInitOption.Controls.Add(this.cbbInitMethod);
@@ -338,7 +338,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtInitPwd
             // 
-            this.txtInitPwd.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Digit;
+            this.txtInitPwd.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtInitPwd.ExceptChar = null;
             this.txtInitPwd.Location = new System.Drawing.Point(159, 60);
             this.txtInitPwd.Name = "txtInitPwd";
@@ -355,7 +355,7 @@ namespace dravalix.presentation.view.setting
             // 
             this.grbUseOption.BackgroundColor = System.Drawing.Color.White;
             this.grbUseOption.BackgroundGradientColor = System.Drawing.Color.Silver;
-            this.grbUseOption.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.Diagonal;
+            this.grbUseOption.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.ForwardDiagonal;
             this.grbUseOption.BorderColor = System.Drawing.Color.Silver;
             this.grbUseOption.BorderThickness = 1F;
             this.grbUseOption.Controls.Add(this.chkSameUpperLower);
@@ -431,7 +431,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtWrongLimit
             // 
-            this.txtWrongLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Digit;
+            this.txtWrongLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtWrongLimit.ExceptChar = null;
             this.txtWrongLimit.Location = new System.Drawing.Point(223, 60);
             this.txtWrongLimit.MaxLength = 5;
@@ -446,7 +446,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtDayLimit
             // 
-            this.txtDayLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Digit;
+            this.txtDayLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDayLimit.ExceptChar = null;
             this.txtDayLimit.Location = new System.Drawing.Point(223, 33);
             this.txtDayLimit.MaxLength = 5;
@@ -464,14 +464,14 @@ namespace dravalix.presentation.view.setting
             this.lblMessage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             this.lblMessage.BackColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             this.lblMessage.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
-            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.White;
+            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.OSXLightGray;
             this.lblMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMessage.Location = new System.Drawing.Point(0, 502);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.ShowShadow = false;
             this.lblMessage.Size = new System.Drawing.Size(716, 50);
             this.lblMessage.TabIndex = 7;
-            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.Left;
+            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.TAlignLeftMiddle;
             // 
             // ucSetPasswordOption
             // 

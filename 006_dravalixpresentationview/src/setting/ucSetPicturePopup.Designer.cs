@@ -204,7 +204,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtPosY
             // 
-            this.txtPosY.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtPosY.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtPosY.ExceptChar = null;
             this.txtPosY.Location = new System.Drawing.Point(201, 51);
             this.txtPosY.MaxLength = 4;
@@ -220,7 +220,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtPosX
             // 
-            this.txtPosX.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtPosX.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtPosX.ExceptChar = null;
             this.txtPosX.Location = new System.Drawing.Point(63, 51);
             this.txtPosX.MaxLength = 4;
@@ -254,18 +254,18 @@ namespace dravalix.presentation.view.setting
             this.lblMessage.BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor1 = System.Drawing.Color.FromArgb(242, 242, 242);
             this.lblMessage.BackColor2 = System.Drawing.Color.FromArgb(200, 200, 200);
-            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.Custom;
+            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.OSXLightGray;
             this.lblMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMessage.Location = new System.Drawing.Point(0, 470);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.ShowShadow = false;
             this.lblMessage.Size = new System.Drawing.Size(690, 50);
             this.lblMessage.TabIndex = 5;
-            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.Left;
+            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.TAlignLeftMiddle;
             // 
             // txtCloseTime
             // 
-            this.txtCloseTime.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtCloseTime.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtCloseTime.ExceptChar = null;
             this.txtCloseTime.Location = new System.Drawing.Point(197, 66);
             this.txtCloseTime.MaxLength = 3;
@@ -280,7 +280,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtWndSize
             // 
-            this.txtWndSize.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtWndSize.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtWndSize.ExceptChar = null;
             this.txtWndSize.Location = new System.Drawing.Point(197, 41);
             this.txtWndSize.MaxLength = 1;
@@ -295,7 +295,7 @@ namespace dravalix.presentation.view.setting
             // 
             // txtMaxCount
             // 
-            this.txtMaxCount.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtMaxCount.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMaxCount.ExceptChar = null;
             this.txtMaxCount.Location = new System.Drawing.Point(197, 11);
             this.txtMaxCount.MaxLength = 2;

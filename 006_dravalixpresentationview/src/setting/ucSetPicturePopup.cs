@@ -105,7 +105,7 @@ namespace dravalix.presentation.view.setting
         private void ucSetPicturePopup_Load(object sender, EventArgs e)
         {
             ListViewItem Item;
-            ArrayList terminals = SystemConfig.TerminalInfo.GetTerminals();
+            System.Collections.Generic.List<Terminal> terminals = SystemConfig.TerminalInfo.GetTerminals();
             //terminals
             foreach (Terminal item in terminals)
             {

@@ -43,11 +43,11 @@ namespace dravalix.presentation.view.setting
             this.grbSetNeis = new dravalix.controls.GradationGroupBox();
             this.txtSidoFilename = new System.Windows.Forms.TextBox();
             this.lblSidoFilename = new System.Windows.Forms.Label();
-            this.btnSidoSavePath = new AeroButton();
+            this.btnSidoSavePath = new dravalix.controls.AeroButton();
             this.txtSidoSavePath = new System.Windows.Forms.TextBox();
             this.chkUseSido = new dravalix.controls.CheckBoxEx();
             this.chkUseSaeAll = new dravalix.controls.CheckBoxEx();
-            this.btnNeisSavePath = new AeroButton();
+            this.btnNeisSavePath = new dravalix.controls.AeroButton();
             this.txtNeisSavePath = new System.Windows.Forms.TextBox();
             this.chkUseNeis = new dravalix.controls.CheckBoxEx();
             this.lblMessage = new dravalix.controls.RibbonLabel();
@@ -442,14 +442,14 @@ namespace dravalix.presentation.view.setting
             this.lblMessage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             this.lblMessage.BackColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             this.lblMessage.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
-            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.Custom;
+            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.OSXLightGray;
             this.lblMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMessage.Location = new System.Drawing.Point(0, 520);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.ShowShadow = false;
             this.lblMessage.Size = new System.Drawing.Size(690, 50);
             this.lblMessage.TabIndex = 6;
-            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.MiddleLeft;
+            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.TAlignLeftMiddle;
             // 
             // chkAutoExec
             // 
@@ -538,7 +538,7 @@ namespace dravalix.presentation.view.setting
         private dravalix.controls.RibbonLabel lblMessage;
         private System.Windows.Forms.TextBox txtAutoExecTime;
         private dravalix.controls.GradationGroupBox grbSetNeis;
-        private AeroButton btnNeisSavePath;
+        private dravalix.controls.AeroButton btnNeisSavePath;
         private System.Windows.Forms.TextBox txtNeisSavePath;
         private dravalix.controls.CheckBoxEx chkUseNeis;
         private System.Windows.Forms.TextBox txtAlarmWeekTotal;
@@ -549,7 +549,7 @@ namespace dravalix.presentation.view.setting
         private System.Windows.Forms.Label lblStartWeekDay;
         private System.Windows.Forms.ComboBox cbbStartWeekDay;
         private dravalix.controls.CheckBoxEx chkUseSaeAll;
-        private AeroButton btnSidoSavePath;
+        private dravalix.controls.AeroButton btnSidoSavePath;
         private System.Windows.Forms.TextBox txtSidoSavePath;
         private dravalix.controls.CheckBoxEx chkUseSido;
         private System.Windows.Forms.Label lblSidoFilename;

@@ -326,14 +326,14 @@ namespace dravalix.presentation.view.setting
             this.lblMessage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             this.lblMessage.BackColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             this.lblMessage.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
-            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.Custom;
+            this.lblMessage.BackColorScheme = dravalix.controls.BackColorSchemeType.OSXLightGray;
             this.lblMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMessage.Location = new System.Drawing.Point(0, 520);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.ShowShadow = false;
             this.lblMessage.Size = new System.Drawing.Size(690, 50);
             this.lblMessage.TabIndex = 6;
-            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.MiddleLeft;
+            this.lblMessage.TextAlign = dravalix.controls.TextAlignStyle.TAlignLeftMiddle;
             // 
             // ucSetTerminalControl
             // 

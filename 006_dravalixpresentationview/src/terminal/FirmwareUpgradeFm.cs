@@ -31,7 +31,7 @@ namespace dravalix.presentation.view.terminal
         private GroupBox grbTerminal;
         private ListViewEx lsvTerminal;
         private Label lblFind;
-        private WaterMarkText txtFind;
+        private TextBoxEx txtFind;
         private Timer timer_sync;
         private PictureBoxEx btnClose;
         private PictureBoxEx btnSend;
@@ -51,7 +51,7 @@ namespace dravalix.presentation.view.terminal
             }
         }
 
-        private LogManager log = new LogManager(LogType.File);
+        private LogManager log = new LogManager(LogType.Manager);
 
         public FirmwareUpgradeFm(string filePath)
         {
@@ -246,7 +246,7 @@ namespace dravalix.presentation.view.terminal
                                 // The audit entry is written only on completion. It uses the
                                 // terminal ID from the reply, padded the same way as the list, and
                                 // the firmware file name.
-                                new DBFunction().DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.INPUT, LOG.INPUT, LOG.FIRMWARE, e.PacketHeader.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), this.m_fileName);
+                                new DBFunction().DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_FIRMWARE, LOG.PROC_SEND, e.PacketHeader.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), this.m_fileName);
                                 this.SendFirmwareData();
                             });
                             return;
@@ -549,7 +549,7 @@ namespace dravalix.presentation.view.terminal
             this.grbTerminal = new GroupBox();
             this.lsvTerminal = new ListViewEx();
             this.lblFind = new Label();
-            this.txtFind = new WaterMarkText();
+            this.txtFind = new TextBoxEx();
             this.timer_sync = new Timer(this.components);
             this.btnClose = new PictureBoxEx();
             this.btnSend = new PictureBoxEx();

@@ -12,8 +12,7 @@ using dravalix.presentation.Properties;
 using dravalix.socket;
 using dravalix.socket.client;
 using dravalix.controls;
-using dravalix.presentation.form.system;
-using dravalix.common.packet;
+using dravalix.common;
 
 
 namespace dravalix.presentation.view.terminal
@@ -26,7 +25,7 @@ namespace dravalix.presentation.view.terminal
     {
         public delegate void UpdateDelegate(JOB type, int id);
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         private DBFunction m_dbFunc = new DBFunction();
         private SocketFunction m_socFunc = new SocketFunction();
         private JOB m_procType;
@@ -398,7 +397,7 @@ namespace dravalix.presentation.view.terminal
             // Any other index leaves d_TerminalType at its previous value.
             if (cbbType.SelectedIndex == 0)
             {
-                d_TerminalType = (int)TerminalType.AccessControl;
+                d_TerminalType = (int)TerminalType.NORMAL;
             }
             else if (cbbType.SelectedIndex == 1)
             {
@@ -467,7 +466,7 @@ namespace dravalix.presentation.view.terminal
             }
             else
             {
-                if (t.Type == (int)TerminalType.AccessControl)
+                if (t.Type == (int)TerminalType.NORMAL)
                 {
                     cbbType.SelectedIndex = 0;
                 }
@@ -528,7 +527,7 @@ namespace dravalix.presentation.view.terminal
                 // reads rows until a non-zero return, and only 153 is logged as a failure. The
                 // L_UID value lands in authTID.
                 TID = SocketManager.UDBClient.dbFetchRead("iTerminalAdmin", 1, sqlQuery, new object[] {
-		                "L_UID", UDBClient.DefColType.Int,authTID, authTID.Length,
+		                "L_UID", UDBClient.DefColType.COL_LONG,authTID, authTID.Length,
 		                authUID,
                         });
 
@@ -707,28 +706,28 @@ namespace dravalix.presentation.view.terminal
             // Common.GetLength for text. The assignments inside the array fill newTerminal at the
             // same time, so the cached object holds the same values as the written row.
             byte err = SocketManager.UDBClient.dbRecordWrite("tTerminal", 21, new object[] {
-				"L_ID",			UDBClient.DefColType.Int,	 newTerminal.ID = d_id,4,
-				"C_Name",		UDBClient.DefColType.Text,	 newTerminal.Name = d_name,Common.GetLength(d_name),
-				"L_FnWork",		UDBClient.DefColType.Int,	 newTerminal.FnWork = d_fnwork,4,
-				"L_Fnmeal",		UDBClient.DefColType.Int,	 newTerminal.FnMeal= d_fnmeal,4,
-				"L_Fnschool",	UDBClient.DefColType.Int,	 newTerminal.FnSchool  = d_fnschool,4,
-				"C_Office",		UDBClient.DefColType.Text,	 newTerminal.Office = d_office,Common.GetLength(d_office),
-				"L_Passback",	UDBClient.DefColType.Int,	 newTerminal.passback = d_passback,4,
-				"L_InstallType",UDBClient.DefColType.Int,	 newTerminal.InstallType = d_installType,4,
-				"C_AreaIn",		UDBClient.DefColType.Char20, newTerminal.AreaIn = d_areain,Common.GetLength(d_areain),
-				"C_AreaOut",	UDBClient.DefColType.Char20, newTerminal.AreaOut = d_areaout,Common.GetLength(d_areaout),
-				"L_RemoteCtrl",	UDBClient.DefColType.Int,	 newTerminal.RemoteCtrl = d_remote,4,
-				"C_Regdate",	UDBClient.DefColType.Char20, newTerminal.RegDate = d_regdate,Common.GetLength(d_regdate),
-				"C_Place",		UDBClient.DefColType.Text,	 newTerminal.Place = d_place,Common.GetLength(d_place),
-				"C_Remark",		UDBClient.DefColType.Text,	 newTerminal.Remark = d_remark,Common.GetLength(d_remark),
-				"L_tzUseFlag",	UDBClient.DefColType.Int,	 newTerminal.tzUseFlag = d_tzUseFlag,4,
-				"L_tzBias",		UDBClient.DefColType.Int,	 newTerminal.tzBias = d_tzBias,4,
-				"L_tzIndex",	UDBClient.DefColType.Int,	 newTerminal.tzIndex = d_tzIndex,4,
-				"C_tzKeyName",	UDBClient.DefColType.Text,	 newTerminal.tzKeyName = d_tzKeyName,
+				"L_ID",			UDBClient.DefColType.COL_LONG,	 newTerminal.ID = d_id,4,
+				"C_Name",		UDBClient.DefColType.COL_VCHAR,	 newTerminal.Name = d_name,Common.GetLength(d_name),
+				"L_FnWork",		UDBClient.DefColType.COL_LONG,	 newTerminal.FnWork = d_fnwork,4,
+				"L_Fnmeal",		UDBClient.DefColType.COL_LONG,	 newTerminal.FnMeal= d_fnmeal,4,
+				"L_Fnschool",	UDBClient.DefColType.COL_LONG,	 newTerminal.FnSchool  = d_fnschool,4,
+				"C_Office",		UDBClient.DefColType.COL_VCHAR,	 newTerminal.Office = d_office,Common.GetLength(d_office),
+				"L_Passback",	UDBClient.DefColType.COL_LONG,	 newTerminal.passback = d_passback,4,
+				"L_InstallType",UDBClient.DefColType.COL_LONG,	 newTerminal.InstallType = d_installType,4,
+				"C_AreaIn",		UDBClient.DefColType.COL_CHAR, newTerminal.AreaIn = d_areain,Common.GetLength(d_areain),
+				"C_AreaOut",	UDBClient.DefColType.COL_CHAR, newTerminal.AreaOut = d_areaout,Common.GetLength(d_areaout),
+				"L_RemoteCtrl",	UDBClient.DefColType.COL_LONG,	 newTerminal.RemoteCtrl = d_remote,4,
+				"C_Regdate",	UDBClient.DefColType.COL_CHAR, newTerminal.RegDate = d_regdate,Common.GetLength(d_regdate),
+				"C_Place",		UDBClient.DefColType.COL_VCHAR,	 newTerminal.Place = d_place,Common.GetLength(d_place),
+				"C_Remark",		UDBClient.DefColType.COL_CHAR,	 newTerminal.Remark = d_remark,Common.GetLength(d_remark),
+				"L_tzUseFlag",	UDBClient.DefColType.COL_LONG,	 newTerminal.tzUseFlag = d_tzUseFlag,4,
+				"L_tzBias",		UDBClient.DefColType.COL_LONG,	 newTerminal.tzBias = d_tzBias,4,
+				"L_tzIndex",	UDBClient.DefColType.COL_LONG,	 newTerminal.tzIndex = d_tzIndex,4,
+				"C_tzKeyName",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.tzKeyName = d_tzKeyName,
                                                                 Common.GetLength(d_tzKeyName),
-				"L_Status",		UDBClient.DefColType.Int,	 newTerminal.Status = flag,4,
-				"L_SoftPassback",UDBClient.DefColType.Int,       newTerminal.SoftPassback = d_softPassback,4,
-                "L_Type",        UDBClient.DefColType.Int,       newTerminal.Type = d_TerminalType,4,
+				"L_Status",		UDBClient.DefColType.COL_LONG,	 newTerminal.Status = flag,4,
+				"L_SoftPassback",UDBClient.DefColType.COL_LONG,       newTerminal.SoftPassback = d_softPassback,4,
+                "L_Type",        UDBClient.DefColType.COL_LONG,       newTerminal.Type = d_TerminalType,4,
 			});
 
             if (err != 0)
@@ -741,20 +740,20 @@ namespace dravalix.presentation.view.terminal
             // There are 13 columns here: L_TID, eight reader names and four Wiegand names. The
             // reader arrays must hold at least 8 and 4 entries.
             err = SocketManager.UDBClient.dbRecordWrite("iACUInfo", 13, new object[] {
-                "L_TID",			UDBClient.DefColType.Int,	 newTerminal.ID = d_id,4,
-				"C_ReaderName0",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[0] = d_ReaderName[0],Common.GetLength(d_ReaderName[0]),
-				"C_ReaderName1",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[1] = d_ReaderName[1],Common.GetLength(d_ReaderName[1]),
-				"C_ReaderName2",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[2] = d_ReaderName[2],Common.GetLength(d_ReaderName[2]),
-				"C_ReaderName3",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[3] = d_ReaderName[3],Common.GetLength(d_ReaderName[3]),
-				"C_ReaderName4",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[4] = d_ReaderName[4],Common.GetLength(d_ReaderName[4]),
-				"C_ReaderName5",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[5] = d_ReaderName[5],Common.GetLength(d_ReaderName[5]),
-                "C_ReaderName6",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[6] = d_ReaderName[6],Common.GetLength(d_ReaderName[6]),
-                "C_ReaderName7",	UDBClient.DefColType.Text,	 newTerminal.ReaderName[7] = d_ReaderName[7],Common.GetLength(d_ReaderName[7]),
+                "L_TID",			UDBClient.DefColType.COL_LONG,	 newTerminal.ID = d_id,4,
+				"C_ReaderName0",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[0] = d_ReaderName[0],Common.GetLength(d_ReaderName[0]),
+				"C_ReaderName1",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[1] = d_ReaderName[1],Common.GetLength(d_ReaderName[1]),
+				"C_ReaderName2",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[2] = d_ReaderName[2],Common.GetLength(d_ReaderName[2]),
+				"C_ReaderName3",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[3] = d_ReaderName[3],Common.GetLength(d_ReaderName[3]),
+				"C_ReaderName4",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[4] = d_ReaderName[4],Common.GetLength(d_ReaderName[4]),
+				"C_ReaderName5",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[5] = d_ReaderName[5],Common.GetLength(d_ReaderName[5]),
+                "C_ReaderName6",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[6] = d_ReaderName[6],Common.GetLength(d_ReaderName[6]),
+                "C_ReaderName7",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.ReaderName[7] = d_ReaderName[7],Common.GetLength(d_ReaderName[7]),
 
-                "C_WiegandName1",	UDBClient.DefColType.Text,	 newTerminal.WiegandName[0] = d_WiegandName[0],Common.GetLength(d_WiegandName[0]),
-				"C_WiegandName2",	UDBClient.DefColType.Text,	 newTerminal.WiegandName[1] = d_WiegandName[1],Common.GetLength(d_WiegandName[1]),
-				"C_WiegandName3",	UDBClient.DefColType.Text,	 newTerminal.WiegandName[2] = d_WiegandName[2],Common.GetLength(d_WiegandName[2]),
-				"C_WiegandName4",	UDBClient.DefColType.Text,	 newTerminal.WiegandName[3] = d_WiegandName[3],Common.GetLength(d_WiegandName[3])
+                "C_WiegandName1",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.WiegandName[0] = d_WiegandName[0],Common.GetLength(d_WiegandName[0]),
+				"C_WiegandName2",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.WiegandName[1] = d_WiegandName[1],Common.GetLength(d_WiegandName[1]),
+				"C_WiegandName3",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.WiegandName[2] = d_WiegandName[2],Common.GetLength(d_WiegandName[2]),
+				"C_WiegandName4",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.WiegandName[3] = d_WiegandName[3],Common.GetLength(d_WiegandName[3])
 			});
 
             if (err != 0)
@@ -779,7 +778,7 @@ namespace dravalix.presentation.view.terminal
 
                 RefreshTerminalAdmin();
 
-                m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_INFO_TERMINAL, LOG.DETAIL_TYPE_ORDER, LOG.TYPE_ADD, d_id.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), string.Empty);
+                m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_INFOMATION, LOG.PROC_INSERT, d_id.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), string.Empty);
 
                 // The terminal is cached and sorted before onUpdate fires, so listeners find it in
                 // TerminalInfo.
@@ -792,14 +791,14 @@ namespace dravalix.presentation.view.terminal
                 }
 
                 // 다른 업무에 연동하기 위함
-                this.m_socFunc.BroadcastClientModify((JOB)TransactionType.TERMINAL1, JOB.ADD, d_id);
+                this.m_socFunc.BroadcastClientModify(JOB.JOB_LOG_TERMINAL, JOB.ADD, d_id);
 
                 // Any queued auto-download for this ID is cleared first. A new one is queued only
                 // when the install type is not index 1.
-                m_dbFunc.DeleteAutoDownCommand((JOB)TransactionType.TERMINAL1, code);
+                m_dbFunc.DeleteAutoDownCommand(JOB.JOB_LOG_TERMINAL, code);
                 if (d_installType != 1)
                 {
-                    m_dbFunc.InsertAutoDownList((JOB)TransactionType.TERMINAL1, JOB.ADD, d_id, "", d_office);
+                    m_dbFunc.InsertAutoDownList(JOB.JOB_LOG_TERMINAL, JOB.ADD, d_id, "", d_office);
                 }
 
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.REGIST_DONE)
@@ -855,26 +854,26 @@ namespace dravalix.presentation.view.terminal
                 // There are 19 columns here. Unlike the insert, L_ID and L_Status are left out, so
                 // the update never changes the terminal ID or its status.
                 byte err = SocketManager.UDBClient.dbRecordUpdate("tTerminal", 19, sqlQuery, new object[] {
-					"C_Name",		UDBClient.DefColType.Text,	t.Name = d_name,Common.GetLength(d_name),
-					"L_FnWork",		UDBClient.DefColType.Int,	 t.FnWork = d_fnwork,4,
-					"L_Fnmeal",		UDBClient.DefColType.Int,	 t.FnMeal= d_fnmeal,4,
-					"L_Fnschool",	UDBClient.DefColType.Int,	 t.FnSchool  = d_fnschool,4,
-					"C_Office",		UDBClient.DefColType.Text,	 t.Office = d_office,Common.GetLength(d_office),
-					"L_Passback",	UDBClient.DefColType.Int,	 t.passback = d_passback,4,
-					"L_InstallType",UDBClient.DefColType.Int,	 t.InstallType = d_installType,4,
-					"C_AreaIn",		UDBClient.DefColType.Char20, t.AreaIn = d_areain,Common.GetLength(d_areain),
-					"C_AreaOut",	UDBClient.DefColType.Char20, t.AreaOut = d_areaout,Common.GetLength(d_areaout),
-					"L_RemoteCtrl",	UDBClient.DefColType.Int,	 t.RemoteCtrl = d_remote,4,
-					"C_Regdate",	UDBClient.DefColType.Char20, t.RegDate = d_regdate,Common.GetLength(d_regdate),
-					"C_Place",		UDBClient.DefColType.Text,	 t.Place = d_place,Common.GetLength(d_place),
-					"C_Remark",		UDBClient.DefColType.Text,	 t.Remark = d_remark,Common.GetLength(d_remark),
-					"L_tzUseFlag",	UDBClient.DefColType.Int,	 t.tzUseFlag = d_tzUseFlag,4,
-					"L_tzBias",		UDBClient.DefColType.Int,	 t.tzBias = d_tzBias,4,
-					"L_tzIndex",	UDBClient.DefColType.Int,	 t.tzIndex = d_tzIndex,4,
-					"C_tzKeyName",	UDBClient.DefColType.Text,	 t.tzKeyName = d_tzKeyName,
+					"C_Name",		UDBClient.DefColType.COL_VCHAR,	t.Name = d_name,Common.GetLength(d_name),
+					"L_FnWork",		UDBClient.DefColType.COL_LONG,	 t.FnWork = d_fnwork,4,
+					"L_Fnmeal",		UDBClient.DefColType.COL_LONG,	 t.FnMeal= d_fnmeal,4,
+					"L_Fnschool",	UDBClient.DefColType.COL_LONG,	 t.FnSchool  = d_fnschool,4,
+					"C_Office",		UDBClient.DefColType.COL_VCHAR,	 t.Office = d_office,Common.GetLength(d_office),
+					"L_Passback",	UDBClient.DefColType.COL_LONG,	 t.passback = d_passback,4,
+					"L_InstallType",UDBClient.DefColType.COL_LONG,	 t.InstallType = d_installType,4,
+					"C_AreaIn",		UDBClient.DefColType.COL_CHAR, t.AreaIn = d_areain,Common.GetLength(d_areain),
+					"C_AreaOut",	UDBClient.DefColType.COL_CHAR, t.AreaOut = d_areaout,Common.GetLength(d_areaout),
+					"L_RemoteCtrl",	UDBClient.DefColType.COL_LONG,	 t.RemoteCtrl = d_remote,4,
+					"C_Regdate",	UDBClient.DefColType.COL_CHAR, t.RegDate = d_regdate,Common.GetLength(d_regdate),
+					"C_Place",		UDBClient.DefColType.COL_VCHAR,	 t.Place = d_place,Common.GetLength(d_place),
+					"C_Remark",		UDBClient.DefColType.COL_CHAR,	 t.Remark = d_remark,Common.GetLength(d_remark),
+					"L_tzUseFlag",	UDBClient.DefColType.COL_LONG,	 t.tzUseFlag = d_tzUseFlag,4,
+					"L_tzBias",		UDBClient.DefColType.COL_LONG,	 t.tzBias = d_tzBias,4,
+					"L_tzIndex",	UDBClient.DefColType.COL_LONG,	 t.tzIndex = d_tzIndex,4,
+					"C_tzKeyName",	UDBClient.DefColType.COL_VCHAR,	 t.tzKeyName = d_tzKeyName,
                                                                     Common.GetLength(d_tzKeyName),
-                    "L_SoftPassback",UDBClient.DefColType.Int,       t.SoftPassback = d_softPassback,4,
-                    "L_Type",        UDBClient.DefColType.Int,       t.Type = d_TerminalType,4,
+                    "L_SoftPassback",UDBClient.DefColType.COL_LONG,       t.SoftPassback = d_softPassback,4,
+                    "L_Type",        UDBClient.DefColType.COL_LONG,       t.Type = d_TerminalType,4,
 
 				});
 
@@ -888,19 +887,19 @@ namespace dravalix.presentation.view.terminal
                 // There are 12 columns here: the same reader and Wiegand names as the insert,
                 // without L_TID, which serves as the key in sqlQuery.
                 err = SocketManager.UDBClient.dbRecordUpdate("iACUInfo", 12, sqlQuery, new object[] {
-					"C_ReaderName0",	UDBClient.DefColType.Text,	 t.ReaderName[0] = d_ReaderName[0],Common.GetLength(d_ReaderName[0]),
-					"C_ReaderName1",	UDBClient.DefColType.Text,	 t.ReaderName[1] = d_ReaderName[1],Common.GetLength(d_ReaderName[1]),
-					"C_ReaderName2",	UDBClient.DefColType.Text,	 t.ReaderName[2] = d_ReaderName[2],Common.GetLength(d_ReaderName[2]),
-					"C_ReaderName3",	UDBClient.DefColType.Text,	 t.ReaderName[3] = d_ReaderName[3],Common.GetLength(d_ReaderName[3]),
-					"C_ReaderName4",	UDBClient.DefColType.Text,	 t.ReaderName[4] = d_ReaderName[4],Common.GetLength(d_ReaderName[4]),
-					"C_ReaderName5",	UDBClient.DefColType.Text,	 t.ReaderName[5] = d_ReaderName[5],Common.GetLength(d_ReaderName[5]),
-                    "C_ReaderName6",	UDBClient.DefColType.Text,	 t.ReaderName[6] = d_ReaderName[6],Common.GetLength(d_ReaderName[6]),
-                    "C_ReaderName7",	UDBClient.DefColType.Text,	 t.ReaderName[7] = d_ReaderName[7],Common.GetLength(d_ReaderName[7]),
+					"C_ReaderName0",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[0] = d_ReaderName[0],Common.GetLength(d_ReaderName[0]),
+					"C_ReaderName1",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[1] = d_ReaderName[1],Common.GetLength(d_ReaderName[1]),
+					"C_ReaderName2",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[2] = d_ReaderName[2],Common.GetLength(d_ReaderName[2]),
+					"C_ReaderName3",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[3] = d_ReaderName[3],Common.GetLength(d_ReaderName[3]),
+					"C_ReaderName4",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[4] = d_ReaderName[4],Common.GetLength(d_ReaderName[4]),
+					"C_ReaderName5",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[5] = d_ReaderName[5],Common.GetLength(d_ReaderName[5]),
+                    "C_ReaderName6",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[6] = d_ReaderName[6],Common.GetLength(d_ReaderName[6]),
+                    "C_ReaderName7",	UDBClient.DefColType.COL_VCHAR,	 t.ReaderName[7] = d_ReaderName[7],Common.GetLength(d_ReaderName[7]),
 
-                    "C_WiegandName1",	UDBClient.DefColType.Text,	 t.WiegandName[0] = d_WiegandName[0],Common.GetLength(d_WiegandName[0]),
-					"C_WiegandName2",	UDBClient.DefColType.Text,	 t.WiegandName[1] = d_WiegandName[1],Common.GetLength(d_WiegandName[1]),
-					"C_WiegandName3",	UDBClient.DefColType.Text,	 t.WiegandName[2] = d_WiegandName[2],Common.GetLength(d_WiegandName[2]),
-					"C_WiegandName4",	UDBClient.DefColType.Text,	 t.WiegandName[3] = d_WiegandName[3],Common.GetLength(d_WiegandName[3])
+                    "C_WiegandName1",	UDBClient.DefColType.COL_VCHAR,	 t.WiegandName[0] = d_WiegandName[0],Common.GetLength(d_WiegandName[0]),
+					"C_WiegandName2",	UDBClient.DefColType.COL_VCHAR,	 t.WiegandName[1] = d_WiegandName[1],Common.GetLength(d_WiegandName[1]),
+					"C_WiegandName3",	UDBClient.DefColType.COL_VCHAR,	 t.WiegandName[2] = d_WiegandName[2],Common.GetLength(d_WiegandName[2]),
+					"C_WiegandName4",	UDBClient.DefColType.COL_VCHAR,	 t.WiegandName[3] = d_WiegandName[3],Common.GetLength(d_WiegandName[3])
 				});
 
                 if (err != 0)
@@ -921,8 +920,8 @@ namespace dravalix.presentation.view.terminal
                     }
 
                     RefreshTerminalAdmin();
-                    m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_INFO_TERMINAL,
-                       LOG.DETAIL_TYPE_ORDER, LOG.TYPE_MODIFY, this.txtID.Text.PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), string.Empty);
+                    m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL,
+                       LOG.DETAIL_INFOMATION, LOG.PROC_MODIFY, this.txtID.Text.PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), string.Empty);
 
                     // The cache is updated before onUpdate fires and before the change is
                     // broadcast.
@@ -932,13 +931,13 @@ namespace dravalix.presentation.view.terminal
                         onUpdate(JOB.MODIFY, code);
                     }
                     // 다른 업무에 연동하기 위함
-                    this.m_socFunc.BroadcastClientModify((JOB)TransactionType.TERMINAL1, JOB.MODIFY, code);
+                    this.m_socFunc.BroadcastClientModify(JOB.JOB_LOG_TERMINAL, JOB.MODIFY, code);
 
                     if (d_installType != 1)
                     {
                         // The branch code is parsed again from the combo, the same way as
                         // d_office.
-                        m_dbFunc.InsertAutoDownList((JOB)TransactionType.TERMINAL1, JOB.MODIFY, code, "****", cbbBranch.Text.Split(':')[0].Trim());
+                        m_dbFunc.InsertAutoDownList(JOB.JOB_LOG_TERMINAL, JOB.MODIFY, code, "****", cbbBranch.Text.Split(':')[0].Trim());
                     }
 
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MODIFY_DONE)
@@ -1052,7 +1051,7 @@ namespace dravalix.presentation.view.terminal
 
                 sqlQuery = String.Format("where L_TID = {0} and L_UID = {1}", tran_tid, tmp_uid);
                 err = SocketManager.UDBClient.dbRecordRead("iTerminalAdmin", 1, sqlQuery, new object[] {
-					"L_TID",UDBClient.DefColType.Int,L_TID_Buf,4,
+					"L_TID",UDBClient.DefColType.COL_LONG,L_TID_Buf,4,
 					L_UID_Buf
 				});
 
@@ -1065,8 +1064,8 @@ namespace dravalix.presentation.view.terminal
                 {	// reocrd not exist
 
                     err = SocketManager.UDBClient.dbRecordWrite("iTerminalAdmin", 2, new object[] {
-						"L_TID",UDBClient.DefColType.Int,tran_tid,4,
-						"L_UID",UDBClient.DefColType.Int,tmp_uid,4
+						"L_TID",UDBClient.DefColType.COL_LONG,tran_tid,4,
+						"L_UID",UDBClient.DefColType.COL_LONG,tmp_uid,4
 					});
                     if (err == 153)
                     {

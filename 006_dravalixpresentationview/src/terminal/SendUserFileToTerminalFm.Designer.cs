@@ -29,7 +29,7 @@ namespace dravalix.presentation.view.terminal
         {
             this.components = new System.ComponentModel.Container();
             this.cbbType = new System.Windows.Forms.ComboBox();
-            this.txtFile = new dravalix.controls.WaterMarkText();
+            this.txtFile = new dravalix.controls.TextBoxEx();
             this.lblType = new System.Windows.Forms.Label();
             this.lblFile = new System.Windows.Forms.Label();
             this.grbFind = new System.Windows.Forms.GroupBox();
@@ -41,7 +41,7 @@ namespace dravalix.presentation.view.terminal
             this.col_result = new System.Windows.Forms.ColumnHeader();
             this.grbTerminal = new System.Windows.Forms.GroupBox();
             this.lblFind = new System.Windows.Forms.Label();
-            this.txtFind = new dravalix.controls.WaterMarkText();
+            this.txtFind = new dravalix.controls.TextBoxEx();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.btnOk = new dravalix.controls.PictureBoxEx();
             this.btnClose = new dravalix.controls.PictureBoxEx();
@@ -282,14 +282,14 @@ namespace dravalix.presentation.view.terminal
         #endregion
 
         private System.Windows.Forms.ComboBox cbbType;
-        private dravalix.controls.WaterMarkText txtFile;
+        private dravalix.controls.TextBoxEx txtFile;
         private System.Windows.Forms.Label lblType;
         private System.Windows.Forms.Label lblFile;
         private System.Windows.Forms.GroupBox grbFind;
         private dravalix.controls.ListViewEx lsvTerminal;
         private System.Windows.Forms.GroupBox grbTerminal;
         private System.Windows.Forms.Label lblFind;
-        private dravalix.controls.WaterMarkText txtFind;
+        private dravalix.controls.TextBoxEx txtFind;
         private System.Windows.Forms.ColumnHeader col_check;
         private System.Windows.Forms.ColumnHeader col_id;
         private System.Windows.Forms.ColumnHeader col_name;

@@ -677,16 +677,16 @@ namespace dravalix.presentation.view.terminal
                     // other value is the index of the next chunk it wants.
                     if (e.PacketHeader.Param2 == 0)
                     {
-                        this.SafeInvoke(l => lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(LangID.SendFileCmpl));
+                        this.SafeInvoke(l => lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(LangID.TDS_SUCCESS));
                         this.SafeInvoke(l => lsvTerminal.Items[m_TerminalCheckedIndex].BackColor = Color.LightSkyBlue);
 
                         //aud0050 : 파일 전송
                         DBFunction _Query = new DBFunction();
                         _Query.DBSaveAuditServerLog(
                             SystemConfig.LogonInfo.uid,
-                            LOG.AU_CATEGORY_CONFIG,
-                            LOG.AUEVENT_CONFIG_FILETRANSFER,
-                            LOG.AU_RESULT_CODE_SUCCESS,
+                            LOG.SECTION_TERMINAL,
+                            LOG.DETAIL_USERFILE,
+                            LOG.PROC_SEND,
                             _PacketHeader.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'),
                             m_FileName);
 

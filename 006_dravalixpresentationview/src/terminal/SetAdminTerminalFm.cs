@@ -35,7 +35,7 @@ namespace dravalix.presentation.view.terminal
         private PictureBoxEx btnLeft;
         private PictureBoxEx btnRight;
         private ListViewEx lsvAble;
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         public SetAdminTerminalFm()
         {
             InitializeComponent();
@@ -98,7 +98,7 @@ namespace dravalix.presentation.view.terminal
                     //권한에 관한 정보를 읽음.
                     query = string.Format("where c_code = '{0}'", (Employeearr[i].Authority ?? "").Replace("'", "''"));
                     //Read
-                    result = SocketManager.UDBClient.dbRecordRead("cAuthority", 1, query, "L_mgrTerminal", UDBClient.DefColType.UD_INT, ContentsUID, ContentsUID.Length, ContentsMaxLen);
+                    result = SocketManager.UDBClient.dbRecordRead("cAuthority", 1, query, "L_mgrTerminal", UDBClient.DefColType.COL_LONG, ContentsUID, ContentsUID.Length, ContentsMaxLen);
                     // A single failed read stops the fill. Admins added before it stay in the
                     // combo box, and later ones are not listed.
                     if (result != 0)
@@ -144,7 +144,7 @@ namespace dravalix.presentation.view.terminal
             byte[] ContentsMaxLen = new byte[4];
             // Doubling single quotes keeps the authority code inside the string literal.
             query = string.Format("where C_Code = '{0}'", (empCode ?? "").Replace("'", "''"));
-            byte result = SocketManager.UDBClient.dbRecordRead("cAuthority", 1, query, "L_MgrScope", UDBClient.DefColType.UD_INT, ContentsUID, ContentsUID.Length, ContentsMaxLen);
+            byte result = SocketManager.UDBClient.dbRecordRead("cAuthority", 1, query, "L_MgrScope", UDBClient.DefColType.COL_LONG, ContentsUID, ContentsUID.Length, ContentsMaxLen);
             if (result != 0)
             {
                 log.Error("[R:cAuthority] Fail to get admin mgrScope");
@@ -199,7 +199,7 @@ namespace dravalix.presentation.view.terminal
             query = string.Format("where L_UID = {0}", emp.ID);
             try
             {
-                result = SocketManager.UDBClient.dbFetchRead("iTerminalAdmin", 1, query, "L_TID", UDBClient.DefColType.UD_INT, ContentsUID, ContentsUID.Length, ContentsMaxLen);
+                result = SocketManager.UDBClient.dbFetchRead("iTerminalAdmin", 1, query, "L_TID", UDBClient.DefColType.COL_LONG, ContentsUID, ContentsUID.Length, ContentsMaxLen);
                 // dbFetchGet fills ContentsUID one row at a time. Any nonzero result ends the
                 // loop, and only 153 is logged as an error.
                 while (result == 0)
@@ -275,7 +275,7 @@ namespace dravalix.presentation.view.terminal
                 // SubItems[1] holds the zero-padded ID, and Convert.ToInt32 drops the leading
                 // zeros.
                 TerminalId = Convert.ToInt32(lsvSelect.Items[i].SubItems[1].Text);
-                result = SocketManager.UDBClient.dbRecordWrite("iTerminalAdmin", 2, "L_TID", UDBClient.DefColType.UD_INT, TerminalId, 4, "L_UID", UDBClient.DefColType.UD_INT, UserId, 4);
+                result = SocketManager.UDBClient.dbRecordWrite("iTerminalAdmin", 2, "L_TID", UDBClient.DefColType.COL_LONG, TerminalId, 4, "L_UID", UDBClient.DefColType.COL_LONG, UserId, 4);
                 if (result != 0)
                 {
                     log.Error("[W:iTerminalAdmin] Fail to set Terminal Admin");
@@ -303,7 +303,7 @@ namespace dravalix.presentation.view.terminal
             dbf.InsertAutoDownList(JOB.ADMIN_TERMINAL, JOB.ADD_ADMIN_TERMINAL, UserId, "****", "****");
 
             //로그 쓰기
-            dbf.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SUCCESS, LOG.CONFIG, LOG.USER, UserId.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), TerminalIds);
+            dbf.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_ASSIGN_ADMIN, LOG.PROC_APPLY, UserId.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), TerminalIds);
 
             //성공 메세지.
             MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.M6435));

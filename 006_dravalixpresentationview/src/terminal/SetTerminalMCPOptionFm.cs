@@ -39,7 +39,7 @@ namespace dravalix.presentation.view.terminal
 
 		private ucTerminalMCPOption_Lock m_lock;
 
-		private ucTerminalMCPOption_Holiday m_holiday;
+		private ucTerminalOption_Holiday m_holiday;
 
 		private ucTerminalMCPOption_Alarm m_alarm;
 
@@ -128,7 +128,7 @@ namespace dravalix.presentation.view.terminal
 			m_lock = new ucTerminalMCPOption_Lock();
 			customTabControl1.Items.Add(m_lock);
 			WaitDialog.Message("Init holiday control..");
-			m_holiday = new ucTerminalMCPOption_Holiday();
+			m_holiday = new ucTerminalOption_Holiday();
 			customTabControl1.Items.Add(m_holiday);
 			WaitDialog.Message("Init alarm control..");
 			m_alarm = new ucTerminalMCPOption_Alarm();
@@ -242,19 +242,19 @@ namespace dravalix.presentation.view.terminal
 			SocketManager.CMD commnand = (SocketManager.CMD)e.PacketHeader.Command;
 			switch (commnand)
 			{
-			case SocketManager.CMD.CMD_GETTERMINALOPTION:
+			case SocketManager.CMD.SET_MCP040:
 				SafeCallMethod.SafeInvoke(this, delegate
 				{
 					SetMCP040(ph, e.ExtraData);
 				});
 				break;
-			case SocketManager.CMD.CMD_GETTERMINALCONFIG_EX:
+			case SocketManager.CMD.SEND_CONFIG_EX:
 				SafeCallMethod.SafeInvoke(this, delegate
 				{
 					SetConfigEx(ph, e.ExtraData);
 				});
 				break;
-			case SocketManager.CMD.CMD_GETTERMINALSIREN:
+			case SocketManager.CMD.SEND_SIREN:
 				SafeCallMethod.SafeInvoke(this, delegate
 				{
 					SetSiren(ph, e.ExtraData);
@@ -307,7 +307,7 @@ namespace dravalix.presentation.view.terminal
 			PACKET_HEADER pACKET_HEADER = new PACKET_HEADER
 			{
 				Start = 33,
-				Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALOPTION),
+				Command = (byte)(m_cmdType = SocketManager.CMD.SET_MCP040),
 				ClientID = SystemConfig.CID,
 				TerminalID = m_TerminalID
 			};
@@ -322,7 +322,7 @@ namespace dravalix.presentation.view.terminal
 			{
 			case 7:
 			{
-				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALCONFIG_EX);
+				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
 				Terminal_Config_Flag tcf = default(Terminal_Config_Flag);
 				tcf.sc = 1;
 				m_tcFlag.SetTerminalConfigFlag(tcf);
@@ -335,7 +335,7 @@ namespace dravalix.presentation.view.terminal
 			}
 			case 8:
 			{
-				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALCONFIG_EX);
+				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
 				Terminal_Config_Flag tcf = default(Terminal_Config_Flag);
 				tcf.sc = 1;
 				m_tcFlag.SetTerminalConfigFlag(tcf);
@@ -347,7 +347,7 @@ namespace dravalix.presentation.view.terminal
 				break;
 			}
 			case 9:
-				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALSIREN);
+				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_SIREN);
 				break;
 			}
 			// The header checksum is taken before ExtraCheckSum is assigned. Every send in this
@@ -371,7 +371,7 @@ namespace dravalix.presentation.view.terminal
 				PACKET_HEADER pACKET_HEADER = new PACKET_HEADER
 				{
 					Start = 33,
-					Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALSIREN),
+					Command = (byte)(m_cmdType = SocketManager.CMD.SEND_SIREN),
 					ClientID = SystemConfig.CID,
 					TerminalID = m_TerminalID,
 					Param2 = num,
@@ -408,7 +408,7 @@ namespace dravalix.presentation.view.terminal
 					PACKET_HEADER pACKET_HEADER2 = new PACKET_HEADER
 					{
 						Start = 33,
-						Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALCONFIG_EX),
+						Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX),
 						ClientID = SystemConfig.CID,
 						TerminalID = m_TerminalID
 					};
@@ -467,7 +467,7 @@ namespace dravalix.presentation.view.terminal
 							// 5 min 0 s gives "010500".
 							empty = $"{m_appConfig.reader[j].pb.time_hour:d2}{m_appConfig.reader[j].pb.time_min:d2}{m_appConfig.reader[j].pb.time_sec:d2}";
 							int type = m_appConfig.reader[j].pb.type;
-							SocketManager.UDBClient.dbRecordWrite("iPassback", 7, "L_TID", UDBClient.DefColType.LONG, m_TerminalID, 4, "L_RID", UDBClient.DefColType.LONG, j, 4, "C_AreaIn", UDBClient.DefColType.BYTES, entry, 4, "C_AreaOut", UDBClient.DefColType.BYTES, exit, 4, "L_Type", UDBClient.DefColType.LONG, type, 4, "C_LockoutTime", UDBClient.DefColType.BYTES, empty, Common.GetLength(empty), "C_Remark", UDBClient.DefColType.BYTES, empty2, Common.GetLength(empty2));
+							SocketManager.UDBClient.dbRecordWrite("iPassback", 7, "L_TID", UDBClient.DefColType.COL_LONG, m_TerminalID, 4, "L_RID", UDBClient.DefColType.COL_LONG, j, 4, "C_AreaIn", UDBClient.DefColType.COL_CHAR, entry, 4, "C_AreaOut", UDBClient.DefColType.COL_CHAR, exit, 4, "L_Type", UDBClient.DefColType.COL_LONG, type, 4, "C_LockoutTime", UDBClient.DefColType.COL_VCHAR, empty, Common.GetLength(empty), "C_Remark", UDBClient.DefColType.COL_CHAR, empty2, Common.GetLength(empty2));
 						}
 					}
 					else if (customTabControl1.SelectedIndex == 1)
@@ -505,7 +505,7 @@ namespace dravalix.presentation.view.terminal
 					PACKET_HEADER pACKET_HEADER3 = new PACKET_HEADER
 					{
 						Start = 33,
-						Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALOPTION),
+						Command = (byte)(m_cmdType = SocketManager.CMD.SET_MCP040),
 						ClientID = SystemConfig.CID,
 						TerminalID = m_TerminalID
 					};
@@ -566,7 +566,7 @@ namespace dravalix.presentation.view.terminal
 				{
 					lblMsg.Text = MultiLanguage.GetText(2595L);
 					DBFunction dBFunction = new DBFunction();
-					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_TYPE_SYS, LOG.LOG_ID_OK, LOG.LOG_DETAIL_SUCCESS, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG");
+					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_MCP_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG");
 				}
 				else
 				{
@@ -645,7 +645,7 @@ namespace dravalix.presentation.view.terminal
 				{
 					lblMsg.Text = string.Format(MultiLanguage.GetText(6430L));
 					DBFunction dBFunction = new DBFunction();
-					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_TYPE_SYS, LOG.LOG_ID_OK, LOG.LOG_DETAIL_SUCCESS, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG EX");
+					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_MCP_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG EX");
 				}
 				else
 				{
@@ -681,7 +681,7 @@ namespace dravalix.presentation.view.terminal
 				{
 					lblMsg.Text = string.Format(MultiLanguage.GetText(6430L));
 					DBFunction dBFunction = new DBFunction();
-					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LOG_TYPE_SYS, LOG.LOG_ID_OK, LOG.LOG_DETAIL_SUCCESS, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "SIREN");
+					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_MCP_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "SIREN");
 				}
 				else
 				{
@@ -733,7 +733,7 @@ namespace dravalix.presentation.view.terminal
 						TerminalID = m_TerminalID
 					};
 					pACKET_HEADER.Param3[0] = (m_cmdPara = 0);
-					pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.CMD_GETTERMINALCONFIG_EX);
+					pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
 					Terminal_Config_Flag tcf = default(Terminal_Config_Flag);
 					tcf.sc = 1;
 					m_tcFlag.SetTerminalConfigFlag(tcf);

@@ -247,25 +247,25 @@ namespace dravalix.presentation.view.terminal
             m_cmdType = (SocketManager.CMD)e.PacketHeader.Command;
             switch (m_cmdType)
             {
-                case SocketManager.CMD.GET_CONFIG:
+                case SocketManager.CMD.SEND_CONFIG_EX:
                     SafeCallMethod.SafeInvoke(this, (l) =>
                     {
                         SetConfigEx(ph, e.ExtraData);
                     });
                     break;
-                case SocketManager.CMD.GET_ALARM:
+                case SocketManager.CMD.SEND_SIREN:
                     SafeCallMethod.SafeInvoke(this, (l) =>
                     {
                         SetSiren(ph, e.ExtraData);
                     });
                     break;
-                case SocketManager.CMD.GET_MEAL:
+                case SocketManager.CMD.SEND_MEALCONFIG:
                     SafeCallMethod.SafeInvoke(this, (l) =>
                     {
                         SetMailConfig(ph, e.ExtraData);
                     });
                     break;
-                case SocketManager.CMD.GETVOIP:
+                case SocketManager.CMD.VOIP_CONFIGURATION:
                     SafeCallMethod.SafeInvoke(this, (l) =>
                     {
                         SetVOIPConfig(ph, e.ExtraData);
@@ -367,7 +367,7 @@ namespace dravalix.presentation.view.terminal
                     DBFunction DBFun = new DBFunction();
                     // Audit entries are written only for successful writes, with the terminal ID
                     // padded as in the device list.
-                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ADM, LOG.SET, LOG.SU, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG");
+                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_TERMINAL_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG");
                 }
                 else
                 {
@@ -412,7 +412,7 @@ namespace dravalix.presentation.view.terminal
                     //설정 성공
                     lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)6430));// 데이터 처리를 완료했습니다.
                     DBFunction DBFun = new DBFunction();
-                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ADM, LOG.SET, LOG.SU, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "SIREN");
+                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_TERMINAL_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "SIREN");
                 }
                 else
                 {
@@ -460,7 +460,7 @@ namespace dravalix.presentation.view.terminal
                 {
                     lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)6430));// 데이터 처리를 완료했습니다.
                     DBFunction DBFun = new DBFunction();
-                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ADM, LOG.SET, LOG.SU, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "MEAL TIME");
+                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_TERMINAL_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "MEAL TIME");
                 }
                 else
                 {
@@ -493,7 +493,7 @@ namespace dravalix.presentation.view.terminal
                     //설정 성공
                     lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)6430);// 데이터 처리를 완료했습니다.
                     DBFunction DBFun = new DBFunction();
-                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.ADM, LOG.SET, LOG.SU, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "VOIP");
+                    DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_TERMINAL_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "VOIP");
                 }
                 else
                 {
@@ -561,7 +561,7 @@ namespace dravalix.presentation.view.terminal
             {
                 int count = m_alarm.AlarmList.Count;
 
-                ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SET_ALARM);
+                ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_SIREN);
                 ph.Param2 = count;
                 ph.Param3[0] = 0x01;
                 // Same length rule as SetTerminalOption: count times the Alarm_Config size.
@@ -574,7 +574,7 @@ namespace dravalix.presentation.view.terminal
             else if (this.customTabControl1.SelectedIndex == 5)
             {
                 Terminal_Meal_Config meal = new Terminal_Meal_Config();
-                ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SET_MEAL);
+                ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_MEALCONFIG);
                 ph.Param3[0] = 0x01;
                 ph.ExtraDataLen = (ushort)System.Runtime.InteropServices.Marshal.SizeOf(new Terminal_Meal_Config());
                 extraData = new byte[ph.ExtraDataLen];
@@ -650,7 +650,7 @@ namespace dravalix.presentation.view.terminal
                 SetBasicOption(tc);
                 SetExpandOption(tx, tx2, sx);
 
-                ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SET_CONFIG);
+                ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
 
                 // 0x01 marks a write; m_cmdPara keeps it for the timeout packet.
                 ph.Param3[0] = m_cmdPara = 0x01;
@@ -1028,7 +1028,9 @@ namespace dravalix.presentation.view.terminal
 
             // The first six characters of Version are the model string used below; Remove throws
             // if Version is shorter than six characters.
-            string terminalmodel = tm.Version.Remove(6);
+            // The model is the first six characters of the version; a terminal that has never
+            // connected has no version yet.
+            string terminalmodel = tm.Version.Length > 6 ? tm.Version.Remove(6) : tm.Version;
             m_general.UpdateControlValue(terminalmodel);
 
             // Hidden by default. Only the three models in the first case group show the VoIP tab
@@ -1089,7 +1091,7 @@ namespace dravalix.presentation.view.terminal
 
             PACKET_HEADER ph = new PACKET_HEADER();
             ph.Start = 0x21;
-            ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.GET_CONFIG);
+            ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_TerminalID; ;
             ph.Param3[0] = m_cmdPara = 0x00;
@@ -1129,13 +1131,13 @@ namespace dravalix.presentation.view.terminal
                     break;
                 case 4:
                     // Only the command changes; Param3[1] 0x01 from above is kept.
-                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.GET_ALARM);
+                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_SIREN);
                     break;
                 case 5:
                     // Meal and VoIP rebuild the header, dropping the Param3[1] set above.
                     ph = new PACKET_HEADER();
                     ph.Start = 0x21;
-                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.GET_MEAL);
+                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_MEALCONFIG);
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = m_TerminalID; ;
 
@@ -1145,7 +1147,7 @@ namespace dravalix.presentation.view.terminal
                     btnOtherSet.Enabled = false;
                     ph = new PACKET_HEADER();
                     ph.Start = 0x21;
-                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.GETVOIP);
+                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.VOIP_CONFIGURATION);
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = m_TerminalID; ;
                     ph.Param3[0] = 0x00;
@@ -1184,7 +1186,7 @@ namespace dravalix.presentation.view.terminal
 
                     PACKET_HEADER ph_alarm = new PACKET_HEADER();
                     ph_alarm.Start = 0x21;
-                    ph_alarm.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SET_ALARM);
+                    ph_alarm.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_SIREN);
                     ph_alarm.ClientID = SystemConfig.CID;
                     ph_alarm.TerminalID = m_TerminalID;
                     ph_alarm.Param2 = count;
@@ -1206,7 +1208,7 @@ namespace dravalix.presentation.view.terminal
                 case 5:
                     PACKET_HEADER ph_meal = new PACKET_HEADER();
                     ph_meal.Start = 0x21;
-                    ph_meal.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SET_MEAL);
+                    ph_meal.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_MEALCONFIG);
                     ph_meal.ClientID = SystemConfig.CID;
                     ph_meal.TerminalID = m_TerminalID;
                     ph_meal.Param3[0] = 0x01;
@@ -1310,7 +1312,7 @@ namespace dravalix.presentation.view.terminal
 
                     PACKET_HEADER ph = new PACKET_HEADER();
                     ph.Start = 0x21;
-                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SET_CONFIG);
+                    ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = m_TerminalID;
                     ph.Param3[0] = m_cmdPara = 0x01;

@@ -415,7 +415,7 @@ namespace dravalix.presentation.view.terminal
             // 
             this.grbInput.BackgroundColor = System.Drawing.Color.White;
             this.grbInput.BackgroundGradientColor = System.Drawing.Color.LightGray;
-            this.grbInput.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.SFG_GM_CYLINDRICAL_HIGH_CENTER;
+            this.grbInput.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.Vertical;
             this.grbInput.BorderColor = System.Drawing.Color.Silver;
             this.grbInput.BorderThickness = 1F;
             this.grbInput.Controls.Add(this.cbbSetting);

@@ -43,6 +43,10 @@ namespace dravalix.presentation.view.terminal
         {
             InitializeComponent();
             this.m_readerIndex = 0;
+            for (int r = 0; r < this.m_schedule.Length; r++)
+            {
+                this.m_schedule[r].scheduletmp = new byte[300];
+            }
             // This index is the day index used throughout: 0 to 6 are Sunday to Saturday and 7 to
             // 9 are holidays 1 to 3. It matches the 30-byte block order in scheduletmp and cbbType
             // items 4 to 13.

@@ -228,7 +228,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // txtOpenWarning
             // 
-            this.txtOpenWarning.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.NON;
+            this.txtOpenWarning.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.All;
             this.txtOpenWarning.ExceptChar = null;
             this.txtOpenWarning.Location = new System.Drawing.Point(254, 59);
             this.txtOpenWarning.Name = "txtOpenWarning";

@@ -184,7 +184,7 @@ namespace dravalix.presentation.view.terminal
             this.grbAccessLevel.TabIndex = 40;
             this.txtPort.Location = new Point(0xb2, 140);
             this.txtPort.Name = "txtPort";
-            this.txtPort.AllowedChar = TextBoxEx.AllowedCharType.UserChar1;
+            this.txtPort.AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtPort.Size = new Size(0xd4, 0x15);
             this.txtPort.TabIndex = 0x13;
             this.txtPort.Text = "0";

@@ -9,7 +9,6 @@ using dravalix.common;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.socket;
-using dravalix.presentation.view.zone;
 
 namespace dravalix.presentation.view.terminal
 {
@@ -92,23 +91,23 @@ namespace dravalix.presentation.view.terminal
             this.cbbReader.SelectedIndex = 0;
 
             this.cbbReaderType.Items.Clear();
-            this.strReaders[0] = _readerTypes.reader_CPMASTER.ToString();
-            this.strReaders[1] = _readerTypes.reader_VSR20DSC.ToString();
-            this.strReaders[2] = _readerTypes.reader_VSR20DRF.ToString();
-            this.strReaders[3] = _readerTypes.reader_ACF100.ToString();
-            this.strReaders[4] = _readerTypes.reader_AC1000.ToString();
-            this.strReaders[5] = _readerTypes.reader_AC2100.ToString();
-            this.strReaders[6] = _readerTypes.reader_AC4000.ToString();
-            this.strReaders[7] = _readerTypes.reader_AC5000.ToString();
-            this.strReaders[8] = _readerTypes.reader_AC6000.ToString();
-            this.strReaders[9] = _readerTypes.reader_SR100.ToString();
-            this.strReaders[10] = _readerTypes.reader_WIEGAND.ToString();
-            this.strReaders[11] = _readerTypes.reader_UNKNOWN.ToString();
-            this.strReaders[12] = _readerTypes.reader_OEM.ToString();
-            this.strReaders[13] = _readerTypes.reader_AC7000.ToString();
-            this.strReaders[14] = _readerTypes.reader_AC2200.ToString();
-            this.strReaders[15] = _readerTypes.reader_HID.ToString();
-            this.strReaders[16] = _readerTypes.reader_FMD.ToString();
+            this.strReaders[0] = _readerTypes.CPMASTER.ToString();
+            this.strReaders[1] = _readerTypes.VSR20DSC.ToString();
+            this.strReaders[2] = _readerTypes.VSR20DRF.ToString();
+            this.strReaders[3] = _readerTypes.ACF100.ToString();
+            this.strReaders[4] = _readerTypes.AC1000.ToString();
+            this.strReaders[5] = _readerTypes.AC2100.ToString();
+            this.strReaders[6] = _readerTypes.AC4000.ToString();
+            this.strReaders[7] = _readerTypes.AC5000.ToString();
+            this.strReaders[8] = _readerTypes.AC6000.ToString();
+            this.strReaders[9] = _readerTypes.SR100.ToString();
+            this.strReaders[10] = _readerTypes.WIEGAND.ToString();
+            this.strReaders[11] = _readerTypes.UNKNOWN.ToString();
+            this.strReaders[12] = _readerTypes.OEM.ToString();
+            this.strReaders[13] = _readerTypes.AC7000.ToString();
+            this.strReaders[14] = _readerTypes.AC2200.ToString();
+            this.strReaders[15] = _readerTypes.HID.ToString();
+            this.strReaders[16] = _readerTypes.FMD.ToString();
             this.strReaders[17] = "SW101 M2";
             this.strReaders[18] = "eNBioAccess-T1";
             this.strReaders[19] = "eNBioAccess-T2";
@@ -121,7 +120,7 @@ namespace dravalix.presentation.view.terminal
             {
                 if (this.strReaders[i] == null)
                 {
-                    this.cbbReaderType.Items.Add(_readerTypes.reader_UNKNOWN.ToString());
+                    this.cbbReaderType.Items.Add(_readerTypes.UNKNOWN.ToString());
                 }
                 else
                 {
@@ -144,7 +143,7 @@ namespace dravalix.presentation.view.terminal
             this.cbbExitZone.Items.Clear();
 
             DBFunction dbFunction = new DBFunction();
-            CodeNames cnList = dbFunction.GetCodeNameList(DBTable.APB_ZONES, "");
+            CodeNames cnList = dbFunction.GetCodeNameList(DBTable.cPassback, "");
             foreach (CodeName cn in cnList.GetCodeNames())
             {
                 this.cbbEnterZone.Items.Add(Common.GetCodeNameString(cn));
@@ -464,7 +463,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // txtOpenTime
             // 
-            this.txtOpenTime.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.AllowedNumber;
+            this.txtOpenTime.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtOpenTime.ExceptChar = null;
             this.txtOpenTime.Location = new System.Drawing.Point(180, 161);
             this.txtOpenTime.Name = "txtOpenTime";

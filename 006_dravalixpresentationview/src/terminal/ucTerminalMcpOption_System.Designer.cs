@@ -127,7 +127,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // txtTerminalID
             // 
-            this.txtTerminalID.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.ALLOW_NUMERAL;
+            this.txtTerminalID.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtTerminalID.ExceptChar = null;
             this.txtTerminalID.Location = new System.Drawing.Point(154, 169);
             this.txtTerminalID.Name = "txtTerminalID";
@@ -160,7 +160,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // txtLineTestTime
             // 
-            this.txtLineTestTime.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.ALLOW_NUMERAL;
+            this.txtLineTestTime.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLineTestTime.ExceptChar = null;
             this.txtLineTestTime.Location = new System.Drawing.Point(154, 274);
             this.txtLineTestTime.Name = "txtLineTestTime";

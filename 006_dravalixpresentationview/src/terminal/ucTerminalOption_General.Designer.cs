@@ -177,7 +177,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // txtIdLength
             // 
-            this.txtIdLength.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtIdLength.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtIdLength.ExceptChar = null;
             this.txtIdLength.Location = new System.Drawing.Point(181, 100);
             this.txtIdLength.MaxLength = 1;

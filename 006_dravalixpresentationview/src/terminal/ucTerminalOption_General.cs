@@ -6,7 +6,6 @@ using System.Resources;
 using dravalix.common;
 using dravalix.datamodel;
 using dravalix.controls;
-using dravalix.presentation.common;
 
 namespace dravalix.presentation.view.terminal
 {

@@ -7,7 +7,6 @@ using dravalix.datamodel;
 using dravalix.common;
 using dravalix.presentation;
 using dravalix.controls;
-using dravalix.membership;
 
 namespace dravalix.presentation.view.terminal
 {

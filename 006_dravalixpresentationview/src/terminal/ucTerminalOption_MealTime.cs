@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using dravalix.common;
 using dravalix.controls;
-using dravalix.controls.message;
 using dravalix.datamodel;
 
 namespace dravalix.presentation.view.terminal

@@ -374,7 +374,7 @@ namespace dravalix.presentation.view.terminal
                     InitData();
                 }
             }
-            else if (type == ClickType.Find)
+            else if (type == ClickType.FindTerminal)
             {   // 찾기 
                 FindTerminalFm dlg = new FindTerminalFm();
                 dlg.onFind += new FindTerminalFm.FindUserDelegate(dlg_onFind);
@@ -447,8 +447,8 @@ namespace dravalix.presentation.view.terminal
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.dravalix_DBR1MessageAccessDenied), MultiLanguage.GetText(MultiLanUnique.dravalix_DBB1Text));
                 return;
             }
-            InfoTerminalFm frm = new InfoTerminalFm(JOB.Add);
-            frm.onUpdate += new InfoTerminalFm.UpdateDelegate(itf_onUpdate);
+            InfoTerminalFm_Basic frm = new InfoTerminalFm_Basic(JOB.ADD);
+            frm.onUpdate += new InfoTerminalFm_Basic.UpdateDelegate(itf_onUpdate);
             frm.ShowDialog(this);
         }
         private void lsvTerminal_MouseClick(object sender, MouseEventArgs e)
@@ -466,8 +466,8 @@ namespace dravalix.presentation.view.terminal
             Int32 nId = Convert.ToInt32(lsvTerminal.SelectedItems[0].SubItems[(Int32)TNL.ID].Text);
             if (nId < 1) return;
 
-            InfoTerminalFm frm = new InfoTerminalFm(JOB.Mod);
-            frm.onUpdate += new InfoTerminalFm.UpdateDelegate(itf_onUpdate);
+            InfoTerminalFm_Basic frm = new InfoTerminalFm_Basic(JOB.MODIFY);
+            frm.onUpdate += new InfoTerminalFm_Basic.UpdateDelegate(itf_onUpdate);
             frm.TID = nId;
             frm.ShowDialog(this);
         }
@@ -482,11 +482,11 @@ namespace dravalix.presentation.view.terminal
             if (t == null) return;
             onUpdateTerminal.Invoke(type, tid, t.Name);
 
-            if (type == JOB.Add)
+            if (type == JOB.ADD)
             {
                 AddTerminalToList(t);
             }
-            else if (type == JOB.Mod)
+            else if (type == JOB.MODIFY)
             {
                 SafeCallMethod.SafeInvoke(this, (l) => ModifyTerminalToList(t));
             }
@@ -600,9 +600,9 @@ namespace dravalix.presentation.view.terminal
                         // column is ever changed here, and only when col is the office column.
                         if (code == Common.GetCode(lsvTerminal.Items[i].SubItems[index].Text))
                         {
-                            if (job == JOB.Add || job == JOB.Mod)
+                            if (job == JOB.ADD || job == JOB.MODIFY)
                                 lsvTerminal.Items[i].SubItems[index].Text = string.Format("{0} : {1}", code, name);
-                            else if (job == JOB.Del)
+                            else if (job == JOB.DELETE)
                                 lsvTerminal.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.dravalix_All));
                         }
                     }
@@ -654,7 +654,7 @@ namespace dravalix.presentation.view.terminal
                 if (lsvTerminal.Items[i].SubItems[(Int32)TNL.ID].Text == tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'))
                 {
                     lsvTerminal.Items.RemoveAt(i);
-                    onUpdateTerminal.Invoke(JOB.Del, tid, "");
+                    onUpdateTerminal.Invoke(JOB.DELETE, tid, "");
                     this.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText(MultiLanUnique.dravalix_DBF1HelpText), MultiLanguage.GetText(MultiLanUnique.dravalix_DBCurTotalCount), lsvTerminal.Items.Count);
                     return true;
                 }
@@ -699,7 +699,7 @@ namespace dravalix.presentation.view.terminal
                     }
                 }
             }
-            onUpdateTerminal.Invoke(JOB.Del, id, "");
+            onUpdateTerminal.Invoke(JOB.DELETE, id, "");
             this.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText(MultiLanUnique.dravalix_DBF1HelpText), MultiLanguage.GetText(MultiLanUnique.dravalix_DBCurTotalCount), lsvTerminal.Items.Count);
         }
 
@@ -765,7 +765,7 @@ namespace dravalix.presentation.view.terminal
         }
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.Home, SubClassType.Default);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
         private void btnSetOption_Click(object sender, EventArgs e)
         {
@@ -782,7 +782,7 @@ namespace dravalix.presentation.view.terminal
             {
                 terminalID = Convert.ToInt32(lsvTerminal.SelectedItems[0].SubItems[(Int32)TNL.ID].Text);
                 Terminal t = SystemConfig.TerminalInfo.GetTerminal(terminalID);
-                if (t.Type == (int)TerminalType.UNIMCP200)
+                if (t.Type == (int)TerminalType.MCP040)
                 {
                     var optfm = new SetTerminalMCPOptionFm();
                     if (lsvTerminal.SelectedItems.Count > 0)
@@ -819,8 +819,8 @@ namespace dravalix.presentation.view.terminal
             if (tid < 1)
                 return;
 
-            InfoTerminalFm frm = new InfoTerminalFm(JOB.Mod);
-            frm.onUpdate += new InfoTerminalFm.UpdateDelegate(itf_onUpdate);
+            InfoTerminalFm_Basic frm = new InfoTerminalFm_Basic(JOB.MODIFY);
+            frm.onUpdate += new InfoTerminalFm_Basic.UpdateDelegate(itf_onUpdate);
             frm.TID = tid;
             frm.ShowDialog(this);
         }

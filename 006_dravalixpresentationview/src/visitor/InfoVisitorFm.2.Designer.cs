@@ -169,7 +169,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // txtName
             // 
-            this.txtName.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Alphabet;
+            this.txtName.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyChar;
             this.txtName.ExceptChar = new char[] {
         ','};
             this.txtName.Location = new System.Drawing.Point(127, 47);
@@ -742,7 +742,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // txtCardNumber
             // 
-            this.txtCardNumber.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.NumericKey;
+            this.txtCardNumber.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtCardNumber.ExceptChar = null;
             this.txtCardNumber.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtCardNumber.Location = new System.Drawing.Point(16, 37);
@@ -1028,7 +1028,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // txtMobile_CountryCode
             // 
-            this.txtMobile_CountryCode.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtMobile_CountryCode.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMobile_CountryCode.ExceptChar = null;
             this.txtMobile_CountryCode.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMobile_CountryCode.Location = new System.Drawing.Point(127, 63);
@@ -1041,7 +1041,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // txtMobile_PhoneNumber
             // 
-            this.txtMobile_PhoneNumber.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtMobile_PhoneNumber.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMobile_PhoneNumber.ExceptChar = null;
             this.txtMobile_PhoneNumber.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMobile_PhoneNumber.Location = new System.Drawing.Point(127, 91);

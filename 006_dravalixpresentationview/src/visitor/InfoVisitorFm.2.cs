@@ -417,7 +417,7 @@ namespace dravalix.presentation.view.visitor
         {
             // S_INSERT registers a new visitor and keeps the form open, cleared for the next
             // entry. C_INSERT modifies and closes on success.
-            if (m_procType == JOB.S_INSERT)
+            if (m_procType == JOB.ADD)
             {
                 if (!SystemConfig.LogonInfo.auth.Visitor_add)
                 {
@@ -432,7 +432,7 @@ namespace dravalix.presentation.view.visitor
                     InitializeData();
                 }                
             }
-            else if (m_procType == JOB.C_INSERT)
+            else if (m_procType == JOB.MODIFY)
             {
                 if (!SystemConfig.LogonInfo.auth.Visitor_mod)
                 {
@@ -471,7 +471,7 @@ namespace dravalix.presentation.view.visitor
 
             switch (type)
             {
-                case JOB.S_INSERT:
+                case JOB.ADD:
                     // int.Parse throws here for non-numeric text or values beyond Int32, so only
                     // numeric IDs reach the upper bound of 999999999.
                     if (string.IsNullOrEmpty(this.txtID.Text) || int.Parse(this.txtID.Text) <= 0 || int.Parse(this.txtID.Text) > 999999999)
@@ -502,7 +502,7 @@ namespace dravalix.presentation.view.visitor
                     }
                     break;
 
-                case JOB.C_INSERT:
+                case JOB.MODIFY:
                     // Modification checks only that the ID is positive, with no upper bound.
                     if (string.IsNullOrEmpty(this.txtID.Text) || int.Parse(this.txtID.Text) <= 0)
                     {
@@ -530,7 +530,7 @@ namespace dravalix.presentation.view.visitor
                     }
                     break;
 
-                case JOB.D_INSERT:
+                case JOB.DELETE:
                     if (string.IsNullOrEmpty(this.txtID.Text) || int.Parse(this.txtID.Text) <= 0 || int.Parse(this.txtID.Text) > 999999999)
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MLUnique.K98_ERR_RANGE_USER_ID));
@@ -615,9 +615,9 @@ namespace dravalix.presentation.view.visitor
                 // the card number cannot break out of the SQL literal.
                 strWhere = string.Format("where a.L_ID = b.L_UID and b.C_CardNum = '{0}' and b.L_UID <> {1}", strCN.Replace("'", "''"), UserID);
                 byte conOpt = SocketManager.UDBClient.dbRecordRead("tUser a, iUserCard b", 3, strWhere, new object[] {
-					"a.L_ID", UDBClient.DefColType.INT, byte_intValue, byte_intValue.Length, byte_StringLen,
-					"a.C_Name", UDBClient.DefColType.STRING, byte_string, byte_string.Length, byte_StringLen2,
-					"a.L_Blacklist", UDBClient.DefColType.INT, byte_intValue2, byte_intValue2.Length, byte_intValue3
+					"a.L_ID", UDBClient.DefColType.COL_LONG, byte_intValue, byte_intValue.Length, byte_StringLen,
+					"a.C_Name", UDBClient.DefColType.COL_VCHAR, byte_string, byte_string.Length, byte_StringLen2,
+					"a.L_Blacklist", UDBClient.DefColType.COL_LONG, byte_intValue2, byte_intValue2.Length, byte_intValue3
 				});
 
                 // A result code of 0 means a matching row exists, so the card belongs to someone

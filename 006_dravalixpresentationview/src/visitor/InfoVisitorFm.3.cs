@@ -22,7 +22,7 @@ namespace dravalix.presentation.view.visitor
             // The checks run in order and stop at the first failure, each one showing its own
             // message. The database is read only after all of them pass.
             if (CheckNecessaryField() == false) return false;
-            if (CheckValidInput(JOB.REGIST) == false) return false;
+            if (CheckValidInput(JOB.ADD) == false) return false;
             if (CheckAdminPassword() == false) return false;
             if (CheckDuplicateCardNumber() == false) return false;
             if (CheckFillFingerPrint() == false) return false;
@@ -33,17 +33,17 @@ namespace dravalix.presentation.view.visitor
             Byte[] bytUname = new Byte[31];
             Byte[] bytVal = new Byte[4];
             String strCmd = string.Format("where L_ID = {0}", Convert.ToInt32(txtID.Text));
-            Byte flag = SocketManager.UDBClient.dbRecordRead(DBTable.USER, 1, strCmd, "L_ID", UDBClient.DefColType.DT_INTEGER, slaveaddr4, slaveaddr4.Length, value4);
+            Byte flag = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, strCmd, "L_ID", UDBClient.DefColType.COL_LONG, slaveaddr4, slaveaddr4.Length, value4);
             // ROWCOUNT1 means a tUser row already has this L_ID, and registration stops. Only
             // ROWNOXIST continues. Any other reply falls through to the generic failure at the end
             // of the method.
-            if (flag == (int)SocketServerOutMessage.OUTMSG_ROWCOUNT1)
+            if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg_AlreadyExistID));
 
                 RequestBlankID(); return false;
             }
-            else if (flag == (int)SocketServerOutMessage.OUTMSG_ROWNOXIST)
+            else if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
             {
                 // The d_ fields are filled from the controls here, and every query and write below
                 // uses them.
@@ -71,7 +71,7 @@ namespace dravalix.presentation.view.visitor
                     // can sit inside the SQL literal.
                     strQuery += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", d_id, d_mobilephone.Replace("'", "''"));
 
-                    flag = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, strQuery, "COUNT(1)", UDBClient.DefColType.DT_INTEGER, bytCnt, bytCnt.Length, bytDBSize);
+                    flag = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, strQuery, "COUNT(1)", UDBClient.DefColType.COL_LONG, bytCnt, bytCnt.Length, bytDBSize);
                     // bytCnt receives COUNT(1) as a 4-byte integer. Any value above zero means
                     // another user already owns the number.
                     if (BitConverter.ToInt32(bytCnt, 0) > 0)
@@ -86,8 +86,8 @@ namespace dravalix.presentation.view.visitor
                     // Any existing tUser row with the same C_Unique blocks registration. An empty
                     // unique number skips this check.
                     string strtQry = string.Format("where C_Unique = '{0}'", txtUnique.Text.Replace("'", "''"));
-                    flag = SocketManager.UDBClient.dbRecordRead(DBTable.USER, 1, strtQry, "C_Name", UDBClient.DefColType.DT_STRING, bytUname, bytUname.Length, bytVal);
-                    if (flag == (int)SocketServerOutMessage.OUTMSG_ROWCOUNT1)
+                    flag = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, strtQry, "C_Name", UDBClient.DefColType.COL_VCHAR, bytUname, bytUname.Length, bytVal);
+                    if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg_AlreadyExistUnique)); return false;
                     }
@@ -104,7 +104,7 @@ namespace dravalix.presentation.view.visitor
                     // the connection stays in manual-transaction mode for later calls.
                     flag = SocketManager.UDBClient.dbSetTransactMode(0);
 
-                    if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         log.Error("[SetTransact Off] Fail to Modify Visitor");
                         MessageBoxEx.Show("[SetTransact Off] Fail to Modify Visitor");
@@ -117,47 +117,47 @@ namespace dravalix.presentation.view.visitor
                     // The assignments inside the argument list also fill the cached User object.
                     // That object is added to SystemConfig.UserInfo only after the commit
                     // succeeds.
-                    flag = SocketManager.UDBClient.dbRecordWrite(DBTable.USER, 16,
-                        "L_ID", UDBClient.DefColType.DT_INTEGER, user.ID = d_id, longSize,
-                        "C_Name", UDBClient.DefColType.DT_STRING, d_name, Common.GetLength(d_name),
-                        "C_Unique", UDBClient.DefColType.DT_STRING, d_unique, Common.GetLength(d_unique),
-                        "L_Type", UDBClient.DefColType.DT_INTEGER, user.Type = d_type, Common.GetLength(d_type),
-                        "C_Regdate", UDBClient.DefColType.DT_WDATE, user.RegDate = d_regdate, Common.GetLength(d_regdate),
-                        "L_OptDateLimit", UDBClient.DefColType.DT_INTEGER, user.OptDateLimit = d_optdatelimit, longSize,
-                        "C_DateLimit", UDBClient.DefColType.DT_WDATE, user.DateLimit = d_datelimit, Common.GetLength(d_datelimit),
-                        "L_AuthValue", UDBClient.DefColType.DT_INTEGER, user.AuthValue = d_authvalue, longSize,
-                        "C_Password", UDBClient.DefColType.DT_STRING, d_password, Common.GetLength(d_password),
-                        "L_Identify", UDBClient.DefColType.DT_INTEGER, user.Identify = d_identify, longSize,
-                        "L_VerifyLevel", UDBClient.DefColType.DT_INTEGER, user.VerifyLevel = d_verifylevel, longSize,
-                        "L_Blacklist", UDBClient.DefColType.DT_INTEGER, user.Blacklist = d_blacklist, longSize,
-                        "C_AccessGroup", UDBClient.DefColType.DT_WDATE, user.AccessGroup = d_accessgroup, Common.GetLength(d_accessgroup),
-                        "C_PassbackStatus", UDBClient.DefColType.DT_WDATE, user.PassbackStatus = d_passbackstatus, Common.GetLength(d_passbackstatus),
-                        "L_ExceptPassback", UDBClient.DefColType.DT_INTEGER, user.ExceptPassback = d_exceptpassback, longSize,
-                        "L_FaceIdentify", UDBClient.DefColType.DT_INTEGER, user.FaceIdentify = d_Face1toN, longSize
+                    flag = SocketManager.UDBClient.dbRecordWrite(DBTable.tUser, 16,
+                        "L_ID", UDBClient.DefColType.COL_LONG, user.ID = d_id, longSize,
+                        "C_Name", UDBClient.DefColType.COL_VCHAR, d_name, Common.GetLength(d_name),
+                        "C_Unique", UDBClient.DefColType.COL_VCHAR, d_unique, Common.GetLength(d_unique),
+                        "L_Type", UDBClient.DefColType.COL_LONG, user.Type = d_type, Common.GetLength(d_type),
+                        "C_Regdate", UDBClient.DefColType.COL_CHAR, user.RegDate = d_regdate, Common.GetLength(d_regdate),
+                        "L_OptDateLimit", UDBClient.DefColType.COL_LONG, user.OptDateLimit = d_optdatelimit, longSize,
+                        "C_DateLimit", UDBClient.DefColType.COL_CHAR, user.DateLimit = d_datelimit, Common.GetLength(d_datelimit),
+                        "L_AuthValue", UDBClient.DefColType.COL_LONG, user.AuthValue = d_authvalue, longSize,
+                        "C_Password", UDBClient.DefColType.COL_VCHAR, d_password, Common.GetLength(d_password),
+                        "L_Identify", UDBClient.DefColType.COL_LONG, user.Identify = d_identify, longSize,
+                        "L_VerifyLevel", UDBClient.DefColType.COL_LONG, user.VerifyLevel = d_verifylevel, longSize,
+                        "L_Blacklist", UDBClient.DefColType.COL_LONG, user.Blacklist = d_blacklist, longSize,
+                        "C_AccessGroup", UDBClient.DefColType.COL_CHAR, user.AccessGroup = d_accessgroup, Common.GetLength(d_accessgroup),
+                        "C_PassbackStatus", UDBClient.DefColType.COL_CHAR, user.PassbackStatus = d_passbackstatus, Common.GetLength(d_passbackstatus),
+                        "L_ExceptPassback", UDBClient.DefColType.COL_LONG, user.ExceptPassback = d_exceptpassback, longSize,
+                        "L_FaceIdentify", UDBClient.DefColType.COL_LONG, user.FaceIdentify = d_Face1toN, longSize
                         );
 
-                    if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         errorMSg = "[W:tUser] Fail to Regist Visitor";
                         bret = false;
                     }
                     else
                     {
-                        flag = SocketManager.UDBClient.dbRecordWrite(DBTable.VISITOR, 11,
-                            "L_UID", UDBClient.DefColType.DT_INTEGER, visitor.ID = d_id, longSize,
-                            "C_Office", UDBClient.DefColType.DT_STRING, visitor.Office = d_office, Common.GetLength(d_office),
-                            "C_Post", UDBClient.DefColType.DT_STRING, visitor.Post = d_post, Common.GetLength(d_post),
-                            "C_Target", UDBClient.DefColType.DT_STRING, visitor.Target = d_target, Common.GetLength(d_target),
-                            "C_Goal", UDBClient.DefColType.DT_STRING, visitor.Goal = d_goal, Common.GetLength(d_goal),
-                            "C_Company", UDBClient.DefColType.DT_STRING, visitor.Company = d_company, Common.GetLength(d_company),
-                            "C_Info", UDBClient.DefColType.DT_STRING, visitor.Info = d_info, Common.GetLength(d_info),
-                            "C_Phone", UDBClient.DefColType.DT_STRING, visitor.Phone = d_phone, Common.GetLength(d_phone),
-                            "C_Email", UDBClient.DefColType.DT_STRING, visitor.Email = d_email, Common.GetLength(d_email),
-                            "C_Address", UDBClient.DefColType.DT_STRING, visitor.Address = d_address, Common.GetLength(d_address),
-                            "C_Remark", UDBClient.DefColType.DT_STRING, visitor.Remark = d_remark, Common.GetLength(d_remark)
+                        flag = SocketManager.UDBClient.dbRecordWrite(DBTable.tVisitor, 11,
+                            "L_UID", UDBClient.DefColType.COL_LONG, visitor.ID = d_id, longSize,
+                            "C_Office", UDBClient.DefColType.COL_VCHAR, visitor.Office = d_office, Common.GetLength(d_office),
+                            "C_Post", UDBClient.DefColType.COL_VCHAR, visitor.Post = d_post, Common.GetLength(d_post),
+                            "C_Target", UDBClient.DefColType.COL_CHAR, visitor.Target = d_target, Common.GetLength(d_target),
+                            "C_Goal", UDBClient.DefColType.COL_CHAR, visitor.Goal = d_goal, Common.GetLength(d_goal),
+                            "C_Company", UDBClient.DefColType.COL_CHAR, visitor.Company = d_company, Common.GetLength(d_company),
+                            "C_Info", UDBClient.DefColType.COL_CHAR, visitor.Info = d_info, Common.GetLength(d_info),
+                            "C_Phone", UDBClient.DefColType.COL_CHAR, visitor.Phone = d_phone, Common.GetLength(d_phone),
+                            "C_Email", UDBClient.DefColType.COL_CHAR, visitor.Email = d_email, Common.GetLength(d_email),
+                            "C_Address", UDBClient.DefColType.COL_CHAR, visitor.Address = d_address, Common.GetLength(d_address),
+                            "C_Remark", UDBClient.DefColType.COL_CHAR, visitor.Remark = d_remark, Common.GetLength(d_remark)
                             );
 
-                        if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                        if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                         {
                             errorMSg = "[W:tVisitor] Fail to Regist Visitor"; bret = false;
                         }
@@ -168,11 +168,11 @@ namespace dravalix.presentation.view.visitor
                             for (Int32 cidx = 0; cidx < lsbCard.Items.Count; cidx++)
                             {
                                 String strCard = lsbCard.Items[cidx].ToString();
-                                flag = SocketManager.UDBClient.dbRecordWrite(DBTable.USERCARD, 2,
-                                "C_CardNum", UDBClient.DefColType.DT_STRING, strCard, strCard.Length,
-                                "L_UID", UDBClient.DefColType.DT_INTEGER, d_id, longSize);
+                                flag = SocketManager.UDBClient.dbRecordWrite(DBTable.iUserCard, 2,
+                                "C_CardNum", UDBClient.DefColType.COL_VCHAR, strCard, strCard.Length,
+                                "L_UID", UDBClient.DefColType.COL_LONG, d_id, longSize);
 
-                                if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
                                     errorMSg = "[W:iUserCard] Fail to Regist Visitor"; bret = false;
                                     goto FINISH_PROC;
@@ -184,11 +184,11 @@ namespace dravalix.presentation.view.visitor
                             if (m_curFIR.TextFIR != null)
                             {
                                 flag = SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3,
-                                    "L_UID", UDBClient.DefColType.DT_INTEGER, d_id, longSize,
-                                    "L_IsWideChar", UDBClient.DefColType.DT_INTEGER, d_iswidechar, longSize,
-                                    "B_TextFIR", UDBClient.DefColType.DT_TEXT, d_textfir, Common.GetLength(d_textfir)
+                                    "L_UID", UDBClient.DefColType.COL_LONG, d_id, longSize,
+                                    "L_IsWideChar", UDBClient.DefColType.COL_LONG, d_iswidechar, longSize,
+                                    "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, d_textfir, Common.GetLength(d_textfir)
                                 );
-                                if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
                                     errorMSg = "[W:iUserFinger] Fail to Regist Employe"; bret = false;
                                     goto FINISH_PROC;
@@ -199,10 +199,10 @@ namespace dravalix.presentation.view.visitor
                                 // The picture bytes are cloned, so the cached UserPicture does not
                                 // share the array with d_picture.
                                 flag = SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2,
-                                    "L_UID", UDBClient.DefColType.DT_INTEGER, userPicture.ID = d_id, longSize,
-                                    "B_Picture", UDBClient.DefColType.DT_TEXT, userPicture.Picture = (byte[])d_picture.Clone(), d_picture.Length
+                                    "L_UID", UDBClient.DefColType.COL_LONG, userPicture.ID = d_id, longSize,
+                                    "B_Picture", UDBClient.DefColType.COL_BINARY, userPicture.Picture = (byte[])d_picture.Clone(), d_picture.Length
                                 );
-                                if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
                                     errorMSg = "[W:iUserPicture] Fail to Regist Employe";
                                     bret = false;
@@ -229,15 +229,15 @@ namespace dravalix.presentation.view.visitor
 								flag = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", strDelete);
 
 								flag = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6,
-										"L_UID", UDBClient.DefColType.DT_INTEGER, d_id, longSize,
-										"C_MobilePhone", UDBClient.DefColType.DT_STRING, d_mobilephone, Common.GetLength(d_mobilephone),
-										"C_CountryCode", UDBClient.DefColType.DT_STRING, d_countrycode, Common.GetLength(d_countrycode),
-										"L_KeyType", UDBClient.DefColType.DT_INTEGER, d_mobile_keytype, longSize,
-										"C_ImkeyPeriod", UDBClient.DefColType.DT_STRING, d_mobile_period, Common.GetLength(d_mobile_period),
-										"L_NowIssue", UDBClient.DefColType.DT_INTEGER, d_imkeyissue, longSize
+										"L_UID", UDBClient.DefColType.COL_LONG, d_id, longSize,
+										"C_MobilePhone", UDBClient.DefColType.COL_VCHAR, d_mobilephone, Common.GetLength(d_mobilephone),
+										"C_CountryCode", UDBClient.DefColType.COL_VCHAR, d_countrycode, Common.GetLength(d_countrycode),
+										"L_KeyType", UDBClient.DefColType.COL_LONG, d_mobile_keytype, longSize,
+										"C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, d_mobile_period, Common.GetLength(d_mobile_period),
+										"L_NowIssue", UDBClient.DefColType.COL_LONG, d_imkeyissue, longSize
 										);
 
-								if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+								if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
 								{
 									errorMSg = "[W:iUserMobileKey] Fail to Regist Employe";
 									bret = false;
@@ -261,16 +261,16 @@ namespace dravalix.presentation.view.visitor
 
                         m_dbFunc.DBSaveAuditServerLog(
                             SystemConfig.LogonInfo.uid,
-                            LOG.INFO,
-                            LOG.USER,
-                            LOG.INSERT,
+                            LOG.SECTION_VISITOR,
+                            LOG.DETAIL_INFOMATION,
+                            LOG.PROC_INSERT,
                             txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                             ""
                             );
 
                         // The pause before other clients are notified is longer for the
                         // UDBT_DBACCESS backend (500 ms) than for the others (100 ms).
-                        if (SocketManager.UDBClient.dbType == (Int32)UDBClient.DBType.UDBT_DBACCESS)
+                        if (SocketManager.UDBClient.dbType == (Int32)UDBClient.DefDB.DB_ACCESS)
                             Thread.Sleep(500);
                         else
                             Thread.Sleep(100);
@@ -281,13 +281,13 @@ namespace dravalix.presentation.view.visitor
                         SystemConfig.VisitorInfo.Add(visitor);
 
                         if (wk != null)
-                            wk(JOB.REGIST, Int32.Parse(txtID.Text));
+                            wk(JOB.ADD, Int32.Parse(txtID.Text));
 
                         changedByte.finger = m_ChangedFinger;
                         changedByte.rfid = m_ChangedRFID;
                         // The change flags go out with the broadcast and are then cleared. They
                         // stay set if registration fails, so a retry still reports them.
-                        m_socFunc.BroadcastClientModify(JOB.USER, JOB.REGIST, d_id, changedByte, new CHANGED_USERDATA_PROPERTY_2());
+                        m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, changedByte, new CHANGED_USERDATA_PROPERTY_2());
                         m_ChangedFinger = false;
                         m_ChangedRFID = false;
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg_RegistSuccess), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -347,14 +347,14 @@ namespace dravalix.presentation.view.visitor
             slaveaddr4 = BitConverter.GetBytes(userID);
             strCmd = string.Format("where L_ID = {0}", Convert.ToInt32(txtID.Text));
 
-            Byte flag = SocketManager.UDBClient.dbRecordRead(DBTable.USER, 1, strCmd, "C_Name", UDBClient.DefColType.DT_STRING, bytUname, bytUname.Length, bytVal);
+            Byte flag = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, strCmd, "C_Name", UDBClient.DefColType.COL_VCHAR, bytUname, bytUname.Length, bytVal);
             // The visitor must already exist. ROWNOXIST aborts, and any reply other than ROWCOUNT1
             // falls to the final log and returns false.
-            if (flag == (int)SocketServerOutMessage.OUTMSG_ROWNOXIST)
+            if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg_NotExistUser)); return false;
             }
-            else if (flag == (int)SocketServerOutMessage.OUTMSG_ROWCOUNT1)
+            else if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 string existUnique = "";
                 if (txtUnique.Text.Length > 0)
@@ -378,7 +378,7 @@ namespace dravalix.presentation.view.visitor
                     strCmd = string.Format("where L_ID <> {0}", userID);
                     DBFunction db = new DBFunction();
                     flag = db.DBRecordGetNameWithUnique("tUser", txtUnique.Text, existUnique, strCmd);
-                    if (flag == (int)SocketServerOutMessage.OUTMSG_ROWCOUNT1)
+                    if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg_DuplicateUnique));
                         return false;
@@ -403,7 +403,7 @@ namespace dravalix.presentation.view.visitor
                     Byte[] bytDBSize = new Byte[4];
                     strCmd = string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", userID, d_mobilephone.Replace("'", "''"));
 
-                    flag = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, strCmd, "COUNT(1)", UDBClient.DefColType.DT_INTEGER, bytCnt, bytCnt.Length, bytDBSize);
+                    flag = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, strCmd, "COUNT(1)", UDBClient.DefColType.COL_LONG, bytCnt, bytCnt.Length, bytDBSize);
                     if (BitConverter.ToInt32(bytCnt, 0) > 0) 
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg_DuplicateMobilePhone));
@@ -422,7 +422,7 @@ namespace dravalix.presentation.view.visitor
                     // 1.
                     flag = SocketManager.UDBClient.dbSetTransactMode(0);
 
-                    if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         log.Error("[T:OFF] Fail to Modify Visitor");
                         return false;
@@ -430,24 +430,24 @@ namespace dravalix.presentation.view.visitor
 
                     strCmd = string.Format("where L_ID = {0}", userID);
                     flag = SocketManager.UDBClient.dbRecordUpdate("tUser", 15, strCmd,
-                        "C_Name", UDBClient.DefColType.DT_STRING, d_name, Common.GetLength(d_name),
-                        "C_Unique", UDBClient.DefColType.DT_STRING, d_unique, Common.GetLength(d_unique),
-                        "L_Type", UDBClient.DefColType.DT_INTEGER,	user.Type = d_type, Common.GetLength(d_type),
-                        "C_Regdate", UDBClient.DefColType.DT_WDATE, user.RegDate = d_regdate, Common.GetLength(d_regdate),
-                        "L_OptDateLimit", UDBClient.DefColType.DT_INTEGER, user.OptDateLimit = d_optdatelimit, Common.GetLength(d_optdatelimit),
-                        "C_DateLimit", UDBClient.DefColType.DT_WDATE,	user.DateLimit = d_datelimit, Common.GetLength(d_datelimit),
-                        "L_AuthValue", UDBClient.DefColType.DT_INTEGER, user.AuthValue = d_authvalue, Common.GetLength(d_authvalue),
-                        "C_Password", UDBClient.DefColType.DT_STRING, d_password, Common.GetLength(d_password),
-                        "L_Identify", UDBClient.DefColType.DT_INTEGER, user.Identify = d_identify, Common.GetLength(d_identify),
-                        "L_VerifyLevel", UDBClient.DefColType.DT_INTEGER, user.VerifyLevel = d_verifylevel, Common.GetLength(d_identify),
-                        "L_Blacklist", UDBClient.DefColType.DT_INTEGER, user.Blacklist = d_blacklist, Common.GetLength(d_blacklist),
-                        "C_AccessGroup", UDBClient.DefColType.DT_WDATE, user.AccessGroup = d_accessgroup, Common.GetLength(d_accessgroup),
-                        "C_PassbackStatus", UDBClient.DefColType.DT_WDATE, user.PassbackStatus = d_passbackstatus, Common.GetLength(d_passbackstatus),
-                        "L_ExceptPassback", UDBClient.DefColType.DT_INTEGER, user.ExceptPassback = d_exceptpassback, Common.GetLength(d_exceptpassback),
-                        "L_FaceIdentify", UDBClient.DefColType.DT_INTEGER, d_Face1toN, longSize
+                        "C_Name", UDBClient.DefColType.COL_VCHAR, d_name, Common.GetLength(d_name),
+                        "C_Unique", UDBClient.DefColType.COL_VCHAR, d_unique, Common.GetLength(d_unique),
+                        "L_Type", UDBClient.DefColType.COL_LONG,	user.Type = d_type, Common.GetLength(d_type),
+                        "C_Regdate", UDBClient.DefColType.COL_CHAR, user.RegDate = d_regdate, Common.GetLength(d_regdate),
+                        "L_OptDateLimit", UDBClient.DefColType.COL_LONG, user.OptDateLimit = d_optdatelimit, Common.GetLength(d_optdatelimit),
+                        "C_DateLimit", UDBClient.DefColType.COL_CHAR,	user.DateLimit = d_datelimit, Common.GetLength(d_datelimit),
+                        "L_AuthValue", UDBClient.DefColType.COL_LONG, user.AuthValue = d_authvalue, Common.GetLength(d_authvalue),
+                        "C_Password", UDBClient.DefColType.COL_VCHAR, d_password, Common.GetLength(d_password),
+                        "L_Identify", UDBClient.DefColType.COL_LONG, user.Identify = d_identify, Common.GetLength(d_identify),
+                        "L_VerifyLevel", UDBClient.DefColType.COL_LONG, user.VerifyLevel = d_verifylevel, Common.GetLength(d_identify),
+                        "L_Blacklist", UDBClient.DefColType.COL_LONG, user.Blacklist = d_blacklist, Common.GetLength(d_blacklist),
+                        "C_AccessGroup", UDBClient.DefColType.COL_CHAR, user.AccessGroup = d_accessgroup, Common.GetLength(d_accessgroup),
+                        "C_PassbackStatus", UDBClient.DefColType.COL_CHAR, user.PassbackStatus = d_passbackstatus, Common.GetLength(d_passbackstatus),
+                        "L_ExceptPassback", UDBClient.DefColType.COL_LONG, user.ExceptPassback = d_exceptpassback, Common.GetLength(d_exceptpassback),
+                        "L_FaceIdentify", UDBClient.DefColType.COL_LONG, d_Face1toN, longSize
                         );
 
-                    if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         strError = "[W:tUser] Fail to Modify Visitor"; bret = false;
                     }
@@ -457,19 +457,19 @@ namespace dravalix.presentation.view.visitor
                         // removes every card of this visitor before the list is rewritten.
                         strCmd = string.Format("where L_UID = {0}", userID);
                         flag = SocketManager.UDBClient.dbRecordUpdate("tVisitor", 10, strCmd,
-                            "C_Office", UDBClient.DefColType.DT_STRING, visitor.Office = d_office, Common.GetLength(d_office),
-                            "C_Post", UDBClient.DefColType.DT_STRING, visitor.Post = d_post, Common.GetLength(d_post),
-                            "C_Target", UDBClient.DefColType.DT_STRING, visitor.Target = d_target, Common.GetLength(d_target),
-                            "C_Goal", UDBClient.DefColType.DT_STRING, visitor.Goal = d_goal, Common.GetLength(d_goal),
-                            "C_Company", UDBClient.DefColType.DT_STRING, visitor.Company = d_company, Common.GetLength(d_company),
-                            "C_Info", UDBClient.DefColType.DT_STRING, visitor.Info = d_info, Common.GetLength(d_info),
-                            "C_Phone", UDBClient.DefColType.DT_STRING, visitor.Phone = d_phone, Common.GetLength(d_phone),
-                            "C_Email", UDBClient.DefColType.DT_STRING, visitor.Email = d_email, Common.GetLength(d_email),
-                            "C_Address", UDBClient.DefColType.DT_STRING, visitor.Address = d_address, Common.GetLength(d_address),
-                            "C_Remark", UDBClient.DefColType.DT_STRING, visitor.Remark = d_remark, Common.GetLength(d_remark)
+                            "C_Office", UDBClient.DefColType.COL_VCHAR, visitor.Office = d_office, Common.GetLength(d_office),
+                            "C_Post", UDBClient.DefColType.COL_VCHAR, visitor.Post = d_post, Common.GetLength(d_post),
+                            "C_Target", UDBClient.DefColType.COL_CHAR, visitor.Target = d_target, Common.GetLength(d_target),
+                            "C_Goal", UDBClient.DefColType.COL_CHAR, visitor.Goal = d_goal, Common.GetLength(d_goal),
+                            "C_Company", UDBClient.DefColType.COL_CHAR, visitor.Company = d_company, Common.GetLength(d_company),
+                            "C_Info", UDBClient.DefColType.COL_CHAR, visitor.Info = d_info, Common.GetLength(d_info),
+                            "C_Phone", UDBClient.DefColType.COL_CHAR, visitor.Phone = d_phone, Common.GetLength(d_phone),
+                            "C_Email", UDBClient.DefColType.COL_CHAR, visitor.Email = d_email, Common.GetLength(d_email),
+                            "C_Address", UDBClient.DefColType.COL_CHAR, visitor.Address = d_address, Common.GetLength(d_address),
+                            "C_Remark", UDBClient.DefColType.COL_CHAR, visitor.Remark = d_remark, Common.GetLength(d_remark)
                             );
 
-                        if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                        if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                         {
                             strError = "[U:tVisitor] Fail to Modify Visitor"; bret = false;
                         }
@@ -479,7 +479,7 @@ namespace dravalix.presentation.view.visitor
                             // each list entry is written again. An empty list leaves the visitor
                             // with no cards.
                             flag = SocketManager.UDBClient.dbRecordDelete("iUserCard", strCmd);
-                            if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                            if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                             {
                                 strError = "[D:iUserCard] Fail to Modify Visitor"; bret = false;
                             }
@@ -489,10 +489,10 @@ namespace dravalix.presentation.view.visitor
                                 {
                                     String strCard = lsbCard.Items[cidx].ToString();
                                     flag = SocketManager.UDBClient.dbRecordWrite("iUserCard", 2,
-                                        "C_CardNum", UDBClient.DefColType.DT_STRING, strCard, Common.GetLength(strCard),
-                                        "L_UID", UDBClient.DefColType.DT_INTEGER, userID, longSize);
+                                        "C_CardNum", UDBClient.DefColType.COL_VCHAR, strCard, Common.GetLength(strCard),
+                                        "L_UID", UDBClient.DefColType.COL_LONG, userID, longSize);
 
-                                    if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                     {
                                         strError = "[FP:iUserCard] Fail to Modify Visitor"; bret = false;
                                         goto FINISH_PROC;
@@ -509,16 +509,16 @@ namespace dravalix.presentation.view.visitor
                                 // non-empty template updates it and an empty one deletes it.
                                 // Without a row, a template inserts a new row, and no template
                                 // does nothing.
-                                flag = SocketManager.UDBClient.dbRecordRead("iUserFinger", 1, strCmd, "L_UID", UDBClient.DefColType.DT_INTEGER, slaveaddr4, slaveaddr4.Length, value4);
-                                if (flag == (int)SocketServerOutMessage.OUTMSG_ROWCOUNT1)
+                                flag = SocketManager.UDBClient.dbRecordRead("iUserFinger", 1, strCmd, "L_UID", UDBClient.DefColType.COL_LONG, slaveaddr4, slaveaddr4.Length, value4);
+                                if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
                                     if (!string.IsNullOrEmpty(d_textfir))
                                     {
                                         flag = SocketManager.UDBClient.dbRecordUpdate("iUserFinger", 2, strCmd,
-                                        "L_IsWideChar", UDBClient.DefColType.DT_INTEGER, d_iswidechar, 4,
-                                        "B_TextFIR", UDBClient.DefColType.DT_TEXT, d_textfir, Common.GetLength(d_textfir)
+                                        "L_IsWideChar", UDBClient.DefColType.COL_LONG, d_iswidechar, 4,
+                                        "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, d_textfir, Common.GetLength(d_textfir)
                                         );
-                                        if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                        if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                         {
                                             strError = "[U:iUserFinger] Fail to Modify Employee";
                                             bret = false;
@@ -528,29 +528,29 @@ namespace dravalix.presentation.view.visitor
                                     else
                                     {
                                         flag = SocketManager.UDBClient.dbRecordDelete("iUserFinger", strCmd);
-                                        if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                        if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                         {
                                             strError = "[D:iUserFinger] Fail to Modify Employe"; bret = false;
                                             goto FINISH_PROC;
                                         }
                                     }
                                 }
-                                else if (flag == (int)SocketServerOutMessage.OUTMSG_ROWNOXIST && !string.IsNullOrEmpty(d_textfir))
+                                else if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA && !string.IsNullOrEmpty(d_textfir))
                                 {
                                     flag = SocketManager.UDBClient.dbRecordWrite("iUserFinger", 3,
-                                        "L_UID", UDBClient.DefColType.DT_INTEGER, slaveaddr4, 4,
-                                        "L_IsWideChar", UDBClient.DefColType.DT_INTEGER, d_iswidechar, 4,
-                                        "B_TextFIR", UDBClient.DefColType.DT_TEXT, d_textfir, Common.GetLength(d_textfir)
+                                        "L_UID", UDBClient.DefColType.COL_LONG, slaveaddr4, 4,
+                                        "L_IsWideChar", UDBClient.DefColType.COL_LONG, d_iswidechar, 4,
+                                        "B_TextFIR", UDBClient.DefColType.COL_LVBINARY, d_textfir, Common.GetLength(d_textfir)
                                         );
-                                    if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                     {
                                         strError = "[W:iUserFinger] Fail to Regist Employe"; bret = false;
                                         goto FINISH_PROC;
                                     }
                                 }
 
-                                flag = SocketManager.UDBClient.dbRecordRead("iUserPicture", 1, strCmd, "L_UID", UDBClient.DefColType.DT_INTEGER, slaveaddr4, slaveaddr4.Length, value4);
-                                if (flag == (int)SocketServerOutMessage.OUTMSG_ROWCOUNT1)
+                                flag = SocketManager.UDBClient.dbRecordRead("iUserPicture", 1, strCmd, "L_UID", UDBClient.DefColType.COL_LONG, slaveaddr4, slaveaddr4.Length, value4);
+                                if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
                                     // Picture data counts as a real image only when it is longer
                                     // than a Picture_header. Anything shorter deletes the stored
@@ -558,9 +558,9 @@ namespace dravalix.presentation.view.visitor
                                     if (d_picture != null && l_picture > Marshal.SizeOf(typeof(Picture_header)))
                                     {
                                         flag = SocketManager.UDBClient.dbRecordUpdate("iUserPicture", 1, strCmd,
-                                            "B_Picture", UDBClient.DefColType.DT_TEXT, (byte[])d_picture.Clone(), l_picture
+                                            "B_Picture", UDBClient.DefColType.COL_BINARY, (byte[])d_picture.Clone(), l_picture
                                         );
-                                        if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                        if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                         {
                                             strError = "[U:iUserPicture] Fail to Modify Employe"; bret = false;
                                             goto FINISH_PROC;
@@ -571,14 +571,14 @@ namespace dravalix.presentation.view.visitor
                                         flag = SocketManager.UDBClient.dbRecordDelete("iUserPicture", strCmd);
                                     }
                                 }
-                                else if (flag == (int)SocketServerOutMessage.OUTMSG_ROWNOXIST &&
+                                else if (flag == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA &&
                                     d_picture != null && d_picture.Length > Marshal.SizeOf(typeof(Picture_header)))
                                 {
                                     flag = SocketManager.UDBClient.dbRecordWrite("iUserPicture", 2,
-                                        "L_UID", UDBClient.DefColType.DT_INTEGER, userID, longSize,
-                                        "B_Picture", UDBClient.DefColType.DT_TEXT, d_picture, d_picture.Length
+                                        "L_UID", UDBClient.DefColType.COL_LONG, userID, longSize,
+                                        "B_Picture", UDBClient.DefColType.COL_BINARY, d_picture, d_picture.Length
                                     );
-                                    if (flag != (int)SocketServerOutMessage.OUTMSG_OK)
+                                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                     {
                                         strError = "[W:iUserPicture] Fail to Regist Employe"; bret = false;
                                         goto FINISH_PROC;
@@ -602,12 +602,12 @@ namespace dravalix.presentation.view.visitor
                                     strCmd = string.Format("where L_UID = {0}", userID);
                                     flag = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", strCmd);
                                     flag = SocketManager.UDBClient.dbRecordWrite("iUserMobileKey", 6, 
-                                            "L_UID", UDBClient.DefColType.DT_INTEGER, slaveaddr4, longSize,
-                                            "C_MobilePhone", UDBClient.DefColType.DT_STRING, d_mobilephone, Common.GetLength(d_mobilephone),
-                                            "C_CountryCode", UDBClient.DefColType.DT_STRING, d_countrycode, Common.GetLength(d_countrycode),
-                                            "L_KeyType", UDBClient.DefColType.DT_INTEGER, d_mobile_keytype, longSize,
-                                            "C_ImkeyPeriod", UDBClient.DefColType.DT_STRING, d_mobile_period, Common.GetLength(d_mobile_period),
-                                            "L_NowIssue", UDBClient.DefColType.DT_INTEGER, d_imkeyissue, longSize
+                                            "L_UID", UDBClient.DefColType.COL_LONG, slaveaddr4, longSize,
+                                            "C_MobilePhone", UDBClient.DefColType.COL_VCHAR, d_mobilephone, Common.GetLength(d_mobilephone),
+                                            "C_CountryCode", UDBClient.DefColType.COL_VCHAR, d_countrycode, Common.GetLength(d_countrycode),
+                                            "L_KeyType", UDBClient.DefColType.COL_LONG, d_mobile_keytype, longSize,
+                                            "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, d_mobile_period, Common.GetLength(d_mobile_period),
+                                            "L_NowIssue", UDBClient.DefColType.COL_LONG, d_imkeyissue, longSize
                                             );
                                 }
                             }
@@ -621,9 +621,9 @@ namespace dravalix.presentation.view.visitor
                         // is saved after.
                         m_dbFunc.DBSaveAuditServerLog(
                             SystemConfig.LogonInfo.uid,
-                            LOG.INFO,
-                            LOG.USER,
-                            LOG.UPDATE,
+                            LOG.SECTION_VISITOR,
+                            LOG.DETAIL_INFOMATION,
+                            LOG.PROC_MODIFY,
                             userID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                             ""
                         );
@@ -633,7 +633,7 @@ namespace dravalix.presentation.view.visitor
                         flag = SocketManager.UDBClient.dbExecuteTransact(0);
                         flag = SocketManager.UDBClient.dbSetTransactMode(1);
 
-                        if (SocketManager.UDBClient.dbType == (Int32)UDBClient.DBType.UDBT_DBACCESS)
+                        if (SocketManager.UDBClient.dbType == (Int32)UDBClient.DefDB.DB_ACCESS)
                             Thread.Sleep(500);
                         else
                             Thread.Sleep(100);
@@ -647,7 +647,7 @@ namespace dravalix.presentation.view.visitor
                         changedByte.rfid = m_ChangedRFID;
                         // Other clients are told which parts changed. The flags are cleared only
                         // after a successful save.
-                        m_socFunc.BroadcastClientModify(JOB.USER, JOB.MODIFY, userID, changedByte, new CHANGED_USERDATA_PROPERTY_2());
+                        m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, userID, changedByte, new CHANGED_USERDATA_PROPERTY_2());
                         m_ChangedFinger = false;
                         m_ChangedRFID = false;
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.msg_ModifySuccess));

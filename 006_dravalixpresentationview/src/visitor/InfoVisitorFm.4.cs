@@ -72,7 +72,7 @@ namespace dravalix.presentation.view.visitor
             }
         }
 
-        private void webCamCapture1_ImageCaptured(object source, WebcamEventArgs e)
+        private void webCamCapture1_ImageCaptured(object source, dravalix.controls.WebcamEventArgs e)
         {
             picVisitorPicture.Image = e.WebCamImage;
         }
@@ -144,16 +144,16 @@ namespace dravalix.presentation.view.visitor
                 string dt_curdate = dtToday.ToString("yyyyMMdd");
 
                 byte rv = SocketManager.UDBClient.dbRecordWrite("tVisited", 10,
-                                                "C_Name", UDBClient.DefColType.Text, user.Name, Common.GetLength(user.Name),
-                                                "C_Unique", UDBClient.DefColType.Text, user.Unique, Common.GetLength(user.Unique),
-                                                "C_Regdate", UDBClient.DefColType.Date, user.RegDate, Common.GetLength(user.RegDate),
-                                                "C_LastDate", UDBClient.DefColType.Date, dt_curdate, Common.GetLength(dt_curdate),
-                                                "C_Company", UDBClient.DefColType.Text, visitor.Company, Common.GetLength(visitor.Company),
-                                                "C_Info", UDBClient.DefColType.Text, visitor.Info, Common.GetLength(visitor.Info),
-                                                "C_Phone", UDBClient.DefColType.Text, visitor.Phone, Common.GetLength(visitor.Phone),
-                                                "C_Email", UDBClient.DefColType.Text, visitor.Email, Common.GetLength(visitor.Email),
-                                                "C_Address", UDBClient.DefColType.Text, visitor.Address, Common.GetLength(visitor.Address),
-                                                "C_Remark", UDBClient.DefColType.Text, visitor.Remark, Common.GetLength(visitor.Remark)
+                                                "C_Name", UDBClient.DefColType.COL_VCHAR, user.Name, Common.GetLength(user.Name),
+                                                "C_Unique", UDBClient.DefColType.COL_VCHAR, user.Unique, Common.GetLength(user.Unique),
+                                                "C_Regdate", UDBClient.DefColType.COL_CHAR, user.RegDate, Common.GetLength(user.RegDate),
+                                                "C_LastDate", UDBClient.DefColType.COL_CHAR, dt_curdate, Common.GetLength(dt_curdate),
+                                                "C_Company", UDBClient.DefColType.COL_CHAR, visitor.Company, Common.GetLength(visitor.Company),
+                                                "C_Info", UDBClient.DefColType.COL_CHAR, visitor.Info, Common.GetLength(visitor.Info),
+                                                "C_Phone", UDBClient.DefColType.COL_CHAR, visitor.Phone, Common.GetLength(visitor.Phone),
+                                                "C_Email", UDBClient.DefColType.COL_CHAR, visitor.Email, Common.GetLength(visitor.Email),
+                                                "C_Address", UDBClient.DefColType.COL_CHAR, visitor.Address, Common.GetLength(visitor.Address),
+                                                "C_Remark", UDBClient.DefColType.COL_CHAR, visitor.Remark, Common.GetLength(visitor.Remark)
                                 );
                 if (rv != 0)
                 {
@@ -254,7 +254,7 @@ namespace dravalix.presentation.view.visitor
         /// </summary>
         private void Client_onClientInfo(object sender, SocketReceivedInfoEvent e)
         {
-            if (e.PacketHeader.Command == (byte)SocketCMD.NEW_USER_ID)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.REQUEST_BLANKID)
             {
                 // Only the reply addressed to this client's ID fills the ID, and only while adding
                 // with Param1 equal to 2. The number is left-padded to uidCipher digits: 42 with a
@@ -266,7 +266,7 @@ namespace dravalix.presentation.view.visitor
                     SafeCallMethod.SafeInvoke<InfoVisitorFm>(this, (l) => txtID.Text = e.PacketHeader.Param2.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
                 }
             }
-            else if (e.PacketHeader.Command == (byte)SocketCMD.MKEY_VISITOR_PHONENUMBER)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_DISCARD)
             {
                 // Param2 of 0 means success and Param1 carries the user ID whose key is removed.
                 // Any other value is turned into a message by GetMkeyErrorCode.
@@ -285,7 +285,7 @@ namespace dravalix.presentation.view.visitor
                     SafeCallMethod.SafeInvoke<InfoVisitorFm, DialogResult>(this, (I) => MessageBoxEx.Show(strMsg));
                 }
             }
-            else if (e.PacketHeader.Command == (byte)SocketCMD.MKEY_EX_MEDIATE)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_STATUS)
             {
                 // A fresh block, an already blocked key and an expired key all leave the key
                 // unusable, so all three clear the phone-key details. Other codes are ignored
@@ -325,8 +325,8 @@ namespace dravalix.presentation.view.visitor
             qry += string.Format("where u.L_ID = e.L_UID and u.L_ID = {0}", uid);
 
             byte rv = SocketManager.UDBClient.dbRecordRead("tUser u, tVisitor e", 2, qry
-                , "u.C_AccessGroup", UDBClient.DefColType.Text, alGroup, alGroup.Length, tUid
-                , "e.C_Office", UDBClient.DefColType.Text, office, office.Length, validity);
+                , "u.C_AccessGroup", UDBClient.DefColType.COL_CHAR, alGroup, alGroup.Length, tUid
+                , "e.C_Office", UDBClient.DefColType.COL_VCHAR, office, office.Length, validity);
             if (rv == 0)
             {
                 qry = string.Format("where L_UID = {0}", uid);
@@ -339,7 +339,7 @@ namespace dravalix.presentation.view.visitor
 
                     // The changed-finger and changed-RFID flags are sent first and cleared after,
                     // so the next broadcast does not repeat them.
-                    m_socFunc.BroadcastClientModify(JOB.INSERT, JOB.INSERT, uid, up1, new CHANGED_USERDATA_PROPERTY_2());
+                    m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, uid, up1, new CHANGED_USERDATA_PROPERTY_2());
                     m_ChangedFinger = false;
                     m_ChangedRFID = false;
 
@@ -373,8 +373,8 @@ namespace dravalix.presentation.view.visitor
                 qry = Common.GetString(newJsonBuff, 0, newJsonBuff.Length);
 
                 PACKET_HEADER packet = new PACKET_HEADER();
-                packet.Start = (byte)SocketCMD.PACKET_START;
-                packet.Command = (byte)SocketCMD.MKEY_VISITOR_PHONENUMBER;
+                packet.Start = (byte)SocketManager.START_MARK;
+                packet.Command = (byte)SocketManager.CMD.MOBILEKEY_DISCARD;
                 packet.ClientID = SystemConfig.CID;
                 packet.TerminalID = 0;
                 packet.Param1 = UserID;
@@ -409,7 +409,7 @@ namespace dravalix.presentation.view.visitor
         /// </summary>
         private void chkAuthType_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBoxEx cb = (CheckBoxEx)sender;
+            dravalix.controls.CheckBoxEx cb = (dravalix.controls.CheckBoxEx)sender;
 
             int chkCount = 0;
             if (chkFp.Checked) chkCount++;
@@ -695,8 +695,8 @@ namespace dravalix.presentation.view.visitor
             if (d_keyno.Length > 0)
             {
                 PACKET_HEADER packet = new PACKET_HEADER();
-                packet.Start = (int)SocketCMD.PACKET_START;
-                packet.Command = (byte)SocketCMD.MKEY_EX_MEDIATE;
+                packet.Start = (int)SocketManager.START_MARK;
+                packet.Command = (byte)SocketManager.CMD.MOBILEKEY_STATUS;
                 packet.ClientID = SystemConfig.CID;
                 packet.TerminalID = 0;
                 packet.Param1 = this.UserID;

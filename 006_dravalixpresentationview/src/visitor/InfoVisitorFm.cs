@@ -18,7 +18,7 @@ namespace dravalix.presentation.view.visitor
     {
         #region 필드
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         
         public delegate void UpdateDelegate(int id);
         public event UpdateDelegate onUpdate;
@@ -354,7 +354,7 @@ namespace dravalix.presentation.view.visitor
             RefreshContent();
 
             //회원등록
-            if (m_procType == JOB.DEVCREATE)
+            if (m_procType == JOB.ADD)
             {
                 btnFinish.Visible = false;
                 btnBlacklist.Visible = false;
@@ -362,7 +362,7 @@ namespace dravalix.presentation.view.visitor
             }
 
             //편집
-            if (m_procType == JOB.DEVUPDATE)
+            if (m_procType == JOB.MODIFY)
             {
                 btnFinish.Visible = true;
                 // The ID is the key of an existing record, so it cannot be changed while editing.
@@ -436,27 +436,27 @@ namespace dravalix.presentation.view.visitor
             // socketEvent.TempBuffer. SocketManager.TmpBufferOffset moves forward by the bytes
             // copied. The loop runs while e.Length is still greater than
             // socketEvent.TempBufferOffset, which both branches reset to 0.
-            while (e.Length > SocketManager.socketEvent.TempBufferOffset)
+            while (e.Length > SocketManager.socketEvent.ReceiveSize)
             {
                 // Offset 0 means a new frame is starting, so its size is the fixed header length
                 // worked out from the SERVER device and actor commands. Otherwise the stored
                 // offset itself is used as the frame size.
-                if (SocketManager.socketEvent.TempBufferOffset == 0)
+                if (SocketManager.socketEvent.ReceiveSize == 0)
                 {
                     innerSocLength = socLength;
                 }
                 else
                 {
-                    innerSocLength = SocketManager.socketEvent.TempBufferOffset;
+                    innerSocLength = SocketManager.socketEvent.ReceiveSize;
                 }
                 // The whole frame fits in the received data. Copy the remaining bytes
                 // (innerSocLength minus the offset) and mark the frame complete so it is processed
                 // below.
-                if (e.Length >= SocketManager.socketEvent.TempBufferOffset + innerSocLength)
+                if (e.Length >= SocketManager.socketEvent.ReceiveSize + innerSocLength)
                 {
-                    socLengthRest = innerSocLength - SocketManager.socketEvent.TempBufferOffset;
-                    Buffer.BlockCopy(SocketManager.tmpBuffer, SocketManager.TmpBufferOffset, SocketManager.socketEvent.TempBuffer, SocketManager.socketEvent.TempBufferOffset, socLengthRest);
-                    SocketManager.socketEvent.TempBufferOffset = 0;
+                    socLengthRest = innerSocLength - SocketManager.socketEvent.ReceiveSize;
+                    Buffer.BlockCopy(SocketManager.tmpBuffer, SocketManager.TmpBufferOffset, SocketManager.socketEvent.Buffer, SocketManager.socketEvent.ReceiveSize, socLengthRest);
+                    SocketManager.socketEvent.ReceiveSize = 0;
                     SocketManager.TmpBufferOffset += socLengthRest;
                     socEnd = true;
                 }
@@ -464,16 +464,16 @@ namespace dravalix.presentation.view.visitor
                 {
                     // Only part of a frame arrived. Copy what is there; socEnd stays false, so
                     // MakeProcess is not called on this pass.
-                    socLengthRest = e.Length - SocketManager.socketEvent.TempBufferOffset;
-                    Buffer.BlockCopy(SocketManager.tmpBuffer, SocketManager.TmpBufferOffset, SocketManager.socketEvent.TempBuffer, SocketManager.socketEvent.TempBufferOffset, socLengthRest);
-                    SocketManager.socketEvent.TempBufferOffset = 0;
+                    socLengthRest = e.Length - SocketManager.socketEvent.ReceiveSize;
+                    Buffer.BlockCopy(SocketManager.tmpBuffer, SocketManager.TmpBufferOffset, SocketManager.socketEvent.Buffer, SocketManager.socketEvent.ReceiveSize, socLengthRest);
+                    SocketManager.socketEvent.ReceiveSize = 0;
                     SocketManager.TmpBufferOffset += socLengthRest;
                 }
                 if (socEnd)
                 {
                     // Only user-enroll, user-delete and reply jobs are passed on, tagged with this
                     // form's create/update mode so the result goes to the matching flow.
-                    m_socFunc.MakeProcess(SocketManager.socketEvent.TempBuffer, new JOB_TYPE[] { JOB_TYPE.UCENT, JOB_TYPE.UCENTDEL, JOB_TYPE.UREPLY }, m_procType);
+                    m_socFunc.MakeProcess(SocketManager.socketEvent.Buffer, new JOB_TYPE[] { JOB_TYPE.UCENT, JOB_TYPE.UCENTDEL, JOB_TYPE.UREPLY }, m_procType);
                     socEnd = false;
                 }
             }
@@ -627,7 +627,7 @@ namespace dravalix.presentation.view.visitor
             btnVisitorSearch.Text = MultiLanguage.GetText(MultiLanUnique.ListBadgeInfo_Search);
 
             //회원등록제목
-            if (m_procType == JOB.DEVCREATE)
+            if (m_procType == JOB.ADD)
             {
                 Text = MultiLanguage.GetText(MultiLanUnique.MANAGEVISITOR_STRENROLL);
                 BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.MANAGEVISITOR_MESSAGEENROLL);
@@ -638,7 +638,7 @@ namespace dravalix.presentation.view.visitor
             }
 
             //편집제목
-            if (m_procType == JOB.DEVUPDATE)
+            if (m_procType == JOB.MODIFY)
             {
                 Text = MultiLanguage.GetText(MultiLanUnique.MANAGEVISITOR_STRUPDATE);
                 BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.MANAGEVISITOR_MESSAGEUPDATE);

@@ -23,10 +23,10 @@ namespace dravalix.presentation.view.visitor
         private const string m_listColumn = "TDS_NAME/120/true,TDS_SOCIALID/120/true,TDS_LOCATION/120/true,TDS_VISITOR_COMPANY/120/true,TDS_VISITOR_INFO/120/true,TDS_ACCESSGROUP/120/true,TDS_VISIT_BRANCH/120/true,TDS_VISIT_DEPARTMENT/120/true,TDS_VISIT_PERSON/120/true,TDS_VISIT_PURPOSE/120/true,TDS_FINGERPRINT_COUNT/120/true,TDS_CARD_COUNT/120/true";
         private dravalix.controls.ContextPopup m_lstMenu;
         private ColumnInfos m_colLst;
-        private LogManager log = new LogManager(LogType.LOGIN);
+        private LogManager log = new LogManager(LogType.Manager);
         private ucListMenuPopup ctmPopup;
         private ImageList m_imglst;
-        private LogManager udb_log = new LogManager(LogType.UDB);
+        private LogManager udb_log = new LogManager(LogType.Database);
         private LoadingCircle m_loadingCircle;
         private Panel pnlTop;
         private PictureBoxEx btnShwoSlideMenu;
@@ -143,7 +143,7 @@ namespace dravalix.presentation.view.visitor
                         par.Add(this.lsvVisitor.Items[i].SubItems[1].Text, "");
                     }
                 }
-                DeleteConfirmFm fm = new DeleteConfirmFm(MainClassType.VISITOR, par);
+                DeleteConfirmFm fm = new DeleteConfirmFm(MainClassType.Visitor, par);
                 // Rows are removed only for IDs the dialog reports as deleted.
                 fm.onDelete += new DeleteConfirmFm.DeleteDelegate(this.dletefm_onDelete);
                 fm.ShowDialog();
@@ -164,7 +164,7 @@ namespace dravalix.presentation.view.visitor
 
         private void btnHome_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.HOME, SubClassType.NONE);
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
 
         private void btnMethodSearch_Click(object sender, EventArgs e)
@@ -209,7 +209,7 @@ namespace dravalix.presentation.view.visitor
         private void btnSearchAuthMethod_Click(object sender, EventArgs e)
         {
             SearchAuthTypeFm fm = new SearchAuthTypeFm {
-                JobType = JOB.USER_MOD
+                JobType = JOB.MODIFY
             };
             fm.ShowDialog();
         }
@@ -372,7 +372,7 @@ namespace dravalix.presentation.view.visitor
             // paging it must be a loaded row.
             if ((this.lsvVisitor.Paging || (this.lsvVisitor.Items.IndexOfKey(uid.ToString()) >= 0)) && (uid >= 0))
             {
-                InfoVisitorFm fm = new InfoVisitorFm(JOB.USER_MOD);
+                InfoVisitorFm fm = new InfoVisitorFm(JOB.MODIFY);
                 fm.onUpdate += new InfoVisitorFm.UpdateDelegate(this.upDlg_onUpdate);
                 fm.UserID = uid;
                 fm.ShowDialog();
@@ -872,11 +872,11 @@ namespace dravalix.presentation.view.visitor
                     // of the four code columns is meant.
                     if (((long) col == 0x5f5L) && (code == Common.GetCode(this.lsvVisitor.Items[i].SubItems[index].Text)))
                     {
-                        if ((job == JOB.ADD) || (job == JOB.USER_MOD))
+                        if ((job == JOB.ADD) || (job == JOB.MODIFY))
                         {
                             this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", code, name);
                         }
-                        else if (job == JOB.DEL)
+                        else if (job == JOB.DELETE)
                         {
                             // A deleted code is shown as "****" with a placeholder text, so the
                             // stale name does not stay on screen.
@@ -900,11 +900,11 @@ namespace dravalix.presentation.view.visitor
                     index++;
                     if (((long) col == 0x550L) && (code == Common.GetCode(this.lsvVisitor.Items[i].SubItems[index].Text)))
                     {
-                        if ((job == JOB.ADD) || (job == JOB.USER_MOD))
+                        if ((job == JOB.ADD) || (job == JOB.MODIFY))
                         {
                             this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", code, name);
                         }
-                        else if (job == JOB.DEL)
+                        else if (job == JOB.DELETE)
                         {
                             this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique) 0x41fL));
                         }
@@ -916,11 +916,11 @@ namespace dravalix.presentation.view.visitor
                     index++;
                     if (((long) col == 0x541L) && (code == Common.GetCode(this.lsvVisitor.Items[i].SubItems[index].Text)))
                     {
-                        if ((job == JOB.ADD) || (job == JOB.USER_MOD))
+                        if ((job == JOB.ADD) || (job == JOB.MODIFY))
                         {
                             this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", code, name);
                         }
-                        else if (job == JOB.DEL)
+                        else if (job == JOB.DELETE)
                         {
                             this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique) 0x41fL));
                         }
@@ -932,11 +932,11 @@ namespace dravalix.presentation.view.visitor
                     index++;
                     if (((long) col == 0x546L) && (code == Common.GetCode(this.lsvVisitor.Items[i].SubItems[index].Text)))
                     {
-                        if ((job == JOB.ADD) || (job == JOB.USER_MOD))
+                        if ((job == JOB.ADD) || (job == JOB.MODIFY))
                         {
                             this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", code, name);
                         }
-                        else if (job == JOB.DEL)
+                        else if (job == JOB.DELETE)
                         {
                             this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique) 0x41fL));
                         }
@@ -1079,7 +1079,7 @@ namespace dravalix.presentation.view.visitor
                 int id = Convert.ToInt32(this.lsvVisitor.SelectedItems[0].SubItems[1].Text);
                 if (id >= 0)
                 {
-                    InfoVisitorFm fm = new InfoVisitorFm(JOB.USER_MOD);
+                    InfoVisitorFm fm = new InfoVisitorFm(JOB.MODIFY);
                     fm.onUpdate += new InfoVisitorFm.UpdateDelegate(this.upDlg_onUpdate);
                     fm.UserID = id;
                     fm.ShowDialog();
@@ -1482,11 +1482,11 @@ namespace dravalix.presentation.view.visitor
             {
                 this.ChangeBlacklistWithID(id);
             }
-            else if (info == JOB.USER_MOD)
+            else if (info == JOB.MODIFY)
             {
                 this.ModifyViewItemWithID(id, true);
             }
-            else if (info == JOB.DEL)
+            else if (info == JOB.DELETE)
             {
                 this.DeleteViewItemWithID(id);
             }

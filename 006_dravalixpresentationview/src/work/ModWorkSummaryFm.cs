@@ -215,11 +215,11 @@ namespace dravalix.presentation.view.work
 			m_strLastSearchDate = strSumDate;
 
 			// 사용자의 관리 권한을 확인하여 Where 조건에 추가
-			if (SystemConfig.LogonInfo.auth.mgrScope == (byte)Auth.TotalVisit)
+			if (SystemConfig.LogonInfo.auth.mgrScope == 2)
 			{
 				strSumDate = "";
 			}
-			else if (SystemConfig.LogonInfo.auth.mgrScope == (byte)Auth.BranchVisit)
+			else if (SystemConfig.LogonInfo.auth.mgrScope == 1)
 			{
 				strSumDate = string.Format (" and (C_OfficeCode = '{0}' or C_OfficeCode = '{1}')", "****", SystemConfig.LogonInfo.cOffice);
 			}
@@ -306,51 +306,51 @@ namespace dravalix.presentation.view.work
 											     * Server에서는 Align을 맞춰서 반환한다. 즉, len(L1)=4, len(D1)=16
 											     */
 			byte result = SocketManager.UDBClient.dbFetchRead("wWorkSummary", 36, strQuery, 
-				"L_UID", UDBClient.DefColType.COL_LONGINT, pL_UID , pL_UID.Length, pL_ValueLen,
-				"C_Name", UDBClient.DefColType.COL_VARCHAR, pC_Name, pC_Name.Length, pC_NameLen,
-				"C_Unique", UDBClient.DefColType.COL_VARCHAR, pC_Unique, pC_Unique.Length, pC_UniqueLen,
-				"C_OfficeCode", UDBClient.DefColType.COL_VARCHAR, pC_OfficeCode, pC_OfficeCode.Length, pC_OfficeCodeLen,
-				"C_OfficeName", UDBClient.DefColType.COL_VARCHAR, pC_OfficeName, pC_OfficeName.Length, pC_OfficeNameLen,
-				"C_PostCode", UDBClient.DefColType.COL_VARCHAR, pC_PostCode, pC_PostCode.Length, pC_PostCodeLen,
-				"C_PostName", UDBClient.DefColType.COL_VARCHAR, pC_PostName, pC_PostName.Length, pC_PostNameLen,
-				"C_StaffCode", UDBClient.DefColType.COL_VARCHAR, pC_StaffCode, pC_StaffCode.Length, pC_StaffCodeLen,
-				"C_StaffName", UDBClient.DefColType.COL_VARCHAR, pC_StaffName, pC_StaffName.Length, pC_StaffNameLen,
+				"L_UID", UDBClient.DefColType.COL_LONG, pL_UID , pL_UID.Length, pL_ValueLen,
+				"C_Name", UDBClient.DefColType.COL_VCHAR, pC_Name, pC_Name.Length, pC_NameLen,
+				"C_Unique", UDBClient.DefColType.COL_VCHAR, pC_Unique, pC_Unique.Length, pC_UniqueLen,
+				"C_OfficeCode", UDBClient.DefColType.COL_VCHAR, pC_OfficeCode, pC_OfficeCode.Length, pC_OfficeCodeLen,
+				"C_OfficeName", UDBClient.DefColType.COL_CHAR, pC_OfficeName, pC_OfficeName.Length, pC_OfficeNameLen,
+				"C_PostCode", UDBClient.DefColType.COL_CHAR, pC_PostCode, pC_PostCode.Length, pC_PostCodeLen,
+				"C_PostName", UDBClient.DefColType.COL_CHAR, pC_PostName, pC_PostName.Length, pC_PostNameLen,
+				"C_StaffCode", UDBClient.DefColType.COL_CHAR, pC_StaffCode, pC_StaffCode.Length, pC_StaffCodeLen,
+				"C_StaffName", UDBClient.DefColType.COL_CHAR, pC_StaffName, pC_StaffName.Length, pC_StaffNameLen,
 				"C_WorkCode", UDBClient.DefColType.COL_CHAR, pC_WorkCode, pC_WorkCode.Length, pC_WorkCodeLen,
-				"C_WorkName", UDBClient.DefColType.COL_VARCHAR, pC_WorkName, pC_WorkName.Length, pC_WorkNameLen,
+				"C_WorkName", UDBClient.DefColType.COL_VCHAR, pC_WorkName, pC_WorkName.Length, pC_WorkNameLen,
 				"C_Period1", UDBClient.DefColType.COL_CHAR, pC_Period1, pC_Period1.Length, pC_Period1Len,
 				"C_Period2", UDBClient.DefColType.COL_CHAR, pC_Period2, pC_Period2.Length, pC_Period2Len,
-				"L_LateTime", UDBClient.DefColType.COL_LONGINT, pL_LateTime, pbyListSize, pL_ValueLen,
-				"L_LackTime", UDBClient.DefColType.COL_LONGINT, pL_LackTime, pbyListSize, pL_ValueLen,
-				"L_ST1Late", UDBClient.DefColType.COL_LONGINT, pL_ST1Late, pbyListSize, pL_ValueLen,	
-				"L_ST1Lack", UDBClient.DefColType.COL_LONGINT, pL_ST1Lack, pbyListSize, pL_ValueLen,	
-				"L_ST1Time", UDBClient.DefColType.COL_LONGINT, pL_ST1Time, pbyListSize, pL_ValueLen,
-				"L_ST2Late", UDBClient.DefColType.COL_LONGINT, pL_ST2Late, pbyListSize, pL_ValueLen,	
-				"L_ST2Lack", UDBClient.DefColType.COL_LONGINT, pL_ST2Lack, pbyListSize, pL_ValueLen,	
-				"L_ST2Time", UDBClient.DefColType.COL_LONGINT, pL_ST2Time, pbyListSize, pL_ValueLen,
-				"L_ST3Late", UDBClient.DefColType.COL_LONGINT, pL_ST3Late, pbyListSize, pL_ValueLen,	
-				"L_ST3Lack", UDBClient.DefColType.COL_LONGINT, pL_ST3Lack, pbyListSize, pL_ValueLen,	
-				"L_ST3Time", UDBClient.DefColType.COL_LONGINT, pL_ST3Time, pbyListSize, pL_ValueLen,
-				"L_ST4Late", UDBClient.DefColType.COL_LONGINT, pL_ST4Late, pbyListSize, pL_ValueLen,	
-				"L_ST4Lack", UDBClient.DefColType.COL_LONGINT, pL_ST4Lack, pbyListSize, pL_ValueLen,	
-				"L_ST4Time", UDBClient.DefColType.COL_LONGINT, pL_ST4Time, pbyListSize, pL_ValueLen,
-				"L_ST5Late", UDBClient.DefColType.COL_LONGINT, pL_ST5Late, pbyListSize, pL_ValueLen,	
-				"L_ST5Lack", UDBClient.DefColType.COL_LONGINT, pL_ST5Lack, pbyListSize, pL_ValueLen,	
-				"L_ST5Time", UDBClient.DefColType.COL_LONGINT, pL_ST5Time, pbyListSize, pL_ValueLen,
-				"L_ST6Late", UDBClient.DefColType.COL_LONGINT, pL_ST6Late, pbyListSize, pL_ValueLen,	
-				"L_ST6Lack", UDBClient.DefColType.COL_LONGINT, pL_ST6Lack, pbyListSize, pL_ValueLen,	
-				"L_ST6Time", UDBClient.DefColType.COL_LONGINT, pL_ST6Time, pbyListSize, pL_ValueLen,
+				"L_LateTime", UDBClient.DefColType.COL_LONG, pL_LateTime, pbyListSize, pL_ValueLen,
+				"L_LackTime", UDBClient.DefColType.COL_LONG, pL_LackTime, pbyListSize, pL_ValueLen,
+				"L_ST1Late", UDBClient.DefColType.COL_LONG, pL_ST1Late, pbyListSize, pL_ValueLen,	
+				"L_ST1Lack", UDBClient.DefColType.COL_LONG, pL_ST1Lack, pbyListSize, pL_ValueLen,	
+				"L_ST1Time", UDBClient.DefColType.COL_LONG, pL_ST1Time, pbyListSize, pL_ValueLen,
+				"L_ST2Late", UDBClient.DefColType.COL_LONG, pL_ST2Late, pbyListSize, pL_ValueLen,	
+				"L_ST2Lack", UDBClient.DefColType.COL_LONG, pL_ST2Lack, pbyListSize, pL_ValueLen,	
+				"L_ST2Time", UDBClient.DefColType.COL_LONG, pL_ST2Time, pbyListSize, pL_ValueLen,
+				"L_ST3Late", UDBClient.DefColType.COL_LONG, pL_ST3Late, pbyListSize, pL_ValueLen,	
+				"L_ST3Lack", UDBClient.DefColType.COL_LONG, pL_ST3Lack, pbyListSize, pL_ValueLen,	
+				"L_ST3Time", UDBClient.DefColType.COL_LONG, pL_ST3Time, pbyListSize, pL_ValueLen,
+				"L_ST4Late", UDBClient.DefColType.COL_LONG, pL_ST4Late, pbyListSize, pL_ValueLen,	
+				"L_ST4Lack", UDBClient.DefColType.COL_LONG, pL_ST4Lack, pbyListSize, pL_ValueLen,	
+				"L_ST4Time", UDBClient.DefColType.COL_LONG, pL_ST4Time, pbyListSize, pL_ValueLen,
+				"L_ST5Late", UDBClient.DefColType.COL_LONG, pL_ST5Late, pbyListSize, pL_ValueLen,	
+				"L_ST5Lack", UDBClient.DefColType.COL_LONG, pL_ST5Lack, pbyListSize, pL_ValueLen,	
+				"L_ST5Time", UDBClient.DefColType.COL_LONG, pL_ST5Time, pbyListSize, pL_ValueLen,
+				"L_ST6Late", UDBClient.DefColType.COL_LONG, pL_ST6Late, pbyListSize, pL_ValueLen,	
+				"L_ST6Lack", UDBClient.DefColType.COL_LONG, pL_ST6Lack, pbyListSize, pL_ValueLen,	
+				"L_ST6Time", UDBClient.DefColType.COL_LONG, pL_ST6Time, pbyListSize, pL_ValueLen,
 				"D_PayMoney", UDBClient.DefColType.COL_DOUBLE, pD_PayMoney, pD_PayMoney.Length, pL_ValueLen,
-				"L_Modify", UDBClient.DefColType.COL_LONGINT, pL_Modify, pbyListSize, pL_ValueLen,
-				"C_Remark", UDBClient.DefColType.COL_VARCHAR, pC_Remark, pC_Remark.Length, pC_RemarkLen
+				"L_Modify", UDBClient.DefColType.COL_LONG, pL_Modify, pbyListSize, pL_ValueLen,
+				"C_Remark", UDBClient.DefColType.COL_CHAR, pC_Remark, pC_Remark.Length, pC_RemarkLen
 				);
 
 			// dbFetchRead already reports whether rows are pending, and each pass fetches the next
 			// row into the bound buffers. The loop stops on any other code. Only CMD_RESULT_ERROR
 			// is shown as a failure, so the rows already added stay in the grid.
-			while (result == (byte)UDBClient.UObjCommand.CMD_FETCH_VALUE)
+			while (result == (byte)UDBClient.DefRsp.RSP_OK)
 			{
 				result = SocketManager.UDBClient.dbFetchGet();
-				if (result == (byte)UDBClient.UObjCommand.CMD_FETCH_VALUE)
+				if (result == (byte)UDBClient.DefRsp.RSP_OK)
 				{
 					// 수신된 결과 변환
 					WorkSummary recData = new WorkSummary();
@@ -422,7 +422,7 @@ namespace dravalix.presentation.view.work
 				}
 			}
 
-			if (result == (byte)UDBClient.UObjCommand.CMD_RESULT_ERROR)
+			if (result == (byte)UDBClient.DefRsp.RSP_ERROR)
 			{
 				MessageBoxEx.Show("[FR:wWorkSummary] Fail to get Work_Summary.!!!");
 			}
@@ -482,7 +482,7 @@ namespace dravalix.presentation.view.work
 						strContent, userid, m_strLastSearchDate);
 
 					byte result = SocketManager.UDBClient.dbExecuteQuery(strQuery);
-					if (result == (byte)UDBClient.UObjCommand.CMD_RESULT_SUCCESS)
+					if (result == (byte)UDBClient.DefRsp.RSP_OK)
 					{
 						// Only the grid text marks the row as modified. colModify stays -1 when
 						// the layout never met the modify column.

@@ -424,7 +424,7 @@ namespace dravalix.presentation.view.work
 			{
 				//감사로그 DB에 기록 하기
 				DBFunction dbFunc = new DBFunction();
-				dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.EVENT_ADMIN, LOG.EVENT_ADMIN_WORKPROC, LOG.EVENT_SUCCESS, "", period1+period2);
+				dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_PROC_EMPLOYEE, LOG.PROC_APPLY, "", period1+period2);
 
 				if (SystemConfig.RemoteConfig.WorkLastProc == null) 
                 { 
@@ -437,7 +437,7 @@ namespace dravalix.presentation.view.work
 					SystemConfig.ServerConfig.TNA.wLastResultDate = period2;
 					SocketManager.UDBClient.dbRecordUpdate("wWorkConfig", 1, "", new object[]
 					{"C_LastResultDate",
-						dravalix.socket.client.UDBClient.DefColType.STRING,
+						dravalix.socket.client.UDBClient.DefColType.COL_CHAR,
 						SystemConfig.ServerConfig.TNA.wLastResultDate,
 						Common.GetLength( SystemConfig.ServerConfig.TNA.wLastResultDate )
 					});

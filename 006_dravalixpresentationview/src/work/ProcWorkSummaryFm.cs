@@ -25,7 +25,7 @@ namespace dravalix.presentation.view.work
             cbbWeek.Items.Add("5");
 
             //집계 타입에 따라
-            if (SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_MONTH)
+            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Month)
             { //월별집계
                 // The week box is enabled only for the two weekly period types.
                 if (this.lblWeek.Enabled == true)
@@ -37,8 +37,8 @@ namespace dravalix.presentation.view.work
                     cbbWeek.Enabled = false;
                 }
             }
-            else if (SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_WEEK1 ||
-                SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_WEEK2
+            else if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Week ||
+                SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Half
                 )
             { //주간
                 if (this.lblWeek.Enabled == false)
@@ -90,7 +90,7 @@ namespace dravalix.presentation.view.work
             }
             catch
             { }
-            if (SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_WEEK1)
+            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Week)
             {
                 iWeek7LastSumWeek++;
                 // Restart at week 1 when past the fifth week, or when the day after the last end
@@ -101,7 +101,7 @@ namespace dravalix.presentation.view.work
                 }
                 cbbWeek.SelectedIndex = iWeek7LastSumWeek - 1;
             }
-            else if (SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_WEEK2)
+            else if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Half)
             {
                 // The 14-day cycle steps two weeks: week 3 becomes 5, while week 4 becomes 6 and
                 // wraps to 1.
@@ -211,14 +211,14 @@ namespace dravalix.presentation.view.work
             WorkUtil _WorkUtil = new dravalix.common.work.WorkUtil();
 
             // 기간 SummerPeriodType설정에 따라 0:월별 1:주별(주기7) 2: 주별(주기14)
-            if (SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_WEEK1)
+            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Week)
             { //주별 주기 7일
                 dtpStart.Value = _WorkUtil.GetDateWithDayOfWeek(iYear, iMonth, (cbbWeek.SelectedIndex + 1), SystemConfig.ServerConfig.TNA.sumStartDay);
                 // The end is the start plus 6, so the period covers 7 days inclusive. The 14-day
                 // cycle below uses plus 13.
                 dtpEnd.Value = dtpStart.Value.AddDays(6);
             }
-            else if (SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_WEEK2)
+            else if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Half)
             { //주별 주기 14일
                 dtpStart.Value = _WorkUtil.GetDateWithDayOfWeek(iYear, iMonth, (cbbWeek.SelectedIndex + 1), SystemConfig.ServerConfig.TNA.sumStartDay);
                 dtpEnd.Value = dtpStart.Value.AddDays(13);
@@ -258,7 +258,7 @@ namespace dravalix.presentation.view.work
                 return;
             }
             String strSummaryID;
-            if (SystemConfig.ServerConfig.TNA.sumPeriodType == SUMMER_PERIOD_TYPE.SUM_PERIOD_TYPE_MONTH)
+            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Month)
             {
                 // The ID is the picker's yyyyMM plus 99 for a month, or 9 and the week number for
                 // a week. For example, month 03 and week 2 end in 0392.
@@ -326,7 +326,7 @@ namespace dravalix.presentation.view.work
             if (bRes)
             {
                 DBFunction dbFunction = new DBFunction();
-                dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.LC_WORK, LOG.LSC_WORKSEEALLEMPLOYEE, LOG.LTR_LOGTP_CONFIG, "", startDate + endDate);
+                dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_PROC_SUMMARY, LOG.PROC_APPLY, "", startDate + endDate);
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ML201104291414013363), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 if (SystemConfig.RemoteConfig.WorkLastProc == null)
@@ -344,10 +344,10 @@ namespace dravalix.presentation.view.work
                     SystemConfig.ServerConfig.TNA.wLastSumWeek = cbbWeek.SelectedIndex + 1;
 
                     SocketManager.UDBClient.dbRecordUpdate("wWorkConfig",
-                        UpdateMode.HWHERE,
+                        2,
                         "",
-                        "C_LastSumDate", UDBClient.DefColType.DEF_COLTYPE_STR, SystemConfig.ServerConfig.TNA.wLastSumDate, Common.GetLength(SystemConfig.ServerConfig.TNA.wLastSumDate),
-                        "L_LastSumWeek", UDBClient.DefColType.DEF_COLTYPE_INT, SystemConfig.ServerConfig.TNA.wLastSumWeek, Common.GetLength(SystemConfig.ServerConfig.TNA.wLastSumWeek));
+                        "C_LastSumDate", UDBClient.DefColType.COL_CHAR, SystemConfig.ServerConfig.TNA.wLastSumDate, Common.GetLength(SystemConfig.ServerConfig.TNA.wLastSumDate),
+                        "L_LastSumWeek", UDBClient.DefColType.COL_LONG, SystemConfig.ServerConfig.TNA.wLastSumWeek, Common.GetLength(SystemConfig.ServerConfig.TNA.wLastSumWeek));
                 }
             }
             else

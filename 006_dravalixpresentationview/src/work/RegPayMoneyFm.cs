@@ -52,7 +52,7 @@ namespace dravalix.presentation.view.work
         private ColorButton btnDelete;
         private ColorButton btnModify;
         private ColorButton btnRegistry;
-        private LogManager log = new LogManager(LogType.ApplicationData);
+        private LogManager log = new LogManager(LogType.Manager);
 
         public RegPayMoneyFm()
         {
@@ -93,7 +93,7 @@ namespace dravalix.presentation.view.work
                     // Employees that use this code are moved to "****" before the item row is
                     // deleted. That way no employee row is left pointing at a missing code if both
                     // writes are committed.
-                    byte res = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strCondi, new object[] { "C_Money", UDBClient.DefColType.VarChar, "****", Common.GetLength("****") });
+                    byte res = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strCondi, new object[] { "C_Money", UDBClient.DefColType.COL_CHAR, "****", Common.GetLength("****") });
                     if (res != 0)
                     {
                         this.log.Error("[U:tEmploye] Fail to Delete Money");
@@ -119,9 +119,9 @@ namespace dravalix.presentation.view.work
                         DBFunction function = new DBFunction();
                         // The audit entry and the broadcast are sent only after the commit, so
                         // other clients never hear of a change that was rolled back.
-                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.savetype27, LOG.record2, LOG.delete, this.txtCode.Text, "");
+                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_DELETE, this.txtCode.Text, "");
                         SocketFunction function2 = new SocketFunction();
-                        function2.BroadcastClientModify(JOB.ModiMoneyItem, JOB.dbDelete, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+                        function2.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.DELETE, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
                     }
                     else
                     {
@@ -152,7 +152,7 @@ namespace dravalix.presentation.view.work
                         // The count 8 must match the number of name/type/value/length groups that
                         // follow. The code column is not in the list because the where clause
                         // selects the row by it.
-                        byte res = SocketManager.UDBClient.dbRecordUpdate("tMoney", 8, strCondi, new object[] { "c_name", UDBClient.DefColType.Char, this.txtName.Text, Common.GetLength(this.txtName.Text), "L_PayUnit", UDBClient.DefColType.Int32, this.mi.PayUnit, 4, "D_WT1Money", UDBClient.DefColType.Double, this.mi.WT1, 8, "D_WT2Money", UDBClient.DefColType.Double, this.mi.WT2, 8, "D_WT3Money", UDBClient.DefColType.Double, this.mi.WT3, 8, "D_WT4Money", UDBClient.DefColType.Double, this.mi.WT4, 8, "D_WT5Money", UDBClient.DefColType.Double, this.mi.WT5, 8, "D_WT6Money", UDBClient.DefColType.Double, this.mi.WT6, 8 });
+                        byte res = SocketManager.UDBClient.dbRecordUpdate("tMoney", 8, strCondi, new object[] { "c_name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text), "L_PayUnit", UDBClient.DefColType.COL_LONG, this.mi.PayUnit, 4, "D_WT1Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT1, 8, "D_WT2Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT2, 8, "D_WT3Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT3, 8, "D_WT4Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT4, 8, "D_WT5Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT5, 8, "D_WT6Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT6, 8 });
                         if (res == 0)
                         {
                             // Only the name column is shown, so only the name needs updating in
@@ -166,9 +166,9 @@ namespace dravalix.presentation.view.work
                             // freshly built mi.
                             SystemConfig.WorkMoneyInfo.Update(o);
                             DBFunction function = new DBFunction();
-                            function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.savetype27, LOG.record2, LOG.update, this.txtCode.Text, "");
+                            function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_MODIFY, this.txtCode.Text, "");
                             SocketFunction function2 = new SocketFunction();
-                            function2.BroadcastClientModify(JOB.ModiMoneyItem, JOB.dbUpdate, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+                            function2.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.MODIFY, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
                         }
                         else
                         {
@@ -195,7 +195,7 @@ namespace dravalix.presentation.view.work
                 {
                     // The count 9 must match the groups that follow. Here c_code is written as
                     // well, because this call creates the row.
-                    byte res = SocketManager.UDBClient.dbRecordWrite("tMoney", 9, new object[] { "c_code", UDBClient.DefColType.Char, this.txtCode.Text, Common.GetLength(this.txtCode.Text), "c_name", UDBClient.DefColType.Char, this.txtName.Text, Common.GetLength(this.txtName.Text), "L_PayUnit", UDBClient.DefColType.Int32, this.mi.PayUnit, 8, "D_WT1Money", UDBClient.DefColType.Double, this.mi.WT1, 8, "D_WT2Money", UDBClient.DefColType.Double, this.mi.WT2, 8, "D_WT3Money", UDBClient.DefColType.Double, this.mi.WT3, 8, "D_WT4Money", UDBClient.DefColType.Double, this.mi.WT4, 8, "D_WT5Money", UDBClient.DefColType.Double, this.mi.WT5, 8, "D_WT6Money", UDBClient.DefColType.Double, this.mi.WT6, 8 });
+                    byte res = SocketManager.UDBClient.dbRecordWrite("tMoney", 9, new object[] { "c_code", UDBClient.DefColType.COL_CHAR, this.txtCode.Text, Common.GetLength(this.txtCode.Text), "c_name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text), "L_PayUnit", UDBClient.DefColType.COL_LONG, this.mi.PayUnit, 8, "D_WT1Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT1, 8, "D_WT2Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT2, 8, "D_WT3Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT3, 8, "D_WT4Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT4, 8, "D_WT5Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT5, 8, "D_WT6Money", UDBClient.DefColType.COL_DOUBLE, this.mi.WT6, 8 });
                     if (res == 0)
                     {
                         ListViewItem item = new ListViewItem(this.txtCode.Text);
@@ -207,9 +207,9 @@ namespace dravalix.presentation.view.work
                         o.ExInfo = this.mi;
                         SystemConfig.WorkMoneyInfo.Add(o);
                         DBFunction function = new DBFunction();
-                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.savetype27, LOG.record2, LOG.add, this.txtCode.Text, "");
+                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_INSERT, this.txtCode.Text, "");
                         SocketFunction function2 = new SocketFunction();
-                        function2.BroadcastClientModify(JOB.ModiMoneyItem, JOB.add, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+                        function2.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.ADD, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
                     }
                     else
                     {
@@ -555,7 +555,7 @@ namespace dravalix.presentation.view.work
             this.lblWorkTime1.Size = new System.Drawing.Size(0x66, 0x10);
             this.lblWorkTime1.TabIndex = 1;
             this.lblWorkTime1.Text = "#기본 근무";
-            this.txtMoney6.AllowedChar = TextBoxEx.AllowedCharType.AlowedNumber;
+            this.txtMoney6.AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMoney6.ExceptChar = null;
             this.txtMoney6.Location = new System.Drawing.Point(0x72, 0x9b);
             this.txtMoney6.MaxLength = 10;
@@ -566,7 +566,7 @@ namespace dravalix.presentation.view.work
             this.txtMoney6.TextAlign = HorizontalAlignment.Right;
             this.txtMoney6.WaterMarkColor = Color.Gray;
             this.txtMoney6.WaterMarkContensText = "";
-            this.txtMoney5.AllowedChar = TextBoxEx.AllowedCharType.AlowedNumber;
+            this.txtMoney5.AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMoney5.ExceptChar = null;
             this.txtMoney5.Location = new System.Drawing.Point(0x72, 0x80);
             this.txtMoney5.MaxLength = 10;
@@ -577,7 +577,7 @@ namespace dravalix.presentation.view.work
             this.txtMoney5.TextAlign = HorizontalAlignment.Right;
             this.txtMoney5.WaterMarkColor = Color.Gray;
             this.txtMoney5.WaterMarkContensText = "";
-            this.txtMoney4.AllowedChar = TextBoxEx.AllowedCharType.AlowedNumber;
+            this.txtMoney4.AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMoney4.ExceptChar = null;
             this.txtMoney4.Location = new System.Drawing.Point(0x72, 0x65);
             this.txtMoney4.MaxLength = 10;
@@ -588,7 +588,7 @@ namespace dravalix.presentation.view.work
             this.txtMoney4.TextAlign = HorizontalAlignment.Right;
             this.txtMoney4.WaterMarkColor = Color.Gray;
             this.txtMoney4.WaterMarkContensText = "";
-            this.txtMoney3.AllowedChar = TextBoxEx.AllowedCharType.AlowedNumber;
+            this.txtMoney3.AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMoney3.ExceptChar = null;
             this.txtMoney3.Location = new System.Drawing.Point(0x72, 0x4a);
             this.txtMoney3.MaxLength = 10;
@@ -599,7 +599,7 @@ namespace dravalix.presentation.view.work
             this.txtMoney3.TextAlign = HorizontalAlignment.Right;
             this.txtMoney3.WaterMarkColor = Color.Gray;
             this.txtMoney3.WaterMarkContensText = "";
-            this.txtMoney2.AllowedChar = TextBoxEx.AllowedCharType.AlowedNumber;
+            this.txtMoney2.AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMoney2.ExceptChar = null;
             this.txtMoney2.Location = new System.Drawing.Point(0x72, 0x2f);
             this.txtMoney2.MaxLength = 10;
@@ -610,7 +610,7 @@ namespace dravalix.presentation.view.work
             this.txtMoney2.TextAlign = HorizontalAlignment.Right;
             this.txtMoney2.WaterMarkColor = Color.Gray;
             this.txtMoney2.WaterMarkContensText = "";
-            this.txtMoney1.AllowedChar = TextBoxEx.AllowedCharType.AlowedNumber;
+            this.txtMoney1.AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMoney1.ExceptChar = null;
             this.txtMoney1.Location = new System.Drawing.Point(0x72, 20);
             this.txtMoney1.MaxLength = 10;
@@ -747,7 +747,7 @@ namespace dravalix.presentation.view.work
                 byte[] buffer17 = new byte[8];
                 byte[] buffer18 = new byte[4];
                 string strCondi = string.Format("where c_code = '{0}'", text.Replace("'", "''"));
-                byte res = SocketManager.UDBClient.dbRecordRead("tMoney", 7, strCondi, new object[] { "L_PayUnit", UDBClient.DefColType.Int32, buffer, buffer.Length, rWT1, "D_WT1Money", UDBClient.DefColType.Double, buffer11, 8, buffer4, "D_WT2Money", UDBClient.DefColType.Double, buffer12, 8, buffer6, "D_WT3Money", UDBClient.DefColType.Double, buffer13, 8, buffer8, "D_WT4Money", UDBClient.DefColType.Double, buffer14, 8, buffer10, "D_WT5Money", UDBClient.DefColType.Double, buffer15, 8, buffer16, "D_WT6Money", UDBClient.DefColType.Double, buffer17, 8, buffer18 });
+                byte res = SocketManager.UDBClient.dbRecordRead("tMoney", 7, strCondi, new object[] { "L_PayUnit", UDBClient.DefColType.COL_LONG, buffer, buffer.Length, rWT1, "D_WT1Money", UDBClient.DefColType.COL_DOUBLE, buffer11, 8, buffer4, "D_WT2Money", UDBClient.DefColType.COL_DOUBLE, buffer12, 8, buffer6, "D_WT3Money", UDBClient.DefColType.COL_DOUBLE, buffer13, 8, buffer8, "D_WT4Money", UDBClient.DefColType.COL_DOUBLE, buffer14, 8, buffer10, "D_WT5Money", UDBClient.DefColType.COL_DOUBLE, buffer15, 8, buffer16, "D_WT6Money", UDBClient.DefColType.COL_DOUBLE, buffer17, 8, buffer18 });
                 if (res == 0)
                 {
                     int num2 = BitConverter.ToInt32(buffer, 0);

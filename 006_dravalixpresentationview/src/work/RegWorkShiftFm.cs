@@ -83,7 +83,7 @@ namespace dravalix.presentation.view.work
         #endregion
 
         #region ATTRIBUTES.
-        private LogManager log         = new LogManager (LogType.FILE);
+        private LogManager log         = new LogManager (LogType.Manager);
         private ShiftData sd           = new ShiftData();
         private WorkUtil wUtil         = new WorkUtil();
         #endregion
@@ -732,89 +732,89 @@ namespace dravalix.presentation.view.work
             // count must equal the number of quadruples: 2 string columns, 9 scalar columns, 8
             // Range times, 4 Except flags, 10 Except times and 5 slots of 10 gives 83.
             byte result = SocketManager.UDBClient.dbRecordWrite("wWorkShift", 83, new object[] {
-                "C_Code", UDBClient.DefColType.DtString, this.txtCode.Text, Common.GetLength(this.txtCode.Text),
-                "C_Name", UDBClient.DefColType.DtString, this.txtName.Text, Common.GetLength(this.txtName.Text),
-                "L_InOutMode", UDBClient.DefColType.DtInteger, sd.InOutMode, lLen, 
-                "L_RangeTime1", UDBClient.DefColType.DtInteger, sd.RangeTime1, lLen, 
-                "L_RangeTime2", UDBClient.DefColType.DtInteger, sd.RangeTime2, lLen, 
-                "L_IgnoreAbsent", UDBClient.DefColType.DtInteger, sd.IgnoreAbsent, lLen, 
-                "L_MultiRange", UDBClient.DefColType.DtInteger, sd.MultiRange, lLen, 
-                "L_LateTime", UDBClient.DefColType.DtInteger, sd.LateTime, lLen, 
-                "L_LackTime", UDBClient.DefColType.DtInteger, sd.LackTime, lLen,
-                "L_AutoInTime", UDBClient.DefColType.DtInteger, sd.AutoInTime, lLen,
-                "L_AutoOutTime", UDBClient.DefColType.DtInteger, sd.AutoOutTime, lLen,
-                "L_Range1TM1", UDBClient.DefColType.DtInteger, sd.Range1TM1, lLen,
-                "L_Range1TM2", UDBClient.DefColType.DtInteger, sd.Range1TM2, lLen,
-                "L_Range2TM1", UDBClient.DefColType.DtInteger, sd.Range2TM1, lLen,
-                "L_Range2TM2", UDBClient.DefColType.DtInteger, sd.Range2TM2, lLen,
-                "L_Range3TM1", UDBClient.DefColType.DtInteger, sd.Range3TM1, lLen,
-                "L_Range3TM2", UDBClient.DefColType.DtInteger, sd.Range3TM2, lLen,
-                "L_Range4TM1", UDBClient.DefColType.DtInteger, sd.Range4TM1, lLen,
-                "L_Range4TM2", UDBClient.DefColType.DtInteger, sd.Range4TM2, lLen,
-                "L_ExceptExit", UDBClient.DefColType.DtInteger, sd.ExceptExit, lLen,
-                "L_ExceptRtnMode", UDBClient.DefColType.DtInteger, sd.ExceptRtnMode, lLen,
-                "L_ExceptOut", UDBClient.DefColType.DtInteger, sd.ExceptOut, lLen,
-                "L_ExceptInMode", UDBClient.DefColType.DtInteger, sd.ExceptInMode, lLen,
-                "L_Except1TM1", UDBClient.DefColType.DtInteger, sd.Except1TM1, lLen,
-                "L_Except1TM2", UDBClient.DefColType.DtInteger, sd.Except1TM2, lLen,
-                "L_Except2TM1", UDBClient.DefColType.DtInteger, sd.Except2TM1, lLen,
-                "L_Except2TM2", UDBClient.DefColType.DtInteger, sd.Except2TM2, lLen,
-                "L_Except3TM1", UDBClient.DefColType.DtInteger, sd.Except3TM1, lLen,
-                "L_Except3TM2", UDBClient.DefColType.DtInteger, sd.Except3TM2, lLen,
-                "L_Except4TM1", UDBClient.DefColType.DtInteger, sd.Except4TM1, lLen,
-                "L_Except4TM2", UDBClient.DefColType.DtInteger, sd.Except4TM2, lLen,
-                "L_Except5TM1", UDBClient.DefColType.DtInteger, sd.Except5TM1, lLen,
-                "L_Except5TM2", UDBClient.DefColType.DtInteger, sd.Except5TM2, lLen,
-                "L_SF1Work", UDBClient.DefColType.DtInteger, sd.SF1.Work, lLen,
-                "L_SF1Type", UDBClient.DefColType.DtInteger, sd.SF1.Type, lLen,
-                "L_SF1Time1", UDBClient.DefColType.DtInteger, sd.SF1.Time1, lLen,
-                "L_SF1Time2", UDBClient.DefColType.DtInteger, sd.SF1.Time2, lLen,
-                "L_SF1Range", UDBClient.DefColType.DtInteger, sd.SF1.Range, lLen,
-                "L_SF1AutoOut", UDBClient.DefColType.DtInteger, sd.SF1.AutoOut, lLen,
-                "L_SF1Unit", UDBClient.DefColType.DtInteger, sd.SF1.Unit, lLen,
-                "L_SF1Min", UDBClient.DefColType.DtInteger, sd.SF1.Min, lLen,
-                "L_SF1Max", UDBClient.DefColType.DtInteger, sd.SF1.Max, lLen,
-                "L_SF1Rate", UDBClient.DefColType.DtInteger, sd.SF1.Rate, lLen,
-                "L_SF2Work", UDBClient.DefColType.DtInteger, sd.SF2.Work, lLen,
-                "L_SF2Type", UDBClient.DefColType.DtInteger, sd.SF2.Type, lLen,
-                "L_SF2Time1", UDBClient.DefColType.DtInteger, sd.SF2.Time1, lLen,
-                "L_SF2Time2", UDBClient.DefColType.DtInteger, sd.SF2.Time2, lLen,
-                "L_SF2Range", UDBClient.DefColType.DtInteger, sd.SF2.Range, lLen,
-                "L_SF2AutoOut", UDBClient.DefColType.DtInteger, sd.SF2.AutoOut, lLen,
-                "L_SF2Unit", UDBClient.DefColType.DtInteger, sd.SF2.Unit, lLen,
-                "L_SF2Min", UDBClient.DefColType.DtInteger, sd.SF2.Min, lLen,
-                "L_SF2Max", UDBClient.DefColType.DtInteger, sd.SF2.Max, lLen,
-                "L_SF2Rate", UDBClient.DefColType.DtInteger, sd.SF2.Rate, lLen,
-                "L_SF3Work", UDBClient.DefColType.DtInteger, sd.SF3.Work, lLen,
-                "L_SF3Type", UDBClient.DefColType.DtInteger, sd.SF3.Type, lLen,
-                "L_SF3Time1", UDBClient.DefColType.DtInteger, sd.SF3.Time1, lLen,
-                "L_SF3Time2", UDBClient.DefColType.DtInteger, sd.SF3.Time2, lLen,
-                "L_SF3Range", UDBClient.DefColType.DtInteger, sd.SF3.Range, lLen,
-                "L_SF3AutoOut", UDBClient.DefColType.DtInteger, sd.SF3.AutoOut, lLen,
-                "L_SF3Unit", UDBClient.DefColType.DtInteger, sd.SF3.Unit, lLen,
-                "L_SF3Min", UDBClient.DefColType.DtInteger, sd.SF3.Min, lLen,
-                "L_SF3Max", UDBClient.DefColType.DtInteger, sd.SF3.Max, lLen,
-                "L_SF3Rate", UDBClient.DefColType.DtInteger, sd.SF3.Rate, lLen,
-                "L_SF4Work", UDBClient.DefColType.DtInteger, sd.SF4.Work, lLen,
-                "L_SF4Type", UDBClient.DefColType.DtInteger, sd.SF4.Type, lLen,
-                "L_SF4Time1", UDBClient.DefColType.DtInteger, sd.SF4.Time1, lLen,
-                "L_SF4Time2", UDBClient.DefColType.DtInteger, sd.SF4.Time2, lLen,
-                "L_SF4Range", UDBClient.DefColType.DtInteger, sd.SF4.Range, lLen,
-                "L_SF4AutoOut", UDBClient.DefColType.DtInteger, sd.SF4.AutoOut, lLen,
-                "L_SF4Unit", UDBClient.DefColType.DtInteger, sd.SF4.Unit, lLen,
-                "L_SF4Min", UDBClient.DefColType.DtInteger, sd.SF4.Min, lLen,
-                "L_SF4Max", UDBClient.DefColType.DtInteger, sd.SF4.Max, lLen,
-                "L_SF4Rate", UDBClient.DefColType.DtInteger, sd.SF4.Rate, lLen,
-                "L_SF5Work", UDBClient.DefColType.DtInteger, sd.SF5.Work, lLen,
-                "L_SF5Type", UDBClient.DefColType.DtInteger, sd.SF5.Type, lLen,
-                "L_SF5Time1", UDBClient.DefColType.DtInteger, sd.SF5.Time1, lLen,
-                "L_SF5Time2", UDBClient.DefColType.DtInteger, sd.SF5.Time2, lLen,
-                "L_SF5Range", UDBClient.DefColType.DtInteger, sd.SF5.Range, lLen,
-                "L_SF5AutoOut", UDBClient.DefColType.DtInteger, sd.SF5.AutoOut, lLen,
-                "L_SF5Unit", UDBClient.DefColType.DtInteger, sd.SF5.Unit, lLen,
-                "L_SF5Min", UDBClient.DefColType.DtInteger, sd.SF5.Min, lLen,
-                "L_SF5Max", UDBClient.DefColType.DtInteger, sd.SF5.Max, lLen,
-                "L_SF5Rate", UDBClient.DefColType.DtInteger, sd.SF5.Rate, lLen
+                "C_Code", UDBClient.DefColType.COL_CHAR, this.txtCode.Text, Common.GetLength(this.txtCode.Text),
+                "C_Name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text),
+                "L_InOutMode", UDBClient.DefColType.COL_LONG, sd.InOutMode, lLen, 
+                "L_RangeTime1", UDBClient.DefColType.COL_LONG, sd.RangeTime1, lLen, 
+                "L_RangeTime2", UDBClient.DefColType.COL_LONG, sd.RangeTime2, lLen, 
+                "L_IgnoreAbsent", UDBClient.DefColType.COL_LONG, sd.IgnoreAbsent, lLen, 
+                "L_MultiRange", UDBClient.DefColType.COL_LONG, sd.MultiRange, lLen, 
+                "L_LateTime", UDBClient.DefColType.COL_LONG, sd.LateTime, lLen, 
+                "L_LackTime", UDBClient.DefColType.COL_LONG, sd.LackTime, lLen,
+                "L_AutoInTime", UDBClient.DefColType.COL_LONG, sd.AutoInTime, lLen,
+                "L_AutoOutTime", UDBClient.DefColType.COL_LONG, sd.AutoOutTime, lLen,
+                "L_Range1TM1", UDBClient.DefColType.COL_LONG, sd.Range1TM1, lLen,
+                "L_Range1TM2", UDBClient.DefColType.COL_LONG, sd.Range1TM2, lLen,
+                "L_Range2TM1", UDBClient.DefColType.COL_LONG, sd.Range2TM1, lLen,
+                "L_Range2TM2", UDBClient.DefColType.COL_LONG, sd.Range2TM2, lLen,
+                "L_Range3TM1", UDBClient.DefColType.COL_LONG, sd.Range3TM1, lLen,
+                "L_Range3TM2", UDBClient.DefColType.COL_LONG, sd.Range3TM2, lLen,
+                "L_Range4TM1", UDBClient.DefColType.COL_LONG, sd.Range4TM1, lLen,
+                "L_Range4TM2", UDBClient.DefColType.COL_LONG, sd.Range4TM2, lLen,
+                "L_ExceptExit", UDBClient.DefColType.COL_LONG, sd.ExceptExit, lLen,
+                "L_ExceptRtnMode", UDBClient.DefColType.COL_LONG, sd.ExceptRtnMode, lLen,
+                "L_ExceptOut", UDBClient.DefColType.COL_LONG, sd.ExceptOut, lLen,
+                "L_ExceptInMode", UDBClient.DefColType.COL_LONG, sd.ExceptInMode, lLen,
+                "L_Except1TM1", UDBClient.DefColType.COL_LONG, sd.Except1TM1, lLen,
+                "L_Except1TM2", UDBClient.DefColType.COL_LONG, sd.Except1TM2, lLen,
+                "L_Except2TM1", UDBClient.DefColType.COL_LONG, sd.Except2TM1, lLen,
+                "L_Except2TM2", UDBClient.DefColType.COL_LONG, sd.Except2TM2, lLen,
+                "L_Except3TM1", UDBClient.DefColType.COL_LONG, sd.Except3TM1, lLen,
+                "L_Except3TM2", UDBClient.DefColType.COL_LONG, sd.Except3TM2, lLen,
+                "L_Except4TM1", UDBClient.DefColType.COL_LONG, sd.Except4TM1, lLen,
+                "L_Except4TM2", UDBClient.DefColType.COL_LONG, sd.Except4TM2, lLen,
+                "L_Except5TM1", UDBClient.DefColType.COL_LONG, sd.Except5TM1, lLen,
+                "L_Except5TM2", UDBClient.DefColType.COL_LONG, sd.Except5TM2, lLen,
+                "L_SF1Work", UDBClient.DefColType.COL_LONG, sd.SF1.Work, lLen,
+                "L_SF1Type", UDBClient.DefColType.COL_LONG, sd.SF1.Type, lLen,
+                "L_SF1Time1", UDBClient.DefColType.COL_LONG, sd.SF1.Time1, lLen,
+                "L_SF1Time2", UDBClient.DefColType.COL_LONG, sd.SF1.Time2, lLen,
+                "L_SF1Range", UDBClient.DefColType.COL_LONG, sd.SF1.Range, lLen,
+                "L_SF1AutoOut", UDBClient.DefColType.COL_LONG, sd.SF1.AutoOut, lLen,
+                "L_SF1Unit", UDBClient.DefColType.COL_LONG, sd.SF1.Unit, lLen,
+                "L_SF1Min", UDBClient.DefColType.COL_LONG, sd.SF1.Min, lLen,
+                "L_SF1Max", UDBClient.DefColType.COL_LONG, sd.SF1.Max, lLen,
+                "L_SF1Rate", UDBClient.DefColType.COL_LONG, sd.SF1.Rate, lLen,
+                "L_SF2Work", UDBClient.DefColType.COL_LONG, sd.SF2.Work, lLen,
+                "L_SF2Type", UDBClient.DefColType.COL_LONG, sd.SF2.Type, lLen,
+                "L_SF2Time1", UDBClient.DefColType.COL_LONG, sd.SF2.Time1, lLen,
+                "L_SF2Time2", UDBClient.DefColType.COL_LONG, sd.SF2.Time2, lLen,
+                "L_SF2Range", UDBClient.DefColType.COL_LONG, sd.SF2.Range, lLen,
+                "L_SF2AutoOut", UDBClient.DefColType.COL_LONG, sd.SF2.AutoOut, lLen,
+                "L_SF2Unit", UDBClient.DefColType.COL_LONG, sd.SF2.Unit, lLen,
+                "L_SF2Min", UDBClient.DefColType.COL_LONG, sd.SF2.Min, lLen,
+                "L_SF2Max", UDBClient.DefColType.COL_LONG, sd.SF2.Max, lLen,
+                "L_SF2Rate", UDBClient.DefColType.COL_LONG, sd.SF2.Rate, lLen,
+                "L_SF3Work", UDBClient.DefColType.COL_LONG, sd.SF3.Work, lLen,
+                "L_SF3Type", UDBClient.DefColType.COL_LONG, sd.SF3.Type, lLen,
+                "L_SF3Time1", UDBClient.DefColType.COL_LONG, sd.SF3.Time1, lLen,
+                "L_SF3Time2", UDBClient.DefColType.COL_LONG, sd.SF3.Time2, lLen,
+                "L_SF3Range", UDBClient.DefColType.COL_LONG, sd.SF3.Range, lLen,
+                "L_SF3AutoOut", UDBClient.DefColType.COL_LONG, sd.SF3.AutoOut, lLen,
+                "L_SF3Unit", UDBClient.DefColType.COL_LONG, sd.SF3.Unit, lLen,
+                "L_SF3Min", UDBClient.DefColType.COL_LONG, sd.SF3.Min, lLen,
+                "L_SF3Max", UDBClient.DefColType.COL_LONG, sd.SF3.Max, lLen,
+                "L_SF3Rate", UDBClient.DefColType.COL_LONG, sd.SF3.Rate, lLen,
+                "L_SF4Work", UDBClient.DefColType.COL_LONG, sd.SF4.Work, lLen,
+                "L_SF4Type", UDBClient.DefColType.COL_LONG, sd.SF4.Type, lLen,
+                "L_SF4Time1", UDBClient.DefColType.COL_LONG, sd.SF4.Time1, lLen,
+                "L_SF4Time2", UDBClient.DefColType.COL_LONG, sd.SF4.Time2, lLen,
+                "L_SF4Range", UDBClient.DefColType.COL_LONG, sd.SF4.Range, lLen,
+                "L_SF4AutoOut", UDBClient.DefColType.COL_LONG, sd.SF4.AutoOut, lLen,
+                "L_SF4Unit", UDBClient.DefColType.COL_LONG, sd.SF4.Unit, lLen,
+                "L_SF4Min", UDBClient.DefColType.COL_LONG, sd.SF4.Min, lLen,
+                "L_SF4Max", UDBClient.DefColType.COL_LONG, sd.SF4.Max, lLen,
+                "L_SF4Rate", UDBClient.DefColType.COL_LONG, sd.SF4.Rate, lLen,
+                "L_SF5Work", UDBClient.DefColType.COL_LONG, sd.SF5.Work, lLen,
+                "L_SF5Type", UDBClient.DefColType.COL_LONG, sd.SF5.Type, lLen,
+                "L_SF5Time1", UDBClient.DefColType.COL_LONG, sd.SF5.Time1, lLen,
+                "L_SF5Time2", UDBClient.DefColType.COL_LONG, sd.SF5.Time2, lLen,
+                "L_SF5Range", UDBClient.DefColType.COL_LONG, sd.SF5.Range, lLen,
+                "L_SF5AutoOut", UDBClient.DefColType.COL_LONG, sd.SF5.AutoOut, lLen,
+                "L_SF5Unit", UDBClient.DefColType.COL_LONG, sd.SF5.Unit, lLen,
+                "L_SF5Min", UDBClient.DefColType.COL_LONG, sd.SF5.Min, lLen,
+                "L_SF5Max", UDBClient.DefColType.COL_LONG, sd.SF5.Max, lLen,
+                "L_SF5Rate", UDBClient.DefColType.COL_LONG, sd.SF5.Rate, lLen
                 });
             if ( result == 0 )
             {
@@ -826,7 +826,7 @@ namespace dravalix.presentation.view.work
 
                 //Logger
                 DBFunction f = new DBFunction ();
-                f.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Configuration, LOG.workshift, LOG.INSERT, this.txtCode.Text);
+                f.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SHIFTCONFIG, LOG.PROC_INSERT, this.txtCode.Text);
 
                 //add config
                 CodeName name = new CodeName();
@@ -838,7 +838,7 @@ namespace dravalix.presentation.view.work
                 SocketFunction sf = new SocketFunction();
                 // Broadcast after the local cache update, so this client already holds the entry
                 // when others are told.
-                sf.BroadcastClientModify( JOB.ShiftName, JOB.CLIENT_ADD, this.txtCode.Text );
+                sf.BroadcastClientModify( JOB.JOB_TNAWORKSHIFT, JOB.ADD, this.txtCode.Text );
                 MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.msg6440 ), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information); //"정상적으로 등록 하였습니다!"
             }
             else
@@ -870,88 +870,88 @@ namespace dravalix.presentation.view.work
             // Same columns as register minus C_Code, which appears only in the where clause, so 83
             // - 1 = 82 quadruples.
             byte result = SocketManager.UDBClient.dbRecordUpdate("wWorkShift", 82, where, new object[] {
-                "C_Name", UDBClient.DefColType.DtString, this.txtName.Text, Common.GetLength(this.txtName.Text),
-                "L_InOutMode", UDBClient.DefColType.DtInteger, sd.InOutMode, lLen, 
-                "L_RangeTime1", UDBClient.DefColType.DtInteger, sd.RangeTime1, lLen, 
-                "L_RangeTime2", UDBClient.DefColType.DtInteger, sd.RangeTime2, lLen, 
-                "L_IgnoreAbsent", UDBClient.DefColType.DtInteger, sd.IgnoreAbsent, lLen, 
-                "L_MultiRange", UDBClient.DefColType.DtInteger, sd.MultiRange, lLen, 
-                "L_LateTime", UDBClient.DefColType.DtInteger, sd.LateTime, lLen, 
-                "L_LackTime", UDBClient.DefColType.DtInteger, sd.LackTime, lLen,
-                "L_AutoInTime", UDBClient.DefColType.DtInteger, sd.AutoInTime, lLen,
-                "L_AutoOutTime", UDBClient.DefColType.DtInteger, sd.AutoOutTime, lLen,
-                "L_Range1TM1", UDBClient.DefColType.DtInteger, sd.Range1TM1, lLen,
-                "L_Range1TM2", UDBClient.DefColType.DtInteger, sd.Range1TM2, lLen,
-                "L_Range2TM1", UDBClient.DefColType.DtInteger, sd.Range2TM1, lLen,
-                "L_Range2TM2", UDBClient.DefColType.DtInteger, sd.Range2TM2, lLen,
-                "L_Range3TM1", UDBClient.DefColType.DtInteger, sd.Range3TM1, lLen,
-                "L_Range3TM2", UDBClient.DefColType.DtInteger, sd.Range3TM2, lLen,
-                "L_Range4TM1", UDBClient.DefColType.DtInteger, sd.Range4TM1, lLen,
-                "L_Range4TM2", UDBClient.DefColType.DtInteger, sd.Range4TM2, lLen,
-                "L_ExceptExit", UDBClient.DefColType.DtInteger, sd.ExceptExit, lLen,
-                "L_ExceptRtnMode", UDBClient.DefColType.DtInteger, sd.ExceptRtnMode, lLen,
-                "L_ExceptOut", UDBClient.DefColType.DtInteger, sd.ExceptOut, lLen,
-                "L_ExceptInMode", UDBClient.DefColType.DtInteger, sd.ExceptInMode, lLen,
-                "L_Except1TM1", UDBClient.DefColType.DtInteger, sd.Except1TM1, lLen,
-                "L_Except1TM2", UDBClient.DefColType.DtInteger, sd.Except1TM2, lLen,
-                "L_Except2TM1", UDBClient.DefColType.DtInteger, sd.Except2TM1, lLen,
-                "L_Except2TM2", UDBClient.DefColType.DtInteger, sd.Except2TM2, lLen,
-                "L_Except3TM1", UDBClient.DefColType.DtInteger, sd.Except3TM1, lLen,
-                "L_Except3TM2", UDBClient.DefColType.DtInteger, sd.Except3TM2, lLen,
-                "L_Except4TM1", UDBClient.DefColType.DtInteger, sd.Except4TM1, lLen,
-                "L_Except4TM2", UDBClient.DefColType.DtInteger, sd.Except4TM2, lLen,
-                "L_Except5TM1", UDBClient.DefColType.DtInteger, sd.Except5TM1, lLen,
-                "L_Except5TM2", UDBClient.DefColType.DtInteger, sd.Except5TM2, lLen,
-                "L_SF1Work", UDBClient.DefColType.DtInteger, sd.SF1.Work, lLen,
-                "L_SF1Type", UDBClient.DefColType.DtInteger, sd.SF1.Type, lLen,
-                "L_SF1Time1", UDBClient.DefColType.DtInteger, sd.SF1.Time1, lLen,
-                "L_SF1Time2", UDBClient.DefColType.DtInteger, sd.SF1.Time2, lLen,
-                "L_SF1Range", UDBClient.DefColType.DtInteger, sd.SF1.Range, lLen,
-                "L_SF1AutoOut", UDBClient.DefColType.DtInteger, sd.SF1.AutoOut, lLen,
-                "L_SF1Unit", UDBClient.DefColType.DtInteger, sd.SF1.Unit, lLen,
-                "L_SF1Min", UDBClient.DefColType.DtInteger, sd.SF1.Min, lLen,
-                "L_SF1Max", UDBClient.DefColType.DtInteger, sd.SF1.Max, lLen,
-                "L_SF1Rate", UDBClient.DefColType.DtInteger, sd.SF1.Rate, lLen,
-                "L_SF2Work", UDBClient.DefColType.DtInteger, sd.SF2.Work, lLen,
-                "L_SF2Type", UDBClient.DefColType.DtInteger, sd.SF2.Type, lLen,
-                "L_SF2Time1", UDBClient.DefColType.DtInteger, sd.SF2.Time1, lLen,
-                "L_SF2Time2", UDBClient.DefColType.DtInteger, sd.SF2.Time2, lLen,
-                "L_SF2Range", UDBClient.DefColType.DtInteger, sd.SF2.Range, lLen,
-                "L_SF2AutoOut", UDBClient.DefColType.DtInteger, sd.SF2.AutoOut, lLen,
-                "L_SF2Unit", UDBClient.DefColType.DtInteger, sd.SF2.Unit, lLen,
-                "L_SF2Min", UDBClient.DefColType.DtInteger, sd.SF2.Min, lLen,
-                "L_SF2Max", UDBClient.DefColType.DtInteger, sd.SF2.Max, lLen,
-                "L_SF2Rate", UDBClient.DefColType.DtInteger, sd.SF2.Rate, lLen,
-                "L_SF3Work", UDBClient.DefColType.DtInteger, sd.SF3.Work, lLen,
-                "L_SF3Type", UDBClient.DefColType.DtInteger, sd.SF3.Type, lLen,
-                "L_SF3Time1", UDBClient.DefColType.DtInteger, sd.SF3.Time1, lLen,
-                "L_SF3Time2", UDBClient.DefColType.DtInteger, sd.SF3.Time2, lLen,
-                "L_SF3Range", UDBClient.DefColType.DtInteger, sd.SF3.Range, lLen,
-                "L_SF3AutoOut", UDBClient.DefColType.DtInteger, sd.SF3.AutoOut, lLen,
-                "L_SF3Unit", UDBClient.DefColType.DtInteger, sd.SF3.Unit, lLen,
-                "L_SF3Min", UDBClient.DefColType.DtInteger, sd.SF3.Min, lLen,
-                "L_SF3Max", UDBClient.DefColType.DtInteger, sd.SF3.Max, lLen,
-                "L_SF3Rate", UDBClient.DefColType.DtInteger, sd.SF3.Rate, lLen,
-                "L_SF4Work", UDBClient.DefColType.DtInteger, sd.SF4.Work, lLen,
-                "L_SF4Type", UDBClient.DefColType.DtInteger, sd.SF4.Type, lLen,
-                "L_SF4Time1", UDBClient.DefColType.DtInteger, sd.SF4.Time1, lLen,
-                "L_SF4Time2", UDBClient.DefColType.DtInteger, sd.SF4.Time2, lLen,
-                "L_SF4Range", UDBClient.DefColType.DtInteger, sd.SF4.Range, lLen,
-                "L_SF4AutoOut", UDBClient.DefColType.DtInteger, sd.SF4.AutoOut, lLen,
-                "L_SF4Unit", UDBClient.DefColType.DtInteger, sd.SF4.Unit, lLen,
-                "L_SF4Min", UDBClient.DefColType.DtInteger, sd.SF4.Min, lLen,
-                "L_SF4Max", UDBClient.DefColType.DtInteger, sd.SF4.Max, lLen,
-                "L_SF4Rate", UDBClient.DefColType.DtInteger, sd.SF4.Rate, lLen,
-                "L_SF5Work", UDBClient.DefColType.DtInteger, sd.SF5.Work, lLen,
-                "L_SF5Type", UDBClient.DefColType.DtInteger, sd.SF5.Type, lLen,
-                "L_SF5Time1", UDBClient.DefColType.DtInteger, sd.SF5.Time1, lLen,
-                "L_SF5Time2", UDBClient.DefColType.DtInteger, sd.SF5.Time2, lLen,
-                "L_SF5Range", UDBClient.DefColType.DtInteger, sd.SF5.Range, lLen,
-                "L_SF5AutoOut", UDBClient.DefColType.DtInteger, sd.SF5.AutoOut, lLen,
-                "L_SF5Unit", UDBClient.DefColType.DtInteger, sd.SF5.Unit, lLen,
-                "L_SF5Min", UDBClient.DefColType.DtInteger, sd.SF5.Min, lLen,
-                "L_SF5Max", UDBClient.DefColType.DtInteger, sd.SF5.Max, lLen,
-                "L_SF5Rate", UDBClient.DefColType.DtInteger, sd.SF5.Rate, lLen
+                "C_Name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text),
+                "L_InOutMode", UDBClient.DefColType.COL_LONG, sd.InOutMode, lLen, 
+                "L_RangeTime1", UDBClient.DefColType.COL_LONG, sd.RangeTime1, lLen, 
+                "L_RangeTime2", UDBClient.DefColType.COL_LONG, sd.RangeTime2, lLen, 
+                "L_IgnoreAbsent", UDBClient.DefColType.COL_LONG, sd.IgnoreAbsent, lLen, 
+                "L_MultiRange", UDBClient.DefColType.COL_LONG, sd.MultiRange, lLen, 
+                "L_LateTime", UDBClient.DefColType.COL_LONG, sd.LateTime, lLen, 
+                "L_LackTime", UDBClient.DefColType.COL_LONG, sd.LackTime, lLen,
+                "L_AutoInTime", UDBClient.DefColType.COL_LONG, sd.AutoInTime, lLen,
+                "L_AutoOutTime", UDBClient.DefColType.COL_LONG, sd.AutoOutTime, lLen,
+                "L_Range1TM1", UDBClient.DefColType.COL_LONG, sd.Range1TM1, lLen,
+                "L_Range1TM2", UDBClient.DefColType.COL_LONG, sd.Range1TM2, lLen,
+                "L_Range2TM1", UDBClient.DefColType.COL_LONG, sd.Range2TM1, lLen,
+                "L_Range2TM2", UDBClient.DefColType.COL_LONG, sd.Range2TM2, lLen,
+                "L_Range3TM1", UDBClient.DefColType.COL_LONG, sd.Range3TM1, lLen,
+                "L_Range3TM2", UDBClient.DefColType.COL_LONG, sd.Range3TM2, lLen,
+                "L_Range4TM1", UDBClient.DefColType.COL_LONG, sd.Range4TM1, lLen,
+                "L_Range4TM2", UDBClient.DefColType.COL_LONG, sd.Range4TM2, lLen,
+                "L_ExceptExit", UDBClient.DefColType.COL_LONG, sd.ExceptExit, lLen,
+                "L_ExceptRtnMode", UDBClient.DefColType.COL_LONG, sd.ExceptRtnMode, lLen,
+                "L_ExceptOut", UDBClient.DefColType.COL_LONG, sd.ExceptOut, lLen,
+                "L_ExceptInMode", UDBClient.DefColType.COL_LONG, sd.ExceptInMode, lLen,
+                "L_Except1TM1", UDBClient.DefColType.COL_LONG, sd.Except1TM1, lLen,
+                "L_Except1TM2", UDBClient.DefColType.COL_LONG, sd.Except1TM2, lLen,
+                "L_Except2TM1", UDBClient.DefColType.COL_LONG, sd.Except2TM1, lLen,
+                "L_Except2TM2", UDBClient.DefColType.COL_LONG, sd.Except2TM2, lLen,
+                "L_Except3TM1", UDBClient.DefColType.COL_LONG, sd.Except3TM1, lLen,
+                "L_Except3TM2", UDBClient.DefColType.COL_LONG, sd.Except3TM2, lLen,
+                "L_Except4TM1", UDBClient.DefColType.COL_LONG, sd.Except4TM1, lLen,
+                "L_Except4TM2", UDBClient.DefColType.COL_LONG, sd.Except4TM2, lLen,
+                "L_Except5TM1", UDBClient.DefColType.COL_LONG, sd.Except5TM1, lLen,
+                "L_Except5TM2", UDBClient.DefColType.COL_LONG, sd.Except5TM2, lLen,
+                "L_SF1Work", UDBClient.DefColType.COL_LONG, sd.SF1.Work, lLen,
+                "L_SF1Type", UDBClient.DefColType.COL_LONG, sd.SF1.Type, lLen,
+                "L_SF1Time1", UDBClient.DefColType.COL_LONG, sd.SF1.Time1, lLen,
+                "L_SF1Time2", UDBClient.DefColType.COL_LONG, sd.SF1.Time2, lLen,
+                "L_SF1Range", UDBClient.DefColType.COL_LONG, sd.SF1.Range, lLen,
+                "L_SF1AutoOut", UDBClient.DefColType.COL_LONG, sd.SF1.AutoOut, lLen,
+                "L_SF1Unit", UDBClient.DefColType.COL_LONG, sd.SF1.Unit, lLen,
+                "L_SF1Min", UDBClient.DefColType.COL_LONG, sd.SF1.Min, lLen,
+                "L_SF1Max", UDBClient.DefColType.COL_LONG, sd.SF1.Max, lLen,
+                "L_SF1Rate", UDBClient.DefColType.COL_LONG, sd.SF1.Rate, lLen,
+                "L_SF2Work", UDBClient.DefColType.COL_LONG, sd.SF2.Work, lLen,
+                "L_SF2Type", UDBClient.DefColType.COL_LONG, sd.SF2.Type, lLen,
+                "L_SF2Time1", UDBClient.DefColType.COL_LONG, sd.SF2.Time1, lLen,
+                "L_SF2Time2", UDBClient.DefColType.COL_LONG, sd.SF2.Time2, lLen,
+                "L_SF2Range", UDBClient.DefColType.COL_LONG, sd.SF2.Range, lLen,
+                "L_SF2AutoOut", UDBClient.DefColType.COL_LONG, sd.SF2.AutoOut, lLen,
+                "L_SF2Unit", UDBClient.DefColType.COL_LONG, sd.SF2.Unit, lLen,
+                "L_SF2Min", UDBClient.DefColType.COL_LONG, sd.SF2.Min, lLen,
+                "L_SF2Max", UDBClient.DefColType.COL_LONG, sd.SF2.Max, lLen,
+                "L_SF2Rate", UDBClient.DefColType.COL_LONG, sd.SF2.Rate, lLen,
+                "L_SF3Work", UDBClient.DefColType.COL_LONG, sd.SF3.Work, lLen,
+                "L_SF3Type", UDBClient.DefColType.COL_LONG, sd.SF3.Type, lLen,
+                "L_SF3Time1", UDBClient.DefColType.COL_LONG, sd.SF3.Time1, lLen,
+                "L_SF3Time2", UDBClient.DefColType.COL_LONG, sd.SF3.Time2, lLen,
+                "L_SF3Range", UDBClient.DefColType.COL_LONG, sd.SF3.Range, lLen,
+                "L_SF3AutoOut", UDBClient.DefColType.COL_LONG, sd.SF3.AutoOut, lLen,
+                "L_SF3Unit", UDBClient.DefColType.COL_LONG, sd.SF3.Unit, lLen,
+                "L_SF3Min", UDBClient.DefColType.COL_LONG, sd.SF3.Min, lLen,
+                "L_SF3Max", UDBClient.DefColType.COL_LONG, sd.SF3.Max, lLen,
+                "L_SF3Rate", UDBClient.DefColType.COL_LONG, sd.SF3.Rate, lLen,
+                "L_SF4Work", UDBClient.DefColType.COL_LONG, sd.SF4.Work, lLen,
+                "L_SF4Type", UDBClient.DefColType.COL_LONG, sd.SF4.Type, lLen,
+                "L_SF4Time1", UDBClient.DefColType.COL_LONG, sd.SF4.Time1, lLen,
+                "L_SF4Time2", UDBClient.DefColType.COL_LONG, sd.SF4.Time2, lLen,
+                "L_SF4Range", UDBClient.DefColType.COL_LONG, sd.SF4.Range, lLen,
+                "L_SF4AutoOut", UDBClient.DefColType.COL_LONG, sd.SF4.AutoOut, lLen,
+                "L_SF4Unit", UDBClient.DefColType.COL_LONG, sd.SF4.Unit, lLen,
+                "L_SF4Min", UDBClient.DefColType.COL_LONG, sd.SF4.Min, lLen,
+                "L_SF4Max", UDBClient.DefColType.COL_LONG, sd.SF4.Max, lLen,
+                "L_SF4Rate", UDBClient.DefColType.COL_LONG, sd.SF4.Rate, lLen,
+                "L_SF5Work", UDBClient.DefColType.COL_LONG, sd.SF5.Work, lLen,
+                "L_SF5Type", UDBClient.DefColType.COL_LONG, sd.SF5.Type, lLen,
+                "L_SF5Time1", UDBClient.DefColType.COL_LONG, sd.SF5.Time1, lLen,
+                "L_SF5Time2", UDBClient.DefColType.COL_LONG, sd.SF5.Time2, lLen,
+                "L_SF5Range", UDBClient.DefColType.COL_LONG, sd.SF5.Range, lLen,
+                "L_SF5AutoOut", UDBClient.DefColType.COL_LONG, sd.SF5.AutoOut, lLen,
+                "L_SF5Unit", UDBClient.DefColType.COL_LONG, sd.SF5.Unit, lLen,
+                "L_SF5Min", UDBClient.DefColType.COL_LONG, sd.SF5.Min, lLen,
+                "L_SF5Max", UDBClient.DefColType.COL_LONG, sd.SF5.Max, lLen,
+                "L_SF5Rate", UDBClient.DefColType.COL_LONG, sd.SF5.Rate, lLen
                 });
             if ( result == 0 )
             {
@@ -960,7 +960,7 @@ namespace dravalix.presentation.view.work
 
                 //Logger
                 DBFunction f = new DBFunction ();
-                f.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Configuration, LOG.workshift, LOG.MODIFY, this.txtCode.Text);
+                f.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SHIFTCONFIG, LOG.PROC_MODIFY, this.txtCode.Text);
 
                 //modify config
                 CodeName name = new CodeName();
@@ -970,7 +970,7 @@ namespace dravalix.presentation.view.work
                 SystemConfig.WorkShiftInfo.Update(name);
                 
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.ShiftName, JOB.CLIENT_MODIFY, this.txtCode.Text );
+                sf.BroadcastClientModify(JOB.JOB_TNAWORKSHIFT, JOB.MODIFY, this.txtCode.Text );
 
                 MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.msg6445 ), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information); //"정상적으로 변경 하였습니다!"
             }
@@ -1020,7 +1020,7 @@ namespace dravalix.presentation.view.work
             // Rows in tWorkType matched on C_HoliCode get C_HoliShift set to the fixed code "**"
             // in the same group as the delete.
             returnValue = SocketManager.UDBClient.dbRecordUpdate("tWorkType", 1, where, new object[] {
-                "C_HoliShift", UDBClient.DefColType.DtChar, value, value_len });
+                "C_HoliShift", UDBClient.DefColType.COL_CHAR, value, value_len });
             if (returnValue != 0)
             {
                 log.Error("[U:tWorkType] Fail to Delete Shift Code");
@@ -1048,13 +1048,13 @@ namespace dravalix.presentation.view.work
 
                 //Logger
                 DBFunction f = new DBFunction ();
-                f.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.Configuration, LOG.workshift, LOG.DELETE, this.txtCode.Text);
+                f.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SHIFTCONFIG, LOG.PROC_DELETE, this.txtCode.Text);
                 
                 //delete config
                 SystemConfig.WorkShiftInfo.Remove(this.txtCode.Text);
                 
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.ShiftName, JOB.CLIENT_DELETE, this.txtCode.Text );
+                sf.BroadcastClientModify(JOB.JOB_TNAWORKSHIFT, JOB.DELETE, this.txtCode.Text );
             }
             else
             {
@@ -1719,7 +1719,7 @@ namespace dravalix.presentation.view.work
             // 
             // txtCode
             // 
-            this.txtCode.AllowedChar = TextBoxEx.AllowedCharType.AlphaNumeric;
+            this.txtCode.AllowedChar = TextBoxEx.AllowedCharType.DigitAndEnglish;
             this.txtCode.ExceptChar = null;
             this.txtCode.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtCode.Location = new System.Drawing.Point(74, 21);

@@ -16,7 +16,7 @@ namespace dravalix.presentation.view.work
     public class SearchExceptRecordFm : BasicStyle3Fm
     {
         #region * Member Variable
-        private LogManager log = new LogManager(LogType.DEVELOP_LOG);
+        private LogManager log = new LogManager(LogType.Manager);
 
         private int m_cntContent;
         /// <summary>
@@ -553,22 +553,22 @@ namespace dravalix.presentation.view.work
                 // read through a 4-byte buffer with BitConverter.ToInt32. Each string column fills
                 // its buffer, and its length buffer gives how many bytes GetString takes.
                 rc = SocketManager.UDBClient.dbFetchRead("wExceptRecord", 16, strQuery,
-                                    "L_UID", UDBClient.DefColType.COLTYPE_DWORD, ColUID, iOption, szReturn,
-                                    "C_Name", UDBClient.DefColType.COLTYPE_STRING, ColName, ColName.Length, ColNameLen,
-                                    "C_Unique", UDBClient.DefColType.COLTYPE_STRING, ColUnique, ColUnique.Length, ColUniqueLen,
-                                    "C_OfficeCode", UDBClient.DefColType.COLTYPE_STRING, ColOfficeCode, ColOfficeCode.Length, ColOfficeCodeLen,
-                                    "C_OfficeName", UDBClient.DefColType.COLTYPE_STRING, ColOfficeName, ColOfficeName.Length, ColOfficeNameLen,
-                                    "C_PostCode", UDBClient.DefColType.COLTYPE_STRING, ColPostCode, ColPostCode.Length, ColPostCodeLen,
-                                    "C_PostName", UDBClient.DefColType.COLTYPE_STRING, ColPostName, ColPostName.Length, ColPostNameLen,
-                                    "C_StaffCode", UDBClient.DefColType.COLTYPE_STRING, ColStaffCode, ColStaffCode.Length, ColStaffCodeLen,
-                                    "C_StaffName", UDBClient.DefColType.COLTYPE_STRING, ColStaffName, ColStaffName.Length, ColStaffNameLen,
-                                    "C_WorkDate", UDBClient.DefColType.COLTYPE_DATE, ColWorkDay, ColWorkDay.Length, ColWorkDayLen,
-                                    "C_ShiftCode", UDBClient.DefColType.COLTYPE_DATE, ColShiftCode, ColShiftCode.Length, ColShiftCodeLen,
-                                    "C_ShiftName", UDBClient.DefColType.COLTYPE_STRING, ColShiftName, ColShiftName.Length, ColShiftNameLen,
-                                    "L_ExceptType", UDBClient.DefColType.COLTYPE_DWORD, ColExceptType, iOption, szReturn,
-                                    "L_ExceptTM1", UDBClient.DefColType.COLTYPE_DWORD, ColExceptType1, iOption, szReturn,
-                                    "L_ExceptTM2", UDBClient.DefColType.COLTYPE_DWORD, ColExceptType2, iOption, szReturn,
-                                    "L_ExceptTime", UDBClient.DefColType.COLTYPE_DWORD, ColExceptTime, iOption, szReturn);
+                                    "L_UID", UDBClient.DefColType.COL_LONG, ColUID, iOption, szReturn,
+                                    "C_Name", UDBClient.DefColType.COL_VCHAR, ColName, ColName.Length, ColNameLen,
+                                    "C_Unique", UDBClient.DefColType.COL_VCHAR, ColUnique, ColUnique.Length, ColUniqueLen,
+                                    "C_OfficeCode", UDBClient.DefColType.COL_VCHAR, ColOfficeCode, ColOfficeCode.Length, ColOfficeCodeLen,
+                                    "C_OfficeName", UDBClient.DefColType.COL_CHAR, ColOfficeName, ColOfficeName.Length, ColOfficeNameLen,
+                                    "C_PostCode", UDBClient.DefColType.COL_CHAR, ColPostCode, ColPostCode.Length, ColPostCodeLen,
+                                    "C_PostName", UDBClient.DefColType.COL_CHAR, ColPostName, ColPostName.Length, ColPostNameLen,
+                                    "C_StaffCode", UDBClient.DefColType.COL_CHAR, ColStaffCode, ColStaffCode.Length, ColStaffCodeLen,
+                                    "C_StaffName", UDBClient.DefColType.COL_CHAR, ColStaffName, ColStaffName.Length, ColStaffNameLen,
+                                    "C_WorkDate", UDBClient.DefColType.COL_CHAR, ColWorkDay, ColWorkDay.Length, ColWorkDayLen,
+                                    "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, ColShiftCode, ColShiftCode.Length, ColShiftCodeLen,
+                                    "C_ShiftName", UDBClient.DefColType.COL_CHAR, ColShiftName, ColShiftName.Length, ColShiftNameLen,
+                                    "L_ExceptType", UDBClient.DefColType.COL_LONG, ColExceptType, iOption, szReturn,
+                                    "L_ExceptTM1", UDBClient.DefColType.COL_LONG, ColExceptType1, iOption, szReturn,
+                                    "L_ExceptTM2", UDBClient.DefColType.COL_LONG, ColExceptType2, iOption, szReturn,
+                                    "L_ExceptTime", UDBClient.DefColType.COL_LONG, ColExceptTime, iOption, szReturn);
             
             // dbFetchGet returns 0 for each row. The first nonzero code ends the loop.
             while (rc == 0)

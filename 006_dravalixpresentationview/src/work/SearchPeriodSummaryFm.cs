@@ -61,7 +61,7 @@ namespace dravalix.presentation.view.work
         #endregion
 
         #region create form
-        private readonly LogManager log = new LogManager(LogType.FILE);
+        private readonly LogManager log = new LogManager(LogType.Manager);
         /// <summary>
         /// Order matters here: the defaults must exist before the saved layout is loaded, and the
         /// layout must be loaded before the list columns are built.
@@ -638,48 +638,48 @@ namespace dravalix.presentation.view.work
                 // 36 must equal the number of column descriptors that follow. Numeric columns
                 // share nUIDLen as their length output, because their lengths are never read.
                 nResVal = SocketManager.UDBClient.dbFetchRead("wWorkSummary", 36, strWhere,
-                    "L_UID", DefColType.Numeric, pUID, nUIDLen.Length, nUIDLen,
-                    "C_Name", DefColType.String, pName, pName.Length, nNameLen,
-                    "C_Unique", DefColType.String, pUnique, pUnique.Length, nUniqueLen,
-                    "C_OfficeCode", DefColType.String, pcOffice, pcOffice.Length, pcOfficeLen,
-                    "C_OfficeName", DefColType.String, pnOffice, pnOffice.Length, pnOfficeLen,
-                    "C_PostCode", DefColType.String, pcPost, pcPost.Length, pcPostLen,
-                    "C_PostName", DefColType.String, pnPost, pnPost.Length, pnPostLen,
-                    "C_StaffCode", DefColType.String, pcStaff, pcStaff.Length, pcStaffLen,
-                    "C_StaffName", DefColType.String, pnStaff, pnStaff.Length, pnStaffLen,
-                    "C_WorkCode", DefColType.String, pcWork, pcWork.Length, pcWorkLen,
-                    "C_WorkName", DefColType.String, pnWork, pnWork.Length, pnWorkLen,
-                    "C_Period1", DefColType.Char, ppseriod1, ppseriod1.Length, ppseriod1Len,
-                    "C_Period2", DefColType.Char, ppseriod2, ppseriod2.Length, ppseriod2Len,
+                    "L_UID", DefColType.COL_LONG, pUID, nUIDLen.Length, nUIDLen,
+                    "C_Name", DefColType.COL_VCHAR, pName, pName.Length, nNameLen,
+                    "C_Unique", DefColType.COL_VCHAR, pUnique, pUnique.Length, nUniqueLen,
+                    "C_OfficeCode", DefColType.COL_VCHAR, pcOffice, pcOffice.Length, pcOfficeLen,
+                    "C_OfficeName", DefColType.COL_CHAR, pnOffice, pnOffice.Length, pnOfficeLen,
+                    "C_PostCode", DefColType.COL_CHAR, pcPost, pcPost.Length, pcPostLen,
+                    "C_PostName", DefColType.COL_CHAR, pnPost, pnPost.Length, pnPostLen,
+                    "C_StaffCode", DefColType.COL_CHAR, pcStaff, pcStaff.Length, pcStaffLen,
+                    "C_StaffName", DefColType.COL_CHAR, pnStaff, pnStaff.Length, pnStaffLen,
+                    "C_WorkCode", DefColType.COL_CHAR, pcWork, pcWork.Length, pcWorkLen,
+                    "C_WorkName", DefColType.COL_VCHAR, pnWork, pnWork.Length, pnWorkLen,
+                    "C_Period1", DefColType.COL_CHAR, ppseriod1, ppseriod1.Length, ppseriod1Len,
+                    "C_Period2", DefColType.COL_CHAR, ppseriod2, ppseriod2.Length, ppseriod2Len,
 
-                    "L_LateTime", DefColType.Numeric, nLate, nLate.Length, nUIDLen,
-                    "L_LackTime", DefColType.Numeric, nLack, nLack.Length, nUIDLen,
-                    "L_ST1Late", DefColType.Numeric, nST1Late, nST1Late.Length, nUIDLen,
-                    "L_ST1Lack", DefColType.Numeric, nST1Lack, nST1Lack.Length, nUIDLen,
-                    "L_ST1Time", DefColType.Numeric, nST1Time, nST1Time.Length, nUIDLen,
-                    "L_ST2Late", DefColType.Numeric, nST2Late, nST2Late.Length, nUIDLen,
-                    "L_ST2Lack", DefColType.Numeric, nST2Lack, nST2Lack.Length, nUIDLen,
-                    "L_ST2Time", DefColType.Numeric, nST2Time, nST2Time.Length, nUIDLen,
-                    "L_ST3Late", DefColType.Numeric, nST3Late, nST3Late.Length, nUIDLen,
-                    "L_ST3Lack", DefColType.Numeric, nST3Lack, nST3Lack.Length, nUIDLen,
-                    "L_ST3Time", DefColType.Numeric, nST3Time, nST3Time.Length, nUIDLen,
-                    "L_ST4Late", DefColType.Numeric, nST4Late, nST4Late.Length, nUIDLen,
-                    "L_ST4Lack", DefColType.Numeric, nST4Lack, nST4Lack.Length, nUIDLen,
-                    "L_ST4Time", DefColType.Numeric, nST4Time, nST4Time.Length, nUIDLen,
-                    "L_ST5Late", DefColType.Numeric, nST5Late, nST5Late.Length, nUIDLen,
-                    "L_ST5Lack", DefColType.Numeric, nST5Lack, nST5Lack.Length, nUIDLen,
-                    "L_ST5Time", DefColType.Numeric, nST5Time, nST5Time.Length, nUIDLen,
-                    "L_ST6Late", DefColType.Numeric, nST6Late, nST6Late.Length, nUIDLen,
-                    "L_ST6Lack", DefColType.Numeric, nST6Lack, nST6Lack.Length, nUIDLen,
-                    "L_ST6Time", DefColType.Numeric, nST6Time, nST6Time.Length, nUIDLen,
-                    "D_PayMoney", DefColType.Float, pdPay, 8, nUIDLen,
-                    "L_Modify", DefColType.Numeric, nModify, nModify.Length, nUIDLen,
-                    "C_Remark", DefColType.String, pRemark, pRemark.Length, nRemarkLen
+                    "L_LateTime", DefColType.COL_LONG, nLate, nLate.Length, nUIDLen,
+                    "L_LackTime", DefColType.COL_LONG, nLack, nLack.Length, nUIDLen,
+                    "L_ST1Late", DefColType.COL_LONG, nST1Late, nST1Late.Length, nUIDLen,
+                    "L_ST1Lack", DefColType.COL_LONG, nST1Lack, nST1Lack.Length, nUIDLen,
+                    "L_ST1Time", DefColType.COL_LONG, nST1Time, nST1Time.Length, nUIDLen,
+                    "L_ST2Late", DefColType.COL_LONG, nST2Late, nST2Late.Length, nUIDLen,
+                    "L_ST2Lack", DefColType.COL_LONG, nST2Lack, nST2Lack.Length, nUIDLen,
+                    "L_ST2Time", DefColType.COL_LONG, nST2Time, nST2Time.Length, nUIDLen,
+                    "L_ST3Late", DefColType.COL_LONG, nST3Late, nST3Late.Length, nUIDLen,
+                    "L_ST3Lack", DefColType.COL_LONG, nST3Lack, nST3Lack.Length, nUIDLen,
+                    "L_ST3Time", DefColType.COL_LONG, nST3Time, nST3Time.Length, nUIDLen,
+                    "L_ST4Late", DefColType.COL_LONG, nST4Late, nST4Late.Length, nUIDLen,
+                    "L_ST4Lack", DefColType.COL_LONG, nST4Lack, nST4Lack.Length, nUIDLen,
+                    "L_ST4Time", DefColType.COL_LONG, nST4Time, nST4Time.Length, nUIDLen,
+                    "L_ST5Late", DefColType.COL_LONG, nST5Late, nST5Late.Length, nUIDLen,
+                    "L_ST5Lack", DefColType.COL_LONG, nST5Lack, nST5Lack.Length, nUIDLen,
+                    "L_ST5Time", DefColType.COL_LONG, nST5Time, nST5Time.Length, nUIDLen,
+                    "L_ST6Late", DefColType.COL_LONG, nST6Late, nST6Late.Length, nUIDLen,
+                    "L_ST6Lack", DefColType.COL_LONG, nST6Lack, nST6Lack.Length, nUIDLen,
+                    "L_ST6Time", DefColType.COL_LONG, nST6Time, nST6Time.Length, nUIDLen,
+                    "D_PayMoney", DefColType.COL_DOUBLE, pdPay, 8, nUIDLen,
+                    "L_Modify", DefColType.COL_LONG, nModify, nModify.Length, nUIDLen,
+                    "C_Remark", DefColType.COL_CHAR, pRemark, pRemark.Length, nRemarkLen
                 );
 
                 // Each dbFetchGet refills all the buffers passed to dbFetchRead with the next
                 // record.
-                while (nResVal == SocketUtil.NET_WORK_OK)
+                while (nResVal == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     // The buffers are decoded before the status is checked. A row is added only
                     // when the status is OK, so the call that ends the fetch adds nothing.
@@ -723,7 +723,7 @@ namespace dravalix.presentation.view.work
                     work.fmodify = BitConverter.ToInt32(nModify, 0);
                     work.remark = Common.GetString(pRemark, 0, BitConverter.ToInt32(nRemarkLen, 0));
 
-                    if (nResVal == SocketUtil.NET_WORK_OK)
+                    if (nResVal == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         // The first visible column becomes the item text and the rest become
                         // subitems. This matches how ListView maps columns.

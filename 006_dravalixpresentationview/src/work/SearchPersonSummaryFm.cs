@@ -62,7 +62,7 @@ namespace dravalix.presentation.view.work
             OUPUT_PERIOD_SUMMARY_REMARK
         };
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         int m_cntContent;                                           // Output Contents Count
         /// <summary>
         /// Both arrays have 50 slots, of which the first m_cntContent are used, and entries are
@@ -124,7 +124,7 @@ namespace dravalix.presentation.view.work
 
             // For DAY summarising the week selector has no effect and is disabled. btnSearch reads
             // it only for WEEK and HALFOFMONTH.
-            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)TNAManager.SUMPERIODTYPE.DAY) {
+            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Month) {
                 lblWeek.Enabled = false;
                 cbbWeek.Enabled = false;
             } else {
@@ -161,7 +161,7 @@ namespace dravalix.presentation.view.work
             dtpStart.Value = new DateTime(nYear, nMonth, nDay);
 
             // Week Combobox
-            if (SystemConfig.ServerConfig.TNA.sumPeriodType != (int)TNAManager.SUMPERIODTYPE.DAY)      // 주간,반월단위 집계인 경우만....
+            if (SystemConfig.ServerConfig.TNA.sumPeriodType != (int)SumPeriod.Month)      // 주간,반월단위 집계인 경우만....
                 cbbWeek.SelectedIndex = (int)SystemConfig.ServerConfig.TNA.wLastSumWeek;
         }
         #endregion
@@ -588,7 +588,7 @@ namespace dravalix.presentation.view.work
         {
             //Employee Combo Box
             cbbEmployee.Items.Clear();
-            List<User> users = SystemConfig.UserInfo.GetUsers((int)UserListType.NORMAL_USER, (int)UserType.EMPLOYEE, (int)UserFlag.STATUS_USE);
+            List<User> users = SystemConfig.UserInfo.GetUsers((int)Users.UserType.Employee, 1, 0);
 
             foreach (User user in users)
             {
@@ -667,8 +667,8 @@ namespace dravalix.presentation.view.work
             // summaries then add a '9' and the sub-period number; all other types add "99". Week 3
             // therefore gives a key ending in "93", while a monthly key ends in "99". With no week
             // selected SelectedIndex is -1, so the key ends in "90".
-            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)TNAManager.SUMPERIODTYPE.WEEK ||
-                SystemConfig.ServerConfig.TNA.sumPeriodType == (int)TNAManager.SUMPERIODTYPE.HALFOFMONTH )
+            if (SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Week ||
+                SystemConfig.ServerConfig.TNA.sumPeriodType == (int)SumPeriod.Half )
                 strSummary = string.Format("{0:d4}{1:d2}9{2:d1}", dtpStart.Value.Year, dtpStart.Value.Month,cbbWeek.SelectedIndex + 1);
             else
                 strSummary = string.Format("{0:d4}{1:d2}99", dtpStart.Value.Year, dtpStart.Value.Month);
@@ -739,49 +739,49 @@ namespace dravalix.presentation.view.work
                 // share lenBytes because their length is never read back. Every string column has
                 // its own length buffer, which is used below to cut its text.
                 nResult = SocketManager.UDBClient.dbFetchRead("wWorkSummary", 36, strValue, new object[] {
-                    "L_UID", UDBClient.DefColType.LONG, uid, longBytes, lenBytes,
-                    "C_Name", UDBClient.DefColType.STRING, username, username.Length, nameBytes,
-                    "C_Unique", UDBClient.DefColType.STRING, unique, unique.Length, uniqueBytes,
-                    "C_OfficeCode", UDBClient.DefColType.STRING, cOffice, cOffice.Length, cOfficeBytes,
-                    "C_OfficeName", UDBClient.DefColType.STRING, nOffice, nOffice.Length, nOfficeBytes,
-                    "C_PostCode", UDBClient.DefColType.STRING, cPost, cPost.Length, cPostBytes,
-                    "C_PostName", UDBClient.DefColType.STRING, nPost, nPost.Length, nPostBytes,
-                    "C_StaffCode", UDBClient.DefColType.STRING, cStaff, cStaff.Length, cStaffBytes,
-                    "C_StaffName", UDBClient.DefColType.STRING, nStaff, nStaff.Length, nStaffBytes,
-                    "C_WorkCode", UDBClient.DefColType.STRING, cWork, cWork.Length, cWorkBytes,
-                    "C_WorkName", UDBClient.DefColType.STRING, nWork, nWork.Length, nWorkBytes,
-                    "C_Period1", UDBClient.DefColType.CHAR, period1, period1.Length, period1Bytes,
-                    "C_Period2", UDBClient.DefColType.CHAR, period2, period2.Length, period2Bytes,
-                    "L_LateTime", UDBClient.DefColType.LONG, fLate, longBytes, lenBytes,
-                    "L_LackTime", UDBClient.DefColType.LONG, fLack, longBytes, lenBytes,
-                    "L_ST1Late", UDBClient.DefColType.LONG, fStLate1, longBytes, lenBytes,
-                    "L_ST1Lack", UDBClient.DefColType.LONG, fStLack1, longBytes, lenBytes,
-                    "L_ST1Time", UDBClient.DefColType.LONG, fWorkTime1, longBytes, lenBytes,
-                    "L_ST2Late", UDBClient.DefColType.LONG, fStLate2, longBytes, lenBytes,
-                    "L_ST2Lack", UDBClient.DefColType.LONG, fStLack2, longBytes, lenBytes,
-                    "L_ST2Time", UDBClient.DefColType.LONG, fWorkTime2, longBytes, lenBytes,
-                    "L_ST3Late", UDBClient.DefColType.LONG, fStLate3, longBytes, lenBytes,
-                    "L_ST3Lack", UDBClient.DefColType.LONG, fStLack3, longBytes, lenBytes,
-                    "L_ST3Time", UDBClient.DefColType.LONG, fWorkTime3, longBytes, lenBytes,
-                    "L_ST4Late", UDBClient.DefColType.LONG, fStLate4, longBytes, lenBytes,
-                    "L_ST4Lack", UDBClient.DefColType.LONG, fStLack4, longBytes, lenBytes,
-                    "L_ST4Time", UDBClient.DefColType.LONG, fWorkTime4, longBytes, lenBytes,
-                    "L_ST5Late", UDBClient.DefColType.LONG, fStLate5, longBytes, lenBytes,
-                    "L_ST5Lack", UDBClient.DefColType.LONG, fStLack5, longBytes, lenBytes,
-                    "L_ST5Time", UDBClient.DefColType.LONG, fWorkTime5, longBytes, lenBytes,
-                    "L_ST6Late", UDBClient.DefColType.LONG, fStLate6, longBytes, lenBytes,
-                    "L_ST6Lack", UDBClient.DefColType.LONG, fStLack6, longBytes, lenBytes,
-                    "L_ST6Time", UDBClient.DefColType.LONG, fWorkTime6, longBytes, lenBytes,
-                    "D_PayMoney", UDBClient.DefColType.DOUBLE, fMoney, 8, lenBytes,
-                    "L_Modify", UDBClient.DefColType.LONG, fModify, longBytes, lenBytes,
-                    "C_Remark", UDBClient.DefColType.STRING, remark, remark.Length, remarkBytes
+                    "L_UID", UDBClient.DefColType.COL_LONG, uid, longBytes, lenBytes,
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, username, username.Length, nameBytes,
+                    "C_Unique", UDBClient.DefColType.COL_VCHAR, unique, unique.Length, uniqueBytes,
+                    "C_OfficeCode", UDBClient.DefColType.COL_VCHAR, cOffice, cOffice.Length, cOfficeBytes,
+                    "C_OfficeName", UDBClient.DefColType.COL_CHAR, nOffice, nOffice.Length, nOfficeBytes,
+                    "C_PostCode", UDBClient.DefColType.COL_CHAR, cPost, cPost.Length, cPostBytes,
+                    "C_PostName", UDBClient.DefColType.COL_CHAR, nPost, nPost.Length, nPostBytes,
+                    "C_StaffCode", UDBClient.DefColType.COL_CHAR, cStaff, cStaff.Length, cStaffBytes,
+                    "C_StaffName", UDBClient.DefColType.COL_CHAR, nStaff, nStaff.Length, nStaffBytes,
+                    "C_WorkCode", UDBClient.DefColType.COL_CHAR, cWork, cWork.Length, cWorkBytes,
+                    "C_WorkName", UDBClient.DefColType.COL_VCHAR, nWork, nWork.Length, nWorkBytes,
+                    "C_Period1", UDBClient.DefColType.COL_CHAR, period1, period1.Length, period1Bytes,
+                    "C_Period2", UDBClient.DefColType.COL_CHAR, period2, period2.Length, period2Bytes,
+                    "L_LateTime", UDBClient.DefColType.COL_LONG, fLate, longBytes, lenBytes,
+                    "L_LackTime", UDBClient.DefColType.COL_LONG, fLack, longBytes, lenBytes,
+                    "L_ST1Late", UDBClient.DefColType.COL_LONG, fStLate1, longBytes, lenBytes,
+                    "L_ST1Lack", UDBClient.DefColType.COL_LONG, fStLack1, longBytes, lenBytes,
+                    "L_ST1Time", UDBClient.DefColType.COL_LONG, fWorkTime1, longBytes, lenBytes,
+                    "L_ST2Late", UDBClient.DefColType.COL_LONG, fStLate2, longBytes, lenBytes,
+                    "L_ST2Lack", UDBClient.DefColType.COL_LONG, fStLack2, longBytes, lenBytes,
+                    "L_ST2Time", UDBClient.DefColType.COL_LONG, fWorkTime2, longBytes, lenBytes,
+                    "L_ST3Late", UDBClient.DefColType.COL_LONG, fStLate3, longBytes, lenBytes,
+                    "L_ST3Lack", UDBClient.DefColType.COL_LONG, fStLack3, longBytes, lenBytes,
+                    "L_ST3Time", UDBClient.DefColType.COL_LONG, fWorkTime3, longBytes, lenBytes,
+                    "L_ST4Late", UDBClient.DefColType.COL_LONG, fStLate4, longBytes, lenBytes,
+                    "L_ST4Lack", UDBClient.DefColType.COL_LONG, fStLack4, longBytes, lenBytes,
+                    "L_ST4Time", UDBClient.DefColType.COL_LONG, fWorkTime4, longBytes, lenBytes,
+                    "L_ST5Late", UDBClient.DefColType.COL_LONG, fStLate5, longBytes, lenBytes,
+                    "L_ST5Lack", UDBClient.DefColType.COL_LONG, fStLack5, longBytes, lenBytes,
+                    "L_ST5Time", UDBClient.DefColType.COL_LONG, fWorkTime5, longBytes, lenBytes,
+                    "L_ST6Late", UDBClient.DefColType.COL_LONG, fStLate6, longBytes, lenBytes,
+                    "L_ST6Lack", UDBClient.DefColType.COL_LONG, fStLack6, longBytes, lenBytes,
+                    "L_ST6Time", UDBClient.DefColType.COL_LONG, fWorkTime6, longBytes, lenBytes,
+                    "D_PayMoney", UDBClient.DefColType.COL_DOUBLE, fMoney, 8, lenBytes,
+                    "L_Modify", UDBClient.DefColType.COL_LONG, fModify, longBytes, lenBytes,
+                    "C_Remark", UDBClient.DefColType.COL_CHAR, remark, remark.Length, remarkBytes
                 });
 
                 // A NONE result from dbFetchRead starts the fetch, and each dbFetchGet fills the
                 // buffers with one row. The buffers are decoded before the status is checked, but
                 // a row is added only when the status is NONE, so the call that ends the fetch
                 // adds nothing. Any other status stops the loop.
-                while (nResult == (int)ErrorType.NONE)
+                while (nResult == (int)UDBClient.DefRsp.RSP_OK)
                 {
                     nResult = SocketManager.UDBClient.dbFetchGet();
 
@@ -829,7 +829,7 @@ namespace dravalix.presentation.view.work
                     wr.fmodify = BitConverter.ToInt32(fModify, 0);
                     wr.remark = Common.GetString(remark, 0, BitConverter.ToInt32(remarkBytes, 0));
 
-                    if (nResult == (int)ErrorType.NONE)
+                    if (nResult == (int)UDBClient.DefRsp.RSP_OK)
                     {
                         bool fFirstItem = true;
                         ListViewItem item = null;
@@ -859,7 +859,7 @@ namespace dravalix.presentation.view.work
                         WaitDialog.Message(Global.strProcessing, cntAdd, cntList);
                     }
                 }
-                if (nResult == (int)ErrorType.ERR_FETCH_EOF)
+                if (nResult == (int)UDBClient.DefRsp.RSP_NODATA)
                 {
                     log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
                 }
@@ -1078,7 +1078,7 @@ namespace dravalix.presentation.view.work
                 case IDX.OUPUT_PERIOD_SUMMARY_MODIFY:
                     // Only RESULT_ADD rows show the label; every other modify value leaves the
                     // cell blank.
-                    if (ws.fmodify == (int)WorkManager.ModifyType.RESULT_ADD)
+                    if (ws.fmodify == 1)
                         strReturn = MultiLanguage.GetText(MultiLanUnique.SCH1024);
                     else
                         strReturn = "";

@@ -78,7 +78,7 @@ namespace dravalix.presentation.view.work
         /// </summary>
         private int m_cntContent = 0;
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
         private byte nPageContent;
         private byte fSameMerge;
         public DateTime m_setDateTime;
@@ -123,21 +123,21 @@ namespace dravalix.presentation.view.work
 
         public SearchWeekResultFm()
         {
-            strDayOfWeek[(int)DAYOFWEEK.DAYOFWEEK_SUNDAY] = MultiLanguage.GetText(MultiLanUnique.LU_SUNDAY);
-            strDayOfWeek[(int)DAYOFWEEK.DAYOFWEEK_MONDAY] = MultiLanguage.GetText(MultiLanUnique.LU_MONDAY);
-            strDayOfWeek[(int)DAYOFWEEK.DAYOFWEEK_TUESDAY] = MultiLanguage.GetText(MultiLanUnique.LU_TUESDAY);
-            strDayOfWeek[(int)DAYOFWEEK.DAYOFWEEK_WEDNESDAY] = MultiLanguage.GetText(MultiLanUnique.LU_WEDNESDAY);
-            strDayOfWeek[(int)DAYOFWEEK.DAYOFWEEK_THURSDAY] = MultiLanguage.GetText(MultiLanUnique.LU_THURSDAY);
-            strDayOfWeek[(int)DAYOFWEEK.DAYOFWEEK_FRIDAY] = MultiLanguage.GetText(MultiLanUnique.LU_FRIDAY);
-            strDayOfWeek[(int)DAYOFWEEK.DAYOFWEEK_SATURDAY] = MultiLanguage.GetText(MultiLanUnique.LU_SATURDAY);
+            strDayOfWeek[(int)DayOfWeek.Sunday] = MultiLanguage.GetText(MultiLanUnique.LU_SUNDAY);
+            strDayOfWeek[(int)DayOfWeek.Monday] = MultiLanguage.GetText(MultiLanUnique.LU_MONDAY);
+            strDayOfWeek[(int)DayOfWeek.Tuesday] = MultiLanguage.GetText(MultiLanUnique.LU_TUESDAY);
+            strDayOfWeek[(int)DayOfWeek.Wednesday] = MultiLanguage.GetText(MultiLanUnique.LU_WEDNESDAY);
+            strDayOfWeek[(int)DayOfWeek.Thursday] = MultiLanguage.GetText(MultiLanUnique.LU_THURSDAY);
+            strDayOfWeek[(int)DayOfWeek.Friday] = MultiLanguage.GetText(MultiLanUnique.LU_FRIDAY);
+            strDayOfWeek[(int)DayOfWeek.Saturday] = MultiLanguage.GetText(MultiLanUnique.LU_SATURDAY);
 
-            strDOW[(int)DAYOFWEEK.DAYOFWEEK_SUNDAY] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_SUNDAY);
-            strDOW[(int)DAYOFWEEK.DAYOFWEEK_MONDAY] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_MONDAY);
-            strDOW[(int)DAYOFWEEK.DAYOFWEEK_TUESDAY] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_TUESDAY);
-            strDOW[(int)DAYOFWEEK.DAYOFWEEK_WEDNESDAY] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_WEDNESDAY);
-            strDOW[(int)DAYOFWEEK.DAYOFWEEK_THURSDAY] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_THURSDAY);
-            strDOW[(int)DAYOFWEEK.DAYOFWEEK_FRIDAY] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_FRIDAY);
-            strDOW[(int)DAYOFWEEK.DAYOFWEEK_SATURDAY] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_SATURDAY);
+            strDOW[(int)DayOfWeek.Sunday] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_SUNDAY);
+            strDOW[(int)DayOfWeek.Monday] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_MONDAY);
+            strDOW[(int)DayOfWeek.Tuesday] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_TUESDAY);
+            strDOW[(int)DayOfWeek.Wednesday] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_WEDNESDAY);
+            strDOW[(int)DayOfWeek.Thursday] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_THURSDAY);
+            strDOW[(int)DayOfWeek.Friday] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_FRIDAY);
+            strDOW[(int)DayOfWeek.Saturday] = MultiLanguage.GetText(MultiLanUnique.LU_DOW_SATURDAY);
 
             // The day-name arrays are filled before this point because RefreshListLayout reads
             // strDayOfWeek.
@@ -591,7 +591,7 @@ namespace dravalix.presentation.view.work
                 // binding means changing this count too. Every int column shares lenUid as its
                 // length and nuiUid as its length buffer.
                 res = SocketManager.UDBClient.dbFetchRead("wWorkResult", 26, strQuery,
-                                                    "L_UID", UDBClient.DefColType.COL_INT, nuUid, lenUid, nuiUid,
+                                                    "L_UID", UDBClient.DefColType.COL_LONG, nuUid, lenUid, nuiUid,
                                                     "C_Name", UDBClient.DefColType.COL_CHAR, szUser, szUser.Length, nuiUser,
                                                     "C_Unique", UDBClient.DefColType.COL_CHAR, szUnique, szUnique.Length, nuiUnique,
                                                     "C_OfficeCode", UDBClient.DefColType.COL_CHAR, szOffice, szOffice.Length, nuiOffice,
@@ -600,22 +600,22 @@ namespace dravalix.presentation.view.work
                                                     "C_PostName", UDBClient.DefColType.COL_CHAR, szNPost, szNPost.Length, nuiNPost,
                                                     "C_StaffCode", UDBClient.DefColType.COL_CHAR, szStaff, szStaff.Length, nuiStaff,
                                                     "C_StaffName", UDBClient.DefColType.COL_CHAR, szNStaff, szNStaff.Length, nuiNStaff,
-                                                    "C_WorkDate", UDBClient.DefColType.COL_DATE, szWorkDate, szWorkDate.Length, nuiWorkDate,
-                                                    "C_ShiftCode", UDBClient.DefColType.COL_DATE, szShift, szShift.Length, nuiShift,
+                                                    "C_WorkDate", UDBClient.DefColType.COL_CHAR, szWorkDate, szWorkDate.Length, nuiWorkDate,
+                                                    "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, szShift, szShift.Length, nuiShift,
                                                     "C_ShiftName", UDBClient.DefColType.COL_CHAR, szNShift, szNShift.Length, nuiNShift,
-                                                    "L_WorkState", UDBClient.DefColType.COL_INT, nuWorkState, lenUid, nuiUid,
-                                                    "L_Complete", UDBClient.DefColType.COL_INT, nuComplete, lenUid, nuiUid,
-                                                    "L_InTime", UDBClient.DefColType.COL_INT, nuIn, lenUid, nuiUid,
-                                                    "L_OutTime", UDBClient.DefColType.COL_INT, nuOut, lenUid, nuiUid,
-                                                    "L_LateTime", UDBClient.DefColType.COL_INT, nuLate, lenUid, nuiUid,
-                                                    "L_LackTime", UDBClient.DefColType.COL_INT, nuLack, lenUid, nuiUid,
-                                                    "L_WT1Time", UDBClient.DefColType.COL_INT, ntWt1Time, lenUid, nuiUid,
-                                                    "L_WT2Time", UDBClient.DefColType.COL_INT, ntWt2Time, lenUid, nuiUid,
-                                                    "L_WT3Time", UDBClient.DefColType.COL_INT, ntWt3Time, lenUid, nuiUid,
-                                                    "L_WT4Time", UDBClient.DefColType.COL_INT, ntWt4Time, lenUid, nuiUid,
-                                                    "L_WT5Time", UDBClient.DefColType.COL_INT, ntWt5Time, lenUid, nuiUid,
-                                                    "L_WT6Time", UDBClient.DefColType.COL_INT, ntWt6Time, lenUid, nuiUid,
-                                                    "L_Modify", UDBClient.DefColType.COL_INT, nfModify, lenUid, nuiUid,
+                                                    "L_WorkState", UDBClient.DefColType.COL_LONG, nuWorkState, lenUid, nuiUid,
+                                                    "L_Complete", UDBClient.DefColType.COL_LONG, nuComplete, lenUid, nuiUid,
+                                                    "L_InTime", UDBClient.DefColType.COL_LONG, nuIn, lenUid, nuiUid,
+                                                    "L_OutTime", UDBClient.DefColType.COL_LONG, nuOut, lenUid, nuiUid,
+                                                    "L_LateTime", UDBClient.DefColType.COL_LONG, nuLate, lenUid, nuiUid,
+                                                    "L_LackTime", UDBClient.DefColType.COL_LONG, nuLack, lenUid, nuiUid,
+                                                    "L_WT1Time", UDBClient.DefColType.COL_LONG, ntWt1Time, lenUid, nuiUid,
+                                                    "L_WT2Time", UDBClient.DefColType.COL_LONG, ntWt2Time, lenUid, nuiUid,
+                                                    "L_WT3Time", UDBClient.DefColType.COL_LONG, ntWt3Time, lenUid, nuiUid,
+                                                    "L_WT4Time", UDBClient.DefColType.COL_LONG, ntWt4Time, lenUid, nuiUid,
+                                                    "L_WT5Time", UDBClient.DefColType.COL_LONG, ntWt5Time, lenUid, nuiUid,
+                                                    "L_WT6Time", UDBClient.DefColType.COL_LONG, ntWt6Time, lenUid, nuiUid,
+                                                    "L_Modify", UDBClient.DefColType.COL_LONG, nfModify, lenUid, nuiUid,
                                                     "C_Remark", UDBClient.DefColType.COL_CHAR, szRemark, szRemark.Length, nuiRemark);
                 // dbFetchGet returns 0 for each row and 1 at the end of data. Any other value ends
                 // the loop, and 153 is logged as a failure.

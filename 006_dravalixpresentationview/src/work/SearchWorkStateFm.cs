@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using dravalix.controls;
 using dravalix.common;
+using dravalix.datamodel;
 
 namespace dravalix.presentation.view.work
 {
@@ -48,12 +49,12 @@ namespace dravalix.presentation.view.work
             base.InitControlText();
             
             //인원별 작업현황 확인
-            this.Text = MultiLanguage.GetText(MsgConst.EPL_SCH_INDIVDLST_CHK_MSG);
-            BasicStyleMessage = MultiLanguage.GetText(MsgConst.EPL_SCH_IS_QUERY_WORK);
-            tab_inout.TabButtonText    = MultiLanguage.GetText(MsgConst.EPL_DSK_OUTPUT_INOUTSTATE_TITLE);        //출퇴근현황
-            tab_late.TabButtonText     = MultiLanguage.GetText(MsgConst.EPL_LC_RPT_LATE_TITLE);                 //지각현황
-            tab_lack.TabButtonText     = MultiLanguage.GetText(MsgConst.EPL_LC_RPT_LACK_TITLE);                 //조퇴현황
-            tab_absent.TabButtonText   = MultiLanguage.GetText(MsgConst.EPL_LC_RPT_ABSENT_TITLE);               //결근현황
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_WORK_STATE);
+            BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_WORK_STATE);
+            tab_inout.TabButtonText    = MultiLanguage.GetText(MultiLanUnique.IDS_OUTPUT_STATE_INOUT);        //출퇴근현황
+            tab_late.TabButtonText     = MultiLanguage.GetText(MultiLanUnique.MLU_Report_T_30);                 //지각현황
+            tab_lack.TabButtonText     = MultiLanguage.GetText(MultiLanUnique.MLU_OUTPUT_STATELACK);                 //조퇴현황
+            tab_absent.TabButtonText   = MultiLanguage.GetText(MultiLanUnique.wd_OutputStateAbsent);               //결근현황
 
             m_inout.InitControlText();
             m_late.InitControlText();

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using dravalix.controls;
 using dravalix.datamodel;
-using dravalix.presentation.component;
 using dravalix.presentation.Properties;
 using dravalix.socket;
 using dravalix.common.work;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.common.work;
 using dravalix.datamodel;
-using dravalix.mvc;
 
 namespace dravalix.presentation.view.work {
     public partial class SetDetailWorkTimeFm : BasicStyleFm{

@@ -12,7 +12,7 @@ namespace dravalix.presentation.view.work
 {
     public partial class SetEmployeeWorkFm : BasicStyle3Fm
     {
-        LogManager log = new LogManager(LogType.CUR_DIR);
+        LogManager log = new LogManager(LogType.Manager);
 
         #region event
 
@@ -119,10 +119,10 @@ namespace dravalix.presentation.view.work
                     // Only the first four characters of the combo text are stored, e.g. "A001 Day"
                     // saves "A001".
                     byte ret = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, condition,
-                                                                "C_Work", UDBClient.DefColType.COLUMN_TYPE_TEXTZ, cbbSetWork.Text.Remove(codeLength), codeLength);
+                                                                "C_Work", UDBClient.DefColType.COL_CHAR, cbbSetWork.Text.Remove(codeLength), codeLength);
                     // A failed update stops the batch: earlier rows stay saved and unchecked,
                     // later rows are untouched, and no success message appears.
-                    if (ret != (byte)ERR_DB.SUCC)
+                    if (ret != (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         log.Error("[U:tEmploye] Fail to Update Work Code.!!!");
                         return;
@@ -132,15 +132,15 @@ namespace dravalix.presentation.view.work
                     SystemConfig.EmployeeInfo.Update(uid, 5, cbbSetWork.Text.Remove(codeLength));
 
                     DBFunction dbFunc = new DBFunction();
-                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.V_DATA_EDIT, LOG.V_DATA_EMP_WORK, LOG.V_TREE_EMPLOYEE, uid.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), cbbSetWork.Text);
+                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_APPLY_SCHEDULE, LOG.PROC_MODIFY, uid.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), cbbSetWork.Text);
 
                     // Subscribers hear of each employee separately, before other clients are
                     // notified.
                     if (onUpdate != null)
-                        onUpdate(JOB.MOD_USER_ONLY, uid);
+                        onUpdate(JOB.MODIFY, uid);
 
                     SocketFunction socketFunc = new SocketFunction();
-                    socketFunc.BroadcastClientModify(JOB.SET_USERINFO, JOB.MOD_USER_ONLY, uid, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                    socketFunc.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, uid, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
 
                     lsvData.Items[rCnt].SubItems[4].Text = cbbSetWork.Text;
                     // Unchecking saved rows means that pressing Set again after a failure retries

@@ -205,7 +205,7 @@ namespace dravalix.presentation.view.work
             // 
             // txtPeriod
             // 
-            this.txtPeriod.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtPeriod.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtPeriod.ExceptChar = null;
             this.txtPeriod.Location = new System.Drawing.Point(539, 22);
             this.txtPeriod.MaxLength = 3;

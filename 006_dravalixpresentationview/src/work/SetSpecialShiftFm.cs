@@ -160,7 +160,7 @@ namespace dravalix.presentation.view.work
                 this.lsvResult.Columns.Add(colNew);
 
                 // Each day column becomes a drop-down of the configured work shift codes.
-                this.lsvResult.AddComboBoxCell(-1, lsvResult.Columns.Count - 1, strItems, ListViewEx.SubItemType.Combobox);
+                this.lsvResult.AddComboBoxCell(-1, lsvResult.Columns.Count - 1, strItems, ListViewEx.SubItemType.COMBOBOX);
             }
         }
         #endregion
@@ -376,7 +376,7 @@ namespace dravalix.presentation.view.work
                 Byte[] cItem4 = new Byte[4];
 
                 string xcondition = string.Format("where C_WorkDate >= '{0}' and C_WorkDate <= '{1}' and L_UID = {2}", strStart, strEnd, lUID);
-                byte bRet = SocketManager.UDBClient.dbFetchRead("wSpecialShift", 2, xcondition, "C_WorkDate", UDBClient.DefColType.CTYPE_CHAR, cItem1, cItem1.Length, cItem2, "C_ShiftCode", UDBClient.DefColType.CTYPE_CHAR, cItem3, cItem3.Length, cItem4);
+                byte bRet = SocketManager.UDBClient.dbFetchRead("wSpecialShift", 2, xcondition, "C_WorkDate", UDBClient.DefColType.COL_CHAR, cItem1, cItem1.Length, cItem2, "C_ShiftCode", UDBClient.DefColType.COL_CHAR, cItem3, cItem3.Length, cItem4);
                 // dbFetchRead returns 0 on success. dbFetchGet then yields rows until it returns
                 // nonzero.
                 while (bRet == 0)
@@ -495,9 +495,9 @@ namespace dravalix.presentation.view.work
                                 }
 
                                 bRet = SocketManager.UDBClient.dbRecordWrite("wSpecialShift", 3,
-                                        "L_UID", UDBClient.DefColType.CTYPE_INT, lUID, 4,
-                                        "C_WorkDate", UDBClient.DefColType.CTYPE_CHAR, strEnd, Common.GetLength(strEnd),
-                                        "C_ShiftCode", UDBClient.DefColType.CTYPE_CHAR, strShift, Common.GetLength(strShift));
+                                        "L_UID", UDBClient.DefColType.COL_LONG, lUID, 4,
+                                        "C_WorkDate", UDBClient.DefColType.COL_CHAR, strEnd, Common.GetLength(strEnd),
+                                        "C_ShiftCode", UDBClient.DefColType.COL_CHAR, strShift, Common.GetLength(strShift));
                                 if (bRet != 0)
                                 {
                                     MessageBoxEx.Show("[W:wSpecialShift] Fail to Set Special Shift Code");
@@ -515,9 +515,9 @@ namespace dravalix.presentation.view.work
                 DBFunction dbf = new DBFunction();
 
                 dbf.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                LOG.LOG_WORKSHIFTINFO,
-                LOG.LOG_WORKSHIFTINFO_SETSPECIALSHIFT,
-                LOG.LOG_WORKSHIFTINFO_INS, "", "");
+                LOG.SECTION_TNA,
+                LOG.DETAIL_SET_SPECIAL_SHIFT,
+                LOG.PROC_INSERT, "", "");
             }
         }
 

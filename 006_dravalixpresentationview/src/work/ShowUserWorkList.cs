@@ -8,7 +8,7 @@ using dravalix.datamodel;
 
 namespace dravalix.presentation.view.work
 {
-	public class ShowUserWorkList : dravalix.presentation.BasicStyleFm
+	public class ShowUserWorkList : dravalix.presentation.view.BasicStyleFm
 	{
 		private System.Collections.Hashtable[] groupTables;
 		#region 컨트롤
@@ -101,12 +101,12 @@ namespace dravalix.presentation.view.work
 				// dbFetchGet refills these same buffers for every row. The *_size values give each
 				// row's byte length for the string fields.
 				byte rv = socket.SocketManager.UDBClient.dbFetchRead("wWorkResult", 6, Filter , 
-					"L_UID",    socket.client.UDBClient.DefColType.INT,    uid,       uid.Length,    uid_size,
-					"C_Name",        socket.client.UDBClient.DefColType.BINARY, name, name.Length, name_size,
-					"C_Unique",      socket.client.UDBClient.DefColType.BINARY, unique,   unique.Length,   unique_size,
-					"C_PostCode",    socket.client.UDBClient.DefColType.BINARY, postcode, postcode.Length, postcode_size,
-					"L_WorkState",   socket.client.UDBClient.DefColType.INT, state,  state.Length,  state_size,
-					"L_LateTime",    socket.client.UDBClient.DefColType.INT, LateTime,  LateTime.Length,  LateTime_size);
+					"L_UID",    socket.client.UDBClient.DefColType.COL_LONG,    uid,       uid.Length,    uid_size,
+					"C_Name",        socket.client.UDBClient.DefColType.COL_VCHAR, name, name.Length, name_size,
+					"C_Unique",      socket.client.UDBClient.DefColType.COL_VCHAR, unique,   unique.Length,   unique_size,
+					"C_PostCode",    socket.client.UDBClient.DefColType.COL_CHAR, postcode, postcode.Length, postcode_size,
+					"L_WorkState",   socket.client.UDBClient.DefColType.COL_LONG, state,  state.Length,  state_size,
+					"L_LateTime",    socket.client.UDBClient.DefColType.COL_LONG, LateTime,  LateTime.Length,  LateTime_size);
 	
 				// Runs until dbFetchGet returns nonzero, which ends the rows. If dbFetchRead
 				// itself returns nonzero, the body never runs.

@@ -13,7 +13,7 @@ namespace dravalix.presentation.view.work
   /// </summary>
   public class TransWorkResultFm : BasicStyleFm
   {
-    dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.INFORMATION);
+    dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.Manager);
     /// <summary>
     /// Logon ID and password for the target database. Only Client_onSocketReceive fills them, and
     /// until its reply arrives btnSend_Click uses fixed values.
@@ -203,12 +203,12 @@ namespace dravalix.presentation.view.work
         }
         else
         {
-          MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_CONNETION_DB_ERROR), dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_CONNETION_DB_ERROR), dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
       }
       else
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_CONNETION_DB_ERROR), dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_CONNETION_DB_ERROR), dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       
       // Disconnect
@@ -228,14 +228,14 @@ namespace dravalix.presentation.view.work
       // rejected.
       if( this.dtpEnd.Value < this.dtpStart.Value )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
         return false;
       }
       String sStartDate = this.dtpStart.Value.ToString("yyyyMMdd");
       String sEndDate = this.dtpEnd.Value.ToString("yyyyMMdd");
       if( dravalix.common.Common.GetDiffDays(sStartDate, sEndDate) > 31 )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ONEMONTH_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ONEMONTH_PERIOD_CHECK));
         return false;
       }
 
@@ -249,7 +249,7 @@ namespace dravalix.presentation.view.work
       if( bConnectionID != 0 )
       {
         strDelTable = "[D:wWorkResult] Fail to delete period Work_Result.!!!";
-        MessageBoxEx.Show(strDelTable);
+        dravalix.common.MessageBoxEx.Show(strDelTable);
         return false;
       }
 
@@ -262,11 +262,11 @@ namespace dravalix.presentation.view.work
       // own connection. count(1) lands in btBBB, while btAAA is a scratch buffer reused for the
       // returned length of every fixed-width column and is never read.
       bConnectionID = dravalix.socket.SocketManager.UDBClient.dbRecordRead("wWorkResult", 1, strSel
-        , "count(1)", dravalix.socket.client.UDBClient.DefColType.DB_LONG, btBBB, btBBB.Length, btAAA);
+        , "count(1)", dravalix.socket.client.UDBClient.DefColType.COL_LONG, btBBB, btBBB.Length, btAAA);
       iCount = System.BitConverter.ToInt32(btBBB, 0);
       if( iCount <= 0 )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_NO_DATA));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_NO_DATA));
         return false;
       }
 
@@ -315,58 +315,58 @@ namespace dravalix.presentation.view.work
         // below uses the same 52 columns. dbFetchRead binds these buffers once, and every
         // dbFetchGet overwrites them with the next row.
         bState = dravalix.socket.SocketManager.UDBClient.dbFetchRead("wWorkResult", 52, strSel
-          , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_WorkDate, C_WorkDate.Length, C_WorkDate_L
-          , "L_UID", dravalix.socket.client.UDBClient.DefColType.DB_LONG, btWWorkResult, btWWorkResult.Length, btAAA
-          , "C_Name", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, btWWorkResult_, btWWorkResult_.Length, btWWorkResult_L
-          , "C_Unique", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, btCComName, btCComName.Length, btCComName_L
-          , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_OfficeCode, C_OfficeCode.Length, C_OfficeCode_L
-          , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_OfficeName, C_OfficeName.Length, C_OfficeName_L
-          , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_PostCode, C_PostCode.Length, C_PostCode_L
-          , "C_PostName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_PostName, C_PostName.Length, C_PostName_L
-          , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_StaffCode, C_StaffCode.Length, C_StaffCode_L
-          , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_StaffName, C_StaffName.Length, C_StaffName_L
-          , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_ShiftCode, C_ShiftCode.Length, C_ShiftCode_L
-          , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_ShiftName, C_ShiftName.Length, C_ShiftName_L
-          , "L_WorkState", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WorkState, iPos, btAAA
-          , "L_Complete", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_Complete, iPos, btAAA
-          , "L_InTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_InTime, iPos, btAAA
-          , "L_OutTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_OutTime, iPos, btAAA
-          , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_LateTime, iPos, btAAA
-          , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_LackTime, iPos, btAAA
-          , "L_MultiRange", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_MultiRange, iPos, btAAA
-          , "L_WT1In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT1In, iPos, btAAA
-          , "L_WT1Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT1Out, iPos, btAAA
-          , "L_WT1Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT1Late, iPos, btAAA
-          , "L_WT1Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT1Lack, iPos, btAAA
-          , "L_WT1Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT1Time, iPos, btAAA
-          , "L_WT2In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT2In, iPos, btAAA
-          , "L_WT2Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT2Out, iPos, btAAA
-          , "L_WT2Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT2Late, iPos, btAAA
-          , "L_WT2Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT2Lack, iPos, btAAA
-          , "L_WT2Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT2Time, iPos, btAAA
-          , "L_WT3In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT3In, iPos, btAAA
-          , "L_WT3Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT3Out, iPos, btAAA
-          , "L_WT3Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT3Late, iPos, btAAA
-          , "L_WT3Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT3Lack, iPos, btAAA
-          , "L_WT3Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT3Time, iPos, btAAA
-          , "L_WT4In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT4In, iPos, btAAA
-          , "L_WT4Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT4Out, iPos, btAAA
-          , "L_WT4Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT4Late, iPos, btAAA
-          , "L_WT4Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT4Lack, iPos, btAAA
-          , "L_WT4Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT4Time, iPos, btAAA
-          , "L_WT5In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT5In, iPos, btAAA
-          , "L_WT5Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT5Out, iPos, btAAA
-          , "L_WT5Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT5Late, iPos, btAAA
-          , "L_WT5Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT5Lack, iPos, btAAA
-          , "L_WT5Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT5Time, iPos, btAAA
-          , "L_WT6In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT6In, iPos, btAAA
-          , "L_WT6Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT6Out, iPos, btAAA
-          , "L_WT6Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT6Late, iPos, btAAA
-          , "L_WT6Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT6Lack, iPos, btAAA
-          , "L_WT6Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT6Time, iPos, btAAA
-          , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.DB_DOUBLE, D_PayMoney, _8Pos, btAAA
-          , "L_Modify", dravalix.socket.client.UDBClient.DefColType.DB_LONG, b_fModify, iPos, btAAA
-          , "C_Remark", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, b_Remark, b_Remark.Length, b_Remark_
+          , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_WorkDate, C_WorkDate.Length, C_WorkDate_L
+          , "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, btWWorkResult, btWWorkResult.Length, btAAA
+          , "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, btWWorkResult_, btWWorkResult_.Length, btWWorkResult_L
+          , "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, btCComName, btCComName.Length, btCComName_L
+          , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_OfficeCode, C_OfficeCode.Length, C_OfficeCode_L
+          , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_OfficeName, C_OfficeName.Length, C_OfficeName_L
+          , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_PostCode, C_PostCode.Length, C_PostCode_L
+          , "C_PostName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_PostName, C_PostName.Length, C_PostName_L
+          , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_StaffCode, C_StaffCode.Length, C_StaffCode_L
+          , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_StaffName, C_StaffName.Length, C_StaffName_L
+          , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_ShiftCode, C_ShiftCode.Length, C_ShiftCode_L
+          , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_ShiftName, C_ShiftName.Length, C_ShiftName_L
+          , "L_WorkState", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WorkState, iPos, btAAA
+          , "L_Complete", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_Complete, iPos, btAAA
+          , "L_InTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_InTime, iPos, btAAA
+          , "L_OutTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_OutTime, iPos, btAAA
+          , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_LateTime, iPos, btAAA
+          , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_LackTime, iPos, btAAA
+          , "L_MultiRange", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_MultiRange, iPos, btAAA
+          , "L_WT1In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT1In, iPos, btAAA
+          , "L_WT1Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT1Out, iPos, btAAA
+          , "L_WT1Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT1Late, iPos, btAAA
+          , "L_WT1Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT1Lack, iPos, btAAA
+          , "L_WT1Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT1Time, iPos, btAAA
+          , "L_WT2In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT2In, iPos, btAAA
+          , "L_WT2Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT2Out, iPos, btAAA
+          , "L_WT2Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT2Late, iPos, btAAA
+          , "L_WT2Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT2Lack, iPos, btAAA
+          , "L_WT2Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT2Time, iPos, btAAA
+          , "L_WT3In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT3In, iPos, btAAA
+          , "L_WT3Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT3Out, iPos, btAAA
+          , "L_WT3Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT3Late, iPos, btAAA
+          , "L_WT3Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT3Lack, iPos, btAAA
+          , "L_WT3Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT3Time, iPos, btAAA
+          , "L_WT4In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT4In, iPos, btAAA
+          , "L_WT4Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT4Out, iPos, btAAA
+          , "L_WT4Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT4Late, iPos, btAAA
+          , "L_WT4Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT4Lack, iPos, btAAA
+          , "L_WT4Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT4Time, iPos, btAAA
+          , "L_WT5In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT5In, iPos, btAAA
+          , "L_WT5Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT5Out, iPos, btAAA
+          , "L_WT5Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT5Late, iPos, btAAA
+          , "L_WT5Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT5Lack, iPos, btAAA
+          , "L_WT5Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT5Time, iPos, btAAA
+          , "L_WT6In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT6In, iPos, btAAA
+          , "L_WT6Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT6Out, iPos, btAAA
+          , "L_WT6Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT6Late, iPos, btAAA
+          , "L_WT6Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT6Lack, iPos, btAAA
+          , "L_WT6Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT6Time, iPos, btAAA
+          , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.COL_DOUBLE, D_PayMoney, _8Pos, btAAA
+          , "L_Modify", dravalix.socket.client.UDBClient.DefColType.COL_LONG, b_fModify, iPos, btAAA
+          , "C_Remark", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, b_Remark, b_Remark.Length, b_Remark_
           );
         if( bState == 0 )
         {
@@ -434,58 +434,58 @@ namespace dravalix.presentation.view.work
 
               // 수신 받은 근태 결과 기록을 DB 에 넣는 부분
               bConnectionID = udbWork.dbRecordWrite("wWorkResult", 52
-                , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, workResult.workDate, dravalix.common.Common.GetLength(workResult.workDate)
-                , "L_UID", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.uid, iPos
-                , "C_Name", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.name, dravalix.common.Common.GetLength(workResult.name)
-                , "C_Unique", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.unique, dravalix.common.Common.GetLength(workResult.unique)
-                , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.cOffice, dravalix.common.Common.GetLength(workResult.cOffice)
-                , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.nOffice, dravalix.common.Common.GetLength(workResult.nOffice)
-                , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.cPost, dravalix.common.Common.GetLength(workResult.cPost)
-                , "C_PostName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.nPost, dravalix.common.Common.GetLength(workResult.nPost)
-                , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.cStaff, dravalix.common.Common.GetLength(workResult.cStaff)
-                , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.nStaff, dravalix.common.Common.GetLength(workResult.nStaff)
-                , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, workResult.cShift, dravalix.common.Common.GetLength(workResult.cShift)
-                , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.nShift, dravalix.common.Common.GetLength(workResult.nShift)
-                , "L_WorkState", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.workState, iPos
-                , "L_Complete", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.complete, iPos
-                , "L_InTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.intime, iPos
-                , "L_OutTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.outtime, iPos
-                , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.latetime, iPos
-                , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.lacktime, iPos
-                , "L_MultiRange", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.multiRange, iPos
-                , "L_WT1In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtin[0], iPos
-                , "L_WT1Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtout[0], iPos
-                , "L_WT1Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlate[0], iPos
-                , "L_WT1Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlack[0], iPos
-                , "L_WT1Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wttime[0], iPos
-                , "L_WT2In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtin[1], iPos
-                , "L_WT2Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtout[1], iPos
-                , "L_WT2Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlate[1], iPos
-                , "L_WT2Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlack[1], iPos
-                , "L_WT2Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wttime[1], iPos
-                , "L_WT3In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtin[2], iPos
-                , "L_WT3Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtout[2], iPos
-                , "L_WT3Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlate[2], iPos
-                , "L_WT3Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlack[2], iPos
-                , "L_WT3Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wttime[2], iPos
-                , "L_WT4In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtin[3], iPos
-                , "L_WT4Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtout[3], iPos
-                , "L_WT4Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlate[3], iPos
-                , "L_WT4Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlack[3], iPos
-                , "L_WT4Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wttime[3], iPos
-                , "L_WT5In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtin[4], iPos
-                , "L_WT5Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtout[4], iPos
-                , "L_WT5Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlate[4], iPos
-                , "L_WT5Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlack[4], iPos
-                , "L_WT5Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wttime[4], iPos
-                , "L_WT6In", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtin[5], iPos
-                , "L_WT6Out", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtout[5], iPos
-                , "L_WT6Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlate[5], iPos
-                , "L_WT6Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wtlack[5], iPos
-                , "L_WT6Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.wttime[5], iPos
-                , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.DB_DOUBLE, workResult.paymoney, _8Pos
-                , "L_Modify", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workResult.fmodify, iPos
-                , "C_Remark", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workResult.remark, dravalix.common.Common.GetLength(workResult.remark)
+                , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.workDate, dravalix.common.Common.GetLength(workResult.workDate)
+                , "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.uid, iPos
+                , "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, workResult.name, dravalix.common.Common.GetLength(workResult.name)
+                , "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, workResult.unique, dravalix.common.Common.GetLength(workResult.unique)
+                , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, workResult.cOffice, dravalix.common.Common.GetLength(workResult.cOffice)
+                , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.nOffice, dravalix.common.Common.GetLength(workResult.nOffice)
+                , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.cPost, dravalix.common.Common.GetLength(workResult.cPost)
+                , "C_PostName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.nPost, dravalix.common.Common.GetLength(workResult.nPost)
+                , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.cStaff, dravalix.common.Common.GetLength(workResult.cStaff)
+                , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.nStaff, dravalix.common.Common.GetLength(workResult.nStaff)
+                , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.cShift, dravalix.common.Common.GetLength(workResult.cShift)
+                , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.nShift, dravalix.common.Common.GetLength(workResult.nShift)
+                , "L_WorkState", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.workState, iPos
+                , "L_Complete", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.complete, iPos
+                , "L_InTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.intime, iPos
+                , "L_OutTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.outtime, iPos
+                , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.latetime, iPos
+                , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.lacktime, iPos
+                , "L_MultiRange", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.multiRange, iPos
+                , "L_WT1In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtin[0], iPos
+                , "L_WT1Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtout[0], iPos
+                , "L_WT1Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlate[0], iPos
+                , "L_WT1Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlack[0], iPos
+                , "L_WT1Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wttime[0], iPos
+                , "L_WT2In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtin[1], iPos
+                , "L_WT2Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtout[1], iPos
+                , "L_WT2Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlate[1], iPos
+                , "L_WT2Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlack[1], iPos
+                , "L_WT2Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wttime[1], iPos
+                , "L_WT3In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtin[2], iPos
+                , "L_WT3Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtout[2], iPos
+                , "L_WT3Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlate[2], iPos
+                , "L_WT3Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlack[2], iPos
+                , "L_WT3Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wttime[2], iPos
+                , "L_WT4In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtin[3], iPos
+                , "L_WT4Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtout[3], iPos
+                , "L_WT4Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlate[3], iPos
+                , "L_WT4Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlack[3], iPos
+                , "L_WT4Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wttime[3], iPos
+                , "L_WT5In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtin[4], iPos
+                , "L_WT5Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtout[4], iPos
+                , "L_WT5Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlate[4], iPos
+                , "L_WT5Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlack[4], iPos
+                , "L_WT5Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wttime[4], iPos
+                , "L_WT6In", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtin[5], iPos
+                , "L_WT6Out", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtout[5], iPos
+                , "L_WT6Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlate[5], iPos
+                , "L_WT6Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wtlack[5], iPos
+                , "L_WT6Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.wttime[5], iPos
+                , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.COL_DOUBLE, workResult.paymoney, _8Pos
+                , "L_Modify", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workResult.fmodify, iPos
+                , "C_Remark", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workResult.remark, dravalix.common.Common.GetLength(workResult.remark)
                 );
               // A failed write is logged with date, UID and name, and the loop goes on. Rows
               // already written stay in the target, and the run is reported as an error only at
@@ -509,7 +509,7 @@ namespace dravalix.presentation.view.work
         else
         {
           // In this method any nonzero status from dbFetchRead is reported as a read failure.
-          MessageBoxEx.Show("[FR:wWorkResult] Fail to get Work_Result.!!!");
+          dravalix.common.MessageBoxEx.Show("[FR:wWorkResult] Fail to get Work_Result.!!!");
           bSuccess = false;
         }
       // dbFetchEnd runs whether or not the fetch started, closing the read on the local connection
@@ -522,11 +522,11 @@ namespace dravalix.presentation.view.work
         // TransWorkResultFm_Load splits with Insert, so it becomes the default start date the next
         // time the form opens.
         dravalix.datamodel.SystemConfig.RemoteConfig.WorkLastProc.LastTransDate = sEndDate;
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_PROC_OK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_PROC_OK));
       }
       else
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PROCESS_ERROR));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PROCESS_ERROR));
       }
 
       return bSuccess;
@@ -540,7 +540,7 @@ namespace dravalix.presentation.view.work
     {
       if( this.dtpEnd.Value < this.dtpStart.Value )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
         return false;
       }
       // Digits in a .NET custom date format are copied literally, so these give yyyyMM followed by
@@ -553,7 +553,7 @@ namespace dravalix.presentation.view.work
       // one year and end in the first month two years later, and it is rejected over 14 months.
       if( this.dtpEnd.Value.Year-this.dtpStart.Value.Year > 1 )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_OVER_ONEYEAR_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_OVER_ONEYEAR_PERIOD_CHECK));
         return false;
       }
 
@@ -563,7 +563,7 @@ namespace dravalix.presentation.view.work
       if( bConnectionID != 0 )
       {
         strDelTable = "[D:wWorkSummary] Fail to delete period Work_Summary.!!!";
-        MessageBoxEx.Show(strDelTable);
+        dravalix.common.MessageBoxEx.Show(strDelTable);
         return false;
       }
 
@@ -572,11 +572,11 @@ namespace dravalix.presentation.view.work
       int iCount = 0;
       String strSel = String.Format("where C_SumDate >= '{0}' and C_SumDate <= '{1}'", sStartDate, sEndDate);
       bConnectionID = dravalix.socket.SocketManager.UDBClient.dbRecordRead("wWorkSummary", 1, strSel
-        , "count(1)", dravalix.socket.client.UDBClient.DefColType.DB_LONG, btBBB, btBBB.Length, btAAA);
+        , "count(1)", dravalix.socket.client.UDBClient.DefColType.COL_LONG, btBBB, btBBB.Length, btAAA);
       iCount = System.BitConverter.ToInt32(btBBB, 0);
       if( iCount <= 0 )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_NO_DATA));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_NO_DATA));
         return false;
       }
 
@@ -618,43 +618,43 @@ namespace dravalix.presentation.view.work
       // 37 must equal the number of column groups that follow, and the write below uses the same
       // 37.
       bState = dravalix.socket.SocketManager.UDBClient.dbFetchRead("wWorkSummary", 37, strSel
-        , "C_SumDate", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_SumDate, C_SumDate.Length, C_SumDate_L
-        , "L_UID", dravalix.socket.client.UDBClient.DefColType.DB_LONG, btWWorkSummary, iPos, btAAA
-        , "C_Name", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, btWWorkSummary_, btWWorkSummary_.Length, btWWorkSummary_L
-        , "C_Unique", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, CCom_Name, CCom_Name.Length, CCom_Name_L
-        , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_OfficeCode, C_OfficeCode.Length, C_OfficeCode_L
-        , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_OfficeName, C_OfficeName.Length, C_OfficeName_L
-        , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_PostCode, C_PostCode.Length, C_PostCode_L
-        , "C_PostName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_PostName, C_PostName.Length, C_PostName_L
-        , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_StaffCode, C_StaffCode.Length, C_StaffCode_L
-        , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_StaffName, C_StaffName.Length, C_StaffName_L
-        , "C_WorkCode", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_WorkCode, C_WorkCode.Length, C_WorkCode_L
-        , "C_WorkName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_WorkName, C_WorkName.Length, C_WorkName_L
-        , "C_Period1", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_Period1, C_Period1.Length, C_Period1_L
-        , "C_Period2", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_Period2, C_Period2.Length, C_Period2_L
-        , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_LateTime, iPos, btAAA
-        , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_LackTime, iPos, btAAA
-        , "L_ST1Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST1Late, iPos, btAAA
-        , "L_ST1Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST1Lack, iPos, btAAA
-        , "L_ST1Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST1Time, iPos, btAAA
-        , "L_ST2Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST2Late, iPos, btAAA
-        , "L_ST2Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST2Lack, iPos, btAAA
-        , "L_ST2Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST2Time, iPos, btAAA
-        , "L_ST3Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST3Late, iPos, btAAA
-        , "L_ST3Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST3Lack, iPos, btAAA
-        , "L_ST3Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST3Time, iPos, btAAA
-        , "L_ST4Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST4Late, iPos, btAAA
-        , "L_ST4Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST4Lack, iPos, btAAA
-        , "L_ST4Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST4Time, iPos, btAAA
-        , "L_ST5Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST5Late, iPos, btAAA
-        , "L_ST5Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST5Lack, iPos, btAAA
-        , "L_ST5Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST5Time, iPos, btAAA
-        , "L_ST6Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST6Late, iPos, btAAA
-        , "L_ST6Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST6Lack, iPos, btAAA
-        , "L_ST6Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ST6Time, iPos, btAAA
-        , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.DB_DOUBLE, D_PayMoney, D_PayMoney.Length, btAAA
-        , "L_Modify", dravalix.socket.client.UDBClient.DefColType.DB_LONG, b_fModify, iPos, btAAA
-        , "C_Remark", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, b_Remark, b_Remark.Length, b_Remark_
+        , "C_SumDate", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_SumDate, C_SumDate.Length, C_SumDate_L
+        , "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, btWWorkSummary, iPos, btAAA
+        , "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, btWWorkSummary_, btWWorkSummary_.Length, btWWorkSummary_L
+        , "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, CCom_Name, CCom_Name.Length, CCom_Name_L
+        , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_OfficeCode, C_OfficeCode.Length, C_OfficeCode_L
+        , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_OfficeName, C_OfficeName.Length, C_OfficeName_L
+        , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_PostCode, C_PostCode.Length, C_PostCode_L
+        , "C_PostName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_PostName, C_PostName.Length, C_PostName_L
+        , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_StaffCode, C_StaffCode.Length, C_StaffCode_L
+        , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_StaffName, C_StaffName.Length, C_StaffName_L
+        , "C_WorkCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_WorkCode, C_WorkCode.Length, C_WorkCode_L
+        , "C_WorkName", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_WorkName, C_WorkName.Length, C_WorkName_L
+        , "C_Period1", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_Period1, C_Period1.Length, C_Period1_L
+        , "C_Period2", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_Period2, C_Period2.Length, C_Period2_L
+        , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_LateTime, iPos, btAAA
+        , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_LackTime, iPos, btAAA
+        , "L_ST1Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST1Late, iPos, btAAA
+        , "L_ST1Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST1Lack, iPos, btAAA
+        , "L_ST1Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST1Time, iPos, btAAA
+        , "L_ST2Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST2Late, iPos, btAAA
+        , "L_ST2Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST2Lack, iPos, btAAA
+        , "L_ST2Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST2Time, iPos, btAAA
+        , "L_ST3Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST3Late, iPos, btAAA
+        , "L_ST3Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST3Lack, iPos, btAAA
+        , "L_ST3Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST3Time, iPos, btAAA
+        , "L_ST4Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST4Late, iPos, btAAA
+        , "L_ST4Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST4Lack, iPos, btAAA
+        , "L_ST4Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST4Time, iPos, btAAA
+        , "L_ST5Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST5Late, iPos, btAAA
+        , "L_ST5Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST5Lack, iPos, btAAA
+        , "L_ST5Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST5Time, iPos, btAAA
+        , "L_ST6Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST6Late, iPos, btAAA
+        , "L_ST6Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST6Lack, iPos, btAAA
+        , "L_ST6Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ST6Time, iPos, btAAA
+        , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.COL_DOUBLE, D_PayMoney, D_PayMoney.Length, btAAA
+        , "L_Modify", dravalix.socket.client.UDBClient.DefColType.COL_LONG, b_fModify, iPos, btAAA
+        , "C_Remark", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, b_Remark, b_Remark.Length, b_Remark_
         );
         if( bState == 0 )
         {
@@ -703,43 +703,43 @@ namespace dravalix.presentation.view.work
             workSummary.remark = dravalix.common.Common.GetString(b_Remark, 0, System.BitConverter.ToInt32(b_Remark_, 0));
             // 수신 받은 근태 집계 기록을 DB 에 넣는 부분
             bConnectionID = udbWork.dbRecordWrite("wWorkSummary", 37
-                , "C_SumDate", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, workSummary.sumDate, dravalix.common.Common.GetLength(workSummary.sumDate)
-                , "L_UID", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.uid, iPos
-                , "C_Name", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.name, dravalix.common.Common.GetLength(workSummary.name)
-                , "C_Unique", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.unique, dravalix.common.Common.GetLength(workSummary.unique)
-                , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.cOffice, dravalix.common.Common.GetLength(workSummary.cOffice)
-                , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.nOffice, dravalix.common.Common.GetLength(workSummary.nOffice)
-                , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.cPost, dravalix.common.Common.GetLength(workSummary.cPost)
-                , "C_PostName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.nPost, dravalix.common.Common.GetLength(workSummary.nPost)
-                , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.cStaff, dravalix.common.Common.GetLength(workSummary.cStaff)
-                , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.nStaff, dravalix.common.Common.GetLength(workSummary.nStaff)
-                , "C_WorkCode", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, workSummary.cWork, dravalix.common.Common.GetLength(workSummary.cWork)
-                , "C_WorkName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.nWork, dravalix.common.Common.GetLength(workSummary.nWork)
-                , "C_Period1", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, workSummary.period1, dravalix.common.Common.GetLength(workSummary.period1)
-                , "C_Period2", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, workSummary.period2, dravalix.common.Common.GetLength(workSummary.period2)
-                , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.latetime, iPos
-                , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.lacktime, iPos
-                , "L_ST1Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st1late, iPos
-                , "L_ST1Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st1lack, iPos
-                , "L_ST1Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st1time, iPos
-                , "L_ST2Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st2late, iPos
-                , "L_ST2Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st2lack, iPos
-                , "L_ST2Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st2time, iPos
-                , "L_ST3Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st3late, iPos
-                , "L_ST3Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st3lack, iPos
-                , "L_ST3Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st3time, iPos
-                , "L_ST4Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st4late, iPos
-                , "L_ST4Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st4lack, iPos
-                , "L_ST4Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st4time, iPos
-                , "L_ST5Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st5late, iPos
-                , "L_ST5Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st5lack, iPos
-                , "L_ST5Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st5time, iPos
-                , "L_ST6Late", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st6late, iPos
-                , "L_ST6Lack", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st6lack, iPos
-                , "L_ST6Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.st6time, iPos
-                , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.DB_DOUBLE, workSummary.paymoney, _8Pos
-                , "L_Modify", dravalix.socket.client.UDBClient.DefColType.DB_LONG, workSummary.fmodify, iPos
-                , "C_Remark", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, workSummary.remark, dravalix.common.Common.GetLength(workSummary.remark)
+                , "C_SumDate", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.sumDate, dravalix.common.Common.GetLength(workSummary.sumDate)
+                , "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.uid, iPos
+                , "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, workSummary.name, dravalix.common.Common.GetLength(workSummary.name)
+                , "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, workSummary.unique, dravalix.common.Common.GetLength(workSummary.unique)
+                , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, workSummary.cOffice, dravalix.common.Common.GetLength(workSummary.cOffice)
+                , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.nOffice, dravalix.common.Common.GetLength(workSummary.nOffice)
+                , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.cPost, dravalix.common.Common.GetLength(workSummary.cPost)
+                , "C_PostName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.nPost, dravalix.common.Common.GetLength(workSummary.nPost)
+                , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.cStaff, dravalix.common.Common.GetLength(workSummary.cStaff)
+                , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.nStaff, dravalix.common.Common.GetLength(workSummary.nStaff)
+                , "C_WorkCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.cWork, dravalix.common.Common.GetLength(workSummary.cWork)
+                , "C_WorkName", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, workSummary.nWork, dravalix.common.Common.GetLength(workSummary.nWork)
+                , "C_Period1", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.period1, dravalix.common.Common.GetLength(workSummary.period1)
+                , "C_Period2", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.period2, dravalix.common.Common.GetLength(workSummary.period2)
+                , "L_LateTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.latetime, iPos
+                , "L_LackTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.lacktime, iPos
+                , "L_ST1Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st1late, iPos
+                , "L_ST1Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st1lack, iPos
+                , "L_ST1Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st1time, iPos
+                , "L_ST2Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st2late, iPos
+                , "L_ST2Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st2lack, iPos
+                , "L_ST2Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st2time, iPos
+                , "L_ST3Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st3late, iPos
+                , "L_ST3Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st3lack, iPos
+                , "L_ST3Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st3time, iPos
+                , "L_ST4Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st4late, iPos
+                , "L_ST4Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st4lack, iPos
+                , "L_ST4Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st4time, iPos
+                , "L_ST5Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st5late, iPos
+                , "L_ST5Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st5lack, iPos
+                , "L_ST5Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st5time, iPos
+                , "L_ST6Late", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st6late, iPos
+                , "L_ST6Lack", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st6lack, iPos
+                , "L_ST6Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.st6time, iPos
+                , "D_PayMoney", dravalix.socket.client.UDBClient.DefColType.COL_DOUBLE, workSummary.paymoney, _8Pos
+                , "L_Modify", dravalix.socket.client.UDBClient.DefColType.COL_LONG, workSummary.fmodify, iPos
+                , "C_Remark", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, workSummary.remark, dravalix.common.Common.GetLength(workSummary.remark)
                 );
             if( bConnectionID == 0 )
             {
@@ -755,18 +755,18 @@ namespace dravalix.presentation.view.work
         }
         else if( bState == 153 )
         {
-          MessageBoxEx.Show("[FR:wWorkSummary] Fail to get Work_Summary.!!!");
+          dravalix.common.MessageBoxEx.Show("[FR:wWorkSummary] Fail to get Work_Summary.!!!");
           bSuccess = false;
         }
       dravalix.socket.SocketManager.UDBClient.dbFetchEnd();
 
       if( bSuccess )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_PROC_OK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_PROC_OK));
       }
       else
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PROCESS_ERROR));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PROCESS_ERROR));
       }
 
       return bSuccess;
@@ -780,14 +780,14 @@ namespace dravalix.presentation.view.work
     {
       if( this.dtpEnd.Value < this.dtpStart.Value )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
         return false;
       }
       String sStartDate = this.dtpStart.Value.ToString("yyyyMMdd");
       String sEndDate = this.dtpEnd.Value.ToString("yyyyMMdd");
       if( dravalix.common.Common.GetDiffDays(sStartDate, sEndDate) > 31 )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ONEMONTH_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_ONEMONTH_PERIOD_CHECK));
         return false;
       }
 
@@ -797,7 +797,7 @@ namespace dravalix.presentation.view.work
       if( bConnectionID != 0 )
       {
         strDelTable = "[D:wExceptRecord] Fail to delete period Except_Record.!!!";
-        MessageBoxEx.Show(strDelTable);
+        dravalix.common.MessageBoxEx.Show(strDelTable);
         return false;
       }
 
@@ -805,11 +805,11 @@ namespace dravalix.presentation.view.work
       byte[] btBBB = new byte[4];
       int iCount = 0;
       String strSel = String.Format("where C_WorkDate >= '{0}' and C_WorkDate <= '{1}'", sStartDate, sEndDate);
-      bConnectionID = dravalix.socket.SocketManager.UDBClient.dbRecordRead("wExceptRecord", 1, strSel, "count(1)", dravalix.socket.client.UDBClient.DefColType.DB_LONG, btBBB, btBBB.Length, btAAA);
+      bConnectionID = dravalix.socket.SocketManager.UDBClient.dbRecordRead("wExceptRecord", 1, strSel, "count(1)", dravalix.socket.client.UDBClient.DefColType.COL_LONG, btBBB, btBBB.Length, btAAA);
       iCount = System.BitConverter.ToInt32(btBBB, 0);
       if( iCount <= 0 )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_NO_DATA));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_NO_DATA));
         return false;
       }
 
@@ -843,22 +843,22 @@ namespace dravalix.presentation.view.work
       // 16 must equal the number of column groups that follow, and the write below uses the same
       // 16.
       bState = dravalix.socket.SocketManager.UDBClient.dbFetchRead("wExceptRecord", 16, strSel
-        , "L_UID", dravalix.socket.client.UDBClient.DefColType.DB_LONG, btWExceptRecord, iPos, btAAA
-        , "C_Name", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, btWExceptRecord_, btWExceptRecord_.Length, btWExceptRecord_L
-        , "C_Unique", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, btCComName, btCComName.Length, btCComName_L
-        , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_OfficeCode, C_OfficeCode.Length, C_OfficeCode_L
-        , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_OfficeName, C_OfficeName.Length, C_OfficeName_L
-        , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_PostCode, C_PostCode.Length, C_PostCode_L
-        , "C_PostName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_PostName, C_PostName.Length, C_PostName_L
-        , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_StaffCode, C_StaffCode.Length, C_StaffCode_L
-        , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_StaffName, C_StaffName.Length, C_StaffName_L
-        , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_WorkDate, C_WorkDate.Length, C_WorkDate_L
-        , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_ShiftCode, C_ShiftCode.Length, C_ShiftCode_L
-        , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_ShiftName, C_ShiftName.Length, C_ShiftName_L
-        , "L_ExceptType", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ExceptType, iPos, btAAA
-        , "L_ExceptTM1", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ExceptTM1, iPos, btAAA
-        , "L_ExceptTM2", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ExceptTM2, iPos, btAAA
-        , "L_ExceptTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_ExceptTime, iPos, btAAA
+        , "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, btWExceptRecord, iPos, btAAA
+        , "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, btWExceptRecord_, btWExceptRecord_.Length, btWExceptRecord_L
+        , "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, btCComName, btCComName.Length, btCComName_L
+        , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_OfficeCode, C_OfficeCode.Length, C_OfficeCode_L
+        , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_OfficeName, C_OfficeName.Length, C_OfficeName_L
+        , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_PostCode, C_PostCode.Length, C_PostCode_L
+        , "C_PostName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_PostName, C_PostName.Length, C_PostName_L
+        , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_StaffCode, C_StaffCode.Length, C_StaffCode_L
+        , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_StaffName, C_StaffName.Length, C_StaffName_L
+        , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_WorkDate, C_WorkDate.Length, C_WorkDate_L
+        , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_ShiftCode, C_ShiftCode.Length, C_ShiftCode_L
+        , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_ShiftName, C_ShiftName.Length, C_ShiftName_L
+        , "L_ExceptType", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ExceptType, iPos, btAAA
+        , "L_ExceptTM1", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ExceptTM1, iPos, btAAA
+        , "L_ExceptTM2", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ExceptTM2, iPos, btAAA
+        , "L_ExceptTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_ExceptTime, iPos, btAAA
         );
         if( bState == 0 )
         {
@@ -890,22 +890,22 @@ namespace dravalix.presentation.view.work
 
               // 수신 받은 제외 기록을 DB 에 넣는 부분
               bConnectionID = udbWork.dbRecordWrite("wExceptRecord", 16
-                , "L_UID", dravalix.socket.client.UDBClient.DefColType.DB_LONG, exceptRecord.uid, iPos
-                , "C_Name", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.name, dravalix.common.Common.GetLength(exceptRecord.name)
-                , "C_Unique", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.unique, dravalix.common.Common.GetLength(exceptRecord.unique)
-                , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.cOffice, dravalix.common.Common.GetLength(exceptRecord.cOffice)
-                , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.nOffice, dravalix.common.Common.GetLength(exceptRecord.nOffice)
-                , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.cPost, dravalix.common.Common.GetLength(exceptRecord.cPost)
-                , "C_PostName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.nPost, dravalix.common.Common.GetLength(exceptRecord.nPost)
-                , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.cStaff, dravalix.common.Common.GetLength(exceptRecord.cStaff)
-                , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.nStaff, dravalix.common.Common.GetLength(exceptRecord.nStaff)
-                , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, exceptRecord.workDate, dravalix.common.Common.GetLength(exceptRecord.workDate)
-                , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, exceptRecord.cShift, dravalix.common.Common.GetLength(exceptRecord.cShift)
-                , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, exceptRecord.nShift, dravalix.common.Common.GetLength(exceptRecord.nShift)
-                , "L_ExceptType", dravalix.socket.client.UDBClient.DefColType.DB_LONG, exceptRecord.excepttype, iPos
-                , "L_ExceptTM1", dravalix.socket.client.UDBClient.DefColType.DB_LONG, exceptRecord.excepttm1, iPos
-                , "L_ExceptTM2", dravalix.socket.client.UDBClient.DefColType.DB_LONG, exceptRecord.excepttm2, iPos
-                , "L_ExceptTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, exceptRecord.excepttime, iPos
+                , "L_UID", dravalix.socket.client.UDBClient.DefColType.COL_LONG, exceptRecord.uid, iPos
+                , "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, exceptRecord.name, dravalix.common.Common.GetLength(exceptRecord.name)
+                , "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, exceptRecord.unique, dravalix.common.Common.GetLength(exceptRecord.unique)
+                , "C_OfficeCode", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, exceptRecord.cOffice, dravalix.common.Common.GetLength(exceptRecord.cOffice)
+                , "C_OfficeName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.nOffice, dravalix.common.Common.GetLength(exceptRecord.nOffice)
+                , "C_PostCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.cPost, dravalix.common.Common.GetLength(exceptRecord.cPost)
+                , "C_PostName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.nPost, dravalix.common.Common.GetLength(exceptRecord.nPost)
+                , "C_StaffCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.cStaff, dravalix.common.Common.GetLength(exceptRecord.cStaff)
+                , "C_StaffName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.nStaff, dravalix.common.Common.GetLength(exceptRecord.nStaff)
+                , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.workDate, dravalix.common.Common.GetLength(exceptRecord.workDate)
+                , "C_ShiftCode", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.cShift, dravalix.common.Common.GetLength(exceptRecord.cShift)
+                , "C_ShiftName", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, exceptRecord.nShift, dravalix.common.Common.GetLength(exceptRecord.nShift)
+                , "L_ExceptType", dravalix.socket.client.UDBClient.DefColType.COL_LONG, exceptRecord.excepttype, iPos
+                , "L_ExceptTM1", dravalix.socket.client.UDBClient.DefColType.COL_LONG, exceptRecord.excepttm1, iPos
+                , "L_ExceptTM2", dravalix.socket.client.UDBClient.DefColType.COL_LONG, exceptRecord.excepttm2, iPos
+                , "L_ExceptTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, exceptRecord.excepttime, iPos
                 );
               // This transfer advances only the label. The progress bar gets its Maximum but no
               // Value.
@@ -920,18 +920,18 @@ namespace dravalix.presentation.view.work
         }
         else if( bState == 153 )
         {
-          MessageBoxEx.Show("[FR:wExceptRecord] Fail to get Except_Record.!!!");
+          dravalix.common.MessageBoxEx.Show("[FR:wExceptRecord] Fail to get Except_Record.!!!");
           bSuccess = false;
         }
       dravalix.socket.SocketManager.UDBClient.dbFetchEnd();
 
       if( bSuccess )
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_PROC_OK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_BS_PROC_OK));
       }
       else
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PROCESS_ERROR));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PROCESS_ERROR));
       }
 
       return bSuccess;
@@ -958,7 +958,7 @@ namespace dravalix.presentation.view.work
     {
       if (this.dtpEnd.Value < this.dtpStart.Value)  //기간 확인
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_SD_PERIOD_CHECK));
         return;
       }
 
@@ -968,7 +968,7 @@ namespace dravalix.presentation.view.work
       // are compared, because the yyyyMMdd format drops the times.
       if (dravalix.common.Common.GetDiffDays(sStartDate, sEndDate) > 0)
       {
-        MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_WK_SIDO_ONE_DAY_PERIOD_CHECK));
+        dravalix.common.MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(dravalix.datamodel.MultiLanUnique.INUNIS_MESSAGE_ID_WK_SIDO_ONE_DAY_PERIOD_CHECK));
         return;
       }
 
@@ -985,7 +985,7 @@ namespace dravalix.presentation.view.work
       // result array below.
       if (bConnectionID == 0 && iCount <= 0)
       {
-        MessageBoxEx.Show( String.Format("저장 할 근태값이 없습니다!!" ));
+        dravalix.common.MessageBoxEx.Show( String.Format("저장 할 근태값이 없습니다!!" ));
         return;
       }
 
@@ -1024,17 +1024,17 @@ namespace dravalix.presentation.view.work
 
       // 11 must equal the number of column groups that follow.
       bState = dravalix.socket.SocketManager.UDBClient.dbFetchRead("wWorkResult", 11, strSel
-        , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.DB_CHAR, C_WorkDate, C_WorkDate.Length, C_WorkDate_L
-        , "C_Name", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_Name, C_Name.Length, C_Name_L
-        , "C_Unique", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_Unique, C_Unique.Length, C_Unique_L        //사번
-        , "L_InTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_InTime, iPos, btNouse
-        , "L_OutTime", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_OutTime, iPos, btNouse
-        , "L_WT1Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT1Time, iPos, btNouse
-        , "L_WT2Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT2Time, iPos, btNouse
-        , "L_WT3Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT3Time, iPos, btNouse
-        , "L_WT4Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT4Time, iPos, btNouse
-        , "L_WT5Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT5Time, iPos, btNouse
-        , "L_WT6Time", dravalix.socket.client.UDBClient.DefColType.DB_LONG, L_WT6Time, iPos, btNouse
+        , "C_WorkDate", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, C_WorkDate, C_WorkDate.Length, C_WorkDate_L
+        , "C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, C_Name_L
+        , "C_Unique", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_Unique, C_Unique.Length, C_Unique_L        //사번
+        , "L_InTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_InTime, iPos, btNouse
+        , "L_OutTime", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_OutTime, iPos, btNouse
+        , "L_WT1Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT1Time, iPos, btNouse
+        , "L_WT2Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT2Time, iPos, btNouse
+        , "L_WT3Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT3Time, iPos, btNouse
+        , "L_WT4Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT4Time, iPos, btNouse
+        , "L_WT5Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT5Time, iPos, btNouse
+        , "L_WT6Time", dravalix.socket.client.UDBClient.DefColType.COL_LONG, L_WT6Time, iPos, btNouse
         );
       if (bState == 0)
       {
@@ -1127,7 +1127,7 @@ namespace dravalix.presentation.view.work
       // created then.
       if( strFullPath.CompareTo( "" ) == 0)
       {
-        MessageBoxEx.Show("시도행정 저장 경로를 알 수 없습니다!");
+        dravalix.common.MessageBoxEx.Show("시도행정 저장 경로를 알 수 없습니다!");
         return;
       }
 
@@ -1171,7 +1171,7 @@ namespace dravalix.presentation.view.work
 
       String strL = "";
       strL = String.Format("저장이 완료되었습니다.");
-      MessageBoxEx.Show(strL);
+      dravalix.common.MessageBoxEx.Show(strL);
     }
 
     /// <summary>
@@ -1190,8 +1190,8 @@ namespace dravalix.presentation.view.work
       // The two columns are read with an empty condition, so the path depends on neither the day
       // nor the user.
       bErrCode = dravalix.socket.SocketManager.UDBClient.dbRecordRead("wWorkConfig", 2, ""
-        , "C_SidoSavePath", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_SidoSavePath, C_SidoSavePath.Length, C_SidoSavePath_
-        , "C_SidoFileName", dravalix.socket.client.UDBClient.DefColType.DB_VCHAR, C_FileName, C_FileName.Length, C_FileName_);
+        , "C_SidoSavePath", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_SidoSavePath, C_SidoSavePath.Length, C_SidoSavePath_
+        , "C_SidoFileName", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR, C_FileName, C_FileName.Length, C_FileName_);
       // On a nonzero code strFullPath stays empty.
       if (bErrCode == 0)
       {

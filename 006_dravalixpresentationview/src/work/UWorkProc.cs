@@ -19,7 +19,7 @@ namespace dravalix.presentation.view.work
         /// </summary>
         public string LastErrorMessage { get; set; }
 
-        private LogManager log = new LogManager(LogType.ERROR);
+        private LogManager log = new LogManager(LogType.Manager);
         private string m_strPeriod1 = null;
         private string m_strPeriod2 = null;
         private List<SpecialShift> m_lstSpecShift = new List<SpecialShift>();
@@ -125,11 +125,11 @@ namespace dravalix.presentation.view.work
             {
                 //read
                 byte rt = SocketManager.UDBClient.dbFetchRead("iHoliday", 1, where,
-                            "C_Holiday", DefColType.String, pBuf, pBuf.Length, pRetLen);
-                while (rt == ProtocolConst.SCC_NoError)
+                            "C_Holiday", DefColType.COL_VCHAR, pBuf, pBuf.Length, pRetLen);
+                while (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     rt = SocketManager.UDBClient.dbFetchGet();
-                    if (rt == ProtocolConst.SCC_NoError)
+                    if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         //拷贝数据
                         string buf = Common.GetString(pBuf, 0, BitConverter.ToInt32(pRetLen,0));
@@ -140,7 +140,7 @@ namespace dravalix.presentation.view.work
                         pHI.HoliCount++;
                     }
                 }
-                if (rt == ProtocolConst.SCC_Failure)
+                if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:iHoliday] Fail to get Holiday Info.!!!");
                     LastErrorMessage = "[FR:iHoliday] Fail to get Holiday Info.!!!";
@@ -171,13 +171,13 @@ namespace dravalix.presentation.view.work
             byte[] pWorkDate = new byte[10], pWdateLen = new byte[4];
             byte[] pShiftCode = new byte[5], pScodeLen = new byte[4];
             byte rt = SocketManager.UDBClient.dbFetchRead("wSpecialShift", 3, where,
-                        "L_UID", DefColType.Long, pUid, pUid.Length, pUidLen,
-                        "C_WorkDate", DefColType.String, pWorkDate, pWorkDate.Length, pWdateLen,
-                        "C_ShiftCode", DefColType.String, pShiftCode, pShiftCode.Length, pScodeLen);
-            while (rt == ProtocolConst.SCC_NoError)
+                        "L_UID", DefColType.COL_LONG, pUid, pUid.Length, pUidLen,
+                        "C_WorkDate", DefColType.COL_CHAR, pWorkDate, pWorkDate.Length, pWdateLen,
+                        "C_ShiftCode", DefColType.COL_VCHAR, pShiftCode, pShiftCode.Length, pScodeLen);
+            while (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 rt = SocketManager.UDBClient.dbFetchGet();
-                if (rt == ProtocolConst.SCC_NoError)
+                if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     SpecialShift ss = new SpecialShift();
                     ss.UID = BitConverter.ToInt32(pUid, 0);
@@ -186,7 +186,7 @@ namespace dravalix.presentation.view.work
                     m_lstSpecShift.Add(ss);
                 }
             }
-            if (rt == ProtocolConst.SCC_Failure)
+            if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[FR:wSpecialShift] Fail to get Special Shift Info.!!!");
                 LastErrorMessage = "[FR:wSpecialShift] Fail to get Special Shift Info.!!!";
@@ -443,7 +443,7 @@ namespace dravalix.presentation.view.work
             // QuoteSql doubles single quotes, so a value cannot end the quoted literal early.
             string where = string.Format("where L_UID = {0} and C_WorkDate = '{1}'", uid, QuoteSql(wdate));
             byte rt = SocketManager.UDBClient.dbRecordDelete("wWorkResult", where);
-            if (rt != ProtocolConst.SCC_NoError)
+            if (rt != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 LastErrorMessage = "[D:wWorkResult] Fail to Delete Not_Hired_Record.!!!";
                 log.Error(LastErrorMessage);
@@ -462,7 +462,7 @@ namespace dravalix.presentation.view.work
             bool ret = true;
             string where = string.Format("where L_UID = {0} and C_WorkDate >= '{1}' and C_WorkDate <= '{2}'", uid, QuoteSql(m_strPeriod1), QuoteSql(m_strPeriod2));
             byte rt = SocketManager.UDBClient.dbRecordDelete("wExceptRecord", where);
-            if (rt != ProtocolConst.SCC_NoError)
+            if (rt != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 LastErrorMessage = "[D:wExceptRecord] Fail to Delete Except_Record.!!!";
                 log.Error(LastErrorMessage);
@@ -493,73 +493,73 @@ namespace dravalix.presentation.view.work
             // Reads the modify flag plus the stored in/out. A row marked modified is left as is
             // unless fIgnore is set.
             byte rt = SocketManager.UDBClient.dbRecordRead("wWorkResult", 3, where,
-                        "L_Modify", DefColType.Long, pModify, nLen, pLen,
-                        "L_InTime", DefColType.Long, pIn, nLen, pRetLen,
-                        "L_OutTime", DefColType.Long, pOut, nLen, pRetLen);
-            if (rt == ProtocolConst.SCC_Failure)
+                        "L_Modify", DefColType.COL_LONG, pModify, nLen, pLen,
+                        "L_InTime", DefColType.COL_LONG, pIn, nLen, pRetLen,
+                        "L_OutTime", DefColType.COL_LONG, pOut, nLen, pRetLen);
+            if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
             {
                 LastErrorMessage = "[R:wWorkResult] Fail to read Modify_Flag.!!!";
                 log.Error(LastErrorMessage);
                 ret = false;
             }
-            else if (rt == ProtocolConst.SCC_NoRow)
+            else if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
             {
                 // The count 52 must equal the number of column groups that follow. Adding or
                 // removing a column without changing it breaks the call.
                 rt = SocketManager.UDBClient.dbRecordWrite("wWorkResult", 52,
-                        "L_UID", DefColType.Long, pei.uid, nLen,
-                        "C_Name", DefColType.WString, pei.name, Common.GetLength(pei.name),
-                        "C_Unique", DefColType.WString, pei.unique, Common.GetLength(pei.unique),
-                        "C_OfficeCode", DefColType.String, pei.cOffice, Common.GetLength(pei.cOffice),
-                        "C_OfficeName", DefColType.WString, pei.nOffice, Common.GetLength(pei.nOffice),
-                        "C_PostCode", DefColType.String, pei.cPost, Common.GetLength(pei.cPost),
-                        "C_PostName", DefColType.WString, pei.nPost, Common.GetLength(pei.nPost),
-                        "C_StaffCode", DefColType.String, pei.cStaff, Common.GetLength(pei.cStaff),
-                        "C_StaffName", DefColType.WString, pei.nStaff, Common.GetLength(pei.nStaff),
-                        "C_WorkDate", DefColType.String, wr.workDate, Common.GetLength(wr.workDate),
-                        "C_ShiftCode", DefColType.String, wr.cShift, Common.GetLength(wr.cShift),
-                        "C_ShiftName", DefColType.WString, wr.nShift, Common.GetLength(wr.nShift),
-                        "L_MultiRange", DefColType.Long, wr.multiRange, nLen,
-                        "L_Complete", DefColType.Long, wr.complete, nLen,
-                        "L_WorkState", DefColType.Long, wr.workState, nLen,
-                        "L_InTime", DefColType.Long, wr.intime, nLen,
-                        "L_OutTime", DefColType.Long, wr.outtime, nLen,
-                        "L_LateTime", DefColType.Long, wr.latetime, nLen,
-                        "L_LackTime", DefColType.Long, wr.lacktime, nLen,
-                        "L_WT1In", DefColType.Long, wr.wtin[0], nLen,
-                        "L_WT1Out", DefColType.Long, wr.wtout[0], nLen,
-                        "L_WT1Late", DefColType.Long, wr.wtlate[0], nLen,
-                        "L_WT1Lack", DefColType.Long, wr.wtlack[0], nLen,
-                        "L_WT1Time", DefColType.Long, wr.wttime[0], nLen,
-                        "L_WT2In", DefColType.Long, wr.wtin[1], nLen,
-                        "L_WT2Out", DefColType.Long, wr.wtout[1], nLen,
-                        "L_WT2Late", DefColType.Long, wr.wtlate[1], nLen,
-                        "L_WT2Lack", DefColType.Long, wr.wtlack[1], nLen,
-                        "L_WT2Time", DefColType.Long, wr.wttime[1], nLen,
-                        "L_WT3In", DefColType.Long, wr.wtin[2], nLen,
-                        "L_WT3Out", DefColType.Long, wr.wtout[2], nLen,
-                        "L_WT3Late", DefColType.Long, wr.wtlate[2], nLen,
-                        "L_WT3Lack", DefColType.Long, wr.wtlack[2], nLen,
-                        "L_WT3Time", DefColType.Long, wr.wttime[2], nLen,
-                        "L_WT4In", DefColType.Long, wr.wtin[3], nLen,
-                        "L_WT4Out", DefColType.Long, wr.wtout[3], nLen,
-                        "L_WT4Late", DefColType.Long, wr.wtlate[3], nLen,
-                        "L_WT4Lack", DefColType.Long, wr.wtlack[3], nLen,
-                        "L_WT4Time", DefColType.Long, wr.wttime[3], nLen,
-                        "L_WT5In", DefColType.Long, wr.wtin[4], nLen,
-                        "L_WT5Out", DefColType.Long, wr.wtout[4], nLen,
-                        "L_WT5Late", DefColType.Long, wr.wtlate[4], nLen,
-                        "L_WT5Lack", DefColType.Long, wr.wtlack[4], nLen,
-                        "L_WT5Time", DefColType.Long, wr.wttime[4], nLen,
-                        "L_WT6In", DefColType.Long, wr.wtin[5], nLen,
-                        "L_WT6Out", DefColType.Long, wr.wtout[5], nLen,
-                        "L_WT6Late", DefColType.Long, wr.wtlate[5], nLen,
-                        "L_WT6Lack", DefColType.Long, wr.wtlack[5], nLen,
-                        "L_WT6Time", DefColType.Long, wr.wttime[5], nLen,
-                        "D_PayMoney", DefColType.Double, wr.paymoney, 8,
-                        "L_Modify", DefColType.Long, wr.fmodify, nLen,
-                        "C_Remark", DefColType.WString, wr.remark, Common.GetLength(wr.remark));
-                if (rt != ProtocolConst.SCC_NoError)
+                        "L_UID", DefColType.COL_LONG, pei.uid, nLen,
+                        "C_Name", DefColType.COL_VCHAR, pei.name, Common.GetLength(pei.name),
+                        "C_Unique", DefColType.COL_VCHAR, pei.unique, Common.GetLength(pei.unique),
+                        "C_OfficeCode", DefColType.COL_VCHAR, pei.cOffice, Common.GetLength(pei.cOffice),
+                        "C_OfficeName", DefColType.COL_CHAR, pei.nOffice, Common.GetLength(pei.nOffice),
+                        "C_PostCode", DefColType.COL_CHAR, pei.cPost, Common.GetLength(pei.cPost),
+                        "C_PostName", DefColType.COL_CHAR, pei.nPost, Common.GetLength(pei.nPost),
+                        "C_StaffCode", DefColType.COL_CHAR, pei.cStaff, Common.GetLength(pei.cStaff),
+                        "C_StaffName", DefColType.COL_CHAR, pei.nStaff, Common.GetLength(pei.nStaff),
+                        "C_WorkDate", DefColType.COL_CHAR, wr.workDate, Common.GetLength(wr.workDate),
+                        "C_ShiftCode", DefColType.COL_VCHAR, wr.cShift, Common.GetLength(wr.cShift),
+                        "C_ShiftName", DefColType.COL_CHAR, wr.nShift, Common.GetLength(wr.nShift),
+                        "L_MultiRange", DefColType.COL_LONG, wr.multiRange, nLen,
+                        "L_Complete", DefColType.COL_LONG, wr.complete, nLen,
+                        "L_WorkState", DefColType.COL_LONG, wr.workState, nLen,
+                        "L_InTime", DefColType.COL_LONG, wr.intime, nLen,
+                        "L_OutTime", DefColType.COL_LONG, wr.outtime, nLen,
+                        "L_LateTime", DefColType.COL_LONG, wr.latetime, nLen,
+                        "L_LackTime", DefColType.COL_LONG, wr.lacktime, nLen,
+                        "L_WT1In", DefColType.COL_LONG, wr.wtin[0], nLen,
+                        "L_WT1Out", DefColType.COL_LONG, wr.wtout[0], nLen,
+                        "L_WT1Late", DefColType.COL_LONG, wr.wtlate[0], nLen,
+                        "L_WT1Lack", DefColType.COL_LONG, wr.wtlack[0], nLen,
+                        "L_WT1Time", DefColType.COL_LONG, wr.wttime[0], nLen,
+                        "L_WT2In", DefColType.COL_LONG, wr.wtin[1], nLen,
+                        "L_WT2Out", DefColType.COL_LONG, wr.wtout[1], nLen,
+                        "L_WT2Late", DefColType.COL_LONG, wr.wtlate[1], nLen,
+                        "L_WT2Lack", DefColType.COL_LONG, wr.wtlack[1], nLen,
+                        "L_WT2Time", DefColType.COL_LONG, wr.wttime[1], nLen,
+                        "L_WT3In", DefColType.COL_LONG, wr.wtin[2], nLen,
+                        "L_WT3Out", DefColType.COL_LONG, wr.wtout[2], nLen,
+                        "L_WT3Late", DefColType.COL_LONG, wr.wtlate[2], nLen,
+                        "L_WT3Lack", DefColType.COL_LONG, wr.wtlack[2], nLen,
+                        "L_WT3Time", DefColType.COL_LONG, wr.wttime[2], nLen,
+                        "L_WT4In", DefColType.COL_LONG, wr.wtin[3], nLen,
+                        "L_WT4Out", DefColType.COL_LONG, wr.wtout[3], nLen,
+                        "L_WT4Late", DefColType.COL_LONG, wr.wtlate[3], nLen,
+                        "L_WT4Lack", DefColType.COL_LONG, wr.wtlack[3], nLen,
+                        "L_WT4Time", DefColType.COL_LONG, wr.wttime[3], nLen,
+                        "L_WT5In", DefColType.COL_LONG, wr.wtin[4], nLen,
+                        "L_WT5Out", DefColType.COL_LONG, wr.wtout[4], nLen,
+                        "L_WT5Late", DefColType.COL_LONG, wr.wtlate[4], nLen,
+                        "L_WT5Lack", DefColType.COL_LONG, wr.wtlack[4], nLen,
+                        "L_WT5Time", DefColType.COL_LONG, wr.wttime[4], nLen,
+                        "L_WT6In", DefColType.COL_LONG, wr.wtin[5], nLen,
+                        "L_WT6Out", DefColType.COL_LONG, wr.wtout[5], nLen,
+                        "L_WT6Late", DefColType.COL_LONG, wr.wtlate[5], nLen,
+                        "L_WT6Lack", DefColType.COL_LONG, wr.wtlack[5], nLen,
+                        "L_WT6Time", DefColType.COL_LONG, wr.wttime[5], nLen,
+                        "D_PayMoney", DefColType.COL_DOUBLE, wr.paymoney, 8,
+                        "L_Modify", DefColType.COL_LONG, wr.fmodify, nLen,
+                        "C_Remark", DefColType.COL_CHAR, wr.remark, Common.GetLength(wr.remark));
+                if (rt != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     LastErrorMessage = "[W:wWorkResult] Fail to write Work Result.!!!";
                     log.Error(LastErrorMessage);
@@ -569,57 +569,57 @@ namespace dravalix.presentation.view.work
             else if (fIgnore || BitConverter.ToInt32(pModify, 0) == 0)
             {
                 rt = SocketManager.UDBClient.dbRecordUpdate("wWorkResult", 50, where,
-                        "C_Name", DefColType.WString, pei.name, Common.GetLength(pei.name),
-                        "C_Unique", DefColType.WString, pei.unique, Common.GetLength(pei.unique),
-                        "C_OfficeCode", DefColType.String, pei.cOffice, Common.GetLength(pei.cOffice),
-                        "C_OfficeName", DefColType.WString, pei.nOffice, Common.GetLength(pei.nOffice),
-                        "C_PostCode", DefColType.String, pei.cPost, Common.GetLength(pei.cPost),
-                        "C_PostName", DefColType.WString, pei.nPost, Common.GetLength(pei.nPost),
-                        "C_StaffCode", DefColType.String, pei.cStaff, Common.GetLength(pei.cStaff),
-                        "C_StaffName", DefColType.WString, pei.nStaff, Common.GetLength(pei.nStaff),
-                        "C_ShiftCode", DefColType.String, wr.cShift, Common.GetLength(wr.cShift),
-                        "C_ShiftName", DefColType.WString, wr.nShift, Common.GetLength(wr.nShift),
-                        "L_MultiRange", DefColType.Long, wr.multiRange, nLen,
-                        "L_Complete", DefColType.Long, wr.complete, nLen,
-                        "L_WorkState", DefColType.Long, wr.workState, nLen,
-                        "L_InTime", DefColType.Long, wr.intime, nLen,
-                        "L_OutTime", DefColType.Long, wr.outtime, nLen,
-                        "L_LateTime", DefColType.Long, wr.latetime, nLen,
-                        "L_LackTime", DefColType.Long, wr.lacktime, nLen,
-                        "L_WT1In", DefColType.Long, wr.wtin[0], nLen,
-                        "L_WT1Out", DefColType.Long, wr.wtout[0], nLen,
-                        "L_WT1Late", DefColType.Long, wr.wtlate[0], nLen,
-                        "L_WT1Lack", DefColType.Long, wr.wtlack[0], nLen,
-                        "L_WT1Time", DefColType.Long, wr.wttime[0], nLen,
-                        "L_WT2In", DefColType.Long, wr.wtin[1], nLen,
-                        "L_WT2Out", DefColType.Long, wr.wtout[1], nLen,
-                        "L_WT2Late", DefColType.Long, wr.wtlate[1], nLen,
-                        "L_WT2Lack", DefColType.Long, wr.wtlack[1], nLen,
-                        "L_WT2Time", DefColType.Long, wr.wttime[1], nLen,
-                        "L_WT3In", DefColType.Long, wr.wtin[2], nLen,
-                        "L_WT3Out", DefColType.Long, wr.wtout[2], nLen,
-                        "L_WT3Late", DefColType.Long, wr.wtlate[2], nLen,
-                        "L_WT3Lack", DefColType.Long, wr.wtlack[2], nLen,
-                        "L_WT3Time", DefColType.Long, wr.wttime[2], nLen,
-                        "L_WT4In", DefColType.Long, wr.wtin[3], nLen,
-                        "L_WT4Out", DefColType.Long, wr.wtout[3], nLen,
-                        "L_WT4Late", DefColType.Long, wr.wtlate[3], nLen,
-                        "L_WT4Lack", DefColType.Long, wr.wtlack[3], nLen,
-                        "L_WT4Time", DefColType.Long, wr.wttime[3], nLen,
-                        "L_WT5In", DefColType.Long, wr.wtin[4], nLen,
-                        "L_WT5Out", DefColType.Long, wr.wtout[4], nLen,
-                        "L_WT5Late", DefColType.Long, wr.wtlate[4], nLen,
-                        "L_WT5Lack", DefColType.Long, wr.wtlack[4], nLen,
-                        "L_WT5Time", DefColType.Long, wr.wttime[4], nLen,
-                        "L_WT6In", DefColType.Long, wr.wtin[5], nLen,
-                        "L_WT6Out", DefColType.Long, wr.wtout[5], nLen,
-                        "L_WT6Late", DefColType.Long, wr.wtlate[5], nLen,
-                        "L_WT6Lack", DefColType.Long, wr.wtlack[5], nLen,
-                        "L_WT6Time", DefColType.Long, wr.wttime[5], nLen,
-                        "D_PayMoney", DefColType.Double, wr.paymoney, 8,
-                        "L_Modify", DefColType.Long, wr.fmodify, nLen,
-                        "C_Remark", DefColType.WString, wr.remark, Common.GetLength(wr.remark));
-                if (rt != ProtocolConst.SCC_NoError)
+                        "C_Name", DefColType.COL_VCHAR, pei.name, Common.GetLength(pei.name),
+                        "C_Unique", DefColType.COL_VCHAR, pei.unique, Common.GetLength(pei.unique),
+                        "C_OfficeCode", DefColType.COL_VCHAR, pei.cOffice, Common.GetLength(pei.cOffice),
+                        "C_OfficeName", DefColType.COL_CHAR, pei.nOffice, Common.GetLength(pei.nOffice),
+                        "C_PostCode", DefColType.COL_CHAR, pei.cPost, Common.GetLength(pei.cPost),
+                        "C_PostName", DefColType.COL_CHAR, pei.nPost, Common.GetLength(pei.nPost),
+                        "C_StaffCode", DefColType.COL_CHAR, pei.cStaff, Common.GetLength(pei.cStaff),
+                        "C_StaffName", DefColType.COL_CHAR, pei.nStaff, Common.GetLength(pei.nStaff),
+                        "C_ShiftCode", DefColType.COL_VCHAR, wr.cShift, Common.GetLength(wr.cShift),
+                        "C_ShiftName", DefColType.COL_CHAR, wr.nShift, Common.GetLength(wr.nShift),
+                        "L_MultiRange", DefColType.COL_LONG, wr.multiRange, nLen,
+                        "L_Complete", DefColType.COL_LONG, wr.complete, nLen,
+                        "L_WorkState", DefColType.COL_LONG, wr.workState, nLen,
+                        "L_InTime", DefColType.COL_LONG, wr.intime, nLen,
+                        "L_OutTime", DefColType.COL_LONG, wr.outtime, nLen,
+                        "L_LateTime", DefColType.COL_LONG, wr.latetime, nLen,
+                        "L_LackTime", DefColType.COL_LONG, wr.lacktime, nLen,
+                        "L_WT1In", DefColType.COL_LONG, wr.wtin[0], nLen,
+                        "L_WT1Out", DefColType.COL_LONG, wr.wtout[0], nLen,
+                        "L_WT1Late", DefColType.COL_LONG, wr.wtlate[0], nLen,
+                        "L_WT1Lack", DefColType.COL_LONG, wr.wtlack[0], nLen,
+                        "L_WT1Time", DefColType.COL_LONG, wr.wttime[0], nLen,
+                        "L_WT2In", DefColType.COL_LONG, wr.wtin[1], nLen,
+                        "L_WT2Out", DefColType.COL_LONG, wr.wtout[1], nLen,
+                        "L_WT2Late", DefColType.COL_LONG, wr.wtlate[1], nLen,
+                        "L_WT2Lack", DefColType.COL_LONG, wr.wtlack[1], nLen,
+                        "L_WT2Time", DefColType.COL_LONG, wr.wttime[1], nLen,
+                        "L_WT3In", DefColType.COL_LONG, wr.wtin[2], nLen,
+                        "L_WT3Out", DefColType.COL_LONG, wr.wtout[2], nLen,
+                        "L_WT3Late", DefColType.COL_LONG, wr.wtlate[2], nLen,
+                        "L_WT3Lack", DefColType.COL_LONG, wr.wtlack[2], nLen,
+                        "L_WT3Time", DefColType.COL_LONG, wr.wttime[2], nLen,
+                        "L_WT4In", DefColType.COL_LONG, wr.wtin[3], nLen,
+                        "L_WT4Out", DefColType.COL_LONG, wr.wtout[3], nLen,
+                        "L_WT4Late", DefColType.COL_LONG, wr.wtlate[3], nLen,
+                        "L_WT4Lack", DefColType.COL_LONG, wr.wtlack[3], nLen,
+                        "L_WT4Time", DefColType.COL_LONG, wr.wttime[3], nLen,
+                        "L_WT5In", DefColType.COL_LONG, wr.wtin[4], nLen,
+                        "L_WT5Out", DefColType.COL_LONG, wr.wtout[4], nLen,
+                        "L_WT5Late", DefColType.COL_LONG, wr.wtlate[4], nLen,
+                        "L_WT5Lack", DefColType.COL_LONG, wr.wtlack[4], nLen,
+                        "L_WT5Time", DefColType.COL_LONG, wr.wttime[4], nLen,
+                        "L_WT6In", DefColType.COL_LONG, wr.wtin[5], nLen,
+                        "L_WT6Out", DefColType.COL_LONG, wr.wtout[5], nLen,
+                        "L_WT6Late", DefColType.COL_LONG, wr.wtlate[5], nLen,
+                        "L_WT6Lack", DefColType.COL_LONG, wr.wtlack[5], nLen,
+                        "L_WT6Time", DefColType.COL_LONG, wr.wttime[5], nLen,
+                        "D_PayMoney", DefColType.COL_DOUBLE, wr.paymoney, 8,
+                        "L_Modify", DefColType.COL_LONG, wr.fmodify, nLen,
+                        "C_Remark", DefColType.COL_CHAR, wr.remark, Common.GetLength(wr.remark));
+                if (rt != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     LastErrorMessage = "[U:wWorkResult] Fail to update Work_Result.!!!";
                     log.Error(LastErrorMessage);
@@ -650,8 +650,8 @@ namespace dravalix.presentation.view.work
             byte[] pOutTime = new byte[4];
             byte[] pLen = new byte[4];
             byte rt = SocketManager.UDBClient.dbRecordRead("wWorkResult", 1, where,
-                        "L_OutTime", DefColType.Long, pOutTime, pOutTime.Length, pLen);
-            if (rt == ProtocolConst.SCC_Failure)
+                        "L_OutTime", DefColType.COL_LONG, pOutTime, pOutTime.Length, pLen);
+            if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
             {
                 LastErrorMessage = "[R:wWorkResult] Fail to Get Prev_Out_Time.!!!";
                 log.Error(LastErrorMessage);
@@ -723,15 +723,15 @@ namespace dravalix.presentation.view.work
                 , QuoteSql(Common.GetDiffDate(m_strPeriod2, 1))
                 );
             byte rt = SocketManager.UDBClient.dbFetchRead("tEnter a, tTerminal b", 3, where,
-                        "a.C_Date", DefColType.String, pDate, pDate.Length, pDateLen,
-                        "a.C_Time", DefColType.String, pTime, pTime.Length, pTimeLen,
-                        "a.L_Mode", DefColType.Long, pMode, pMode.Length, pModeLen);
+                        "a.C_Date", DefColType.COL_VCHAR, pDate, pDate.Length, pDateLen,
+                        "a.C_Time", DefColType.COL_VCHAR, pTime, pTime.Length, pTimeLen,
+                        "a.L_Mode", DefColType.COL_LONG, pMode, pMode.Length, pModeLen);
             int dayDiff;
             string strTime;
-            while (rt == ProtocolConst.SCC_NoError)
+            while (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 rt = SocketManager.UDBClient.dbFetchGet();
-                if (rt == ProtocolConst.SCC_NoError)
+                if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     // L_Mode 1, 2, 4 and 5 map to enter, leave, move-out and move-return. Every
                     // other mode value is treated as DXP_OUT_RTN.
@@ -768,7 +768,7 @@ namespace dravalix.presentation.view.work
                     continue;
                 }
             }
-            if (rt == ProtocolConst.SCC_Failure)
+            if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
             {
                 LastErrorMessage = "[FR:tEnter] Fail to get Enter Record.!!!";
                 log.Error(LastErrorMessage);
@@ -787,13 +787,13 @@ namespace dravalix.presentation.view.work
             // Rows here are merged into the same list as the punches. C_WorkDate is read as
             // WString here, although it is a String elsewhere.
             rt = SocketManager.UDBClient.dbFetchRead("wTempWorkResult", 3, where,
-                "C_WorkDate", DefColType.WString, pDate, pDate.Length, pDateLen,
-                "L_AccessTime", DefColType.Long, pObj, pObj.Length, pTm,
-                "L_Mode", DefColType.Long, pMode, pMode.Length, pModeLen);
-            while (rt == ProtocolConst.SCC_NoError)
+                "C_WorkDate", DefColType.COL_CHAR, pDate, pDate.Length, pDateLen,
+                "L_AccessTime", DefColType.COL_LONG, pObj, pObj.Length, pTm,
+                "L_Mode", DefColType.COL_LONG, pMode, pMode.Length, pModeLen);
+            while (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 rt = SocketManager.UDBClient.dbFetchGet();
-                if (rt == ProtocolConst.SCC_NoError)
+                if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     nEvt = BitConverter.ToInt32(pMode, 0);
                     if (nEvt == 1)
@@ -1411,35 +1411,35 @@ namespace dravalix.presentation.view.work
                 , QuoteSql(m_strPeriod2)
                 );
             byte rt = SocketManager.UDBClient.dbFetchRead("wWorkResult", 22, select,
-                    "L_WorkState", DefColType.Long, workState, 4, pLen,
-                    "L_LateTime", DefColType.Long, lateTime, 4, pLen,
-                    "L_LackTime", DefColType.Long, lackTime, 4, pLen,
-                    "L_WT1Late", DefColType.Long, Wtlate1, 4, pLen,
-                    "L_WT1Lack", DefColType.Long, Wtlack1, 4, pLen,
-                    "L_WT1Time", DefColType.Long, Wttime1, 4, pLen,
-                    "L_WT2Late", DefColType.Long, Wtlate2, 4, pLen,
-                    "L_WT2Lack", DefColType.Long, Wtlack2, 4, pLen,
-                    "L_WT2Time", DefColType.Long, Wttime2, 4, pLen,
-                    "L_WT3Late", DefColType.Long, Wtlate3, 4, pLen,
-                    "L_WT3Lack", DefColType.Long, Wtlack3, 4, pLen,
-                    "L_WT3Time", DefColType.Long, Wttime3, 4, pLen,
-                    "L_WT4Late", DefColType.Long, Wtlate4, 4, pLen,
-                    "L_WT4Lack", DefColType.Long, Wtlack4, 4, pLen,
-                    "L_WT4Time", DefColType.Long, Wttime4, 4, pLen,
-                    "L_WT5Late", DefColType.Long, Wtlate5, 4, pLen,
-                    "L_WT5Lack", DefColType.Long, Wtlack5, 4, pLen,
-                    "L_WT5Time", DefColType.Long, Wttime5, 4, pLen,
-                    "L_WT6Late", DefColType.Long, Wtlate6, 4, pLen,
-                    "L_WT6Lack", DefColType.Long, Wtlack6, 4, pLen,
-                    "L_WT6Time", DefColType.Long, Wttime6, 4, pLen,
-                    "D_PayMoney", DefColType.Double, Pay_money, 8, retLen);
-            while (rt == ProtocolConst.SCC_NoError)
+                    "L_WorkState", DefColType.COL_LONG, workState, 4, pLen,
+                    "L_LateTime", DefColType.COL_LONG, lateTime, 4, pLen,
+                    "L_LackTime", DefColType.COL_LONG, lackTime, 4, pLen,
+                    "L_WT1Late", DefColType.COL_LONG, Wtlate1, 4, pLen,
+                    "L_WT1Lack", DefColType.COL_LONG, Wtlack1, 4, pLen,
+                    "L_WT1Time", DefColType.COL_LONG, Wttime1, 4, pLen,
+                    "L_WT2Late", DefColType.COL_LONG, Wtlate2, 4, pLen,
+                    "L_WT2Lack", DefColType.COL_LONG, Wtlack2, 4, pLen,
+                    "L_WT2Time", DefColType.COL_LONG, Wttime2, 4, pLen,
+                    "L_WT3Late", DefColType.COL_LONG, Wtlate3, 4, pLen,
+                    "L_WT3Lack", DefColType.COL_LONG, Wtlack3, 4, pLen,
+                    "L_WT3Time", DefColType.COL_LONG, Wttime3, 4, pLen,
+                    "L_WT4Late", DefColType.COL_LONG, Wtlate4, 4, pLen,
+                    "L_WT4Lack", DefColType.COL_LONG, Wtlack4, 4, pLen,
+                    "L_WT4Time", DefColType.COL_LONG, Wttime4, 4, pLen,
+                    "L_WT5Late", DefColType.COL_LONG, Wtlate5, 4, pLen,
+                    "L_WT5Lack", DefColType.COL_LONG, Wtlack5, 4, pLen,
+                    "L_WT5Time", DefColType.COL_LONG, Wttime5, 4, pLen,
+                    "L_WT6Late", DefColType.COL_LONG, Wtlate6, 4, pLen,
+                    "L_WT6Lack", DefColType.COL_LONG, Wtlack6, 4, pLen,
+                    "L_WT6Time", DefColType.COL_LONG, Wttime6, 4, pLen,
+                    "D_PayMoney", DefColType.COL_DOUBLE, Pay_money, 8, retLen);
+            while (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 // A new WorkResult is created for each row, so no values carry over from an
                 // earlier row.
                 m_workResult = new WorkResult();
                 rt = SocketManager.UDBClient.dbFetchGet();
-                if (rt == ProtocolConst.SCC_NoError)
+                if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     m_workResult.workState = BitConverter.ToInt32(workState, 0);
                     m_workResult.latetime = BitConverter.ToInt32(lateTime, 0);
@@ -1492,7 +1492,7 @@ namespace dravalix.presentation.view.work
                     m_workSummary.paymoney = m_workSummary.paymoney + BitConverter.ToDouble(Pay_money, 0);
                 }
             }
-            if (rt == ProtocolConst.SCC_Failure)
+            if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
             {
                 LastErrorMessage = "[FR:wWorkResult] Fail to get Work_Result.!!!";
                 ret = false;
@@ -1619,55 +1619,55 @@ namespace dravalix.presentation.view.work
             string where = "";
             where = string.Format("where L_UID = {0} and C_SumDate = '{1}'", pei.uid, QuoteSql(sumDate));
             byte rt = SocketManager.UDBClient.dbRecordRead("wWorkSummary", 1, where,
-                        "L_Modify", DefColType.Long, pModify, nLen, pLen);
-            if (rt == ProtocolConst.SCC_Failure)
+                        "L_Modify", DefColType.COL_LONG, pModify, nLen, pLen);
+            if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
             {
                 LastErrorMessage = "[R:wWorkSummary] Fail to read Modify_Flag.!!!";
                 ret = false;
             }
-            else if (rt == ProtocolConst.SCC_NoRow)
+            else if (rt == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_NODATA)
             {
                 // The count 37 must equal the number of column groups that follow. The update uses
                 // 35 because L_UID and C_SumDate are the key.
                 rt = SocketManager.UDBClient.dbRecordWrite("wWorkSummary", 37,
-                        "L_UID", DefColType.Long, pei.uid, nLen,
-                        "C_Name", DefColType.WString, pei.name, Common.GetLength(pei.name),
-                        "C_Unique", DefColType.WString, pei.unique, Common.GetLength(pei.unique),
-                        "C_OfficeCode", DefColType.String, pei.cOffice, Common.GetLength(pei.cOffice),
-                        "C_OfficeName", DefColType.WString, pei.nOffice, Common.GetLength(pei.nOffice),
-                        "C_PostCode", DefColType.String, pei.cPost, Common.GetLength(pei.cPost),
-                        "C_PostName", DefColType.WString, pei.nPost, Common.GetLength(pei.nPost),
-                        "C_StaffCode", DefColType.String, pei.cStaff, Common.GetLength(pei.cStaff),
-                        "C_StaffName", DefColType.WString, pei.nStaff, Common.GetLength(pei.nStaff),
-                        "C_WorkCode", DefColType.String, pei.cWork, Common.GetLength(pei.cWork),
-                        "C_WorkName", DefColType.WString, pei.nWork, Common.GetLength(pei.nWork),
-                        "C_SumDate", DefColType.String, m_workSummary.sumDate, Common.GetLength(m_workSummary.sumDate),
-                        "C_Period1", DefColType.String, m_workSummary.period1, Common.GetLength(m_workSummary.period1),
-                        "C_Period2", DefColType.String, m_workSummary.period2, Common.GetLength(m_workSummary.period2),
-                        "L_LateTime", DefColType.Long, m_workSummary.latetime, nLen,
-                        "L_LackTime", DefColType.Long, m_workSummary.lacktime, nLen,
-                        "L_ST1late", DefColType.Long, m_workSummary.st1late, nLen,
-                        "L_ST1lack", DefColType.Long, m_workSummary.st1lack, nLen,
-                        "L_ST1time", DefColType.Long, m_workSummary.st1time, nLen,
-                        "L_ST2late", DefColType.Long, m_workSummary.st2late, nLen,
-                        "L_ST2lack", DefColType.Long, m_workSummary.st2lack, nLen,
-                        "L_ST2time", DefColType.Long, m_workSummary.st2time, nLen,
-                        "L_ST3late", DefColType.Long, m_workSummary.st3late, nLen,
-                        "L_ST3lack", DefColType.Long, m_workSummary.st3lack, nLen,
-                        "L_ST3time", DefColType.Long, m_workSummary.st3time, nLen,
-                        "L_ST4late", DefColType.Long, m_workSummary.st4late, nLen,
-                        "L_ST4lack", DefColType.Long, m_workSummary.st4lack, nLen,
-                        "L_ST4time", DefColType.Long, m_workSummary.st4time, nLen,
-                        "L_ST5late", DefColType.Long, m_workSummary.st5late, nLen,
-                        "L_ST5lack", DefColType.Long, m_workSummary.st5lack, nLen,
-                        "L_ST5time", DefColType.Long, m_workSummary.st5time, nLen,
-                        "L_ST6late", DefColType.Long, m_workSummary.st6late, nLen,
-                        "L_ST6lack", DefColType.Long, m_workSummary.st6lack, nLen,
-                        "L_ST6time", DefColType.Long, m_workSummary.st6time, nLen,
-                        "D_PayMoney", DefColType.Double, m_workSummary.paymoney, 8,
-                        "L_Modify", DefColType.Long, m_workSummary.fmodify, nLen,
-                        "C_Remark", DefColType.WString, m_workSummary.remark, Common.GetLength(m_workSummary.remark));
-                if (rt != ProtocolConst.SCC_NoError)
+                        "L_UID", DefColType.COL_LONG, pei.uid, nLen,
+                        "C_Name", DefColType.COL_VCHAR, pei.name, Common.GetLength(pei.name),
+                        "C_Unique", DefColType.COL_VCHAR, pei.unique, Common.GetLength(pei.unique),
+                        "C_OfficeCode", DefColType.COL_VCHAR, pei.cOffice, Common.GetLength(pei.cOffice),
+                        "C_OfficeName", DefColType.COL_CHAR, pei.nOffice, Common.GetLength(pei.nOffice),
+                        "C_PostCode", DefColType.COL_CHAR, pei.cPost, Common.GetLength(pei.cPost),
+                        "C_PostName", DefColType.COL_CHAR, pei.nPost, Common.GetLength(pei.nPost),
+                        "C_StaffCode", DefColType.COL_CHAR, pei.cStaff, Common.GetLength(pei.cStaff),
+                        "C_StaffName", DefColType.COL_CHAR, pei.nStaff, Common.GetLength(pei.nStaff),
+                        "C_WorkCode", DefColType.COL_CHAR, pei.cWork, Common.GetLength(pei.cWork),
+                        "C_WorkName", DefColType.COL_VCHAR, pei.nWork, Common.GetLength(pei.nWork),
+                        "C_SumDate", DefColType.COL_VCHAR, m_workSummary.sumDate, Common.GetLength(m_workSummary.sumDate),
+                        "C_Period1", DefColType.COL_CHAR, m_workSummary.period1, Common.GetLength(m_workSummary.period1),
+                        "C_Period2", DefColType.COL_CHAR, m_workSummary.period2, Common.GetLength(m_workSummary.period2),
+                        "L_LateTime", DefColType.COL_LONG, m_workSummary.latetime, nLen,
+                        "L_LackTime", DefColType.COL_LONG, m_workSummary.lacktime, nLen,
+                        "L_ST1late", DefColType.COL_LONG, m_workSummary.st1late, nLen,
+                        "L_ST1lack", DefColType.COL_LONG, m_workSummary.st1lack, nLen,
+                        "L_ST1time", DefColType.COL_LONG, m_workSummary.st1time, nLen,
+                        "L_ST2late", DefColType.COL_LONG, m_workSummary.st2late, nLen,
+                        "L_ST2lack", DefColType.COL_LONG, m_workSummary.st2lack, nLen,
+                        "L_ST2time", DefColType.COL_LONG, m_workSummary.st2time, nLen,
+                        "L_ST3late", DefColType.COL_LONG, m_workSummary.st3late, nLen,
+                        "L_ST3lack", DefColType.COL_LONG, m_workSummary.st3lack, nLen,
+                        "L_ST3time", DefColType.COL_LONG, m_workSummary.st3time, nLen,
+                        "L_ST4late", DefColType.COL_LONG, m_workSummary.st4late, nLen,
+                        "L_ST4lack", DefColType.COL_LONG, m_workSummary.st4lack, nLen,
+                        "L_ST4time", DefColType.COL_LONG, m_workSummary.st4time, nLen,
+                        "L_ST5late", DefColType.COL_LONG, m_workSummary.st5late, nLen,
+                        "L_ST5lack", DefColType.COL_LONG, m_workSummary.st5lack, nLen,
+                        "L_ST5time", DefColType.COL_LONG, m_workSummary.st5time, nLen,
+                        "L_ST6late", DefColType.COL_LONG, m_workSummary.st6late, nLen,
+                        "L_ST6lack", DefColType.COL_LONG, m_workSummary.st6lack, nLen,
+                        "L_ST6time", DefColType.COL_LONG, m_workSummary.st6time, nLen,
+                        "D_PayMoney", DefColType.COL_DOUBLE, m_workSummary.paymoney, 8,
+                        "L_Modify", DefColType.COL_LONG, m_workSummary.fmodify, nLen,
+                        "C_Remark", DefColType.COL_CHAR, m_workSummary.remark, Common.GetLength(m_workSummary.remark));
+                if (rt != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     LastErrorMessage = "[W:wWorkSummary] Fail to write Work_Summary.!!!";
                     ret = false;
@@ -1676,42 +1676,42 @@ namespace dravalix.presentation.view.work
             else if (fIgnore || BitConverter.ToInt32(pModify,0) == 0)
             {
                 rt = SocketManager.UDBClient.dbRecordUpdate("wWorkSummary", 35, where,
-                        "C_Name", DefColType.WString, pei.name, Common.GetLength(pei.name),
-                        "C_Unique", DefColType.WString, pei.unique, Common.GetLength(pei.unique),
-                        "C_OfficeCode", DefColType.String, pei.cOffice, Common.GetLength(pei.cOffice),
-                        "C_OfficeName", DefColType.WString, pei.nOffice, Common.GetLength(pei.nOffice),
-                        "C_PostCode", DefColType.String, pei.cPost, Common.GetLength(pei.cPost),
-                        "C_PostName", DefColType.WString, pei.nPost, Common.GetLength(pei.nPost),
-                        "C_StaffCode", DefColType.String, pei.cStaff, Common.GetLength(pei.cStaff),
-                        "C_StaffName", DefColType.WString, pei.nStaff, Common.GetLength(pei.nStaff),
-                        "C_WorkCode", DefColType.String, pei.cWork, Common.GetLength(pei.cWork),
-                        "C_WorkName", DefColType.WString, pei.nWork, Common.GetLength(pei.nWork),
-                        "C_Period1", DefColType.String, m_workSummary.period1, Common.GetLength(m_workSummary.period1),
-                        "C_Period2", DefColType.String, m_workSummary.period2, Common.GetLength(m_workSummary.period2),
-                        "L_LateTime", DefColType.Long, m_workSummary.latetime, nLen,
-                        "L_LackTime", DefColType.Long, m_workSummary.lacktime, nLen,
-                        "L_ST1late", DefColType.Long, m_workSummary.st1late, nLen,
-                        "L_ST1lack", DefColType.Long, m_workSummary.st1lack, nLen,
-                        "L_ST1time", DefColType.Long, m_workSummary.st1time, nLen,
-                        "L_ST2late", DefColType.Long, m_workSummary.st2late, nLen,
-                        "L_ST2lack", DefColType.Long, m_workSummary.st2lack, nLen,
-                        "L_ST2time", DefColType.Long, m_workSummary.st2time, nLen,
-                        "L_ST3late", DefColType.Long, m_workSummary.st3late, nLen,
-                        "L_ST3lack", DefColType.Long, m_workSummary.st3lack, nLen,
-                        "L_ST3time", DefColType.Long, m_workSummary.st3time, nLen,
-                        "L_ST4late", DefColType.Long, m_workSummary.st4late, nLen,
-                        "L_ST4lack", DefColType.Long, m_workSummary.st4lack, nLen,
-                        "L_ST4time", DefColType.Long, m_workSummary.st4time, nLen,
-                        "L_ST5late", DefColType.Long, m_workSummary.st5late, nLen,
-                        "L_ST5lack", DefColType.Long, m_workSummary.st5lack, nLen,
-                        "L_ST5time", DefColType.Long, m_workSummary.st5time, nLen,
-                        "L_ST6late", DefColType.Long, m_workSummary.st6late, nLen,
-                        "L_ST6lack", DefColType.Long, m_workSummary.st6lack, nLen,
-                        "L_ST6time", DefColType.Long, m_workSummary.st6time, nLen,
-                        "D_PayMoney", DefColType.Double, m_workSummary.paymoney, 8,
-                        "L_Modify", DefColType.Long, m_workSummary.fmodify, nLen,
-                        "C_Remark", DefColType.WString, m_workSummary.remark, Common.GetLength(m_workSummary.remark));
-                if (rt != ProtocolConst.SCC_NoError)
+                        "C_Name", DefColType.COL_VCHAR, pei.name, Common.GetLength(pei.name),
+                        "C_Unique", DefColType.COL_VCHAR, pei.unique, Common.GetLength(pei.unique),
+                        "C_OfficeCode", DefColType.COL_VCHAR, pei.cOffice, Common.GetLength(pei.cOffice),
+                        "C_OfficeName", DefColType.COL_CHAR, pei.nOffice, Common.GetLength(pei.nOffice),
+                        "C_PostCode", DefColType.COL_CHAR, pei.cPost, Common.GetLength(pei.cPost),
+                        "C_PostName", DefColType.COL_CHAR, pei.nPost, Common.GetLength(pei.nPost),
+                        "C_StaffCode", DefColType.COL_CHAR, pei.cStaff, Common.GetLength(pei.cStaff),
+                        "C_StaffName", DefColType.COL_CHAR, pei.nStaff, Common.GetLength(pei.nStaff),
+                        "C_WorkCode", DefColType.COL_CHAR, pei.cWork, Common.GetLength(pei.cWork),
+                        "C_WorkName", DefColType.COL_VCHAR, pei.nWork, Common.GetLength(pei.nWork),
+                        "C_Period1", DefColType.COL_CHAR, m_workSummary.period1, Common.GetLength(m_workSummary.period1),
+                        "C_Period2", DefColType.COL_CHAR, m_workSummary.period2, Common.GetLength(m_workSummary.period2),
+                        "L_LateTime", DefColType.COL_LONG, m_workSummary.latetime, nLen,
+                        "L_LackTime", DefColType.COL_LONG, m_workSummary.lacktime, nLen,
+                        "L_ST1late", DefColType.COL_LONG, m_workSummary.st1late, nLen,
+                        "L_ST1lack", DefColType.COL_LONG, m_workSummary.st1lack, nLen,
+                        "L_ST1time", DefColType.COL_LONG, m_workSummary.st1time, nLen,
+                        "L_ST2late", DefColType.COL_LONG, m_workSummary.st2late, nLen,
+                        "L_ST2lack", DefColType.COL_LONG, m_workSummary.st2lack, nLen,
+                        "L_ST2time", DefColType.COL_LONG, m_workSummary.st2time, nLen,
+                        "L_ST3late", DefColType.COL_LONG, m_workSummary.st3late, nLen,
+                        "L_ST3lack", DefColType.COL_LONG, m_workSummary.st3lack, nLen,
+                        "L_ST3time", DefColType.COL_LONG, m_workSummary.st3time, nLen,
+                        "L_ST4late", DefColType.COL_LONG, m_workSummary.st4late, nLen,
+                        "L_ST4lack", DefColType.COL_LONG, m_workSummary.st4lack, nLen,
+                        "L_ST4time", DefColType.COL_LONG, m_workSummary.st4time, nLen,
+                        "L_ST5late", DefColType.COL_LONG, m_workSummary.st5late, nLen,
+                        "L_ST5lack", DefColType.COL_LONG, m_workSummary.st5lack, nLen,
+                        "L_ST5time", DefColType.COL_LONG, m_workSummary.st5time, nLen,
+                        "L_ST6late", DefColType.COL_LONG, m_workSummary.st6late, nLen,
+                        "L_ST6lack", DefColType.COL_LONG, m_workSummary.st6lack, nLen,
+                        "L_ST6time", DefColType.COL_LONG, m_workSummary.st6time, nLen,
+                        "D_PayMoney", DefColType.COL_DOUBLE, m_workSummary.paymoney, 8,
+                        "L_Modify", DefColType.COL_LONG, m_workSummary.fmodify, nLen,
+                        "C_Remark", DefColType.COL_CHAR, m_workSummary.remark, Common.GetLength(m_workSummary.remark));
+                if (rt != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     LastErrorMessage = "[U:wWorkSummary] Fail to update Work_Summary.!!!";
                     ret = false;
@@ -1739,23 +1739,23 @@ namespace dravalix.presentation.view.work
             }
             int len = 4;
             byte rt = SocketManager.UDBClient.dbRecordWrite("wExceptRecord", 16,
-                "L_UID", DefColType.Long, m_employeeInfo.uid, len,
-                "C_Name", DefColType.WString, m_employeeInfo.name, Common.GetLength(m_employeeInfo.name),
-                "C_Unique", DefColType.WString, m_employeeInfo.unique, Common.GetLength(m_employeeInfo.unique),
-                "C_OfficeCode", DefColType.String, m_employeeInfo.cOffice, Common.GetLength(m_employeeInfo.cOffice),
-                "C_OfficeName", DefColType.WString, m_employeeInfo.nOffice, Common.GetLength(m_employeeInfo.nOffice),
-                "C_PostCode", DefColType.String, m_employeeInfo.cPost, Common.GetLength(m_employeeInfo.cPost),
-                "C_PostName", DefColType.WString, m_employeeInfo.nPost, Common.GetLength(m_employeeInfo.nPost),
-                "C_StaffCode", DefColType.String, m_employeeInfo.cStaff, Common.GetLength(m_employeeInfo.cStaff),
-                "C_StaffName", DefColType.WString, m_employeeInfo.nStaff, Common.GetLength(m_employeeInfo.nStaff),
-                "C_WorkDate", DefColType.String, m_workResult.workDate, Common.GetLength(m_workResult.workDate),
-                "C_ShiftCode", DefColType.String, m_workResult.cShift, Common.GetLength(m_workResult.cShift),
-                "C_ShiftName", DefColType.WString, m_workResult.nShift, Common.GetLength(m_workResult.nShift),
-                "L_ExceptType", DefColType.Long, exType, len,
-                "L_ExceptTM1", DefColType.Long, extm1, len,
-                "L_ExceptTM2", DefColType.Long, extm2, len,
-                "L_ExceptTime", DefColType.Long, exTime, len);
-            if (rt != ProtocolConst.SCC_NoError)
+                "L_UID", DefColType.COL_LONG, m_employeeInfo.uid, len,
+                "C_Name", DefColType.COL_VCHAR, m_employeeInfo.name, Common.GetLength(m_employeeInfo.name),
+                "C_Unique", DefColType.COL_VCHAR, m_employeeInfo.unique, Common.GetLength(m_employeeInfo.unique),
+                "C_OfficeCode", DefColType.COL_VCHAR, m_employeeInfo.cOffice, Common.GetLength(m_employeeInfo.cOffice),
+                "C_OfficeName", DefColType.COL_CHAR, m_employeeInfo.nOffice, Common.GetLength(m_employeeInfo.nOffice),
+                "C_PostCode", DefColType.COL_CHAR, m_employeeInfo.cPost, Common.GetLength(m_employeeInfo.cPost),
+                "C_PostName", DefColType.COL_CHAR, m_employeeInfo.nPost, Common.GetLength(m_employeeInfo.nPost),
+                "C_StaffCode", DefColType.COL_CHAR, m_employeeInfo.cStaff, Common.GetLength(m_employeeInfo.cStaff),
+                "C_StaffName", DefColType.COL_CHAR, m_employeeInfo.nStaff, Common.GetLength(m_employeeInfo.nStaff),
+                "C_WorkDate", DefColType.COL_CHAR, m_workResult.workDate, Common.GetLength(m_workResult.workDate),
+                "C_ShiftCode", DefColType.COL_VCHAR, m_workResult.cShift, Common.GetLength(m_workResult.cShift),
+                "C_ShiftName", DefColType.COL_CHAR, m_workResult.nShift, Common.GetLength(m_workResult.nShift),
+                "L_ExceptType", DefColType.COL_LONG, exType, len,
+                "L_ExceptTM1", DefColType.COL_LONG, extm1, len,
+                "L_ExceptTM2", DefColType.COL_LONG, extm2, len,
+                "L_ExceptTime", DefColType.COL_LONG, exTime, len);
+            if (rt != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
                 LastErrorMessage = "[W:wExceptRecord] Fail to write Except_Record.!!!";
                 log.Error(LastErrorMessage);

@@ -114,17 +114,17 @@ namespace dravalix.presentation.view.work
             try
             {
                 byte ret = SocketManager.UDBClient.dbFetchRead("wWorkResult", 3, condition,
-                                                                   "L_UID", UDBClient.DefColType.COLUMN_TYPE_INTEGER, attU, attU.Length, listU,
-                                                                   "L_WorkState", UDBClient.DefColType.COLUMN_TYPE_INTEGER, dtWS, dtWS.Length, abU,
-                                                                   "L_LateTime", UDBClient.DefColType.COLUMN_TYPE_INTEGER, dtLateTime, dtLateTime.Length, lateU);
+                                                                   "L_UID", UDBClient.DefColType.COL_LONG, attU, attU.Length, listU,
+                                                                   "L_WorkState", UDBClient.DefColType.COL_LONG, dtWS, dtWS.Length, abU,
+                                                                   "L_LateTime", UDBClient.DefColType.COL_LONG, dtLateTime, dtLateTime.Length, lateU);
 
                 // Each dbFetchGet fills the four-byte buffers with the next row; any status other
                 // than BUF_SUCCESS ends the loop.
-                while (ret == (byte)SOCK_FEEDBACK.BUF_SUCCESS)
+                while (ret == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     ret = SocketManager.UDBClient.dbFetchGet();
 
-                    if (ret == (byte)SOCK_FEEDBACK.BUF_SUCCESS)
+                    if (ret == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         int userUid = BitConverter.ToInt32(attU, 0);
                         int work_state = BitConverter.ToInt32(dtWS, 0);

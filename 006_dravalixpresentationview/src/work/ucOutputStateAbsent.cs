@@ -25,7 +25,7 @@ namespace dravalix.presentation.view.work
     /// </summary>
     public class ucOutputStateAbsent : UserControl, IBasicStyle
     {
-        private LogManager log = new LogManager(LogType.FileAndTail);
+        private LogManager log = new LogManager(LogType.Manager);
         /// <summary>
         /// This is the fixed catalogue of columns, indexed by IDX. Titles are always taken from
         /// here.
@@ -569,32 +569,32 @@ namespace dravalix.presentation.view.work
                 // is never read.
                 byte nRet = SocketManager.UDBClient.dbFetchRead(
                         "wWorkResult", 26, strWhere,
-                        "L_UID", UDBClient.DefColType.T_NUMBER, btUID, szNumber, dfNumber, // Column 1
-                        "C_Name", UDBClient.DefColType.T_CHAR, btName, btName.Length, dfName, // Column 2
-                        "C_Unique", UDBClient.DefColType.T_CHAR, btUnique, btUnique.Length, dfUnique, // Column 3
-                        "C_OfficeCode", UDBClient.DefColType.T_CHAR, btOffice, btOffice.Length, dfOffice, // Column 4
-                        "C_OfficeName", UDBClient.DefColType.T_CHAR, btOfficeName, btOfficeName.Length, dfOfficeName, // Column 5
-                        "C_PostCode", UDBClient.DefColType.T_CHAR, btPost, btPost.Length, dfPost, // Column 6
-                        "C_PostName", UDBClient.DefColType.T_CHAR, btPostName, btPostName.Length, dfPostName, // Column 7
-                        "C_StaffCode", UDBClient.DefColType.T_CHAR, btStaff, btStaff.Length, dfStaff, // Column 8
-                        "C_StaffName", UDBClient.DefColType.T_CHAR, btStaffName, btStaffName.Length, dfStaffName, // Column 9
-                        "C_WorkDate", UDBClient.DefColType.T_STRING, btDate, btDate.Length, dfDate, // Column 10
-                        "C_ShiftCode", UDBClient.DefColType.T_STRING, btShift, btShift.Length, dfShift, // Column 11
-                        "C_ShiftName", UDBClient.DefColType.T_CHAR, btShiftName, btShiftName.Length, dfShiftName, // Column 12
-                        "L_InTime", UDBClient.DefColType.T_NUMBER, btInTime, szNumber, dfNumber, // Column 13
-                        "L_OutTime", UDBClient.DefColType.T_NUMBER, btOutTime, szNumber, dfNumber, // Column 14
-                        "L_WT1In", UDBClient.DefColType.T_NUMBER, btWT1In, szNumber, dfNumber, // Column 15
-                        "L_WT1Out", UDBClient.DefColType.T_NUMBER, btWT1Out, szNumber, dfNumber, // Column 16
-                        "L_WT2In", UDBClient.DefColType.T_NUMBER, btWT2In, szNumber, dfNumber, // Column 17
-                        "L_WT2Out", UDBClient.DefColType.T_NUMBER, btWT2Out, szNumber, dfNumber, // Column 18
-                        "L_WT3In", UDBClient.DefColType.T_NUMBER, btWT3In, szNumber, dfNumber, // Column 19
-                        "L_WT3Out", UDBClient.DefColType.T_NUMBER, btWT3Out, szNumber, dfNumber, // Column 20
-                        "L_WT4In", UDBClient.DefColType.T_NUMBER, btWT4In, szNumber, dfNumber, // Column 21
-                        "L_WT4Out", UDBClient.DefColType.T_NUMBER, btWT4Out, szNumber, dfNumber, // Column 22
-                        "L_WT5In", UDBClient.DefColType.T_NUMBER, btWT5In, szNumber, dfNumber, // Column 23
-                        "L_WT5Out", UDBClient.DefColType.T_NUMBER, btWT5Out, szNumber, dfNumber, // Column 24
-                        "L_WT6In", UDBClient.DefColType.T_NUMBER, btWT6In, szNumber, dfNumber, // Column 25
-                        "L_WT6Out", UDBClient.DefColType.T_NUMBER, btWT6Out, szNumber, dfNumber // Column 26
+                        "L_UID", UDBClient.DefColType.COL_LONG, btUID, szNumber, dfNumber, // Column 1
+                        "C_Name", UDBClient.DefColType.COL_VCHAR, btName, btName.Length, dfName, // Column 2
+                        "C_Unique", UDBClient.DefColType.COL_VCHAR, btUnique, btUnique.Length, dfUnique, // Column 3
+                        "C_OfficeCode", UDBClient.DefColType.COL_CHAR, btOffice, btOffice.Length, dfOffice, // Column 4
+                        "C_OfficeName", UDBClient.DefColType.COL_CHAR, btOfficeName, btOfficeName.Length, dfOfficeName, // Column 5
+                        "C_PostCode", UDBClient.DefColType.COL_CHAR, btPost, btPost.Length, dfPost, // Column 6
+                        "C_PostName", UDBClient.DefColType.COL_CHAR, btPostName, btPostName.Length, dfPostName, // Column 7
+                        "C_StaffCode", UDBClient.DefColType.COL_CHAR, btStaff, btStaff.Length, dfStaff, // Column 8
+                        "C_StaffName", UDBClient.DefColType.COL_CHAR, btStaffName, btStaffName.Length, dfStaffName, // Column 9
+                        "C_WorkDate", UDBClient.DefColType.COL_CHAR, btDate, btDate.Length, dfDate, // Column 10
+                        "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, btShift, btShift.Length, dfShift, // Column 11
+                        "C_ShiftName", UDBClient.DefColType.COL_CHAR, btShiftName, btShiftName.Length, dfShiftName, // Column 12
+                        "L_InTime", UDBClient.DefColType.COL_LONG, btInTime, szNumber, dfNumber, // Column 13
+                        "L_OutTime", UDBClient.DefColType.COL_LONG, btOutTime, szNumber, dfNumber, // Column 14
+                        "L_WT1In", UDBClient.DefColType.COL_LONG, btWT1In, szNumber, dfNumber, // Column 15
+                        "L_WT1Out", UDBClient.DefColType.COL_LONG, btWT1Out, szNumber, dfNumber, // Column 16
+                        "L_WT2In", UDBClient.DefColType.COL_LONG, btWT2In, szNumber, dfNumber, // Column 17
+                        "L_WT2Out", UDBClient.DefColType.COL_LONG, btWT2Out, szNumber, dfNumber, // Column 18
+                        "L_WT3In", UDBClient.DefColType.COL_LONG, btWT3In, szNumber, dfNumber, // Column 19
+                        "L_WT3Out", UDBClient.DefColType.COL_LONG, btWT3Out, szNumber, dfNumber, // Column 20
+                        "L_WT4In", UDBClient.DefColType.COL_LONG, btWT4In, szNumber, dfNumber, // Column 21
+                        "L_WT4Out", UDBClient.DefColType.COL_LONG, btWT4Out, szNumber, dfNumber, // Column 22
+                        "L_WT5In", UDBClient.DefColType.COL_LONG, btWT5In, szNumber, dfNumber, // Column 23
+                        "L_WT5Out", UDBClient.DefColType.COL_LONG, btWT5Out, szNumber, dfNumber, // Column 24
+                        "L_WT6In", UDBClient.DefColType.COL_LONG, btWT6In, szNumber, dfNumber, // Column 25
+                        "L_WT6Out", UDBClient.DefColType.COL_LONG, btWT6Out, szNumber, dfNumber // Column 26
                 );
 
                 // A zero from dbFetchRead means the query opened. Each dbFetchGet refills the

@@ -297,7 +297,7 @@ namespace dravalix.presentation.view.work
 
 		#region mine
 
-		private dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.FILE);
+		private dravalix.common.LogManager log = new dravalix.common.LogManager(dravalix.common.LogType.Manager);
 
 		private System.ComponentModel.IContainer components;
 

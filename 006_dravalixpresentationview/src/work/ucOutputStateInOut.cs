@@ -478,22 +478,22 @@ namespace dravalix.presentation.view.work
 				// query to db, then print result
 				byte fetch = SocketManager.UDBClient.dbFetchRead("wWorkResult", 16
 					, strQuery
-					, "L_UID",				UDBClient.DefColType.BIN, uid,		uidLen,		binLen
-					, "C_Name",				UDBClient.DefColType.STR, name,		name.Length,	nameLen
-					, "C_Unique",			UDBClient.DefColType.STR, uniq,		uniq.Length,	uniqLen
-					, "C_OfficeCode",		UDBClient.DefColType.STR, offices,	offices.Length,	officeLen
-					, "C_OfficeName",		UDBClient.DefColType.STR, officeN,	officeN.Length,	officeNameLen
-					, "C_PostCode",			UDBClient.DefColType.STR, posts,		posts.Length,	postLen
-					, "C_PostName",			UDBClient.DefColType.STR, postN,		postN.Length,	postNameLen
-					, "C_StaffCode",		UDBClient.DefColType.STR, staff,		staff.Length,	staffLen
-					, "C_StaffName",		UDBClient.DefColType.STR, staffN,		staffN.Length,	staffNameLen
-					, "C_WorkDate",			UDBClient.DefColType.DIG, workDate,	workDate.Length,workDateLen
-					, "C_ShiftCode",		UDBClient.DefColType.DIG, shift,		shift.Length,	shiftLen
-					, "C_ShiftName",		UDBClient.DefColType.STR, shiftN,		shiftN.Length,	shiftNameLen
-					, "L_InTime",			UDBClient.DefColType.BIN, inTime,		uidLen,			binLen
-					, "L_OutTime",			UDBClient.DefColType.BIN, outTime,	uidLen,			binLen
-					, "L_LateTime",			UDBClient.DefColType.BIN, lateTime,	uidLen,			binLen
-					, "L_LackTime",			UDBClient.DefColType.BIN, lackTime,	uidLen,			binLen
+					, "L_UID",				UDBClient.DefColType.COL_LONG, uid,		uidLen,		binLen
+					, "C_Name",				UDBClient.DefColType.COL_VCHAR, name,		name.Length,	nameLen
+					, "C_Unique",			UDBClient.DefColType.COL_VCHAR, uniq,		uniq.Length,	uniqLen
+					, "C_OfficeCode",		UDBClient.DefColType.COL_VCHAR, offices,	offices.Length,	officeLen
+					, "C_OfficeName",		UDBClient.DefColType.COL_CHAR, officeN,	officeN.Length,	officeNameLen
+					, "C_PostCode",			UDBClient.DefColType.COL_CHAR, posts,		posts.Length,	postLen
+					, "C_PostName",			UDBClient.DefColType.COL_CHAR, postN,		postN.Length,	postNameLen
+					, "C_StaffCode",		UDBClient.DefColType.COL_CHAR, staff,		staff.Length,	staffLen
+					, "C_StaffName",		UDBClient.DefColType.COL_CHAR, staffN,		staffN.Length,	staffNameLen
+					, "C_WorkDate",			UDBClient.DefColType.COL_CHAR, workDate,	workDate.Length,workDateLen
+					, "C_ShiftCode",		UDBClient.DefColType.COL_VCHAR, shift,		shift.Length,	shiftLen
+					, "C_ShiftName",		UDBClient.DefColType.COL_CHAR, shiftN,		shiftN.Length,	shiftNameLen
+					, "L_InTime",			UDBClient.DefColType.COL_LONG, inTime,		uidLen,			binLen
+					, "L_OutTime",			UDBClient.DefColType.COL_LONG, outTime,	uidLen,			binLen
+					, "L_LateTime",			UDBClient.DefColType.COL_LONG, lateTime,	uidLen,			binLen
+					, "L_LackTime",			UDBClient.DefColType.COL_LONG, lackTime,	uidLen,			binLen
 					);
 
 				bool switchColor = true;

@@ -48,7 +48,7 @@ namespace dravalix.presentation.view.work
             STATE_LACK_WT6LACK
         }
 
-        private LogManager log = new LogManager(LogType.FILE);
+        private LogManager log = new LogManager(LogType.Manager);
 
         int m_cntContent;
         /// <summary>
@@ -561,33 +561,33 @@ namespace dravalix.presentation.view.work
                 // the loop below.
                 byte nRet = udbClient.dbFetchRead("wWorkResult", 27,
                     query, new object[] { 
-                    "L_UID", UDBClient.DefColType.COL_INT, lpData1, cbData1, intData2, 
-                    "C_Name", UDBClient.DefColType.COL_BIN, strData3, strData3.Length, strLengthData3, 
-                    "C_Unique", UDBClient.DefColType.COL_BIN, strData4, strData4.Length, strLengthData4, 
-                    "C_OfficeCode", UDBClient.DefColType.COL_BIN, strData7, strData7.Length, strLengthData7, 
-                    "C_OfficeName", UDBClient.DefColType.COL_BIN, strData8, strData8.Length, strLengthData8, 
-                    "C_PostCode", UDBClient.DefColType.COL_BIN, strData9, strData9.Length, strLengthData9, 
-                    "C_PostName", UDBClient.DefColType.COL_BIN, strData10, strData10.Length, strLengthData10, 
-                    "C_StaffCode", UDBClient.DefColType.COL_BIN, strData11, strData11.Length, strLengthData11, 
-                    "C_StaffName", UDBClient.DefColType.COL_BIN, strData12, strData12.Length, strLengthData12, 
-                    "C_WorkDate", UDBClient.DefColType.COL_DATE, strData13, strData13.Length, strLengthData13, 
-                    "C_ShiftCode", UDBClient.DefColType.COL_DATE, strData14, strData14.Length, strLengthData14, 
-                    "C_ShiftName", UDBClient.DefColType.COL_BIN, strData15, strData15.Length, strLengthData15, 
-                    "L_InTime", UDBClient.DefColType.COL_INT, intData16, cbData1, intData2, 
-                    "L_OutTime", UDBClient.DefColType.COL_INT, intData17, cbData1, intData2, 
-                    "L_LackTime", UDBClient.DefColType.COL_INT, intData18, cbData1, intData2, 
-                    "L_WT1In", UDBClient.DefColType.COL_INT, intData19, cbData1, intData2, 
-                    "L_WT1Lack", UDBClient.DefColType.COL_INT, intData20, cbData1, intData2,
-                    "L_WT2In", UDBClient.DefColType.COL_INT, intData21, cbData1, intData2, 
-                    "L_WT2Lack", UDBClient.DefColType.COL_INT, intData22, cbData1, intData2,
-                    "L_WT3In", UDBClient.DefColType.COL_INT, intData23, cbData1, intData2, 
-                    "L_WT3Lack", UDBClient.DefColType.COL_INT, intData24, cbData1, intData2,
-                    "L_WT4In", UDBClient.DefColType.COL_INT, intData25, cbData1, intData2, 
-                    "L_WT4Lack", UDBClient.DefColType.COL_INT, intData26, cbData1, intData2,
-                    "L_WT5In", UDBClient.DefColType.COL_INT, intData27, cbData1, intData2, 
-                    "L_WT5Lack", UDBClient.DefColType.COL_INT, intData28, cbData1, intData2,
-                    "L_WT6In", UDBClient.DefColType.COL_INT, intData29, cbData1, intData2, 
-                    "L_WT6Lack", UDBClient.DefColType.COL_INT, intData30, cbData1, intData2 });
+                    "L_UID", UDBClient.DefColType.COL_LONG, lpData1, cbData1, intData2, 
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, strData3, strData3.Length, strLengthData3, 
+                    "C_Unique", UDBClient.DefColType.COL_VCHAR, strData4, strData4.Length, strLengthData4, 
+                    "C_OfficeCode", UDBClient.DefColType.COL_VCHAR, strData7, strData7.Length, strLengthData7, 
+                    "C_OfficeName", UDBClient.DefColType.COL_CHAR, strData8, strData8.Length, strLengthData8, 
+                    "C_PostCode", UDBClient.DefColType.COL_CHAR, strData9, strData9.Length, strLengthData9, 
+                    "C_PostName", UDBClient.DefColType.COL_CHAR, strData10, strData10.Length, strLengthData10, 
+                    "C_StaffCode", UDBClient.DefColType.COL_CHAR, strData11, strData11.Length, strLengthData11, 
+                    "C_StaffName", UDBClient.DefColType.COL_CHAR, strData12, strData12.Length, strLengthData12, 
+                    "C_WorkDate", UDBClient.DefColType.COL_CHAR, strData13, strData13.Length, strLengthData13, 
+                    "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, strData14, strData14.Length, strLengthData14, 
+                    "C_ShiftName", UDBClient.DefColType.COL_CHAR, strData15, strData15.Length, strLengthData15, 
+                    "L_InTime", UDBClient.DefColType.COL_LONG, intData16, cbData1, intData2, 
+                    "L_OutTime", UDBClient.DefColType.COL_LONG, intData17, cbData1, intData2, 
+                    "L_LackTime", UDBClient.DefColType.COL_LONG, intData18, cbData1, intData2, 
+                    "L_WT1In", UDBClient.DefColType.COL_LONG, intData19, cbData1, intData2, 
+                    "L_WT1Lack", UDBClient.DefColType.COL_LONG, intData20, cbData1, intData2,
+                    "L_WT2In", UDBClient.DefColType.COL_LONG, intData21, cbData1, intData2, 
+                    "L_WT2Lack", UDBClient.DefColType.COL_LONG, intData22, cbData1, intData2,
+                    "L_WT3In", UDBClient.DefColType.COL_LONG, intData23, cbData1, intData2, 
+                    "L_WT3Lack", UDBClient.DefColType.COL_LONG, intData24, cbData1, intData2,
+                    "L_WT4In", UDBClient.DefColType.COL_LONG, intData25, cbData1, intData2, 
+                    "L_WT4Lack", UDBClient.DefColType.COL_LONG, intData26, cbData1, intData2,
+                    "L_WT5In", UDBClient.DefColType.COL_LONG, intData27, cbData1, intData2, 
+                    "L_WT5Lack", UDBClient.DefColType.COL_LONG, intData28, cbData1, intData2,
+                    "L_WT6In", UDBClient.DefColType.COL_LONG, intData29, cbData1, intData2, 
+                    "L_WT6Lack", UDBClient.DefColType.COL_LONG, intData30, cbData1, intData2 });
 
                 // A return of 0 means the fetch is open. Every dbFetchGet overwrites the same
                 // bound buffers, so each row is copied into a new WorkResult before the next call.
@@ -652,7 +652,7 @@ namespace dravalix.presentation.view.work
                         lsvResult.Items.Add(ltvi);
                     }
                 }
-                if (nRet == (byte)DbErrorResult.DrTransferError)
+                if (nRet == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
                 }

@@ -11,7 +11,7 @@ using dravalix.socket.client;
 using dravalix.controls;
 using dravalix.common;
 using dravalix.common.work;
-using dravalix.common.excel;
+using dravalix.common;
 using dravalix.datamodel;
 
 namespace dravalix.presentation.view.work
@@ -47,7 +47,7 @@ namespace dravalix.presentation.view.work
         }
 
 
-        LogManager log = new LogManager(LogType.FILE);
+        LogManager log = new LogManager(LogType.Manager);
 
         /// <summary>
         /// There is fixed room for 50 columns, and m_cntContent (24 after
@@ -609,33 +609,33 @@ namespace dravalix.presentation.view.work
                 // dbFetchGet fills, so these arrays must stay the same objects until dbFetchEnd.
                 nGetData = SocketManager.UDBClient.dbFetchRead("wWorkResult",
                                                    27, strQuery,
-                                                   "L_UID", UDBClient.DefColType.dbInteger, intUid, nSize, intBuffer,
-                                                   "C_Name", UDBClient.DefColType.dbString, charName, charName.Length, intNameLength,
-                                                   "C_Unique", UDBClient.DefColType.dbString, charUnique, charUnique.Length, intUniqueLength,
-                                                   "C_OfficeCode", UDBClient.DefColType.dbString, charOfficeCode, charOfficeCode.Length, intOfficeCodeLength,
-                                                   "C_OfficeName", UDBClient.DefColType.dbString, charOfficeName, charOfficeName.Length, intOfficeNameLength,
-                                                   "C_PostCode", UDBClient.DefColType.dbString, charPostCode, charPostCode.Length, intPostCodeLength,
-                                                   "C_PostName", UDBClient.DefColType.dbString, charPostName, charPostName.Length, intPostNameLength,
-                                                   "C_StaffCode", UDBClient.DefColType.dbString, charStaffCode, charStaffCode.Length, intStaffCodeLength,
-                                                   "C_StaffName", UDBClient.DefColType.dbString, charStaffName, charStaffName.Length, intStaffNameLength,
-                                                   "C_WorkDate", UDBClient.DefColType.dbChar, charWorkDate, charWorkDate.Length, intWorkDateLength,
-                                                   "C_ShiftCode", UDBClient.DefColType.dbChar, charShift, charShift.Length, intShiftLength,
-                                                   "C_ShiftName", UDBClient.DefColType.dbString, charShiftName, charShiftName.Length, intShiftNameLength,
-                                                   "L_InTime", UDBClient.DefColType.dbInteger, in_time, nSize, intBuffer,
-                                                   "L_OutTime", UDBClient.DefColType.dbInteger, out_time, nSize, intBuffer,
-                                                   "L_LateTime", UDBClient.DefColType.dbInteger, late_time, nSize, intBuffer,
-                                                   "L_WT1In", UDBClient.DefColType.dbInteger, inWt1, nSize, intBuffer,
-                                                   "L_WT1Late", UDBClient.DefColType.dbInteger, lateWt1, nSize, intBuffer,
-                                                   "L_WT2In", UDBClient.DefColType.dbInteger, inWt2, nSize, intBuffer,
-                                                   "L_WT2Late", UDBClient.DefColType.dbInteger, lateWt2, nSize, intBuffer,
-                                                   "L_WT3In", UDBClient.DefColType.dbInteger, inWt3, nSize, intBuffer,
-                                                   "L_WT3Late", UDBClient.DefColType.dbInteger, lateWt3, nSize, intBuffer,
-                                                   "L_WT4In", UDBClient.DefColType.dbInteger, inWt4, nSize, intBuffer,
-                                                   "L_WT4Late", UDBClient.DefColType.dbInteger, lateWt4, nSize, intBuffer,
-                                                   "L_WT5In", UDBClient.DefColType.dbInteger, inWt5, nSize, intBuffer,
-                                                   "L_WT5Late", UDBClient.DefColType.dbInteger, lateWt5, nSize, intBuffer,
-                                                   "L_WT6In", UDBClient.DefColType.dbInteger, inWt6, nSize, intBuffer,
-                                                   "L_WT6Late", UDBClient.DefColType.dbInteger, lateWt6, nSize, intBuffer
+                                                   "L_UID", UDBClient.DefColType.COL_LONG, intUid, nSize, intBuffer,
+                                                   "C_Name", UDBClient.DefColType.COL_VCHAR, charName, charName.Length, intNameLength,
+                                                   "C_Unique", UDBClient.DefColType.COL_VCHAR, charUnique, charUnique.Length, intUniqueLength,
+                                                   "C_OfficeCode", UDBClient.DefColType.COL_VCHAR, charOfficeCode, charOfficeCode.Length, intOfficeCodeLength,
+                                                   "C_OfficeName", UDBClient.DefColType.COL_CHAR, charOfficeName, charOfficeName.Length, intOfficeNameLength,
+                                                   "C_PostCode", UDBClient.DefColType.COL_CHAR, charPostCode, charPostCode.Length, intPostCodeLength,
+                                                   "C_PostName", UDBClient.DefColType.COL_CHAR, charPostName, charPostName.Length, intPostNameLength,
+                                                   "C_StaffCode", UDBClient.DefColType.COL_CHAR, charStaffCode, charStaffCode.Length, intStaffCodeLength,
+                                                   "C_StaffName", UDBClient.DefColType.COL_CHAR, charStaffName, charStaffName.Length, intStaffNameLength,
+                                                   "C_WorkDate", UDBClient.DefColType.COL_CHAR, charWorkDate, charWorkDate.Length, intWorkDateLength,
+                                                   "C_ShiftCode", UDBClient.DefColType.COL_CHAR, charShift, charShift.Length, intShiftLength,
+                                                   "C_ShiftName", UDBClient.DefColType.COL_CHAR, charShiftName, charShiftName.Length, intShiftNameLength,
+                                                   "L_InTime", UDBClient.DefColType.COL_LONG, in_time, nSize, intBuffer,
+                                                   "L_OutTime", UDBClient.DefColType.COL_LONG, out_time, nSize, intBuffer,
+                                                   "L_LateTime", UDBClient.DefColType.COL_LONG, late_time, nSize, intBuffer,
+                                                   "L_WT1In", UDBClient.DefColType.COL_LONG, inWt1, nSize, intBuffer,
+                                                   "L_WT1Late", UDBClient.DefColType.COL_LONG, lateWt1, nSize, intBuffer,
+                                                   "L_WT2In", UDBClient.DefColType.COL_LONG, inWt2, nSize, intBuffer,
+                                                   "L_WT2Late", UDBClient.DefColType.COL_LONG, lateWt2, nSize, intBuffer,
+                                                   "L_WT3In", UDBClient.DefColType.COL_LONG, inWt3, nSize, intBuffer,
+                                                   "L_WT3Late", UDBClient.DefColType.COL_LONG, lateWt3, nSize, intBuffer,
+                                                   "L_WT4In", UDBClient.DefColType.COL_LONG, inWt4, nSize, intBuffer,
+                                                   "L_WT4Late", UDBClient.DefColType.COL_LONG, lateWt4, nSize, intBuffer,
+                                                   "L_WT5In", UDBClient.DefColType.COL_LONG, inWt5, nSize, intBuffer,
+                                                   "L_WT5Late", UDBClient.DefColType.COL_LONG, lateWt5, nSize, intBuffer,
+                                                   "L_WT6In", UDBClient.DefColType.COL_LONG, inWt6, nSize, intBuffer,
+                                                   "L_WT6Late", UDBClient.DefColType.COL_LONG, lateWt6, nSize, intBuffer
                                                    );
                 // A return of 0 means a row was fetched. The buffers are decoded straight after
                 // each dbFetchGet, but the row is added only when that call also returned 0, so

@@ -55,7 +55,7 @@ namespace dravalix.socket.client
         #endregion 주변장비(MCU)로 부터 데이터를 수신한 이벤트
 
         #region Members
-        LogManager log = new LogManager(LogType.MCU);
+        LogManager log = new LogManager(LogType.Socket);
         private IClient m_client;
         private static readonly object syncLock = new object();
 		#endregion
@@ -67,12 +67,12 @@ namespace dravalix.socket.client
             switch (type)
             {
                 // 비동기 SOCKET
-                case SocketType.ASYNC:
+                case SocketType.AsyncSocket:
                     m_client = new AsyncSocketClient();
                     log.Info("Initialize Asynchronous Socket!");
                     break;
                 // 동기 SOCKET
-                case SocketType.SYNC:
+                case SocketType.SyncSocket:
                     // Any value other than ASYNC or SYNC leaves m_client null, and the
                     // subscription below throws.
                     m_client = new SyncSocketClient();

@@ -39,7 +39,7 @@ namespace dravalix.socket.client
         /// </summary>
         public MySocket()
         {
-            this.log = new LogManager(LogType.SOCKET);
+            this.log = new LogManager(LogType.Socket);
         }
         #endregion
         #region Public

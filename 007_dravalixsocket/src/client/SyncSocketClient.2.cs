@@ -14,14 +14,14 @@ namespace dravalix.socket.client
         public bool IsExistRetValue { get; set; }
 
         private static readonly object syncLock = new object();
-        private LogManager log = new LogManager(LogType.SERVICE);
+        private LogManager log = new LogManager(LogType.Socket);
         private Thread receiveThread;
         private AutoResetEvent waitHandle = new AutoResetEvent(false);
 
 
         public SyncSocketClient()
         {
-            m_clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            m_clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
         }
 
         public override bool Connect(string ip, int port)
@@ -34,7 +34,7 @@ namespace dravalix.socket.client
             {
                 if(m_clientSocket == null)
                 {
-                    m_clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    m_clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
                 }
                 m_clientSocket.Connect(ipEndPoint);
                 
@@ -48,7 +48,7 @@ namespace dravalix.socket.client
                 // before the method gives up.
                 try
                 {
-                    m_clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    m_clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
                     m_clientSocket.Connect(ipEndPoint);
 
                     Start();

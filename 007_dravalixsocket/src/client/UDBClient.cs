@@ -13,7 +13,7 @@ namespace dravalix.socket.client
         const int WAIT_TIMEOUT = 300000;
         public const string ERR_MUTEX = "MUTEX";
 
-        dravalix.common.LogManager log = new LogManager(dravalix.common.LogType.INFO);
+        dravalix.common.LogManager log = new LogManager(dravalix.common.LogType.Database);
 
         private string UDB_Name;
         public int regState;
@@ -202,6 +202,12 @@ namespace dravalix.socket.client
             SQL_AUTOCOMMIT_OFF = 0,
             SQL_AUTOCOMMIT_ON = 1,
             SQL_AUTOCOMMIT_DEFAULT = 0
+        }
+
+        public enum DefErrType : byte
+        {
+            ERR_SOCKET = 1,
+            ERR_MYSELF = 2
         }
 
         public enum DefDB

@@ -18,7 +18,7 @@ namespace dravalix.socket.server
     public class AsyncSocket : IServer
     {
         private const int backLog = 100;
-        private LogManager log = new LogManager(LogType.TRACE);
+        private LogManager log = new LogManager(LogType.Socket);
 
         private readonly string m_startStr = "<?xml version=\"1.0\" encoding=\"utf-8\"?>";
         private readonly string m_endStr = "</ClientInfo>";
@@ -42,7 +42,7 @@ namespace dravalix.socket.server
             }
             try
             {
-                m_socketListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                m_socketListener = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
                 m_socketListener.Bind(new IPEndPoint(IPAddress.Any, port));
                 
                 m_socketListener.Listen(backLog);

@@ -11,7 +11,7 @@ namespace dravalix.socket.server
 {
     public class SyncSocket : IServer
     {
-        private LogManager log = new LogManager(LogType.FileLog);
+        private LogManager log = new LogManager(LogType.Socket);
 
         private int m_port = 9900;
         private Socket m_socketListener;
@@ -29,7 +29,7 @@ namespace dravalix.socket.server
             m_port = port;
 
             IPEndPoint endpoint = new IPEndPoint(IPAddress.Any, m_port);
-            m_socketListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            m_socketListener = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
             m_socketListener.Bind(endpoint);
             m_socketListener.Listen(10);
 

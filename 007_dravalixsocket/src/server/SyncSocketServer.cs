@@ -11,7 +11,7 @@ namespace dravalix.socket.server
 {
     public class SyncSocketServer : ISocketServer
     {
-        private LogManager log = new LogManager(LogType.FileLog);
+        private LogManager log = new LogManager(LogType.Socket);
 
         private readonly string m_startStr = "<?xml version=\"1.0\" encoding=\"utf-8\"?>";
         private readonly string m_endStr = "</ClientInfo>";

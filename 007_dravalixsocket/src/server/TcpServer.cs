@@ -11,7 +11,7 @@ namespace dravalix.socket.server
 {
     public class TcpServer : IServer
     {
-        private LogManager log = new LogManager(LogType.FileLog);
+        private LogManager log = new LogManager(LogType.Socket);
 
         private TcpListener listener;
         private int m_port = 9900;

@@ -23,7 +23,7 @@ namespace dravalix.presentation.view.access.wizard
       private ucFinish m_finish;
       private Control[] m_pages;
       private WizardAccessFm.SelectedPageIndex m_pageIndex;
-      private global::dravalix.datamodel.AccGroupList m_accGroups;
+      private AccGroupList m_accGroups;
       private AccGroup m_accGroup;
       private IContainer components;
       private global::dravalix.presentation.ucSubBtn btnFinish;
@@ -325,9 +325,9 @@ namespace dravalix.presentation.view.access.wizard
          }
          // The modal sync dialog opens only after every record above has been sent.
          if (this.m_finish.chkSetTerminal.Checked)
-             new SyncTerminalFm() { m_SendType = SocketManager.CMD.CMD_TCPREADCONFIG }.ShowDialog((IWin32Window)this);
+             new SyncTerminalFm() { m_SendType = SocketManager.CMD.SEND_ACCESSINFO }.ShowDialog((IWin32Window)this);
          if (this.m_finish.chkSetUser.Checked)
-            MainControl.ChangeView(MainClassType.USER, SubClassType.NO_USE);
+            MainControl.ChangeView(MainClassType.Employee, SubClassType.None);
          int num = (int) MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 6440L));
          this.Close();
       }
@@ -369,7 +369,7 @@ namespace dravalix.presentation.view.access.wizard
          byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessTime", (short) 1, recordFilter, new object[5]
          {
             "C_Code",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) numArray1,
             (object) numArray1.Length,
             (object) numArray2
@@ -386,105 +386,105 @@ namespace dravalix.presentation.view.access.wizard
          num3 = num2 != (byte) 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessTime", (short) 13, new object[52]
          {
             "C_Code",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) str1,
             (object) Common.GetLength((object) str1),
             "C_Name",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str2,
             (object) Common.GetLength((object) str2),
             "L_Flag",
-            (object) UDBClient.DefColType.unINT,
+            (object) UDBClient.DefColType.COL_LONG,
             (object) num1,
             (object) 4,
             "C_Holiday",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) holGroup,
             (object) Common.GetLength((object) holGroup),
             "C_Sun",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) sun,
             (object) Common.GetLength((object) sun),
             "C_Mon",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) mon,
             (object) Common.GetLength((object) mon),
             "C_The",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) tue,
             (object) Common.GetLength((object) tue),
             "C_Wed",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) wed,
             (object) Common.GetLength((object) wed),
             "C_Thu",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) thu,
             (object) Common.GetLength((object) thu),
             "C_Fri",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) fri,
             (object) Common.GetLength((object) fri),
             "C_Sat",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) sat,
             (object) Common.GetLength((object) sat),
             "C_Hol",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) hol,
             (object) Common.GetLength((object) hol),
             "C_Remark",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) premarkS,
             (object) Common.GetLength((object) premarkS)
          }) : SocketManager.UDBClient.dbRecordUpdate("cAccessTime", (short) 12, recordFilter, new object[48]
          {
             "C_Name",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str2,
             (object) Common.GetLength((object) str2),
             "L_Flag",
-            (object) UDBClient.DefColType.unINT,
+            (object) UDBClient.DefColType.COL_LONG,
             (object) num1,
             (object) 4,
             "C_Holiday",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) holGroup,
             (object) Common.GetLength((object) holGroup),
             "C_Sun",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) sun,
             (object) Common.GetLength((object) sun),
             "C_Mon",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) mon,
             (object) Common.GetLength((object) mon),
             "C_The",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) tue,
             (object) Common.GetLength((object) tue),
             "C_Wed",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) wed,
             (object) Common.GetLength((object) wed),
             "C_Thu",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) thu,
             (object) Common.GetLength((object) thu),
             "C_Fri",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) fri,
             (object) Common.GetLength((object) fri),
             "C_Sat",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) sat,
             (object) Common.GetLength((object) sat),
             "C_Hol",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) hol,
             (object) Common.GetLength((object) hol),
             "C_Remark",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) premarkS,
             (object) Common.GetLength((object) premarkS)
          });
@@ -495,10 +495,10 @@ namespace dravalix.presentation.view.access.wizard
                this.onAccessTimeUpdate(str1, str2);
             DBFunction dbFunction = new DBFunction();
             if (useSocket)
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.MENU_ACCESS, LOG.ACCESS_TIME, LOG.CRUD_CREATE, str1, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_INSERT, str1, "");
             else
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.MENU_ACCESS, LOG.ACCESS_TIME, LOG.CRUD_UPDATE, str1, "");
-            new SocketFunction().BroadcastClientModify(JOB.ACCESS_SYSTEM, JOB.ACCESS_SYSTEM_GROUP, (object) str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_MODIFY, str1, "");
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, (object) str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             return true;
          }
          return false;
@@ -532,7 +532,7 @@ namespace dravalix.presentation.view.access.wizard
          byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessArea", (short) 1, recordFilter, new object[5]
          {
             "C_Code",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) numArray1,
             (object) numArray1.Length,
             (object) numArray2
@@ -544,65 +544,65 @@ namespace dravalix.presentation.view.access.wizard
          num3 = num2 != (byte) 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessArea", (short) 8, new object[32]
          {
             "C_Code",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) str1,
             (object) Common.GetLength((object) str1),
             "C_Name",
-            (object) UDBClient.DefColType.unWCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str2,
             (object) Common.GetLength((object) str2),
             "L_Flag",
-            (object) UDBClient.DefColType.unINT,
+            (object) UDBClient.DefColType.COL_LONG,
             (object) num1,
             (object) 4,
             "C_AccessTime",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) code1,
             (object) Common.GetLength((object) code1),
             "C_AccessTime2",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str3,
             (object) Common.GetLength((object) str3),
             "C_AccessTime3",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str4,
             (object) Common.GetLength((object) str4),
             "C_AccessTime4",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str5,
             (object) Common.GetLength((object) str5),
             "C_Remark",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) premarkS,
             (object) Common.GetLength((object) premarkS)
          }) : SocketManager.UDBClient.dbRecordUpdate("cAccessArea", (short) 7, recordFilter, new object[28]
          {
             "C_Name",
-            (object) UDBClient.DefColType.unWCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str2,
             (object) Common.GetLength((object) str2),
             "L_Flag",
-            (object) UDBClient.DefColType.unINT,
+            (object) UDBClient.DefColType.COL_LONG,
             (object) num1,
             (object) 4,
             "C_AccessTime",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) code1,
             (object) Common.GetLength((object) code1),
             "C_AccessTime2",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str3,
             (object) Common.GetLength((object) str3),
             "C_AccessTime3",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str4,
             (object) Common.GetLength((object) str4),
             "C_AccessTime4",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_VCHAR,
             (object) str5,
             (object) Common.GetLength((object) str5),
             "C_Remark",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) premarkS,
             (object) Common.GetLength((object) premarkS)
          });
@@ -622,11 +622,11 @@ namespace dravalix.presentation.view.access.wizard
                num3 = SocketManager.UDBClient.dbRecordWrite("iAccessArea", (short) 2, new object[8]
                {
                   "C_Code",
-                  (object) UDBClient.DefColType.unCHAR,
+                  (object) UDBClient.DefColType.COL_CHAR,
                   (object) str1,
                   (object) Common.GetLength((object) str1),
                   "L_Tid",
-                  (object) UDBClient.DefColType.unINT,
+                  (object) UDBClient.DefColType.COL_LONG,
                   (object) terminal.ID,
                   (object) 4
                });
@@ -655,9 +655,9 @@ namespace dravalix.presentation.view.access.wizard
             }
             DBFunction dbFunction = new DBFunction();
             if (useSocket)
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.MENU_ACCESS, LOG.ACCESS_AREA, LOG.CRUD_CREATE, str1, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSAREA, LOG.PROC_INSERT, str1, "");
             else
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.MENU_ACCESS, LOG.ACCESS_AREA, LOG.CRUD_UPDATE, str1, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSAREA, LOG.PROC_MODIFY, str1, "");
             if (this.onAccesAreaUpdate != null)
             {
                // accTime must be non-null here, unlike the GetCode call above, which accepts empty
@@ -666,7 +666,7 @@ namespace dravalix.presentation.view.access.wizard
                data = accTime.Split('-');
                this.onAccesAreaUpdate(str1, str2, string.Format("{0} : {1}", (object) data[0].Trim(), (object) (data[0].Trim() == "0000" ? "Default" : data[1].Trim())));
             }
-            new SocketFunction().BroadcastClientModify(JOB.ACCESS_SYSTEM, JOB.ACCESS_SYSTEM_GROUP, (object) str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, (object) str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             return true;
          }
          SocketManager.UDBClient.dbExecuteTransact((byte) 1);
@@ -690,7 +690,7 @@ namespace dravalix.presentation.view.access.wizard
          byte num3 = SocketManager.UDBClient.dbRecordRead("cAccessGroup", (short) 1, recordFilter, new object[5]
          {
             "C_Code",
-            (object) UDBClient.DefColType.unCHAR,
+            (object) UDBClient.DefColType.COL_CHAR,
             (object) numArray1,
             (object) numArray1.Length,
             (object) numArray2
@@ -704,15 +704,15 @@ namespace dravalix.presentation.view.access.wizard
             num4 = SocketManager.UDBClient.dbRecordUpdate("cAccessGroup", (short) 3, recordFilter, new object[12]
             {
                "C_Name",
-               (object) UDBClient.DefColType.unWCHAR,
+               (object) UDBClient.DefColType.COL_VCHAR,
                (object) str4,
                (object) Common.GetLength((object) str4),
                "L_Flag",
-               (object) UDBClient.DefColType.unINT,
+               (object) UDBClient.DefColType.COL_LONG,
                (object) num1,
                (object) num2,
                "C_Remark",
-               (object) UDBClient.DefColType.unWCHAR,
+               (object) UDBClient.DefColType.COL_CHAR,
                (object) premarkS,
                (object) Common.GetLength((object) premarkS)
             });
@@ -724,19 +724,19 @@ namespace dravalix.presentation.view.access.wizard
             num4 = SocketManager.UDBClient.dbRecordWrite("cAccessGroup", (short) 4, new object[16]
             {
                "C_Code",
-               (object) UDBClient.DefColType.unWCHAR,
+               (object) UDBClient.DefColType.COL_CHAR,
                (object) str3,
                (object) Common.GetLength((object) str3),
                "C_Name",
-               (object) UDBClient.DefColType.unWCHAR,
+               (object) UDBClient.DefColType.COL_VCHAR,
                (object) str4,
                (object) Common.GetLength((object) str4),
                "L_Flag",
-               (object) UDBClient.DefColType.unINT,
+               (object) UDBClient.DefColType.COL_LONG,
                (object) num1,
                (object) num2,
                "C_Remark",
-               (object) UDBClient.DefColType.unWCHAR,
+               (object) UDBClient.DefColType.COL_CHAR,
                (object) premarkS,
                (object) Common.GetLength((object) premarkS)
             });
@@ -753,15 +753,15 @@ namespace dravalix.presentation.view.access.wizard
             if (SocketManager.UDBClient.dbRecordWrite("iAccessGroup", (short) 3, new object[12]
             {
                "C_Code",
-               (object) UDBClient.DefColType.unCHAR,
+               (object) UDBClient.DefColType.COL_CHAR,
                (object) str3,
                (object) Common.GetLength((object) str3),
                "L_Type",
-               (object) UDBClient.DefColType.unINT,
+               (object) UDBClient.DefColType.COL_LONG,
                (object) num5,
                (object) num2,
                "C_AccessCode",
-               (object) UDBClient.DefColType.unCHAR,
+               (object) UDBClient.DefColType.COL_VCHAR,
                (object) str3,
                (object) Common.GetLength((object) str3)
             }) != (byte) 0)
@@ -781,7 +781,7 @@ namespace dravalix.presentation.view.access.wizard
             }
             if (this.onAccessGroupUpdate != null)
                this.onAccessGroupUpdate(str3, str4, string.Format("{0},", (object) str3));
-            new SocketFunction().BroadcastClientModify(JOB.ACCESS_SYSTEM, JOB.ACCESS_SYSTEM_GROUP, (object) str3, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, (object) str3, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             CodeName codeName = new CodeName();
             codeName.Code = str3;
             codeName.Name = str4;
@@ -791,12 +791,12 @@ namespace dravalix.presentation.view.access.wizard
                // A new group is added to SystemConfig.AccessInfo and an existing one is updated,
                // matching the create or update audit entry.
                SystemConfig.AccessInfo.Add(codeName);
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.MENU_ACCESS, LOG.ACCESS_GROUP, LOG.CRUD_CREATE, str3, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_INSERT, str3, "");
             }
             else
             {
                SystemConfig.AccessInfo.Update(codeName);
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.MENU_ACCESS, LOG.ACCESS_GROUP, LOG.CRUD_UPDATE, str3, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_MODIFY, str3, "");
             }
             return true;
          }

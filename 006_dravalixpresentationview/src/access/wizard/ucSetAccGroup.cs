@@ -108,7 +108,7 @@ namespace dravalix.presentation.view.access.wizard
             // Codes are zero-padded to three digits, so descending string order yields the numeric
             // maximum, e.g. W012 before W009.
             String query = "where c_code like 'W%' order by c_code desc";
-            Byte result = SocketManager.UDBClient.dbRecordRead("cAccessGroup", 1, query, "C_Code", UDBClient.DefColType.string_type, bIndex, bIndex.Length, bIndexSize);
+            Byte result = SocketManager.UDBClient.dbRecordRead("cAccessGroup", 1, query, "C_Code", UDBClient.DefColType.COL_CHAR, bIndex, bIndex.Length, bIndexSize);
             if (result == 0)
             {
                 String maxNum = Common.GetString(bIndex, 0, BitConverter.ToInt32(bIndexSize, 0));

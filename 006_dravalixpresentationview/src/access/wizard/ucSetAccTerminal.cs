@@ -62,7 +62,7 @@ namespace dravalix.presentation.view.access.wizard
 
                 try
                 {
-                    result = SocketManager.UDBClient.dbFetchRead("iAccessArea a left outer join cAccessArea b on a.C_Code = b.C_Code", 2, aQuery, "a.C_Code", UDBClient.DefColType.string_type, aAccCode, aAccCode.Length, aAccCodeSize, "b.C_Name", UDBClient.DefColType.strid_type, aAccName, aAccName.Length, aAccNameSize);
+                    result = SocketManager.UDBClient.dbFetchRead("iAccessArea a left outer join cAccessArea b on a.C_Code = b.C_Code", 2, aQuery, "a.C_Code", UDBClient.DefColType.COL_CHAR, aAccCode, aAccCode.Length, aAccCodeSize, "b.C_Name", UDBClient.DefColType.COL_VCHAR, aAccName, aAccName.Length, aAccNameSize);
                     // Each dbFetchGet that returns 0 fills the buffers with one row, and the first
                     // nonzero result ends the loop. dbFetchEnd is in finally, so the fetch closes
                     // even if a read throws.

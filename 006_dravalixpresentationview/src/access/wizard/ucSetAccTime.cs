@@ -94,8 +94,8 @@ namespace dravalix.presentation.view.access.wizard
                 // buffer, its capacity, and a 4-byte buffer for the written length. The empty
                 // filter reads every row.
                 byte dbStatus = dravalix.socket.SocketManager.UDBClient.dbFetchRead("cTimezone", 2, "", new object[]{
-                    "C_Code",UDBClient.DefColType.DCT_Str,buf1, buf1.Length, bufLen1,
-                    "C_Name",UDBClient.DefColType.DCT_Str,buf2, buf2.Length, bufLen2});
+                    "C_Code",UDBClient.DefColType.COL_CHAR,buf1, buf1.Length, bufLen1,
+                    "C_Name",UDBClient.DefColType.COL_VCHAR,buf2, buf2.Length, bufLen2});
                 // dbFetchRead returning 0 opens the read. Each dbFetchGet that returns 0 fills the
                 // bound buffers with the next row, and any other status ends the loop.
                 while (dbStatus == 0)
@@ -143,8 +143,8 @@ namespace dravalix.presentation.view.access.wizard
             try
             {
                 byte dbStatus = dravalix.socket.SocketManager.UDBClient.dbFetchRead("cHoliday", 2, "", new object[]{
-                    "C_Code",UDBClient.DefColType.DCT_Str,buf1, buf1.Length, bufLen1,
-                    "C_Name",UDBClient.DefColType.DCT_Str,buf2, buf2.Length, bufLen2});
+                    "C_Code",UDBClient.DefColType.COL_CHAR,buf1, buf1.Length, bufLen1,
+                    "C_Name",UDBClient.DefColType.COL_VCHAR,buf2, buf2.Length, bufLen2});
                 while (dbStatus == 0)
                 {
                     dbStatus = SocketManager.UDBClient.dbFetchGet();
@@ -224,7 +224,7 @@ namespace dravalix.presentation.view.access.wizard
             try
             {
                 byte dbStatus = dravalix.socket.SocketManager.UDBClient.dbFetchRead("iTimezone", 1, strSql, new object[]{
-                    "C_Timezone",UDBClient.DefColType.DCT_Char,buf11, buf11.Length, buf12});
+                    "C_Timezone",UDBClient.DefColType.COL_CHAR,buf11, buf11.Length, buf12});
                 while (dbStatus == 0)
                 {
                     dbStatus = SocketManager.UDBClient.dbFetchGet();

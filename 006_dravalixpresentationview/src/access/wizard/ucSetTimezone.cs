@@ -98,8 +98,8 @@ namespace dravalix.presentation.view.access.wizard
             {
                 string adtColCmd = "C_Code";
                 ret = SocketManager.UDBClient.dbFetchRead("cTimezone", 2, "",
-                                new object[] { adtColCmd, UDBClient.DefColType.COLTYPE_BINARY, code, code.Length, codeSize,
-                                               "C_Name", UDBClient.DefColType.COLTYPE_BINARY, name, name.Length, nameSize });
+                                new object[] { adtColCmd, UDBClient.DefColType.COL_CHAR, code, code.Length, codeSize,
+                                               "C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length, nameSize });
                 if (ret == 0)
                 {
                     while (SocketManager.UDBClient.dbFetchGet() == 0)
@@ -166,7 +166,7 @@ namespace dravalix.presentation.view.access.wizard
             try
             {
                 byte ret = SocketManager.UDBClient.dbFetchRead("iTimezone", 1, whereCmd,
-                                                 new object[] { "C_Timezone", UDBClient.DefColType.COLTYPE_BINARY, time, time.Length, timeSize });
+                                                 new object[] { "C_Timezone", UDBClient.DefColType.COL_VCHAR, time, time.Length, timeSize });
                 if (ret == 0)
                 {
                     int startHour;

@@ -53,7 +53,7 @@ namespace dravalix.controls
                     // Adds a column style on every pass of the row loop, so rows * columns styles
                     // are added; only the first ColumnCount are used by the layout.
                     this.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, ColumnStyle_Percent));
-                    if (m_type == MainClassType.WorkManage)
+                    if (m_type == MainClassType.TimeAndAttendance)
                     {
                         dravalix.presentation.view.work.ucCalendarWorkDay ctr = new dravalix.presentation.view.work.ucCalendarWorkDay();
                         ctr.MouseDoubleClick += new MouseEventHandler(ctr_MouseDoubleClick);
@@ -73,7 +73,7 @@ namespace dravalix.controls
                         // column, which is the index setMonth computes.
                         Controls.Add(m_workCtrList[num++], j, i);
                     }
-                    else if (m_type == MainClassType.MealManage)
+                    else if (m_type == MainClassType.Meal)
                     {
                         dravalix.presentation.view.meal.ucCalendarMealDay ctr = new dravalix.presentation.view.meal.ucCalendarMealDay();
                         ctr.MouseDoubleClick += new MouseEventHandler(ctr_MouseDoubleClick);
@@ -137,7 +137,7 @@ namespace dravalix.controls
             for (int j = 1; j <= num; j++)
             {
                 dt = DateTime.Parse(DT.Year + "-" + DT.Month + "-" + string.Format("{0:00}", j));
-                if (m_type == MainClassType.WorkManage)
+                if (m_type == MainClassType.TimeAndAttendance)
                 {
                     m_workCtrList[j + num2 - 1].Enabled = true;
                     m_workCtrList[j + num2 - 1].lblDay.Visible = true;
@@ -171,7 +171,7 @@ namespace dravalix.controls
 
                     m_workCtrList[j + num2 - 1].SetCount(dtIndate, nAttendanceCnt, nAbsentCnt, nLateCnt, "");
                 }
-                else if (m_type == MainClassType.MealManage)
+                else if (m_type == MainClassType.Meal)
                 {
                     m_mealCtrList[j + num2 - 1].Enabled = true;
                     m_mealCtrList[j + num2 - 1].lblDay.Visible = true;
@@ -212,7 +212,7 @@ namespace dravalix.controls
         /// </summary>
         public void clearDay()
         {
-            if (m_type == MainClassType.WorkManage)
+            if (m_type == MainClassType.TimeAndAttendance)
             {
                 foreach (ucCalendarWorkDay ctr in m_workCtrList)
                 {
@@ -227,7 +227,7 @@ namespace dravalix.controls
                     ctr.lblRemaindResult.Visible = false;
                 }
             }
-            else if(m_type == MainClassType.MealManage)
+            else if(m_type == MainClassType.Meal)
             {
                 foreach (ucCalendarMealDay ctr in m_mealCtrList)
                 {
@@ -248,14 +248,14 @@ namespace dravalix.controls
         /// </summary>
         public void RefreshCount()
         {
-            if (m_type == MainClassType.WorkManage)
+            if (m_type == MainClassType.TimeAndAttendance)
             {
                 foreach (ucCalendarWorkDay ctr in m_workCtrList)
                 {
                     ctr.GetWorkCount();
                 }
             }
-            else if (m_type == MainClassType.MealManage)
+            else if (m_type == MainClassType.Meal)
             {
                 foreach (ucCalendarMealDay ctr in m_mealCtrList)
                 {
@@ -285,13 +285,13 @@ namespace dravalix.controls
                 // Binds each column to a 4-byte buffer; every dbFetchGet overwrites the buffers
                 // with the next row.
                 byte ret = SocketManager.UDBClient.dbFetchRead("wWorkResult", (byte)3, strExec,
-                         "L_UID", UDBClient.DefColType.DEFCOL_INT, pIdx, pIdx.Length, pIdxLen,
-                         "L_WorkState", UDBClient.DefColType.DEFCOL_INT, pState, pState.Length, pStateLen,
-                         "L_LateTime", UDBClient.DefColType.DEFCOL_INT, pLateTime, pLateTime.Length, pLateTimeLen);
-                while (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_SUCCESS)
+                         "L_UID", UDBClient.DefColType.COL_LONG, pIdx, pIdx.Length, pIdxLen,
+                         "L_WorkState", UDBClient.DefColType.COL_LONG, pState, pState.Length, pStateLen,
+                         "L_LateTime", UDBClient.DefColType.COL_LONG, pLateTime, pLateTime.Length, pLateTimeLen);
+                while (ret == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     ret = SocketManager.UDBClient.dbFetchGet();
-                    if (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_SUCCESS)
+                    if (ret == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         int State = BitConverter.ToInt32(pState, 0);
                         int LateTime = BitConverter.ToInt32(pLateTime, 0);
@@ -309,12 +309,12 @@ namespace dravalix.controls
                         if (LateTime > 0)
                             nLateCnt++;
                     } //엔진응답이 성공일때 데이터 처리함... 
-                    if (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_NOTEXIST_FETCH) ////데이터 읽기의 종료임.. 
+                    if (ret == (byte)UDBClient.DefRsp.RSP_NODATA) ////데이터 읽기의 종료임.. 
                     {
                         nResult = false;
                     }
                 }
-                if (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_NOTEXIST_FETCH) ////데이터 읽기의 종료임.. 
+                if (ret == (byte)UDBClient.DefRsp.RSP_NODATA) ////데이터 읽기의 종료임.. 
                 {
                     nResult = false;
                 }
@@ -365,12 +365,12 @@ namespace dravalix.controls
             try
             {
                 byte ret = SocketManager.UDBClient.dbFetchRead("tEnter a, tMealEnter b", (byte)2, strExec,
-                         "b.L_MealType", UDBClient.DefColType.DEFCOL_INT, pIdx, pIdx.Length, pIdxLen,
-                         "sum(b.L_MealCount)", UDBClient.DefColType.DEFCOL_INT, pMealCount, pMealCount.Length, pMealCountLen);
-                while (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_SUCCESS)
+                         "b.L_MealType", UDBClient.DefColType.COL_LONG, pIdx, pIdx.Length, pIdxLen,
+                         "sum(b.L_MealCount)", UDBClient.DefColType.COL_LONG, pMealCount, pMealCount.Length, pMealCountLen);
+                while (ret == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     ret = SocketManager.UDBClient.dbFetchGet();
-                    if (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_SUCCESS)
+                    if (ret == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         int MealType = BitConverter.ToInt32(pIdx, 0);
                         int MealCount = BitConverter.ToInt32(pMealCount, 0);
@@ -391,12 +391,12 @@ namespace dravalix.controls
                                 break;
                         }
                     } //엔진응답이 성공일때 데이터 처리함... 
-                    if (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_NOTEXIST_FETCH) ////데이터 읽기의 종료임.. 
+                    if (ret == (byte)UDBClient.DefRsp.RSP_NODATA) ////데이터 읽기의 종료임.. 
                     {
                         nResult = false;
                     }
                 }
-                if (ret == (byte)UDBClient.DefEngineRtnVal.ENGINE_RTN_NOTEXIST_FETCH) ////데이터 읽기의 종료임.. 
+                if (ret == (byte)UDBClient.DefRsp.RSP_NODATA) ////데이터 읽기의 종료임.. 
                 {
                     nResult = false;
                 }

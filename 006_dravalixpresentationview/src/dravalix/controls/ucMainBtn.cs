@@ -130,55 +130,55 @@ namespace dravalix.controls
         {
             switch (Type)
             {
-                case MainClassType.BIO_MONITOR:
+                case MainClassType.Monitor:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksStatus));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_TERMINAL:
+                case MainClassType.Terminal:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksDevice));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_COMPANY:
+                case MainClassType.Employee:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksUser));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_VISITOR:
+                case MainClassType.Visitor:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksVisitor));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_BLACKLIST:
+                case MainClassType.Blacklist:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksBlackList));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_ACCESS:
+                case MainClassType.Access:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksAccessControl));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_MAP:
+                case MainClassType.Location:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksLocationMap));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_TNA:
+                case MainClassType.TimeAndAttendance:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksTnA));
                         text = (lblText.Text = text);
                         break;
                     }
-                case MainClassType.BIO_MEAL:
+                case MainClassType.Meal:
                     {
                         string text = (m_text = MultiLanguage.GetText(MultiLanUnique.ksFood));
                         text = (lblText.Text = text);
@@ -200,31 +200,31 @@ namespace dravalix.controls
             {
                 switch (Type)
                 {
-                    case MainClassType.BIO_MONITOR:
+                    case MainClassType.Monitor:
                         BackgroundImage = Resources.bt_monitoring;
                         break;
-                    case MainClassType.BIO_TERMINAL:
+                    case MainClassType.Terminal:
                         BackgroundImage = Resources.bt_terminal;
                         break;
-                    case MainClassType.BIO_COMPANY:
+                    case MainClassType.Employee:
                         BackgroundImage = Resources.bt_user;
                         break;
-                    case MainClassType.BIO_VISITOR:
+                    case MainClassType.Visitor:
                         BackgroundImage = Resources.bt_visitor;
                         break;
-                    case MainClassType.BIO_BLACKLIST:
+                    case MainClassType.Blacklist:
                         BackgroundImage = Resources.bt_blacklist;
                         break;
-                    case MainClassType.BIO_ACCESS:
+                    case MainClassType.Access:
                         BackgroundImage = Resources.bt_accesscontrol;
                         break;
-                    case MainClassType.BIO_MAP:
+                    case MainClassType.Location:
                         BackgroundImage = Resources.bt_locationmap;
                         break;
-                    case MainClassType.BIO_TNA:
+                    case MainClassType.TimeAndAttendance:
                         BackgroundImage = Resources.bt_tna;
                         break;
-                    case MainClassType.BIO_MEAL:
+                    case MainClassType.Meal:
                         BackgroundImage = Resources.bt_meal;
                         break;
                     default:
@@ -239,31 +239,31 @@ namespace dravalix.controls
                     default:
                         BackgroundImage = Resources.sample;
                         break;
-                    case MainClassType.BIO_MONITOR:
+                    case MainClassType.Monitor:
                         BackgroundImage = Resources.bt_monitoring_enter;
                         break;
-                    case MainClassType.BIO_TERMINAL:
+                    case MainClassType.Terminal:
                         BackgroundImage = Resources.bt_terminal_enter;
                         break;
-                    case MainClassType.BIO_COMPANY:
+                    case MainClassType.Employee:
                         BackgroundImage = Resources.bt_user_enter;
                         break;
-                    case MainClassType.BIO_VISITOR:
+                    case MainClassType.Visitor:
                         BackgroundImage = Resources.bt_visitor_enter;
                         break;
-                    case MainClassType.BIO_BLACKLIST:
+                    case MainClassType.Blacklist:
                         BackgroundImage = Resources.bt_blacklist_enter;
                         break;
-                    case MainClassType.BIO_ACCESS:
+                    case MainClassType.Access:
                         BackgroundImage = Resources.bt_accesscontrol_enter;
                         break;
-                    case MainClassType.BIO_MAP:
+                    case MainClassType.Location:
                         BackgroundImage = Resources.bt_locationmap_enter;
                         break;
-                    case MainClassType.BIO_TNA:
+                    case MainClassType.TimeAndAttendance:
                         BackgroundImage = Resources.bt_tna_enter;
                         break;
-                    case MainClassType.BIO_MEAL:
+                    case MainClassType.Meal:
                         BackgroundImage = Resources.bt_meal_enter;
                         break;
                 }
@@ -482,19 +482,19 @@ namespace dravalix.controls
                 timer_slide.Stop();
                 switch (Type)
                 {
-                    case MainClassType.BIO_TERMINAL:
+                    case MainClassType.Terminal:
                         lblText.Text = m_text + Environment.NewLine + SystemConfig.TerminalInfo.Count;
                         break;
-                    case MainClassType.BIO_COMPANY:
+                    case MainClassType.Employee:
                         lblText.Text = m_text + Environment.NewLine + SystemConfig.UserInfo.GetUsers(0, 1, 0).Count;
                         break;
-                    case MainClassType.BIO_VISITOR:
+                    case MainClassType.Visitor:
                         lblText.Text = m_text + Environment.NewLine + SystemConfig.VisitorInfo.Count;
                         break;
-                    case MainClassType.BIO_BLACKLIST:
+                    case MainClassType.Blacklist:
                         lblText.Text = m_text + Environment.NewLine + SystemConfig.UserInfo.GetUsers(1).Count;
                         break;
-                    case MainClassType.BIO_ACCESS:
+                    case MainClassType.Access:
                         {
                             // These four categories show Count - 1, floored at 0, so an empty
                             // collection shows 0 rather than -1.
@@ -506,7 +506,7 @@ namespace dravalix.controls
                             lblText.Text = m_text + Environment.NewLine + num2;
                             break;
                         }
-                    case MainClassType.BIO_MAP:
+                    case MainClassType.Location:
                         {
                             int num3 = SystemConfig.MapImgs.Count - 1;
                             if (num3 < 0)
@@ -516,7 +516,7 @@ namespace dravalix.controls
                             lblText.Text = m_text + Environment.NewLine + num3;
                             break;
                         }
-                    case MainClassType.BIO_TNA:
+                    case MainClassType.TimeAndAttendance:
                         {
                             int num4 = SystemConfig.WorkTypeInfo.Count - 1;
                             if (num4 < 0)
@@ -526,7 +526,7 @@ namespace dravalix.controls
                             lblText.Text = m_text + Environment.NewLine + num4;
                             break;
                         }
-                    case MainClassType.BIO_MEAL:
+                    case MainClassType.Meal:
                         {
                             int num5 = SystemConfig.MealTypeInfo.Count - 1;
                             if (num5 < 0)

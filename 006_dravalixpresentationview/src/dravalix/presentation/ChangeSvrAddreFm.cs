@@ -293,7 +293,7 @@ namespace dravalix.presentation
             this.lblUDBEx.Text = ">";
             this.lblUDBEx.Click += new System.EventHandler(lblUDBEx_Click);
             // txtODBCName
-            this.txtODBCName.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.ALL;
+            this.txtODBCName.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.All;
             this.txtODBCName.ExceptChar = null;
             this.txtODBCName.Location = new System.Drawing.Point(132, 91);
             this.txtODBCName.MaxLength = 32;
@@ -304,7 +304,7 @@ namespace dravalix.presentation
             this.txtODBCName.WaterMarkColor = System.Drawing.Color.Gray;
             this.txtODBCName.WaterMarkContensText = "";
             // txtDBLogonPw
-            this.txtDBLogonPw.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.ALL;
+            this.txtDBLogonPw.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.All;
             this.txtDBLogonPw.ExceptChar = null;
             this.txtDBLogonPw.Location = new System.Drawing.Point(132, 145);
             this.txtDBLogonPw.MaxLength = 24;
@@ -337,7 +337,7 @@ namespace dravalix.presentation
             this.lblDBLogonID.TabIndex = 5;
             this.lblDBLogonID.Text = "#Logon ID";
             // txtLogonID
-            this.txtLogonID.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.ALL;
+            this.txtLogonID.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.All;
             this.txtLogonID.ExceptChar = null;
             this.txtLogonID.Location = new System.Drawing.Point(132, 118);
             this.txtLogonID.MaxLength = 24;

@@ -20,11 +20,16 @@ namespace dravalix.presentation
 
                 // Only these main views are remembered as the previous view; any other type leaves
                 // PreView unchanged.
-                if (type == MainClassType.Employee || type == MainClassType.Visitor || type == MainClassType.Permission || type == MainClassType.Terminal || type == MainClassType.BlackList || type == MainClassType.Monitor || type == MainClassType.Access || type == MainClassType.Location || type == MainClassType.Attendance)
+                if (type == MainClassType.Employee || type == MainClassType.Visitor || type == MainClassType.Access || type == MainClassType.Terminal || type == MainClassType.Blacklist || type == MainClassType.Monitor || type == MainClassType.Access || type == MainClassType.Location || type == MainClassType.TimeAndAttendance)
                 {
                     MainControl.PreView = type;
                 }
             }
+        }
+
+        public static void ChangeView(MainClassType type)
+        {
+            ChangeView(type, SubClassType.None);
         }
 
         public static event ShowSlideHandler onShowSlideMenu;

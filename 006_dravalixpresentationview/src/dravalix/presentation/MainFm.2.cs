@@ -28,9 +28,6 @@ namespace dravalix.presentation
 {
     public partial class MainFm : Form
     {
-        // Logon Form...
-        private ucLogonView m_logon;
-
         #region Initialize Methods...
         /// <summary>
         /// Get DVR Information...
@@ -54,17 +51,17 @@ namespace dravalix.presentation
                 (
                   "iDVRInfo", 6, "", new object[] 
                   { 
-                      "L_DVRID", UDBClient.DefColType.INTEGER,
+                      "L_DVRID", UDBClient.DefColType.COL_LONG,
                       btDVRID, btDVRID.Length, DVRIDLen,
-                      "C_DVRIP", UDBClient.DefColType.CHAR,
+                      "C_DVRIP", UDBClient.DefColType.COL_CHAR,
                       btDVRIP, btDVRIP.Length, DVRIPLen,
-                      "L_DVRPort", UDBClient.DefColType.INTEGER,
+                      "L_DVRPort", UDBClient.DefColType.COL_LONG,
                       btDVRPort, btDVRPort.Length, DVRPortLen,
-                      "C_DVRLoginID", UDBClient.DefColType.CHAR,
+                      "C_DVRLoginID", UDBClient.DefColType.COL_CHAR,
                       btDVRLoginID, btDVRLoginID.Length, DVRLoginIDLen,
-                      "C_DVRLoginPW", UDBClient.DefColType.CHAR,
+                      "C_DVRLoginPW", UDBClient.DefColType.COL_CHAR,
                       btDVRLoginPW, btDVRLoginPW.Length, DVRLoginPWLen,
-                      "L_PrevTime", UDBClient.DefColType.INTEGER,
+                      "L_PrevTime", UDBClient.DefColType.COL_LONG,
                       btPrevTime, btPrevTime.Length, PrevTimeLen
                   }
                 );
@@ -72,11 +69,11 @@ namespace dravalix.presentation
                 // dbFetchRead only opens the fetch; each dbFetchGet fills the bound buffers with
                 // the next row, and the loop stops on the first non-SUCCESS result, which also
                 // ends it when there are no rows.
-                while (result == (int)UDBResult.SUCCESS)
+                while (result == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                 {
                     result = SocketManager.UDBClient.dbFetchGet();
 
-                    if (result == (int)UDBResult.SUCCESS)
+                    if (result == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         int nDvrID = BitConverter.ToInt32(btDVRID, 0);
                         // Strings are cut to the length the fetch reported rather than the buffer
@@ -238,24 +235,24 @@ namespace dravalix.presentation
 
             // m_ctrlList is what SelectPanel looks up; a view not added here cannot be selected,
             // and Add throws if a key is added twice.
-            m_ctrlList.Add(MainClassType.MAIN, m_main);
-            m_ctrlList.Add(MainClassType.MONITOR_LOCAL, m_monitor);
-            m_ctrlList.Add(MainClassType.TERMINAL_MGT, m_terminal);
-            m_ctrlList.Add(MainClassType.USER_MGT, m_employee);
-            m_ctrlList.Add(MainClassType.VISITOR_MGT, m_visitor);
-            m_ctrlList.Add(MainClassType.BLACKLIST_MGT, m_blacklist);
-            m_ctrlList.Add(MainClassType.TIMEATTENDANCE_MGT, m_access);
-            m_ctrlList.Add(MainClassType.TERMINAL_MAP, m_location);
+            m_ctrlList.Add(MainClassType.Main, m_main);
+            m_ctrlList.Add(MainClassType.Monitor, m_monitor);
+            m_ctrlList.Add(MainClassType.Terminal, m_terminal);
+            m_ctrlList.Add(MainClassType.Employee, m_employee);
+            m_ctrlList.Add(MainClassType.Visitor, m_visitor);
+            m_ctrlList.Add(MainClassType.Blacklist, m_blacklist);
+            m_ctrlList.Add(MainClassType.Access, m_access);
+            m_ctrlList.Add(MainClassType.Location, m_location);
 
             // m_tna and m_meal are only created when their flags are set, so every later use of
             // them stays behind the same flag check.
             if(SystemConfig.bDravalixWork)
-                m_ctrlList.Add(MainClassType.TNA_MGT, m_tna);
+                m_ctrlList.Add(MainClassType.TimeAndAttendance, m_tna);
 
             if(SystemConfig.bDravalixMeal)
-                m_ctrlList.Add(MainClassType.FOOD_MGT, m_meal);
+                m_ctrlList.Add(MainClassType.Meal, m_meal);
 
-            m_ctrlList.Add(MainClassType.SITE_MGT, m_sitemap);
+            m_ctrlList.Add(MainClassType.SiteMap, m_sitemap);
 
             m_slideTab = new ucSlideTabMenu();
             m_slideTab.onClose += new ucSlideTabMenu.CloseFormHandler(sf_onClose);
@@ -507,9 +504,9 @@ namespace dravalix.presentation
             ctrl.Visible = true;
             ctrl.BringToFront();
 
-            // The collapsed-menu strip is only shown over the main and exit views and is hidden
+            // The collapsed-menu strip is only shown over the main view and is hidden
             // everywhere else.
-            if (ctrl is dravalix.presentation.view.ucMainView || ctrl is dravalix.presentation.view.ucExitView)
+            if (ctrl is dravalix.presentation.view.ucMainView)
             {
                 if (SystemConfig.RemoteConfig.General.MenuCollapsed)
                     pnlSlideTabMenu.Visible = true;

@@ -45,10 +45,10 @@ namespace dravalix.presentation
 
                     SelectPanel(type);
                     break;
-                case MainClassType.Status:
+                case MainClassType.SiteMap:
                     SelectPanel(type);
                     break;
-                case MainClassType.Home:
+                case MainClassType.Main:
                     SelectPanel(type);
                     break;
                 case MainClassType.Terminal:
@@ -60,13 +60,13 @@ namespace dravalix.presentation
                         m_terminal.btnAdd.PerformClick();
                     else if (subMenu == SubClassType.Delete)
                         m_terminal.btnDelete.PerformClick();
-                    else if (subMenu == SubClassType.Terminal_setUpdateFirmware)
+                    else if (subMenu == SubClassType.SendFirmware)
                         m_terminal.btnFirmware.PerformClick();
-                    else if (subMenu == SubClassType.Terminal_setOption)
+                    else if (subMenu == SubClassType.TerminalOption)
                         m_terminal.btnSetOption.PerformClick();
-                    else if (subMenu == SubClassType.Terminal_setAdmin)
+                    else if (subMenu == SubClassType.TerminalAdmin)
                         m_terminal.btnSetAdmin.PerformClick();
-                    else if (subMenu == SubClassType.Terminal_syncUserFile)
+                    else if (subMenu == SubClassType.SendUserFile)
                         m_terminal.btnSendUserFileToTerminal.PerformClick();
                     break;
 
@@ -76,13 +76,13 @@ namespace dravalix.presentation
                         m_employee.btnAdd.PerformClick();
                     else if (subMenu == SubClassType.Delete)
                         m_employee.btnDelete.PerformClick();
-                    else if (subMenu == SubClassType.Employee_syncUserData)
+                    else if (subMenu == SubClassType.SendUserToTerminal)
                         m_employee.btnSendUserToTerminal.PerformClick();
-                    else if (subMenu == SubClassType.Employee_terminalUserManage)
+                    else if (subMenu == SubClassType.TerminalUserMgr)
                         m_employee.btnTerminalUsrMgr.PerformClick();
-                    else if (subMenu == SubClassType.Employee_MobileKeyManage)
+                    else if (subMenu == SubClassType.MobileKeyIssueManagements)
                         m_employee.btnMobileKeyMgr.PerformClick();
-                    else if (subMenu == SubClassType.AuthMethod)
+                    else if (subMenu == SubClassType.SearchUserAuthType)
                         m_employee.btnSearchAuthMethod.PerformClick();
                     break;
                 case MainClassType.Visitor:
@@ -91,70 +91,70 @@ namespace dravalix.presentation
                         m_visitor.btnAdd.PerformClick();
                     else if (subMenu == SubClassType.Delete)
                         m_visitor.btnDelete.PerformClick();
-                    else if (subMenu == SubClassType.AuthMethod)
+                    else if (subMenu == SubClassType.SearchUserAuthType)
                         m_visitor.btnSearchAuthMethod.PerformClick();
                     break;
                 case MainClassType.Blacklist:
                     SelectPanel(type);
                     if (subMenu == SubClassType.Delete)
                         m_blacklist.btnDelete.PerformClick();
-                    else if (subMenu == SubClassType.Blacklist_Download)
+                    else if (subMenu == SubClassType.BlacklistDownload)
                         m_blacklist.btnDownload.PerformClick();
                     break;
                 case MainClassType.Access:
                     SelectPanel(type);
-                    if (subMenu == SubClassType.Access_TimeZone)
+                    if (subMenu == SubClassType.TimeZone)
                         m_access.btnTimeZoneAdd.PerformClick();
-                    else if (subMenu == SubClassType.Access_Schedule)
+                    else if (subMenu == SubClassType.AccessTime)
                         m_access.btnScheduleAdd.PerformClick();
-                    else if (subMenu == SubClassType.Access_Area)
+                    else if (subMenu == SubClassType.AccessArea)
                         m_access.btnAreaAdd.PerformClick();
-                    else if (subMenu == SubClassType.Access_Group)
+                    else if (subMenu == SubClassType.AccessGroup)
                         m_access.btnGroupAdd.PerformClick();
-                    else if (subMenu == SubClassType.Access_sendToTerminal)
+                    else if (subMenu == SubClassType.SendAccessToTerminal)
                         m_access.btnSendToTerminal.PerformClick();
-                    else if (subMenu == SubClassType.Access_Wizard)
+                    else if (subMenu == SubClassType.AccessWizard)
                         m_access.btnWizard.PerformClick();
                     break;
                 case MainClassType.Location:
                     SelectPanel(type);
-                    if (subMenu == SubClassType.Location_Register)
+                    if (subMenu == SubClassType.TerminalLocation)
                         m_location.btnRegTerminal.PerformClick();
-                    else if (subMenu == SubClassType.Location_Zones)
+                    else if (subMenu == SubClassType.MapLocation)
                         m_location.btnZoneDrawing.PerformClick();
-                    else if (subMenu == SubClassType.Location_Wizard)
+                    else if (subMenu == SubClassType.WizardMap)
                         m_location.btnWizard.PerformClick();
                     break;
-                case MainClassType.TNA:
+                case MainClassType.TimeAndAttendance:
                     SelectPanel(type);
-                    if (subMenu == SubClassType.TNA_Shifts)
+                    if (subMenu == SubClassType.RegWorkShift)
                     {
                         RegWorkShiftFm rWorkShiftFm = new RegWorkShiftFm();
                         rWorkShiftFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_WorkType)
+                    else if (subMenu == SubClassType.RegWorkType)
                     {
                         RegWorkTypeFm RegWorkTypeFm = new RegWorkTypeFm();
                         RegWorkTypeFm.onUpdate += new RegWorkTypeFm.UpdateDelegate(dlg_onUpdate);
                         RegWorkTypeFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_EmpWork)
+                    else if (subMenu == SubClassType.SetEmployeeWork)
                     {
                         SetEmployeeWorkFm empWorkFm = new SetEmployeeWorkFm();
                         empWorkFm.onUpdate += new SetEmployeeWorkFm.UpdateDelegate(setEmpWork_onUpdate);
                         empWorkFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_PayMode)
+                    else if (subMenu == SubClassType.RegPayMoney)
                     {
                         RegPayMoneyFm payFm = new RegPayMoneyFm();
                         payFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Wizard)
+                    else if (subMenu == SubClassType.WizardWork)
                     {
                         WizardWorkFm wizardFm = new WizardWorkFm();
                         wizardFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Result)
+                    else if (subMenu == SubClassType.ProcEmpWork)
                     {
                         ProcEmployeeWorkFm procFm = new ProcEmployeeWorkFm();
                         // The view counts are refreshed only when the dialog returns OK. A
@@ -164,96 +164,96 @@ namespace dravalix.presentation
                             m_tna.RefreshCount();
                         }
                     }
-                    else if (subMenu == SubClassType.TNA_Result_Mod)
+                    else if (subMenu == SubClassType.ModWorkResult)
                     {
                         ModWorkResultFm modifyFm = new ModWorkResultFm();
                         modifyFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Result_ByPeriod)
+                    else if (subMenu == SubClassType.SearchPeriodResult)
                     {
                         SearchPeriodResultFm periodResultFm = new SearchPeriodResultFm();
                         periodResultFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Result_ByUID)
+                    else if (subMenu == SubClassType.SearchPersonResult)
                     {
                         SearchPersonResultFm personResultFm = new SearchPersonResultFm();
                         personResultFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_ResultWeek)
+                    else if (subMenu == SubClassType.SearchWeekResult)
                     {
                         SearchWeekResultFm weekResultFm = new SearchWeekResultFm();
                         weekResultFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_WorkStatus)
+                    else if (subMenu == SubClassType.WorkState)
                         m_tna.btnWorkState.PerformClick();
-                    else if (subMenu == SubClassType.TNA_Result_Except)
+                    else if (subMenu == SubClassType.ExceptResult)
                         m_tna.btnExceptResult.PerformClick();
-                    else if (subMenu == SubClassType.TNA_Summary)
+                    else if (subMenu == SubClassType.ProcWorkSummary)
                     {
                         ProcWorkSummaryFm processFm = new ProcWorkSummaryFm();
                         processFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Summary_Mod)
+                    else if (subMenu == SubClassType.ModWorkSummary)
                     {
                         ModWorkSummaryFm modifySummaryFm = new ModWorkSummaryFm();
                         modifySummaryFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Summary_ByPeriod)
+                    else if (subMenu == SubClassType.SearchPeriodSummary)
                     {
                         SearchPeriodSummaryFm periodSummaryFm = new SearchPeriodSummaryFm();
                         periodSummaryFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Summary_ByUID)
+                    else if (subMenu == SubClassType.SearchPersonSummary)
                     {
                         SearchPersonSummaryFm personSummaryFm = new SearchPersonSummaryFm();
                         personSummaryFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.TNA_Send)
+                    else if (subMenu == SubClassType.SendResult)
                         m_tna.btnSendResult.PerformClick();
                     break;
 
                 case MainClassType.Meal:
                     SelectPanel(type);
-                    if (subMenu == SubClassType.Meal_History)
+                    if (subMenu == SubClassType.SearchMealHistory)
                         m_meal.btnSearchHistroy.PerformClick();
-                    else if (subMenu == SubClassType.Meal_Result)
+                    else if (subMenu == SubClassType.SearchDeptMeal)
                         m_meal.btnSearchDept.PerformClick();
-                    else if (subMenu == SubClassType.Meal_SearchUser)
+                    else if (subMenu == SubClassType.SearchPersonMeal)
                         m_meal.btnSearchUser.PerformClick();
-                    else if (subMenu == SubClassType.Meal_Wizard)
+                    else if (subMenu == SubClassType.WizardMeal)
                     {
                         WizardMealFm wizardMealFm = new WizardMealFm();
                         wizardMealFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.Meal_Option)
+                    else if (subMenu == SubClassType.SetMealCode)
                     {
                         RegMealCodeFm regMealCodeFm = new RegMealCodeFm();
                         regMealCodeFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.Meal_Code)
+                    else if (subMenu == SubClassType.SetMealsCode)
                     {
                         RegMealsCodeFm regMealsCodeFm = new RegMealsCodeFm();
                         regMealsCodeFm.onUpdate += new RegMealsCodeFm.UpdateDelegate(dlg_onUpdate);
                         regMealsCodeFm.ShowDialog();
                     }
-                    else if (subMenu == SubClassType.Meal_Pay)
+                    else if (subMenu == SubClassType.SetMealPay)
                     {
                         RegMealPayFm regMealPayFm = new RegMealPayFm();
                         regMealPayFm.ShowDialog();
                     }
                     break;
-                case MainClassType.Setting:
-                    if (subMenu == SubClassType.Setting_Password)
+                case MainClassType.SubMenu:
+                    if (subMenu == SubClassType.ChangeMasterPwd)
                     {
                         ChangeMasterPwdFm changePwdFm = new ChangeMasterPwdFm();
                         changePwdFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Service)
+                    else if (subMenu == SubClassType.ServerControl)
                     {
                         DravalixServiceControlFm serviceFm = new DravalixServiceControlFm();
                         serviceFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_SearchDoorLogs)
+                    else if (subMenu == SubClassType.SearchLogData)
                     {
                         SearchLogDataFm searchFm = new SearchLogDataFm();
                         // The same log dialog serves door, alarm and DRAVALIX logs. Tab 0, 1 or 2 is
@@ -261,170 +261,170 @@ namespace dravalix.presentation
                         searchFm.SelectTabIndex(0);
                         searchFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_SearchAlarmLogs)
+                    else if (subMenu == SubClassType.SearchLogData1)
                     {
                         SearchLogDataFm searchFm2 = new SearchLogDataFm();
                         searchFm2.SelectTabIndex(1);
                         searchFm2.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_SearchDravalixLogs)
+                    else if (subMenu == SubClassType.SearchLogData2)
                     {
                         SearchLogDataFm searchFm3 = new SearchLogDataFm();
                         searchFm3.SelectTabIndex(2);
                         searchFm3.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_ExportAthenLog)
+                    else if (subMenu == SubClassType.ExportAthenLog)
                     {
                         ExportAthenLogFm exportFm = new ExportAthenLogFm();
                         exportFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_ImportAthenLog)
+                    else if (subMenu == SubClassType.ImportAthenLog)
                     {
                         ImportAthenLogFm importFm = new ImportAthenLogFm();
                         importFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_SearchUserData)
+                    else if (subMenu == SubClassType.SearchUserData)
                     {
                         SearchUserDataFm userFm = new SearchUserDataFm();
                         userFm.onUpdate += new SearchUserDataFm.UpdateDelegate(dlg_onUpdate);
                         userFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Data_RegistCode)
+                    else if (subMenu == SubClassType.CompanyInfo)
                     {
                         InfoCompanyFm infoCmpFm = new InfoCompanyFm();
                         infoCmpFm.onUpdate += new InfoCompanyFm.UpdateDelegate(infoCmpFm_onUpdate);
                         infoCmpFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Data_Holiday)
+                    else if (subMenu == SubClassType.HolidayInfo)
                     {
                         RegHolidayFm holidayFm = new RegHolidayFm();
                         holidayFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Data_Antipassback)
+                    else if (subMenu == SubClassType.AntiPassbackInfo)
                     {
                         RegAntipassbackFm antipassFm = new RegAntipassbackFm();
                         antipassFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_UserImort)
+                    else if (subMenu == SubClassType.ImportUser)
                     {
                         ImportUserFm importUserFm = new ImportUserFm();
                         importUserFm.onUpdate += new ImportUserFm.UpdateDelegate(dlg_onUpdate);
                         importUserFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_LogImport2)
+                    else if (subMenu == SubClassType.ImportLog)
                     {
                         ImportLogFm importFm2 = new ImportLogFm();
                         importFm2.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_InOutBoard)
+                    else if (subMenu == SubClassType.InOutBoard)
                     {
                         InOutBoardFm boardFm = new InOutBoardFm();
                         boardFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_SendCodeConfig)
+                    else if (subMenu == SubClassType.SendCodeConfig)
                     {
                         SyncTerminalFm sendToTerminalSet = new SyncTerminalFm();
                         // This sends a code set and sets m_ProcessCount to 0 rather than
                         // m_procType. The three user sends below share one command and differ only
                         // by m_procType 0, 1 or 2.
-                        sendToTerminalSet.m_SendType = SocketManager.CMD.TCP_UDP_TCodeSet;
+                        sendToTerminalSet.m_SendType = SocketManager.CMD.SEND_TERMINAL_CONFIG_CHANGE;
                         sendToTerminalSet.m_ProcessCount = 0;
                         sendToTerminalSet.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_SendWorkMode)
+                    else if (subMenu == SubClassType.SendWorkMode)
                     {
                         SyncTerminalFm sendToTerminalMode = new SyncTerminalFm();
                         // Work mode and schedule share the ControlData command. They differ only
                         // by m_procType, which is 1 here and 0 for the schedule case.
-                        sendToTerminalMode.m_SendType = SocketManager.CMD.TCP_UDP_ControlData;
+                        sendToTerminalMode.m_SendType = SocketManager.CMD.SEND_ACCESSINFO;
                         sendToTerminalMode.m_procType = 1;
                         sendToTerminalMode.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_SendSchedule)
+                    else if (subMenu == SubClassType.SendSchedule)
                     {
                         SyncTerminalFm sendToTerminalSch = new SyncTerminalFm();
-                        sendToTerminalSch.m_SendType = SocketManager.CMD.TCP_UDP_ControlData;
+                        sendToTerminalSch.m_SendType = SocketManager.CMD.SEND_ACCESSINFO;
                         sendToTerminalSch.m_procType = 0;
                         sendToTerminalSch.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_SendUserAdd)
+                    else if (subMenu == SubClassType.SendUserAdd)
                     {
                         SyncTerminalFm sendToTerminalUser = new SyncTerminalFm();
-                        sendToTerminalUser.m_SendType = SocketManager.CMD.TCP_UDP_User;
+                        sendToTerminalUser.m_SendType = SocketManager.CMD.SEND_USER3;
                         sendToTerminalUser.m_procType = 0;
                         sendToTerminalUser.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_SendUserUpdate)
+                    else if (subMenu == SubClassType.SendUserUpdate)
                     {
                         SyncTerminalFm sendToTerminalUser2 = new SyncTerminalFm();
-                        sendToTerminalUser2.m_SendType = SocketManager.CMD.TCP_UDP_User;
+                        sendToTerminalUser2.m_SendType = SocketManager.CMD.SEND_USER3;
                         sendToTerminalUser2.m_procType = 1;
                         sendToTerminalUser2.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_SendUserDelete)
+                    else if (subMenu == SubClassType.SendUserDelete)
                     {
                         SyncTerminalFm sendTerminalUserDel = new SyncTerminalFm();
-                        sendTerminalUserDel.m_SendType = SocketManager.CMD.TCP_UDP_User;
+                        sendTerminalUserDel.m_SendType = SocketManager.CMD.SEND_USER3;
                         sendTerminalUserDel.m_procType = 2;
                         sendTerminalUserDel.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_SetNotice)
+                    else if (subMenu == SubClassType.SendToNotice)
                     {
                         SetNoticeFm noticeFm = new SetNoticeFm();
                         noticeFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Tool_AccessGroupShift)
+                    else if (subMenu == SubClassType.AccessGroupSchedule)
                     {
                         AccessGroupShiftFm accessShiftFm = new AccessGroupShiftFm();
                         accessShiftFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_CardLayout)
+                    else if (subMenu == SubClassType.CardLayout)
                     {
                         SetCardLayoutFm frm = new SetCardLayoutFm();
                         frm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_AuthAdminLevel)
+                    else if (subMenu == SubClassType.RegAuthority)
                     {
                         RegAuthorityFm RegAuthForm = new RegAuthorityFm();
                         RegAuthForm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_CreateFPCard)
+                    else if (subMenu == SubClassType.CardIssue)
                     {
                         CreateFPCardFm cardFm = new CreateFPCardFm();
                         cardFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_WiegandFormat)
+                    else if (subMenu == SubClassType.WiegandFormat)
                     {
                         WiegandFormatFm formatFm = new WiegandFormatFm();
                         formatFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_CaptureDVRConfig)
+                    else if (subMenu == SubClassType.DVRSetting)
                     {
                         SetDVRConfigFm dvrFm = new SetDVRConfigFm();
                         dvrFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Data_LoginID)
+                    else if (subMenu == SubClassType.UserBatch)
                     {
                         SetUserBatchFm batchFm = new SetUserBatchFm();
                         batchFm.onUpdate += new SetUserBatchFm.UpdateDelegate(dlg_onUpdate);
                         batchFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_Data_MobileKeyConfig)
+                    else if (subMenu == SubClassType.MobileKey)
                     {
                         SetMobileKeyLoginFm mobileFm = new SetMobileKeyLoginFm();
                         mobileFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_TerminalFind)
+                    else if (subMenu == SubClassType.SearchTerminalData)
                     {
                         SearchTerminalDataFm searchTerminalFm = new SearchTerminalDataFm();
                         searchTerminalFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_About)
+                    else if (subMenu == SubClassType.Info)
                     {
                         AboutFm aboutFm = new AboutFm();
                         aboutFm.ShowDialog(this);
                     }
-                    else if (subMenu == SubClassType.Setting_UserManual)
+                    else if (subMenu == SubClassType.Help)
                     {
                         Process proc = new Process();
                         // Only language 1 picks the KOR manual. Every other value falls back to
@@ -436,13 +436,13 @@ namespace dravalix.presentation
                             proc.StartInfo.FileName = string.Format(@"{0}\Help\DRAVALIX 4.5_Manual_ENG.pdf", Global.StartupPath);
                         proc.Start();
                     }
-                    else if (subMenu == SubClassType.Setting_Environments)
+                    else if (subMenu == SubClassType.SetEnvirenment)
                     {
                         SetEnvirenmentFm setFm = new SetEnvirenmentFm();
                         setFm.ShowDialog(this);
                     }
                     break;
-                case MainClassType.Setting_End:
+                case MainClassType.Envirenment:
                     try
                     {
                         SetEnvirenmentFm envFm = new SetEnvirenmentFm();
@@ -461,7 +461,7 @@ namespace dravalix.presentation
                     }
 
                     break;
-                case MainClassType.Setting_Close:
+                case MainClassType.Exit:
                     if (MessageBoxEx.Show(this, MultiLanguage.GetText(MultiLanUnique.Message_Q01), MultiLanguage.GetText(MultiLanUnique.Information), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // bClose is set before Close(). Close raises the closing events at once,
@@ -480,7 +480,7 @@ namespace dravalix.presentation
         /// </summary>
         void dlg_onUpdate(JOB info, int id)
         {
-            if (info == JOB.UPDATE)
+            if (info == JOB.MODIFY)
                 m_employee.ModifyViewItemWithID(id, true);
 
         }
@@ -491,9 +491,9 @@ namespace dravalix.presentation
         /// </summary>
         void dlg_onUpdate(JOB target, JOB func, string code, string uid)
         {
-            if (target == JOB.EMPLOYEE)
+            if (target == JOB.JOB_USER)
                 m_employee.ModifyViewItemWithID(Convert.ToInt32(uid), true);
-            else if (target == JOB.VISITOR)
+            else if (target == JOB.JOB_VISITOR)
                 m_visitor.ModifyViewItemWithID(Convert.ToInt32(uid), true);
 
         }
@@ -565,16 +565,16 @@ namespace dravalix.presentation
         /// </summary>
         void dlg_onUpdate(JOB clss, JOB type, int uid)
         {
-            if (clss == JOB.EMPLOYEE)
+            if (clss == JOB.JOB_USER)
             {
-                if (type == JOB.INSERT)
+                if (type == JOB.ADD)
                     m_employee.InsertViewItemWithID(uid);
                 else if (type == JOB.DELETE)
                     m_employee.DeleteViewItemWithID(uid);
             }
-            else if (clss == JOB.VISITOR)
+            else if (clss == JOB.JOB_VISITOR)
             {
-                if (type == JOB.INSERT)
+                if (type == JOB.ADD)
                     m_visitor.InsertViewItemWithID(uid);
                 else if (type == JOB.DELETE)
                     m_visitor.DeleteViewItemWithID(uid);
@@ -590,13 +590,13 @@ namespace dravalix.presentation
         {
             // Only terminal changes are handled. For DELETE, the list is updated by id, because
             // tInfo may no longer be in the cache.
-            if (cls == JOB.TERMINAL)
+            if (cls == JOB.JOB_TERMINAL)
             {
                 Terminal tInfo = SystemConfig.TerminalInfo.GetTerminal(id);
 
-                if (job == JOB.INSERT)
+                if (job == JOB.ADD)
                     m_terminal.AddTerminalToList(tInfo);
-                else if (job == JOB.UPDATE)
+                else if (job == JOB.MODIFY)
                     m_terminal.ModifyTerminalToList(tInfo);
                 else if (job == JOB.DELETE)
                     m_terminal.DeleteTerminalToList(id);
@@ -611,7 +611,7 @@ namespace dravalix.presentation
         void m_user_onChangeBlacklist(JOB type, int uid)
         {
             // Only INSERT adds a row to the blacklist view. Other JOB values are ignored.
-            if (type == JOB.INSERT)
+            if (type == JOB.ADD)
                 m_blacklist.InsertViewItemWithID(uid);
         }
 

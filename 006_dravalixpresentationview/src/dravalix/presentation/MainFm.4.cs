@@ -247,7 +247,7 @@ namespace dravalix.presentation
                 }
             }
             // lCode stays -1 when no edge was recorded at mouse-down, so no message is sent.
-            if (lCode != -1)
+            if (lCode != -1 && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 WinAPI.ReleaseCapture();
                 // ReleaseCapture must run first; while the panel holds mouse capture, the window

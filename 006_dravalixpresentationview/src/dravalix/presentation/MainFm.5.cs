@@ -24,7 +24,7 @@ namespace dravalix.presentation
 
             switch( (SocketManager.CMD)e.PacketHeader.Command )
             {
-                case SocketManager.CMD.NETSERV_RESP_LOGREQ:
+                case SocketManager.CMD.REQUEST_CLIENTLOGON:
                 {
                     // A logon result of '0' in the first error byte means success; anything else
                     // clears the client ID and closes the socket.
@@ -59,7 +59,7 @@ namespace dravalix.presentation
                     }
                 }
                 break;
-                case SocketManager.CMD.NETSERV_TERMINAL_NETWORK_STATUS:
+                case SocketManager.CMD.REQUEST_DEVICE_DISCOVERY:
                 {
                     string strError = Common.GetString(e.PacketHeader.ErrorCode);
 
@@ -186,7 +186,7 @@ namespace dravalix.presentation
                             }
                             catch (Exception Err)
                             {
-                                LOG.WriteLog(Err.Message);
+                                this.log.Info(Err.Message);
                             }
                             
 
@@ -198,7 +198,7 @@ namespace dravalix.presentation
                 }
                 break;
 
-                case SocketManager.CMD.NETSERV_TERMINAL_VERSION:
+                case SocketManager.CMD.REQUEST_FWVERSION:
                 {
                     // A version notice with no payload leaves the stored version unchanged.
                     if( e.ExtraData.Length == 0 ) break;
@@ -212,7 +212,7 @@ namespace dravalix.presentation
                 }
                 break;
 
-                case SocketManager.CMD.NETSERV_TERMINAL_CHANGE:
+                case SocketManager.CMD.BROADCAST_SYNCH_DATA:
                 {
                     FilterData filter = new FilterData();
                     filter.str = "";
@@ -286,7 +286,7 @@ namespace dravalix.presentation
                         case JOB.JOB_ANTIPASSBACK:
                             {
                                 DBFunction DBFunc = new DBFunction();
-                                SystemConfig.AntiPassbackInfo = DBFunc.GetCodeNameList(DBTable.ANTIPASSBACK, "");
+                                SystemConfig.AntiPassbackInfo = DBFunc.GetCodeNameList(DBTable.cPassback, "");
 
                                 SafeCallMethod.SafeInvoke(this, delegate
                                 {
@@ -327,7 +327,7 @@ namespace dravalix.presentation
 
                                 if (ph.Param2 == (int)CommitButton.PRESS_ADD)
                                 {
-                                    SystemConfig.BranchInfo = DBFunc.GetCodeNameList(DBTable.BRANCH, "");
+                                    SystemConfig.BranchInfo = DBFunc.GetCodeNameList(DBTable.cOffice, "");
 
                                     SafeCallMethod.SafeInvoke(this, delegate
                                     {
@@ -336,7 +336,7 @@ namespace dravalix.presentation
                                 }
                                 else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
                                 {
-                                    SystemConfig.BranchInfo = DBFunc.GetCodeNameList(DBTable.BRANCH, "");
+                                    SystemConfig.BranchInfo = DBFunc.GetCodeNameList(DBTable.cOffice, "");
 
                                     SafeCallMethod.SafeInvoke(this, delegate
                                     {
@@ -372,7 +372,7 @@ namespace dravalix.presentation
 
                                 if (ph.Param2 == (int)CommitButton.PRESS_ADD)
                                 {
-                                    SystemConfig.DepartmentInfo = DBFunc.GetCodeNameList(DBTable.OFFICE, "");
+                                    SystemConfig.DepartmentInfo = DBFunc.GetCodeNameList(DBTable.cPost, "");
 
                                     SafeCallMethod.SafeInvoke(this, delegate
                                     {
@@ -381,7 +381,7 @@ namespace dravalix.presentation
                                 }
                                 else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
                                 {
-                                    SystemConfig.DepartmentInfo = DBFunc.GetCodeNameList(DBTable.OFFICE, "");
+                                    SystemConfig.DepartmentInfo = DBFunc.GetCodeNameList(DBTable.cPost, "");
 
                                     SafeCallMethod.SafeInvoke(this, delegate
                                     {
@@ -415,7 +415,7 @@ namespace dravalix.presentation
 
                                 if (ph.Param2 == (int)CommitButton.PRESS_ADD)
                                 {
-                                    SystemConfig.StaffInfo = DBFunc.GetCodeNameList(DBTable.POST, "");
+                                    SystemConfig.StaffInfo = DBFunc.GetCodeNameList(DBTable.cStaff, "");
 
                                     SafeCallMethod.SafeInvoke(this, delegate
                                     {
@@ -424,7 +424,7 @@ namespace dravalix.presentation
                                 }
                                 else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
                                 {
-                                    SystemConfig.StaffInfo = DBFunc.GetCodeNameList(DBTable.POST, "");
+                                    SystemConfig.StaffInfo = DBFunc.GetCodeNameList(DBTable.cStaff, "");
 
                                     SafeCallMethod.SafeInvoke(this, delegate
                                     {
@@ -447,7 +447,7 @@ namespace dravalix.presentation
                         case JOB.JOB_HOLIDAY:
                             {
                                 DBFunction dbFunc = new DBFunction();
-                                SystemConfig.HolidayInfo = dbFunc.GetCodeNameList(DBTable.HOLIDAY_TABLE, "");
+                                SystemConfig.HolidayInfo = dbFunc.GetCodeNameList(DBTable.cHoliday, "");
 
                                 SafeCallMethod.SafeInvoke(this, delegate
                                 {
@@ -462,7 +462,7 @@ namespace dravalix.presentation
                                 var strCode = Common.GetString(ph.Param3);
 
                                 DBFunction DBFunc = new DBFunction();
-                                SystemConfig.AuthorityInfo = DBFunc.GetCodeNameList(DBTable.AUTHORITY_GROUP, "");
+                                SystemConfig.AuthorityInfo = DBFunc.GetCodeNameList(DBTable.cAuthority, "");
 
                                 // Both delegates go to the UI thread in this order, so the
                                 // authority object is replaced before the event line is posted.
@@ -1053,7 +1053,7 @@ namespace dravalix.presentation
                 }
                 break;
 
-                case SocketManager.CMD.NETSERV_PROCESS_RESULT:
+                case SocketManager.CMD.SEND_OPENDOOR:
                 {
                     FilterData filter = new FilterData();
                     filter.str = "";
@@ -1230,7 +1230,7 @@ namespace dravalix.presentation
                     }
                 }
                 break;
-                case SocketManager.CMD.NETSERV_SERVER_STATUS:
+                case SocketManager.CMD.DATABASE_CONFIG:
                     {
                         // Param3[0] equal to 1 means database info; Param3[1] picks which database
                         // the payload describes.
@@ -1420,9 +1420,9 @@ namespace dravalix.presentation
                         }
                     }
                     break;
-                case SocketManager.CMD.NETSERV_SEND_TIME:
+                case SocketManager.CMD.SEND_TIMESET:
                     break;
-                case SocketManager.CMD.NETSERV_RECV_TIME:
+                case SocketManager.CMD.SEND_TIMEREQUIRE:
                     break;
                 default:
                     break;

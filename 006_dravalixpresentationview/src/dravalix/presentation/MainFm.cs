@@ -44,8 +44,8 @@ namespace dravalix.presentation
         private const int AW_ACTIVATE = 0x00020000;  
         private const int AW_BLEND = 0x00080000; 
 
-        LogManager log = new LogManager(LogType.Logfile_Verbose);
-        LogManager udb_log = new LogManager(LogType.Logfile_UDB);
+        LogManager log = new LogManager(LogType.Manager);
+        LogManager udb_log = new LogManager(LogType.Database);
 
         public dravalix.presentation.popup.PopupNotifierFm NotifierFm;
         private Dictionary<MainClassType, Control> m_ctrlList = new Dictionary<MainClassType, Control>();
@@ -205,7 +205,8 @@ namespace dravalix.presentation
 
             // Nothing else runs here after the constructor. The rest of startup begins only when
             // the logon view raises onLogonStatus.
-            WinAPI.SetForegroundWindow(Handle);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                WinAPI.SetForegroundWindow(Handle);
 
             Splasher.Close();
             #endregion
@@ -215,7 +216,8 @@ namespace dravalix.presentation
             base.OnLoad(e);
             // The window fades in over 300 ms. AW_ACTIVATE also activates it, so this call is made
             // after base.OnLoad, once the handle exists.
-            AnimateWindow(this.Handle, 300, AW_ACTIVATE | AW_BLEND);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                AnimateWindow(this.Handle, 300, AW_ACTIVATE | AW_BLEND);
         }
         #endregion
 
@@ -441,7 +443,7 @@ namespace dravalix.presentation
             MainControl.onShowSlideMenu += new MainControl.ShowSlideHandler(MainControl_onShowSlideMenu);
             // The monitor view is selected only after both event handlers are attached, so the
             // change it raises is handled.
-            SelectPanel(MainClassType.eMonitor);
+            SelectPanel(MainClassType.Monitor);
 
             SocketFunction sock = new SocketFunction();
             sock.SendClientLogon();
@@ -477,12 +479,12 @@ namespace dravalix.presentation
                     {
                         SystemConfig.BranchInfo = new CodeNames();
                         SystemConfig.BranchInfo.Add("****", MultiLanguage.GetText(MultiLanUnique.dravalix_rm_all));
-                        SystemConfig.BranchInfo.Add(dbFunc.GetCodeNameList(DBTable.COFFICE,
+                        SystemConfig.BranchInfo.Add(dbFunc.GetCodeNameList(DBTable.cOffice,
                             string.Format("Where C_Code = '{0}'", EscapeSql(SystemConfig.LogonInfo.cOffice))).GetCodeName(SystemConfig.LogonInfo.cOffice));
                     }
                     else
                     {
-                        SystemConfig.BranchInfo = dbFunc.GetCodeNameList(DBTable.COFFICE, "");
+                        SystemConfig.BranchInfo = dbFunc.GetCodeNameList(DBTable.cOffice, "");
                     }
 
                     m_logon.lblStatus.Text = Splasher.Status = "Load cPost database infomation";
@@ -492,22 +494,22 @@ namespace dravalix.presentation
                     {
                         SystemConfig.DepartmentInfo = new CodeNames();
                         SystemConfig.DepartmentInfo.Add("****", MultiLanguage.GetText(MultiLanUnique.dravalix_rm_all));
-                        SystemConfig.DepartmentInfo.Add(dbFunc.GetCodeNameList(DBTable.CPOST,
+                        SystemConfig.DepartmentInfo.Add(dbFunc.GetCodeNameList(DBTable.cPost,
                             string.Format("Where C_Code = '{0}'", EscapeSql(SystemConfig.LogonInfo.cPost))).GetCodeName(SystemConfig.LogonInfo.cPost));
                     }
                     else
                     {
-                        SystemConfig.DepartmentInfo = dbFunc.GetCodeNameList(DBTable.CPOST, "");
+                        SystemConfig.DepartmentInfo = dbFunc.GetCodeNameList(DBTable.cPost, "");
                     }
 
                     m_logon.lblStatus.Text = Splasher.Status = "Load cStaff database infomation";
-                    SystemConfig.StaffInfo = dbFunc.GetCodeNameList(DBTable.CSTAFF, "");
+                    SystemConfig.StaffInfo = dbFunc.GetCodeNameList(DBTable.cStaff, "");
 
                     m_logon.lblStatus.Text = Splasher.Status = "Load cHoliday database infomation";
-                    SystemConfig.HolidayInfo = dbFunc.GetCodeNameList(DBTable.CHOLIDAY, "");
+                    SystemConfig.HolidayInfo = dbFunc.GetCodeNameList(DBTable.cHoliday, "");
 
                     m_logon.lblStatus.Text = Splasher.Status = "Load cAuthority database infomation";
-                    SystemConfig.AuthorityInfo = dbFunc.GetCodeNameList(DBTable.CAUTHORITY, "");
+                    SystemConfig.AuthorityInfo = dbFunc.GetCodeNameList(DBTable.cAuthority, "");
 
                     m_logon.lblStatus.Text = Splasher.Status = "Load cAccessGroup database infomation";
                     SystemConfig.AccessInfo = dbFunc.CreateRestrictAccessGroupList();
@@ -602,17 +604,17 @@ namespace dravalix.presentation
                 udbClient.svrDisconnect();
             }
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg182));
+            m_main.Msg(MultiLanUnique.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg182));
             SetListDelegate ModifyView1 = new SetListDelegate(m_employee.InitData);
             // BeginInvoke on a delegate runs InitData on a thread-pool thread, so the message
             // cleared just after may disappear before the list is filled.
             ModifyView1.BeginInvoke(null, null);
-            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, null);
+            m_main.Msg(MultiLanUnique.TDS_INIT_EMPLOYELIST, null);
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg183));
+            m_main.Msg(MultiLanUnique.TDS_INIT_VISITORLIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg183));
             SetListDelegate ModifyView2 = new SetListDelegate(m_visitor.InitData);
             ModifyView2.BeginInvoke(null, null);
-            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, null);
+            m_main.Msg(MultiLanUnique.TDS_INIT_VISITORLIST, null);
 
 			SafeCallMethod.SafeInvoke<MainFm>(this, (s) => { m_blacklist.InitData(); });
         }
@@ -622,7 +624,7 @@ namespace dravalix.presentation
         /// </summary>
         private void GetEmployeeDB()
         {
-            m_main.Msg(TDS_INITMSG.TDS_LOADUSERINFO, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg181));
+            m_main.Msg(MultiLanUnique.TDS_LOADUSERINFO, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg181));
 
             UDBClient udbClient = new UDBClient("GetEmployeeListExUDB");
             try
@@ -674,15 +676,15 @@ namespace dravalix.presentation
                 udbClient.svrDisconnect();
             }
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg182));
+            m_main.Msg(MultiLanUnique.TDS_INIT_EMPLOYELIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg182));
             SetListDelegate ModifyView1 = new SetListDelegate(m_employee.InitData);
             ModifyView1.BeginInvoke(null, null);
-            m_main.Msg(TDS_INITMSG.TDS_INIT_EMPLOYELIST, null);
+            m_main.Msg(MultiLanUnique.TDS_INIT_EMPLOYELIST, null);
 
 			// The blacklist view is refreshed through SafeInvoke once employees are loaded.
 			// GetVisitorDB does not do this step.
 			SafeCallMethod.SafeInvoke<MainFm>(this, (s) => { m_blacklist.InitData(); });
-            m_main.Msg(TDS_INITMSG.TDS_LOADUSERINFO, null);
+            m_main.Msg(MultiLanUnique.TDS_LOADUSERINFO, null);
         }
         /// <summary>
         /// This runs on m_userThread2 with its own UDB client. A handshake failure returns before
@@ -740,10 +742,10 @@ namespace dravalix.presentation
                 udbClient.svrDisconnect();
             }
 
-            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg183));
+            m_main.Msg(MultiLanUnique.TDS_INIT_VISITORLIST, MultiLanguage.GetText(MultiLanUnique.dravalix_rm_msg183));
             SetListDelegate ModifyView2 = new SetListDelegate(m_visitor.InitData);
             ModifyView2.BeginInvoke(null, null);
-            m_main.Msg(TDS_INITMSG.TDS_INIT_VISITORLIST, null);
+            m_main.Msg(MultiLanUnique.TDS_INIT_VISITORLIST, null);
         }
 
         /// <summary>

@@ -133,7 +133,7 @@ namespace dravalix.presentation.view.employee.mobileKey
                     value = String.Format(queryStr, dtpStart.Value.ToString("yyyyMMddHHmm"), dtpStart.Value.AddYears(1).ToString("yyyyMMddHHmm"));
                     queryStr = String.Format("where L_UID = {0}", nTemp);
                     SocketManager.UDBClient.dbRecordUpdate("iUserMobileKey", 1, queryStr,
-                        "C_ImkeyPeriod", UDBClient.DefColType.UDB_STRING, value, value.Length                
+                        "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, value, value.Length                
                     );
                 }
             }
@@ -211,14 +211,14 @@ namespace dravalix.presentation.view.employee.mobileKey
                    "tUser a Left outer join iUserMobileKey b",
                    (byte)8,                
                    queryStr,
-                   "a.L_ID", UDBClient.DefColType.UDB_LNG, nUserId, nUserId.Length,                
-                   nIdLen, "a.C_Name", UDBClient.DefColType.UDB_STRING, szId, szId.Length,                
-                   nUniqueLen, "a.C_Unique", UDBClient.DefColType.UDB_STRING, szUnique, szUnique.Length,
-                   nCountryLen, "a.L_AuthValue", UDBClient.DefColType.UDB_LNG, authType, authType.Length,
-                   nSeqId, "b.C_CountryCode", UDBClient.DefColType.UDB_STRING, szCountry, szCountry.Length,               
-                   nPhoneLen, "b.C_MobilePhone", UDBClient.DefColType.UDB_STRING, szPhone, szPhone.Length,
-                   nPeriodLen, "b.C_ImkeyPeriod", UDBClient.DefColType.UDB_STRING, szPeriod, szPeriod.Length,
-                   nKeyNoLen, "b.C_KeyNo", UDBClient.DefColType.UDB_STRING, szKeyNo, szKeyNo.Length, nFlagLen
+                   "a.L_ID", UDBClient.DefColType.COL_LONG, nUserId, nUserId.Length,                
+                   nIdLen, "a.C_Name", UDBClient.DefColType.COL_VCHAR, szId, szId.Length,                
+                   nUniqueLen, "a.C_Unique", UDBClient.DefColType.COL_VCHAR, szUnique, szUnique.Length,
+                   nCountryLen, "a.L_AuthValue", UDBClient.DefColType.COL_LONG, authType, authType.Length,
+                   nSeqId, "b.C_CountryCode", UDBClient.DefColType.COL_VCHAR, szCountry, szCountry.Length,               
+                   nPhoneLen, "b.C_MobilePhone", UDBClient.DefColType.COL_VCHAR, szPhone, szPhone.Length,
+                   nPeriodLen, "b.C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, szPeriod, szPeriod.Length,
+                   nKeyNoLen, "b.C_KeyNo", UDBClient.DefColType.COL_VCHAR, szKeyNo, szKeyNo.Length, nFlagLen
                );
             // dbFetchGet returns 0 for each row and a non-zero value when rows run out or a read
             // fails. dbFetchEnd is reached in every case, including when dbFetchRead itself fails.
@@ -352,7 +352,7 @@ namespace dravalix.presentation.view.employee.mobileKey
             DBFunction dbf = new DBFunction();
             // One audit entry is written per Apply, as soon as the requests are sent, without
             // waiting for the replies.
-            dbf.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, (byte)LOG.AUDIT_EMPLOYEE, (byte)LOG.AUDIT_EDIT_TERMINAL, (byte)LOG.AUDIT_APPLY, "", "");
+            dbf.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, (byte)LOG.SECTION_EMPLOYEE, (byte)LOG.DETAIL_MOBILECARD, (byte)LOG.PROC_APPLY, "", "");
             
         }
 

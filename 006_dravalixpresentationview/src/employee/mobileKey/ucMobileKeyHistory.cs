@@ -176,9 +176,9 @@ namespace dravalix.presentation.view.employee.mobileKey
                                             , 5                // 속성 갯수
                                             , Conditions // 읽을 자료에 대한 조건절
                                             ,
-                                            "a.L_ID", dravalix.socket.client.UDBClient.DefColType.DEF_COL_UINT,    left, left.Length,  right, "a.C_Name", dravalix.socket.client.UDBClient.DefColType.DEF_COL_TEXT,  name,        name.Length,     namelen,
-                                            "a.L_AuthValue",  dravalix.socket.client.UDBClient.DefColType.DEF_COL_UINT,    type,        type.Length,    typelen,  "b.C_MobilePhone" , dravalix.socket.client.UDBClient.DefColType.DEF_COL_TEXT,   value,  value.Length,  valuelen, 
-                                            "b.B_UUID", dravalix.socket.client.UDBClient.DefColType.DEF_COL_BINARY,    uid,  uid.Length,    uidStrlen);
+                                            "a.L_ID", dravalix.socket.client.UDBClient.DefColType.COL_LONG,    left, left.Length,  right, "a.C_Name", dravalix.socket.client.UDBClient.DefColType.COL_VCHAR,  name,        name.Length,     namelen,
+                                            "a.L_AuthValue",  dravalix.socket.client.UDBClient.DefColType.COL_LONG,    type,        type.Length,    typelen,  "b.C_MobilePhone" , dravalix.socket.client.UDBClient.DefColType.COL_VCHAR,   value,  value.Length,  valuelen, 
+                                            "b.B_UUID", dravalix.socket.client.UDBClient.DefColType.COL_LVBINARY,    uid,  uid.Length,    uidStrlen);
 
             // Fetching continues only while the result is 0; the first non-zero result ends the
             // loop and dbFetchEnd closes the fetch.

@@ -325,7 +325,7 @@ namespace dravalix.presentation.view.meal.wizard
 
             //delete all data from iMeal
             ret = SocketManager.UDBClient.dbRecordDelete("iMeal", "");
-            if (ret != (byte)UDBClient.RecordError.NoError)
+            if (ret != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 MessageBoxEx.Show("[D:iMeal] Fail to Delete Item");
                 return false;
@@ -333,7 +333,7 @@ namespace dravalix.presentation.view.meal.wizard
 
             //delete all data from tMealType
             ret = SocketManager.UDBClient.dbRecordDelete("tMealType", "where C_Code <> '****'");
-            if (ret != (byte)UDBClient.RecordError.NoError)
+            if (ret != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 MessageBoxEx.Show("[D:tMealType] Fail to Delete Item");
                 return false;
@@ -344,7 +344,7 @@ namespace dravalix.presentation.view.meal.wizard
 
             //delete all data from iMealpay
             ret = SocketManager.UDBClient.dbRecordDelete("iMealpay", "");
-            if (ret != (byte)UDBClient.RecordError.NoError)
+            if (ret != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 MessageBoxEx.Show("[D:iMealpay] Fail to Delete Item");
                 return false;
@@ -353,7 +353,7 @@ namespace dravalix.presentation.view.meal.wizard
 
             //delete all data from tMealInfo
             ret = SocketManager.UDBClient.dbRecordDelete("tMealInfo", "");
-            if (ret != (byte)UDBClient.RecordError.NoError)
+            if (ret != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 MessageBoxEx.Show("[D:tMealInfo] Fail to Delete Item");
                 return false;
@@ -409,9 +409,9 @@ namespace dravalix.presentation.view.meal.wizard
                                        ToSqlText(_mealCode), ToSqlText(_mealName), _mealType, ToSqlNumber(_mealLimit), ToSqlText(_mealTime1), ToSqlText(_mealTime2));
                 
                 Byte ret = SocketManager.UDBClient.dbExecuteQuery(query);
-                if (ret == (Byte)UDBClient.ExecuteError.NoError)
+                if (ret == (Byte)UDBClient.DefRsp.RSP_OK)
                 {
-                    dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SETUP_MEAL_WIZARD, LOG.FORM_MEAL_CODE, LOG.TYPE_INSERT, _mealCode, "");
+                    dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE1, LOG.PROC_INSERT, _mealCode, "");
                 } else return false;
             
             }
@@ -439,9 +439,9 @@ namespace dravalix.presentation.view.meal.wizard
             // emptied it. If the read fails, the cache simply lacks that row.
             query = String.Format("where C_Code = '{0}'", "****");
             ret = SocketManager.UDBClient.dbRecordRead("tMealType", 2, query,
-                                                 "C_Code", UDBClient.DefColType.dcString, key, key.Length, keyLength,
-                                                 "C_Name", UDBClient.DefColType.dcVarString, name, name.Length, nameLength);
-            if (ret == (Byte)UDBClient.RecordError.NoError)
+                                                 "C_Code", UDBClient.DefColType.COL_CHAR, key, key.Length, keyLength,
+                                                 "C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length, nameLength);
+            if (ret == (Byte)UDBClient.DefRsp.RSP_OK)
             {
                 MealType defaultType = new MealType();
                 defaultType.Code = Common.GetString(key, 0, BitConverter.ToInt32(keyLength, 0));
@@ -460,14 +460,14 @@ namespace dravalix.presentation.view.meal.wizard
                 // state value selects the cache call and the audit type below.
                 query = String.Format(" WHERE C_Code = '{0}' ", ToSqlText(mealType.MealType.Code));
                 ret = SocketManager.UDBClient.dbRecordRead("tMealType", 1, query,
-                                                     "C_Code", UDBClient.DefColType.dcString, key, key.Length, keyLength);
+                                                     "C_Code", UDBClient.DefColType.COL_CHAR, key, key.Length, keyLength);
                 string code = Common.GetString(key, 0, BitConverter.ToInt32(keyLength, 0));
 
 
 
                 int state = 0;
 
-                if (ret == (Byte)UDBClient.RecordError.NoError)
+                if (ret == (Byte)UDBClient.DefRsp.RSP_OK)
                 {
                     query = String.Format("UPDATE tMealType SET C_Name = '{0}', L_DayLimit = {1}, L_MonthLimit= {2}, C_Period = '{3}' WHERE C_Code = '{4}' ", ToSqlText(mealType.MealType.Name), mealType.MealType.DayLimit, mealType.MealType.MonthLimit, ToSqlText(period), ToSqlText(code));
                     state = 2;
@@ -480,14 +480,14 @@ namespace dravalix.presentation.view.meal.wizard
                 }
 
                 ret = SocketManager.UDBClient.dbExecuteQuery(query);
-                if (ret == (Byte)UDBClient.ExecuteError.NoError)
+                if (ret == (Byte)UDBClient.DefRsp.RSP_OK)
                 {
                     // Links for the code are deleted before being reinserted, so they end up
                     // matching CodeList instead of adding to old links.
                     query = String.Format("DELETE FROM tMealInfo WHERE C_Code1 = '{0}' ", ToSqlText(code));
                     ret = SocketManager.UDBClient.dbExecuteQuery(query);
 
-                    if (ret == (Byte)UDBClient.ExecuteError.NoError)
+                    if (ret == (Byte)UDBClient.DefRsp.RSP_OK)
                     {
                         saved = true;
                         for (int j = 0; j < mealType.CodeList.Count; j++)
@@ -496,7 +496,7 @@ namespace dravalix.presentation.view.meal.wizard
                                             ToSqlText(mealType.MealType.Code), ToSqlText(mealType.CodeList[j]));
 
                             ret = SocketManager.UDBClient.dbExecuteQuery(query);
-                            if (ret == (Byte)UDBClient.ExecuteError.NotRecordDeleted) return false;
+                            if (ret == (Byte)UDBClient.DefRsp.RSP_ERROR) return false;
                         }
                     }
                     else return false;
@@ -517,13 +517,13 @@ namespace dravalix.presentation.view.meal.wizard
                     {
                         case 1:
                             SystemConfig.MealTypeInfo.Add(data);
-                            dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SETUP_MEAL_WIZARD, LOG.FORM_MEAL_CODE_TYPE, LOG.TYPE_INSERT, mealType.MealType.Code, "");
+                            dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_INSERT, mealType.MealType.Code, "");
                       
                             break;
 
                         case 2:
                             SystemConfig.MealTypeInfo.Update(data);
-                            dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SETUP_MEAL_WIZARD, LOG.FORM_MEAL_CODE_TYPE, LOG.TYPE_UPDATE, mealType.MealType.Code, "");
+                            dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_MODIFY, mealType.MealType.Code, "");
                             break;
                         default: break;
                     }
@@ -569,7 +569,7 @@ namespace dravalix.presentation.view.meal.wizard
                 }
                 query = String.Format("INSERT INTO iMealPay (L_MealType, L_Menu1, L_Menu2, L_Menu3, L_Menu4) Values ( {0} )", _value);
                 byte ret = SocketManager.UDBClient.dbExecuteQuery(query);
-                if (ret == (Byte)UDBClient.ExecuteError.NotRecordDeleted)
+                if (ret == (Byte)UDBClient.DefRsp.RSP_ERROR)
                     return false;
 
             }
@@ -577,7 +577,7 @@ namespace dravalix.presentation.view.meal.wizard
             //Save Audit Log
             DBFunction dbFunction = new DBFunction();
             // A single audit entry covers all five price rows.
-            dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SETUP_MEAL_WIZARD, LOG.FORM_MEAL_PRICE, LOG.TYPE_SET, "", "");
+            dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_SET_MEAL_COST, LOG.PROC_APPLY, "", "");
 
 
             return true;
@@ -615,11 +615,11 @@ namespace dravalix.presentation.view.meal.wizard
         {
             // Everything written below, including the deletes, goes through this transaction mode
             // so the old meal settings are replaced all at once. Every exit path must execute or
-            // cancel the transaction and switch back to UDBClient.NoneRealtime.
+            // cancel the transaction and switch back to (byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON.
             try
             {
                 /* Transaction Mode */
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.Realtime);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
                 // Each step runs only when the previous one returned true, so the first failure
                 // skips the rest and falls through to the cancel branch.
@@ -643,8 +643,8 @@ namespace dravalix.presentation.view.meal.wizard
                 //Transaction 저장
                 if (bReturn)
                 {
-                    SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.Execute);
-                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.NoneRealtime);
+                    SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Com_Msg_Change), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Close();
                 }
@@ -652,8 +652,8 @@ namespace dravalix.presentation.view.meal.wizard
                 {
                     // On failure the form stays open with everything entered, so Finish can be
                     // pressed again.
-                    SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.Cancel);
-                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.NoneRealtime);
+                    SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Card_Meg_FailSetting), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -661,8 +661,8 @@ namespace dravalix.presentation.view.meal.wizard
             { 
                 // Any exception ends here, such as a meal time without '~' in AddMealCode. The
                 // transaction is cancelled and the mode restored without showing a message.
-                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.Cancel);
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.NoneRealtime);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             }
         }
 

@@ -116,12 +116,12 @@ namespace dravalix.presentation.view.meal.wizard
             try
             {
                 if (SocketManager.UDBClient.dbFetchRead("iMeal", 6, sql,
-                                                                    "C_Code", UDBClient.DefColType.du_char, code, code.Length, len_code,
-                                                                    "C_Name", UDBClient.DefColType.du_varchar, name, name.Length, len_name,
-                                                                    "L_MealType", UDBClient.DefColType.du_short, mealtype, mealtype.Length, len_mealtype,
-                                                                    "L_MealLimit", UDBClient.DefColType.du_short, meallimit, meallimit.Length, len_meallimit,
-                                                                    "C_MealTime1", UDBClient.DefColType.du_char, time1, time1.Length, len_time1,
-                                                                    "C_MealTime2", UDBClient.DefColType.du_char, time2, time2.Length, len_time2) == 0)
+                                                                    "C_Code", UDBClient.DefColType.COL_CHAR, code, code.Length, len_code,
+                                                                    "C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length, len_name,
+                                                                    "L_MealType", UDBClient.DefColType.COL_LONG, mealtype, mealtype.Length, len_mealtype,
+                                                                    "L_MealLimit", UDBClient.DefColType.COL_LONG, meallimit, meallimit.Length, len_meallimit,
+                                                                    "C_MealTime1", UDBClient.DefColType.COL_CHAR, time1, time1.Length, len_time1,
+                                                                    "C_MealTime2", UDBClient.DefColType.COL_CHAR, time2, time2.Length, len_time2) == 0)
                 {
                     while (SocketManager.UDBClient.dbFetchGet() == 0)
                     {
@@ -396,7 +396,7 @@ namespace dravalix.presentation.view.meal.wizard
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!this.CheckValidInput(JOB.job_add))
+            if (!this.CheckValidInput(JOB.ADD))
                 return;
 
             string strcbb = cbbMeal.Items[cbbMeal.SelectedIndex].ToString();
@@ -433,7 +433,7 @@ namespace dravalix.presentation.view.meal.wizard
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.tid_6115));
                 return;
             }
-            if (!this.CheckValidInput(JOB.job_mod))
+            if (!this.CheckValidInput(JOB.MODIFY))
                 return;
 
             string strcbb = cbbMeal.Items[cbbMeal.SelectedIndex].ToString();
@@ -477,7 +477,7 @@ namespace dravalix.presentation.view.meal.wizard
                 return false;
             }
 
-            if (proc == JOB.job_add)
+            if (proc == JOB.ADD)
             {
                 if (this.lsvMeal.Items.ContainsKey(txtCode.Text))
                 {
@@ -754,7 +754,7 @@ namespace dravalix.presentation.view.meal.wizard
 			// 
 			// txtMealLimit
 			// 
-			this.txtMealLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Number;
+			this.txtMealLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
 			this.txtMealLimit.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.txtMealLimit.ExceptChar = null;
 			this.txtMealLimit.Location = new System.Drawing.Point(556, 143);

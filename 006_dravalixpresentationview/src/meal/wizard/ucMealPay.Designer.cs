@@ -57,7 +57,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtBreakfast1
             // 
-            this.txtBreakfast1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast1.ExceptChar = null;
             this.txtBreakfast1.Location = new System.Drawing.Point(167, 30);
             this.txtBreakfast1.MaxLength = 9;
@@ -81,7 +81,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtBreakfast2
             // 
-            this.txtBreakfast2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast2.ExceptChar = null;
             this.txtBreakfast2.Location = new System.Drawing.Point(247, 30);
             this.txtBreakfast2.MaxLength = 9;
@@ -95,7 +95,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtBreakfast3
             // 
-            this.txtBreakfast3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast3.ExceptChar = null;
             this.txtBreakfast3.Location = new System.Drawing.Point(327, 30);
             this.txtBreakfast3.MaxLength = 9;
@@ -109,7 +109,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtBreakfast4
             // 
-            this.txtBreakfast4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtBreakfast4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtBreakfast4.ExceptChar = null;
             this.txtBreakfast4.Location = new System.Drawing.Point(407, 30);
             this.txtBreakfast4.MaxLength = 9;
@@ -123,7 +123,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLunch4
             // 
-            this.txtLunch4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch4.ExceptChar = null;
             this.txtLunch4.Location = new System.Drawing.Point(407, 57);
             this.txtLunch4.MaxLength = 9;
@@ -137,7 +137,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLunch3
             // 
-            this.txtLunch3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch3.ExceptChar = null;
             this.txtLunch3.Location = new System.Drawing.Point(327, 57);
             this.txtLunch3.MaxLength = 9;
@@ -151,7 +151,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLunch2
             // 
-            this.txtLunch2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch2.ExceptChar = null;
             this.txtLunch2.Location = new System.Drawing.Point(247, 57);
             this.txtLunch2.MaxLength = 9;
@@ -165,7 +165,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLunch1
             // 
-            this.txtLunch1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLunch1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLunch1.ExceptChar = null;
             this.txtLunch1.Location = new System.Drawing.Point(167, 57);
             this.txtLunch1.MaxLength = 9;
@@ -180,7 +180,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtDinner1
             // 
-            this.txtDinner1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner1.ExceptChar = null;
             this.txtDinner1.Location = new System.Drawing.Point(167, 84);
             this.txtDinner1.MaxLength = 9;
@@ -195,7 +195,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtDinner2
             // 
-            this.txtDinner2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner2.ExceptChar = null;
             this.txtDinner2.Location = new System.Drawing.Point(247, 84);
             this.txtDinner2.MaxLength = 9;
@@ -209,7 +209,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtDinner4
             // 
-            this.txtDinner4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner4.ExceptChar = null;
             this.txtDinner4.Location = new System.Drawing.Point(407, 84);
             this.txtDinner4.MaxLength = 9;
@@ -223,7 +223,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtDinner3
             // 
-            this.txtDinner3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDinner3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDinner3.ExceptChar = null;
             this.txtDinner3.Location = new System.Drawing.Point(327, 84);
             this.txtDinner3.MaxLength = 9;
@@ -237,7 +237,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLateSnack4
             // 
-            this.txtLateSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack4.ExceptChar = null;
             this.txtLateSnack4.Location = new System.Drawing.Point(407, 111);
             this.txtLateSnack4.MaxLength = 9;
@@ -251,7 +251,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLateSnack2
             // 
-            this.txtLateSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack2.ExceptChar = null;
             this.txtLateSnack2.Location = new System.Drawing.Point(247, 111);
             this.txtLateSnack2.MaxLength = 9;
@@ -265,7 +265,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLateSnack1
             // 
-            this.txtLateSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack1.ExceptChar = null;
             this.txtLateSnack1.Location = new System.Drawing.Point(167, 111);
             this.txtLateSnack1.MaxLength = 9;
@@ -280,7 +280,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtLateSnack3
             // 
-            this.txtLateSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtLateSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtLateSnack3.ExceptChar = null;
             this.txtLateSnack3.Location = new System.Drawing.Point(327, 111);
             this.txtLateSnack3.MaxLength = 9;
@@ -440,7 +440,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtSnack1
             // 
-            this.txtSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack1.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack1.ExceptChar = null;
             this.txtSnack1.Location = new System.Drawing.Point(167, 138);
             this.txtSnack1.MaxLength = 9;
@@ -455,7 +455,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtSnack2
             // 
-            this.txtSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack2.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack2.ExceptChar = null;
             this.txtSnack2.Location = new System.Drawing.Point(247, 138);
             this.txtSnack2.MaxLength = 9;
@@ -483,7 +483,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtSnack4
             // 
-            this.txtSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack4.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack4.ExceptChar = null;
             this.txtSnack4.Location = new System.Drawing.Point(407, 138);
             this.txtSnack4.MaxLength = 9;
@@ -497,7 +497,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtSnack3
             // 
-            this.txtSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtSnack3.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtSnack3.ExceptChar = null;
             this.txtSnack3.Location = new System.Drawing.Point(327, 138);
             this.txtSnack3.MaxLength = 9;

@@ -100,11 +100,11 @@ namespace dravalix.presentation.view.meal.wizard
                 // buffer, byte size 4 and status buffer, and all five share retBuf. Rows come back
                 // ordered by L_MealType.
                 ret = SocketManager.UDBClient.dbFetchRead("iMealPay", 5, sqlTail, new object[] {
-                                                            "L_MealType", UDBClient.DefColType.DCT_U32, typeBuf, 4, retBuf,
-                                                            "L_Menu1", UDBClient.DefColType.DCT_U32, menu1Buf, 4, retBuf,
-                                                            "L_Menu2", UDBClient.DefColType.DCT_U32, menu2Buf, 4, retBuf,
-                                                            "L_Menu3", UDBClient.DefColType.DCT_U32, menu3Buf, 4, retBuf,
-                                                            "L_Menu4", UDBClient.DefColType.DCT_U32, menu4Buf, 4, retBuf});
+                                                            "L_MealType", UDBClient.DefColType.COL_LONG, typeBuf, 4, retBuf,
+                                                            "L_Menu1", UDBClient.DefColType.COL_LONG, menu1Buf, 4, retBuf,
+                                                            "L_Menu2", UDBClient.DefColType.COL_LONG, menu2Buf, 4, retBuf,
+                                                            "L_Menu3", UDBClient.DefColType.COL_LONG, menu3Buf, 4, retBuf,
+                                                            "L_Menu4", UDBClient.DefColType.COL_LONG, menu4Buf, 4, retBuf});
                 // On a nonzero result no rows are read, and every box keeps what it showed before.
                 if (ret == 0)
                 {

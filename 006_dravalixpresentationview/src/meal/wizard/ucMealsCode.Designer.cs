@@ -61,7 +61,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtDayLimit
             // 
-            this.txtDayLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtDayLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDayLimit.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtDayLimit.ExceptChar = null;
             this.txtDayLimit.Location = new System.Drawing.Point(556, 89);
@@ -76,7 +76,7 @@ namespace dravalix.presentation.view.meal.wizard
             // 
             // txtMonthLimit
             // 
-            this.txtMonthLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Numeric;
+            this.txtMonthLimit.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtMonthLimit.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtMonthLimit.ExceptChar = null;
             this.txtMonthLimit.Location = new System.Drawing.Point(556, 116);

@@ -123,9 +123,9 @@ namespace dravalix.presentation.view.meal.wizard
                 try
                 {
                     // 먼저 식사타입 코드를 읽어들인다.
-                    byte answer = SocketManager.UDBClient.dbFetchRead("tMealType", (int)UDBClient.DefColType.nst,
+                    byte answer = SocketManager.UDBClient.dbFetchRead("tMealType", 1,
                                                           filter,
-                                                          "C_Code", UDBClient.DefColType.string_, Code, Code.Length, CodeLen);
+                                                          "C_Code", UDBClient.DefColType.COL_CHAR, Code, Code.Length, CodeLen);
                     if (answer == (byte)ErrorCode.Success)
                     {
                         while (SocketManager.UDBClient.dbFetchGet() == (byte)ErrorCode.Success)
@@ -177,12 +177,12 @@ namespace dravalix.presentation.view.meal.wizard
 
             filter = string.Format(" WHERE C_Code = '{0}' ", EscapeSql(code));
             answer = SocketManager.UDBClient.dbRecordRead("tMealType",
-                                                  (int)UDBClient.DefColType.nstnts,
+                                                  4,
                                                   filter,
-                                                  "C_NAME", UDBClient.DefColType.string_, name, name.Length, nameLen,
-                                                  "L_DayLimit", UDBClient.DefColType.int_, dayLimit, 4, DataLen,
-                                                  "L_MonthLimit", UDBClient.DefColType.int_, monthLimit, 4, DataLen,
-                                                  "C_Period", UDBClient.DefColType.string_, period, period.Length, periodLen);
+                                                  "C_NAME", UDBClient.DefColType.COL_VCHAR, name, name.Length, nameLen,
+                                                  "L_DayLimit", UDBClient.DefColType.COL_LONG, dayLimit, 4, DataLen,
+                                                  "L_MonthLimit", UDBClient.DefColType.COL_LONG, monthLimit, 4, DataLen,
+                                                  "C_Period", UDBClient.DefColType.COL_CHAR, period, period.Length, periodLen);
             if (answer == (byte)ErrorCode.Success)
             {
                 mealtypeinfo.MealType.Code = code;
@@ -194,9 +194,9 @@ namespace dravalix.presentation.view.meal.wizard
                 filter = string.Format(" WHERE C_Code1 = '{0}' ORDER BY C_Code2 ", EscapeSql(code));
                 try
                 {
-                    answer = SocketManager.UDBClient.dbFetchRead("tMealInfo", (int)UDBClient.DefColType.nst,
+                    answer = SocketManager.UDBClient.dbFetchRead("tMealInfo", 1,
                                                           filter,
-                                                          "C_Code2", UDBClient.DefColType.string_, Code, Code.Length, CodeLen);
+                                                          "C_Code2", UDBClient.DefColType.COL_VCHAR, Code, Code.Length, CodeLen);
                     if (answer == (byte)ErrorCode.Success)
                     {
                         while (SocketManager.UDBClient.dbFetchGet() == (byte)ErrorCode.Success)
@@ -334,13 +334,13 @@ namespace dravalix.presentation.view.meal.wizard
 
 
             filter = string.Format(" WHERE C_Code = '{0}' ", EscapeSql(this.cbbCode.Text));
-            answer = SocketManager.UDBClient.dbRecordRead("tMealType", (int)UDBClient.DefColType.nst,
+            answer = SocketManager.UDBClient.dbRecordRead("tMealType", 1,
                                                   filter,
-                                                  "C_Code", UDBClient.DefColType.string_, code, code.Length, codeLen);
+                                                  "C_Code", UDBClient.DefColType.COL_CHAR, code, code.Length, codeLen);
 
             // The transaction starts only after the existence read, so the read that chooses
             // between UPDATE and INSERT runs outside it.
-            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.MODE_TRANSACTION.Start);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
             string strCode = Common.GetString(code, 0, BitConverter.ToInt32(codeLen, 0));
 
             if (answer == (byte)ErrorCode.Success)
@@ -404,8 +404,8 @@ namespace dravalix.presentation.view.meal.wizard
             // leaves it as it was.
             if (condition == true)
             {
-                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.MODE_TRANSACTION.Finish_Commit);
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.MODE_TRANSACTION.End);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 /// 식사타입정보
                 CodeName item = new MealType();
@@ -434,8 +434,8 @@ namespace dravalix.presentation.view.meal.wizard
             }
             else
             {
-                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.MODE_TRANSACTION.Finish_Rollback);
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.MODE_TRANSACTION.End);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MESSAGE_MODIFY_FAIL));
             }
 
@@ -461,7 +461,7 @@ namespace dravalix.presentation.view.meal.wizard
                 return;
             }
 
-            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.MODE_TRANSACTION.Start);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
             filter = string.Format(" DELETE FROM tMealType WHERE C_Code = '{0}'", EscapeSql(this.cbbCode.Text));
             answer = SocketManager.UDBClient.dbExecuteQuery(filter);
             if (answer == (byte)ErrorCode.Success)
@@ -476,16 +476,16 @@ namespace dravalix.presentation.view.meal.wizard
 
             if (condition == true)
             {
-                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.MODE_TRANSACTION.Finish_Commit);
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.MODE_TRANSACTION.End);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 SystemConfig.MealTypeInfo.Remove(this.cbbCode.Text);
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MESSAGE_DELETE_SUCCEED));
             }
             else
             {
-                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.MODE_TRANSACTION.Finish_Rollback);
-                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.MODE_TRANSACTION.End);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MESSAGE_DELETE_FAIL));
             }
 

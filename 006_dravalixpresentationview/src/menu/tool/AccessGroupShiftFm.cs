@@ -14,7 +14,7 @@ namespace dravalix.presentation.view.menu.tool
 {
     public partial class AccessGroupShiftFm : BasicStyle3Fm
     {
-        LogManager udb_log = new LogManager(LogType.CLIENT);
+        LogManager udb_log = new LogManager(LogType.Database);
         SocketFunction m_socFunc = new SocketFunction();
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace dravalix.presentation.view.menu.tool
             }
             // Column 2 picks a code from a list and column 3 accepts a typed code, and
             // GetAccessShiftScheduleData reads both.
-            this.lsvSchedule.AddComboBoxCell(-1, 2, myCollection, ListViewEx.SubItemType.COMBOBOX_MULTI_EX_ITEM);
+            this.lsvSchedule.AddComboBoxCell(-1, 2, myCollection, ListViewEx.SubItemType.COMBOBOX);
             this.lsvSchedule.AddEditableCell(-1, 3);
 
             this.dtStartDate.CustomFormat = "yyyy-MM-dd";
@@ -137,10 +137,10 @@ namespace dravalix.presentation.view.menu.tool
             try
             {
                 byte u_result = SocketManager.UDBClient.dbFetchRead("tAccessShiftSchedule", 4, "",
-                                        "C_AccessGroup", UDBClient.DefColType.COLUMN_BINARY, d_accessgroup, d_accessgroup.Length, l_accessgroup,
-                                        "C_BasicDate", UDBClient.DefColType.COLUMN_BINARY, d_basicdate, d_basicdate.Length, l_basicdate,
-                                        "L_SpinDays", UDBClient.DefColType.COLUMN_INTEGER, d_spinday, d_spinday.Length, l_spinday,
-                                        "C_ShiftCode", UDBClient.DefColType.COLUMN_CHAR, d_shiftcode, d_shiftcode.Length, l_shiftcode);
+                                        "C_AccessGroup", UDBClient.DefColType.COL_CHAR, d_accessgroup, d_accessgroup.Length, l_accessgroup,
+                                        "C_BasicDate", UDBClient.DefColType.COL_VCHAR, d_basicdate, d_basicdate.Length, l_basicdate,
+                                        "L_SpinDays", UDBClient.DefColType.COL_LONG, d_spinday, d_spinday.Length, l_spinday,
+                                        "C_ShiftCode", UDBClient.DefColType.COL_CHAR, d_shiftcode, d_shiftcode.Length, l_shiftcode);
                 // The loop runs only if dbFetchRead returned 0. dbFetchGet returns 0 for each row,
                 // any other value ends the loop, and only XST_BASE_ERROR counts as failure.
                 while (u_result == 0)
@@ -178,7 +178,7 @@ namespace dravalix.presentation.view.menu.tool
                     }
                 }
 
-                if (u_result == (byte)UDBClient.DefFetchStatus.XST_BASE_ERROR)
+                if (u_result == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     bRet = false;
                 }
@@ -451,7 +451,7 @@ namespace dravalix.presentation.view.menu.tool
             // complete set. Every group to keep must be in the list before saving.
             byte result = dravalix.socket.SocketManager.UDBClient.dbRecordDelete("tAccessShiftSchedule", "");
 
-            if (result != (byte)UDBClient.DefErrorType.XER_OK)
+            if (result != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 udb_log.Error("[D:tAccessShiftSchedule] Fail to Save Access Shift Schedule.!!!");
                 return false;
@@ -460,7 +460,7 @@ namespace dravalix.presentation.view.menu.tool
             // Manual mode starts after the delete and covers the record writes. Both branches
             // below put the client back in auto mode, so later calls through
             // SocketManager.UDBClient are not left in a manual transaction.
-            dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.DefTransactType.XCM_TRAMANUAL);
+            dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             string strAccessGroup = "";
             string strAccessDate = "";
@@ -500,13 +500,13 @@ namespace dravalix.presentation.view.menu.tool
                 strShiftCodeSet = strTrim;
 
                 result = dravalix.socket.SocketManager.UDBClient.dbRecordWrite("tAccessShiftSchedule", 4,
-                    "C_AccessGroup", UDBClient.DefColType.COLUMN_BINARY, strAccessGroup, Common.GetLength(strAccessGroup),
-                    "C_BasicDate", UDBClient.DefColType.COLUMN_BINARY, strAccessDate, Common.GetLength(strAccessDate),
-                    "L_SpinDays", UDBClient.DefColType.COLUMN_INTEGER, (int)nCount, 4,
-                    "C_ShiftCode", UDBClient.DefColType.COLUMN_CHAR, strShiftCodeSet, Common.GetLength(strShiftCodeSet));
+                    "C_AccessGroup", UDBClient.DefColType.COL_CHAR, strAccessGroup, Common.GetLength(strAccessGroup),
+                    "C_BasicDate", UDBClient.DefColType.COL_VCHAR, strAccessDate, Common.GetLength(strAccessDate),
+                    "L_SpinDays", UDBClient.DefColType.COL_LONG, (int)nCount, 4,
+                    "C_ShiftCode", UDBClient.DefColType.COL_CHAR, strShiftCodeSet, Common.GetLength(strShiftCodeSet));
 
                 // The first failed write stops the loop, and the transaction is rolled back below.
-                if (result != (byte)UDBClient.DefErrorType.XER_OK)
+                if (result != (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     bRet = false;
                     break;
@@ -515,20 +515,20 @@ namespace dravalix.presentation.view.menu.tool
 
             if (bRet == true)
             {
-                dravalix.socket.SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.DefTransactType.XTM_COMMIT);
-                dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.DefTransactType.XCM_TRAAUTO);
+                dravalix.socket.SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 // 로그를 남긴다.
                 dravalix.socket.DBFunction enc = new DBFunction();
                 // The audit entry and the broadcast to other clients happen only after the commit.
-                enc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.AUDIT, LOG.AUDIT_AccessGroupShift, LOG.ACTION_ADD, "", "");
+                enc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_ACCESSGROUP_SHIFT, LOG.PROC_INSERT, "", "");
 
-                m_socFunc.BroadcastClientModify(JOB.ACCESSGROUPSHIFT, JOB.UPDATE, "");
+                m_socFunc.BroadcastClientModify(JOB.ACCESSGROUPSHIFT, JOB.MODIFY, "");
             }
             else
             {
-                dravalix.socket.SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.DefTransactType.XTM_ROLLBACK);
-                dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.DefTransactType.XCM_TRAAUTO);
+                dravalix.socket.SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             }
 
             return bRet;
@@ -600,7 +600,7 @@ namespace dravalix.presentation.view.menu.tool
             }
 
             SyncTerminalFm fm = new SyncTerminalFm();
-            fm.m_SendType = SocketManager.CMD.ACCESS_SHIFT_SCHEDULE_WRITE;
+            fm.m_SendType = SocketManager.CMD.SEND_GROUPSHIFT;
             // This is the number of records packed in pSynchData.
             fm.m_nShiftCount = nCodeCount;
             fm.m_ProcessCount = 0;

@@ -297,7 +297,7 @@ namespace dravalix.presentation.view.menu.tool
                             DBFunction dbfun = new DBFunction();
                             // The terminal ID is zero-padded to tidCipher digits, e.g. ID 7 with
                             // tidCipher 4 is logged as "0007".
-                            dbfun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.eManageSystem, LOG.eSetNotice, LOG.eSuccess,
+                            dbfun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL_CONTROL, LOG.DETAIL_SEND_NOTICE, LOG.PROC_SEND,
                                 ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), Common.GetString(m_Notice.message));
                         }
                         else if (Common.GetString(ph.ErrorCode).Equals("1010"))

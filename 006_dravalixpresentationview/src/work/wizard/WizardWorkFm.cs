@@ -16,7 +16,7 @@ namespace dravalix.presentation.view.work.wizard
     {
         #region variables declaration
         //LogManager
-        LogManager log = new LogManager(LogType.FILE);
+        LogManager log = new LogManager(LogType.Manager);
         WorkUtil wUtil = new WorkUtil();
         private ucSetBasicTime m_basicTime;
         private ucSetExpansionTime m_exTime;
@@ -523,7 +523,7 @@ namespace dravalix.presentation.view.work.wizard
 
             // Both options run after the records are saved. The pay dialog is modal and owned by
             // this form, so the completion message and Close wait until it is dismissed.
-            if (m_finish.chkSetEmp.Checked) MainControl.ChangeView(MainClassType.WT, SubClassType.WX);
+            if (m_finish.chkSetEmp.Checked) MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SetEmployeeWork);
             if (m_finish.chkRegPay.Checked) { RegPayMoneyFm fm = new RegPayMoneyFm(); fm.ShowDialog(this); }
             MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.sh_Save_Complete), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
@@ -574,108 +574,108 @@ namespace dravalix.presentation.view.work.wizard
                 // passed after the table name. Every NUM column is sent with size 4, and C_Code
                 // and C_Name use Common.GetLength of their text.
                 byte retVal = SocketManager.UDBClient.dbRecordWrite("wWorkShift", 83,
-                                                                    "C_Code", UDBClient.DefColType.FIX, ws.Code, Common.GetLength(ws.Code),
-                                                                    "C_Name", UDBClient.DefColType.FIX, ws.Name, Common.GetLength(ws.Name),
-                                                                    "L_InOutMode", UDBClient.DefColType.NUM, sxData.InOutMode, VarLongSize,
-                                                                    "L_RangeTime1", UDBClient.DefColType.NUM, sxData.RangeTime1, VarLongSize,
-                                                                    "L_RangeTime2", UDBClient.DefColType.NUM, sxData.RangeTime2, VarLongSize,
-                                                                    "L_IgnoreAbsent", UDBClient.DefColType.NUM, sxData.IgnoreAbsent, VarLongSize,
-                                                                    "L_MultiRange", UDBClient.DefColType.NUM, sxData.MultiRange, VarLongSize,
-                                                                    "L_LateTime", UDBClient.DefColType.NUM, sxData.LateTime, VarLongSize,
-                                                                    "L_LackTime", UDBClient.DefColType.NUM, sxData.LackTime, VarLongSize,
-                                                                    "L_AutoInTime", UDBClient.DefColType.NUM, sxData.AutoInTime, VarLongSize,
-                                                                    "L_AutoOutTime", UDBClient.DefColType.NUM, sxData.AutoOutTime, VarLongSize,
-                                                                    "L_Range1TM1", UDBClient.DefColType.NUM, sxData.Range1TM1, VarLongSize,
-                                                                    "L_Range1TM2", UDBClient.DefColType.NUM, sxData.Range1TM2, VarLongSize,
-                                                                    "L_Range2TM1", UDBClient.DefColType.NUM, sxData.Range2TM1, VarLongSize,
-                                                                    "L_Range2TM2", UDBClient.DefColType.NUM, sxData.Range2TM2, VarLongSize,
-                                                                    "L_Range3TM1", UDBClient.DefColType.NUM, sxData.Range3TM1, VarLongSize,
-                                                                    "L_Range3TM2", UDBClient.DefColType.NUM, sxData.Range3TM2, VarLongSize,
-                                                                    "L_Range4TM1", UDBClient.DefColType.NUM, sxData.Range4TM1, VarLongSize,
-                                                                    "L_Range4TM2", UDBClient.DefColType.NUM, sxData.Range4TM2, VarLongSize,
+                                                                    "C_Code", UDBClient.DefColType.COL_CHAR, ws.Code, Common.GetLength(ws.Code),
+                                                                    "C_Name", UDBClient.DefColType.COL_VCHAR, ws.Name, Common.GetLength(ws.Name),
+                                                                    "L_InOutMode", UDBClient.DefColType.COL_LONG, sxData.InOutMode, VarLongSize,
+                                                                    "L_RangeTime1", UDBClient.DefColType.COL_LONG, sxData.RangeTime1, VarLongSize,
+                                                                    "L_RangeTime2", UDBClient.DefColType.COL_LONG, sxData.RangeTime2, VarLongSize,
+                                                                    "L_IgnoreAbsent", UDBClient.DefColType.COL_LONG, sxData.IgnoreAbsent, VarLongSize,
+                                                                    "L_MultiRange", UDBClient.DefColType.COL_LONG, sxData.MultiRange, VarLongSize,
+                                                                    "L_LateTime", UDBClient.DefColType.COL_LONG, sxData.LateTime, VarLongSize,
+                                                                    "L_LackTime", UDBClient.DefColType.COL_LONG, sxData.LackTime, VarLongSize,
+                                                                    "L_AutoInTime", UDBClient.DefColType.COL_LONG, sxData.AutoInTime, VarLongSize,
+                                                                    "L_AutoOutTime", UDBClient.DefColType.COL_LONG, sxData.AutoOutTime, VarLongSize,
+                                                                    "L_Range1TM1", UDBClient.DefColType.COL_LONG, sxData.Range1TM1, VarLongSize,
+                                                                    "L_Range1TM2", UDBClient.DefColType.COL_LONG, sxData.Range1TM2, VarLongSize,
+                                                                    "L_Range2TM1", UDBClient.DefColType.COL_LONG, sxData.Range2TM1, VarLongSize,
+                                                                    "L_Range2TM2", UDBClient.DefColType.COL_LONG, sxData.Range2TM2, VarLongSize,
+                                                                    "L_Range3TM1", UDBClient.DefColType.COL_LONG, sxData.Range3TM1, VarLongSize,
+                                                                    "L_Range3TM2", UDBClient.DefColType.COL_LONG, sxData.Range3TM2, VarLongSize,
+                                                                    "L_Range4TM1", UDBClient.DefColType.COL_LONG, sxData.Range4TM1, VarLongSize,
+                                                                    "L_Range4TM2", UDBClient.DefColType.COL_LONG, sxData.Range4TM2, VarLongSize,
                                    // 예외근로
-                                                                    "L_ExceptExit", UDBClient.DefColType.NUM, sxData.ExceptExit, VarLongSize,
-                                                                    "L_ExceptRtnMode", UDBClient.DefColType.NUM, sxData.ExceptRtnMode, VarLongSize,
-                                                                    "L_ExceptOut", UDBClient.DefColType.NUM, sxData.ExceptOut, VarLongSize,
-                                                                    "L_ExceptInMode", UDBClient.DefColType.NUM, sxData.ExceptInMode, VarLongSize,
-                                                                    "L_Except1TM1", UDBClient.DefColType.NUM, sxData.Except1TM1, VarLongSize,
-                                                                    "L_Except1TM2", UDBClient.DefColType.NUM, sxData.Except1TM2, VarLongSize,
-                                                                    "L_Except2TM1", UDBClient.DefColType.NUM, sxData.Except2TM1, VarLongSize,
-                                                                    "L_Except2TM2", UDBClient.DefColType.NUM, sxData.Except2TM2, VarLongSize,
-                                                                    "L_Except3TM1", UDBClient.DefColType.NUM, sxData.Except3TM1, VarLongSize,
-                                                                    "L_Except3TM2", UDBClient.DefColType.NUM, sxData.Except3TM2, VarLongSize,
-                                                                    "L_Except4TM1", UDBClient.DefColType.NUM, sxData.Except4TM1, VarLongSize,
-                                                                    "L_Except4TM2", UDBClient.DefColType.NUM, sxData.Except4TM2, VarLongSize,
-                                                                    "L_Except5TM1", UDBClient.DefColType.NUM, sxData.Except5TM1, VarLongSize,
-                                                                    "L_Except5TM2", UDBClient.DefColType.NUM, sxData.Except5TM2, VarLongSize,
+                                                                    "L_ExceptExit", UDBClient.DefColType.COL_LONG, sxData.ExceptExit, VarLongSize,
+                                                                    "L_ExceptRtnMode", UDBClient.DefColType.COL_LONG, sxData.ExceptRtnMode, VarLongSize,
+                                                                    "L_ExceptOut", UDBClient.DefColType.COL_LONG, sxData.ExceptOut, VarLongSize,
+                                                                    "L_ExceptInMode", UDBClient.DefColType.COL_LONG, sxData.ExceptInMode, VarLongSize,
+                                                                    "L_Except1TM1", UDBClient.DefColType.COL_LONG, sxData.Except1TM1, VarLongSize,
+                                                                    "L_Except1TM2", UDBClient.DefColType.COL_LONG, sxData.Except1TM2, VarLongSize,
+                                                                    "L_Except2TM1", UDBClient.DefColType.COL_LONG, sxData.Except2TM1, VarLongSize,
+                                                                    "L_Except2TM2", UDBClient.DefColType.COL_LONG, sxData.Except2TM2, VarLongSize,
+                                                                    "L_Except3TM1", UDBClient.DefColType.COL_LONG, sxData.Except3TM1, VarLongSize,
+                                                                    "L_Except3TM2", UDBClient.DefColType.COL_LONG, sxData.Except3TM2, VarLongSize,
+                                                                    "L_Except4TM1", UDBClient.DefColType.COL_LONG, sxData.Except4TM1, VarLongSize,
+                                                                    "L_Except4TM2", UDBClient.DefColType.COL_LONG, sxData.Except4TM2, VarLongSize,
+                                                                    "L_Except5TM1", UDBClient.DefColType.COL_LONG, sxData.Except5TM1, VarLongSize,
+                                                                    "L_Except5TM2", UDBClient.DefColType.COL_LONG, sxData.Except5TM2, VarLongSize,
                                    // 특별시간1
-                                                                    "L_SF1Work", UDBClient.DefColType.NUM, sxData.SF1.Work, VarLongSize,
-                                                                    "L_SF1Type", UDBClient.DefColType.NUM, sxData.SF1.Type, VarLongSize,
-                                                                    "L_SF1Time1", UDBClient.DefColType.NUM, sxData.SF1.Time1, VarLongSize,
-                                                                    "L_SF1Time2", UDBClient.DefColType.NUM, sxData.SF1.Time2, VarLongSize,
-                                                                    "L_SF1Range", UDBClient.DefColType.NUM, sxData.SF1.Range, VarLongSize,
-                                                                    "L_SF1AutoOut", UDBClient.DefColType.NUM, sxData.SF1.AutoOut, VarLongSize,
-                                                                    "L_SF1Unit", UDBClient.DefColType.NUM, sxData.SF1.Unit, VarLongSize,
-                                                                    "L_SF1Min", UDBClient.DefColType.NUM, sxData.SF1.Min, VarLongSize,
-                                                                    "L_SF1Max", UDBClient.DefColType.NUM, sxData.SF1.Max, VarLongSize,
-                                                                    "L_SF1Rate", UDBClient.DefColType.NUM, sxData.SF1.Rate, VarLongSize,
+                                                                    "L_SF1Work", UDBClient.DefColType.COL_LONG, sxData.SF1.Work, VarLongSize,
+                                                                    "L_SF1Type", UDBClient.DefColType.COL_LONG, sxData.SF1.Type, VarLongSize,
+                                                                    "L_SF1Time1", UDBClient.DefColType.COL_LONG, sxData.SF1.Time1, VarLongSize,
+                                                                    "L_SF1Time2", UDBClient.DefColType.COL_LONG, sxData.SF1.Time2, VarLongSize,
+                                                                    "L_SF1Range", UDBClient.DefColType.COL_LONG, sxData.SF1.Range, VarLongSize,
+                                                                    "L_SF1AutoOut", UDBClient.DefColType.COL_LONG, sxData.SF1.AutoOut, VarLongSize,
+                                                                    "L_SF1Unit", UDBClient.DefColType.COL_LONG, sxData.SF1.Unit, VarLongSize,
+                                                                    "L_SF1Min", UDBClient.DefColType.COL_LONG, sxData.SF1.Min, VarLongSize,
+                                                                    "L_SF1Max", UDBClient.DefColType.COL_LONG, sxData.SF1.Max, VarLongSize,
+                                                                    "L_SF1Rate", UDBClient.DefColType.COL_LONG, sxData.SF1.Rate, VarLongSize,
                                    // 특별시간2
-                                                                    "L_SF2Work", UDBClient.DefColType.NUM, sxData.SF2.Work, VarLongSize,
-                                                                    "L_SF2Type", UDBClient.DefColType.NUM, sxData.SF2.Type, VarLongSize,
-                                                                    "L_SF2Time1", UDBClient.DefColType.NUM, sxData.SF2.Time1, VarLongSize,
-                                                                    "L_SF2Time2", UDBClient.DefColType.NUM, sxData.SF2.Time2, VarLongSize,
-                                                                    "L_SF2Range", UDBClient.DefColType.NUM, sxData.SF2.Range, VarLongSize,
-                                                                    "L_SF2AutoOut", UDBClient.DefColType.NUM, sxData.SF2.AutoOut, VarLongSize,
-                                                                    "L_SF2Unit", UDBClient.DefColType.NUM, sxData.SF2.Unit, VarLongSize,
-                                                                    "L_SF2Min", UDBClient.DefColType.NUM, sxData.SF2.Min, VarLongSize,
-                                                                    "L_SF2Max", UDBClient.DefColType.NUM, sxData.SF2.Max, VarLongSize,
-                                                                    "L_SF2Rate", UDBClient.DefColType.NUM, sxData.SF2.Rate, VarLongSize,
+                                                                    "L_SF2Work", UDBClient.DefColType.COL_LONG, sxData.SF2.Work, VarLongSize,
+                                                                    "L_SF2Type", UDBClient.DefColType.COL_LONG, sxData.SF2.Type, VarLongSize,
+                                                                    "L_SF2Time1", UDBClient.DefColType.COL_LONG, sxData.SF2.Time1, VarLongSize,
+                                                                    "L_SF2Time2", UDBClient.DefColType.COL_LONG, sxData.SF2.Time2, VarLongSize,
+                                                                    "L_SF2Range", UDBClient.DefColType.COL_LONG, sxData.SF2.Range, VarLongSize,
+                                                                    "L_SF2AutoOut", UDBClient.DefColType.COL_LONG, sxData.SF2.AutoOut, VarLongSize,
+                                                                    "L_SF2Unit", UDBClient.DefColType.COL_LONG, sxData.SF2.Unit, VarLongSize,
+                                                                    "L_SF2Min", UDBClient.DefColType.COL_LONG, sxData.SF2.Min, VarLongSize,
+                                                                    "L_SF2Max", UDBClient.DefColType.COL_LONG, sxData.SF2.Max, VarLongSize,
+                                                                    "L_SF2Rate", UDBClient.DefColType.COL_LONG, sxData.SF2.Rate, VarLongSize,
                                    // 특별시간3
-                                                                    "L_SF3Work", UDBClient.DefColType.NUM, sxData.SF3.Work, VarLongSize,
-                                                                    "L_SF3Type", UDBClient.DefColType.NUM, sxData.SF3.Type, VarLongSize,
-                                                                    "L_SF3Time1", UDBClient.DefColType.NUM, sxData.SF3.Time1, VarLongSize,
-                                                                    "L_SF3Time2", UDBClient.DefColType.NUM, sxData.SF3.Time2, VarLongSize,
-                                                                    "L_SF3Range", UDBClient.DefColType.NUM, sxData.SF3.Range, VarLongSize,
-                                                                    "L_SF3AutoOut", UDBClient.DefColType.NUM, sxData.SF3.AutoOut, VarLongSize,
-                                                                    "L_SF3Unit", UDBClient.DefColType.NUM, sxData.SF3.Unit, VarLongSize,
-                                                                    "L_SF3Min", UDBClient.DefColType.NUM, sxData.SF3.Min, VarLongSize,
-                                                                    "L_SF3Max", UDBClient.DefColType.NUM, sxData.SF3.Max, VarLongSize,
-                                                                    "L_SF3Rate", UDBClient.DefColType.NUM, sxData.SF3.Rate, VarLongSize,
+                                                                    "L_SF3Work", UDBClient.DefColType.COL_LONG, sxData.SF3.Work, VarLongSize,
+                                                                    "L_SF3Type", UDBClient.DefColType.COL_LONG, sxData.SF3.Type, VarLongSize,
+                                                                    "L_SF3Time1", UDBClient.DefColType.COL_LONG, sxData.SF3.Time1, VarLongSize,
+                                                                    "L_SF3Time2", UDBClient.DefColType.COL_LONG, sxData.SF3.Time2, VarLongSize,
+                                                                    "L_SF3Range", UDBClient.DefColType.COL_LONG, sxData.SF3.Range, VarLongSize,
+                                                                    "L_SF3AutoOut", UDBClient.DefColType.COL_LONG, sxData.SF3.AutoOut, VarLongSize,
+                                                                    "L_SF3Unit", UDBClient.DefColType.COL_LONG, sxData.SF3.Unit, VarLongSize,
+                                                                    "L_SF3Min", UDBClient.DefColType.COL_LONG, sxData.SF3.Min, VarLongSize,
+                                                                    "L_SF3Max", UDBClient.DefColType.COL_LONG, sxData.SF3.Max, VarLongSize,
+                                                                    "L_SF3Rate", UDBClient.DefColType.COL_LONG, sxData.SF3.Rate, VarLongSize,
                                    // 특별시간4
-                                                                    "L_SF4Work", UDBClient.DefColType.NUM, sxData.SF4.Work, VarLongSize,
-                                                                    "L_SF4Type", UDBClient.DefColType.NUM, sxData.SF4.Type, VarLongSize,
-                                                                    "L_SF4Time1", UDBClient.DefColType.NUM, sxData.SF4.Time1, VarLongSize,
-                                                                    "L_SF4Time2", UDBClient.DefColType.NUM, sxData.SF4.Time2, VarLongSize,
-                                                                    "L_SF4Range", UDBClient.DefColType.NUM, sxData.SF4.Range, VarLongSize,
-                                                                    "L_SF4AutoOut", UDBClient.DefColType.NUM, sxData.SF4.AutoOut, VarLongSize,
-                                                                    "L_SF4Unit", UDBClient.DefColType.NUM, sxData.SF4.Unit, VarLongSize,
-                                                                    "L_SF4Min", UDBClient.DefColType.NUM, sxData.SF4.Min, VarLongSize,
-                                                                    "L_SF4Max", UDBClient.DefColType.NUM, sxData.SF4.Max, VarLongSize,
-                                                                    "L_SF4Rate", UDBClient.DefColType.NUM, sxData.SF4.Rate, VarLongSize,
+                                                                    "L_SF4Work", UDBClient.DefColType.COL_LONG, sxData.SF4.Work, VarLongSize,
+                                                                    "L_SF4Type", UDBClient.DefColType.COL_LONG, sxData.SF4.Type, VarLongSize,
+                                                                    "L_SF4Time1", UDBClient.DefColType.COL_LONG, sxData.SF4.Time1, VarLongSize,
+                                                                    "L_SF4Time2", UDBClient.DefColType.COL_LONG, sxData.SF4.Time2, VarLongSize,
+                                                                    "L_SF4Range", UDBClient.DefColType.COL_LONG, sxData.SF4.Range, VarLongSize,
+                                                                    "L_SF4AutoOut", UDBClient.DefColType.COL_LONG, sxData.SF4.AutoOut, VarLongSize,
+                                                                    "L_SF4Unit", UDBClient.DefColType.COL_LONG, sxData.SF4.Unit, VarLongSize,
+                                                                    "L_SF4Min", UDBClient.DefColType.COL_LONG, sxData.SF4.Min, VarLongSize,
+                                                                    "L_SF4Max", UDBClient.DefColType.COL_LONG, sxData.SF4.Max, VarLongSize,
+                                                                    "L_SF4Rate", UDBClient.DefColType.COL_LONG, sxData.SF4.Rate, VarLongSize,
                                    // 특별시간5
-                                                                    "L_SF5Work", UDBClient.DefColType.NUM, sxData.SF5.Work, VarLongSize,
-                                                                    "L_SF5Type", UDBClient.DefColType.NUM, sxData.SF5.Type, VarLongSize,
-                                                                    "L_SF5Time1", UDBClient.DefColType.NUM, sxData.SF5.Time1, VarLongSize,
-                                                                    "L_SF5Time2", UDBClient.DefColType.NUM, sxData.SF5.Time2, VarLongSize,
-                                                                    "L_SF5Range", UDBClient.DefColType.NUM, sxData.SF5.Range, VarLongSize,
-                                                                    "L_SF5AutoOut", UDBClient.DefColType.NUM, sxData.SF5.AutoOut, VarLongSize,
-                                                                    "L_SF5Unit", UDBClient.DefColType.NUM, sxData.SF5.Unit, VarLongSize,
-                                                                    "L_SF5Min", UDBClient.DefColType.NUM, sxData.SF5.Min, VarLongSize,
-                                                                    "L_SF5Max", UDBClient.DefColType.NUM, sxData.SF5.Max, VarLongSize,
-                                                                    "L_SF5Rate", UDBClient.DefColType.NUM, sxData.SF5.Rate, VarLongSize
+                                                                    "L_SF5Work", UDBClient.DefColType.COL_LONG, sxData.SF5.Work, VarLongSize,
+                                                                    "L_SF5Type", UDBClient.DefColType.COL_LONG, sxData.SF5.Type, VarLongSize,
+                                                                    "L_SF5Time1", UDBClient.DefColType.COL_LONG, sxData.SF5.Time1, VarLongSize,
+                                                                    "L_SF5Time2", UDBClient.DefColType.COL_LONG, sxData.SF5.Time2, VarLongSize,
+                                                                    "L_SF5Range", UDBClient.DefColType.COL_LONG, sxData.SF5.Range, VarLongSize,
+                                                                    "L_SF5AutoOut", UDBClient.DefColType.COL_LONG, sxData.SF5.AutoOut, VarLongSize,
+                                                                    "L_SF5Unit", UDBClient.DefColType.COL_LONG, sxData.SF5.Unit, VarLongSize,
+                                                                    "L_SF5Min", UDBClient.DefColType.COL_LONG, sxData.SF5.Min, VarLongSize,
+                                                                    "L_SF5Max", UDBClient.DefColType.COL_LONG, sxData.SF5.Max, VarLongSize,
+                                                                    "L_SF5Rate", UDBClient.DefColType.COL_LONG, sxData.SF5.Rate, VarLongSize
                                                                     );
                 // A return value of 0 is the only one treated as success.
                 if (retVal == 0)
                 {
                     DBFunction df = new DBFunction();
-                    df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.L_LOGMNGT_CLIENT, LOG.L_LOGMNGT_CLIENT_NEW_WORKSHIFT, LOG.L_LOGMNGT_CLIENT_JOB_REG, ws.Code, "");
+                    df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SHIFTCONFIG, LOG.PROC_INSERT, ws.Code, "");
                     CodeName cn = new CodeName();
                     cn.Code = ws.Code;
                     cn.Name = ws.Name;
                     cn.ExInfo = sxData;
                     SystemConfig.WorkShiftInfo.Add(cn);
                     SocketFunction sf = new SocketFunction();
-                    sf.BroadcastClientModify(JOB.WORKSHIFT, JOB.ADD, ws.Code);
+                    sf.BroadcastClientModify(JOB.JOB_TNAWORKSHIFT, JOB.ADD, ws.Code);
                 }
                 else
                 {
@@ -710,8 +710,8 @@ namespace dravalix.presentation.view.work.wizard
             string code = m_finish.txtCode.Text;
             string name = m_finish.txtName.Text;
 
-            UDBClient.DefColType fix = UDBClient.DefColType.FIX;
-            UDBClient.DefColType num = UDBClient.DefColType.NUM;
+            UDBClient.DefColType fix = UDBClient.DefColType.COL_CHAR;
+            UDBClient.DefColType num = UDBClient.DefColType.COL_LONG;
 
             // The call lists 97 column groups, the same as the number passed. That is seven header
             // columns plus fifteen for each of the six WT/ST pairs (8 WT and 7 ST fields), so 7 +
@@ -719,11 +719,11 @@ namespace dravalix.presentation.view.work.wizard
             byte retVal = SocketManager.UDBClient.dbRecordWrite("tWorkType", 97,
                                                             "C_Code", fix, code, Common.GetLength(code),
                                                             "C_Name", fix, name, Common.GetLength(name),
-                                                            "C_BasicDay", UDBClient.DefColType.DEF, m_workinfo.WD.BasicDay, INTSIZE,
+                                                            "C_BasicDay", UDBClient.DefColType.COL_CHAR, m_workinfo.WD.BasicDay, INTSIZE,
                                                             "L_SpinCount", num, m_workinfo.WD.SpinCount, LONGSIZE,
                                                             "C_ShiftCode", fix, m_workinfo.WD.ShiftCode, sxLen,
-                                                            "C_HoliCode", UDBClient.DefColType.DEF, m_workinfo.WD.HoliCode, TINYSIZE,
-                                                            "C_HoliShift", UDBClient.DefColType.DEF, m_workinfo.WD.HoliShift, SHORTSIZE,
+                                                            "C_HoliCode", UDBClient.DefColType.COL_CHAR, m_workinfo.WD.HoliCode, TINYSIZE,
+                                                            "C_HoliShift", UDBClient.DefColType.COL_CHAR, m_workinfo.WD.HoliShift, SHORTSIZE,
                                                             "L_WT1Unit", num, m_workinfo.WD.WT1.Unit, LONGSIZE,
                                                             "L_WT1AddTime", num, m_workinfo.WD.WT1.AddTime, LONGSIZE,
                                                             "L_WT1AddCondi", num, m_workinfo.WD.WT1.AddCondi, LONGSIZE,
@@ -823,9 +823,9 @@ namespace dravalix.presentation.view.work.wizard
                 cn.ExInfo = m_workinfo.WD;
                 SystemConfig.WorkTypeInfo.Add(cn);
                 DBFunction df = new DBFunction();
-                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.L_LOGMNGT_CLIENT, LOG.L_LOGMNGT_CLIENT_NEW_WORKSHIFT, LOG.L_LOGMNGT_CLIENT_JOB_REG, m_finish.txtCode.Text, "");
+                df.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SHIFTCONFIG, LOG.PROC_INSERT, m_finish.txtCode.Text, "");
                 SocketFunction sf = new SocketFunction();
-                sf.BroadcastClientModify(JOB.WORKTYPE, JOB.ADD, m_finish.txtCode.Text);
+                sf.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.ADD, m_finish.txtCode.Text);
             }
             else
             {

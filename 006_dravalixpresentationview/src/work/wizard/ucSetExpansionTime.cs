@@ -22,14 +22,14 @@ namespace dravalix.presentation.view.work.wizard
         /// Each period has a pair of setters. Suffix 1 sits under lblStartTime (x 291) and suffix 2
         /// under lblEndTime (x 483), so 1 is the start and 2 is the end.
         /// </summary>
-        public dravalix.controls.ucTimeSet2 tsTimeBeforeShift1;
-        public dravalix.controls.ucTimeSet2 tsTimeBeforeShift2;
-        public dravalix.controls.ucTimeSet2 tsOvertime1;
-        public dravalix.controls.ucTimeSet2 tsOvertime2;
-        public dravalix.controls.ucTimeSet2 tsNightShift1;
-        public dravalix.controls.ucTimeSet2 tsNightShift2;
-        public dravalix.controls.ucTimeSet2 tsOffDay1;
-        public dravalix.controls.ucTimeSet2 tsOffDay2;
+        public dravalix.controls.ucTimeSet1 tsTimeBeforeShift1;
+        public dravalix.controls.ucTimeSet1 tsTimeBeforeShift2;
+        public dravalix.controls.ucTimeSet1 tsOvertime1;
+        public dravalix.controls.ucTimeSet1 tsOvertime2;
+        public dravalix.controls.ucTimeSet1 tsNightShift1;
+        public dravalix.controls.ucTimeSet1 tsNightShift2;
+        public dravalix.controls.ucTimeSet1 tsOffDay1;
+        public dravalix.controls.ucTimeSet1 tsOffDay2;
         private dravalix.controls.ucTimeLine timeLine;
         private dravalix.controls.PictureBoxEx lblEndTime;
         private dravalix.controls.PictureBoxEx lblStartTime;
@@ -156,14 +156,14 @@ namespace dravalix.presentation.view.work.wizard
             this.chkOvertime = new dravalix.controls.CheckBoxEx();
             this.chkNightShift = new dravalix.controls.CheckBoxEx();
             this.chkOffDay = new dravalix.controls.CheckBoxEx();
-            this.tsTimeBeforeShift1 = new dravalix.controls.ucTimeSet2();
-            this.tsTimeBeforeShift2 = new dravalix.controls.ucTimeSet2();
-            this.tsOvertime1 = new dravalix.controls.ucTimeSet2();
-            this.tsOvertime2 = new dravalix.controls.ucTimeSet2();
-            this.tsNightShift1 = new dravalix.controls.ucTimeSet2();
-            this.tsNightShift2 = new dravalix.controls.ucTimeSet2();
-            this.tsOffDay1 = new dravalix.controls.ucTimeSet2();
-            this.tsOffDay2 = new dravalix.controls.ucTimeSet2();
+            this.tsTimeBeforeShift1 = new dravalix.controls.ucTimeSet1();
+            this.tsTimeBeforeShift2 = new dravalix.controls.ucTimeSet1();
+            this.tsOvertime1 = new dravalix.controls.ucTimeSet1();
+            this.tsOvertime2 = new dravalix.controls.ucTimeSet1();
+            this.tsNightShift1 = new dravalix.controls.ucTimeSet1();
+            this.tsNightShift2 = new dravalix.controls.ucTimeSet1();
+            this.tsOffDay1 = new dravalix.controls.ucTimeSet1();
+            this.tsOffDay2 = new dravalix.controls.ucTimeSet1();
             this.timeLine = new dravalix.controls.ucTimeLine();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lblEndTime = new dravalix.controls.PictureBoxEx();

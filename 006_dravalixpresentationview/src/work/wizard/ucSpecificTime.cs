@@ -114,7 +114,7 @@ namespace dravalix.presentation.view.work.wizard
                                                         1,
                                                         conditional,
                                                                  new object[]{
-                                                                                 "C_Code", UDBClient.DefColType.CHAR, code, code.Length,
+                                                                                 "C_Code", UDBClient.DefColType.COL_CHAR, code, code.Length,
                                                                                     ret
                                                                              });
                 // A result of 0 records the code but does not end the search. The loop stops early
@@ -376,7 +376,7 @@ namespace dravalix.presentation.view.work.wizard
             // 
             // txtCode
             // 
-            this.txtCode.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.Number;
+            this.txtCode.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtCode.ExceptChar = null;
             this.txtCode.Location = new System.Drawing.Point(271, 13);
             this.txtCode.MaxLength = 2;

@@ -49,7 +49,7 @@ namespace dravalix.common
             m_hLogOff.ClientID = SystemConfig.CID;
             m_hLogOff.ExtraDataLen = (ushort)0;
             m_hLogOff.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hLogOff));
-            m_hLogOff.ExtraCheckSum = (ushort)0;
+            m_hLogOff.ExtraCheckSum = 0;
             SocketManager.Client.SendMessage(DataManager.StructToByte(m_hLogOff), false);
 
             DBFunction dBFunction = new DBFunction();
@@ -68,7 +68,7 @@ namespace dravalix.common
             m_hCmd.ClientID = 0;
             m_hCmd.ExtraDataLen = (ushort)0;
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
-            m_hCmd.ExtraCheckSum = (ushort)0;
+            m_hCmd.ExtraCheckSum = 0;
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(m_hCmd), false);
         }
@@ -80,7 +80,7 @@ namespace dravalix.common
             m_hCmd.ClientID = SystemConfig.CID;
             m_hCmd.ExtraDataLen = (ushort)0;
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
-            m_hCmd.ExtraCheckSum = (ushort)0;
+            m_hCmd.ExtraCheckSum = 0;
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(m_hCmd), false);
         }
@@ -120,7 +120,7 @@ namespace dravalix.common
             }
             t.ExtraDataLen = (ushort)0;
             t.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(t));
-            t.ExtraCheckSum = (ushort)0;
+            t.ExtraCheckSum = 0;
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(t), false);
             return true;
@@ -157,10 +157,23 @@ namespace dravalix.common
             }
             t.ExtraDataLen = (ushort)0;
             t.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(t));
-            t.ExtraCheckSum = (ushort)0;
+            t.ExtraCheckSum = 0;
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(t), false);
             return true;
+        }
+
+        /// <summary>
+        /// Broadcasts with no changed-property flags.
+        /// </summary>
+        public bool BroadcastClientModify(JOB jobClass, JOB jobType, object jobDest)
+        {
+            return BroadcastClientModify(jobClass, jobType, jobDest, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+        }
+
+        public bool BroadcastClientModify(JOB jobClass, JOB jobType, object jobDest, CHANGED_USERDATA_PROPERTY_1 up1)
+        {
+            return BroadcastClientModify(jobClass, jobType, jobDest, up1, new CHANGED_USERDATA_PROPERTY_2());
         }
 
         /// <summary>
@@ -196,7 +209,7 @@ namespace dravalix.common
             {
                 t.ExtraDataLen = (ushort)0;
                 t.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(t));
-                t.ExtraCheckSum = (ushort)0;
+                t.ExtraCheckSum = 0;
 
                 SocketManager.Client.SendMessage(DataManager.StructToByte(t), false);
             }
@@ -234,15 +247,15 @@ namespace dravalix.common
             }
             else if (opt == (int)DOOR_CONTROL.UNLOCK_CONTROL)
             {
-                log = LOG.TERMINAL_UNLOCK_CONTROL;
+                log = LOG.DETAIL_UNLOCK;
             }
             else if (opt == (int)DOOR_CONTROL.LOCK_CONTROL)
             {
-                log = LOG.TERMINAL_LOCK_CONTROL;
+                log = LOG.DETAIL_LOCK;
             }
             else
             {
-                log = LOG.SEND_OPENDOOR;
+                log = LOG.DETAIL_OPEN;
             }
 
             PACKET_HEADER t = new PACKET_HEADER();
@@ -266,8 +279,8 @@ namespace dravalix.common
 
             DBFunction dBFunction = new DBFunction();
             dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
-                LOG.TERMINAL_SEND_COMMAND, log,
-                LOG.TERMINAL_ID, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
+                LOG.SECTION_TERMINAL_CONTROL, log,
+                LOG.PROC_SEND, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "");
         }
 
         /// <summary>
@@ -281,7 +294,7 @@ namespace dravalix.common
             m_hCmd.ClientID = SystemConfig.CID;
             m_hCmd.ExtraDataLen = (ushort)0;
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
-            m_hCmd.ExtraCheckSum = (ushort)0;
+            m_hCmd.ExtraCheckSum = 0;
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(m_hCmd), false);
         }
@@ -304,7 +317,7 @@ namespace dravalix.common
             // The four bytes are ASCII '0', so ErrorCode reads "0000".
             m_hCmd.ErrorCode = new byte[4] { 0x30, 0x30, 0x30, 0x30 };
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
-            m_hCmd.ExtraCheckSum = (ushort)0;
+            m_hCmd.ExtraCheckSum = 0;
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(m_hCmd), false);
         }
@@ -324,7 +337,7 @@ namespace dravalix.common
             m_hCmd.Param3[3] = irisCount;
             m_hCmd.ErrorCode = new byte[4] { 0x30, 0x30, 0x30, 0x30 };
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
-            m_hCmd.ExtraCheckSum = (ushort)0;
+            m_hCmd.ExtraCheckSum = 0;
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(m_hCmd), false);
         }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using dravalix.socket;
-using dravalix.datamodel.SystemConfig;
+using static dravalix.datamodel.SystemConfig;
 using dravalix.datamodel;
 using dravalix.common;
 

@@ -587,7 +587,7 @@ namespace dravalix.presentation.popup
                         new object[] 
                                 {
                                     "L_UID",            //用户ID
-                                    UDBClient.DefColType.COL_INT32,
+                                    UDBClient.DefColType.COL_LONG,
                                     this.UID,
                                     dwCryptoType,
                                     "B_Picture",           //数据

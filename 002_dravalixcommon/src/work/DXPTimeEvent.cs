@@ -1,0 +1,55 @@
+namespace dravalix.common.work
+{
+    /// <summary>
+    /// Kinds of the time events that the attendance process sorts by minute (high word of an
+    /// event entry). ENTER to MOVE_RTN keep the punch modes (L_Mode) 1 to 5.
+    /// </summary>
+    public enum DXPTimeEvent : ushort
+    {
+        DXP_ENTER = 1,
+        DXP_LEAVE = 2,
+        DXP_OUT_RTN = 3,
+        DXP_MOVE_OUT = 4,
+        DXP_MOVE_RTN = 5,
+        DXP_LAST_OUT,
+        DXP_FIX1_IN,
+        DXP_FIX1_OUT,
+        DXP_FIX1_EXIT,
+        DXP_FIX2_IN,
+        DXP_FIX2_OUT,
+        DXP_FIX2_EXIT,
+        DXP_FIX3_IN,
+        DXP_FIX3_OUT,
+        DXP_FIX3_EXIT,
+        DXP_FIX4_IN,
+        DXP_FIX4_OUT,
+        DXP_FIX4_EXIT,
+        DXP_FIX5_IN,
+        DXP_FIX5_OUT,
+        DXP_FIX5_EXIT,
+        DXP_EXCEPT1_IN,
+        DXP_EXCEPT1_OUT,
+        DXP_EXCEPT2_IN,
+        DXP_EXCEPT2_OUT,
+        DXP_SHITF1_IN,
+        DXP_SHITF1_OUT,
+        DXP_SHITF2_IN,
+        DXP_SHITF2_OUT,
+        DXP_SHITF3_IN,
+        DXP_SHITF3_OUT,
+        DXP_SHITF4_IN,
+        DXP_SHITF4_OUT,
+        DXP_SHITF5_IN,
+        DXP_SHITF5_OUT,
+        DXP_SHIFT_IN,
+        DXP_SHIFT_OUT,
+        DXP_RANGE_IN,
+        DXP_RANGE_OUT,
+        DXP_RANGE1_IN,
+        DXP_RANGE1_OUT,
+        DXP_RANGE1_SHIFT_IN,
+        DXP_RANGE1_SHIFT_OUT,
+        DXP_RANGE_SHIFT1_IN,
+        DXP_RANGE_SHIFT1_OUT,
+    }
+}
