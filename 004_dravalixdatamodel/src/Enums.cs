@@ -3,9 +3,8 @@ namespace dravalix.datamodel
     /// <summary>
     /// What a change is about and what was done, sent to the other clients in Param1 (the kind,
     /// JOB_*) and Param2 (the action) of a BROADCAST_SYNCH_DATA header and kept in the terminal
-    /// download list; the screens also pass them to their own handlers. The actions ADD, MODIFY,
-    /// DELETE and BLACKLIST have the values of CommitButton's PRESS_ADD, PRESS_MODIFY,
-    /// PRESS_REMOVE and PRESS_BLACKLIST, which the receiving client compares Param2 with.
+    /// download list; the screens also pass them to their own handlers. The receiving client
+    /// (MainFm) compares Param2 with the actions ADD … USER_SYNCH_END.
     /// </summary>
     public enum JOB
     {
@@ -13,6 +12,10 @@ namespace dravalix.datamodel
         MODIFY = 2,
         DELETE = 3,
         BLACKLIST = 4,
+        PASSBACK = 5,
+        AUTO_MGN = 6,
+        USER_SYNCH_BEGIN = 7,
+        USER_SYNCH_END = 8,
 
         // Kinds a receiving client acts on (MainFm)
         JOB_PREF_BASE = 100,

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 
 using dravalix.datamodel;
 using dravalix.common;
-using dravalix.presentation.controls;
 using dravalix.common;
 
 namespace dravalix.presentation.view

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using dravalix.common;
 using dravalix.controls;
-using dravalix.presentation.cov;
 
 namespace dravalix.presentation.view
 {

@@ -5,10 +5,8 @@ using System.Text;
 using dravalix.common;
 using dravalix.common.converter;
 using dravalix.controls;
-using dravalix.presentation.view.control;
 using dravalix.datamodel;
 using dravalix.socket;
-using dravalix.socket.device;
 using dravalix.presentation.control;
 
 namespace dravalix.presentation.view

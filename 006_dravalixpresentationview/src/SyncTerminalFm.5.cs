@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
-using dravalix.presentation.Presenter;
 using dravalix.datamodel;
 using dravalix.socket;
 using dravalix.socket.client;

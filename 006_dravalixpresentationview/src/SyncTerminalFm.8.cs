@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using dravalix.presentation.util;
-using dravalix.presentation.entity;
 using dravalix.common;
 using dravalix.socket;
 

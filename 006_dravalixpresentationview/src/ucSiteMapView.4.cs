@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using dravalix.controls;
-using dravalix.presentation.controller;
 using System.Data.OleDb;
 
 namespace dravalix.presentation.view

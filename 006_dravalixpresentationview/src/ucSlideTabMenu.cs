@@ -3,14 +3,11 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
-using dravalix.presentation.view.live;
 using dravalix.datamodel;
 using dravalix.common;
 using dravalix.socket;
 using dravalix.presentation.view.work;
 using dravalix.presentation.view.meal;
-using dravalix.presentation.view.config;
-using dravalix.presentation.view.report;
 
 namespace dravalix.presentation.view
 {

@@ -9,7 +9,6 @@ using dravalix.common;
 using dravalix.controls.text;
 using dravalix.presentation.view;
 using dravalix.socket;
-using dravalix.controls.table;
 using dravalix.socket.client;
 
 namespace dravalix.presentation.view.access

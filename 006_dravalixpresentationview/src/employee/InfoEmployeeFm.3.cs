@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.controls;
 using dravalix.datamodel;
-using dravalix.presentation.view.configure;
 using dravalix.socket;
 
 namespace dravalix.presentation.view.employee

@@ -3,8 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using CCUBioBSPWrapper;
-using DMCameraWrapper;
 
 using dravalix.common;
 using dravalix.datamodel;

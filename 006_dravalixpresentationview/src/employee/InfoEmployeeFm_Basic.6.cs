@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.common.converter;
 using dravalix.common.crypto;
-using dravalix.constants;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.socket;

@@ -1,23 +1,13 @@
 using System.Windows.Forms;
 using System.Drawing;
-using DirectX.Capture;
 using DirectShowLib;
 using DirectShowLib.SBE;
 using System.IO.Ports;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.common;
-using dravalix.pubinterface;
 using dravalix.common;
-using Quanenix.Platform.DataAccess;
-using Quanenix.Platform.Framework.Facilitation;
-using Quanenix.Platform.ReferenceInterfaces.Enumerate;
-using Quanenix.Platform.ReferenceInterfaces.Interface;
-using RALTATRA.SDK.UCBioBSP;
-using dravalix.utils.common;
-using dravalix.utils;
 using XPExplorerBar;
-using dravalix.presentation.view.personnel;
 
 namespace dravalix.presentation.view.employee
 {

@@ -6,14 +6,11 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DirectShowCamCapture;
-using UNIONCOMM.SDK.BioFaceStationSearch;
 using UNIONCOMM.SDK.UCBioBSP;
 using dravalix.common;
 using dravalix.datamodel;
 using dravalix.datamodel.mobilekey;
 using dravalix.presentation.view;
-using dravalix.presentation.view.global;
 using dravalix.socket;
 using dravalix.socket.client;
 

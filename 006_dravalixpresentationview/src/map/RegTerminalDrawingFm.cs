@@ -4,7 +4,6 @@ using dravalix.datamodel;
 using dravalix.common;
 using dravalix.socket;
 using dravalix.socket.client;
-using dravalix.presentation.view.popup;
 
 namespace dravalix.presentation.view.map
 {

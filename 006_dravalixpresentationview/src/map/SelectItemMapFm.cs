@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.common;
-using dravalix.presentation.view.presentation;
 using dravalix.socket;
 using dravalix.socket.client;
 

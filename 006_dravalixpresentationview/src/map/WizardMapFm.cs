@@ -13,7 +13,6 @@ namespace dravalix.presentation.view.map
 
     using Microsoft.Win32;
 
-    using dravalix.presentation.view.main;
     using dravalix.presentation.Properties;
 
     /// <summary>

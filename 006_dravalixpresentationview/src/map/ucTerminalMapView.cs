@@ -10,7 +10,6 @@ using dravalix.datamodel;
 using dravalix.common;
 using System.Net.Sockets;
 using dravalix.common.converter;
-using dravalix.presentation.signal;
 using dravalix.presentation.view.map;
 
 

@@ -10,7 +10,6 @@ using dravalix.socket.client;
 using System.Xml.Serialization;
 using dravalix.controls;
 
-using dravalix.presentation.view.viewCommon;
 
 namespace dravalix.presentation.view.meal
 {

@@ -1,13 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using dravalix.presentation.Common;
 using dravalix.common;
 using dravalix.datamodel;
-using dravalix.presentation.dbdao;
-using dravalix.presentation.presenter;
-using dravalix.presentation.Common.Constants;
-using dravalix.presentation.Common.Data;
-using dravalix.presentation.View.Meals;
 using dravalix.presentation.view;
 namespace dravalix.presentation.view.meal
 {

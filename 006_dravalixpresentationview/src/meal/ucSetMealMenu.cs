@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Forms;
-using dravalix.presentation.Common;
 using dravalix.common;
 using dravalix.datamodel;
 using System.Drawing;
-using dravalix.presentation.Common.Constants;
-using dravalix.presentation.Common.Data;
 using System.Drawing.Imaging;
-using dravalix.presentation.dbdao;
-using dravalix.presentation.presenter;
 
 
 namespace dravalix.presentation.view.meal

@@ -17,7 +17,6 @@ using dravalix.socket;
 using dravalix.socket.client;
 
 using dravalix.presentation.popup;
-using dravalix.presentation.setup;
 
 namespace dravalix.presentation.view.monitor
 {

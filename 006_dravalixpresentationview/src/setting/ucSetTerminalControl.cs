@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.controls;
 using dravalix.datamodel;
-using dravalix.presentation.exception;
 using dravalix.socket;
 
 namespace dravalix.presentation.view.setting

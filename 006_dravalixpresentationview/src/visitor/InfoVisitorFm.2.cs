@@ -14,7 +14,6 @@ namespace dravalix.presentation.view.visitor
     using dravalix.presentation;
     using dravalix.socket;
     using dravalix.socket.client;
-	using dravalix.presentation.view.controller;
     using UNIONCOMM.SDK.UCBioBSP;
     using MLUnique = dravalix.datamodel.MultiLanUnique;
 

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Drawing;
 
-using dravalix.presentation.ctrl;
 using dravalix.datamodel;
 using dravalix.common;
 using dravalix.controls;

@@ -1,4 +1,3 @@
-using Encoder;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO.Ports;
@@ -7,13 +6,7 @@ using dravalix.common;
 using dravalix.common;
 using dravalix.common;
 using dravalix.controls;
-using dravalix.presentation.control.module;
-using dravalix.presentation.model.attend;
-using dravalix.presentation.model.device;
-using dravalix.presentation.model.visitor;
-using dravalix.presentation.module;
 using dravalix.socket;
-using dravalix.ucbiosdk;
 
 namespace dravalix.presentation.view.visitor
 {

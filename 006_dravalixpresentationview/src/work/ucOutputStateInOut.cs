@@ -11,7 +11,6 @@ using dravalix.common.work;
 using dravalix.datamodel;
 using dravalix.socket;
 using dravalix.socket.client;
-using dravalix.socket.util;
 
 using DirectShowLib;
 

@@ -226,7 +226,7 @@ namespace dravalix.presentation
 
                     filter.strClientID = string.Format("By {0}:{1}", MultiLanguage.GetText(MultiLanUnique.LANG__4310), e.PacketHeader.ClientID.ToString().PadLeft(4, '0'));
 
-                    // Param1 says which table changed, Param2 holds the CommitButton action and
+                    // Param1 says which table changed, Param2 holds the JOB action and
                     // Param3 or the extra data holds the key.
                     JOB job = (JOB)e.PacketHeader.Param1;
 
@@ -325,7 +325,7 @@ namespace dravalix.presentation
 
                                 DBFunction DBFunc = new DBFunction();
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     SystemConfig.BranchInfo = DBFunc.GetCodeNameList(DBTable.cOffice, "");
 
@@ -334,7 +334,7 @@ namespace dravalix.presentation
                                         AddCustomFilter(new FilterData[] { filter });
                                     });
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.BranchInfo = DBFunc.GetCodeNameList(DBTable.cOffice, "");
 
@@ -343,7 +343,7 @@ namespace dravalix.presentation
                                         AddCustomFilter(new FilterData[] { filter });
                                     });
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     // Removal takes the key out of the cache without a database
                                     // read; add and modify reload the full list.
@@ -370,7 +370,7 @@ namespace dravalix.presentation
 
                                 DBFunction DBFunc = new DBFunction();
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     SystemConfig.DepartmentInfo = DBFunc.GetCodeNameList(DBTable.cPost, "");
 
@@ -379,7 +379,7 @@ namespace dravalix.presentation
                                         AddCustomFilter(new FilterData[] { filter });
                                     });
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.DepartmentInfo = DBFunc.GetCodeNameList(DBTable.cPost, "");
 
@@ -388,7 +388,7 @@ namespace dravalix.presentation
                                         AddCustomFilter(new FilterData[] { filter });
                                     });
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.DepartmentInfo.Remove(strCode);
 
@@ -413,7 +413,7 @@ namespace dravalix.presentation
 
                                 DBFunction DBFunc = new DBFunction();
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     SystemConfig.StaffInfo = DBFunc.GetCodeNameList(DBTable.cStaff, "");
 
@@ -422,7 +422,7 @@ namespace dravalix.presentation
                                         AddCustomFilter(new FilterData[] { filter });
                                     });
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.StaffInfo = DBFunc.GetCodeNameList(DBTable.cStaff, "");
 
@@ -431,7 +431,7 @@ namespace dravalix.presentation
                                         AddCustomFilter(new FilterData[] { filter });
                                     });
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.StaffInfo.Remove(strCode);
 
@@ -500,7 +500,7 @@ namespace dravalix.presentation
                                 DBFunction DBFunc = new DBFunction();
                                 CodeName shift = DBFunc.GetWorkShift(strCode);
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     // The record is read from the database before the action test,
                                     // so add and modify store the current row.
@@ -511,7 +511,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__125)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.WorkShiftInfo.Update(shift);
 
@@ -520,7 +520,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__5220)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.WorkShiftInfo.Remove(strCode);
 
@@ -548,7 +548,7 @@ namespace dravalix.presentation
                                 DBFunction DBFunc = new DBFunction();
                                 CodeName type = DBFunc.GetWorkType(strCode);
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     SystemConfig.WorkTypeInfo.Add(type);
 
@@ -557,7 +557,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__125)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.WorkTypeInfo.Update(type);
 
@@ -566,7 +566,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__5220)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.WorkTypeInfo.Remove(strCode);
 
@@ -594,7 +594,7 @@ namespace dravalix.presentation
                                 DBFunction DBFunc = new DBFunction();
                                 CodeName money = DBFunc.GetWorkMoney(strCode);
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     SystemConfig.WorkMoneyInfo.Add(money);
 
@@ -603,7 +603,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__125)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.WorkMoneyInfo.Update(money);
 
@@ -612,7 +612,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__5220)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.WorkMoneyInfo.Remove(strCode);
 
@@ -640,7 +640,7 @@ namespace dravalix.presentation
                                 DBFunction DBFunc = new DBFunction();
                                 MealType meal = DBFunc.GetMealType(strCode);
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     SystemConfig.MealTypeInfo.Add(meal);
 
@@ -649,7 +649,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__125)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.MealTypeInfo.Update(meal);
 
@@ -658,7 +658,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__5220)
                                         , strCode);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.MealTypeInfo.Remove(strCode);
 
@@ -696,7 +696,7 @@ namespace dravalix.presentation
                                 // little-endian Int32.
                                 var nTID = BitConverter.ToInt32(ph.Param3, 0);
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     // Removal needs no database read and is not scope-checked, so
                                     // a deleted terminal leaves the cache whatever the operator's
@@ -733,7 +733,7 @@ namespace dravalix.presentation
                                         return;
                                     }
                                     //////////////////////////////////////////////////////////////////////
-                                    if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                    if (ph.Param2 == (int)JOB.ADD)
                                     {
                                         SystemConfig.TerminalInfo.Add(terminal);
                                         // The list is sorted after each add so the terminal panel
@@ -758,7 +758,7 @@ namespace dravalix.presentation
                                             , MultiLanguage.GetText(MultiLanUnique.LANG__125)
                                             , nTID);
                                     }
-                                    else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                    else if (ph.Param2 == (int)JOB.MODIFY)
                                     {
                                         SystemConfig.TerminalInfo.Update(terminal);
 
@@ -784,7 +784,7 @@ namespace dravalix.presentation
 
                                 // A passback change touches only the cached user's status text,
                                 // with no database read and no event line.
-                                if (ph.Param2 == (int)CommitButton.PRESS_PASSBACK)
+                                if (ph.Param2 == (int)JOB.PASSBACK)
                                 {
                                     // An empty passback notice is ignored so a status is never
                                     // cleared by a zero-length packet.
@@ -800,7 +800,7 @@ namespace dravalix.presentation
                                     break;
                                 }
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.UserInfo.Remove(nUid);
                                     SystemConfig.EmployeeInfo.Remove(nUid);
@@ -852,7 +852,7 @@ namespace dravalix.presentation
                                         }
                                     }
 
-                                    if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                    if (ph.Param2 == (int)JOB.ADD)
                                     {
                                         SystemConfig.UserInfo.Add(user);
                                         SystemConfig.EmployeeInfo.Add(employee);
@@ -863,7 +863,7 @@ namespace dravalix.presentation
                                             , MultiLanguage.GetText(MultiLanUnique.LANG__125)
                                             , nUid);
                                     }
-                                    else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                    else if (ph.Param2 == (int)JOB.MODIFY)
                                     {
                                         SystemConfig.UserInfo.Update(user);
                                         SystemConfig.EmployeeInfo.Update(employee);
@@ -874,7 +874,7 @@ namespace dravalix.presentation
                                             , MultiLanguage.GetText(MultiLanUnique.LANG__5220)
                                             , nUid);
                                     }
-                                    else if (ph.Param2 == (int)CommitButton.PRESS_BLACKLIST)
+                                    else if (ph.Param2 == (int)JOB.BLACKLIST)
                                     {
                                         // Only the user cache is marked; the employee record is
                                         // left as it is.
@@ -888,13 +888,13 @@ namespace dravalix.presentation
                                             , MultiLanguage.GetText(MultiLanUnique.LANG__13390)
                                             , nUid);
                                     }
-                                    else if (ph.Param2 == (int)CommitButton.PRESS_USER_SYNCH_BEGIN)
+                                    else if (ph.Param2 == (int)JOB.USER_SYNCH_BEGIN)
                                     {
                                         // Starting a batch zeroes the counter, so changes before
                                         // it do not count toward the end check.
                                         m_nSynchCount = 0; // reset
                                     }
-                                    else if (ph.Param2 == (int)CommitButton.PRESS_USER_SYNCH_END)
+                                    else if (ph.Param2 == (int)JOB.USER_SYNCH_END)
                                     {
                                         // At SYNCH_END the server puts the expected count in the
                                         // user-ID field, so a match means every change in the
@@ -911,7 +911,7 @@ namespace dravalix.presentation
                                             filter.str = MultiLanguage.GetText(MultiLanUnique.LANG__11009);
                                         }
                                     }
-                                    else if (ph.Param2 == (int)CommitButton.PRESS_AUTO_MGN)
+                                    else if (ph.Param2 == (int)JOB.AUTO_MGN)
                                     {
                                         // The auto list entry uses the employee's office; the
                                         // visitor branch passes the visitor's office.
@@ -947,7 +947,7 @@ namespace dravalix.presentation
                             {
                                 var nUid = BitConverter.ToInt32(ph.Param3, 0);
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_PASSBACK)
+                                if (ph.Param2 == (int)JOB.PASSBACK)
                                 {
                                     if (ph.ExtraDataLen <= 0)
                                         break;
@@ -977,7 +977,7 @@ namespace dravalix.presentation
                                         return;
                                 }
 
-                                if (ph.Param2 == (int)CommitButton.PRESS_ADD)
+                                if (ph.Param2 == (int)JOB.ADD)
                                 {
                                     SystemConfig.UserInfo.Add(user);
                                     SystemConfig.VisitorInfo.Add(visitor);
@@ -988,7 +988,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__125)
                                         , nUid);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_MODIFY)
+                                else if (ph.Param2 == (int)JOB.MODIFY)
                                 {
                                     SystemConfig.UserInfo.Update(user);
                                     SystemConfig.VisitorInfo.Update(visitor);
@@ -999,7 +999,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__5220)
                                         , nUid);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_REMOVE)
+                                else if (ph.Param2 == (int)JOB.DELETE)
                                 {
                                     SystemConfig.UserInfo.Remove(nUid);
                                     SystemConfig.VisitorInfo.Remove(nUid);
@@ -1010,7 +1010,7 @@ namespace dravalix.presentation
                                         , MultiLanguage.GetText(MultiLanUnique.LANG__3065)
                                         , nUid);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_BLACKLIST)
+                                else if (ph.Param2 == (int)JOB.BLACKLIST)
                                 {
                                     user.Blacklist = 1;
 
@@ -1021,7 +1021,7 @@ namespace dravalix.presentation
                                     // the other lines.
                                     filter.str = string.Format("Blacklist visitor:{0}", nUid);
                                 }
-                                else if (ph.Param2 == (int)CommitButton.PRESS_AUTO_MGN)
+                                else if (ph.Param2 == (int)JOB.AUTO_MGN)
                                 {
                                     DBFunc.InsertAutoDownList(JOB.JOB_USER, JOB.JOB_VISITOR, nUid, user.AccessGroup, visitor.Office);
 

@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using dravalix.common;
+using dravalix.datamodel;
+using dravalix.presentation.view.menu;
+using dravalix.socket;
+using dravalix.socket.client;
+using Xunit;
+
+namespace Dravalix.Tests
+{
+    /// <summary>
+    /// The menu screens against the database that scripts/test.sh starts (UDB stand-in and MariaDB
+    /// with db/schema.sql): the CSV user import, the authentication log export and the
+    /// organisation codes, each through the screen's own handlers. File dialogs and message boxes
+    /// are answered as a user would.
+    /// </summary>
+    public class MenuTests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly string startup = Path.Combine(Path.GetTempPath(), "dravalix-menu-tests");
+
+        public MenuTests()
+        {
+            Directory.CreateDirectory(Path.Combine(startup, "log"));
+            Directory.CreateDirectory(Path.Combine(startup, "config"));
+            Global.StartupPath = startup;
+            Global.MainFormSize = new Size(1000, 700);
+            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig { LogLevel = "INFO", FontName = "Tahoma", FontSize = 9, Encoding = Encoding.UTF8.EncodingName, SearchLstMaxCnt = 1000 } };
+
+            SocketManager.UDBClient = new UDBClient("MenuTests");
+            string version = "", source = "";
+            int port = int.Parse(Environment.GetEnvironmentVariable("UDB_PORT") ?? "9872");
+            Assert.Equal(0, SocketManager.UDBClient.svrConnect("127.0.0.1", port, ref version));
+            Assert.Equal(0, SocketManager.UDBClient.dbGetsource("dravalix", "dravalix", "dravalix", ref source));
+            Assert.Equal(0, SocketManager.UDBClient.dbConnect("dravalix", "dravalix", "dravalix"));
+            // The main server is not needed: a link that is not connected drops the broadcasts.
+            SocketManager.Client = new ClientManager(SocketType.AsyncSocket);
+
+            DBFunction dbFunc = new DBFunction();
+            SystemConfig.ServerConfig = dbFunc.GetServerConfig();
+            SystemConfig.LogonInfo = new LogonInfo();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        private static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, Private).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        private static string ReadText(string table, string column, string where)
+        {
+            byte[] data = new byte[256], length = new byte[4];
+            if (SocketManager.UDBClient.dbRecordRead(table, 1, where, column, UDBClient.DefColType.COL_VCHAR, data, data.Length, length) != 0)
+                return null;
+            return Common.GetString(data, 0, BitConverter.ToInt32(length, 0));
+        }
+
+        /// <summary>
+        /// While it lives, the next file dialog is answered with a path and every message box with
+        /// its first button; the texts of the message boxes are kept.
+        /// </summary>
+        private sealed class Dialogs : IDisposable
+        {
+            private readonly Timer timer = new Timer { Interval = 100 };
+            public readonly List<string> Messages = new List<string>();
+
+            public Dialogs(string file)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            Messages.Add((string)form.GetType().GetField("msgbox_text", Private).GetValue(form));
+                            form.DialogResult = DialogResult.OK;
+                        }
+                        else if (form.GetType().Name == "DialogForm" && file != null)
+                        {
+                            FileDialog dialog = (FileDialog)form.GetType().GetField("owner", Private).GetValue(form);
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                            file = null;
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ImportUserReadsTheCsvColumnsOfItsFormatAndSavesNewUsersOnly()
+        {
+            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID in (9101, 9102)");
+            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID in (9101, 9102)");
+            // The columns: user ID, name, unique ID and branch (TNU 1 to 4).
+            File.WriteAllText(Path.Combine(startup, "config", "UserCSVFormat.dat"), "1,2,3,4");
+            string csv = Path.Combine(startup, "users.csv");
+            File.WriteAllLines(csv, new[] { "ID,Name,Unique,Branch", "9101,Kim Minsu,E9101,0001 : Head office", "9102,Lee Jiwon,E9102,****" });
+
+            ImportUserFm form = new ImportUserFm();
+            ListView lsvUser = Field<ListView>(form, "lsvUser");
+            using (new Dialogs(csv))
+                Click(form, "btnGetFile_Click");
+
+            // The header line is skipped; the No. cell leads each row.
+            Assert.Equal(2, lsvUser.Items.Count);
+            Assert.Equal("Kim Minsu", lsvUser.Items[0].SubItems[2].Text);
+            Assert.True(lsvUser.Items[1].Checked);
+
+            Click(form, "btnSave_Click");
+            Assert.Equal("Kim Minsu", ReadText("tUser", "C_Name", "where L_ID = 9101"));
+            Assert.Equal("E9102", ReadText("tUser", "C_Unique", "where L_ID = 9102"));
+            // Only the code before ':' is kept.
+            Assert.Equal("0001", ReadText("tEmploye", "C_Office", "where L_UID = 9101"));
+            Assert.False(lsvUser.Items[0].Checked);
+
+            // A user ID already on record is marked and not written again.
+            lsvUser.Items[0].Checked = true;
+            lsvUser.Items[0].SubItems[2].Text = "Someone else";
+            Click(form, "btnSave_Click");
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.IDS_0030_0282), lsvUser.Items[0].SubItems[5].Text);
+            Assert.Equal("Kim Minsu", ReadText("tUser", "C_Name", "where L_ID = 9101"));
+        }
+
+        private static void AddLog(string date, int uid, string name, int result)
+        {
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tEnter", 8,
+                "C_Date", UDBClient.DefColType.COL_CHAR, date, 8,
+                "C_Time", UDBClient.DefColType.COL_CHAR, "093000", 6,
+                "L_TID", UDBClient.DefColType.COL_LONG, 3, 4,
+                "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                "C_Name", UDBClient.DefColType.COL_VCHAR, name, Common.GetLength(name),
+                "C_Office", UDBClient.DefColType.COL_VCHAR, "0001", 4,
+                "L_Mode", UDBClient.DefColType.COL_LONG, 1, 4,
+                "L_Result", UDBClient.DefColType.COL_LONG, result, 4));
+        }
+
+        private string Export(string file, int result)
+        {
+            ExportAthenLogFm form = new ExportAthenLogFm();
+            form.InitControlText();
+            Field<DateTimePicker>(form, "dtpStart").Value = new DateTime(2021, 3, 1);
+            Field<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2021, 3, 31);
+            Field<ComboBox>(form, "cbbResult").SelectedIndex = result;
+            File.Delete(file);
+            using (new Dialogs(file))
+                Click(form, "btnCreate_Click");
+            return Field<Label>(form, "lblStatus").Text;
+        }
+
+        [Fact]
+        public void ExportAuthLogWritesTheRecordsOfThePeriodAndResult()
+        {
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '2021%'");
+            AddLog("20210305", 11, "Park", 0);
+            AddLog("20210306", 12, "Choi", 5);
+            AddLog("20210410", 13, "Out of range", 0);
+
+            // dat: the count, 184-byte records, then the byte sum of both.
+            string dat = Path.Combine(startup, "log_export.dat");
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.MLU_Complete), Export(dat, 0));
+            byte[] bytes = File.ReadAllBytes(dat);
+            Assert.Equal(4 + 2 * 184 + 1, bytes.Length);
+            Assert.Equal(2, BitConverter.ToInt32(bytes, 0));
+            Assert.Equal((byte)bytes.Take(bytes.Length - 1).Sum(b => b), bytes[bytes.Length - 1]);
+            string[] dates = { Encoding.ASCII.GetString(bytes, 4, 8), Encoding.ASCII.GetString(bytes, 4 + 184, 8) };
+            Assert.Contains("20210305", dates);
+            Assert.Contains("20210306", dates);
+
+            // xml, successes only.
+            string xml = Path.Combine(startup, "log_export.xml");
+            Export(xml, 1);
+            AthenticationLogs logs = (AthenticationLogs)dravalix.common.converter.XmlManager.XMLDeserialize(xml, typeof(AthenticationLogs));
+            Assert.Single(logs);
+            Assert.Equal("Park", logs[0].Name);
+            Assert.Equal(11, logs[0].UID);
+        }
+
+        [Fact]
+        public void ExportAuthLogRefusesAPeriodOfMoreThanHundredDays()
+        {
+            ExportAthenLogFm form = new ExportAthenLogFm();
+            form.InitControlText();
+            Field<DateTimePicker>(form, "dtpStart").Value = new DateTime(2021, 1, 1);
+            Field<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2021, 4, 11);
+            using (Dialogs dialogs = new Dialogs(null))
+            {
+                Click(form, "btnCreate_Click");
+                Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MLU_OverLime) }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
+        public void BranchCodeIsSavedReadBackAndRenamed()
+        {
+            SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code = 'T91'");
+            ucRegBranch branch = new ucRegBranch();
+            Field<TextBox>(branch, "txtCode").Text = "T91";
+            Field<TextBox>(branch, "txtName").Text = "Test branch";
+            Click(branch, "btnAdd_Click");
+
+            CodeNames offices = new DBFunction().GetCodeNameList(DBTable.cOffice, "");
+            Assert.Equal("Test branch", offices.GetCodeName("T91").Name);
+            Assert.True(SystemConfig.BranchInfo.Contains("T91"));
+
+            // Modify asks first; the name is rewritten under the same code.
+            Field<TextBox>(branch, "txtCode").Text = "T91";
+            Field<TextBox>(branch, "txtName").Text = "Renamed branch";
+            using (new Dialogs(null))
+                Click(branch, "btnModify_Click");
+            Assert.Equal("Renamed branch", new DBFunction().GetCodeNameList(DBTable.cOffice, "").GetCodeName("T91").Name);
+        }
+
+        [Fact]
+        public void DeletingABranchMovesItsEmployeesToTheDefaultCode()
+        {
+            SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code = 'T92'");
+            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID = 9201");
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tEmploye", 2,
+                "L_UID", UDBClient.DefColType.COL_LONG, 9201, 4,
+                "C_Office", UDBClient.DefColType.COL_VCHAR, "T92", 3));
+            ucRegBranch branch = new ucRegBranch();
+            Field<TextBox>(branch, "txtCode").Text = "T92";
+            Field<TextBox>(branch, "txtName").Text = "Closing branch";
+            Click(branch, "btnAdd_Click");
+
+            Field<TextBox>(branch, "txtCode").Text = "T92";
+            using (new Dialogs(null))
+                Click(branch, "btnDelete_Click");
+
+            Assert.Null(new DBFunction().GetCodeNameList(DBTable.cOffice, "").GetCodeName("T92"));
+            Assert.Equal("****", ReadText("tEmploye", "C_Office", "where L_UID = 9201"));
+        }
+
+        [Fact]
+        public void DefaultAndDuplicateCodesAreRefused()
+        {
+            SocketManager.UDBClient.dbRecordDelete("cStaff", "where c_code = 'T93'");
+            ucRegPosition position = new ucRegPosition();
+            Field<TextBox>(position, "txtCode").Text = "T93";
+            Field<TextBox>(position, "txtName").Text = "Manager";
+            Click(position, "btnAdd_Click");
+            Assert.Equal("Manager", new DBFunction().GetCodeNameList(DBTable.cStaff, "").GetCodeName("T93").Name);
+
+            using (Dialogs dialogs = new Dialogs(null))
+            {
+                Field<TextBox>(position, "txtCode").Text = "T93";
+                Field<TextBox>(position, "txtName").Text = "Another";
+                Click(position, "btnAdd_Click");
+                Field<TextBox>(position, "txtCode").Text = "****";
+                Click(position, "btnAdd_Click");
+                Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique._6115), MultiLanguage.GetText(MultiLanUnique._6700) }, dialogs.Messages);
+            }
+            Assert.Equal("Manager", new DBFunction().GetCodeNameList(DBTable.cStaff, "").GetCodeName("T93").Name);
+        }
+    }
+}

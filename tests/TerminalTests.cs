@@ -1,0 +1,344 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using dravalix.common;
+using dravalix.common.converter;
+using dravalix.controls;
+using dravalix.datamodel;
+using dravalix.presentation.view.terminal;
+using dravalix.socket;
+using dravalix.socket.client;
+using Xunit;
+
+namespace Dravalix.Tests
+{
+    /// <summary>
+    /// The terminal screens against the stand-ins that scripts/test.sh starts (UDB server with
+    /// MariaDB, main server with no terminal connected): a terminal registered, modified and
+    /// deleted through the program's own form and DBFunction, and the option packets the option
+    /// dialogs send and read. Message boxes are answered as a user would.
+    /// </summary>
+    public class TerminalTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly ClientManager client;
+
+        public TerminalTests()
+        {
+            string startup = Path.Combine(Path.GetTempPath(), "dravalix-terminal-tests");
+            Directory.CreateDirectory(Path.Combine(startup, "log"));
+            Global.StartupPath = startup;
+            Global.MainFormSize = new Size(1000, 700);
+            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig { LogLevel = "INFO", FontName = "Tahoma", FontSize = 9, Encoding = Encoding.UTF8.EncodingName } };
+
+            SocketManager.UDBClient = new UDBClient("TerminalTests");
+            string version = "", source = "";
+            Assert.Equal(0, SocketManager.UDBClient.svrConnect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("UDB_PORT") ?? "9872"), ref version));
+            Assert.Equal(0, SocketManager.UDBClient.dbGetsource("dravalix", "dravalix", "dravalix", ref source));
+            Assert.Equal(0, SocketManager.UDBClient.dbConnect("dravalix", "dravalix", "dravalix"));
+            client = new ClientManager(SocketType.AsyncSocket);
+            Assert.True(client.Connect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("SVR_PORT") ?? "9871")));
+            SocketManager.Client = client;
+
+            DBFunction db = new DBFunction();
+            SystemConfig.ServerConfig = db.GetServerConfig();
+            SystemConfig.LogonInfo = new LogonInfo { uid = 1, cOffice = "****", auth = new AuthorityItem { mgrScope = 2 } };
+            SystemConfig.BranchInfo = db.GetCodeNameList(DBTable.cOffice, "");
+            SystemConfig.AntiPassbackInfo = db.GetAntiPassbackList();
+            SystemConfig.AuthorityInfo = db.GetCodeNameList(DBTable.cAuthority, "");
+            SystemConfig.UserInfo = new Users(1);
+            SystemConfig.EmployeeInfo = new Employees(1);
+            SystemConfig.m_mapDVRInfo = new Dictionary<int, DvrInfo>();
+            SystemConfig.TerminalInfo = db.GetTerminals();
+        }
+
+        public void Dispose()
+        {
+            client.Close();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        private static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, Private, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Pumps the form's messages until the condition holds (the server's replies arrive on the
+        /// socket's thread), for at most five seconds.
+        /// </summary>
+        private static bool WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// Runs the action with each message box answered OK as it opens; returns their texts.
+        /// </summary>
+        private static List<string> Answering(Action action)
+        {
+            var messages = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            messages.Add((string)form.GetType().GetField("msgbox_text", Private).GetValue(form));
+                            form.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        private static int Count(string table, string where)
+        {
+            int count = 0;
+            Assert.Equal(0, SocketManager.UDBClient.dbGetRecordCount(table, where, ref count));
+            return count;
+        }
+
+        /// <summary>
+        /// Registers a terminal through InfoTerminalFm_Basic as a user would: the form takes the ID
+        /// the server offers, the reader names come back from SetReaderNameFm's OK.
+        /// </summary>
+        private static int Register(string name, string place)
+        {
+            InfoTerminalFm_Basic form = new InfoTerminalFm_Basic(JOB.ADD);
+            form.Show();
+            TextBox txtID = Field<TextBox>(form, "txtID");
+            Assert.True(WaitFor(() => txtID.Text.Length > 0), "the server's blank ID");
+            int tid = Convert.ToInt32(txtID.Text);
+
+            Field<TextBox>(form, "txtName").Text = name;
+            Field<TextBox>(form, "txtLocation").Text = place;
+            Field<CheckBoxEx>(form, "chkWork").Checked = true;
+            SetReaderNameFm readers = new SetReaderNameFm();
+            readers.onUpdate += (type, r, w) => Call(form, "itf_onUpdate", type, r, w);
+            Field<TextBox>(readers, "txtReader0").Text = "Front door";
+            Field<TextBox>(readers, "txtWiegand4").Text = "Garage";
+            Call(readers, "btnOk_Click", readers, EventArgs.Empty);
+
+            List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.REGIST_DONE) }, messages);
+            form.Close();
+            return tid;
+        }
+
+        [Fact]
+        public void ARegisteredTerminalIsSavedWithItsReaderNamesAndListed()
+        {
+            int tid = Register("Gate A", "Lobby");
+
+            Terminal t = new DBFunction().GetTerminal(tid);
+            Assert.Equal("Gate A", t.Name);
+            Assert.Equal("Lobby", t.Place);
+            Assert.Equal(1, t.FnWork);
+            Assert.Equal("****", t.Office);
+            Assert.Equal((int)TerminalType.NORMAL, t.Type);
+            Assert.Equal("Front door", t.ReaderName[0]);
+            Assert.Equal("Garage", t.WiegandName[3]);
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), t.RegDate.Substring(0, 8));
+            Assert.Equal("Gate A", SystemConfig.TerminalInfo.GetTerminal(tid).Name);
+
+            // The same ID a second time is refused by the database and nothing changes.
+            InfoTerminalFm_Basic again = new InfoTerminalFm_Basic(JOB.ADD);
+            again.Show();
+            TextBox txtID = Field<TextBox>(again, "txtID");
+            WaitFor(() => txtID.Text.Length > 0);
+            txtID.Text = tid.ToString();
+            Field<TextBox>(again, "txtName").Text = "Gate B";
+            List<string> messages = Answering(() => Call(again, "btnProcess_Click", again, EventArgs.Empty));
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.EXISTING_TID), messages[0]);
+            Assert.Equal("Gate A", new DBFunction().GetTerminal(tid).Name);
+            again.Close();
+        }
+
+        [Fact]
+        public void AModifiedTerminalIsReadBackWithItsChanges()
+        {
+            int tid = Register("Gate C", "Hall");
+
+            InfoTerminalFm_Basic form = new InfoTerminalFm_Basic(JOB.MODIFY) { TID = tid };
+            int updated = 0;
+            form.onUpdate += (job, id) => updated = id;
+            form.Show();
+            Assert.Equal("Gate C", Field<TextBox>(form, "txtName").Text);
+            Field<TextBox>(form, "txtName").Text = "Gate C2";
+            Field<TextBox>(form, "txtRemark").Text = "Side entrance";
+            Field<ComboBoxEx>(form, "cbbRemoteCtrl").SelectedIndex = 1;
+            List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MODIFY_DONE) }, messages);
+            Assert.Equal(tid, updated);
+            Terminal t = new DBFunction().GetTerminal(tid);
+            Assert.Equal("Gate C2", t.Name);
+            Assert.Equal("Side entrance", t.Remark);
+            Assert.Equal(1, t.RemoteCtrl);
+            Assert.Equal("Hall", t.Place);
+            Assert.Equal("Front door", t.ReaderName[0]);
+        }
+
+        [Fact]
+        public void ADeletedTerminalLeavesNoRecordBehind()
+        {
+            int tid = Register("Gate D", "Yard");
+            Assert.Equal(1, Count("iACUInfo", "where L_TID = " + tid));
+
+            Assert.True(new DBFunction().DBDeleteTerminal(tid));
+
+            Assert.Null(new DBFunction().GetTerminal(tid));
+            Assert.Equal(0, Count("iACUInfo", "where L_TID = " + tid));
+            Assert.Equal(0, Count("tTerminal", "where L_ID = " + tid));
+        }
+
+        [Fact]
+        public void AnOptionReadOfAnOfflineTerminalShowsTheServersAnswer()
+        {
+            int tid = Register("Gate E", "Dock");
+            SetTerminalOptionFm form = new SetTerminalOptionFm { m_selectTerminal = tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0') };
+            form.Show();
+            Label lblMsg = Field<Label>(form, "lblMsg");
+
+            // Selecting the terminal reads its options; the server answers 1010, not connected.
+            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
+            Assert.True(WaitFor(() => lblMsg.Text == answer), lblMsg.Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void AConfigReplyFillsTheOptionTabsWithWhatAWriteCarries()
+        {
+            SetTerminalOptionFm writer = new SetTerminalOptionFm();
+            writer.InitData();
+            var network = Field<ucTerminalOption_Network>(writer, "m_network");
+            var general = Field<ucTerminalOption_General>(writer, "m_general");
+            var lockTab = Field<ucTerminalOption_Lock>(writer, "m_lock");
+            var holiday = Field<ucTerminalOption_Holiday>(writer, "m_holiday");
+            network.rdbNetMode2.Checked = true;
+            network.txtTerminalIp.Text = "192.168.10.21";
+            network.txtSubnetMask.Text = "255.255.255.0";
+            network.txtGateway.Text = "192.168.10.1";
+            network.txtServerIp.Text = "10.0.0.7";
+            network.txtServerPort.Text = "9871";
+            network.cbbAuthMode.SelectedIndex = 1;
+            network.cbbOperationMode.SelectedIndex = 1;
+            network.txtMealText.Text = "Lunch";
+            general.cbbIdentifyLevel.SelectedIndex = 2;
+            general.cbbVerifyLevel.SelectedIndex = 4;
+            general.cbbSoundVolume.SelectedIndex = 3;
+            general.txtIdLength.Text = "6";
+            general.cbbAntipassbackLevel.SelectedIndex = 2;
+            general.cbbUserKey.SelectedIndex = 1;
+            general.cbbLimitedLevel.SelectedIndex = 1;
+            lockTab.txtDoorSec.Text = "7";
+            lockTab.m_scheduletmp[31] = 8;
+            holiday.m_holidaytmp[3] = 12;
+            holiday.m_holidaytmp[4] = 25;
+            holiday.m_holidaytmp[5] = 2;
+
+            var tc = new Terminal_Config();
+            var tx = new Terminal_Config_Ex1();
+            var tx2 = new Terminal_Config_Ex2();
+            var sx = new Schedule_Config_Ex();
+            Call(writer, "SetBasicOption", tc);
+            Call(writer, "SetExpandOption", tx, tx2, sx);
+            // The write's extra data: Ex1, Ex2, Terminal_Config, Schedule_Config_Ex back to back.
+            byte[] extra = new[] { tx, tx2, tc, (object)sx }.SelectMany(o => DataManager.StructToByte(o)).ToArray();
+
+            SetTerminalOptionFm reader = new SetTerminalOptionFm();
+            reader.InitData();
+            PACKET_HEADER ph = new PACKET_HEADER { Start = 0x21, Command = (byte)SocketManager.CMD.SEND_CONFIG_EX, ErrorCode = Encoding.ASCII.GetBytes("0000"), ExtraDataLen = (ushort)extra.Length };
+            Call(reader, "Client_onSocketReceive", reader, new SocketReceivedInfoEvent { PacketHeader = ph, ExtraData = extra });
+
+            network = Field<ucTerminalOption_Network>(reader, "m_network");
+            general = Field<ucTerminalOption_General>(reader, "m_general");
+            Assert.True(network.rdbNetMode2.Checked);
+            Assert.Equal("192.168.10.21", network.txtTerminalIp.Text);
+            Assert.Equal("255.255.255.0", network.txtSubnetMask.Text);
+            Assert.Equal("192.168.10.1", network.txtGateway.Text);
+            Assert.Equal("10.0.0.7", network.txtServerIp.Text);
+            Assert.Equal("9871", network.txtServerPort.Text);
+            Assert.Equal(1, network.cbbOperationMode.SelectedIndex);
+            Assert.Equal("Lunch", network.txtMealText.Text);
+            Assert.Equal(2, general.cbbIdentifyLevel.SelectedIndex);
+            Assert.Equal(4, general.cbbVerifyLevel.SelectedIndex);
+            Assert.Equal("6", general.txtIdLength.Text);
+            Assert.Equal(2, general.cbbAntipassbackLevel.SelectedIndex);
+            Assert.Equal(1, general.cbbLimitedLevel.SelectedIndex);
+            Assert.Equal("7", Field<ucTerminalOption_Lock>(reader, "m_lock").txtDoorSec.Text);
+            Assert.Equal(8, Field<ucTerminalOption_Lock>(reader, "m_lock").m_scheduletmp[31]);
+            byte[] holidays = Field<ucTerminalOption_Holiday>(reader, "m_holiday").m_holidaytmp;
+            Assert.Equal(new byte[] { 12, 25, 2 }, holidays.Skip(3).Take(3).ToArray());
+        }
+
+        [Fact]
+        public void AnMcpOptionReadFillsTheTabsAndAConsoleWriteSavesTheAntiPassback()
+        {
+            int tid = 9951;
+            SocketManager.UDBClient.dbRecordDelete("iPassback", "where L_TID = " + tid);
+            MCP040_Appconfig config = new MCP040_Appconfig();
+            config.netSettings = new MCP_NetInfo { nettype = 0, sport = 9871 };
+            config.netSettings.addr_cip.uc = new byte[] { 10, 1, 2, 3 };
+            config.reader = new ReaderOptions[12];
+            for (int i = 0; i < 12; i++)
+            {
+                config.reader[i].partlock = new byte[1];
+                config.reader[i].pb.entry = Encoding.ASCII.GetBytes("****");
+                config.reader[i].pb.exit = Encoding.ASCII.GetBytes("****");
+            }
+            config.reader[0].openTime = 5;
+            config.reader[0].partlock[0] = 0x21;
+            config.reader[0].pb.type = 1;
+            config.reader[0].pb.time_hour = 1;
+            config.reader[0].pb.time_min = 5;
+
+            SetTerminalMCPOptionFm form = new SetTerminalMCPOptionFm();
+            PACKET_HEADER ph = new PACKET_HEADER { Start = 0x21, Command = (byte)SocketManager.CMD.SET_MCP040, TerminalID = tid, ErrorCode = Encoding.ASCII.GetBytes("0000") };
+            Call(form, "Client_onSocketReceive", form, new SocketReceivedInfoEvent { PacketHeader = ph, ExtraData = config.Get() });
+
+            var readerTab = Field<ucTerminalMCPOption_Reader>(form, "m_reader");
+            Assert.Equal("5", Field<TextBoxEx>(readerTab, "txtOpenTime").Text);
+            Assert.True(Field<CheckBoxEx>(readerTab, "chkLock1").Checked);
+            Assert.False(Field<CheckBoxEx>(readerTab, "chkLock2").Checked);
+            Assert.True(Field<CheckBoxEx>(readerTab, "chkPartition2").Checked);
+            Assert.Equal("10.1.2.3", Field<ucTerminalMCPOption_Network>(form, "m_network").txtTerminalIP.Text);
+
+            // Applying the console tab rewrites the terminal's anti-passback rows, one a reader,
+            // and sends the block to the terminal, which the server reports as not connected.
+            form.GetType().GetField("m_TerminalID", Private).SetValue(form, tid);
+            Call(form, "SetTerminalOption");
+            Assert.Equal(12, Count("iPassback", "where L_TID = " + tid));
+            byte[] lockout = new byte[256], length = new byte[4], type = new byte[4];
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordRead("iPassback", 2, "where L_TID = " + tid + " and L_RID = 0",
+                "C_LockoutTime", UDBClient.DefColType.COL_VCHAR, lockout, lockout.Length, length,
+                "L_Type", UDBClient.DefColType.COL_LONG, type, 4, new byte[4]));
+            Assert.Equal("010500", Common.GetString(lockout, 0, BitConverter.ToInt32(length, 0)));
+            Assert.Equal(1, BitConverter.ToInt32(type, 0));
+            Label lblMsg = Field<Label>(form, "lblMsg");
+            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
+            Assert.True(WaitFor(() => lblMsg.Text == answer), lblMsg.Text);
+        }
+    }
+}
