@@ -21,7 +21,7 @@ namespace Dravalix.Tests
     /// organisation codes, each through the screen's own handlers. File dialogs and message boxes
     /// are answered as a user would.
     /// </summary>
-    public class MenuTests
+    public class MenuTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly string startup = Path.Combine(Path.GetTempPath(), "dravalix-menu-tests");
@@ -40,12 +40,18 @@ namespace Dravalix.Tests
             Assert.Equal(0, SocketManager.UDBClient.svrConnect("127.0.0.1", port, ref version));
             Assert.Equal(0, SocketManager.UDBClient.dbGetsource("dravalix", "dravalix", "dravalix", ref source));
             Assert.Equal(0, SocketManager.UDBClient.dbConnect("dravalix", "dravalix", "dravalix"));
-            // The main server is not needed: a link that is not connected drops the broadcasts.
-            SocketManager.Client = new ClientManager(SocketType.AsyncSocket);
+            // The editors tell the other clients through the main server (its stand-in).
+            SocketManager.Client = new ClientManager(SocketType.SyncSocket);
+            Assert.True(SocketManager.Client.Connect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("SVR_PORT") ?? "9871")));
 
             DBFunction dbFunc = new DBFunction();
             SystemConfig.ServerConfig = dbFunc.GetServerConfig();
             SystemConfig.LogonInfo = new LogonInfo();
+        }
+
+        public void Dispose()
+        {
+            SocketManager.Client.Close();
         }
 
         private static T Field<T>(object owner, string name)
@@ -56,6 +62,16 @@ namespace Dravalix.Tests
         private static void Click(object owner, string handler)
         {
             owner.GetType().GetMethod(handler, Private).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The company screen as MainFm opens it, with its update event subscribed.
+        /// </summary>
+        private static T Editor<T>(string field, List<string> updates)
+        {
+            InfoCompanyFm company = new InfoCompanyFm();
+            company.onUpdate += (clss, type, code) => updates.Add(string.Format("{0} {1} {2}", clss, type, code));
+            return Field<T>(company, field);
         }
 
         private static string ReadText(string table, string column, string where)
@@ -156,8 +172,8 @@ namespace Dravalix.Tests
         {
             ExportAthenLogFm form = new ExportAthenLogFm();
             form.InitControlText();
-            Field<DateTimePicker>(form, "dtpStart").Value = new DateTime(2021, 3, 1);
-            Field<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2021, 3, 31);
+            Field<DateTimePicker>(form, "dtpStart").Value = new DateTime(1999, 3, 1);
+            Field<DateTimePicker>(form, "dtpEnd").Value = new DateTime(1999, 3, 31);
             Field<ComboBox>(form, "cbbResult").SelectedIndex = result;
             File.Delete(file);
             using (new Dialogs(file))
@@ -168,10 +184,10 @@ namespace Dravalix.Tests
         [Fact]
         public void ExportAuthLogWritesTheRecordsOfThePeriodAndResult()
         {
-            SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '2021%'");
-            AddLog("20210305", 11, "Park", 0);
-            AddLog("20210306", 12, "Choi", 5);
-            AddLog("20210410", 13, "Out of range", 0);
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
+            AddLog("19990305", 11, "Park", 0);
+            AddLog("19990306", 12, "Choi", 5);
+            AddLog("19990410", 13, "Out of range", 0);
 
             // dat: the count, 184-byte records, then the byte sum of both.
             string dat = Path.Combine(startup, "log_export.dat");
@@ -181,8 +197,8 @@ namespace Dravalix.Tests
             Assert.Equal(2, BitConverter.ToInt32(bytes, 0));
             Assert.Equal((byte)bytes.Take(bytes.Length - 1).Sum(b => b), bytes[bytes.Length - 1]);
             string[] dates = { Encoding.ASCII.GetString(bytes, 4, 8), Encoding.ASCII.GetString(bytes, 4 + 184, 8) };
-            Assert.Contains("20210305", dates);
-            Assert.Contains("20210306", dates);
+            Assert.Contains("19990305", dates);
+            Assert.Contains("19990306", dates);
 
             // xml, successes only.
             string xml = Path.Combine(startup, "log_export.xml");
@@ -198,8 +214,8 @@ namespace Dravalix.Tests
         {
             ExportAthenLogFm form = new ExportAthenLogFm();
             form.InitControlText();
-            Field<DateTimePicker>(form, "dtpStart").Value = new DateTime(2021, 1, 1);
-            Field<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2021, 4, 11);
+            Field<DateTimePicker>(form, "dtpStart").Value = new DateTime(1999, 1, 1);
+            Field<DateTimePicker>(form, "dtpEnd").Value = new DateTime(1999, 4, 11);
             using (Dialogs dialogs = new Dialogs(null))
             {
                 Click(form, "btnCreate_Click");
@@ -211,7 +227,8 @@ namespace Dravalix.Tests
         public void BranchCodeIsSavedReadBackAndRenamed()
         {
             SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code = 'T91'");
-            ucRegBranch branch = new ucRegBranch();
+            List<string> updates = new List<string>();
+            ucRegBranch branch = Editor<ucRegBranch>("m_branch", updates);
             Field<TextBox>(branch, "txtCode").Text = "T91";
             Field<TextBox>(branch, "txtName").Text = "Test branch";
             Click(branch, "btnAdd_Click");
@@ -219,6 +236,7 @@ namespace Dravalix.Tests
             CodeNames offices = new DBFunction().GetCodeNameList(DBTable.cOffice, "");
             Assert.Equal("Test branch", offices.GetCodeName("T91").Name);
             Assert.True(SystemConfig.BranchInfo.Contains("T91"));
+            Assert.Equal(new[] { string.Format("{0} {1} T91", JOB.JOB_BRANCH, JOB.ADD) }, updates);
 
             // Modify asks first; the name is rewritten under the same code.
             Field<TextBox>(branch, "txtCode").Text = "T91";
@@ -236,7 +254,7 @@ namespace Dravalix.Tests
             Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tEmploye", 2,
                 "L_UID", UDBClient.DefColType.COL_LONG, 9201, 4,
                 "C_Office", UDBClient.DefColType.COL_VCHAR, "T92", 3));
-            ucRegBranch branch = new ucRegBranch();
+            ucRegBranch branch = Editor<ucRegBranch>("m_branch", new List<string>());
             Field<TextBox>(branch, "txtCode").Text = "T92";
             Field<TextBox>(branch, "txtName").Text = "Closing branch";
             Click(branch, "btnAdd_Click");
@@ -253,7 +271,7 @@ namespace Dravalix.Tests
         public void DefaultAndDuplicateCodesAreRefused()
         {
             SocketManager.UDBClient.dbRecordDelete("cStaff", "where c_code = 'T93'");
-            ucRegPosition position = new ucRegPosition();
+            ucRegPosition position = Editor<ucRegPosition>("m_post", new List<string>());
             Field<TextBox>(position, "txtCode").Text = "T93";
             Field<TextBox>(position, "txtName").Text = "Manager";
             Click(position, "btnAdd_Click");

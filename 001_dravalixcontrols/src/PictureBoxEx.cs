@@ -67,7 +67,7 @@ namespace dravalix.controls
             }
         }
         [Description("ButtonText Text Size"), Category("PictureBoxEx")]
-        public int ButtonTextSize { get; set; }
+        public float ButtonTextSize { get; set; }
         [Description("ButtonText Text Color"), Category("PictureBoxEx")]
         public Color ButtonTextColor { get; set; }
         [Description("ButtonText Text TextAlign"), Category("PictureBoxEx")]

@@ -106,6 +106,7 @@ namespace dravalix.datamodel
         tWorkType,
         wWorkShift,
         tAuditServer,
+        tVisited,
     }
 
     /// <summary>

@@ -64,7 +64,8 @@ namespace dravalix.loader {
                 log.Error(string.Format("[C:UDB] Fail to connect UDB_Server {0}:{1}", conn.UDBServerIP, conn.UDBServerPort));
 
             Splasher.Status = "Connect to DRAVALIX server";
-            SocketManager.Client = new ClientManager(SocketType.AsyncSocket);
+            // The sync client hands the server's replies on to the screens; the async one reads and drops them.
+            SocketManager.Client = new ClientManager(SocketType.SyncSocket);
             SystemConfig.isSvrConnected = SocketManager.Client.Connect(conn.DRAVALIX_ServerIP, conn.DRAVALIX_ServerPort);
             if (!SystemConfig.isSvrConnected)
                 log.Error(string.Format("Fail to connect DRAVALIX_Server {0}:{1}", conn.DRAVALIX_ServerIP, conn.DRAVALIX_ServerPort));

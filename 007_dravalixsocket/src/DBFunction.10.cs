@@ -599,7 +599,7 @@ namespace dravalix.socket
                 // Only C_Name, C_Unique and C_RegDate are bound as COL_VCHAR. The remaining
                 // columns are bound as COL_CHAR, so their returned text may carry fixed-width
                 // padding, which is kept as-is.
-                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.tVisitor , 10, "",
+                byte ret = SocketManager.UDBClient.dbFetchRead(DBTable.tVisited , 10, "",
                         "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, C_Name_Len,
                         "C_Unique", UDBClient.DefColType.COL_VCHAR, C_Unique, C_Unique.Length, C_Unique_Len,
                         "C_RegDate", UDBClient.DefColType.COL_VCHAR, C_RegDate, C_RegDate.Length, C_RegDate_Len,

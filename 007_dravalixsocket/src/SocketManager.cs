@@ -170,7 +170,11 @@ namespace dravalix.socket
             MOBILEKEY_ISSUE_LOG,             /// 0x0B9
             MOBILEKEY_MANUAL_SYNC,           /// 0x0BA
             MOBILEKEY_VALIDATION,            /// 0x0BB
-            MOBILEKEY_ADMIN_LOGIN_INFO       /// 0x0BC
+            MOBILEKEY_ADMIN_LOGIN_INFO,      /// 0x0BC
+            /// <summary>
+            /// A beep on the terminal (Param2: how long); 0x26 is free.
+            /// </summary>
+            SET_BUZZER = 0x26,
         }
 
 

@@ -29,12 +29,14 @@ namespace dravalix.datamodel
     }
 
     /// <summary>
-    /// SystemConfig.LogonInfo.auth.mgrScope: 1 the administrator's own office, 2 every office.
+    /// SystemConfig.LogonInfo.auth.mgrScope: 0 the administrator's own department, 1 the
+    /// administrator's own office, 2 every office.
     /// </summary>
     public static class Operatorauth
     {
         public enum MgrScope
         {
+            OWNER = 0,
             OFFICE = 1,
             SYSTEM = 2,
         }

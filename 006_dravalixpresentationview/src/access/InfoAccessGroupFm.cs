@@ -485,7 +485,7 @@ namespace dravalix.presentation.view.access
                                 if (user.AccessGroup == strCode)
                                 {
                                     dBFunction.InsertAutoDownList(JOB.USER_INFO, JOB.END,
-                                        user.ID, strCode);
+                                        user.ID, strCode, "");
                                 }
                             }
                         }

@@ -18,6 +18,8 @@ namespace dravalix.presentation.view.access
             this.components = new System.ComponentModel.Container();
             dravalix.controls.GradientModeLineColor gradientModeLineColor1 = new dravalix.controls.GradientModeLineColor();
             dravalix.controls.LineValue lineValue1 = new dravalix.controls.LineValue();
+            // The .resx never came with the first commit: the timeline slots start empty (as ucTimeLine
+            // makes them itself) and the button images are the blank placeholders of Properties.Resources.
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InfoTimeZoneFm));
             this.lblCode = new System.Windows.Forms.Label();
             this.cbbTimeZoneCode = new System.Windows.Forms.ComboBox();
@@ -505,18 +507,18 @@ namespace dravalix.presentation.view.access
         gradientModeLineColor1};
             lineValue1.ColorIndex = 0;
             lineValue1.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect5"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect6"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect7"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect8"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect9"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect10"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect11")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLine.LineValues = new dravalix.controls.LineValue[] {
         lineValue1};
             this.ucTimeLine.Location = new System.Drawing.Point(20, 361);
@@ -536,16 +538,16 @@ namespace dravalix.presentation.view.access
             // btnClose
             // 
             this.btnClose.BackColor = System.Drawing.Color.Transparent;
-            this.btnClose.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnClose.BackgroundImage")));
+            this.btnClose.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_gry;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btnClose.ButtonDown = ((System.Drawing.Image)(resources.GetObject("btnClose.ButtonDown")));
+            this.btnClose.ButtonDown = global::dravalix.presentation.Properties.Resources.bt_gry_click;
             this.btnClose.ButtonEnter = null;
             this.btnClose.ButtonLeave = null;
             this.btnClose.ButtonText = "#닫기";
             this.btnClose.ButtonTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnClose.ButtonTextColor = System.Drawing.Color.White;
             this.btnClose.ButtonTextSize = 9;
-            this.btnClose.ButtonUp = ((System.Drawing.Image)(resources.GetObject("btnClose.ButtonUp")));
+            this.btnClose.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_gry;
             this.btnClose.Location = new System.Drawing.Point(558, 198);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(100, 25);
@@ -556,16 +558,16 @@ namespace dravalix.presentation.view.access
             // btnApply
             // 
             this.btnApply.BackColor = System.Drawing.Color.Transparent;
-            this.btnApply.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnApply.BackgroundImage")));
+            this.btnApply.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_blue;
             this.btnApply.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btnApply.ButtonDown = ((System.Drawing.Image)(resources.GetObject("btnApply.ButtonDown")));
+            this.btnApply.ButtonDown = global::dravalix.presentation.Properties.Resources.bt_blue_click;
             this.btnApply.ButtonEnter = null;
             this.btnApply.ButtonLeave = null;
             this.btnApply.ButtonText = "#적용";
             this.btnApply.ButtonTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnApply.ButtonTextColor = System.Drawing.Color.White;
             this.btnApply.ButtonTextSize = 9;
-            this.btnApply.ButtonUp = ((System.Drawing.Image)(resources.GetObject("btnApply.ButtonUp")));
+            this.btnApply.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_blue;
             this.btnApply.Location = new System.Drawing.Point(558, 167);
             this.btnApply.Name = "btnApply";
             this.btnApply.Size = new System.Drawing.Size(100, 25);

@@ -48,12 +48,12 @@ namespace dravalix.presentation.view.employee
 
             // A scope of only_owner preselects the logged-on user's department, and unit_branch
             // preselects the user's office. For both, a name that does not match gives index -1.
-            if (SystemConfig.LogonInfo.auth.mgrScope == (int)AD009_MGRSCOPE.only_owner)
+            if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OWNER)
             {
                 cbbBranch.SelectedIndex = 0;
                 cbbDept.SelectedIndex = cbbDept.FindString(SystemConfig.LogonInfo.cPost);
             }
-            else if (SystemConfig.LogonInfo.auth.mgrScope == (int)AD009_MGRSCOPE.unit_branch)
+            else if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OFFICE)
             {
                 cbbBranch.SelectedIndex = cbbBranch.FindString(SystemConfig.LogonInfo.cOffice);
                 cbbDept.SelectedIndex = 0;

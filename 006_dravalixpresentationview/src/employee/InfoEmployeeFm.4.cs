@@ -442,7 +442,7 @@ namespace dravalix.presentation.view.employee
 
                         // The caches are updated before the callback, broadcast and auto-download
                         // entry, so listeners see the blacklisted state. The callback is optional.
-                        if (jy != null) jy(JOB.BLACKLIST, int.Parse(txtID.Text));
+                        if (onUpdate != null) onUpdate(JOB.BLACKLIST, int.Parse(txtID.Text));
 
                         m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, int.Parse(txtID.Text));
                         m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.MODIFY, int.Parse(txtID.Text), d_accessgroup, "****");

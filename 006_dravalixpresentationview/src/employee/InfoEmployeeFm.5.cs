@@ -391,8 +391,8 @@ namespace dravalix.presentation.view.employee
                         SystemConfig.EmployeeInfo.Add(m_employee);
 
                         // Tells any subscriber that this user ID was created.
-                        if (jy != null)
-                            jy(JOB.ADD, Int32.Parse(this.txtID.Text));
+                        if (onUpdate != null)
+                            onUpdate(JOB.ADD, Int32.Parse(this.txtID.Text));
 
                         CHANGED_USERDATA_PROPERTY_1 p1 = new CHANGED_USERDATA_PROPERTY_1();
                         p1.finger = this.m_ChangedFinger;

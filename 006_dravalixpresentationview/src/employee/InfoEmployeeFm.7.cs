@@ -21,7 +21,7 @@ using UCBioAPI = UNIONCOMM.SDK.UCBioBSP.UCBioAPI;
 
 namespace dravalix.presentation.view.employee
 {
-    public partial class InfoEmployeeFm : dravalix.controls.windows.BasicStyle3Fm
+    public partial class InfoEmployeeFm : BasicStyle3Fm
     {
         private void btnClose_Click(object sender, EventArgs e)
         {
@@ -456,12 +456,12 @@ namespace dravalix.presentation.view.employee
             }
             // The branch is chosen by the box's caption, so each caption must equal the
             // current-language text it is compared with.
-            if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TEXT_FINGER))
+            if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDC_FINGERPRINT))
             {
                 this.expando_finger.Collapsed = !this.chkFP.Checked;
                 this.EnableFP(this.chkFP.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TEXT_FINGER_HYPHEN_CARD))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE2))
             {
                 // Fingerprint-card excludes every other method. Clearing the boxes re-enters this
                 // handler for each one, and only the fingerprint panel is left enabled.
@@ -499,27 +499,27 @@ namespace dravalix.presentation.view.employee
                     this.cbbAuthCombination.Enabled = true;
                 }
             }
-            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TEXT_PASSWORD))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDS_PASSWORD))
             {
                 this.expando_pwd.Collapsed = !this.chkPw.Checked;
                 this.EnablePW(this.chkPw.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TEXT_CARD))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE3))
             {
                 this.expando_card.Collapsed = !this.chkCard.Checked;
                 this.EnableCard(this.chkCard.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TEXT_FACE))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDC_FACE))
             {
                 this.expando_face.Collapsed = !this.chkFace.Checked;
                 this.EnableFace(this.chkFace.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TEXT_IRIS))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDS_IRIS))
             {
                 this.expando_iris.Collapsed = !this.chkIris.Checked;
                 this.EnableIris(this.chkIris.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TEXT_MOBILE_KEY))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MOBILEKEY))
             {
                 // Mobile key and fingerprint-card cannot be combined, so each one disables the
                 // other.

@@ -11,7 +11,7 @@ using UNIONCOMM.SDK.UCBioBSP;
 using System.Threading;
 
 namespace dravalix.presentation.view.employee {
-    public partial class InfoEmployeeFm : dravalix.controls.BasicStyle3Fm {
+    public partial class InfoEmployeeFm : BasicStyle3Fm {
         private LogManager log = new LogManager(LogType.Manager);
         private DBFunction m_dbFunc = new DBFunction();
         private SocketFunction m_socFunc = new SocketFunction();

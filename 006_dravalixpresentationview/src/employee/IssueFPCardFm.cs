@@ -170,10 +170,10 @@ namespace dravalix.presentation.view.employee
                                 "C_KeyValue", dravalix.socket.client.UDBClient.DefColType.COL_CHAR, szKeyValue, szKeyValue.Length, KeyValueLen);
                     // The loop stops once DataLen is fully written, a write fails, or the rows run
                     // out.
-                    while (resultCode == (int)CodeMessage.SQL3_DATA)
+                    while (resultCode == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         resultCode = SocketManager.UDBClient.dbFetchGet();
-                        if (resultCode == (int)CodeMessage.SQL3_DATA)
+                        if (resultCode == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                         {
                             //Key값 변환
                             Common.StrToHex(szKeyValue, ref DefAuthKey, 12);
@@ -210,7 +210,7 @@ namespace dravalix.presentation.view.employee
                             }
                         }
                     }
-                    if (resultCode == (int)CodeMessage.SQL3_TIMEOUT)
+                    if (resultCode == (int)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                     {
                         MessageBoxEx.Show("[R:iCardLayout] Fail to Issue Card");
                         bContinue = false;

@@ -216,7 +216,7 @@ namespace dravalix.presentation.view.employee
         {
             // A reply passes only if it is a live-image reply, a capture was started with Enroll,
             // and it comes from the selected terminal.
-            if (e.PacketHeader.Command != (int)ULCMD.CMD_GET_LIVE_IMAGE)
+            if (e.PacketHeader.Command != (int)SocketManager.CMD.RECEIVE_FP_IMAGE1)
             {
                 return;
             }
@@ -446,7 +446,7 @@ namespace dravalix.presentation.view.employee
         {
             PACKET_HEADER requestFromTerminal = new PACKET_HEADER();
             requestFromTerminal.Start = 0x21;
-            requestFromTerminal.Command = (byte)ULCMD.CMD_GET_LIVE_IMAGE;
+            requestFromTerminal.Command = (byte)SocketManager.CMD.RECEIVE_FP_IMAGE1;
             requestFromTerminal.ClientID = SystemConfig.CID;
             requestFromTerminal.TerminalID = (int)m_TerminalID;
             requestFromTerminal.Param1 = 0x02;
@@ -874,7 +874,7 @@ namespace dravalix.presentation.view.employee
             }
             // After a size reply nIdx is 0, so this asks for the first chunk. After a partial
             // chunk it is the next index.
-            ph.Command = (byte)ULCMD.CMD_GET_LIVE_IMAGE;
+            ph.Command = (byte)SocketManager.CMD.RECEIVE_FP_IMAGE1;
             ph.Param1 = 0x02;
             ph.Param2 = nIdx;
             ph.Param3[0] = 0x02;
@@ -1110,7 +1110,7 @@ namespace dravalix.presentation.view.employee
         {
             PACKET_HEADER ph = new PACKET_HEADER();
             ph.Start = 0x21;
-            ph.Command = (byte)ULCMD.CMD_SET_BUZZER;
+            ph.Command = (byte)SocketManager.CMD.SET_BUZZER;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = 0;
             ph.Param1 = 0x03;

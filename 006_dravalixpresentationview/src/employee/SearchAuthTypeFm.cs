@@ -139,7 +139,7 @@ namespace dravalix.presentation.view.employee
                 ListViewItem lvItem = new ListViewItem(users[i].ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
                 lvItem.SubItems.Add(users[i].Name);
                 lvItem.SubItems.Add(users[i].Unique);
-                lvItem.SubItems.Add(converter.DataManager.GetAuthTypeFromAuthValue(users[i].AuthValue));
+                lvItem.SubItems.Add(dravalix.common.converter.DataManager.GetAuthTypeFromAuthValue(users[i].AuthValue));
 
                 // Shows only whether a password exists (Y for any non-empty value, N for empty),
                 // never the password itself.
@@ -181,7 +181,7 @@ namespace dravalix.presentation.view.employee
                 ListViewItem lvItem = new ListViewItem(users[i].ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
                 lvItem.SubItems.Add(users[i].Name);
                 lvItem.SubItems.Add(users[i].Unique);
-                lvItem.SubItems.Add(converter.DataManager.GetAuthTypeFromAuthValue(users[i].AuthValue));
+                lvItem.SubItems.Add(dravalix.common.converter.DataManager.GetAuthTypeFromAuthValue(users[i].AuthValue));
 
                 if (users[i].Password.Length > 0)
                     iscardUse = "Y";

@@ -163,7 +163,7 @@ namespace dravalix.presentation.view.employee
                 btnUpLoad.Enabled = false;
             }
 
-            if (SystemConfig.LogonInfo.auth.mgrScope == (byte)TypeLogonAuthScope.OfficeOnly)
+            if (SystemConfig.LogonInfo.auth.mgrScope == (byte)Operatorauth.MgrScope.OFFICE)
             {
                 //AC을 콤보박스에 입력시 한 계정에 속해 있는 경우만 표시됩니다.
                 foreach (Terminal terminalItem in SystemConfig.TerminalInfo.GetTerminals())
@@ -335,7 +335,7 @@ namespace dravalix.presentation.view.employee
             {
                 if (chkConfirmUser.Checked)
                 {
-                    WaitDialog.Show();
+                    WaitDialog.Show(false);
                     WaitDialog.Message(Global.strProcessing);
                     CodeNames codeItems = new CodeNames();
                     for (int i = 0; i < iChkCount; i++)
@@ -621,13 +621,13 @@ namespace dravalix.presentation.view.employee
                                         {
                                             if (!aFlag.blacklist)
                                             {
-                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_MODIFY, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_MODIFY, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
                                                 m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                             }
                                             else
                                             {
-                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_BLACKLIST, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
                                                 m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id, ChangeItem);
                                             }
@@ -636,13 +636,13 @@ namespace dravalix.presentation.view.employee
                                         {
                                             if (!aFlag.blacklist)
                                             {
-                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_ADD, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_INSERT, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
                                                 m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                             }
                                             else
                                             {
-                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_BLACKLIST, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                 if (m_socFunc == null) m_socFunc = new SocketFunction();
                                                 m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id, ChangeItem);
                                             }
@@ -718,7 +718,7 @@ namespace dravalix.presentation.view.employee
                     lsvUser.Items.Clear();
                     lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.VMSG06430); //정상적으로 처리되었습니다.
                     lblCount.Text = lsvUser.Items.Count.ToString();
-                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_DELETE, "All user", "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_DELETE, "All user", "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                 }
                 else
                 {
@@ -731,7 +731,7 @@ namespace dravalix.presentation.view.employee
                 if (bh.ErrorCode[0] == (byte)'0')
                 {
                     lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2595);//"Done"
-                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_DELETE, this.d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_DELETE, this.d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
 
                     lsvUser.Items[m_UserCheckedIndex].Checked = false;
                     GetNextDeleteUserData();
@@ -983,12 +983,12 @@ namespace dravalix.presentation.view.employee
                                                     {
                                                         if (!aFlag.blacklist)
                                                         {
-                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_MODIFY, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_MODIFY, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                             m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                                         }
                                                         else
                                                         {
-                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_BLACKLIST, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                             m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id);
                                                         }
                                                     }
@@ -996,12 +996,12 @@ namespace dravalix.presentation.view.employee
                                                     {
                                                         if (!aFlag.blacklist)
                                                         {
-                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_ADD, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_INSERT, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                             m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.ADD, d_id, ChangeItem);
                                                         }
                                                         else
                                                         {
-                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LogConst.AUDIT_EMPLOYE, LogConst.AUDIT_EMPLOYE_TERM, LogConst.AUDIT_EMPLOYE_SVCUSER, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                                                            dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_BLACKLIST, d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
                                                             m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, d_id);
                                                         }
                                                     }

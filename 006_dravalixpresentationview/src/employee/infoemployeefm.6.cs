@@ -74,12 +74,12 @@ namespace dravalix.presentation.view.employee
 			// to the error log at the end.
 			strClauseModify = string.Format( "where L_Id = {0}", Convert.ToInt32(txtID.Text) );
 			result = SocketManager.UDBClient.dbRecordRead( DBTable.tUser, ( int )USER_INDEX.NAME, strClauseModify, "C_Name", UDBClient.DefColType.COL_VCHAR, tmpBuffer, tmpBuffer.Length, tmpLength );
-			if(result == (byte)DEF.eux_SEARCH_END)
+			if(result == (byte)UDBClient.DefRsp.RSP_NODATA)
 			{
 				MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.MLU_InUseID ) );
 				return false;
 			}
-			else if(result == (byte)DEF.eux_SEARCH_SUCCESS)
+			else if(result == (byte)UDBClient.DefRsp.RSP_OK)
 			{
 				if ( txtUnique.Text.Length > 0)
 				{
@@ -88,7 +88,7 @@ namespace dravalix.presentation.view.employee
 					// because the value is placed directly into the clause text.
 					strClauseModify = string.Format( "where L_ID <> {0} and C_Unique = '{1}'", Convert.ToInt32(txtID.Text), txtUnique.Text.Replace( "'", "''" ) );
 					result = SocketManager.UDBClient.dbRecordRead( DBTable.tUser, ( int )USER_INDEX.NAME, strClauseModify, "C_Name", UDBClient.DefColType.COL_VCHAR, tmpBuffer, tmpBuffer.Length, tmpLength );
-					if(result == (byte)DEF.eux_SEARCH_SUCCESS)
+					if(result == (byte)UDBClient.DefRsp.RSP_OK)
 					{
 						MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.MLU_DupUserUnique ) );
 						return false;
@@ -144,8 +144,8 @@ namespace dravalix.presentation.view.employee
 					// Switching transact mode OFF starts the manual transaction that all the
 					// following writes join. Nothing is committed until INXTRAN_COMMIT below, so a
 					// failed step can roll back every table touched in this method.
-					result = SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
-					if(result != (int)DEF.eux_SUCCESS)
+					result = SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
+					if(result != (int)UDBClient.DefRsp.RSP_OK)
 					{
 						MessageBoxEx.Show( "[SetTransact] Fail to Modify Employe" );
 						return false;
@@ -201,7 +201,7 @@ namespace dravalix.presentation.view.employee
 						"L_IrisIdentify",	UDBClient.DefColType.COL_LONG,	user.IrisIdentify = d_Iris1toN,			longSize
 					);                                                      
 
-					if(result != (int)DEF.eux_SUCCESS)
+					if(result != (int)UDBClient.DefRsp.RSP_OK)
 					{
 						strErrorMsg = "[U:tUser] Fail to Modify Employe";
 						ret = false;
@@ -233,7 +233,7 @@ namespace dravalix.presentation.view.employee
 								"C_UDateTime",		UDBClient.DefColType.COL_CHAR,	now,									Common.GetLength(now)
 							);
 
-							if(result != (int)DEF.eux_SUCCESS)
+							if(result != (int)UDBClient.DefRsp.RSP_OK)
 							{
 								strErrorMsg = "[W:tPasswdHistory] Fail to Regist Password History";
 								ret = false;
@@ -281,7 +281,7 @@ namespace dravalix.presentation.view.employee
 															"C_Remark",		UDBClient.DefColType.COL_CHAR,	emp.Remark = d_remark,		Common.GetLength(d_remark)
 						);	
 
-						if(result != (int)DEF.eux_SUCCESS)
+						if(result != (int)UDBClient.DefRsp.RSP_OK)
 						{
 							strErrorMsg = "[U:tEmploye] Fail to Modify Employe";
 							ret = false;
@@ -297,7 +297,7 @@ namespace dravalix.presentation.view.employee
 							strClauseModify = string.Format( "where L_UID = {0}", UID );
 							result = SocketManager.UDBClient.dbRecordDelete( "iUserCard", strClauseModify );
 
-							if(result != (int)DEF.eux_SUCCESS)
+							if(result != (int)UDBClient.DefRsp.RSP_OK)
 							{
 								strErrorMsg = "[D:iUserCard] Fail to Modify Employe";
 								ret = false;
@@ -316,7 +316,7 @@ namespace dravalix.presentation.view.employee
 										"L_UID",		UDBClient.DefColType.COL_LONG,	tmpUserCard.ID = UID,				longSize
 									);
 
-									if(result != (int)DEF.eux_SUCCESS)
+									if(result != (int)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[FP:iUserCard] Fail to Modify Employe";
 										ret = false;
@@ -337,7 +337,7 @@ namespace dravalix.presentation.view.employee
 							// results other than SUCCESS or END skip the table without changing
 							// ret.
 							result = SocketManager.UDBClient.dbRecordRead( "iUserFinger", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
-							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
+							if(result == (byte)UDBClient.DefRsp.RSP_OK)
 							{
 								if(string.IsNullOrEmpty(d_textfir) == false)
 								{
@@ -346,7 +346,7 @@ namespace dravalix.presentation.view.employee
 										"B_TextFIR",	UDBClient.DefColType.COL_LVBINARY,	d_textfir,		Common.GetLength(d_textfir)
 										);
 
-									if(result != (byte)DEF.eux_SUCCESS)
+									if(result != (byte)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[U:iUserFinger] Fail to Modify Employe";
 										ret = false;
@@ -358,7 +358,7 @@ namespace dravalix.presentation.view.employee
 									
 									result = SocketManager.UDBClient.dbRecordDelete( "iUserFinger", strClauseModify );
 							
-									if(result != (byte)DEF.eux_SUCCESS)
+									if(result != (byte)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[D:iUserFinger] Fail to Modify Employe";
 										ret = false;
@@ -366,7 +366,7 @@ namespace dravalix.presentation.view.employee
 									}
 								}
 							}
-							else if(result == (byte)DEF.eux_SEARCH_END)
+							else if(result == (byte)UDBClient.DefRsp.RSP_NODATA)
 							{
 								if(string.IsNullOrEmpty(d_textfir) == false)
 								{
@@ -376,7 +376,7 @@ namespace dravalix.presentation.view.employee
 										"B_TextFIR",	UDBClient.DefColType.COL_LVBINARY,	d_textfir,		Common.GetLength(d_textfir)
 									);
 
-									if(result != (int)DEF.eux_SUCCESS)
+									if(result != (int)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[W:iUserFinger] Fail to Regist Employe";
 										ret = false;
@@ -389,7 +389,7 @@ namespace dravalix.presentation.view.employee
 							strClauseModify = string.Format( "where L_UID = {0}", UID );
 							result = SocketManager.UDBClient.dbRecordRead( "iUserPicture", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
 
-							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
+							if(result == (byte)UDBClient.DefRsp.RSP_OK)
 							{
 								// A picture is saved only if it is longer than its header struct.
 								// A header-only buffer counts as no picture, and the existing row
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view.employee
 										"B_Picture", UDBClient.DefColType.COL_BINARY, (byte[])d_picture.Clone(), l_picture
 									);
 
-									if(result != (byte)DEF.eux_SUCCESS)
+									if(result != (byte)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[U:iUserPicture] Fail to Modify Employe";
 										ret = false;
@@ -414,7 +414,7 @@ namespace dravalix.presentation.view.employee
 									result = SocketManager.UDBClient.dbRecordDelete( "iUserPicture", strClauseModify );
 								}
 							}
-							else if(result == (byte)DEF.eux_SEARCH_END)
+							else if(result == (byte)UDBClient.DefRsp.RSP_NODATA)
 							{
 								if(d_picture != null && l_picture > Marshal.SizeOf(typeof(Picture_header)))
 								{
@@ -423,7 +423,7 @@ namespace dravalix.presentation.view.employee
 										"B_Picture",	UDBClient.DefColType.COL_BINARY,	d_picture,	l_picture
 									);
 
-									if(result != (int)DEF.eux_SUCCESS)
+									if(result != (int)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[W:iUserPicture] Fail to Regist Employe";
 										ret = false;
@@ -442,7 +442,7 @@ namespace dravalix.presentation.view.employee
 
 							strClauseModify = string.Format( "where L_UID = {0}", UID );
 							result = SocketManager.UDBClient.dbRecordRead( "iUserFace", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
-							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
+							if(result == (byte)UDBClient.DefRsp.RSP_OK)
 							{
 								if(l_faceA > 0)
 								{
@@ -451,7 +451,7 @@ namespace dravalix.presentation.view.employee
 										"B_Face",	UDBClient.DefColType.COL_LVBINARY,	d_faceA,	l_faceA
 										);
 
-									if(result != (byte)DEF.eux_SUCCESS)
+									if(result != (byte)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[U:iUserFace] Fail to Modify Employe";
 										ret = false;
@@ -462,7 +462,7 @@ namespace dravalix.presentation.view.employee
 								{
 									result = SocketManager.UDBClient.dbRecordDelete( "iUserFace", strClauseModify );
 
-									if(result != (byte)DEF.eux_SUCCESS)
+									if(result != (byte)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[D:iUserFace] Fail to Modify Employe";
 										ret = false;
@@ -470,7 +470,7 @@ namespace dravalix.presentation.view.employee
 									}
 								}
 							}
-							else if(result == (byte)DEF.eux_SEARCH_END)
+							else if(result == (byte)UDBClient.DefRsp.RSP_NODATA)
 							{
 								if(l_faceA > 0)
 								{
@@ -479,7 +479,7 @@ namespace dravalix.presentation.view.employee
 										"B_Face",	UDBClient.DefColType.COL_LVBINARY,	d_faceA,	l_faceA
 										);
 
-									if(result != (int)DEF.eux_SUCCESS)
+									if(result != (int)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[W:iUserFace] Fail to Regist Employe";
 										ret = false;
@@ -494,7 +494,7 @@ namespace dravalix.presentation.view.employee
 
 							strClauseModify = string.Format( "where L_UID = {0}", UID );
 							result = SocketManager.UDBClient.dbRecordRead( "iUserIris", 1, strClauseModify, "L_UID", UDBClient.DefColType.COL_LONG, dbIdx, longSize, dbLength );
-							if(result == (byte)DEF.eux_SEARCH_SUCCESS)
+							if(result == (byte)UDBClient.DefRsp.RSP_OK)
 							{
 								if(l_iris > 0)
 								{
@@ -503,7 +503,7 @@ namespace dravalix.presentation.view.employee
 										"B_Iris",	UDBClient.DefColType.COL_LVBINARY,	d_iris,	l_iris
 										);
 
-									if(result != (byte)DEF.eux_SUCCESS)
+									if(result != (byte)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[U:iUserIris] Fail to Modify Employe";
 										ret = false;
@@ -514,7 +514,7 @@ namespace dravalix.presentation.view.employee
 								{
 									result = SocketManager.UDBClient.dbRecordDelete( "iUserIris", strClauseModify );
 
-									if(result != (byte)DEF.eux_SUCCESS)
+									if(result != (byte)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[D:iUserIris] Fail to Modify Employe";
 										ret = false;
@@ -522,7 +522,7 @@ namespace dravalix.presentation.view.employee
 									}
 								}
 							}
-							else if(result == (byte)DEF.eux_SEARCH_END)
+							else if(result == (byte)UDBClient.DefRsp.RSP_NODATA)
 							{
 								if(l_iris > 0)
 								{
@@ -531,7 +531,7 @@ namespace dravalix.presentation.view.employee
 										"B_Iris",	UDBClient.DefColType.COL_LVBINARY,	d_iris,	l_iris
 										);
 
-									if(result != (int)DEF.eux_SUCCESS)
+									if(result != (int)UDBClient.DefRsp.RSP_OK)
 									{
 										strErrorMsg = "[W:iUserIris] Fail to Regist Employe";
 										ret = false;
@@ -568,7 +568,7 @@ namespace dravalix.presentation.view.employee
 
 								// Only EXEC_SET_PARAM_FAIL aborts here. Other non-success codes
 								// from this write let the transaction continue.
-								if( result == (byte)DEF.eux_EXEC_SET_PARAM_FAIL )
+								if( result == (byte)UDBClient.DefRsp.RSP_ERROR )
 								{
 									strErrorMsg = "[W:iUserMobileKey] Fail to Regist Employe";
 									ret = false;
@@ -582,7 +582,7 @@ namespace dravalix.presentation.view.employee
 							{
 								strClauseModify = string.Format( "where L_UID = {0}", UID );
 								result = SocketManager.UDBClient.dbRecordDelete( "iTerminalAdmin", strClauseModify );
-								if(result == (byte)DEF.eux_EXEC_SET_PARAM_FAIL)
+								if(result == (byte)UDBClient.DefRsp.RSP_ERROR)
 								{
 									strErrorMsg = "[W:iTerminalAdmin] Fail to Regist Employe";
 									ret = false;
@@ -599,7 +599,7 @@ namespace dravalix.presentation.view.employee
 							{
 								string sqlQuery = string.Format("delete from iAdminRestrict where l_uid = {0}", UID);
 								result = SocketManager.UDBClient.dbExecuteQuery(sqlQuery);
-								if(result != (int)DEF.eux_SUCCESS)
+								if(result != (int)UDBClient.DefRsp.RSP_OK)
 								{
 									strErrorMsg = "[D:iAdminRestrict] Fail to Regist Employe.!!!";
 									ret = false;
@@ -613,7 +613,7 @@ namespace dravalix.presentation.view.employee
 											"C_AccessGroup",	UDBClient.DefColType.COL_CHAR,	d.Code,	Common.GetLength( d.Code )
 											);
 
-										if(result != (int)DEF.eux_SUCCESS)
+										if(result != (int)UDBClient.DefRsp.RSP_OK)
 										{
 											strErrorMsg = "[W:iAdminRestrict] Fail to Regist Employe.!!!";
 											ret = false;
@@ -635,12 +635,12 @@ Skip_SaveTran:
 					if ( ret )
 					{
 						result = SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_COMMIT );
-						result = SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
+						result = SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
 						// Only the mode switch result is checked here, because result has already
 						// been overwritten by the commit call above. At this point the data is
 						// committed, so returning false skips the history, cache and broadcast
 						// steps, not the save itself.
-						if(result != (int)DEF.eux_SUCCESS)
+						if(result != (int)UDBClient.DefRsp.RSP_OK)
 						{
 							MessageBoxEx.Show( "[SetTransact On] Fail to Modify Employe" );
 							return false;
@@ -648,11 +648,11 @@ Skip_SaveTran:
 						int iBefore = (int)STATUS.BEFORE_DATA;
 						SaveHistoyUser( SystemConfig.LogonInfo.sName, iBefore );
 
-						m_dbFunc.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, (LOG)DEF.eum_LOG_LEVEL.INX_LOG_INFORMATION, (LOG)LOG_CLASS.CLASS_ADMIN, UID.ToString().PadLeft( SystemConfig.ServerConfig.uidCipher, '0' ), "" );
-						// The pause differs by database type, 500 ms for Firebird and 100 ms
+						m_dbFunc.DBSaveAuditServerLog( SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_INFOMATION, LOG.PROC_MODIFY, UID.ToString().PadLeft( SystemConfig.ServerConfig.uidCipher, '0' ), "" );
+						// The pause differs by database type, 500 ms for dbType 1 (Access) and 100 ms
 						// otherwise. It sits between the commit and the cache updates and client
 						// broadcast below.
-						if ( SocketManager.UDBClient.dbType == (byte)DB_TYPE.FIREBIRD )
+						if ( SocketManager.UDBClient.dbType == (byte)UDBClient.DefDB.DB_ACCESS )
 						{
 							Thread.Sleep(500);
 						}
@@ -667,8 +667,8 @@ Skip_SaveTran:
 						SystemConfig.UserInfo.Update(user); 
 						SystemConfig.EmployeeInfo.Update(emp);
 
-						if(ev !=null)
-							ev(JOB.MODIFY, UID);
+						if(onUpdate != null)
+							onUpdate(JOB.MODIFY, UID);
 
 						// notify clients of the changed user data.
 						CHANGED_USERDATA_PROPERTY_1 prop = new CHANGED_USERDATA_PROPERTY_1();
@@ -692,7 +692,7 @@ Skip_SaveTran:
 					else
 					{
 						SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK );
-						SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
+						SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
 						log.Error( strErrorMsg );
 						MessageBoxEx.Show( strErrorMsg );
 					}
@@ -700,7 +700,7 @@ Skip_SaveTran:
 				catch(Exception exception)
 				{
 					SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK );
-					SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
+					SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
 					log.Error( "[R:tUser] Fail to Modify Employe", exception, new StackTrace() );
 					MessageBoxEx.Show( "[R:tUser] Fail to Modify Employe" );
 					return false;

@@ -30,7 +30,7 @@ namespace dravalix.presentation.view.menu
         //문서 로드시
         private void DravalixServiceControlFm_Load(object sender, EventArgs e)
         {
-            m_svManager = new ClientManager(SocketType.AsyncSocket);
+            m_svManager = new ClientManager(SocketType.SyncSocket);
             // A configured port below 1 falls back to 9874. The receive handler is attached only
             // when Connect succeeds, but the first query is sent either way.
             if (m_svManager.Connect(SystemConfig.RemoteConfig.Connection.DRAVALIX_ServerIP, SystemConfig.RemoteConfig.Connection.ServiceManagerPort < 1 ? 9874 : SystemConfig.RemoteConfig.Connection.ServiceManagerPort))

@@ -589,7 +589,7 @@ namespace dravalix.presentation.view.menu
 			lsvLog.UseCompatibleStateImageBehavior = false;
 			lsvLog.View = View.Details;
 			col_time.Width = 132;
-			imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+			imageList1.Images.Add(new Bitmap(16, 16)); // the image file never came: a blank placeholder
 			imageList1.TransparentColor = Color.Transparent;
 			imageList1.Images.SetKeyName(0, "tnl_came.ico");
 			lblStatus.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

@@ -134,7 +134,7 @@ namespace dravalix.presentation.view.menu
             // helpSample
             // 
             this.helpSample.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.helpSample.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("helpSample.BackgroundImage")));
+            this.helpSample.BackgroundImage = new System.Drawing.Bitmap(16, 16); // the image file never came: a blank placeholder
             this.helpSample.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.helpSample.F1HelpText = "";
             this.helpSample.Location = new System.Drawing.Point(987, 171);

@@ -42,9 +42,11 @@ namespace dravalix.presentation.view.menu
             tab_data.Text = MultiLanguage.GetText((MultiLanUnique)1900);
             tab_fingerprint.Text = MultiLanguage.GetText((MultiLanUnique)1905);
 
-            this.cbbCardCapacity.Items.Add(MultiLanguage.GetText((MultiLanUnique)5335));
-            this.cbbCardCapacity.Items.Add(MultiLanguage.GetText((MultiLanUnique)5340));
-            this.cbbCardCapacity.Items.Add(MultiLanguage.GetText((MultiLanUnique)5345));
+            // The sizes are read back from the item text, in the "{0} K" form the load code
+            // selects with, which the text tables (5335, 5340, 5345) no longer give.
+            this.cbbCardCapacity.Items.Add(string.Format("{0} K", 1));
+            this.cbbCardCapacity.Items.Add(string.Format("{0} K", 4));
+            this.cbbCardCapacity.Items.Add(string.Format("{0} K", 8));
             this.cbbCardCapacity.SelectedIndex = 0;
 
             grbDT_ReadType.Text = MultiLanguage.GetText((MultiLanUnique)2165);

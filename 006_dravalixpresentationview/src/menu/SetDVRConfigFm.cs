@@ -84,7 +84,7 @@ namespace dravalix.presentation.view.menu
                 "L_DVRPort", DefColType.COL_LONG, Convert.ToInt32(this.txtDvrPort.Text), COL_SIZE.SIZE_OF_LONG,
                 "C_DVRLoginID", DefColType.COL_CHAR, this.txtDvrLogID.Text, Common.GetLength(this.txtDvrLogID.Text),
                 "C_DVRLoginPW", DefColType.COL_CHAR, this.txtDvrPwd.Text, Common.GetLength(this.txtDvrPwd.Text),
-                "L_PrevTime", DefColType.COL_LONG, txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
+                "L_PrevTime", DefColType.COL_LONG, (int)txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
             // Any nonzero result is a failure. Returning here leaves the list, the memory map and
             // the audit log untouched, so they only ever reflect rows the server accepted.
             if (ret != 0)
@@ -144,7 +144,7 @@ namespace dravalix.presentation.view.menu
                 "L_DVRPort", DefColType.COL_LONG, Convert.ToInt32(this.txtDvrPort.Text), COL_SIZE.SIZE_OF_LONG,
                 "C_DVRLoginID", DefColType.COL_CHAR, this.txtDvrLogID.Text, Common.GetLength(this.txtDvrLogID.Text),
                 "C_DVRLoginPW", DefColType.COL_CHAR, this.txtDvrPwd.Text, Common.GetLength(this.txtDvrPwd.Text),
-                "L_PrevTime", DefColType.COL_LONG, this.txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
+                "L_PrevTime", DefColType.COL_LONG, (int)this.txtPrevTime.Value, COL_SIZE.SIZE_OF_LONG);
             if (ret != 0)
             {
                 MessageBoxEx.Show("iDVRInfo DB Update Fail");

@@ -230,7 +230,7 @@ namespace dravalix.presentation.view.menu
             // 
             // imgListLog
             // 
-            this.imgListLog.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListLog.ImageStream")));
+            this.imgListLog.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) }); // the image files never came: blank placeholders
             this.imgListLog.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListLog.Images.SetKeyName(0, "tnl_came.ico");
             this.imgListLog.Images.SetKeyName(1, "date.png");

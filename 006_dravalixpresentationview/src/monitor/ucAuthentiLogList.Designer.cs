@@ -56,7 +56,8 @@ namespace dravalix.presentation.view.monitor
             // 
             // imgListLog
             // 
-            this.imgListLog.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListLog.ImageStream")));
+            // The image stream (a .resx) never came with the first commit: blank placeholders, one a key.
+            for (int i = 0; i < 2; i++) this.imgListLog.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imgListLog.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListLog.Images.SetKeyName(0, "icon_photos.png");
             this.imgListLog.Images.SetKeyName(1, "date.png");

@@ -192,7 +192,7 @@ namespace dravalix.presentation.view.monitor
         #region Listview ContextMenu Event
         void ctmPopup_onClick(ClickType type)
         {
-            if (type == ClickType.ItemClear )
+            if (type == ClickType.Clear )
             {
                 lsvEvent.ClearItems();
             }

@@ -364,7 +364,7 @@ namespace dravalix.presentation.view.monitor
                         }
                         byte[] tmp_ip = new byte[4];
                         IntPtr tmpIp = (IntPtr)e.PacketHeader.Param2;
-                        Marshal.WriteIntPtr(tmp_ip, 0, tmpIp);
+                        BitConverter.GetBytes((int)tmpIp).CopyTo(tmp_ip, 0);
 
                         string strIP = string.Format("{0}.{1}.{2}.{3}", tmp_ip[0], tmp_ip[1], tmp_ip[2], tmp_ip[3]);
                         string strPcName = "";
@@ -403,7 +403,7 @@ namespace dravalix.presentation.view.monitor
                     }
                     byte[] tmp_ip2 = new byte[4];
                     IntPtr tmpIp2 = (IntPtr)e.PacketHeader.Param2;
-                    Marshal.WriteIntPtr(tmp_ip2, 0, tmpIp2);
+                    BitConverter.GetBytes((int)tmpIp2).CopyTo(tmp_ip2, 0);
                     string strIP2 = string.Format("{0}.{1}.{2}.{3}", tmp_ip2[0], tmp_ip2[1], tmp_ip2[2], tmp_ip2[3]);
                     string strPcName2 = "";
                     // GetExtraDataLength returns 0 for null extra data, so an absent name leaves
@@ -436,7 +436,7 @@ namespace dravalix.presentation.view.monitor
                         
                         byte[] tmp_ip = new byte[4];
                         IntPtr tmpIp = (IntPtr)e.PacketHeader.Param1;
-                        Marshal.WriteIntPtr(tmp_ip, 0, tmpIp);
+                        BitConverter.GetBytes((int)tmpIp).CopyTo(tmp_ip, 0);
 
                         strIP = string.Format("{0}.{1}.{2}.{3}", tmp_ip[3], tmp_ip[2], tmp_ip[1], tmp_ip[0]);
                         strVer = string.Format("(F){0}.{1}(P){2}.{3}(C){4}.{5}", e.PacketHeader.Param3[2], e.PacketHeader.Param3[3], e.PacketHeader.Param3[4], e.PacketHeader.Param3[5], e.PacketHeader.Param3[6], e.PacketHeader.Param3[7]);
@@ -449,7 +449,7 @@ namespace dravalix.presentation.view.monitor
                         byte[] tmp_TmType = new byte[4];
 
                         tmpIp = (IntPtr)e.PacketHeader.Param2;
-                        Marshal.WriteIntPtr(tmp_TmType, 0, tmpIp);
+                        BitConverter.GetBytes((int)tmpIp).CopyTo(tmp_TmType, 0);
                         DataManager.ByteToStruct(tmp_TmType, type);
 
                         // For terminal type 2, the lock byte is not read and the door is always

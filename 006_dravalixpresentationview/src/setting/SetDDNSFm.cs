@@ -14,10 +14,10 @@ namespace dravalix.presentation.view.setting
 {
     /// <summary>
     /// Dialog for the DDNS settings. It loads the saved values from tConfig, sends them with
-    /// SET_DDNS_CONFIG, and waits for the reply through the socket event, with timer1 as a
+    /// DDNS_CONFIG, and waits for the reply through the socket event, with timer1 as a
     /// 10-second timeout.
     /// </summary>
-    public class SetDDNSFm : dravalix.presentation.view.setting.BasicStyleFm
+    public class SetDDNSFm : BasicStyleFm
     {
         private IContainer components;
         private Panel panel1;
@@ -174,7 +174,7 @@ namespace dravalix.presentation.view.setting
                 config.UpdateTerm = Convert.ToInt32(string.IsNullOrEmpty(str) ? "0" : str);
             }
             header.Start = 33;
-            header.Command = (byte)KioskCommand.SET_DDNS_CONFIG;
+            header.Command = (byte)SocketManager.CMD.DDNS_CONFIG;
             header.Param3[0] = 1;
             // ExtraDataLen has to be set before the header checksum, because that checksum is
             // taken over the header bytes as they stand at this point.
@@ -194,13 +194,13 @@ namespace dravalix.presentation.view.setting
         #endregion
         #region method
         /// <summary>
-        /// Reply handling touches controls, so it runs through SafeInvoke. Only SET_DDNS_CONFIG
+        /// Reply handling touches controls, so it runs through SafeInvoke. Only DDNS_CONFIG
         /// replies are handled. timer1_Tick also calls this directly.
         /// </summary>
         void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
             PACKET_HEADER ph = (PACKET_HEADER)e.PacketHeader;
-            if (e.PacketHeader.Command == (byte)KioskCommand.SET_DDNS_CONFIG)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.DDNS_CONFIG)
                 SafeCallMethod.SafeInvoke(this, (f)
                     =>
                     {
@@ -301,7 +301,7 @@ namespace dravalix.presentation.view.setting
             timer1.Stop();
             PACKET_HEADER ph = new PACKET_HEADER();
             ph.Start = 33;
-            ph.Command = (byte)KioskCommand.SET_DDNS_CONFIG;
+            ph.Command = (byte)SocketManager.CMD.DDNS_CONFIG;
             ph.ClientID = 0x00;
             ph.TerminalID = 0x00;
             ph.ErrorCode = Common.ConvertErrorCode(1010);

@@ -809,6 +809,11 @@ namespace dravalix.presentation.view.setting
             m_RConfig.General.NoAuthUserListColor = SystemConfig.RemoteConfig.General.NoAuthUserListColor;
             m_RConfig.General.AutoUpdate = SystemConfig.RemoteConfig.General.AutoUpdate;
             m_RConfig.General.MenuCollapsed = SystemConfig.RemoteConfig.General.MenuCollapsed;
+            m_RConfig.General.CaptureQulity = SystemConfig.RemoteConfig.General.CaptureQulity;
+            m_RConfig.General.FaceRegTerminal = SystemConfig.RemoteConfig.General.FaceRegTerminal;
+            m_RConfig.General.FPRegTerminal = SystemConfig.RemoteConfig.General.FPRegTerminal;
+            m_RConfig.General.MainLogoPath = SystemConfig.RemoteConfig.General.MainLogoPath;
+            m_RConfig.General.LogLevel = SystemConfig.RemoteConfig.General.LogLevel;
 
             m_localGeneral.Config = m_RConfig.General;
             #endregion
@@ -1030,6 +1035,7 @@ namespace dravalix.presentation.view.setting
 
             #region [ETC Config]
            m_RConfig.Other = new OtherConfig();
+           m_RConfig.Other.Net2Used = SystemConfig.RemoteConfig.Other.Net2Used;
            
             //Paxton
             m_RConfig.Other.Paxton = new PaxtonConfig();
@@ -1840,8 +1846,9 @@ namespace dravalix.presentation.view.setting
         /// </summary>
         private void btnDB_DoubleClick(object sender, EventArgs e)
         {
-            SetDatabaseFm dbSettingFm = new SetDatabaseFm();
-            dbSettingFm.ShowDialog();
+            ChangeSvrAddreFm dbSettingFm = new ChangeSvrAddreFm();
+            if (dbSettingFm.ShowDialog() == DialogResult.OK)
+                XmlManager.XMLSerialize(Global.StartupPath + "\\config\\RManager.xml", SystemConfig.RemoteConfig, typeof(RManager));
         }
     }
 }

@@ -130,6 +130,9 @@ namespace dravalix.presentation.view.setting
             this.grbGeneral.BackgroundGradientMode = dravalix.controls.GradationGroupBox.GroupBoxGradientMode.ForwardDiagonal;
             this.grbGeneral.BorderColor = System.Drawing.Color.Silver;
             this.grbGeneral.BorderThickness = 1F;
+            // Set before the field joins the group: Mono hands a control the group's transparent
+            // colour, which the IP boxes refuse.
+            this.txtNet2_Ip.BackColor = System.Drawing.SystemColors.Window;
             this.grbGeneral.Controls.Add(this.txtNet2_Ip);
             this.grbGeneral.Controls.Add(this.chkUseNet2);
             this.grbGeneral.Controls.Add(this.lblNet2_Pw);
@@ -158,7 +161,6 @@ namespace dravalix.presentation.view.setting
             // 
             this.txtNet2_Ip.AllowInternalTab = false;
             this.txtNet2_Ip.AutoHeight = true;
-            this.txtNet2_Ip.BackColor = System.Drawing.SystemColors.Window;
             this.txtNet2_Ip.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.txtNet2_Ip.Cursor = System.Windows.Forms.Cursors.IBeam;
             this.txtNet2_Ip.FieldCount = 4;

@@ -185,7 +185,7 @@ namespace dravalix.presentation.view.visitor
             // The first byte of AuthValue holds the finger, password, card and and/or flags, and
             // the second byte holds the mobile-key flag. This is the inverse of the packing in
             // GetDataFromView.
-            byte[] _AuthValue = new byte[2];
+            byte[] _AuthValue = new byte[4];
             Common.memcpy(_AuthValue, 0, iUserInfo.AuthValue);
             USER_PROPERTY _prop = new USER_PROPERTY();
             _prop.SetByte(_AuthValue[0]);

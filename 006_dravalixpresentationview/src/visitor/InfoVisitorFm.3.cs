@@ -279,8 +279,8 @@ namespace dravalix.presentation.view.visitor
                         SystemConfig.UserInfo.Add(user);
                         SystemConfig.VisitorInfo.Add(visitor);
 
-                        if (wk != null)
-                            wk(JOB.ADD, Int32.Parse(txtID.Text));
+                        if (onUpdate != null)
+                            onUpdate(JOB.ADD, Int32.Parse(txtID.Text));
 
                         changedByte.finger = m_ChangedFinger;
                         changedByte.rfid = m_ChangedRFID;
@@ -639,8 +639,8 @@ namespace dravalix.presentation.view.visitor
 
                         SystemConfig.UserInfo.Update(user);
                         SystemConfig.VisitorInfo.Update(visitor);
-                        if (wk != null)
-                            wk(JOB.MODIFY, userID);
+                        if (onUpdate != null)
+                            onUpdate(JOB.MODIFY, userID);
 
                         changedByte.finger = m_ChangedFinger;
                         changedByte.rfid = m_ChangedRFID;
@@ -698,6 +698,31 @@ namespace dravalix.presentation.view.visitor
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// Returns false when the visitor field at index (the order of the NecessityField.Visitor
+        /// list) is empty, or a combo is left at "****". An unknown index passes.
+        /// </summary>
+        private bool IsInputNecessityField(int index)
+        {
+            switch (index)
+            {
+                case 0: return !string.IsNullOrEmpty(txtID.Text);
+                case 1: return !string.IsNullOrEmpty(txtName.Text);
+                case 2: return !string.IsNullOrEmpty(txtUnique.Text);
+                case 3: return !string.IsNullOrEmpty(txtVisitorOffice.Text);
+                case 4: return !string.IsNullOrEmpty(txtVisitorInfo.Text);
+                case 5: return !string.IsNullOrEmpty(txtTel.Text);
+                case 6: return !string.IsNullOrEmpty(txtEmail.Text);
+                case 7: return !string.IsNullOrEmpty(txtAddress.Text);
+                case 8: return !string.IsNullOrEmpty(cbVisitOffice.Text) && !cbVisitOffice.Text.StartsWith("****");
+                case 9: return !string.IsNullOrEmpty(cbVisitPost.Text) && !cbVisitPost.Text.StartsWith("****");
+                case 10: return !string.IsNullOrEmpty(txtVisitTarget.Text);
+                case 11: return !string.IsNullOrEmpty(txtVisitGoal.Text);
+                case 12: return !string.IsNullOrEmpty(cbAccessGroup.Text) && !cbAccessGroup.Text.StartsWith("****");
+                default: return true;
+            }
         }
         #endregion
 

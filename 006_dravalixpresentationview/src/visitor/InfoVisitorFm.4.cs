@@ -7,8 +7,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-using UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Export;
-using UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type;
+using static UNIONCOMM.SDK.UCBioBSP.UCBioAPI;
+using static UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Export;
+using static UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type;
 
 using dravalix.common;
 using dravalix.common.converter;
@@ -59,7 +60,17 @@ namespace dravalix.presentation.view.visitor
                 webCamCapture1.CaptureHeight = picVisitorPicture.Height;
                 webCamCapture1.CaptureWidth = picVisitorPicture.Width;
 
-                webCamCapture1.Start(0);
+                // With no camera attached Start throws; the message is shown and no countdown runs.
+                try
+                {
+                    webCamCapture1.Start(0);
+                }
+                catch (InvalidOperationException ex)
+                {
+                    log.Error(ex.Message);
+                    MessageBoxEx.Show(ex.Message);
+                    return;
+                }
 
                 // A new timer is created and wired on each click after the old one is stopped.
                 timerCapCapture = new System.Windows.Forms.Timer();
@@ -135,9 +146,9 @@ namespace dravalix.presentation.view.visitor
             {
                 SystemConfig.UserInfo.Remove(d_id);
                 SystemConfig.VisitorInfo.Remove(d_id);
-                if (wk != null)
+                if (onUpdate != null)
                 {
-                    wk(JOB.DELETE, d_id);
+                    onUpdate(JOB.DELETE, d_id);
                 }
 
                 DateTime dtToday = System.DateTime.Now;
@@ -714,6 +725,129 @@ namespace dravalix.presentation.view.visitor
             {
                 log.Info(MultiLanguage.GetText(MultiLanUnique.LID_TEXT_MK_ACTIVATION_REQUIRED_WH_USE));
             }
+        }
+
+        private void btnDeletePicture_Click(object sender, EventArgs e)
+        {
+            // A picture shorter than its header makes Modify delete the stored one.
+            picVisitorPicture.Image = null;
+            d_picture = null;
+            l_picture = 0;
+        }
+
+        private void btnFingerEnroll_Click(object sender, EventArgs e)
+        {
+            uint ret = Global.ucBioAPI.OpenDevice((short)DEVICE_ID.AUTO);
+            if (ret != Error.NONE)
+            {
+                BSPErrorMsg(MultiLanguage.GetText(MultiLanUnique.COMMON_FPSCANNER_ERROR), ret);
+                return;
+            }
+
+            ret = Global.ucBioAPI.Capture(FIR_PURPOSE.ENROLL, out hEnrolledFIR, (int)TIMEOUT.DEFAULT, null, winOption);
+            if (ret == Error.NONE)
+            {
+                ret = Global.ucBioAPI.GetTextFIRFromHandle(hEnrolledFIR, out m_curFIR);
+            }
+            if (ret != Error.NONE)
+            {
+                BSPErrorMsg("Failed to enroll fingerprint!", ret);
+                return;
+            }
+            m_ChangedFinger = true;
+        }
+
+        private void btnFingerDel_Click(object sender, EventArgs e)
+        {
+            // An empty template makes Modify delete the stored iUserFinger row.
+            hEnrolledFIR = null;
+            m_curFIR.TextFIR = null;
+            d_textfir = "";
+            m_ChangedFinger = true;
+        }
+
+        /// <summary>
+        /// Puts the serial of the card on the scanner's reader, as hex text, into txtCardNumber.
+        /// </summary>
+        private void btnReadCard_Click(object sender, EventArgs e)
+        {
+            SmartCard reader = new SmartCard(Global.ucBioAPI);
+            byte[] serial = null;
+            uint ret = reader.RFPowerOn();
+            if (ret == Error.NONE)
+            {
+                ret = reader.ReadSerial(out serial);
+                reader.RFPowerOff();
+            }
+            if (ret != Error.NONE)
+            {
+                BSPErrorMsg("Failed to read card!", ret);
+                return;
+            }
+            byte[] text = new byte[serial.Length * 2];
+            Common.HexToStr(text, serial, (byte)serial.Length);
+            txtCardNumber.Text = Common.GetString(text, 0, text.Length);
+        }
+
+        private void btnCardAdd_Click(object sender, EventArgs e)
+        {
+            string strCard = txtCardNumber.Text.Trim();
+            if (string.IsNullOrEmpty(strCard))
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.CardNumberEmpty));
+                return;
+            }
+            if (lsbCard.FindStringExact(strCard) >= 0)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.CardNumberDuplicate));
+                return;
+            }
+            lsbCard.Items.Add(strCard);
+            txtCardNumber.Text = "";
+            m_ChangedRFID = true;
+        }
+
+        private void btnCardDel_Click(object sender, EventArgs e)
+        {
+            if (lsbCard.SelectedIndex < 0) return;
+            lsbCard.Items.RemoveAt(lsbCard.SelectedIndex);
+            txtCardNumber.Text = "";
+            m_ChangedRFID = true;
+        }
+
+        /// <summary>
+        /// Blacklists the visitor (L_Blacklist 1, C_RegDate the time of blacklisting). The visitor
+        /// list drops the row through onUpdate, and the form closes.
+        /// </summary>
+        private void btnBlacklist_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ConfirmBlacklist), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
+            if (!CheckValidInput(JOB.D_UPDATE)) return;
+
+            int id = Convert.ToInt32(txtID.Text);
+            string currTime = DateTime.Now.ToString("yyyyMMddHHmmss");
+            byte rtnc = SocketManager.UDBClient.dbRecordUpdate("tUser", 2, string.Format("where L_ID = {0}", id),
+                "L_Blacklist", UDBClient.DefColType.COL_LONG, 1, longSize,
+                "C_RegDate", UDBClient.DefColType.COL_CHAR, currTime, Common.GetLength(currTime));
+            if (rtnc != 0)
+            {
+                log.Error("[U:tUser] Fail to Change Blacklist");
+                MessageBoxEx.Show("[U:tUser] Fail to Change Blacklist");
+                return;
+            }
+
+            m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_VISITOR, LOG.DETAIL_INFOMATION, LOG.PROC_BLACKLIST, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
+            User user = SystemConfig.UserInfo.GetUser(id);
+            if (user != null)
+            {
+                user.Blacklist = 1;
+                user.RegDate = currTime;
+                SystemConfig.UserInfo.Update(user);
+            }
+            if (onUpdate != null)
+                onUpdate(JOB.VISITOR_BLACK, id);
+            m_socFunc.BroadcastClientModify(JOB.JOB_USER, JOB.BLACKLIST, id);
+            Close();
         }
     }
 }

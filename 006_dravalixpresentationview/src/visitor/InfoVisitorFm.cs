@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using dravalix.common;
 using dravalix.datamodel;
-using UNIONCOMM.SDK.UCBioBSP.UCBioAPI;
-using UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type;
+using static UNIONCOMM.SDK.UCBioBSP.UCBioAPI;
+using static UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type;
 using dravalix.controls;
 using dravalix.socket;
 using XPExplorerBar;
@@ -20,7 +20,6 @@ namespace dravalix.presentation.view.visitor
 
         private LogManager log = new LogManager(LogType.Manager);
         
-        public delegate void UpdateDelegate(int id);
         public event UpdateDelegate onUpdate;
 
         private int d_id;
@@ -101,8 +100,7 @@ namespace dravalix.presentation.view.visitor
         private int nCapCaputeTick;
 
         /// <summary>
-        /// Minimum frame length checked in Client_onClientInfo. Received data of this size or
-        /// smaller is ignored.
+        /// Byte size of an L_ (COL_LONG) value in the record writes.
         /// </summary>
         private int longSize = 4;
 
@@ -112,7 +110,6 @@ namespace dravalix.presentation.view.visitor
         #endregion
 
         #region 컨트롤
-        private IContainer components = null;
         private GroupBox grbBasic;
         private Label lblID;
         private TextBox txtID;
@@ -412,72 +409,6 @@ namespace dravalix.presentation.view.visitor
             }
         }
         
-        /// <summary>
-        /// 클라이언트가 수신한 소캣 대한 이벤트 핸들러
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void Client_onClientInfo(object sender, dravalix.datamodel.SocketReceivedInfoEvent e)
-        {
-            //Buffer.BlockCopy 사용 시 0보다 작은 임시버퍼 값 발생에 대하여 방어코드 추가함.
-            if (e.Length <= longSize)
-            {
-                return;
-            }
-            // Copies the whole payload into the shared SocketManager.tmpBuffer. Its read position
-            // is SocketManager.TmpBufferOffset, which this handler moves forward and never resets.
-            Buffer.BlockCopy(e.SocketData, 0, SocketManager.tmpBuffer, 0, e.Length);
-
-            int socLength = Command_Function.Instance.getLength(Command_Function.Instance.RetrunCommand(CommandDevice.SERVER) + Command_Function.Instance.RetrunCommand(CommandActor.SERVER));
-
-            int innerSocLength, socLengthRest;
-            bool socEnd = false;
-            // Each pass copies at most one frame from SocketManager.tmpBuffer into
-            // socketEvent.TempBuffer. SocketManager.TmpBufferOffset moves forward by the bytes
-            // copied. The loop runs while e.Length is still greater than
-            // socketEvent.TempBufferOffset, which both branches reset to 0.
-            while (e.Length > SocketManager.socketEvent.ReceiveSize)
-            {
-                // Offset 0 means a new frame is starting, so its size is the fixed header length
-                // worked out from the SERVER device and actor commands. Otherwise the stored
-                // offset itself is used as the frame size.
-                if (SocketManager.socketEvent.ReceiveSize == 0)
-                {
-                    innerSocLength = socLength;
-                }
-                else
-                {
-                    innerSocLength = SocketManager.socketEvent.ReceiveSize;
-                }
-                // The whole frame fits in the received data. Copy the remaining bytes
-                // (innerSocLength minus the offset) and mark the frame complete so it is processed
-                // below.
-                if (e.Length >= SocketManager.socketEvent.ReceiveSize + innerSocLength)
-                {
-                    socLengthRest = innerSocLength - SocketManager.socketEvent.ReceiveSize;
-                    Buffer.BlockCopy(SocketManager.tmpBuffer, SocketManager.TmpBufferOffset, SocketManager.socketEvent.Buffer, SocketManager.socketEvent.ReceiveSize, socLengthRest);
-                    SocketManager.socketEvent.ReceiveSize = 0;
-                    SocketManager.TmpBufferOffset += socLengthRest;
-                    socEnd = true;
-                }
-                else
-                {
-                    // Only part of a frame arrived. Copy what is there; socEnd stays false, so
-                    // MakeProcess is not called on this pass.
-                    socLengthRest = e.Length - SocketManager.socketEvent.ReceiveSize;
-                    Buffer.BlockCopy(SocketManager.tmpBuffer, SocketManager.TmpBufferOffset, SocketManager.socketEvent.Buffer, SocketManager.socketEvent.ReceiveSize, socLengthRest);
-                    SocketManager.socketEvent.ReceiveSize = 0;
-                    SocketManager.TmpBufferOffset += socLengthRest;
-                }
-                if (socEnd)
-                {
-                    // Only user-enroll, user-delete and reply jobs are passed on, tagged with this
-                    // form's create/update mode so the result goes to the matching flow.
-                    m_socFunc.MakeProcess(SocketManager.socketEvent.Buffer, new JOB_TYPE[] { JOB_TYPE.UCENT, JOB_TYPE.UCENTDEL, JOB_TYPE.UREPLY }, m_procType);
-                    socEnd = false;
-                }
-            }
-        }
         #endregion
 
         #region 메서드

@@ -216,7 +216,8 @@ namespace dravalix.socket.client
             DB_ACCESS = 1,
             DB_MSSQL = 2,
             DB_ORACLE = 3,
-            DB_MYSQL = 4
+            DB_MYSQL = 4,
+            DB_POSTSQL = 5
         }
         #endregion
 

@@ -14,7 +14,7 @@ using dravalix.socket.client;
 namespace dravalix.presentation.view.access.wizard
 {
 #pragma warning disable 108, 114
-   public class WizardAccessFm : global::dravalix.controls.BasicStyleFm
+   public class WizardAccessFm : global::dravalix.presentation.view.BasicStyleFm
    {
       private ucSetAccTerminal m_accTerminal;
       private ucSetTimezone m_timezone;

@@ -20,6 +20,8 @@ namespace dravalix.presentation.view.access.wizard
             this.components = new System.ComponentModel.Container();
             dravalix.controls.GradientModeLineColor gradientModeLineColor1 = new dravalix.controls.GradientModeLineColor();
             dravalix.controls.LineValue lineValue1 = new dravalix.controls.LineValue();
+            // The .resx never came with the first commit: the timeline slots start empty (as ucTimeLine
+            // makes them itself) and the button images are the blank placeholders of Properties.Resources.
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucSetAccTime));
             dravalix.controls.GradientModeLineColor gradientModeLineColor2 = new dravalix.controls.GradientModeLineColor();
             dravalix.controls.LineValue lineValue2 = new dravalix.controls.LineValue();
@@ -332,11 +334,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor1};
             lineValue1.ColorIndex = 0;
             lineValue1.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineSunday.LineValues = new dravalix.controls.LineValue[] {
         lineValue1};
             this.ucTimeLineSunday.Location = new System.Drawing.Point(248, 32);
@@ -365,11 +367,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor2};
             lineValue2.ColorIndex = 0;
             lineValue2.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineMonday.LineValues = new dravalix.controls.LineValue[] {
         lineValue2};
             this.ucTimeLineMonday.Location = new System.Drawing.Point(248, 56);
@@ -398,11 +400,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor3};
             lineValue3.ColorIndex = 0;
             lineValue3.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineTuesday.LineValues = new dravalix.controls.LineValue[] {
         lineValue3};
             this.ucTimeLineTuesday.Location = new System.Drawing.Point(248, 80);
@@ -431,11 +433,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor4};
             lineValue4.ColorIndex = 0;
             lineValue4.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineWednesday.LineValues = new dravalix.controls.LineValue[] {
         lineValue4};
             this.ucTimeLineWednesday.Location = new System.Drawing.Point(248, 104);
@@ -464,11 +466,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor5};
             lineValue5.ColorIndex = 0;
             lineValue5.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineThursday.LineValues = new dravalix.controls.LineValue[] {
         lineValue5};
             this.ucTimeLineThursday.Location = new System.Drawing.Point(248, 128);
@@ -497,11 +499,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor6};
             lineValue6.ColorIndex = 0;
             lineValue6.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineFriday.LineValues = new dravalix.controls.LineValue[] {
         lineValue6};
             this.ucTimeLineFriday.Location = new System.Drawing.Point(248, 152);
@@ -530,11 +532,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor7};
             lineValue7.ColorIndex = 0;
             lineValue7.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineSaturday.LineValues = new dravalix.controls.LineValue[] {
         lineValue7};
             this.ucTimeLineSaturday.Location = new System.Drawing.Point(248, 176);
@@ -614,11 +616,11 @@ namespace dravalix.presentation.view.access.wizard
         gradientModeLineColor8};
             lineValue8.ColorIndex = 0;
             lineValue8.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect4")))};
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF),
+        default(System.Drawing.RectangleF)};
             this.ucTimeLineHoliday.LineValues = new dravalix.controls.LineValue[] {
         lineValue8};
             this.ucTimeLineHoliday.Location = new System.Drawing.Point(248, 48);

@@ -311,5 +311,22 @@ namespace dravalix.presentation.view.access.wizard
                 Hol = Common.GetCode(cbHoliday.Text)
             };
         }
+
+        /// <summary>
+        /// Selects in each combo the "code : name" entry of the stored code; the reverse of
+        /// GetAccTime. A code no longer listed leaves its combo without a selection.
+        /// </summary>
+        public void SetAccTime(AccTime accTime)
+        {
+            cbSunday.SelectedIndex = cbSunday.FindString(accTime.Sun + " : ");
+            cbMonday.SelectedIndex = cbMonday.FindString(accTime.Mon + " : ");
+            cbTuesday.SelectedIndex = cbTuesday.FindString(accTime.Tue + " : ");
+            cbWednesday.SelectedIndex = cbWednesday.FindString(accTime.Wed + " : ");
+            cbThursday.SelectedIndex = cbThursday.FindString(accTime.Thu + " : ");
+            cbFriday.SelectedIndex = cbFriday.FindString(accTime.Fri + " : ");
+            cbSaturday.SelectedIndex = cbSaturday.FindString(accTime.Sat + " : ");
+            cbHoliday.SelectedIndex = cbHoliday.FindString(accTime.Hol + " : ");
+            cbHolidayGroup.SelectedIndex = cbHolidayGroup.FindString(accTime.HolGroup + " : ");
+        }
     }
 }

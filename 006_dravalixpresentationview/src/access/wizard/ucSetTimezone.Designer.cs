@@ -25,6 +25,8 @@ namespace dravalix.presentation.view.access.wizard
             this.components = new System.ComponentModel.Container();
             dravalix.controls.GradientModeLineColor gradientModeLineColor1 = new dravalix.controls.GradientModeLineColor();
             dravalix.controls.LineValue lineValue1 = new dravalix.controls.LineValue();
+            // The .resx never came with the first commit: the timeline slots start empty (as ucTimeLine
+            // makes them itself) and the button images are the blank placeholders of Properties.Resources.
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucSetTimezone));
             this.lsvTimezone = new System.Windows.Forms.ListView();
             this.col_code = new System.Windows.Forms.ColumnHeader();
@@ -75,18 +77,18 @@ namespace dravalix.presentation.view.access.wizard
             gradientModeLineColor1};
             lineValue1.ColorIndex = 0;
             lineValue1.Rect = new System.Drawing.RectangleF[] {
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect1"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect2"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect3"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect4"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect5"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect6"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect7"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect8"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect9"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect10"))),
-            ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect11")))};
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF),
+            default(System.Drawing.RectangleF)};
             this.ucTimeLine.LineValues = new dravalix.controls.LineValue[] {
             lineValue1};
             this.ucTimeLine.Location = new System.Drawing.Point(29, 252);

@@ -80,7 +80,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
             // 모바일 키 재등록
-            if (e.PacketHeader.Command == (int)PacketHeaderCommands.COMMAND_SEND_MOBILEKEY)     // 184
+            if (e.PacketHeader.Command == (int)SocketManager.CMD.MOBILEKEY_NOWISSUE)     // 184
             {
                 string strResult = Common.GetMkeyErrorCode(e.PacketHeader.Param2);
 
@@ -96,7 +96,7 @@ namespace dravalix.presentation.view.employee.mobileKey
                         SyncUserTerminal();
                 });
             }
-            else if (e.PacketHeader.Command == (int)PacketHeaderCommands.COMMAND_MANUAL_RENEWAL) // 183
+            else if (e.PacketHeader.Command == (int)SocketManager.CMD.MOBILEKEY_MANUAL_RENEWAL) // 183
             {
                 string strResult = Common.GetMkeyErrorCode(e.PacketHeader.Param2);
 
@@ -178,7 +178,7 @@ namespace dravalix.presentation.view.employee.mobileKey
                 String dtStr = dt.ToString("yyyyMMddHHmm");
                 // The SQL function name differs per DBMS. For any other dbType no date condition
                 // is added, so every row with a phone is listed.
-                if (SocketManager.UDBClient.dbType == (byte)DD_DBMS_TYPE.DD_DBMS_MSSQL)
+                if (SocketManager.UDBClient.dbType == (byte)UDBClient.DefDB.DB_MSSQL)
                 {
                     // Positions 13–24 (1-based) hold the end date. Because yyyyMMddHHmm is
                     // fixed-width, comparing it as a string orders it by time. Example: if now is
@@ -186,12 +186,12 @@ namespace dravalix.presentation.view.employee.mobileKey
                     querytype = string.Format(" and Mid(b.C_ImkeyPeriod, 13, 12) < '{0}'", dtStr);
                     queryStr += querytype;
                 }
-                else if (SocketManager.UDBClient.dbType == (byte)DD_DBMS_TYPE.DD_DBMS_MYSQL)
+                else if (SocketManager.UDBClient.dbType == (byte)UDBClient.DefDB.DB_MYSQL)
                 {
                     querytype = string.Format(" and substring(b.C_ImkeyPeriod, 13, 12) < '{0}'", dtStr);
                     queryStr += querytype;
                 }
-                else if (SocketManager.UDBClient.dbType == (byte)DD_DBMS_TYPE.DD_DBMS_ORACLE || SocketManager.UDBClient.dbType == (byte)DD_DBMS_TYPE.DD_DBMS_POSTSQL)
+                else if (SocketManager.UDBClient.dbType == (byte)UDBClient.DefDB.DB_ORACLE || SocketManager.UDBClient.dbType == (byte)UDBClient.DefDB.DB_POSTSQL)
                 {
                     querytype = string.Format(" and substr(b.C_ImkeyPeriod, 13, 12) < '{0}'", dtStr);
                     queryStr += querytype;
@@ -360,7 +360,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         {
             PACKET_HEADER header = new PACKET_HEADER();
             header.Start = 0x21;
-            header.Command = (ushort)PacketHeaderCommands.COMMAND_SEND_MOBILEKEY;
+            header.Command = (byte)SocketManager.CMD.MOBILEKEY_NOWISSUE;
             header.ClientID = SystemConfig.CID;
             header.TerminalID = 0;
             // The server echoes this row index back in its reply.
@@ -379,7 +379,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         {
             PACKET_HEADER header = new PACKET_HEADER();
             header.Start = 0x21;
-            header.Command = (ushort)PacketHeaderCommands.COMMAND_MANUAL_RENEWAL;
+            header.Command = (byte)SocketManager.CMD.MOBILEKEY_MANUAL_RENEWAL;
             header.ClientID = SystemConfig.CID;
             header.TerminalID = 0;
             header.Param1 = nRow;

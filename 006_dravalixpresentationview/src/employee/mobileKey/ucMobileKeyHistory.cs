@@ -81,7 +81,7 @@ namespace dravalix.presentation.view.employee.mobileKey
 
         void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
-            if (e.PacketHeader.Command == (int)SEND_COMMAND_BODY.CMD_LOG_IMKEY_ONLY)
+            if (e.PacketHeader.Command == (int)SocketManager.CMD.MOBILEKEY_ISSUE_LOG)
             {
                 // IssueLog changes controls, so it goes through SafeInvoke rather than running
                 // directly in the socket callback.
@@ -94,7 +94,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         private void IssueLog(SocketReceivedInfoEvent e)
         {
             PACKET_HEADER dh = e.PacketHeader;
-            if (dh.Command == (int)SEND_COMMAND_BODY.CMD_LOG_IMKEY_ONLY)
+            if (dh.Command == (int)SocketManager.CMD.MOBILEKEY_ISSUE_LOG)
             {
                 int nSize = Marshal.SizeOf(new MobileKeyIssueLog());
                 int nAvail = (e.ExtraData == null || nSize <= 0) ? 0 : e.ExtraData.Length / nSize;
@@ -241,7 +241,7 @@ namespace dravalix.presentation.view.employee.mobileKey
          
             PACKET_HEADER cmd = new PACKET_HEADER();
             cmd.Start = 33;
-            cmd.Command = (UInt16)SEND_COMMAND_BODY.CMD_LOG_IMKEY_ONLY;
+            cmd.Command = (byte)SocketManager.CMD.MOBILEKEY_ISSUE_LOG;
             cmd.ClientID = SystemConfig.CID;
             cmd.TerminalID = 0;
             // Param1 carries the current row count and Param2 the selected index.

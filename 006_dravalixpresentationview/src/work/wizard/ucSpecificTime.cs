@@ -68,8 +68,8 @@ namespace dravalix.presentation.view.work.wizard
             lblInoutMode.Text = MultiLanguage.GetText((MultiLanUnique)CommonKey.Term_CommuteUserMode);
             lblWorkTimeCode.Text = MultiLanguage.GetText((MultiLanUnique)CommonKey.Term_Worktime_Code);
 
-            btnRegist.Text = MultiLanguage.GetText((MultiLanUnique)FormButton.ButtonAdd);
-            btnDelete.Text = MultiLanguage.GetText((MultiLanUnique)FormButton.ButtonDelete);
+            btnRegist.Text = MultiLanguage.GetText(MultiLanUnique.BTN_ADD);
+            btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.BTN_DELETE);
 
             col_code.Text = MultiLanguage.GetText((MultiLanUnique)CommonKey.Term_Code);
             col_name.Text = MultiLanguage.GetText((MultiLanUnique)CommonKey.Term_Name);

@@ -28,6 +28,15 @@ namespace dravalix.presentation.popup
         /// 上一次弹窗的类型
         /// </summary>
         public static int LastPopup { get; set; }
+
+        /// <summary>
+        /// The values of LastPopup: 0 the real-time popups, else the list-click popup.
+        /// </summary>
+        public enum LAST_POPUP
+        {
+            RealTime = 0,
+            ListClick = 1,
+        }
     }
 
     /// <summary>

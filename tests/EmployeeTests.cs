@@ -1,0 +1,411 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using dravalix.common;
+using dravalix.controls;
+using dravalix.datamodel;
+using dravalix.presentation.view;
+using dravalix.presentation.view.employee;
+using dravalix.presentation.view.employee.mobileKey;
+using dravalix.socket;
+using dravalix.socket.client;
+using UNIONCOMM.SDK.UCBioBSP;
+using Xunit;
+
+namespace Dravalix.Tests
+{
+    /// <summary>
+    /// The employee screens against the stand-ins that scripts/test.sh starts (UDB server with
+    /// MariaDB, main server with no terminal connected, the fingerprint SDK stand-in): employees
+    /// registered, changed and deleted through the program's own forms and read back through
+    /// DBFunction, and the rules those jobs rest on. Message boxes and dialogs are answered as a
+    /// user would.
+    /// </summary>
+    public class EmployeeTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly ClientManager client;
+
+        public EmployeeTests()
+        {
+            string startup = Path.Combine(Path.GetTempPath(), "dravalix-employee-tests");
+            Directory.CreateDirectory(Path.Combine(startup, "log"));
+            Directory.CreateDirectory(Path.Combine(startup, "config"));
+            Global.StartupPath = startup;
+            Global.MainFormSize = new Size(1000, 700);
+            Global.ucBioAPI = new UCBioAPI();
+            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig { LogLevel = "INFO", FontName = "Tahoma", FontSize = 9, Encoding = Encoding.UTF8.EncodingName } };
+
+            SocketManager.UDBClient = Connect("EmployeeTests");
+            client = new ClientManager(SocketType.SyncSocket);
+            Assert.True(client.Connect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("SVR_PORT") ?? "9871")));
+            SocketManager.Client = client;
+
+            // A department, a position and an access group besides the "****" rows.
+            AddCode("cPost", "E01", "Sales");
+            AddCode("cStaff", "S01", "Clerk");
+            AddCode("cAccessGroup", "G01", "Lobby");
+
+            DBFunction db = new DBFunction();
+            SystemConfig.ServerConfig = db.GetServerConfig();
+            SystemConfig.ServerConfig.NecessityField = db.GetNecessityField();
+            SystemConfig.LogonInfo = new LogonInfo
+            {
+                uid = 0, sName = "admin", cOffice = "****", cPost = "****",
+                auth = new AuthorityItem { mgrScope = 2, EmployeeMgr = true, Emp_add = true, Emp_mod = true, Emp_del = true, Emp_regAdmin = true, Blacklist_change = true }
+            };
+            SystemConfig.BranchInfo = db.GetCodeNameList(DBTable.cOffice, "");
+            SystemConfig.DepartmentInfo = db.GetCodeNameList(DBTable.cPost, "");
+            SystemConfig.StaffInfo = db.GetCodeNameList(DBTable.cStaff, "");
+            SystemConfig.AuthorityInfo = db.GetCodeNameList(DBTable.cAuthority, "");
+            SystemConfig.AccessInfo = db.CreateRestrictAccessGroupList();
+            SystemConfig.AntiPassbackInfo = db.GetAntiPassbackList();
+            SystemConfig.UserInfo = new Users(1);
+            SystemConfig.EmployeeInfo = new Employees(1);
+        }
+
+        public void Dispose()
+        {
+            client.Close();
+        }
+
+        private static UDBClient Connect(string name)
+        {
+            UDBClient udb = new UDBClient(name);
+            string version = "", source = "";
+            Assert.Equal(0, udb.svrConnect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("UDB_PORT") ?? "9872"), ref version));
+            Assert.Equal(0, udb.dbGetsource("dravalix", "dravalix", "dravalix", ref source));
+            Assert.Equal(0, udb.dbConnect("dravalix", "dravalix", "dravalix"));
+            return udb;
+        }
+
+        private static void AddCode(string table, string code, string name)
+        {
+            if (Count(table, string.Format("where C_Code = '{0}'", code)) == 0)
+            {
+                Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite(table, 2,
+                    "C_Code", UDBClient.DefColType.COL_CHAR, code, code.Length,
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length));
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        private static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, Private).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// Runs the action with each message box answered OK as it opens, and any other dialog
+        /// handed to onDialog; returns the message texts.
+        /// </summary>
+        private static List<string> Answering(Action action, Action<Form> onDialog = null)
+        {
+            var messages = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            messages.Add((string)form.GetType().GetField("msgbox_text", Private).GetValue(form));
+                            form.DialogResult = DialogResult.OK;
+                        }
+                        else if (form.Modal && onDialog != null)
+                        {
+                            onDialog(form);
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        private static int Count(string table, string where)
+        {
+            int count = 0;
+            Assert.Equal(0, SocketManager.UDBClient.dbGetRecordCount(table, where, ref count));
+            return count;
+        }
+
+        private static void Select(ComboBox combo, string code)
+        {
+            combo.SelectedIndex = combo.FindString(code);
+            Assert.True(combo.SelectedIndex >= 0, code);
+        }
+
+        /// <summary>
+        /// A new-employee form filled as an operator would: the ID the server handed out, a name,
+        /// the Sales department, the Clerk position and one card.
+        /// </summary>
+        private InfoEmployeeFm NewEmployee(string name, string card)
+        {
+            InfoEmployeeFm form = new InfoEmployeeFm(JOB.ADD);
+            form.Show();
+            TextBox txtID = Field<TextBox>(form, "txtID");
+            Assert.True(WaitFor(() => txtID.Text.Length > 0), "no blank ID from the server");
+            Field<TextBoxEx>(form, "txtName").Text = name;
+            Select(Field<ComboBoxEx>(form, "cbbDept"), "E01");
+            Select(Field<ComboBoxEx>(form, "cbbPosition"), "S01");
+            Field<CheckBoxEx>(form, "chkCard").Checked = true;
+            Field<TextBoxEx>(form, "txtCardNumber").Text = card;
+            Click(form, "btnAddCard_Click");
+            return form;
+        }
+
+        private static int ID(InfoEmployeeFm form)
+        {
+            return int.Parse(Field<TextBox>(form, "txtID").Text);
+        }
+
+        [Fact]
+        public void AnEmployeeIsSavedWithCardFingerprintAndPictureAndReadBack()
+        {
+            InfoEmployeeFm add = NewEmployee("Employee One", "EC0001");
+            int id = ID(add);
+            Field<CheckBoxEx>(add, "chkFP").Checked = true;
+            Click(add, "btnEnroll_Click");
+            string fir = Field<UCBioAPI.Type.FIR_TEXTENCODE>(add, "m_curFIR").TextFIR;
+            Assert.False(string.IsNullOrEmpty(fir));
+            Field<PictureBox>(add, "picUserPicture").Image = new Bitmap(320, 240);
+            var added = new List<int>();
+            add.onUpdate += (job, uid) => { if (job == JOB.ADD) added.Add(uid); };
+
+            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, messages);
+            Assert.Equal(new[] { id }, added);
+            DBFunction db = new DBFunction();
+            User user = db.GetUser(id);
+            Assert.Equal("Employee One", user.Name);
+            USER_PROPERTY auth = new USER_PROPERTY();
+            auth.SetByte((byte)user.AuthValue);
+            Assert.True(auth.finger && auth.card && !auth.password);
+            Employee employee = db.GetEmployee(id);
+            Assert.Equal("E01", employee.Post);
+            Assert.Equal("S01", employee.Staff);
+            Assert.Equal(new[] { "EC0001" }, db.GetUserCard(id).Select(card => card.CardNum));
+            Assert.Equal(fir, db.GetUserFinger(id).strTextFIR);
+            // The picture is stored as "JPG", the JPEG's length and the JPEG, redrawn at 160x120.
+            byte[] picture = db.GetUserPictuer(id).Picture;
+            Assert.Equal("JPG", Encoding.ASCII.GetString(picture, 0, 3));
+            using (Bitmap stored = new Bitmap(new MemoryStream(picture, 8, BitConverter.ToInt32(picture, 4))))
+            {
+                Assert.Equal(new Size(160, 120), stored.Size);
+            }
+        }
+
+        [Fact]
+        public void AnEditIsSavedAndLeavesTheConnectionCommitting()
+        {
+            InfoEmployeeFm add = NewEmployee("Employee Two", "EC0002");
+            int id = ID(add);
+            Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+
+            InfoEmployeeFm edit = new InfoEmployeeFm(JOB.MODIFY) { UserID = id };
+            var modified = new List<int>();
+            edit.onUpdate += (job, uid) => { if (job == JOB.MODIFY) modified.Add(uid); };
+            edit.Show();
+            Assert.Equal("Employee Two", Field<TextBoxEx>(edit, "txtName").Text);
+            Assert.StartsWith("E01", Field<ComboBoxEx>(edit, "cbbDept").Text);
+            ListBox cards = Field<ListBox>(edit, "lsbCard");
+            Assert.Equal(new object[] { "EC0002" }, cards.Items.Cast<object>());
+            Field<TextBoxEx>(edit, "txtName").Text = "Employee Two B";
+            cards.SelectedIndex = 0;
+            Click(edit, "btnDeleteCard_Click");
+            Field<TextBoxEx>(edit, "txtCardNumber").Text = "EC0022";
+            Click(edit, "btnAddCard_Click");
+            List<string> messages = Answering(() => Click(edit, "btnProcess_Click"));
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MLU_modify_complete) }, messages);
+            Assert.Equal(new[] { id }, modified);
+            Assert.Equal(1, Count("tUser", string.Format("where L_ID = {0} and C_Name = 'Employee Two B'", id)));
+            Assert.Equal(new[] { "EC0022" }, new DBFunction().GetUserCard(id).Select(card => card.CardNum));
+
+            // A later write on the same connection reaches the other connections: the save ended
+            // its transaction and put the connection back to committing each statement.
+            Assert.Equal(0, SocketManager.UDBClient.dbExecuteQuery(string.Format("update tUser set C_Notice = 'seen' where L_ID = {0}", id)));
+            UDBClient other = Connect("EmployeeTestsOther");
+            int count = 0;
+            Assert.Equal(0, other.dbGetRecordCount("tUser", string.Format("where L_ID = {0} and C_Notice = 'seen'", id), ref count));
+            other.svrDisconnect();
+            Assert.Equal(1, count);
+        }
+
+        [Fact]
+        public void ARequiredFieldLeftEmptyGetsTheProgramsMessage()
+        {
+            InfoEmployeeFm add = NewEmployee("", "EC0003");
+            int id = ID(add);
+            NeedsField name = SystemConfig.ServerConfig.NecessityField.Employee[1];
+            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            Assert.Equal(new[] { name.Title + ":" + MultiLanguage.GetText(MultiLanUnique.msg_NotEmpty) }, messages);
+
+            // The department (field 4 of the employee list) made compulsory in the settings.
+            NeedsField dept = SystemConfig.ServerConfig.NecessityField.Employee[4];
+            dept.Necessify = true;
+            Field<TextBoxEx>(add, "txtName").Text = "Employee Three";
+            Select(Field<ComboBoxEx>(add, "cbbDept"), "****");
+            messages = Answering(() => Click(add, "btnProcess_Click"));
+            dept.Necessify = false;
+            add.Close();
+
+            Assert.Equal(new[] { dept.Title + ":" + MultiLanguage.GetText(MultiLanUnique.msg_NotEmpty) }, messages);
+            Assert.Equal(0, Count("tUser", string.Format("where L_ID = {0}", id)));
+        }
+
+        [Fact]
+        public void RegistrationRefusesAnotherUsersCardMissingMethodsAndMissingFingers()
+        {
+            InfoEmployeeFm first = NewEmployee("Employee Four", "EC0004");
+            Answering(() => Click(first, "btnProcess_Click"));
+            first.Close();
+
+            InfoEmployeeFm add = NewEmployee("Employee Five", "EC0004");
+            int id = ID(add);
+            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            Assert.Single(messages);
+            Assert.Contains(MultiLanguage.GetText(MultiLanUnique.K99_ERR_DUPLICATION_CARD), messages[0]);
+            Assert.Empty(Field<ListBox>(add, "lsbCard").Items);
+
+            Field<CheckBoxEx>(add, "chkCard").Checked = false;
+            messages = Answering(() => Click(add, "btnProcess_Click"));
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.AuthNoneSelected) }, messages);
+
+            // With the fill-finger setting on, fingerprint authentication needs enrolled fingers.
+            SystemConfig.ServerConfig.FingerPrint.fillFingerEmploye = 1;
+            Field<CheckBoxEx>(add, "chkFP").Checked = true;
+            messages = Answering(() => Click(add, "btnProcess_Click"));
+            SystemConfig.ServerConfig.FingerPrint.fillFingerEmploye = 0;
+            add.Close();
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.LID_TEXT_ENROLL_FINGERPRINT_INFO) }, messages);
+            Assert.Equal(0, Count("tUser", string.Format("where L_ID = {0}", id)));
+        }
+
+        [Fact]
+        public void AdministratorRestrictionsAndVoipAreSavedWithTheEmployee()
+        {
+            SystemConfig.ServerConfig.Gerneral.adminRestrict = 1;
+            InfoEmployeeFm add = NewEmployee("Employee Six", "EC0006");
+            int id = ID(add);
+            ComboBox authority = Field<ComboBoxEx>(add, "cbbAuthority");
+            authority.SelectedIndex = authority.Items.Cast<object>().ToList().FindIndex(item => !item.ToString().StartsWith("****"));
+            Assert.True(Field<ColorButton>(add, "btnAdminRestrict").Enabled);
+
+            Answering(() => Click(add, "btnAdminRestrict_Click"), dialog =>
+            {
+                ListView groups = Field<ListView>(dialog, "lsvData");
+                groups.Items.Cast<ListViewItem>().First(item => item.SubItems[1].Text == "G01").Checked = true;
+                Click(dialog, "ribbonButton1_Click");
+            });
+            Answering(() => Click(add, "btnVoip_Click"), dialog =>
+            {
+                Field<CheckBox>(dialog, "chkUsed").Checked = true;
+                Field<TextBox>(dialog, "txtLoginID1").Text = "1001";
+                Click(dialog, "btnApply_Click");
+            });
+            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            SystemConfig.ServerConfig.Gerneral.adminRestrict = 0;
+            add.Close();
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, messages);
+            Assert.Equal(1, Count("iAdminRestrict", string.Format("where L_UID = {0} and C_AccessGroup = 'G01'", id)));
+            Assert.Equal(1, Count("tUser", string.Format("where L_ID = {0} and L_VOIPUsed = 1 and C_LoginID1 = '1001'", id)));
+        }
+
+        [Fact]
+        public void AnEmployeeIsDeletedWithCardsAndFingers()
+        {
+            InfoEmployeeFm add = NewEmployee("Employee Seven", "EC0007");
+            int id = ID(add);
+            Field<CheckBoxEx>(add, "chkFP").Checked = true;
+            Click(add, "btnEnroll_Click");
+            Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+            Assert.Equal(1, Count("iUserFinger", string.Format("where L_UID = {0}", id)));
+
+            CodeNames codes = new CodeNames();
+            codes.Add(id.ToString(), "");
+            DeleteConfirmFm delete = new DeleteConfirmFm(MainClassType.Employee, codes);
+            var deleted = new List<int>();
+            delete.onDelete += (uid, ok) => { if (ok) deleted.Add(uid); };
+            delete.Show();
+            Answering(() => Click(delete, "btnDelete_Click"));
+            delete.Close();
+
+            Assert.Equal(new[] { id }, deleted);
+            Assert.Null(SystemConfig.UserInfo.GetUser(id));
+            Assert.Equal(0, Count("tUser", string.Format("where L_ID = {0}", id)));
+            Assert.Equal(0, Count("tEmploye", string.Format("where L_UID = {0}", id)));
+            Assert.Equal(0, Count("iUserCard", string.Format("where L_UID = {0}", id)));
+            Assert.Equal(0, Count("iUserFinger", string.Format("where L_UID = {0}", id)));
+        }
+
+        [Fact]
+        public void TheMobileKeyBatchListsKeyHoldersAndShowsTheServicesAnswer()
+        {
+            InfoEmployeeFm add = NewEmployee("Employee Eight", "EC0008");
+            int id = ID(add);
+            Field<CheckBoxEx>(add, "chkCard").Checked = false;
+            Field<CheckBoxEx>(add, "chkMobileKey").Checked = true;
+            Field<TextBoxEx>(add, "txtMobile_CountryCode").Text = "82";
+            Field<TextBoxEx>(add, "txtMobile_PhoneNumber").Text = "1012345678";
+            Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+            Assert.Equal(1, Count("iUserMobileKey", string.Format("where L_UID = {0} and C_MobilePhone = '01012345678'", id)));
+
+            ucMobileKeyBatch batch = new ucMobileKeyBatch();
+            batch.CreateControl();
+            batch.InitControlText();
+            // Keys not yet issued.
+            Field<RadioButton>(batch, "rdbNewImKey").Checked = true;
+            Click(batch, "btnSearch_Click");
+            ListView users = Field<ListView>(batch, "lsvUser");
+            ListViewItem row = users.Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
+            row.Checked = true;
+            Click(batch, "btnApply_Click");
+            // The key service sits behind the main server, which answers that it is not reached.
+            Assert.True(WaitFor(() => row.SubItems[7].Text.Length > 0), "no answer from the main server");
+            Assert.Equal(Common.GetMkeyErrorCode(1010), row.SubItems[7].Text);
+            batch.Destroy();
+        }
+
+        [Fact]
+        public void TheCameraButtonReportsThatNoCameraIsAttached()
+        {
+            InfoEmployeeFm add = new InfoEmployeeFm(JOB.ADD);
+            add.Show();
+            List<string> messages = Answering(() => Click(add, "btnCapturePicture_Click"));
+            add.Close();
+
+            Assert.Equal(new[] { "No webcam is attached." }, messages);
+            Assert.Null(Field<PictureBox>(add, "picUserPicture").Image);
+        }
+    }
+}
