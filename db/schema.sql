@@ -1160,16 +1160,19 @@ INSERT INTO tMoney (C_Code, C_Name) VALUES ('****', 'Default');
 INSERT INTO cAuthority (C_Code, C_Name) VALUES ('****', 'Developer');
 
 -- Configuration rows, read and updated without a where clause. Values are the code's own
--- defaults (GetServerConfig without a row, the settings dialog's reset, DBChangeDatabaseLayout).
+-- defaults (GetServerConfig without a row, the settings dialog's reset, DBChangeDatabaseLayout,
+-- what the settings pages show for an empty value, their check boxes' designer state).
 INSERT INTO tConfig (C_MasterPwd, L_UniqueType, L_AutoUp, C_DownTime, L_FpNum, L_DownFpNum, C_FingerOrder,
-  L_UidCipher, L_TidCipher, L_tSockPort, L_PollTime, L_EncryptedPacket, L_EncryptedUserinfo, L_LoginUniqueID, L_Ground)
-  VALUES ('1', 1, 1, '0000', 5, 5, '0516273849', 4, 4, 9870, 10, 0, 0, 0, 10);
+  L_UidCipher, L_TidCipher, L_tSockPort, L_PollTime, L_EncryptedPacket, L_EncryptedUserinfo, L_LoginUniqueID, L_Ground,
+  C_WebOpen, C_MobileOpen)
+  VALUES ('1', 1, 1, '0000', 5, 5, '0516273849', 4, 4, 9870, 10, 0, 0, 0, 10, '00', '00');
 INSERT INTO tPWConfig (L_LengthMin, L_LengthMax, L_DayLimit, L_WrongLimit, L_InitValue, C_NotAllowOldPW, C_NotAllowDupChar,
   C_FirstChgPW, C_UpperLowerSame, C_NotAllowSameID, C_CreateOpt, C_OptUpper, C_OptLower, C_OptNumeric, C_OptSymbol, C_InitPwd)
   VALUES (0, 0, 0, 0, 0, 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', '');
 INSERT INTO tMailConfig (L_MailFlag) VALUES (0);
-INSERT INTO wWorkConfig (C_LastResultDate, C_LastSumDate, L_StartWeekDay, L_AlarmWeekTotal, L_AlarmWeekExtra)
-  VALUES ('20150101', '20150101', 0, 2400, 480);
+INSERT INTO wWorkConfig (C_LastResultDate, C_LastSumDate, L_StartWeekDay, L_AlarmWeekTotal, L_AlarmWeekExtra,
+  L_SumStartDay, C_SidoFileName)
+  VALUES ('20150101', '20150101', 0, 2400, 480, 1, 'Export_');
 
 -- The administrator: authority group '0001' with every right and the whole scope (L_MgrScope 2).
 INSERT INTO cAuthority (C_Code, C_Name, L_MgrScope, L_mgrTerminal, L_MntMgr, L_MntClient, L_MntTerminal, L_MntAuthLog, L_MntEvent,

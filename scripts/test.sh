@@ -9,12 +9,15 @@ export MONO_IOMAP=all
 scripts/services.sh start
 trap 'scripts/services.sh stop' EXIT
 out=tests/bin/Debug/net48
+rm -f "$top/tests/bin/results.xml"
 set +e
-(cd "$out" && xvfb-run -a mono xunit.console.exe Dravalix.Tests.dll -noshadow -parallel none -xml "$top/tests/bin/results.xml")
+(cd "$out" && timeout 1800 xvfb-run -a mono xunit.console.exe Dravalix.Tests.dll -noshadow -parallel none -xml "$top/tests/bin/results.xml")
 rc=$?
 set -e
 python3 - "$top/tests/bin/results.xml" <<'PY'
-import sys, xml.etree.ElementTree as ET
+import os, sys, xml.etree.ElementTree as ET
+if not os.path.exists(sys.argv[1]):
+    print('0 passed, 1 failed (the test run did not finish)'); sys.exit(0)
 a = ET.parse(sys.argv[1]).getroot().findall('assembly')
 p = sum(int(x.get('passed', 0)) for x in a); f = sum(int(x.get('failed', 0)) + int(x.get('errors', 0)) for x in a)
 print(f'{p} passed, {f} failed')

@@ -27,6 +27,7 @@ namespace Dravalix.Tests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly ClientManager client;
+        private readonly List<int> registered = new List<int>();
 
         public TerminalTests()
         {
@@ -41,12 +42,14 @@ namespace Dravalix.Tests
             Assert.Equal(0, SocketManager.UDBClient.svrConnect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("UDB_PORT") ?? "9872"), ref version));
             Assert.Equal(0, SocketManager.UDBClient.dbGetsource("dravalix", "dravalix", "dravalix", ref source));
             Assert.Equal(0, SocketManager.UDBClient.dbConnect("dravalix", "dravalix", "dravalix"));
-            client = new ClientManager(SocketType.AsyncSocket);
+            // The sync client, as the loader opens it: it hands the server's replies on to the screens.
+            client = new ClientManager(SocketType.SyncSocket);
             Assert.True(client.Connect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("SVR_PORT") ?? "9871")));
             SocketManager.Client = client;
 
             DBFunction db = new DBFunction();
             SystemConfig.ServerConfig = db.GetServerConfig();
+            SystemConfig.ServerConfig.NecessityField = db.GetNecessityField();
             SystemConfig.LogonInfo = new LogonInfo { uid = 1, cOffice = "****", auth = new AuthorityItem { mgrScope = 2 } };
             SystemConfig.BranchInfo = db.GetCodeNameList(DBTable.cOffice, "");
             SystemConfig.AntiPassbackInfo = db.GetAntiPassbackList();
@@ -59,6 +62,8 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            foreach (int tid in registered)
+                new DBFunction().DBDeleteTerminal(tid);
             client.Close();
         }
 
@@ -123,7 +128,7 @@ namespace Dravalix.Tests
         /// Registers a terminal through InfoTerminalFm_Basic as a user would: the form takes the ID
         /// the server offers, the reader names come back from SetReaderNameFm's OK.
         /// </summary>
-        private static int Register(string name, string place)
+        private int Register(string name, string place)
         {
             InfoTerminalFm_Basic form = new InfoTerminalFm_Basic(JOB.ADD);
             form.Show();
@@ -143,6 +148,7 @@ namespace Dravalix.Tests
             List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.REGIST_DONE) }, messages);
             form.Close();
+            registered.Add(tid);
             return tid;
         }
 

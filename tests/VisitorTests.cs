@@ -122,22 +122,24 @@ namespace Dravalix.Tests
         }
 
         /// <summary>
-        /// A new-visitor form filled as an operator would, with the ID the server handed out.
+        /// A new-visitor form filled as an operator would, with the ID the server handed out; the
+        /// name (when given) and the card carry that ID, so that runs do not meet earlier rows.
         /// </summary>
-        private InfoVisitorFm NewVisit(string name, string card)
+        private InfoVisitorFm NewVisit(string name, string card = null)
         {
             InfoVisitorFm form = new InfoVisitorFm(JOB.ADD);
             form.Show();
             TextBox txtID = Field<TextBox>(form, "txtID");
             Assert.True(WaitFor(() => txtID.Text.Length > 0), "no blank ID from the server");
-            Field<TextBoxEx>(form, "txtName").Text = name;
+            Field<TextBoxEx>(form, "txtName").Text = name.Length > 0 ? name + " " + txtID.Text : "";
             Field<TextBox>(form, "txtVisitorOffice").Text = "ACME";
             Field<TextBox>(form, "txtVisitTarget").Text = "Kim";
             Field<TextBox>(form, "txtVisitGoal").Text = "Audit";
             Field<DateTimePicker>(form, "dtLimitStart").Value = new DateTime(2024, 1, 5);
             Field<DateTimePicker>(form, "dtLimitEnd").Value = new DateTime(2024, 2, 1);
             Field<CheckBoxEx>(form, "chkCard").Checked = true;
-            Field<TextBoxEx>(form, "txtCardNumber").Text = card;
+            Assert.True(Field<TextBoxEx>(form, "txtCardNumber").Enabled, "checking the card method opens the card entry");
+            Field<TextBoxEx>(form, "txtCardNumber").Text = card ?? "VC" + txtID.Text;
             Click(form, "btnCardAdd_Click");
             return form;
         }
@@ -145,8 +147,10 @@ namespace Dravalix.Tests
         [Fact]
         public void VisitIsSavedAndFinished()
         {
-            InfoVisitorFm add = NewVisit("Visitor One", "VC0001");
+            InfoVisitorFm add = NewVisit("Visitor One");
+            string card = "VC" + Field<TextBox>(add, "txtID").Text;
             int id = int.Parse(Field<TextBox>(add, "txtID").Text);
+            string name = Field<TextBoxEx>(add, "txtName").Text;
             var added = new List<int>();
             add.onUpdate += (job, uid) => { if (job == JOB.ADD) added.Add(uid); };
 
@@ -157,7 +161,7 @@ namespace Dravalix.Tests
             Assert.Equal(new[] { id }, added);
             Assert.Equal(1, Count("tUser", string.Format("where L_ID = {0} and L_Type = 1 and C_DateLimit = '2024010520240201'", id)));
             Assert.Equal(1, Count("tVisitor", string.Format("where L_UID = {0} and C_Target = 'Kim' and C_Goal = 'Audit'", id)));
-            Assert.Equal(1, Count("iUserCard", string.Format("where L_UID = {0} and C_CardNum = 'VC0001'", id)));
+            Assert.Equal(1, Count("iUserCard", string.Format("where L_UID = {0} and C_CardNum = '{1}'", id, card)));
             Visitor stored = new DBFunction().GetVisitor(id);
             Assert.Equal("ACME", stored.Company);
 
@@ -165,7 +169,7 @@ namespace Dravalix.Tests
             var finished = new List<int>();
             edit.onUpdate += (job, uid) => { if (job == JOB.DELETE) finished.Add(uid); };
             edit.Show();
-            Assert.Equal("Visitor One", Field<TextBoxEx>(edit, "txtName").Text);
+            Assert.Equal(name, Field<TextBoxEx>(edit, "txtName").Text);
             messages = Answering(() => Click(edit, "btnFinish_Click"));
 
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.LID_TEXT_COMPLETE_PROCESS) }, messages);
@@ -173,14 +177,15 @@ namespace Dravalix.Tests
             Assert.Equal(0, Count("tUser", string.Format("where L_ID = {0}", id)));
             Assert.Equal(0, Count("tVisitor", string.Format("where L_UID = {0}", id)));
             Assert.Equal(0, Count("iUserCard", string.Format("where L_UID = {0}", id)));
-            Assert.Equal(1, Count("tVisited", "where C_Name = 'Visitor One' and C_Company = 'ACME'"));
+            Assert.Equal(1, Count("tVisited", string.Format("where C_Name = '{0}' and C_Company = 'ACME'", name)));
         }
 
         [Fact]
         public void AVisitorIsListedAndAFinishedOneIsFoundAgain()
         {
-            InfoVisitorFm add = NewVisit("Visitor Two", "VC0002");
+            InfoVisitorFm add = NewVisit("Visitor Two");
             int id = int.Parse(Field<TextBox>(add, "txtID").Text);
+            string name = Field<TextBoxEx>(add, "txtName").Text;
             Answering(() => Click(add, "btnProcess_Click"));
             add.Close();
 
@@ -188,7 +193,7 @@ namespace Dravalix.Tests
             view.InitControlText();
             view.InitData();
             ListView list = Field<ListView>(view, "lsvVisitor");
-            Assert.Contains(list.Items.Cast<ListViewItem>(), item => item.Name == id.ToString() && item.SubItems[2].Text == "Visitor Two");
+            Assert.Contains(list.Items.Cast<ListViewItem>(), item => item.Name == id.ToString() && item.SubItems[2].Text == name);
 
             InfoVisitorFm edit = new InfoVisitorFm(JOB.MODIFY) { UserID = id };
             edit.Show();
@@ -200,7 +205,7 @@ namespace Dravalix.Tests
             Answering(() => Click(again, "btnVisitorSearch_Click"), dialog =>
             {
                 ListView visited = Field<ListView>(dialog, "lsvVisited");
-                ListViewItem found = visited.Items.Cast<ListViewItem>().FirstOrDefault(item => item.Text == "Visitor Two");
+                ListViewItem found = visited.Items.Cast<ListViewItem>().FirstOrDefault(item => item.Text == name);
                 if (found == null)
                 {
                     dialog.Close();
@@ -209,7 +214,7 @@ namespace Dravalix.Tests
                 found.Selected = true;
                 Click(dialog, "btnOk_Click");
             });
-            Assert.Equal("Visitor Two", Field<TextBoxEx>(again, "txtName").Text);
+            Assert.Equal(name, Field<TextBoxEx>(again, "txtName").Text);
             Assert.Equal("ACME", Field<TextBox>(again, "txtVisitorOffice").Text);
             again.Close();
         }
@@ -217,14 +222,16 @@ namespace Dravalix.Tests
         [Fact]
         public void ARequiredFieldLeftEmptyGetsTheProgramsMessage()
         {
-            InfoVisitorFm add = NewVisit("", "VC0003");
+            InfoVisitorFm add = NewVisit("");
             int id = int.Parse(Field<TextBox>(add, "txtID").Text);
 
+            // The name (field 1 of the visitor list) is always compulsory.
+            NeedsField[] fields = SystemConfig.ServerConfig.NecessityField.Visitor;
             List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
-            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.K99_ERR_NAME_IS_NULL) }, messages);
+            Assert.Equal(new[] { fields[1].Title + ":" + MultiLanguage.GetText(MultiLanUnique.msg_NotEmpty) }, messages);
 
-            // The unique number (field 2 of the visitor list) made compulsory in the settings.
-            NeedsField unique = SystemConfig.ServerConfig.NecessityField.Visitor[2];
+            // The unique number (field 2) made compulsory in the settings.
+            NeedsField unique = fields[2];
             unique.Necessify = true;
             Field<TextBoxEx>(add, "txtName").Text = "Visitor Three";
             messages = Answering(() => Click(add, "btnProcess_Click"));
@@ -238,11 +245,12 @@ namespace Dravalix.Tests
         [Fact]
         public void RegistrationRefusesBadAuthMethodsAndAnotherUsersCard()
         {
-            InfoVisitorFm first = NewVisit("Visitor Four", "VC0004");
+            InfoVisitorFm first = NewVisit("Visitor Four");
+            string card = "VC" + Field<TextBox>(first, "txtID").Text;
             Answering(() => Click(first, "btnProcess_Click"));
             first.Close();
 
-            InfoVisitorFm add = NewVisit("Visitor Five", "VC0004");
+            InfoVisitorFm add = NewVisit("Visitor Five", card);
             int id = int.Parse(Field<TextBox>(add, "txtID").Text);
 
             // The card of Visitor Four: refused and taken off the list.
@@ -266,7 +274,8 @@ namespace Dravalix.Tests
         [Fact]
         public void AnEditIsSavedAndBlacklistingTakesTheVisitorOffTheList()
         {
-            InfoVisitorFm add = NewVisit("Visitor Six", "VC0006");
+            InfoVisitorFm add = NewVisit("Visitor Six");
+            string card = "VC" + Field<TextBox>(add, "txtID").Text;
             int id = int.Parse(Field<TextBox>(add, "txtID").Text);
             Answering(() => Click(add, "btnProcess_Click"));
             add.Close();
@@ -277,21 +286,21 @@ namespace Dravalix.Tests
             ListBox cards = Field<ListBox>(edit, "lsbCard");
             cards.SelectedIndex = 0;
             Click(edit, "btnCardDel_Click");
-            Field<TextBoxEx>(edit, "txtCardNumber").Text = "VC0066";
+            Field<TextBoxEx>(edit, "txtCardNumber").Text = "VD" + id;
             Click(edit, "btnCardAdd_Click");
             List<string> messages = Answering(() => Click(edit, "btnProcess_Click"));
 
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg_ModifySuccess) }, messages);
             Assert.Equal(1, Count("tVisitor", string.Format("where L_UID = {0} and C_Goal = 'Repair'", id)));
-            Assert.Equal(0, Count("iUserCard", "where C_CardNum = 'VC0006'"));
-            Assert.Equal(1, Count("iUserCard", string.Format("where L_UID = {0} and C_CardNum = 'VC0066'", id)));
+            Assert.Equal(0, Count("iUserCard", string.Format("where C_CardNum = '{0}'", card)));
+            Assert.Equal(1, Count("iUserCard", string.Format("where L_UID = {0} and C_CardNum = 'VD{0}'", id)));
 
             InfoVisitorFm black = new InfoVisitorFm(JOB.MODIFY) { UserID = id };
             var jobs = new List<JOB>();
             black.onUpdate += (job, uid) => jobs.Add(job);
             black.Show();
             Answering(() => Click(black, "btnBlacklist_Click"));
-            Assert.Equal(new[] { JOB.VISITOR_BLACK }, jobs);
+            Assert.Equal(JOB.VISITOR_BLACK, Assert.Single(jobs));
             Assert.Equal(1, Count("tUser", string.Format("where L_ID = {0} and L_Blacklist = 1", id)));
         }
 

@@ -48,7 +48,7 @@ namespace Dravalix.Tests
                 { "L_SF1Work", 1 }, { "L_SF1Type", 1 }, { "L_SF1Time1", 1980 }, { "L_SF1Time2", 2520 },
                 { "L_SF2Work", 2 }, { "L_SF2Type", 1 }, { "L_SF2Time1", 2520 }, { "L_SF2Time2", 2760 }, { "L_SF2Unit", 5 } });
             Shift("OF", new Dictionary<string, int> { { "L_IgnoreAbsent", 1 } });
-            WorkType("WD", "20240101", "D1", "****", "**");
+            WorkType("TADY", "20240101", "D1", "****", "**");
             Sql("delete from tMoney where C_Code = 'M1'");
             Sql("insert into tMoney (C_Code, C_Name, L_PayUnit, D_WT1Money, D_WT2Money) values ('M1', 'Pay', 0, 10, 15)");
             Load();
@@ -57,7 +57,7 @@ namespace Dravalix.Tests
         [Fact]
         public void ADayShiftGivesLateEarlyLeaveOvertimeAndAbsence()
         {
-            int uid = Employee(9101, "WD");
+            int uid = Employee(9101, "TADY");
             Punch(uid, "20240304", "091000", 1);
             Punch(uid, "20240304", "193500", 2);
             Punch(uid, "20240305", "085000", 1);
@@ -104,9 +104,9 @@ namespace Dravalix.Tests
             Shift("N1", new Dictionary<string, int> {
                 { "L_RangeTime1", 2520 }, { "L_RangeTime2", 3600 }, { "L_LateTime", 2760 }, { "L_LackTime", 3240 },
                 { "L_SF1Work", 1 }, { "L_SF1Type", 1 }, { "L_SF1Time1", 2760 }, { "L_SF1Time2", 3240 } });
-            WorkType("WN", "20240101", "N1", "****", "**");
+            WorkType("TANT", "20240101", "N1", "****", "**");
             Load();
-            int uid = Employee(9102, "WN");
+            int uid = Employee(9102, "TANT");
             Punch(uid, "20240311", "220500", 1);
             Punch(uid, "20240312", "060000", 2);
             Punch(uid, "20240312", "215800", 1);
@@ -136,9 +136,9 @@ namespace Dravalix.Tests
                 { "L_Range1TM1", 1800 }, { "L_Range1TM2", 2280 }, { "L_Range2TM1", 2340 }, { "L_Range2TM2", 2760 },
                 { "L_SF1Work", 1 }, { "L_SF1Type", 1 }, { "L_SF1Time1", 1920 }, { "L_SF1Time2", 2160 }, { "L_SF1Range", 1 },
                 { "L_SF2Work", 1 }, { "L_SF2Type", 1 }, { "L_SF2Time1", 2460 }, { "L_SF2Time2", 2700 }, { "L_SF2Range", 2 } });
-            WorkType("WS", "20240101", "S1", "****", "**");
+            WorkType("TASP", "20240101", "S1", "****", "**");
             Load();
-            int uid = Employee(9103, "WS");
+            int uid = Employee(9103, "TASP");
             Punch(uid, "20240318", "075500", 1);
             Punch(uid, "20240318", "120500", 2);
             Punch(uid, "20240318", "172000", 1);
@@ -166,9 +166,9 @@ namespace Dravalix.Tests
                 { "L_RangeTime1", 1740 }, { "L_RangeTime2", 2820 }, { "L_LateTime", 1980 }, { "L_LackTime", 2520 },
                 { "L_ExceptExit", 1 }, { "L_ExceptRtnMode", 1 },
                 { "L_SF1Work", 1 }, { "L_SF1Type", 1 }, { "L_SF1Time1", 1980 }, { "L_SF1Time2", 2520 } });
-            WorkType("WE", "20240101", "D2", "****", "**");
+            WorkType("TAEX", "20240101", "D2", "****", "**");
             Load();
-            int uid = Employee(9104, "WE");
+            int uid = Employee(9104, "TAEX");
             Punch(uid, "20240320", "090000", 1);
             Punch(uid, "20240320", "140000", 4);
             Punch(uid, "20240320", "143000", 5);
@@ -193,13 +193,13 @@ namespace Dravalix.Tests
         public void TheDaysShiftIsTheSpecialShiftThenTheHolidayShiftThenTheRotation()
         {
             // The two-day rotation D1, OF counts from 7 March, so 4 March is an OF day.
-            WorkType("WR", "20240307", "D1OF", "H1", "OF");
+            WorkType("TARO", "20240307", "D1OF", "H1", "OF");
             Sql("delete from cHoliday where C_Code = 'H1'");
             Sql("insert into cHoliday (C_Code, C_Name) values ('H1', 'Holidays')");
             Sql("delete from iHoliday where C_Code = 'H1'");
             Sql("insert into iHoliday (C_Code, C_Holiday) values ('H1', '0309')");
             Load();
-            int uid = Employee(9105, "WR");
+            int uid = Employee(9105, "TARO");
             Sql("insert into wSpecialShift (L_UID, C_WorkDate, C_ShiftCode) values (" + uid + ", '20240305', 'OF')");
 
             Process(uid, "20240304", "20240309", false);
@@ -215,7 +215,7 @@ namespace Dravalix.Tests
         [Fact]
         public void AHandModifiedResultIsKeptUnlessModifiedRowsAreIgnored()
         {
-            int uid = Employee(9106, "WD");
+            int uid = Employee(9106, "TADY");
             Punch(uid, "20240305", "091500", 1);
             Punch(uid, "20240305", "180000", 2);
             Process(uid, "20240305", "20240305", false);
@@ -223,7 +223,7 @@ namespace Dravalix.Tests
 
             UWorkProc proc = new UWorkProc();
             Assert.True(proc.SetProcResultEnv("20240305", "20240305"));
-            EmployeeInfo ei = new EmployeeInfo { uid = uid, name = "Worker", unique = "", cOffice = "****", nOffice = "", cPost = "****", nPost = "", cStaff = "****", nStaff = "", cWork = "WD", nWork = "", cMoney = "****" };
+            EmployeeInfo ei = new EmployeeInfo { uid = uid, name = "Worker", unique = "", cOffice = "****", nOffice = "", cPost = "****", nPost = "", cStaff = "****", nStaff = "", cWork = "TADY", nWork = "", cMoney = "****" };
             Assert.True(proc.ProcWorkTimeForModify(ei, "20240305", 1980, 2520), proc.LastErrorMessage);
             var modified = Result(uid, "20240305");
             Assert.Equal(1, modified["L_Modify"]);
@@ -241,9 +241,9 @@ namespace Dravalix.Tests
         {
             // ST1 gains 60 minutes from 2 normal days on; ST2 is moved into ST1 as well.
             Sql("update tWorkType set L_ST1AddCondi = 2, L_ST1AddTime = 60, L_ST1DelCondi = 99, L_ST1Max = 99999, " +
-                "L_ST2DelCondi = 99, L_ST2Max = 99999, L_ST2Trans = 1 where C_Code = 'WD'");
+                "L_ST2DelCondi = 99, L_ST2Max = 99999, L_ST2Trans = 1 where C_Code = 'TADY'");
             Load();
-            int uid = Employee(9107, "WD");
+            int uid = Employee(9107, "TADY");
             Punch(uid, "20240304", "091000", 1);
             Punch(uid, "20240304", "193500", 2);
             Punch(uid, "20240305", "085000", 1);

@@ -1003,11 +1003,12 @@ namespace dravalix.common
         }
 
         /// <summary>
-        /// Writes the 4 bytes of the value (little-endian), as the 32-bit program did.
+        /// Writes the 4 bytes of the value (little-endian), as the 32-bit program did; fewer when
+        /// dest ends first, as callers that fill a 2-byte length field expect.
         /// </summary>
         public static void memcpy(byte[] dest, int idx, int source)
         {
-            Buffer.BlockCopy(BitConverter.GetBytes(source), 0, dest, idx, 4);
+            Buffer.BlockCopy(BitConverter.GetBytes(source), 0, dest, idx, Math.Min(4, dest.Length - idx));
         }
 
         public static void memcpy(byte[] dest, int idx, double source)

@@ -188,5 +188,9 @@ namespace dravalix.datamodel
         public int Result { get; set; }
         public int Device { get; set; }
         public int Etc { get; set; }
+        // Read with the row by the meal processing; not part of the export.
+        [System.Xml.Serialization.XmlIgnore] public string Property { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public int JobCode { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public int IsPicture { get; set; }
     }
 }

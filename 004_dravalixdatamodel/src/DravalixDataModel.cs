@@ -14,8 +14,6 @@ namespace dravalix.datamodel
         RESERVED = 1,
         MCP040 = 2,
         DUMMY = 3,
-        IClock = 4,
-        LocationControl = 5,
         CSET = 6,
 
         // ACU models, as a terminal reports itself in Param3[3]; from TERMINAL_ACU_B_MINI on the

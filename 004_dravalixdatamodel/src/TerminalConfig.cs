@@ -172,13 +172,16 @@ namespace dravalix.datamodel
     }
 
     /// <summary>
-    /// One time zone (cTimezone row) sent to the terminals.
+    /// One time zone (cTimezone row) sent to the terminals: its code, its 12 time ranges
+    /// (iTimezone rows, start and end as two 2-byte HHMM values each), then its options.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Ansi)]
     public class TimeZoneST
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
         public char[] TimezoneCode = new char[4];
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 48)]
+        public byte[] TimeInfo = new byte[48];
         /// <summary>
         /// AUTH_PROPERTY byte of the time zone.
         /// </summary>

@@ -5990,5 +5990,14 @@ namespace dravalix.datamodel
         유저정보가_없습니다 = 103591,
         인증번호 = 103592,
         직원 = 103593,
+        LAN_FAILURE = 103594,
+        LAN_SUCCESS = 103595,
+        MLU_HOST_FAIL = 103596,
+        MLU_STATUS_COMPLETE = 103597,
+        MLU_TYPE_FAIL = 103598,
+        MSG_OPERATION_COMPLETED = 103599,
+        Msg_LogIn = 103600,
+        Msg_LogOut = 103601,
+        dravalix_DVRHelpTitle = 103602,
     }
 }

@@ -29,7 +29,7 @@ namespace dravalix.presentation.view
             // Alarm and warning packets are handled under _syncLock. This keeps the per-terminal
             // timer stop and UserDownload(ph) from interleaving with other work that takes the
             // same lock.
-            if (ph.Command == DefineConstant.CMD_ALARM_ALARM || ph.Command == DefineConstant.CMD_ALARM_WARNING)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_USER3 || ph.Command == (byte)SocketManager.CMD.SEND_USER3_FACE)
             {
                 lock (_syncLock)
                 {
@@ -49,17 +49,17 @@ namespace dravalix.presentation.view
 
             // Real-time log, heartbeat and version replies need no status update or follow-up
             // here, so they are dropped.
-            if (ph.Command == DefineConstant.CMD_GET_RTLOG)
+            if (ph.Command == (byte)SocketManager.CMD.NOTIFY_ACCESSLOG1)
             {
                 return;
             }
-            if (ph.Command == DefineConstant.CMD_GET_HEARTBEAT)
+            if (ph.Command == (byte)SocketManager.CMD.NOTIFY_STATUS)
             {
                 return;
             }
 
             //卡机箱
-            if (ph.Command == DefineConstant.CMD_SET_CARD_LAYOUT)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_CARDLAYOUT)
             {
 
                 // Stopping timer_sync before the reply is processed keeps its tick from acting on
@@ -76,7 +76,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                     {
-                        lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                        lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
                     });
                     dbFunc = new DBFunction();
                     // Param1 selects the card type recorded in the audit log: 0 for standard and 1
@@ -119,7 +119,7 @@ namespace dravalix.presentation.view
                     }); 
             }
             //节假日下载
-            if (ph.Command == DefineConstant.CMD_SET_HOLIDAY)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_ACCESSINFO)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
@@ -198,7 +198,7 @@ namespace dravalix.presentation.view
                                         {
                                             // Step 3 is the last one in this chain. It shows the
                                             // success text and hands over to SendTimezoneData.
-                                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 
                                             SendTimezoneData();
 
@@ -236,7 +236,7 @@ namespace dravalix.presentation.view
                 return;
             }
             //记录下载
-            if (ph.Command == DefineConstant.CMD_GET_EVENT)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_ACCESSLOG)
             {
 
                 // Both the log timer and the sync timer are stopped. The batch request below
@@ -346,8 +346,8 @@ namespace dravalix.presentation.view
                                 // The reply header is reused as the next request. Fields the
                                 // terminal may have changed are reset before the checksum is
                                 // computed.
-                                ph.Start = FixedVariable.FP_FIXED_DATA;
-                                ph.Command = DefineConstant.CMD_GET_EVENT;
+                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Command = (byte)SocketManager.CMD.SEND_ACCESSLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;
                                 ph.Param1 = m_LogBase;
@@ -402,8 +402,8 @@ namespace dravalix.presentation.view
                                 // When all records are read, a Param3[0] == 3 request is sent. The
                                 // terminal's reply to it resets the counters in case 3 and moves
                                 // on to the next terminal.
-                                ph.Start = FixedVariable.FP_FIXED_DATA;
-                                ph.Command = DefineConstant.CMD_GET_EVENT;
+                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Command = (byte)SocketManager.CMD.SEND_ACCESSLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;
                                 ph.Param3[0] = 3;
@@ -462,7 +462,7 @@ namespace dravalix.presentation.view
             }
 
             //审计下载
-            if (ph.Command == DefineConstant.CMD_GET_AUDIT)
+            if (ph.Command == (byte)SocketManager.CMD.NOTIFY_AUDITLOG)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                 {
@@ -525,8 +525,8 @@ namespace dravalix.presentation.view
 
                             if (m_LogCount > m_LogBase)
                             {
-                                ph.Start = FixedVariable.FP_FIXED_DATA;
-                                ph.Command = DefineConstant.CMD_GET_AUDIT;
+                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Command = (byte)SocketManager.CMD.NOTIFY_AUDITLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;
                                 ph.Param1 = m_LogBase;
@@ -551,8 +551,8 @@ namespace dravalix.presentation.view
                             }
                             else
                             {
-                                ph.Start = FixedVariable.FP_FIXED_DATA;
-                                ph.Command = DefineConstant.CMD_GET_AUDIT;
+                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Command = (byte)SocketManager.CMD.NOTIFY_AUDITLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;
                                 ph.Param3[0] = 3;
@@ -596,7 +596,7 @@ namespace dravalix.presentation.view
                 return;
             }
             //门禁参数下载
-            if (ph.Command == DefineConstant.CMD_SET_OPTION)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_CONFIG)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
@@ -606,7 +606,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                         {
-                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 
                         });
                 }
@@ -632,7 +632,7 @@ namespace dravalix.presentation.view
                 return;
             }
             //门禁参数下载
-            if (ph.Command == DefineConstant.CMD_SET_ZONE_ANTIPASSBACK || ph.Command == DefineConstant.CMD_SET_ARSGROUP)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_SIREN || ph.Command == (byte)SocketManager.CMD.SEND_ALL_NOTICE)
             {
 
                 SafeCallMethod.SafeInvoke(this, l =>
@@ -643,7 +643,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                         {
-                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 
                         });
                 }
@@ -668,12 +668,12 @@ namespace dravalix.presentation.view
                 return;
             }
             //软件版本号下载
-            if (ph.Command == DefineConstant.CMD_GET_VERSION)
+            if (ph.Command == (byte)SocketManager.CMD.REQUEST_FWVERSION)
             {
                 return;
             }
 
-            if (ph.Command == DefineConstant.CMD_SET_WIEGAND_FORMAT)
+            if (ph.Command == (byte)SocketManager.CMD.WIEGAND_FORMAT)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
@@ -683,7 +683,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                         {
-                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 
                         });
                     dbFunc = new DBFunction();
@@ -716,7 +716,7 @@ namespace dravalix.presentation.view
                     });
                 return;
             }
-            if (ph.Command == DefineConstant.CMD_SET_ZONE_ANTIPASSBACK2)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_GROUPSHIFT)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                 {
@@ -732,7 +732,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                         {
-                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 
                         });
                     dbFunc = new DBFunction();
@@ -755,7 +755,7 @@ namespace dravalix.presentation.view
                     });
                 return;
             }
-            if (ph.Command == DefineConstant.CMD_SET_LOCKDOWN)
+            if (ph.Command == (byte)SocketManager.CMD.TERMINAL_LOCK_CONTROL)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
@@ -766,7 +766,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                         {
-                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 
                         });
                     dbFunc = new DBFunction();
@@ -785,11 +785,11 @@ namespace dravalix.presentation.view
 
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
-                        SendSetEmergency();
+                        SendTerminalLockControl();
                     });
                 return;
             }
-            if (ph.Command == DefineConstant.CMD_SET_EMERGENCY)
+            if (ph.Command == (byte)SocketManager.CMD.SET_EMERGENCY)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
@@ -799,7 +799,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                         {
-                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 
                         });
                     dbFunc = new DBFunction();
@@ -830,12 +830,12 @@ namespace dravalix.presentation.view
 
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
-                        SendTerminalLockControl(); 
+                        SendSetEmergency();
                     });
                 return;
             }
             
-            if (ph.Command == DefineConstant.CMD_SET_DOOROPEN)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_OPENDOOR)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                     {
@@ -846,7 +846,7 @@ namespace dravalix.presentation.view
                 {
                     SafeCallMethod.SafeInvoke(this, l =>
                         {
-                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.LAN_984);
+                            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
                         }); 
 
                     dbFunc = new DBFunction();

@@ -273,14 +273,14 @@ namespace dravalix.presentation.view
 
                         // The remark holds twelve 3-digit fields, one per zone. Field j is
                         // characters j*3 to j*3+2, and any value above 0 marks that zone. Example:
-                        // a remark starting "000005" sets zone2 only. An empty remark sets no
-                        // zone. A shorter non-empty remark makes Substring throw, and non-digits
-                        // make Convert.ToInt32 throw.
+                        // a remark starting "000005" sets zone2 only. Fields past the end of a
+                        // shorter remark (the wizard's default time zone has 24 characters) set no
+                        // zone, and non-digits make Convert.ToInt32 throw.
                         for (int j = 0; j < 12; j++)
                         {
                             remark = Common.GetString(pRemark, 0, BitConverter.ToInt32(nRemarkSize, 0));
 
-                            if (remark.Length > 0)
+                            if (remark.Length >= j * 3 + 3)
                             {
                                 Value = remark.Substring(j * 3, 3);
                                 if (Convert.ToInt32(Value) > 0)

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.socket;
 
-using Constant = dravalix.presentation.util.Constant;
+using Constant = dravalix.datamodel.Constant;
 
 namespace dravalix.presentation.view
 {

@@ -15,10 +15,8 @@ namespace dravalix.socket
         public bool SetServerConfig(ServerConfig svrConfig)
         {
             string downTime = "";
-            // C_DownTime is stored as the first two entries of downtime joined with no separator.
-            // For example, 3 and 30 become "330", and 03 and 0 become "30" as well. Reading the
-            // value back cannot split it unless the entries have a fixed width.
-            downTime = string.Format("{0}{1}", (object)svrConfig.Gerneral.downtime[0], (object)svrConfig.Gerneral.downtime[1]);
+            // C_DownTime holds the hour and the minute of downtime, two digits each.
+            downTime = string.Format("{0:00}{1:00}", (object)svrConfig.Gerneral.downtime[0], (object)svrConfig.Gerneral.downtime[1]);
             // Byte size passed for every COL_LONG column, which matches a 32-bit int.
             int longSize = 4;
             // A reversed VID range is swapped before saving, so the row always holds minVid <=

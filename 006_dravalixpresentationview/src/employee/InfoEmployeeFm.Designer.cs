@@ -105,6 +105,7 @@ namespace dravalix.presentation.view.employee
             foreach (XPExplorerBar.Expando expando in expandos)
             {
                 expando.Animate = true;
+                expando.Height = expando.ExpandedHeight;
             }
             pane.Expandos.AddRange(expandos);
         }
@@ -240,6 +241,7 @@ namespace dravalix.presentation.view.employee
             this.btnRegIris = new ColorButton();
             this.btnDeleteIris = new ColorButton();
             this.chkIrisIndentify = new CheckBoxEx();
+            this.panel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.timerCapCapture = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
 
@@ -255,32 +257,32 @@ namespace dravalix.presentation.view.employee
             for (int i = 0; i < leftLabels.Length; i++)
             {
                 AddLabel(this.pnlMain, leftLabels[i], 15, 38 + 28 * i);
-                AddLabel(this.pnlMain, rightLabels[i], 305, 38 + 28 * i);
+                AddLabel(this.pnlMain, rightLabels[i], 300, 38 + 28 * i);
             }
-            Place(this.pnlMain, this.txtID, 115, 35, 170, 21);
-            Place(this.pnlMain, this.txtName, 115, 63, 170, 21);
-            Place(this.pnlMain, this.txtUnique, 115, 91, 170, 21);
-            AddCombo(this.pnlMain, this.cbbBranch, 115, 119, 170);
-            AddCombo(this.pnlMain, this.cbbDept, 115, 147, 170);
-            AddCombo(this.pnlMain, this.cbbPosition, 115, 175, 170);
-            AddCombo(this.pnlMain, this.cbbAuthority, 115, 203, 170);
-            AddCombo(this.pnlMain, this.cbbAccGroup, 405, 35, 175);
-            AddCombo(this.pnlMain, this.cbbTna, 405, 63, 175);
-            AddCombo(this.pnlMain, this.cbbMeal, 405, 91, 175);
-            AddCombo(this.pnlMain, this.cbbPay, 405, 119, 175);
+            Place(this.pnlMain, this.txtID, 125, 35, 160, 21);
+            Place(this.pnlMain, this.txtName, 125, 63, 160, 21);
+            Place(this.pnlMain, this.txtUnique, 125, 91, 160, 21);
+            AddCombo(this.pnlMain, this.cbbBranch, 125, 119, 160);
+            AddCombo(this.pnlMain, this.cbbDept, 125, 147, 160);
+            AddCombo(this.pnlMain, this.cbbPosition, 125, 175, 160);
+            AddCombo(this.pnlMain, this.cbbAuthority, 125, 203, 160);
+            AddCombo(this.pnlMain, this.cbbAccGroup, 430, 35, 160);
+            AddCombo(this.pnlMain, this.cbbTna, 430, 63, 160);
+            AddCombo(this.pnlMain, this.cbbMeal, 430, 91, 160);
+            AddCombo(this.pnlMain, this.cbbPay, 430, 119, 160);
             this.dtRegDate.Format = DateTimePickerFormat.Custom;
-            Place(this.pnlMain, this.dtRegDate, 405, 147, 175, 21);
-            AddCombo(this.pnlMain, this.cbbLocation, 405, 175, 175);
-            AddCombo(this.pnlMain, this.cbbPeriodLimitType, 405, 203, 175);
+            Place(this.pnlMain, this.dtRegDate, 430, 147, 160, 21);
+            AddCombo(this.pnlMain, this.cbbLocation, 430, 175, 160);
+            AddCombo(this.pnlMain, this.cbbPeriodLimitType, 430, 203, 160);
             this.dtLimitStart.Format = DateTimePickerFormat.Custom;
             this.dtLimitEnd.Format = DateTimePickerFormat.Custom;
-            Place(this.pnlMain, this.dtLimitStart, 405, 231, 82, 21);
+            Place(this.pnlMain, this.dtLimitStart, 430, 231, 75, 21);
             this.label23.Text = "~";
-            AddLabel(this.pnlMain, this.label23, 489, 235);
-            Place(this.pnlMain, this.dtLimitEnd, 498, 231, 82, 21);
+            AddLabel(this.pnlMain, this.label23, 507, 235);
+            Place(this.pnlMain, this.dtLimitEnd, 515, 231, 75, 21);
             this.txtName.ExceptChar = new char[] { ',' };
 
-            Place(this.pnlMain, this.grbPicture, 595, 30, 250, 195);
+            Place(this.pnlMain, this.grbPicture, 600, 30, 245, 195);
             this.picUserPicture.BorderStyle = BorderStyle.FixedSingle;
             this.picUserPicture.SizeMode = PictureBoxSizeMode.StretchImage;
             Place(this.grbPicture, this.picUserPicture, 45, 20, 160, 120);
@@ -289,16 +291,17 @@ namespace dravalix.presentation.view.employee
             AddButton(this.grbPicture, this.btnDeletePicture, 166, 155, 75, new System.EventHandler(this.btnDeletePicture_Click));
 
             // Authentication methods and their combination.
-            Place(this.pnlMain, this.groupBox1, 10, 262, 835, 62);
+            Place(this.pnlMain, this.groupBox1, 10, 262, 835, 82);
             AddLabel(this.groupBox1, this.lblAuthType, 10, 18);
+            Place(this.groupBox1, this.panel1, 120, 12, 705, 44);
             CheckBoxEx[] authTypes = { this.chkFP, this.chkFPCard, this.chkPw, this.chkCard, this.chkFace, this.chkIris, this.chkMobileKey };
-            for (int i = 0; i < authTypes.Length; i++)
+            foreach (CheckBoxEx authType in authTypes)
             {
-                AddCheck(this.groupBox1, authTypes[i], 105 + 100 * i, 15, 95);
-                authTypes[i].CheckedChanged += new System.EventHandler(this.chkAuthType_CheckedChanged);
+                AddCheck(this.panel1, authType, 0, 0, 95);
+                authType.CheckedChanged += new System.EventHandler(this.chkAuthType_CheckedChanged);
             }
-            AddLabel(this.groupBox1, this.lblAuthCombination, 10, 41);
-            AddCombo(this.groupBox1, this.cbbAuthCombination, 105, 37, 90);
+            AddLabel(this.groupBox1, this.lblAuthCombination, 10, 61);
+            AddCombo(this.groupBox1, this.cbbAuthCombination, 125, 57, 90);
             this.cbbAuthCombination.Items.AddRange(new object[] { "OR", "AND" });
 
             // Left pane: the data of each authentication method.
@@ -350,7 +353,7 @@ namespace dravalix.presentation.view.employee
             AddCheck(this.expando_mobileKey, this.chkimmediatelyIssue, 10, 92, 200);
             AddButton(this.expando_mobileKey, this.btnDiscard, 258, 90, 110, new System.EventHandler(this.btnDiscard_Click));
 
-            AddPane(this.taskPane1, 5, 330, this.expando_finger, this.expando_pwd, this.expando_card, this.expando_face, this.expando_iris, this.expando_mobileKey);
+            AddPane(this.taskPane1, 5, 350, this.expando_finger, this.expando_pwd, this.expando_card, this.expando_face, this.expando_iris, this.expando_mobileKey);
             this.pnlMain.Controls.Add(this.taskPane1);
 
             // Right pane: contact, restrictions, remote password, notice.
@@ -386,7 +389,7 @@ namespace dravalix.presentation.view.employee
             AddLabel(this.expando_etc, this.lblUserMsg, 10, 85);
             Place(this.expando_etc, this.txtUserMsg, 10, 103, 355, 21);
 
-            AddPane(this.taskPane2, 430, 330, this.expando_exinfo, this.expando_restrict, this.expando_remotePwd, this.expando_etc);
+            AddPane(this.taskPane2, 430, 350, this.expando_exinfo, this.expando_restrict, this.expando_remotePwd, this.expando_etc);
             this.pnlMain.Controls.Add(this.taskPane2);
 
             // Bottom buttons.

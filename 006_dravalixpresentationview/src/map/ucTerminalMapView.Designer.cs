@@ -234,7 +234,8 @@ namespace dravalix.presentation.view.map
             // 
             // imgList
             // 
-            this.imgList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgList.ImageStream")));
+            // The image stream (a .resx) never came with the first commit: blank placeholders, one a key.
+            for (int i = 0; i < 33; i++) this.imgList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imgList.TransparentColor = System.Drawing.Color.Transparent;
             this.imgList.Images.SetKeyName(0, "event_panic1.png");
             this.imgList.Images.SetKeyName(1, "event_terminal.png");

@@ -64,7 +64,7 @@ namespace dravalix.presentation.view.meal
         #region Private Function
 
         /// <summary>
-        /// Rebuilds the list from every user at GroupLevel.USER, each checked by default. Sub-items
+        /// Rebuilds the list from every employee, each checked by default. Sub-items
         /// are 1 ID, 2 name, 3 unique, 4 meal code name, 5 result and 6 remark; btnProcess_Click
         /// reads index 1 and writes index 5, so the order of the Add calls must stay in step.
         /// </summary>
@@ -74,7 +74,7 @@ namespace dravalix.presentation.view.meal
             
             System.Windows.Forms.ListViewItem item;
             Employee employee;
-            foreach (User user in SystemConfig.UserInfo.GetUsers(DataConstrain.SORT_BY_ID, DataConstrain.SORT_ASCENDING, GroupLevel.USER))
+            foreach (User user in SystemConfig.UserInfo.GetUsers((int)Users.UserType.Employee, 0, 0))
             {
                 // The next lines assume GetEmployee returns an Employee for every listed user,
                 // since its Meal code is read unchecked.
@@ -139,7 +139,7 @@ namespace dravalix.presentation.view.meal
                     string uid = this.lsvData.Items[i].SubItems[1].Text;
                     // logList and exeResult are per employee. A failure marks only this row,
                     // unless a break leaves the outer loop.
-                    List<AuthLog> logList = new List<AuthLog>();
+                    List<AthenticationLog> logList = new List<AthenticationLog>();
                     bool exeResult = true;
                     string query;
                     byte rc;
@@ -212,12 +212,12 @@ namespace dravalix.presentation.view.meal
 
                         // dbFetchRead opens the fetch and each dbFetchGet fills the buffers with
                         // one row. The loop stops at the first code other than ERR_SUCCESS.
-                        while (rc == DLL_ERRORCODE.ERR_SUCCESS)
+                        while (rc == (byte)UDBClient.DefRsp.RSP_OK)
                         {
                             rc = SocketManager.UDBClient.dbFetchGet();
-                            if (rc == DLL_ERRORCODE.ERR_SUCCESS)
+                            if (rc == (byte)UDBClient.DefRsp.RSP_OK)
                             {
-                                AuthLog authLog = new AuthLog();
+                                AthenticationLog authLog = new AthenticationLog();
                                 string str_item;
 
                                 str_item = Common.GetString(datetime, 0, BitConverter.ToInt32(date_l, 0));
@@ -257,7 +257,7 @@ namespace dravalix.presentation.view.meal
                         // This break leaves the employee loop, not just the fetch, so this row
                         // gets no result text or audit entry and later employees are not
                         // processed. The finally block still ends the fetch.
-                        if (rc == DLL_ERRORCODE.ERR_SEEK_NOT_EXIST)
+                        if (rc == (byte)UDBClient.DefRsp.RSP_ERROR)
                         {
                             log.Error("[FR:tEnter] Fail to get Result.!!!");
                             exeResult = false;
@@ -292,7 +292,7 @@ namespace dravalix.presentation.view.meal
                                "' and L_UID = " + uid;
                     rc = SocketManager.UDBClient.dbRecordDelete("tMealEnter", query);
                     // Result 로그 처리
-                    foreach (AuthLog item in logList)
+                    foreach (AthenticationLog item in logList)
                     {
                         // statsDate stays empty for logs whose Result is not SUCCESS. It also
                         // stays empty when the lookup fails.
@@ -315,7 +315,7 @@ namespace dravalix.presentation.view.meal
                         // 식당에서 사용자의 식사시간에 해당하는 식단(식사타입)을 모두 조회
                         if (mealTimeCount >= 0)
                         {
-                            if (item.Result == (int)MealLogResultConsts.SUCCESS)
+                            if (item.Result == (int)CertifyReturnCode.CR_SUCCESS)
                             {
                                 statsDate = GetStatsDateForMeal(item.UID, mealTimeCount, item.Date, item.Time);
                             }
@@ -344,13 +344,13 @@ namespace dravalix.presentation.view.meal
                             #endregion
                             #region [3]일식대정보
                             // A record is written only when no row with this key exists yet.
-                            if (rc != DLL_ERRORCODE.ERR_SUCCESS)
+                            if (rc != (byte)UDBClient.DefRsp.RSP_OK)
                             {
                                 #region [4]식권결과처리
                                 int result = item.Result;
                                 string reason;
                                 // 정상 식권이면 식대는 적용한다.
-                                if (result == (int)MealLogResultConsts.SUCCESS)
+                                if (result == (int)CertifyReturnCode.CR_SUCCESS)
                                 {
                                     // A successful ticket gets reason "00" and is charged by the
                                     // pay row for its meal type.
@@ -371,29 +371,29 @@ namespace dravalix.presentation.view.meal
                                                                                 "L_Menu2", UDBClient.DefColType.COL_LONG, menu2, menu2.Length, type_l,
                                                                                 "L_Menu3", UDBClient.DefColType.COL_LONG, menu3, menu3.Length, type_l,
                                                                                 "L_Menu4", UDBClient.DefColType.COL_LONG, menu4, menu4.Length, type_l);
-                                    if (rc == DLL_ERRORCODE.ERR_SUCCESS)
+                                    if (rc == (byte)UDBClient.DefRsp.RSP_OK)
                                     {
                                         int t1 = BitConverter.ToInt32(menu1, 0);
                                         int t2 = BitConverter.ToInt32(menu2, 0);
                                         int t3 = BitConverter.ToInt32(menu3, 0);
                                         int t4 = BitConverter.ToInt32(menu4, 0);
 
-                                        // Mode picks the price column: breakfast uses Menu1, lunch
-                                        // Menu2, dinner Menu3, supper Menu4. mealCount is 1 here,
+                                        // Mode picks the price column: the terminal's meal modes 1 to 4
+                                        // (L_Mode 1, 2, 4, 5) use Menu1 to Menu4. mealCount is 1 here,
                                         // so the charge equals the menu price.
-                                        if (item.Mode == (int)EURDTypeConst.BREAKFAST)
+                                        if (item.Mode == (int)OffMode.MMP_AU_Meal_1)
                                         {
                                             payCount = t1 * mealCount;
                                         }
-                                        else if (item.Mode == (int)EURDTypeConst.LUNCH)
+                                        else if (item.Mode == (int)OffMode.MMP_AU_Meal_2)
                                         {
                                             payCount = t2 * mealCount;
                                         }
-                                        else if (item.Mode == (int)EURDTypeConst.DINNER)
+                                        else if (item.Mode == (int)OffMode.MMP_AU_Meal_4)
                                         {
                                             payCount = t3 * mealCount;
                                         }
-                                        else if (item.Mode == (int)EURDTypeConst.SUPPER)
+                                        else if (item.Mode == (int)OffMode.MMP_AU_Meal_5)
                                         {
                                             payCount = t4 * mealCount;
                                         }
@@ -436,7 +436,7 @@ namespace dravalix.presentation.view.meal
                                                                      "C_Upmode", UDBClient.DefColType.COL_CHAR, upMode, Common.GetLength(upMode),
                                                                      "L_MealCount", UDBClient.DefColType.COL_LONG, mealCount, 4);
 
-                                if (rc != DLL_ERRORCODE.ERR_SUCCESS)
+                                if (rc != (byte)UDBClient.DefRsp.RSP_OK)
                                 {
                                     string errMessage = string.Format("Fail to save Meal LOG[{0},{1},{2},{3}].!!!",
                                                                     item.Date, item.Time, item.TID, item.UID);
@@ -527,10 +527,10 @@ namespace dravalix.presentation.view.meal
                                                                "a.C_MealTime1", UDBClient.DefColType.COL_VCHAR, mealTime1, mealTime1.Length, mealTime1_l,
                                                                "a.C_MealTime2", UDBClient.DefColType.COL_VCHAR, mealTime2, mealTime2.Length, mealTime2_l);
 
-                while (rc == DLL_ERRORCODE.ERR_SUCCESS)
+                while (rc == (byte)UDBClient.DefRsp.RSP_OK)
                 {
                     rc = SocketManager.UDBClient.dbFetchGet();
-                    if (rc == DLL_ERRORCODE.ERR_SUCCESS)
+                    if (rc == (byte)UDBClient.DefRsp.RSP_OK)
                     {
                         int mealType = BitConverter.ToInt32(type, 0);
                         string mealTime1_item = Common.GetString(mealTime1, 0, BitConverter.ToInt32(mealTime1_l, 0));
@@ -643,7 +643,7 @@ namespace dravalix.presentation.view.meal
                                                          query,
                                                          "a.C_MealTime1", UDBClient.DefColType.COL_CHAR, mealTime1, mealTime1.Length, mealTime1_l,
                                                          "a.C_MealTime2", UDBClient.DefColType.COL_CHAR, mealTime2, mealTime2.Length, mealTime2_l);
-            if (rc == DLL_ERRORCODE.ERR_SUCCESS)
+            if (rc == (byte)UDBClient.DefRsp.RSP_OK)
             {
                 string mealTime1_item = Common.GetString(mealTime1, 0, BitConverter.ToInt32(mealTime1_l, 0));
                 string mealTime2_item = Common.GetString(mealTime2, 0, BitConverter.ToInt32(mealTime2_l, 0));

@@ -216,15 +216,15 @@ namespace dravalix.presentation.view.meal
                         // one column to the left.
                         switch (nFoodType)
                         {
-                            case((int)MEAL_TYPE.MT_BREAKFAST):  
+                            case((int)EnumMeal.MealType.BreakFast):  
                                 item.SubItems.Add(String.Format("{0}", MultiLanguage.GetText(MultiLanUnique.LAN_FOOD_TYPE_BREAKFAST)));      break;
-                            case((int)MEAL_TYPE.MT_LUNCH):      
+                            case((int)EnumMeal.MealType.Lunch):      
                                 item.SubItems.Add(String.Format("{0}", MultiLanguage.GetText(MultiLanUnique.LAN_FOOD_TYPE_LUNCH)));           break;
-                            case((int)MEAL_TYPE.MT_DINNER):     
+                            case((int)EnumMeal.MealType.Dinner):     
                                 item.SubItems.Add(String.Format("{0}", MultiLanguage.GetText(MultiLanUnique.LAN_FOOD_TYPE_DINNER)));          break;
-                            case((int)MEAL_TYPE.MT_SNACK):      
+                            case((int)EnumMeal.MealType.Snack):      
                                 item.SubItems.Add(String.Format("{0}", MultiLanguage.GetText(MultiLanUnique.LAN_FOOD_TYPE_SNACK)));           break;
-                            case((int)MEAL_TYPE.MT_EXTRA):      
+                            case((int)EnumMeal.MealType.LateDinner):      
                                 item.SubItems.Add(String.Format("{0}", MultiLanguage.GetText(MultiLanUnique.LAN_FOOD_TYPE_EXTRA)));           break;
                         }
                         item.SubItems.Add(nLimit.ToString());
@@ -407,13 +407,13 @@ namespace dravalix.presentation.view.meal
             {
                 strQuery = String.Format("UPDATE tMealType SET C_Name = '{0}', L_DayLimit = {1}, L_MonthLimit= {2}, C_Period = '{3}' WHERE C_Code = '{4}' ", 
                                    new object[]{EscapeSql(txtName.Text), ToLimit(txtDayLimit.Text), ToLimit(txtMonthLimit.Text), szPeriod, EscapeSql(szSelCode) });
-                nTypeUpdate = (int)UPDATE_TYPE.UPDATE;
+                nTypeUpdate = (int)JOB.MODIFY;
             }
             else
             {
                 strQuery = String.Format("INSERT INTO tMealType (C_Code, C_Name, L_DayLimit, l_MonthLimit, C_Period) VALUES ('{0}', '{1}', {2}, {3}, '{4}') ",
                     new object[]{EscapeSql(cbbCode.Text), EscapeSql(txtName.Text), ToLimit(txtDayLimit.Text), ToLimit(txtMonthLimit.Text), szPeriod});
-                nTypeUpdate = (int)UPDATE_TYPE.INSERT;
+                nTypeUpdate = (int)JOB.ADD;
             }
             Result = SocketManager.UDBClient.dbExecuteQuery(strQuery);
             if(Result == (byte)UDBClient.DefRsp.RSP_OK)
@@ -464,13 +464,13 @@ namespace dravalix.presentation.view.meal
                 DBFunction DBFunc = new DBFunction();
                 switch (nTypeUpdate)
                 {
-                    case (int)UPDATE_TYPE.INSERT:
+                    case (int)JOB.ADD:
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_MSG_INSERT_SUCCESS), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         SystemConfig.MealTypeInfo.Add(type);
                         sockFunc.BroadcastClientModify(JOB.JOB_TNAMEAL_PAYMENT, JOB.ADD, cbbCode.Text);
                         DBFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_INSERT, cbbCode.Text);
                         break;
-                    case (int)UPDATE_TYPE.UPDATE:
+                    case (int)JOB.MODIFY:
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_MSG_UPDATE), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         SystemConfig.MealTypeInfo.Update(type);
                         sockFunc.BroadcastClientModify(JOB.JOB_TNAMEAL_PAYMENT, JOB.MODIFY, cbbCode.Text);

@@ -481,15 +481,12 @@ namespace dravalix.presentation.view.meal {
 			byte[]	al_meal_pay		= new byte[4];		byte[] al_meal_pay_res	= new byte[4];  
 			byte[]	al_meal_count	= new byte[4];		byte[] al_meal_count_res= new byte[4];  
 
-			string strDtStart = dtStart.Text;
-			strDtStart = strDtStart.Replace("/", "");
+			string strDtStart = dtStart.Value.ToString("yyyyMMdd");
 
-			string strDtEnd = dtEnd.Text;
-			strDtEnd = strDtEnd.Replace("/", "");
+			string strDtEnd = dtEnd.Value.ToString("yyyyMMdd");
 
-			// After removing "/", the picker text must be all digits. With yyyy/MM/dd it becomes
-			// an 8-digit yyyyMMdd number, which sorts the same way as the date. The same strings
-			// are compared against C_StatsDate below.
+			// yyyyMMdd sorts the same way as the date. The same strings are compared against
+			// C_StatsDate below.
 			if (int.Parse(strDtStart) > int.Parse(strDtEnd)) {
 				dtStart.Focus();
 				MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_ERR_OVER_PERIOD));

@@ -449,11 +449,10 @@ namespace dravalix.presentation.view.meal
             byte[] col8Len = new byte[sizeof(Int32)];
             byte[] col9    = new byte[sizeof(Int32)];
             byte[] col9Len = new byte[sizeof(Int32)];
-            // The range check and the SQL BETWEEN both rely on the picker format giving only
-            // digits in year-month-day order once "/" is removed, for example yyyy/MM/dd becoming
-            // yyyyMMdd. Any other character in the format makes int.Parse throw.
-            string strStart = dtStart.Text; strStart = strStart.Replace("/", "");
-            string strEnd = dtEnd.Text; strEnd = strEnd.Replace("/", "");
+            // The range check and the SQL BETWEEN take the dates as yyyyMMdd, whatever format the
+            // pickers show.
+            string strStart = dtStart.Value.ToString("yyyyMMdd");
+            string strEnd = dtEnd.Value.ToString("yyyyMMdd");
 
             if (int.Parse(strStart) > int.Parse(strEnd))
             {

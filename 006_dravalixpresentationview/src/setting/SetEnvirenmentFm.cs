@@ -264,8 +264,9 @@ namespace dravalix.presentation.view.setting
             m_origEncryptedUserinfo = SystemConfig.ServerConfig.Gerneral.encryptedUserinfo;
 
             WaitDialog.Close();
-            // Brings the window to the front once the wait dialog has gone.
-            WinAPI.SetForegroundWindow(this.Handle);
+            // Brings the window to the front once the wait dialog has gone (Activate rather than
+            // user32's SetForegroundWindow, which Mono lacks).
+            this.Activate();
         }
 
         /// <summary>

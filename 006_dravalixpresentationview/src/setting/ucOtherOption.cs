@@ -146,7 +146,10 @@ namespace dravalix.presentation.view.setting
         {
             // Paxton fields are compared with the stored configuration, and the four switches with
             // the values captured at load. onUpdate(false) is raised when every edit has been
-            // undone, so listeners can clear a pending-change state.
+            // undone, so listeners can clear a pending-change state. The constructor's read of the
+            // switches runs before Config is set, when there is nothing to compare yet.
+            if (m_otherConfig == null)
+                return;
             if (SystemConfig.RemoteConfig.Other.Paxton.Used != m_otherConfig.Paxton.Used ||
                 SystemConfig.RemoteConfig.Other.Paxton.IpAddress != m_otherConfig.Paxton.IpAddress ||
                 SystemConfig.RemoteConfig.Other.Paxton.Port != m_otherConfig.Paxton.Port ||

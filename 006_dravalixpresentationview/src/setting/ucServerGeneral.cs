@@ -85,8 +85,8 @@ namespace dravalix.presentation.view.setting
             b.Number(grb, MultiLanUnique.TDE_SET_TCOMMANDSTORDAYS, 360, 82, 580, 4, c => c.cmddowndays, (c, v) => c.cmddowndays = v);
             b.Choice(grb, MultiLanUnique.TDE_SET_SERVERLANGUAGE, 360, 109, 540, 120, () => MultiLanguage.GetColumnText().ToArray(), c => c.Language, (c, v) => c.Language = v);
             btnDDNS = new Button();
-            btnDDNS.Location = new Point(540, 136);
-            btnDDNS.Size = new Size(120, 23);
+            btnDDNS.Location = new Point(500, 136);
+            btnDDNS.Size = new Size(160, 23);
             btnDDNS.Click += new EventHandler(btnDDNS_Click);
             grb.Controls.Add(btnDDNS);
 

@@ -43,7 +43,7 @@ namespace dravalix.presentation.view.setting
             BackColor = Color.White;
             Size = new Size(716, 552);
             SettingBinder<MailConfig> b = m_binder;
-            Control grb = b.Group(this, MultiLanUnique.MailSetting, 13, 10, 679, 300);
+            Control grb = b.Group(this, MultiLanUnique.MailSetting, 13, 10, 679, 310);
             b.Flag(grb, MultiLanUnique.TDE_SET_USEMAIL, 28, 28, c => c.nMailFlag, (c, v) => c.nMailFlag = v);
             b.Flag(grb, MultiLanUnique.TDE_SET_ATTACHPICTURE, 250, 28, c => c.nAttachPicture, (c, v) => c.nAttachPicture = v);
             b.Flag(grb, MultiLanUnique.TDS_SMTP_SECURITY, 470, 28, c => c.nSecurity, (c, v) => c.nSecurity = v);
@@ -57,7 +57,7 @@ namespace dravalix.presentation.view.setting
             b.Text(grb, MultiLanUnique.TDE_SET_MAILCC, 28, 244, 223, 420, 255, c => c.sMailCC, (c, v) => c.sMailCC = v);
             b.Text(grb, MultiLanUnique.TDE_SET_MAILBCC, 28, 271, 223, 420, 255, c => c.sMailBCC, (c, v) => c.sMailBCC = v);
 
-            grb = b.Group(this, MultiLanUnique.TDC_EVENT, 13, 320, 679, 145);
+            grb = b.Group(this, MultiLanUnique.TDC_EVENT, 13, 330, 679, 145);
             b.Flag(grb, MultiLanUnique.TDS_DISCONNECT, 28, 28, c => c.nDisconnect, (c, v) => c.nDisconnect = v);
             b.Flag(grb, MultiLanUnique.TDC_COVER_OPEN, 28, 53, c => c.nCoverOpen, (c, v) => c.nCoverOpen = v);
             b.Flag(grb, MultiLanUnique.TDC_DOOR_PICK, 28, 78, c => c.nDoorPick, (c, v) => c.nDoorPick = v);

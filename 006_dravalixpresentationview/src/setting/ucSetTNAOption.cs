@@ -37,8 +37,9 @@ namespace dravalix.presentation.view.setting
                 }
                 else
                 {
-                    chkAutoExec.Checked = true;
+                    // The time goes in first: checking the box reads it back.
                     this.txtAutoExecTime.Text = new WorkUtil().ConvDHHMMfromMinute(m_config.autoExecTime);
+                    chkAutoExec.Checked = true;
                 }
 
 				this.txtMoneyDigit.Text = m_config.moneyDigit.ToString();

@@ -401,11 +401,11 @@ namespace dravalix.presentation.view.terminal
             }
             else if (cbbType.SelectedIndex == 1)
             {
-                d_TerminalType = (int)TerminalType.IClock;
+                d_TerminalType = (int)TerminalType.MCP040;
             }
             else if (cbbType.SelectedIndex == 2)
             {
-                d_TerminalType = (int)TerminalType.LocationControl;
+                d_TerminalType = (int)TerminalType.DUMMY;
             }
 
             // This refreshes d_tzBias, d_tzIndex and d_tzKeyName from the current combo text, even
@@ -453,9 +453,9 @@ namespace dravalix.presentation.view.terminal
             chkTimezone.Checked = (t.tzUseFlag == 0 ? 0 : 1) != 0;
             chkSoftPassback.Checked = Convert.ToBoolean(t.SoftPassback);
 
-            // IClock disables the area combos and soft passback and shows the reader button, the
+            // The MCP040 type disables the area combos and soft passback and shows the reader button, the
             // same as cbbType_SelectedIndexChanged does.
-            if (t.Type == (int)TerminalType.IClock)
+            if (t.Type == (int)TerminalType.MCP040)
             {
                 cbbType.SelectedIndex = 1;
                 cbbAreaIn.Enabled = false;
@@ -470,7 +470,7 @@ namespace dravalix.presentation.view.terminal
                 {
                     cbbType.SelectedIndex = 0;
                 }
-                else if (t.Type == (int)TerminalType.LocationControl)
+                else if (t.Type == (int)TerminalType.DUMMY)
                 {
                     cbbType.SelectedIndex = 2;
                 }
@@ -1391,7 +1391,7 @@ namespace dravalix.presentation.view.terminal
 
         void itf_onUpdate(int Type, String[] readerName, String[] wiegandName)
         {
-            if (Type == 1)
+            if (Type == (int)JOB.MODIFY)
             {
                 // The arrays from SetReaderNameFm replace the current ones and are saved on the
                 // next Regist or Modify. They must hold at least 8 and 4 entries.
@@ -1701,11 +1701,11 @@ namespace dravalix.presentation.view.terminal
             this.chkWork.AutoSize = true;
             this.chkWork.BackColor = System.Drawing.Color.Transparent;
             this.chkWork.Checked = false;
-            this.chkWork.CheckedImg = ((System.Drawing.Image)(resources.GetObject("chkWork.CheckedImg")));
+            this.chkWork.CheckedImg = new System.Drawing.Bitmap(16, 16);
             this.chkWork.CheckText = "#근태관리";
             this.chkWork.Location = new System.Drawing.Point(13, 20);
             this.chkWork.Name = "chkWork";
-            this.chkWork.NotCheckedImg = ((System.Drawing.Image)(resources.GetObject("chkWork.NotCheckedImg")));
+            this.chkWork.NotCheckedImg = new System.Drawing.Bitmap(16, 16);
             this.chkWork.Size = new System.Drawing.Size(90, 23);
             this.chkWork.TabIndex = 11;
             // 
@@ -1727,11 +1727,11 @@ namespace dravalix.presentation.view.terminal
             this.chkMeal.AutoSize = true;
             this.chkMeal.BackColor = System.Drawing.Color.Transparent;
             this.chkMeal.Checked = false;
-            this.chkMeal.CheckedImg = ((System.Drawing.Image)(resources.GetObject("chkMeal.CheckedImg")));
+            this.chkMeal.CheckedImg = new System.Drawing.Bitmap(16, 16);
             this.chkMeal.CheckText = "#식수관리";
             this.chkMeal.Location = new System.Drawing.Point(105, 20);
             this.chkMeal.Name = "chkMeal";
-            this.chkMeal.NotCheckedImg = ((System.Drawing.Image)(resources.GetObject("chkMeal.NotCheckedImg")));
+            this.chkMeal.NotCheckedImg = new System.Drawing.Bitmap(16, 16);
             this.chkMeal.Size = new System.Drawing.Size(90, 23);
             this.chkMeal.TabIndex = 12;
             // 

@@ -524,11 +524,9 @@ namespace dravalix.presentation.view.terminal
                 _SendPacket.ExtraDataLen = 20;
                 byte[] _ExtraData = new byte[_SendPacket.ExtraDataLen];
                 IntPtr _strExtr = (IntPtr)(m_nTypeIndex + 1);
-                // The type code written here is m_nTypeIndex + 1, e.g. PNG (index 6) is sent as 7.
-                // WriteIntPtr writes a native-width integer, which is 4 bytes in a 32-bit process
-                // and 8 in a 64-bit one. In both cases the file name below is copied from byte 4
-                // afterwards, so it must stay after this call.
-                Marshal.WriteIntPtr(_ExtraData, 0, _strExtr);
+                // The type code written here is m_nTypeIndex + 1, e.g. PNG (index 6) is sent as 7,
+                // in bytes 0 to 3; the file name below is copied from byte 4.
+                Common.memcpy(_ExtraData, 0, (int)_strExtr);
 
                 byte[] _ExtraExt = System.Text.Encoding.Default.GetBytes(m_FileName);
                 // The file name goes into bytes 4 to 18 and is cut at 15 bytes, so byte 19 always
@@ -822,9 +820,9 @@ namespace dravalix.presentation.view.terminal
             // 단말기가 File 이 없음을 알리면 Timerout 을 무조건 올려주어라.
             IntPtr _strErr = (IntPtr)1010;
             // Instead of a Ready request, this sends a header with error code 1010 and no extra
-            // data. The value needs more than one byte, so it is written as a native-width integer
-            // from ErrorCode[0].
-            Marshal.WriteIntPtr(_SendPacket.ErrorCode, 0, _strErr);
+            // data. The value needs more than one byte, so it is written as a 4-byte integer from
+            // ErrorCode[0].
+            Common.memcpy(_SendPacket.ErrorCode, 0, (int)_strErr);
             _SendPacket.ExtraDataLen = 0;
 
             _SendPacket.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(_SendPacket));

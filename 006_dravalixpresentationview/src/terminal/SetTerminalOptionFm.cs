@@ -1030,7 +1030,8 @@ namespace dravalix.presentation.view.terminal
             // if Version is shorter than six characters.
             // The model is the first six characters of the version; a terminal that has never
             // connected has no version yet.
-            string terminalmodel = tm.Version.Length > 6 ? tm.Version.Remove(6) : tm.Version;
+            string version = tm.Version ?? "";
+            string terminalmodel = version.Length > 6 ? version.Remove(6) : version;
             m_general.UpdateControlValue(terminalmodel);
 
             // Hidden by default. Only the three models in the first case group show the VoIP tab

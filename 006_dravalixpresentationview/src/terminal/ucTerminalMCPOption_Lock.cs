@@ -1042,9 +1042,9 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor1};
             lineValue1.ColorIndex = 0;
             lineValue1.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect2")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlSetLock.LineValues = new dravalix.controls.LineValue[] {
         lineValue1};
             this.tlSetLock.Location = new System.Drawing.Point(52, 67);
@@ -1084,9 +1084,9 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor2};
             lineValue2.ColorIndex = 0;
             lineValue2.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue2.Rect2")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlSetOpen.LineValues = new dravalix.controls.LineValue[] {
         lineValue2};
             this.tlSetOpen.Location = new System.Drawing.Point(52, 149);
@@ -1382,20 +1382,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor4};
             lineValue3.ColorIndex = 0;
             lineValue3.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue3.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue4.ColorIndex = 1;
             lineValue4.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue4.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlHol3.LineValues = new dravalix.controls.LineValue[] {
         lineValue3,
         lineValue4};
@@ -1431,20 +1431,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor6};
             lineValue5.ColorIndex = 0;
             lineValue5.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue5.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue6.ColorIndex = 1;
             lineValue6.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue6.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlHol2.LineValues = new dravalix.controls.LineValue[] {
         lineValue5,
         lineValue6};
@@ -1480,20 +1480,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor8};
             lineValue7.ColorIndex = 0;
             lineValue7.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue7.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue8.ColorIndex = 1;
             lineValue8.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue8.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlFri.LineValues = new dravalix.controls.LineValue[] {
         lineValue7,
         lineValue8};
@@ -1529,20 +1529,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor10};
             lineValue9.ColorIndex = 0;
             lineValue9.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue9.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue9.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue9.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue9.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue9.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue9.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue10.ColorIndex = 1;
             lineValue10.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue10.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue10.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue10.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue10.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue10.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue10.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlTue.LineValues = new dravalix.controls.LineValue[] {
         lineValue9,
         lineValue10};
@@ -1578,20 +1578,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor12};
             lineValue11.ColorIndex = 0;
             lineValue11.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue11.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue11.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue11.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue11.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue11.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue11.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue12.ColorIndex = 1;
             lineValue12.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue12.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue12.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue12.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue12.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue12.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue12.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlHol1.LineValues = new dravalix.controls.LineValue[] {
         lineValue11,
         lineValue12};
@@ -1627,20 +1627,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor14};
             lineValue13.ColorIndex = 0;
             lineValue13.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue13.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue13.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue13.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue13.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue13.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue13.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue14.ColorIndex = 1;
             lineValue14.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue14.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue14.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue14.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue14.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue14.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue14.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlThu.LineValues = new dravalix.controls.LineValue[] {
         lineValue13,
         lineValue14};
@@ -1676,20 +1676,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor16};
             lineValue15.ColorIndex = 0;
             lineValue15.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue15.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue15.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue15.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue15.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue15.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue15.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue16.ColorIndex = 1;
             lineValue16.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue16.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue16.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue16.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue16.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue16.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue16.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlMon.LineValues = new dravalix.controls.LineValue[] {
         lineValue15,
         lineValue16};
@@ -1725,20 +1725,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor18};
             lineValue17.ColorIndex = 0;
             lineValue17.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue17.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue17.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue17.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue17.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue17.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue17.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue18.ColorIndex = 1;
             lineValue18.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue18.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue18.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue18.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue18.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue18.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue18.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlSat.LineValues = new dravalix.controls.LineValue[] {
         lineValue17,
         lineValue18};
@@ -1774,20 +1774,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor20};
             lineValue19.ColorIndex = 0;
             lineValue19.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue19.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue19.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue19.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue19.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue19.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue19.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue20.ColorIndex = 1;
             lineValue20.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue20.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue20.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue20.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue20.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue20.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue20.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlWed.LineValues = new dravalix.controls.LineValue[] {
         lineValue19,
         lineValue20};
@@ -1823,20 +1823,20 @@ namespace dravalix.presentation.view.terminal
         gradientModeLineColor22};
             lineValue21.ColorIndex = 0;
             lineValue21.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue21.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue21.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue21.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue21.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue21.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue21.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             lineValue22.ColorIndex = 1;
             lineValue22.Rect = new System.Drawing.RectangleF[] {
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue22.Rect"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue22.Rect1"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue22.Rect2"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue22.Rect3"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue22.Rect4"))),
-        ((System.Drawing.RectangleF)(resources.GetObject("lineValue22.Rect5")))};
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty,
+        System.Drawing.RectangleF.Empty};
             this.tlSun.LineValues = new dravalix.controls.LineValue[] {
         lineValue21,
         lineValue22};

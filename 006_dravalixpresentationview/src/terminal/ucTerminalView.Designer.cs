@@ -237,7 +237,7 @@ namespace dravalix.presentation.view.terminal
             // pophelpCtrl
             // 
             this.pophelpCtrl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.pophelpCtrl.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pophelpCtrl.BackgroundImage")));
+            this.pophelpCtrl.BackgroundImage = new System.Drawing.Bitmap(16, 16);
             this.pophelpCtrl.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pophelpCtrl.F1HelpText = "";
             this.pophelpCtrl.Location = new System.Drawing.Point(565, 3);

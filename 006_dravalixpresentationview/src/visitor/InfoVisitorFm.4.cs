@@ -444,22 +444,22 @@ namespace dravalix.presentation.view.visitor
             
             // The branch is chosen by the box's localized caption, so the captions have to match
             // the MultiLanguage texts for a panel to open or close.
-            if (cb.Text == MultiLanguage.GetText(MultiLanUnique.LID_TEXT_FINGER))
+            if (cb.Text == MultiLanguage.GetText(MultiLanUnique.User_Name_Fingerprint))
             {
                 expando_finger.Collapsed = !chkFp.Checked;
                 EnableFP(chkFp.Checked);
             }
-            else if(cb.Text == MultiLanguage.GetText(MultiLanUnique.LID_TEXT_PASSWORD))
+            else if(cb.Text == MultiLanguage.GetText(MultiLanUnique.User_Name_pwd))
             {
                 expando_pwd.Collapsed = !chkPw.Checked;
                 EnablePW(chkPw.Checked);
             }
-            else if (cb.Text == MultiLanguage.GetText(MultiLanUnique.LID_TEXT_CARD))
+            else if (cb.Text == MultiLanguage.GetText(MultiLanUnique.User_Name_cardType))
             {
                 expando_card.Collapsed = !chkCard.Checked;
                 EnableCard(chkCard.Checked);
             }
-            else if (cb.Text == MultiLanguage.GetText(MultiLanUnique.LID_TEXT_MOBILE_KEY))
+            else if (cb.Text == MultiLanguage.GetText(MultiLanUnique.User_Name_TLKCredential))
             {
                 expando_mobileKey.Collapsed = !chkMobileKey.Checked;
                 EnableMobileKey(chkMobileKey.Checked);

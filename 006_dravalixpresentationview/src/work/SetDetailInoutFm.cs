@@ -620,8 +620,8 @@ namespace dravalix.presentation.view.work
             this.SD.Range4TM1 = range4Tm1; this.SD.Range4TM2 = range4Tm2;
             #endregion
 
-            // SD has already been updated in place. Closing is the only result this dialog gives,
-            // and no DialogResult is set here.
+            // SD has already been updated in place; OK tells the caller to show its new window.
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

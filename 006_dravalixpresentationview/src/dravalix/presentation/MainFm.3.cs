@@ -13,6 +13,7 @@ using dravalix.controls;
 using dravalix.presentation.view;
 using dravalix.presentation.view.monitor;
 using dravalix.presentation.view.terminal;
+using dravalix.presentation.view.user;
 using dravalix.presentation.view.visitor;
 using dravalix.presentation.view.blacklist;
 using dravalix.presentation.view.work;

@@ -19,6 +19,7 @@ using dravalix.presentation.view.menu;
 using dravalix.presentation.view.meal;
 using dravalix.presentation.view.monitor;
 using dravalix.presentation.view.terminal;
+using dravalix.presentation.view.user;
 using dravalix.presentation.view.visitor;
 using dravalix.presentation.view.work;
 using dravalix.socket;

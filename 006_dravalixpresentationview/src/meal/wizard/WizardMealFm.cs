@@ -380,18 +380,18 @@ namespace dravalix.presentation.view.meal.wizard
                 string _mealName = this.m_mealCode.lsvMeal.Items[i].SubItems[1].Text;
 
                 int _mealType = 0;
-                // The type column shows localized text, so it is compared with the same labels.
-                // MealType5 maps to 3 and MealType4 maps to 4. Text that matches none of them
-                // stays 0.
-                if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.Com_Lbl_MealType1))
+                // The type column shows localized text, so it is compared with the labels
+                // ucMealCode writes: tid_10905 maps to 3 and tid_10904 to 4. Text that matches none
+                // of them stays 0.
+                if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.tid_10901))
                     _mealType = 0;
-                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.Com_Lbl_MealType2))
+                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.tid_10902))
                     _mealType = 1;
-                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.Com_Lbl_MealType3))
+                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.tid_10903))
                     _mealType = 2;
-                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.Com_Lbl_MealType5))
+                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.tid_10905))
                     _mealType = 3;
-                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.Com_Lbl_MealType4))
+                else if (this.m_mealCode.lsvMeal.Items[i].SubItems[2].Text == MultiLanguage.GetText(MultiLanUnique.tid_10904))
                     _mealType = 4;
 
                 string _mealLimit = this.m_mealCode.lsvMeal.Items[i].SubItems[3].Text;

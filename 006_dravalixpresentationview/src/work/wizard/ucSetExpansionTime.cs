@@ -301,18 +301,18 @@ namespace dravalix.presentation.view.work.wizard
                 gradientModeLineColor1};
             lineValue1.ColorIndex = 0;
             lineValue1.Rect = new System.Drawing.RectangleF[] {
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect1"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect2"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect3"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect4"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect5"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect6"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect7"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect8"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect9"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect10"))),
-                ((System.Drawing.RectangleF)(resources.GetObject("lineValue1.Rect11")))};
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF),
+                default(System.Drawing.RectangleF)};
             this.timeLine.LineValues = new dravalix.controls.LineValue[] {
                 lineValue1};
             this.timeLine.Location = new System.Drawing.Point(5, 275);
