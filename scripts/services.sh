@@ -22,8 +22,8 @@ start_db() {
 CREATE DATABASE $DB_NAME CHARACTER SET utf8mb4;
 CREATE USER '$DB_USER'@'localhost' IDENTIFIED BY '$DB_PASSWORD';
 CREATE USER '$DB_USER'@'127.0.0.1' IDENTIFIED BY '$DB_PASSWORD';
-GRANT ALL ON $DB_NAME.* TO '$DB_USER'@'localhost';
-GRANT ALL ON $DB_NAME.* TO '$DB_USER'@'127.0.0.1';
+GRANT ALL ON *.* TO '$DB_USER'@'localhost';
+GRANT ALL ON *.* TO '$DB_USER'@'127.0.0.1';
 SET GLOBAL log_bin_trust_function_creators = 1;
 SQL
   if [ -f "$top/db/schema.sql" ]; then

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using dravalix.controls;
 using Xunit;
@@ -13,6 +15,53 @@ namespace Dravalix.Tests
                 var e = new KeyPressEventArgs(c);
                 OnKeyPress(e);
                 return !e.Handled;
+            }
+        }
+
+        private class EditList : ListViewEx
+        {
+            public ComboBox Pick(ListViewItem item, int col)
+            {
+                Rectangle r = item.Bounds;
+                OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, r.X + col * 100 + 5, r.Y + 2, 0));
+                return (ComboBox)Controls[0];
+            }
+
+            public void Commit()
+            {
+                typeof(ListViewEx).GetMethod("EndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, new object[] { true });
+            }
+        }
+
+        [Fact]
+        public void ListViewExMarksACommittedCellAndKeepsOnlyTheCodeOfACodeCombo()
+        {
+            using (var form = new Form())
+            {
+                var list = new EditList { View = View.Details, Dock = DockStyle.Fill };
+                list.Columns.Add("id", 100); list.Columns.Add("code", 100); list.Columns.Add("text", 100);
+                form.Controls.Add(list);
+                var row = list.Items.Add(new ListViewItem(new[] { "1", "01", "01 : Day" }));
+                string[] shifts = { "01 : Day", "02 : Night" };
+                list.AddComboBoxCell(-1, 1, shifts, ListViewEx.SubItemType.COMBOBOX);
+                list.AddComboBoxCell(-1, 2, shifts, ListViewEx.SubItemType.COMBOBOX_STRING);
+                form.Show();
+
+                ComboBox combo = list.Pick(row, 1);
+                Assert.Equal(0, combo.SelectedIndex);
+                list.Commit();
+                Assert.Null(row.Tag);
+
+                list.Pick(row, 1).SelectedIndex = 1;
+                list.Commit();
+                Assert.Equal("02", row.SubItems[1].Text);
+                Assert.Equal(1, row.Tag);
+                Assert.Equal(1, row.SubItems[1].Tag);
+                Assert.Null(row.SubItems[2].Tag);
+
+                list.Pick(row, 2).SelectedIndex = 1;
+                list.Commit();
+                Assert.Equal("02 : Night", row.SubItems[2].Text);
             }
         }
 

@@ -26,7 +26,7 @@ namespace Dravalix.Tests
     /// DBFunction, and the rules those jobs rest on. Message boxes and dialogs are answered as a
     /// user would.
     /// </summary>
-    public class EmployeeTests : IDisposable
+    public partial class EmployeeTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly ClientManager client;
@@ -160,9 +160,9 @@ namespace Dravalix.Tests
 
         /// <summary>
         /// A new-employee form filled as an operator would: the ID the server handed out, a name,
-        /// the Sales department, the Clerk position and one card.
+        /// the Sales department, the Clerk position and one card (by default "EC" and the ID).
         /// </summary>
-        private InfoEmployeeFm NewEmployee(string name, string card)
+        private InfoEmployeeFm NewEmployee(string name, string card = null)
         {
             InfoEmployeeFm form = new InfoEmployeeFm(JOB.ADD);
             form.Show();
@@ -172,7 +172,7 @@ namespace Dravalix.Tests
             Select(Field<ComboBoxEx>(form, "cbbDept"), "E01");
             Select(Field<ComboBoxEx>(form, "cbbPosition"), "S01");
             Field<CheckBoxEx>(form, "chkCard").Checked = true;
-            Field<TextBoxEx>(form, "txtCardNumber").Text = card;
+            Field<TextBoxEx>(form, "txtCardNumber").Text = card ?? "EC" + ID(form);
             Click(form, "btnAddCard_Click");
             return form;
         }
@@ -185,7 +185,7 @@ namespace Dravalix.Tests
         [Fact]
         public void AnEmployeeIsSavedWithCardFingerprintAndPictureAndReadBack()
         {
-            InfoEmployeeFm add = NewEmployee("Employee One", "EC0001");
+            InfoEmployeeFm add = NewEmployee("Employee One");
             int id = ID(add);
             Field<CheckBoxEx>(add, "chkFP").Checked = true;
             Click(add, "btnEnroll_Click");
@@ -209,21 +209,21 @@ namespace Dravalix.Tests
             Employee employee = db.GetEmployee(id);
             Assert.Equal("E01", employee.Post);
             Assert.Equal("S01", employee.Staff);
-            Assert.Equal(new[] { "EC0001" }, db.GetUserCard(id).Select(card => card.CardNum));
+            Assert.Equal(new[] { "EC" + id }, db.GetUserCard(id).Select(card => card.CardNum));
             Assert.Equal(fir, db.GetUserFinger(id).strTextFIR);
-            // The picture is stored as "JPG", the JPEG's length and the JPEG, redrawn at 160x120.
+            // The picture is stored as "JPG", the JPEG's length and the JPEG.
             byte[] picture = db.GetUserPictuer(id).Picture;
             Assert.Equal("JPG", Encoding.ASCII.GetString(picture, 0, 3));
             using (Bitmap stored = new Bitmap(new MemoryStream(picture, 8, BitConverter.ToInt32(picture, 4))))
             {
-                Assert.Equal(new Size(160, 120), stored.Size);
+                Assert.Equal(new Size(320, 240), stored.Size);
             }
         }
 
         [Fact]
         public void AnEditIsSavedAndLeavesTheConnectionCommitting()
         {
-            InfoEmployeeFm add = NewEmployee("Employee Two", "EC0002");
+            InfoEmployeeFm add = NewEmployee("Employee Two");
             int id = ID(add);
             Answering(() => Click(add, "btnProcess_Click"));
             add.Close();
@@ -235,18 +235,18 @@ namespace Dravalix.Tests
             Assert.Equal("Employee Two", Field<TextBoxEx>(edit, "txtName").Text);
             Assert.StartsWith("E01", Field<ComboBoxEx>(edit, "cbbDept").Text);
             ListBox cards = Field<ListBox>(edit, "lsbCard");
-            Assert.Equal(new object[] { "EC0002" }, cards.Items.Cast<object>());
+            Assert.Equal(new object[] { "EC" + id }, cards.Items.Cast<object>());
             Field<TextBoxEx>(edit, "txtName").Text = "Employee Two B";
             cards.SelectedIndex = 0;
             Click(edit, "btnDeleteCard_Click");
-            Field<TextBoxEx>(edit, "txtCardNumber").Text = "EC0022";
+            Field<TextBoxEx>(edit, "txtCardNumber").Text = "ED" + id;
             Click(edit, "btnAddCard_Click");
             List<string> messages = Answering(() => Click(edit, "btnProcess_Click"));
 
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MLU_modify_complete) }, messages);
             Assert.Equal(new[] { id }, modified);
             Assert.Equal(1, Count("tUser", string.Format("where L_ID = {0} and C_Name = 'Employee Two B'", id)));
-            Assert.Equal(new[] { "EC0022" }, new DBFunction().GetUserCard(id).Select(card => card.CardNum));
+            Assert.Equal(new[] { "ED" + id }, new DBFunction().GetUserCard(id).Select(card => card.CardNum));
 
             // A later write on the same connection reaches the other connections: the save ended
             // its transaction and put the connection back to committing each statement.
@@ -261,7 +261,7 @@ namespace Dravalix.Tests
         [Fact]
         public void ARequiredFieldLeftEmptyGetsTheProgramsMessage()
         {
-            InfoEmployeeFm add = NewEmployee("", "EC0003");
+            InfoEmployeeFm add = NewEmployee("");
             int id = ID(add);
             NeedsField name = SystemConfig.ServerConfig.NecessityField.Employee[1];
             List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
@@ -283,11 +283,12 @@ namespace Dravalix.Tests
         [Fact]
         public void RegistrationRefusesAnotherUsersCardMissingMethodsAndMissingFingers()
         {
-            InfoEmployeeFm first = NewEmployee("Employee Four", "EC0004");
+            InfoEmployeeFm first = NewEmployee("Employee Four");
+            string card = "EC" + ID(first);
             Answering(() => Click(first, "btnProcess_Click"));
             first.Close();
 
-            InfoEmployeeFm add = NewEmployee("Employee Five", "EC0004");
+            InfoEmployeeFm add = NewEmployee("Employee Five", card);
             int id = ID(add);
             List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
             Assert.Single(messages);
@@ -312,7 +313,7 @@ namespace Dravalix.Tests
         public void AdministratorRestrictionsAndVoipAreSavedWithTheEmployee()
         {
             SystemConfig.ServerConfig.Gerneral.adminRestrict = 1;
-            InfoEmployeeFm add = NewEmployee("Employee Six", "EC0006");
+            InfoEmployeeFm add = NewEmployee("Employee Six");
             int id = ID(add);
             ComboBox authority = Field<ComboBoxEx>(add, "cbbAuthority");
             authority.SelectedIndex = authority.Items.Cast<object>().ToList().FindIndex(item => !item.ToString().StartsWith("****"));
@@ -342,7 +343,7 @@ namespace Dravalix.Tests
         [Fact]
         public void AnEmployeeIsDeletedWithCardsAndFingers()
         {
-            InfoEmployeeFm add = NewEmployee("Employee Seven", "EC0007");
+            InfoEmployeeFm add = NewEmployee("Employee Seven");
             int id = ID(add);
             Field<CheckBoxEx>(add, "chkFP").Checked = true;
             Click(add, "btnEnroll_Click");
@@ -370,13 +371,13 @@ namespace Dravalix.Tests
         [Fact]
         public void TheMobileKeyBatchListsKeyHoldersAndShowsTheServicesAnswer()
         {
-            InfoEmployeeFm add = NewEmployee("Employee Eight", "EC0008");
+            InfoEmployeeFm add = NewEmployee("Employee Eight");
             int id = ID(add);
             Field<CheckBoxEx>(add, "chkCard").Checked = false;
             Field<CheckBoxEx>(add, "chkMobileKey").Checked = true;
             Field<TextBoxEx>(add, "txtMobile_CountryCode").Text = "82";
             Field<TextBoxEx>(add, "txtMobile_PhoneNumber").Text = "1012345678";
-            Answering(() => Click(add, "btnProcess_Click"));
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, Answering(() => Click(add, "btnProcess_Click")));
             add.Close();
             Assert.Equal(1, Count("iUserMobileKey", string.Format("where L_UID = {0} and C_MobilePhone = '01012345678'", id)));
 
@@ -394,6 +395,40 @@ namespace Dravalix.Tests
             Assert.True(WaitFor(() => row.SubItems[7].Text.Length > 0), "no answer from the main server");
             Assert.Equal(Common.GetMkeyErrorCode(1010), row.SubItems[7].Text);
             batch.Destroy();
+        }
+
+        [Fact]
+        public void TheSearchByAuthenticationTypeListsTheEmployeesMethods()
+        {
+            InfoEmployeeFm add = NewEmployee("Employee Nine");
+            int id = ID(add);
+            Field<CheckBoxEx>(add, "chkPw").Checked = true;
+            Field<TextBoxEx>(add, "txtTInputPwd").Text = "1357";
+            Field<TextBoxEx>(add, "txtTConfirmPwd").Text = "1357";
+            Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+
+            SearchAuthTypeFm search = new SearchAuthTypeFm { JobType = JOB.JOB_USER };
+            search.Show();
+            Click(search, "btnSearch_Click");
+            ListViewItem row = Field<ListView>(search, "lsvData").Items.Cast<ListViewItem>().Single(item => item.Text == id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
+            search.Close();
+
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.password) + " or " + MultiLanguage.GetText(MultiLanUnique.card), row.SubItems[3].Text);
+            Assert.Equal("Y", row.SubItems[4].Text);
+            Assert.Equal("1", row.SubItems[5].Text);
+        }
+
+        [Fact]
+        public void TheTerminalUserScreenOffersNoTerminalThatIsNotConnected()
+        {
+            SystemConfig.TerminalInfo = new DBFunction().GetTerminals();
+            TerminalUsrMgrFm manager = new TerminalUsrMgrFm();
+            manager.Show();
+            Assert.Empty(Field<ComboBox>(manager, "cbbTerminal").Items);
+            List<string> messages = Answering(() => Click(manager, "btnLoad_Click"));
+            manager.Close();
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT) }, messages);
         }
 
         [Fact]

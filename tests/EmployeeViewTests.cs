@@ -23,16 +23,18 @@ namespace Dravalix.Tests
         [Fact]
         public void TheListShowsFindsAndDeletesEmployees()
         {
-            InfoEmployeeFm add = NewEmployee("Employee Ten");
-            int id = ID(add);
-            Answering(() => Click(add, "btnProcess_Click"));
-            add.Close();
-
             ucEmployee view = new ucEmployee();
             view.CreateControl();
             view.InitControlText();
             view.InitData();
             ListView list = Field<ListView>(view, "lsvEmployee");
+
+            // Registered as from the view's add button, whose form reports the new ID.
+            InfoEmployeeFm add = NewEmployee("Employee Ten");
+            int id = ID(add);
+            add.onUpdate += (job, uid) => { if (job == JOB.ADD) view.InsertViewItemWithID(uid); };
+            Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
             ListViewItem row = list.Items.Cast<ListViewItem>().Single(item => item.Name == id.ToString());
             Assert.Equal("Employee Ten", row.SubItems[2].Text);
             Assert.Equal("1", row.SubItems[14].Text);

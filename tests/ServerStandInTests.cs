@@ -1,13 +1,18 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Windows.Forms;
 using dravalix.common;
 using dravalix.common.converter;
+using dravalix.controls;
 using dravalix.datamodel;
+using dravalix.presentation.view.menu;
 using dravalix.socket;
 using dravalix.socket.client;
 using Xunit;
@@ -17,11 +22,13 @@ namespace Dravalix.Tests
     /// <summary>
     /// The program's link to the main server (ClientManager, SocketFunction) against the stand-in
     /// that scripts/test.sh starts: logon, the lists, a terminal command with no terminal
-    /// connected, and SEED-encrypted packets (Start 0x23) both ways.
+    /// connected, SEED-encrypted packets (Start 0x23) both ways, the USB log import, the service
+    /// manager and the mobile key login state.
     /// </summary>
     public class ServerStandInTests : IDisposable
     {
-        private const int Tid = 9071;
+        private const int Tid = 9071, Uid = 9072;
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly List<ClientManager> clients = new List<ClientManager>();
 
         public ServerStandInTests()
@@ -31,7 +38,12 @@ namespace Dravalix.Tests
             Global.StartupPath = startup;
             Global.LocalIpAddress = "127.0.0.1";
             Global.Version = "1.0";
-            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig { LogLevel = "INFO", Encoding = Encoding.UTF8.EncodingName } };
+            Global.MainFormSize = new Size(1000, 700);
+            SystemConfig.RemoteConfig = new RManager
+            {
+                General = new GeneralConfig { LogLevel = "INFO", FontName = "Tahoma", FontSize = 9, Encoding = Encoding.UTF8.EncodingName },
+                Connection = new ConnectionConfig { DRAVALIX_ServerIP = "127.0.0.1", ServiceManagerPort = int.Parse(Environment.GetEnvironmentVariable("SVC_PORT") ?? "9874") }
+            };
             SystemConfig.LogonInfo = new LogonInfo { uid = 1, cOffice = "****", auth = new AuthorityItem { mgrScope = 2 } };
 
             SocketManager.UDBClient = new UDBClient("ServerStandInTests");
@@ -51,6 +63,9 @@ namespace Dravalix.Tests
         public void Dispose()
         {
             SocketManager.UDBClient.dbRecordDelete("tTerminal", "where L_ID = " + Tid);
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where L_TID = " + Tid);
+            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + Uid);
+            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID = " + Uid);
             clients.ForEach(c => c.Close());
         }
 
@@ -90,6 +105,34 @@ namespace Dravalix.Tests
             {
                 c.onSocketReceive -= take;
             }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Pumps the form's messages until the condition holds (the replies arrive on the socket's
+        /// thread), for at most five seconds.
+        /// </summary>
+        private static bool WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        private static Pk_log_data_30 LogRecord(int uid, byte sec, byte result, string card)
+        {
+            Pk_log_data_30 r = new Pk_log_data_30 { UserID = uid, Device = 3, Mode = 1, Result = result, MatchingType = 2 };
+            r.TimeInfo = new Time_info { year = 2031, mon = 2, day = 3, hour = 4, min = 5, sec = sec, dummy = 2 };
+            Encoding.ASCII.GetBytes(card).CopyTo(r.RFID, 0);
+            return r;
         }
 
         private static List<Terminal_status_2> TerminalList(SocketReceivedInfoEvent reply)
@@ -182,6 +225,113 @@ namespace Dravalix.Tests
 
             Assert.Equal((int)JOB.JOB_BRANCH, got.PacketHeader.Param1);
             Assert.Equal(code, got.ExtraData.Take(got.PacketHeader.ExtraDataLen));
+        }
+
+        [Fact]
+        public void AnImportedUsbLogIsStoredWithItsUserAndAReimportFindsItThere()
+        {
+            SystemConfig.ServerConfig = new DBFunction().GetServerConfig();
+            SystemConfig.ServerConfig.Gerneral.savemode = 0;
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where L_TID = " + Tid);
+            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + Uid);
+            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID = " + Uid);
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tUser", 4,
+                "L_ID", UDBClient.DefColType.COL_LONG, Uid, 4,
+                "C_Name", UDBClient.DefColType.COL_VCHAR, "Kim", 3,
+                "C_Unique", UDBClient.DefColType.COL_VCHAR, "U9072", 5,
+                "L_Type", UDBClient.DefColType.COL_LONG, 0, 4));
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tEmploye", 3,
+                "L_UID", UDBClient.DefColType.COL_LONG, Uid, 4,
+                "C_Office", UDBClient.DefColType.COL_VCHAR, "B001", 4,
+                "C_Post", UDBClient.DefColType.COL_VCHAR, "P01", 3));
+            // A terminal's USB log file: the user's record, then an unknown user's.
+            string folder = Path.Combine(Path.GetTempPath(), "dravalix-server-tests", Tid.ToString("d8"));
+            Directory.CreateDirectory(Path.Combine(folder, "log"));
+            string file = Path.Combine(folder, "log", "1.dat");
+            File.WriteAllBytes(file, DataManager.StructToByte(LogRecord(Uid, 6, 3, "A1B2")).Concat(DataManager.StructToByte(LogRecord(-1, 7, 0, ""))).ToArray());
+
+            ImportLogFm form = new ImportLogFm();
+            form.Show();
+            try
+            {
+                typeof(ImportLogFm).GetField("m_strFolderPath", Private).SetValue(form, folder);
+                typeof(ImportLogFm).GetField("m_TerminalID", Private).SetValue(form, Tid);
+                MethodInfo process = typeof(ImportLogFm).GetMethod("ProcessLogData", Private);
+                process.Invoke(form, new object[] { file, Tid.ToString("d8") });
+                ListView rows = Field<ListView>(form, "lsvLog");
+                Assert.Equal(2, rows.Items.Count);
+
+                // Each row goes when the one before is answered.
+                typeof(ImportLogFm).GetMethod("btnSave_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.True(WaitFor(() => rows.Items[1].SubItems[9].Text.Length > 0), "no reply to the second record");
+                Assert.All(rows.Items.Cast<ListViewItem>(), r => Assert.Equal(MultiLanguage.GetText(2595uL), r.SubItems[9].Text));
+
+                byte[] date = new byte[18], time = new byte[16], name = new byte[65], office = new byte[31], card = new byte[40];
+                byte[] type = new byte[4], result = new byte[4], etc = new byte[4], device = new byte[4];
+                byte[] l1 = new byte[4], l2 = new byte[4], l3 = new byte[4], l4 = new byte[4], l5 = new byte[4], l6 = new byte[4];
+                Assert.Equal(0, SocketManager.UDBClient.dbRecordRead("tEnter", 9, "where L_TID = " + Tid + " and L_UID = " + Uid,
+                    "C_Date", UDBClient.DefColType.COL_CHAR, date, date.Length, l1,
+                    "C_Time", UDBClient.DefColType.COL_CHAR, time, time.Length, l2,
+                    "C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length, l3,
+                    "C_Office", UDBClient.DefColType.COL_VCHAR, office, office.Length, l4,
+                    "C_Card", UDBClient.DefColType.COL_VCHAR, card, card.Length, l5,
+                    "L_UserType", UDBClient.DefColType.COL_LONG, type, 4, l6,
+                    "L_Result", UDBClient.DefColType.COL_LONG, result, 4, l6,
+                    "L_Etc", UDBClient.DefColType.COL_LONG, etc, 4, l6,
+                    "L_Device", UDBClient.DefColType.COL_LONG, device, 4, l6));
+                Assert.Equal("20310203 040506 Kim B001 A1B2", string.Join(" ", Common.GetString(date, 0, BitConverter.ToInt32(l1, 0)), Common.GetString(time, 0, BitConverter.ToInt32(l2, 0)),
+                    Common.GetString(name, 0, BitConverter.ToInt32(l3, 0)), Common.GetString(office, 0, BitConverter.ToInt32(l4, 0)), Common.GetString(card, 0, BitConverter.ToInt32(l5, 0))));
+                Assert.Equal(new[] { 0, 3, 2, 3 }, new[] { type, result, etc, device }.Select(b => BitConverter.ToInt32(b, 0)));
+                int count = 0;
+                Assert.Equal(0, SocketManager.UDBClient.dbGetRecordCount("tEnter", "where L_TID = " + Tid + " and L_UID = -1", ref count));
+                Assert.Equal(1, count);
+
+                // The same file again: both records are found stored and skipped.
+                process.Invoke(form, new object[] { file, Tid.ToString("d8") });
+                Assert.Equal(2, rows.Items.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheServiceManagerShowsTheMainServerRunningAndAnswersAnApply()
+        {
+            DravalixServiceControlFm form = new DravalixServiceControlFm();
+            form.Show();
+            try
+            {
+                TextBox status = Field<TextBox>(form, "txtDRAVALIX_status");
+                Assert.True(WaitFor(() => status.Text == "SERVICE_RUNNING"), "no service state from the service manager");
+
+                CheckBoxEx autoStart = Field<CheckBoxEx>(form, "chkDRAVALIX_AutoStart");
+                autoStart.Checked = true;
+                typeof(DravalixServiceControlFm).GetMethod("btnApply_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.NotEqual("SERVICE_RUNNING", status.Text);
+                // The reply to the apply carries the settings after the header and resets the boxes from them.
+                Assert.True(WaitFor(() => status.Text == "SERVICE_RUNNING"), "no reply to the apply");
+                Assert.True(autoStart.Checked);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheMobileKeyAdminIsNotLoggedInAndGetsNoAccount()
+        {
+            // As the mobile key login screen asks for it.
+            PACKET_HEADER ph = new PACKET_HEADER { Start = SocketManager.START_MARK, Command = (byte)SocketManager.CMD.MOBILEKEY_ADMIN_LOGIN_INFO, ClientID = SystemConfig.CID };
+            SocketReceivedInfoEvent reply = Exchange(clients[0], SocketManager.CMD.MOBILEKEY_ADMIN_LOGIN_INFO, () => clients[0].SendMessage(DataManager.StructToByte(ph), false));
+
+            // The screen reads Param3[0] 0 as logged in, 1 and 3 as not, and the account from the data.
+            Assert.Equal(1, reply.PacketHeader.Param3[0]);
+            Assert.Equal(Marshal.SizeOf(typeof(MobileKeySetupInfo)), reply.PacketHeader.ExtraDataLen);
+            MobileKeySetupInfo info = (MobileKeySetupInfo)DataManager.ByteToStruct(reply.ExtraData, new MobileKeySetupInfo());
+            Assert.All(new[] { info.szUserEMail, info.szUserPassword, info.szClientSecret }, b => Assert.All(b, x => Assert.Equal(0, x)));
         }
     }
 }

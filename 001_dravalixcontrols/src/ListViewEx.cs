@@ -55,6 +55,7 @@ namespace dravalix.controls
         private Control m_editor;
         private ListViewItem m_editItem;
         private int m_editCol;
+        private SubItemType m_editType;
         private int m_sortColumn = -1;
         private bool m_sortAscending = true;
         private PageSettings m_pageSettings;
@@ -274,6 +275,7 @@ namespace dravalix.controls
             EndEdit(true);
             m_editItem = item;
             m_editCol = col;
+            m_editType = edit.Type;
             CurRectSize = cell;
 
             if (edit.Items == null)
@@ -300,7 +302,7 @@ namespace dravalix.controls
             ComboBox comboBox = m_editor as ComboBox;
             if (comboBox != null && comboBox.DropDownStyle == ComboBoxStyle.DropDownList)
             {
-                comboBox.SelectedIndex = comboBox.Items.IndexOf(text);
+                comboBox.SelectedIndex = Array.FindIndex(edit.Items, s => CellValue(s) == CellValue(text));
             }
             else
             {
@@ -348,8 +350,20 @@ namespace dravalix.controls
         }
 
         /// <summary>
-        /// Closes the editor; with commit, changed text goes into the cell and onTextChanged is
-        /// raised with the row, the column and the new text.
+        /// The text a cell keeps of an editor's text: a COMBOBOX cell keeps only the code of
+        /// "code : name"; other cells keep all of it.
+        /// </summary>
+        private string CellValue(string text)
+        {
+            int colon = text.IndexOf(':');
+            return m_editType == SubItemType.COMBOBOX && colon >= 0 ? text.Substring(0, colon).Trim() : text;
+        }
+
+        /// <summary>
+        /// Closes the editor; with commit, changed text goes into the cell, the row's and the
+        /// cell's Tag become 1 (the screens save only rows and cells so marked) and onTextChanged
+        /// is raised with the row, the column and the new text. A drop-down list left with
+        /// nothing picked changes nothing.
         /// </summary>
         private void EndEdit(bool commit)
         {
@@ -361,13 +375,16 @@ namespace dravalix.controls
             m_editor = null;
 
             ListViewItem item = m_editItem;
-            string text = editor.Text;
+            string text = CellValue(editor.Text);
             Controls.Remove(editor);
             editor.Dispose();
 
-            if (commit && item.ListView == this && item.SubItems[m_editCol].Text != text)
+            if (commit && item.ListView == this && item.SubItems[m_editCol].Text != text
+                && (text.Length > 0 || m_editType == SubItemType.EDIT))
             {
                 item.SubItems[m_editCol].Text = text;
+                item.Tag = 1;
+                item.SubItems[m_editCol].Tag = 1;
                 if (onTextChanged != null)
                 {
                     onTextChanged(item.Index, m_editCol, text);

@@ -362,8 +362,11 @@ namespace dravalix.datamodel
         public string FileName { get; set; }
         public int FileSize { get; set; }
         public byte[] FileData { get; set; }
-        public int PosX { get; set; }
-        public int PosY { get; set; }
+        /// <summary>
+        /// The zone's place on the whole map (iMapDrawing); -1 while it is not placed.
+        /// </summary>
+        public int PosX { get; set; } = -1;
+        public int PosY { get; set; } = -1;
 
         /// <summary>
         /// The picture held in FileData; null when there is none or it is not an image.

@@ -863,7 +863,7 @@ namespace dravalix.presentation.view
         #region btnMainMenu Click
         private void btnMainMenu_Click(object sender, EventArgs e)
         {
-            MainControl.ChangeView(MainClassType.Main);
+            MainControl.ChangeView(MainClassType.SiteMap);
             CloseMenu();
         }
         #endregion
@@ -1127,11 +1127,11 @@ namespace dravalix.presentation.view
             {
                 this.SlideHide();
             }
-            if (text == (MultiLanUnique.UID_MENU_MONITORING).ToString())
+            if (text == (MultiLanUnique.TDC_MANAGEMENT_MONITOR).ToString())
             {
                 MainControl.ChangeView(MainClassType.Monitor);
             }
-            else if (text == (MultiLanUnique.UID_MENU_E_MAP).ToString())
+            else if (text == (MultiLanUnique.TDC_MANAGEMENT_LOCATION).ToString())
             {
                 MainControl.ChangeView(MainClassType.Location);
             }
@@ -1222,7 +1222,7 @@ namespace dravalix.presentation.view
                 }
                 MainControl.ChangeView(MainClassType.SubMenu, SubClassType.POPUP_ALARM_VIEW);
             }
-            else if (text == ((MultiLanUnique.UID_WORK_STATE_RECORD)).ToString())
+            else if (text == ((MultiLanUnique.TDS_OUTPUT_WORK_STATE)).ToString())
             {
                 if (SystemConfig.LogonInfo.auth.Tna_outWorkState == false)
                 {
@@ -1289,7 +1289,7 @@ namespace dravalix.presentation.view
                 }
                 MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEE_INFO_IMPORT_AUTO_INQUIRY_Log_FORM);
             }
-            else if (text == (MultiLanUnique.UID_SETTINGS).ToString())
+            else if (text == (MultiLanUnique.TDM_ENVIRONMENT_SETTINGS).ToString())
             {
                 if (SystemConfig.RemoteConfig.General.MenuCollapsed == true)
                 {
@@ -1436,11 +1436,11 @@ namespace dravalix.presentation.view
                 }
                 MainControl.ChangeView(MainClassType.SubMenu, SubClassType.PERSONAL_MESSAGE);
             }
-            else if (text == (MultiLanUnique.UID_ABOUT).ToString())
+            else if (text == (MultiLanUnique.TDM_PROGRAM_INFO).ToString())
             {
                 MainControl.ChangeView(MainClassType.SubMenu, SubClassType.Info);
             }
-            else if (text == (MultiLanUnique.UID_USER_MANUAL).ToString())
+            else if (text == (MultiLanUnique.TDM_PROGRAM_HELP).ToString())
             {
                 MainControl.ChangeView(MainClassType.SubMenu, SubClassType.Help);
             }

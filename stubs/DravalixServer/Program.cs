@@ -11,18 +11,28 @@
 //   REQUEST_BLANKID        in Param2 the lowest unused ID of tTerminal (Param1 1) or tUser
 //   DATABASE_CONFIG        an empty DATABASE_INFO: no other database is set up here
 //   BROADCAST_SYNCH_DATA   no reply; passed on to the other clients logged on
+//   SEND_USBACCESSLOG      a log record read from a terminal's USB file (Pk_log_data_30, then the
+//                          picture, which is not kept here) goes into tEnter with the user's name,
+//                          unique ID, office and post from tUser and tEmploye or tVisitor; "0000"
+//   MOBILEKEY_ADMIN_LOGIN_INFO  the mobile key service (sign-in and purchase) is not signed in:
+//                          Param3[0] 1 and an empty MobileKeySetupInfo, never a key
 //   any other command      goes to a terminal or to a service behind the server, none of them
 //                          connected: the request's header back with ErrorCode "1010", the code the
 //                          program's screens show as not connected (their own timeouts use it);
 //                          mobile key commands give their result in Param2, so 1010 goes there too.
+// It also stands in for the service manager on SVC_PORT (the ServiceManagerPort of RManager.xml,
+// 9874): each request there is a 4-byte length, then a SERVICE_CONTROL packet; the reply is the
+// packet alone with a SERVICE_CONTROL_INFO. The only service known here is this main server,
+// running; an apply request is answered with its flags for it and starts or stops nothing.
 // Settings (environment, as scripts/services.sh sets them): SVR_PORT (the DRAVALIX_ServerPort of
-// config/RManager.xml, 9871), DB_SOCKET or DB_PORT (MariaDB), DB_NAME, DB_USER, DB_PASSWORD.
-// It listens on 127.0.0.1 only.
+// config/RManager.xml, 9871), SVC_PORT, DB_SOCKET or DB_PORT (MariaDB), DB_NAME, DB_USER,
+// DB_PASSWORD. It listens on 127.0.0.1 only.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using dravalix.common.converter;
@@ -119,7 +129,7 @@ namespace DravalixServer
             }
         }
 
-        byte[] ReadAll(int count)
+        public byte[] ReadAll(int count)
         {
             byte[] buf = new byte[count];
             int got = 0;
@@ -141,7 +151,8 @@ namespace DravalixServer
         // The SocketManager.CMD values answered here.
         const byte REQUEST_CLIENTLOGON = 0xC1, NOTIFY_CLIENTLOGOFF = 0xC2, REQUEST_TERMINALLIST_2 = 0xC6,
             REQUEST_CLIENTLIST_2 = 0xC7, REQUEST_BLANKID = 0xC8, DATABASE_CONFIG = 0xCE,
-            BROADCAST_SYNCH_DATA = 0xD0, SET_MOBILEKEY = 0xB1, MOBILEKEY_ADMIN_LOGIN_INFO = 0xBC;
+            BROADCAST_SYNCH_DATA = 0xD0, SET_MOBILEKEY = 0xB1, MOBILEKEY_ADMIN_LOGIN_INFO = 0xBC,
+            SERVICE_CONTROL = 0xCF, SEND_USBACCESSLOG = 0xD6;
         const int NotConnected = 1010;
         // Room left in one packet for the records, after the header and the SEED length and padding.
         const int RecordRoom = 65535 - 32 - 20;
@@ -178,6 +189,9 @@ namespace DravalixServer
 
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
+            Thread manager = new Thread(ServiceManager);
+            manager.IsBackground = true;
+            manager.Start();
             Log("listening on 127.0.0.1:" + port + ", terminals from " + b.Database + ".tTerminal");
             while (true)
             {
@@ -269,6 +283,20 @@ namespace DravalixServer
                         }
                     }
                     break;
+                case SEND_USBACCESSLOG:
+                    // The program's own timeout notice carries no record: it gets the default answer.
+                    if (extra.Length < Marshal.SizeOf(typeof(Pk_log_data_30)))
+                    {
+                        goto default;
+                    }
+                    SaveUsbLog(req.TerminalID, extra);
+                    s.Send(rep, null, seed);
+                    break;
+                case MOBILEKEY_ADMIN_LOGIN_INFO:
+                    // Param3[0] 1: not logged in, as the login screen reads it.
+                    rep.Param3[0] = 1;
+                    s.Send(rep, DataManager.StructToByte(new MobileKeySetupInfo()), seed);
+                    break;
                 default:
                     rep.ErrorCode = Encoding.ASCII.GetBytes(NotConnected.ToString());
                     if (req.Command >= SET_MOBILEKEY && req.Command <= MOBILEKEY_ADMIN_LOGIN_INFO)
@@ -298,6 +326,107 @@ namespace DravalixServer
                 }
                 s.Send(rep, data.ToArray(), seed);
             } while (i < records.Count);
+        }
+
+        static void ServiceManager()
+        {
+            int port = int.Parse(Env("SVC_PORT", "9874"));
+            TcpListener services = new TcpListener(IPAddress.Loopback, port);
+            try
+            {
+                services.Start();
+            }
+            catch (SocketException e)
+            {
+                // Another stand-in holds the port: the main server still runs.
+                Log("service manager not started on " + port + ": " + e.Message);
+                return;
+            }
+            Log("service manager on 127.0.0.1:" + port);
+            while (true)
+            {
+                Session s = new Session(services.AcceptTcpClient());
+                new Thread(() => ServeServices(s)) { IsBackground = true }.Start();
+            }
+        }
+
+        /// <summary>
+        /// The service manager's side: answers each SERVICE_CONTROL request until the client goes.
+        /// </summary>
+        static void ServeServices(Session s)
+        {
+            try
+            {
+                byte[] extra;
+                PACKET_HEADER req;
+                while (s.ReadAll(4) != null && (req = s.Read(out extra)) != null)
+                {
+                    if (req.Command != SERVICE_CONTROL)
+                    {
+                        continue;
+                    }
+                    // Param3[0] 1 applies the flags sent; Param3[1] goes back as it came.
+                    SERVICE_CONTROL_INFO info = new SERVICE_CONTROL_INFO();
+                    if (req.Param3[0] == 1 && extra.Length >= Marshal.SizeOf(info))
+                    {
+                        DataManager.ByteToStruct(extra, info);
+                    }
+                    SERVICE_CONTROL_INFO rep = new SERVICE_CONTROL_INFO();
+                    rep.UServer_AutoStart = info.UServer_AutoStart == 'Y' ? 'Y' : 'N';
+                    rep.UServer_SetStop = info.UServer_SetStop == 'Y' ? 'Y' : 'N';
+                    rep.UServer_Status = '4';
+                    // The other services are not known here: no flags, status 0 (shown empty).
+                    rep.UDBServer_AutoStart = rep.UDBServer_SetStop = rep.UWORKServer_AutoStart = rep.UWORKServer_SetStop = 'N';
+                    rep.CMDServer_AutoStart = rep.CMDServer_SetStop = 'N';
+                    rep.UDBServer_Status = rep.UWORKServer_Status = rep.CMDServer_Status = '0';
+                    req.ErrorCode = Encoding.ASCII.GetBytes("0000");
+                    s.Send(req, DataManager.StructToByte(rep), false);
+                }
+            }
+            catch (Exception e)
+            {
+                Log("service manager client closed: " + e.Message);
+            }
+            finally
+            {
+                s.Tcp.Close();
+            }
+        }
+
+        /// <summary>
+        /// One log record of a terminal's USB file into tEnter, with what the database holds of
+        /// its user, the way the log screens read it back.
+        /// </summary>
+        static void SaveUsbLog(int terminalID, byte[] extra)
+        {
+            byte[] record = new byte[Marshal.SizeOf(typeof(Pk_log_data_30))];
+            Buffer.BlockCopy(extra, 0, record, 0, record.Length);
+            Pk_log_data_30 log = (Pk_log_data_30)DataManager.ByteToStruct(record, new Pk_log_data_30());
+            Time_info t = log.TimeInfo;
+            string card = Encoding.ASCII.GetString(log.RFID);
+            const string sql = "INSERT INTO tEnter (C_Date, C_Time, L_TID, L_UID, C_Name, C_Unique, C_Office, C_Post, " +
+                "C_Card, L_UserType, L_Mode, L_MatchingType, L_Result, L_Device, L_Etc) " +
+                "SELECT @date, @time, @tid, @uid, IFNULL(u.C_Name, ''), IFNULL(u.C_Unique, ''), " +
+                "IFNULL(IF(u.L_Type = 0, e.C_Office, v.C_Office), ''), IFNULL(IF(u.L_Type = 0, e.C_Post, v.C_Post), ''), " +
+                "@card, IFNULL(u.L_Type, 1), @mode, @matching, @result, @device, @etc " +
+                "FROM (SELECT 1) one LEFT JOIN tUser u ON u.L_ID = @uid " +
+                "LEFT JOIN tEmploye e ON e.L_UID = @uid LEFT JOIN tVisitor v ON v.L_UID = @uid";
+            using (MySqlConnection c = Open())
+            using (MySqlCommand cmd = new MySqlCommand(sql, c))
+            {
+                cmd.Parameters.AddWithValue("@date", string.Format("{0:d4}{1:d2}{2:d2}", t.year, t.mon, t.day));
+                cmd.Parameters.AddWithValue("@time", string.Format("{0:d2}{1:d2}{2:d2}", t.hour, t.min, t.sec));
+                cmd.Parameters.AddWithValue("@tid", terminalID);
+                cmd.Parameters.AddWithValue("@uid", log.UserID);
+                cmd.Parameters.AddWithValue("@card", card.Substring(0, (card + "\0").IndexOf('\0')));
+                cmd.Parameters.AddWithValue("@mode", (int)log.Mode);
+                cmd.Parameters.AddWithValue("@matching", (int)log.MatchingType);
+                cmd.Parameters.AddWithValue("@result", (int)log.Result);
+                cmd.Parameters.AddWithValue("@device", (int)log.Device);
+                // The meal index of a meal terminal, read back from L_Etc.
+                cmd.Parameters.AddWithValue("@etc", (int)t.dummy);
+                cmd.ExecuteNonQuery();
+            }
         }
 
         static List<byte[]> TerminalList()

@@ -2,8 +2,9 @@
 // It reads the packets that 007's UDBClient (over MySocket) writes to TCP, runs each command on
 // MariaDB through MySqlConnector and answers in the layout UDBClient reads back.
 // Settings (environment, as scripts/services.sh sets them): UDB_PORT (port to listen on, 9872),
-// DB_SOCKET or DB_PORT (MariaDB), DB_NAME, DB_USER, DB_PASSWORD. The ODBC name, user and password
-// that the program sends all map to that database and account. It listens on 127.0.0.1 only.
+// DB_SOCKET or DB_PORT (MariaDB), DB_NAME, DB_USER, DB_PASSWORD. The ODBC name the program is set
+// up with (config/RManager.xml) is DB_NAME, any other names a database of its own (Session.Database);
+// the user and password it sends map to that account. It listens on 127.0.0.1 only.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 
 namespace UdbServer
@@ -51,6 +52,9 @@ namespace UdbServer
             }
         }
 
+        // The integer columns of each database.table, for binary values bound to them.
+        static readonly Dictionary<string, HashSet<string>> intColumns = new Dictionary<string, HashSet<string>>();
+
         MySqlConnection db;
         List<Column> fetchCols;
         List<object[]> fetchRows;
@@ -69,7 +73,7 @@ namespace UdbServer
                     case CMD_SVRCONNECT:
                         return new Packet(RSP_OK, Str("UdbServer (MariaDB stand-in)"));
                     case CMD_ODBCGETSOURCE:
-                        using (MySqlConnection c = Open())
+                        using (MySqlConnection c = Open(Program.DbName))
                         {
                             return new Packet(RSP_OK, Int(DB_MYSQL), Str("MySQL " + c.ServerVersion));
                         }
@@ -79,7 +83,7 @@ namespace UdbServer
                         return new Packet(RSP_OK);
                     case CMD_DBCONNECT:
                         CloseDb();
-                        db = Open();
+                        db = Open(Database(GetStr(req, 0)));
                         return new Packet(RSP_OK);
                     case CMD_DISCONNECT:
                         CloseDb();
@@ -125,7 +129,7 @@ namespace UdbServer
                         {
                             throw new UdbError(PMT_ERRORETC, "ERFET", "fetch put without fetch write");
                         }
-                        Execute(putSql, PutValues(req.Params[0].Data));
+                        Execute(putSql, Bind(putSql, PutValues(req.Params[0].Data)));
                         return new Packet(RSP_OK);
                     case CMD_FETCHEND:
                         fetchCols = putCols = null;
@@ -140,7 +144,7 @@ namespace UdbServer
                             {
                                 values.Add(FromColumn(c.Type, c.Data));
                             }
-                            Execute(GetStr(req, 0), values);
+                            Execute(GetStr(req, 0), Bind(GetStr(req, 0), values));
                             return new Packet(RSP_OK);
                         }
                     case CMD_RECORDDELETE:
@@ -199,9 +203,9 @@ namespace UdbServer
             }
         }
 
-        static MySqlConnection Open()
+        static MySqlConnection Open(string database)
         {
-            MySqlConnection c = new MySqlConnection(Program.ConnectionString);
+            MySqlConnection c = new MySqlConnection(new MySqlConnectionStringBuilder(Program.ConnectionString) { Database = database }.ConnectionString);
             c.Open();
             // The program's SQL quotes literals as SQL Server, Access and Oracle do: a backslash is a plain character.
             using (MySqlCommand cmd = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')", c))
@@ -209,6 +213,84 @@ namespace UdbServer
                 cmd.ExecuteNonQuery();
             }
             return c;
+        }
+
+        // The ODBC name the program is set up with is DB_NAME; any other ODBC name is a database of
+        // that name, made with DB_NAME's tables when it is first connected.
+        static string Database(string odbcName)
+        {
+            if (string.Equals(odbcName, Program.DbName, StringComparison.OrdinalIgnoreCase))
+            {
+                return Program.DbName;
+            }
+            string name = "`" + odbcName.Replace("`", "``") + "`";
+            lock (intColumns)
+            using (MySqlConnection c = Open(Program.DbName))
+            using (MySqlCommand cmd = new MySqlCommand("CREATE DATABASE IF NOT EXISTS " + name + " CHARACTER SET utf8mb4", c))
+            {
+                if (cmd.ExecuteNonQuery() > 0)
+                {
+                    cmd.CommandText = "SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_TYPE = 'BASE TABLE'";
+                    List<string> tables = new List<string>();
+                    using (MySqlDataReader r = cmd.ExecuteReader())
+                    {
+                        while (r.Read())
+                        {
+                            tables.Add(r.GetString(0));
+                        }
+                    }
+                    foreach (string t in tables)
+                    {
+                        cmd.CommandText = "CREATE TABLE " + name + ".`" + t + "` LIKE `" + t + "`";
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            return odbcName;
+        }
+
+        // As ODBC does, a binary value bound to an integer column of an insert or update is the
+        // integer its little-endian bytes hold.
+        List<object> Bind(string sql, List<object> values)
+        {
+            Match m = Regex.Match(sql, @"^\s*(?:insert\s+into\s+(\w+)\s*\(([^)]*)\)|update\s+(\w+)\s+set\s+(.*))",
+                RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!m.Success || !values.Exists(v => v is byte[]))
+            {
+                return values;
+            }
+            string table = (m.Groups[1].Value + m.Groups[3].Value).ToLowerInvariant();
+            List<string> names = new List<string>();
+            foreach (Match n in Regex.Matches(m.Groups[2].Value + "," + m.Groups[4].Value, @"(\w+)\s*(?:,|=\s*\?)"))
+            {
+                names.Add(n.Groups[1].Value);
+            }
+            HashSet<string> ints;
+            lock (intColumns)
+            {
+                if (!intColumns.TryGetValue(db.Database + "." + table, out ints))
+                {
+                    ints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                    using (MySqlCommand c = Command("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() " +
+                        "AND TABLE_NAME = ? AND DATA_TYPE LIKE '%int'", new List<object> { table }))
+                    using (MySqlDataReader r = c.ExecuteReader())
+                    {
+                        while (r.Read())
+                        {
+                            ints.Add(r.GetString(0));
+                        }
+                    }
+                    intColumns[db.Database + "." + table] = ints;
+                }
+            }
+            for (int i = 0; i < values.Count && i < names.Count; i++)
+            {
+                if (values[i] is byte[] && ints.Contains(names[i]))
+                {
+                    values[i] = FromColumn(COL_LONG, (byte[])values[i]);
+                }
+            }
+            return values;
         }
 
         MySqlCommand Command(string sql, List<object> values)
@@ -385,6 +467,12 @@ namespace UdbServer
                 case COL_VBINARY:
                 case COL_LVBINARY:
                     {
+                        // ODBC hands an integer column to a binary buffer as the integer's own bytes.
+                        TypeCode t = v == null ? TypeCode.Empty : Type.GetTypeCode(v.GetType());
+                        if (t >= TypeCode.SByte && t <= TypeCode.UInt64)
+                        {
+                            return Cut(BitConverter.GetBytes(ToLong(v)), c.Size);
+                        }
                         byte[] b = v == null ? new byte[0] : v as byte[] ?? Text.GetBytes(ToText(v));
                         return Cut(b, c.Size);
                     }

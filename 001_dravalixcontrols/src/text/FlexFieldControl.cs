@@ -226,7 +226,8 @@ namespace dravalix.controls.text
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            if (_flexFieldManager != null)
+            // A TextBox takes no transparent colour, so the fields keep theirs until an opaque one comes.
+            if (_flexFieldManager != null && BackColor.A == 255)
             {
                 _flexFieldManager.SetBackColor(BackColor);
             }

@@ -182,7 +182,7 @@ namespace dravalix.presentation.view.blacklist
 
                 if (this.onUpdate != null)
                 {
-                    this.onUpdate(JOB.MODIFY, m_nUid);
+                    this.onUpdate(JOB.UncheckBlacklistGuest, m_nUid);
                 }
 
                 SocketFunction cSock = new SocketFunction();

@@ -38,7 +38,8 @@ namespace dravalix.presentation.view.blacklist
         }
 
         /// <summary>
-        /// type carries a UG_TYPE value (employee or visitor) and uid is the released user's ID.
+        /// type carries a Users.UserType value (employee or visitor) and uid is the released user's
+        /// ID.
         /// </summary>
         public delegate void ChangeBlacklistHandler(int type, Int32 uid);
 
@@ -188,7 +189,7 @@ namespace dravalix.presentation.view.blacklist
                 return;
 
             // Only blacklist notifications are handled; every other user-group type is ignored.
-            if (pkt.Param1 == (int)UG_TYPE.TDC_UG_TYPE_BLACKLIST)
+            if (pkt.Param1 == (int)JOB.BLACKLIST)
             {
                 // The user ID is the first four bytes of Param3, read in machine byte order.
                 var Uid = BitConverter.ToInt32(pkt.Param3, 0);
@@ -198,28 +199,28 @@ namespace dravalix.presentation.view.blacklist
                 // agree once the row is updated.
                 SystemConfig.UserInfo.Update(usr);
 
-                if (pkt.Param2 == (int)G_ACTION.TDC_G_ACTION_ADD)
+                if (pkt.Param2 == (int)JOB.ADD)
                 {
                     this.SafeInvoke(l =>
                     {
                         InsertViewItem(usr);
                     });
                 }
-                else if (pkt.Param2 == (int)G_ACTION.TDC_G_ACTION_MODIFY)
+                else if (pkt.Param2 == (int)JOB.MODIFY)
                 {
                     this.SafeInvoke(l =>
                     {
                         ModifyViewItemWithID(usr);
                     });
                 }
-                else if (pkt.Param2 == (int)G_ACTION.TDC_G_ACTION_DELETE)
+                else if (pkt.Param2 == (int)JOB.DELETE)
                 {
                     this.SafeInvoke(l =>
                     {
                         return DeleteViewItemWithID(usr.ID);
                     });
                 }
-                else if (pkt.Param2 == (int)G_ACTION.TDC_G_ACTION_RELEASEPERMIT)
+                else if (pkt.Param2 == (int)JOB.UncheckBlacklistGuest)
                 {
                     this.SafeInvoke(l =>
                     {
@@ -257,36 +258,36 @@ namespace dravalix.presentation.view.blacklist
             List<User> userLst = SystemConfig.UserInfo.GetUsers(1);
             foreach (User usr in userLst)
             {
-                if (usr.Type == (int)UG_TYPE.TDC_UG_TYPE_EMPLOYEE)
+                if (usr.Type == (int)Users.UserType.Employee)
                 {
                     Employee emp = SystemConfig.EmployeeInfo.GetEmployee(usr.ID);
-                    if (SystemConfig.LogonInfo.auth.mgrScope == (int)MANAGE_SCOPE.TDC_MGR_OFFICE)
+                    if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OFFICE)
                     {
-                        // MASK.Office acts as a wildcard. An operator whose office equals it sees
+                        // Constant.ALL acts as a wildcard. An operator whose office equals it sees
                         // every office.
-                        if (SystemConfig.LogonInfo.cOffice != emp.Office && SystemConfig.LogonInfo.cOffice != MASK.Office)
+                        if (SystemConfig.LogonInfo.cOffice != emp.Office && SystemConfig.LogonInfo.cOffice != Constant.ALL)
                             continue;
                     }
-                    else if (SystemConfig.LogonInfo.auth.mgrScope == (int)MANAGE_SCOPE.TDC_MGR_OFFICEPOST)
+                    else if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OWNER)
                     {
-                        if (SystemConfig.LogonInfo.cOffice != emp.Office && SystemConfig.LogonInfo.cOffice != MASK.Office)
+                        if (SystemConfig.LogonInfo.cOffice != emp.Office && SystemConfig.LogonInfo.cOffice != Constant.ALL)
                             continue;
-                        if (SystemConfig.LogonInfo.cPost != emp.Post && SystemConfig.LogonInfo.cPost != MASK.Post)
+                        if (SystemConfig.LogonInfo.cPost != emp.Post && SystemConfig.LogonInfo.cPost != Constant.ALL)
                             continue;
                     }
                 }
-                else if (usr.Type == (int)UG_TYPE.TDC_UG_TYPE_VISITOR)
+                else if (usr.Type == (int)Users.UserType.Visitor)
                 {
                     Visitor vsr = SystemConfig.VisitorInfo.GetVisitor(usr.ID);
-                    if (SystemConfig.LogonInfo.auth.mgrScope == (int)MANAGE_SCOPE.TDC_MGR_OFFICE)
+                    if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OFFICE)
                     {
-                        if (SystemConfig.LogonInfo.cOffice != vsr.Office && SystemConfig.LogonInfo.cOffice != MASK.Office)
+                        if (SystemConfig.LogonInfo.cOffice != vsr.Office && SystemConfig.LogonInfo.cOffice != Constant.ALL)
                             continue;
                     }
-                    else if (SystemConfig.LogonInfo.auth.mgrScope == (int)MANAGE_SCOPE.TDC_MGR_OFFICEPOST)
+                    else if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OWNER)
                     {
-                        if ((SystemConfig.LogonInfo.cOffice != vsr.Office && SystemConfig.LogonInfo.cOffice != MASK.Office) ||
-                            (SystemConfig.LogonInfo.cPost != vsr.Post && SystemConfig.LogonInfo.cPost != MASK.Post))
+                        if ((SystemConfig.LogonInfo.cOffice != vsr.Office && SystemConfig.LogonInfo.cOffice != Constant.ALL) ||
+                            (SystemConfig.LogonInfo.cPost != vsr.Post && SystemConfig.LogonInfo.cPost != Constant.ALL))
                             continue;
                     }
                 }
@@ -453,12 +454,12 @@ namespace dravalix.presentation.view.blacklist
                 if (type == MultiLanguage.GetText(MultiLanUnique.TDS_Employee))
                 {
                     if (onChangeBlacklist != null)
-                        onChangeBlacklist((int)UG_TYPE.TDC_UG_TYPE_EMPLOYEE, id);
+                        onChangeBlacklist((int)Users.UserType.Employee, id);
                 }
                 else if (type == MultiLanguage.GetText(MultiLanUnique.TDS_VISITOR))
                 {
                     if (onChangeBlacklist != null)
-                        onChangeBlacklist((int)UG_TYPE.TDC_UG_TYPE_VISITOR, id);
+                        onChangeBlacklist((int)Users.UserType.Visitor, id);
                 }
 
                 dletefm_onDelete(id, true);

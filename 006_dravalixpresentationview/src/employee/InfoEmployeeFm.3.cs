@@ -304,7 +304,7 @@ namespace dravalix.presentation.view.employee
 
             // AuthValue supplies two bytes. The first byte holds the finger, fpcard, password,
             // card and operation flags, and the second holds face, iris and mobile key.
-            byte[] bAuthValue = new byte[4];
+            byte[] bAuthValue = new byte[2];
             Common.memcpy(bAuthValue, 0, user.AuthValue);
 
             USER_PROPERTY userProperty = new USER_PROPERTY();

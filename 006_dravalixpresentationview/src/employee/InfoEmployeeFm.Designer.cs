@@ -53,12 +53,11 @@ namespace dravalix.presentation.view.employee
         }
 
         #region Windows Form Designer generated code
-        private static T Place<T>(Control parent, T control, int x, int y, int width, int height) where T : Control
+        private static void Place(Control parent, Control control, int x, int y, int width, int height)
         {
             control.Location = new System.Drawing.Point(x, y);
             control.Size = new System.Drawing.Size(width, height);
             parent.Controls.Add(control);
-            return control;
         }
 
         private static void AddLabel(Control parent, Label label, int x, int y)
@@ -97,11 +96,13 @@ namespace dravalix.presentation.view.employee
             }
         }
 
-        private static void AddPane(XPExplorerBar.TaskPane pane, int x, int y, params XPExplorerBar.Expando[] expandos)
+        /// <summary>
+        /// A pane tall enough for all its expandos expanded; pnlMain scrolls the form.
+        /// </summary>
+        private static void AddPane(XPExplorerBar.TaskPane pane, int x, int y, int height, params XPExplorerBar.Expando[] expandos)
         {
-            pane.AutoScroll = true;
             pane.Location = new System.Drawing.Point(x, y);
-            pane.Size = new System.Drawing.Size(415, 330);
+            pane.Size = new System.Drawing.Size(415, height);
             foreach (XPExplorerBar.Expando expando in expandos)
             {
                 expando.Animate = true;
@@ -247,7 +248,7 @@ namespace dravalix.presentation.view.employee
 
             this.pnlMain.AutoScroll = true;
             this.pnlMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            Place(this, this.pnlMain, 16, 112, 868, 580);
+            Place(this, this.pnlMain, 16, 145, 868, 550);
 
             // Basic information: two columns of fields and the picture.
             this.lblBasicinfo.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
@@ -353,7 +354,7 @@ namespace dravalix.presentation.view.employee
             AddCheck(this.expando_mobileKey, this.chkimmediatelyIssue, 10, 92, 200);
             AddButton(this.expando_mobileKey, this.btnDiscard, 258, 90, 110, new System.EventHandler(this.btnDiscard_Click));
 
-            AddPane(this.taskPane1, 5, 350, this.expando_finger, this.expando_pwd, this.expando_card, this.expando_face, this.expando_iris, this.expando_mobileKey);
+            AddPane(this.taskPane1, 5, 350, 880, this.expando_finger, this.expando_pwd, this.expando_card, this.expando_face, this.expando_iris, this.expando_mobileKey);
             this.pnlMain.Controls.Add(this.taskPane1);
 
             // Right pane: contact, restrictions, remote password, notice.
@@ -389,7 +390,7 @@ namespace dravalix.presentation.view.employee
             AddLabel(this.expando_etc, this.lblUserMsg, 10, 85);
             Place(this.expando_etc, this.txtUserMsg, 10, 103, 355, 21);
 
-            AddPane(this.taskPane2, 430, 350, this.expando_exinfo, this.expando_restrict, this.expando_remotePwd, this.expando_etc);
+            AddPane(this.taskPane2, 430, 350, 620, this.expando_exinfo, this.expando_restrict, this.expando_remotePwd, this.expando_etc);
             this.pnlMain.Controls.Add(this.taskPane2);
 
             // Bottom buttons.

@@ -296,7 +296,7 @@ namespace dravalix.presentation.view.employee
             // codeHelper
             // 
             this.codeHelper.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.codeHelper.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("codeHelper.BackgroundImage")));
+            this.codeHelper.BackgroundImage = new System.Drawing.Bitmap(16, 16);
             this.codeHelper.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.codeHelper.F1HelpText = "";
             this.codeHelper.Location = new System.Drawing.Point(814, 496);

@@ -218,10 +218,7 @@ namespace dravalix.presentation.view.user
                 }
             }
             // Rows with no fingerprint and no card get the configured no-credential colour.
-            if (user.FingerCount == 0 && user.CardCount == 0)
-            {
-                item.ForeColor = Common.GetColor(SystemConfig.RemoteConfig.General.NoAuthUserListColor);
-            }
+            item.ForeColor = user.FingerCount == 0 && user.CardCount == 0 ? Common.GetColor(SystemConfig.RemoteConfig.General.NoAuthUserListColor) : Color.White;
             return item;
         }
 

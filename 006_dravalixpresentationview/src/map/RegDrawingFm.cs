@@ -173,7 +173,6 @@ namespace dravalix.presentation.view.map
             {
                 m_fileName = dialog.SafeFileName;
                 FileStream stream = new FileStream(dialog.FileName, FileMode.Open);
-                m_fileSize = (int)stream.Length;
 
                 // A Bitmap built from a stream needs that stream for its whole life. The image is
                 // redrawn into target so the background survives closing the stream and disposing
@@ -193,6 +192,9 @@ namespace dravalix.presentation.view.map
                 // Encodes from source before it is disposed. The format is the last three
                 // characters of the file name, for example "plan.jpg" gives "jpg".
                 ImgBuffer = Common.ImageToByteArray(source, dialog.SafeFileName.Remove(0, dialog.SafeFileName.Length - 3));
+                // L_FileSize is the length of the bytes stored, which the location view reads back
+                // by it.
+                m_fileSize = ImgBuffer.Length;
                 stream.Close();
                 stream = null;
                 source.Dispose();

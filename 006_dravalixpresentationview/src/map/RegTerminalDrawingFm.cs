@@ -318,7 +318,6 @@ namespace dravalix.presentation.view.map
 			{
                 this.m_fileName = dlg.SafeFileName;
                 System.IO.FileStream fileStream = new System.IO.FileStream(dlg.FileName, System.IO.FileMode.Open);
-                this.m_fileSize = (int)fileStream.Length;
 				// The picture is redrawn into a new bitmap because a GDI+ Bitmap read from a
 				// stream needs that stream for its lifetime. The copy stays valid after the stream
 				// is closed and myBitmap is disposed below.
@@ -336,6 +335,9 @@ namespace dravalix.presentation.view.map
 				// The format is taken from the last three characters of the file name, e.g.
 				// "floor.png" gives "png".
 				ImgBuffer = Common.ImageToByteArray(myBitmap, dlg.SafeFileName.Remove(0, dlg.SafeFileName.Length - 3));
+				// L_FileSize is the length of the bytes stored, which the location view reads back
+				// by it.
+				this.m_fileSize = ImgBuffer.Length;
 
 				fileStream.Close();
 				fileStream = null;
@@ -431,9 +433,9 @@ namespace dravalix.presentation.view.map
 			this.li(JOB.ADD, this.txtCode.Text);
 
 			SocketFunction function = new SocketFunction();
-			// Register, modify and delete all broadcast JOB.CHANGE for TableType.MapImage, with 0
+			// Register, modify and delete all broadcast a JOB.MAP change (JOB.MODIFY), with 0
 			// as the id.
-			function.BroadcastClientModify(JOB.MAP, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
+			function.BroadcastClientModify(JOB.MAP, JOB.MODIFY, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
 
 			DBFunction dacom = new DBFunction();
 			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_INSERT, this.txtCode.Text, "");
@@ -556,7 +558,7 @@ namespace dravalix.presentation.view.map
             this.li(JOB.MODIFY, this.txtCode.Text);
 
 			SocketFunction function = new SocketFunction();
-			function.BroadcastClientModify(JOB.MAP, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
+			function.BroadcastClientModify(JOB.MAP, JOB.MODIFY, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
 
 			DBFunction dacom = new DBFunction();
 			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_MODIFY, this.txtCode.Text, "");
@@ -631,7 +633,7 @@ namespace dravalix.presentation.view.map
 
 
             SocketFunction function = new SocketFunction();
-            function.BroadcastClientModify(JOB.MAP, TableType.MapImage, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
+            function.BroadcastClientModify(JOB.MAP, JOB.MODIFY, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
 
 			DBFunction dacom = new DBFunction();
 			dacom.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_LOCATION, LOG.DETAIL_DRAWINGPOSITION, LOG.PROC_DELETE, this.txtCode.Text, "");

@@ -37,7 +37,7 @@ namespace dravalix.presentation.view.map
 
         public override void InitControlText()
         {
-            if (m_type == MapType.Map)
+            if (m_type == MapType.Drawing)
             {
                 this.Text = MultiLanguage.GetText(MultiLanUnique.MapImportMap);
                 col_id.Text = MultiLanguage.GetText(MultiLanUnique.MapCode);
@@ -67,7 +67,7 @@ namespace dravalix.presentation.view.map
 
         private void RefreshContent()
         {
-            if (m_type == MapType.Map)
+            if (m_type == MapType.Drawing)
             {
                 foreach (MapImage image in SystemConfig.MapImgs.GetMapImages())
                 {
@@ -246,7 +246,7 @@ namespace dravalix.presentation.view.map
             // With nothing selected, the form still closes and reports Cancel.
             if (lsvMapItem.SelectedItems.Count > 0)
             {
-                if (m_type == MapType.Map)
+                if (m_type == MapType.Drawing)
                 {
                     this.MapCode = lsvMapItem.SelectedItems[0].SubItems[0].Text;
                 }
@@ -266,7 +266,7 @@ namespace dravalix.presentation.view.map
 
         private void lsvTerminal_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (m_type == MapType.Map)
+            if (m_type == MapType.Drawing)
             {
                 this.MapCode = lsvMapItem.SelectedItems[0].SubItems[0].Text;
             }

@@ -748,7 +748,8 @@ namespace dravalix.presentation.view.map
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            // The image stream (a .resx) never came with the first commit: blank placeholders, one a key.
+            for (int i = 0; i < 17; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "dot.png");
             this.imageList1.Images.SetKeyName(1, "select.png");

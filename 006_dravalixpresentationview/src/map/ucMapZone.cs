@@ -239,7 +239,8 @@ namespace dravalix.presentation.view.map
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            // The image stream (a .resx) never came with the first commit: blank placeholders, one a key.
+            for (int i = 0; i < 3; i++) this.imageList1.Images.Add(new Bitmap(16, 16));
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "icon_siren_red.png");
             this.imageList1.Images.SetKeyName(1, "icon_siren_green.png");

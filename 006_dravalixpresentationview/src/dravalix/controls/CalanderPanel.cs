@@ -50,9 +50,10 @@ namespace dravalix.controls
                 this.RowStyles.Add(new RowStyle(SizeType.Percent, RowStyle_Percent));
                 for (int j = 0; j < ColumnCount; j++)
                 {
-                    // Adds a column style on every pass of the row loop, so rows * columns styles
-                    // are added; only the first ColumnCount are used by the layout.
-                    this.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, ColumnStyle_Percent));
+                    // One column style a column, added in the first row: Mono's layout shares the
+                    // percentages out over every style in the list, not only the first ColumnCount.
+                    if (i == 0)
+                        this.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, ColumnStyle_Percent));
                     if (m_type == MainClassType.TimeAndAttendance)
                     {
                         dravalix.presentation.view.work.ucCalendarWorkDay ctr = new dravalix.presentation.view.work.ucCalendarWorkDay();

@@ -165,7 +165,7 @@ namespace dravalix.presentation.view.employee.mobileKey
             byte[] szKeyNo = new byte[19];
             byte[] nFlagLen = new byte[4];
 
-            byte[] attrib = new byte[4];
+            byte[] attrib = new byte[2];
             USER_PROPERTY_EX property = new USER_PROPERTY_EX();
             // UDBClient 에 데이터 요청
             string queryStr = String.Format("On (a.L_ID = b.L_UID) where a.L_Type = 0 and LEN(b.C_MobilePhone) > 0");
