@@ -15,7 +15,7 @@ namespace UNIONCOMM.SDK.UCBioBSP
     public enum UCBioAPI_RET_ENUM : uint
     {
         UCBioAPIERR_SUCCESS = UCBioAPI.Error.NONE,
-        UCBioAPIERR_FASTSEARCH_USERID_NOT_FOUND = 0x0901,
+        UCBioAPIERR_FASTSEARCH_USERID_NOT_FOUND = 1029, // the code InfoEmployeeFm.7 checks for "not found"
     }
 
     public partial class UCBioAPI
