@@ -12,6 +12,6 @@ if [ ! -f "$exe" ]; then
 fi
 export MONO_IOMAP=all
 scripts/services.sh start
-trap 'scripts/services.sh stop' EXIT
+trap '"$top/scripts/services.sh" stop' EXIT
 cd "$(dirname "$exe")"
 if [ -n "$DISPLAY" ]; then mono dravalix.loader.exe; else xvfb-run -a mono dravalix.loader.exe; fi

@@ -7,11 +7,11 @@ cd "$top"
 dotnet build Dravalix.sln -nologo -v q -clp:NoSummary
 export MONO_IOMAP=all
 scripts/services.sh start
-trap 'scripts/services.sh stop' EXIT
+trap '"$top/scripts/services.sh" stop' EXIT
 out=tests/bin/Debug/net48
 rm -f "$top/tests/bin/results.xml"
 set +e
-(cd "$out" && timeout 1800 xvfb-run -a mono xunit.console.exe Dravalix.Tests.dll -noshadow -parallel none -xml "$top/tests/bin/results.xml")
+(cd "$out" && timeout 1800 xvfb-run -a mono xunit.console.exe Dravalix.Tests.dll -noshadow -appdomains denied -parallel none -xml "$top/tests/bin/results.xml")
 rc=$?
 set -e
 python3 - "$top/tests/bin/results.xml" <<'PY'

@@ -69,6 +69,10 @@ namespace dravalix.presentation.view
                     loadingDlg.Invoke(new StatusChangedHandle1(delegate()
                     {
                         loadingDlg.Close();
+                        // Under Mono the dialog thread's modal loop does not see the Close
+                        // until another message comes; ending the thread's loop lets
+                        // ShowDialog return now.
+                        Application.ExitThread();
                     }));
                 // Gives ShowDialog up to 10 seconds to return before the thread is aborted.
                 m_CloseManualRsEvt.WaitOne(10000);
