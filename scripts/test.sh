@@ -9,17 +9,39 @@ export MONO_IOMAP=all
 scripts/services.sh start
 trap '"$top/scripts/services.sh" stop' EXIT
 out=tests/bin/Debug/net48
-rm -f "$top/tests/bin/results.xml"
-set +e
-(cd "$out" && timeout 1800 xvfb-run -a mono xunit.console.exe Dravalix.Tests.dll -noshadow -appdomains denied -parallel none -xml "$top/tests/bin/results.xml")
-rc=$?
-set -e
-python3 - "$top/tests/bin/results.xml" <<'PY'
-import os, sys, xml.etree.ElementTree as ET
-if not os.path.exists(sys.argv[1]):
-    print('0 passed, 1 failed (the test run did not finish)'); sys.exit(0)
-a = ET.parse(sys.argv[1]).getroot().findall('assembly')
-p = sum(int(x.get('passed', 0)) for x in a); f = sum(int(x.get('failed', 0)) + int(x.get('errors', 0)) for x in a)
-print(f'{p} passed, {f} failed')
+res=$top/tests/bin/results
+rm -rf "$res"; mkdir -p "$res"
+# One run a test class: a Mono crash while a run shuts down (seen in libgdiplus finalizers) then costs
+# only that class's run, which is tried once more.
+classes=$(python3 - <<'PY'
+import re, glob
+left = re.findall(r'<Compile Remove="([^"]+)"', open('tests/Dravalix.Tests.csproj').read())
+for f in sorted(glob.glob('tests/*.cs')):
+    if f[len('tests/'):] in left: continue
+    for c in re.findall(r'public (?:sealed )?class (\w+)', open(f, encoding='utf-8').read()):
+        print(c)
 PY
-exit $rc
+)
+set +e
+for c in $classes; do
+  for try in 1 2; do
+    (cd "$out" && timeout 900 xvfb-run -a mono xunit.console.exe Dravalix.Tests.dll -noshadow -appdomains denied \
+      -parallel none -class "Dravalix.Tests.$c" -xml "$res/$c.xml") > "$res/$c.log" 2>&1
+    [ -s "$res/$c.xml" ] && break
+    echo "$c: the run did not finish (try $try)"
+  done
+  grep -E "\[FAIL\]" -A 20 "$res/$c.log" | grep -v "^\s*at \(System\|Xunit\|Mono\|(wrapper\)" | head -60
+done
+set -e
+python3 - "$res" $classes <<'PY'
+import os, sys, xml.etree.ElementTree as ET
+p = f = 0
+for c in sys.argv[2:]:
+    x = os.path.join(sys.argv[1], c + '.xml')
+    if not os.path.exists(x) or os.path.getsize(x) == 0:
+        f += 1; continue
+    for a in ET.parse(x).getroot().findall('assembly'):
+        p += int(a.get('passed', 0)); f += int(a.get('failed', 0)) + int(a.get('errors', 0))
+print(f'{p} passed, {f} failed')
+sys.exit(1 if f else 0)
+PY

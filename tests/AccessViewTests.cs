@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.controls;
 using dravalix.datamodel;
+using dravalix.presentation.view;
 using dravalix.presentation.view.access;
 using dravalix.presentation.view.access.wizard;
 using dravalix.socket;
@@ -16,8 +17,7 @@ using Xunit;
 namespace Dravalix.Tests
 {
     /// <summary>
-    /// The access wizard and the access view (ucAccess), which need WizardAccessFm and ucAccess in
-    /// the build (both wait for SyncTerminalFm).
+    /// The access wizard, which ends by sending to the terminals, and the access view (ucAccess).
     /// </summary>
     public partial class AccessTests
     {
@@ -44,10 +44,41 @@ namespace Dravalix.Tests
             Field<ucSetAccGroup>(wizard, "m_accGroupName").txtAccName.Text = "Cleaners";
             Click(wizard, "btnNext_Click");
             ucFinish finish = Field<ucFinish>(wizard, "m_finish");
-            finish.chkSetTerminal.Checked = false;
+            finish.chkSetTerminal.Checked = true;
             finish.chkSetUser.Checked = false;
-            List<string> messages = Answering(() => Click(wizard, "btnFinish_Click"));
 
+            // The wizard ends in the send dialog: the terminal is checked and sent to, and the
+            // server answers that it is not connected.
+            SyncTerminalFm sync = null;
+            string status = null;
+            List<string> messages;
+            DateTime end = DateTime.Now.AddSeconds(15);
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    SyncTerminalFm open = Application.OpenForms.OfType<SyncTerminalFm>().FirstOrDefault();
+                    if (open == null)
+                        return;
+                    ListViewItem row = Field<ListView>(open, "lsvTerminal").Items.Cast<ListViewItem>().Single(i => Convert.ToInt32(i.SubItems[1].Text) == Tid);
+                    if (sync == null)
+                    {
+                        sync = open;
+                        row.Checked = true;
+                        open.BeginInvoke((Action)(() => Click(open, "btnProcess_Click")));
+                    }
+                    else if (row.SubItems[3].Text.Contains("1010") || DateTime.Now > end)
+                    {
+                        status = row.SubItems[3].Text;
+                        open.Close();
+                    }
+                };
+                timer.Start();
+                messages = Answering(() => Click(wizard, "btnFinish_Click"));
+            }
+
+            Assert.Equal(SocketManager.CMD.SEND_ACCESSINFO, sync.m_SendType);
+            Assert.Contains("1010", status);
             Assert.Equal(new[] { MultiLanguage.GetText((MultiLanUnique)6440) }, messages);
             Assert.Equal(1, Count("cAccessTime", "where C_Code = 'W001' and C_Name = 'Cleaners' and C_Mon = 'T106' and C_Sun = '0000'"));
             Assert.Equal(1, Count("cAccessArea", "where C_Code = 'W001' and C_AccessTime = 'W001'"));

@@ -43,7 +43,7 @@ namespace Dravalix.Tests
             Assert.Equal(0, SocketManager.UDBClient.dbGetsource("dravalix", "dravalix", "dravalix", ref source));
             Assert.Equal(0, SocketManager.UDBClient.dbConnect("dravalix", "dravalix", "dravalix"));
             // The sync client, as the loader opens it: it hands the server's replies on to the screens.
-            client = new ClientManager(SocketType.SyncSocket);
+            client = new ClientManager(SocketType.AsyncSocket);
             Assert.True(client.Connect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("SVR_PORT") ?? "9871")));
             SocketManager.Client = client;
 
@@ -79,11 +79,11 @@ namespace Dravalix.Tests
 
         /// <summary>
         /// Pumps the form's messages until the condition holds (the server's replies arrive on the
-        /// socket's thread), for at most five seconds.
+        /// socket's thread), for at most the given seconds.
         /// </summary>
-        private static bool WaitFor(Func<bool> condition)
+        private static bool WaitFor(Func<bool> condition, int seconds = 5)
         {
-            DateTime end = DateTime.Now.AddSeconds(5);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition() && DateTime.Now < end)
             {
                 Application.DoEvents();
@@ -227,9 +227,10 @@ namespace Dravalix.Tests
             form.Show();
             Label lblMsg = Field<Label>(form, "lblMsg");
 
-            // Selecting the terminal reads its options; the server answers 1010, not connected.
+            // Selecting the terminal reads its options; the server answers 1010, not connected,
+            // well before the form's own 5-second timeout, which reports 1010 too.
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
-            Assert.True(WaitFor(() => lblMsg.Text == answer), lblMsg.Text);
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
             form.Close();
         }
 
@@ -344,7 +345,7 @@ namespace Dravalix.Tests
             Assert.Equal(1, BitConverter.ToInt32(type, 0));
             Label lblMsg = Field<Label>(form, "lblMsg");
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
-            Assert.True(WaitFor(() => lblMsg.Text == answer), lblMsg.Text);
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
         }
     }
 }

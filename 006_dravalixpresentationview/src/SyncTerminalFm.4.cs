@@ -159,7 +159,7 @@ namespace dravalix.presentation.view
                             // record, then as an extended record that carries the finger ID and
                             // duress flag. Both use the layout of a type byte, then a 2-byte
                             // length, then the data.
-                            pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_FINGERPRINT;
+                            pExtraData[pExtraDataLen] = (byte)GetUserDataType.FingerPrint;
                             pExtraDataLen++;
 
                             // The length field is the size of one sample multiplied by
@@ -180,7 +180,7 @@ namespace dravalix.presentation.view
                             Common.memcpy(pExtraData, pExtraDataLen, exportData.FingerInfo[i].Template[1].Data, 0, exportData.FingerInfo[i].Template[1].Data.Length);
                             pExtraDataLen += exportData.FingerInfo[i].Template[1].Data.Length;
 
-                            pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_FINGERPRINTEX;
+                            pExtraData[pExtraDataLen] = (byte)GetUserDataType.Duress;
                             pExtraDataLen++;
 
                             // The extended record adds 4 bytes for the format, finger ID, duress
@@ -231,7 +231,7 @@ namespace dravalix.presentation.view
 
                             if (bCardValid)
                             {
-                                pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_CARDINFO;
+                                pExtraData[pExtraDataLen] = (byte)GetUserDataType.Card;
                                 pExtraDataLen++;
 
                                 // Every card record takes a fixed 24 bytes. Longer card numbers
@@ -280,7 +280,7 @@ namespace dravalix.presentation.view
                     Int16 pLength16 = (Int16)BitConverter.ToInt32(pLength, 0);
                     if (pLength16 > 0)
                     {
-                        pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_PICTUREDATA;
+                        pExtraData[pExtraDataLen] = (byte)GetUserDataType.Picture;
                         pExtraDataLen++;
 
                         byte[] pData16 = new byte[2];
@@ -303,7 +303,7 @@ namespace dravalix.presentation.view
                 Int16 pLength16 = (Int16)BitConverter.ToInt32(pLength, 0);
                 if (ret1 == (byte)UDBClient.DefRsp.RSP_OK && pLength16 > 0)
                 {
-                    pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_USER_MESSAGE;
+                    pExtraData[pExtraDataLen] = (byte)GetUserDataType.UserMessage;
                     pExtraDataLen++;
 
                     // The message length is raised by one so that the terminating zero byte is
@@ -501,7 +501,7 @@ namespace dravalix.presentation.view
                     // is found.
                     ret = SocketManager.UDBClient.dbRecordRead("cAccessLiftOption", 1, condition_acl, "B_LiftFloor", UDBClient.DefColType.COL_LVBINARY, voip_data.user_info.addr1_meta, voip_data.user_info.addr1_meta.Length, lift_floor);
 
-                    pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_VOIP_INFO;
+                    pExtraData[pExtraDataLen] = (byte)GetUserDataType.Voip;
                     pExtraDataLen++;
                     
                    sizecount = new byte[2];
@@ -562,7 +562,7 @@ namespace dravalix.presentation.view
                             ppk_mkey_info.issuecount = (byte)BitConverter.ToInt32(IssueCount, 0);
                             Common.memcpy(ppk_mkey_info.uuid, 0, UUID, 0, 16);
 
-                            pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_MOBILE_KEY;
+                            pExtraData[pExtraDataLen] = (byte)GetUserDataType.MobileKey;
                             pExtraDataLen++;
 
 
@@ -614,7 +614,7 @@ namespace dravalix.presentation.view
                     Int16 irisDataSize;
                     for (int i = 0; i < nIrisCount; i++)
                     {
-                        pExtraData[pExtraDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_IRISDATA;
+                        pExtraData[pExtraDataLen] = (byte)GetUserDataType.Iris;
                         pExtraDataLen++;
 
                         //isTemplate
@@ -690,7 +690,7 @@ namespace dravalix.presentation.view
                     Int16 FaceSize;
                     for (int i = 0; i < FaceCount; i++)
                     {
-                        pFaceData[pFaceDataLen] = (byte)MESSAGE_TYPE.MESSAGE_TYPE_FACE;
+                        pFaceData[pFaceDataLen] = (byte)GetUserDataType.Face;
                         pFaceDataLen++;
 
                         pTemp = new byte[4];

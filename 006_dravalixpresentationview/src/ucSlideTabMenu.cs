@@ -1234,7 +1234,7 @@ namespace dravalix.presentation.view
                 SearchWorkStateFm swsf = new SearchWorkStateFm();
                 swsf.ShowDialog(this);
             }
-            else if (text == ((MultiLanUnique.UID_OTHER_ORG_MEAL_RECORD)).ToString())
+            else if (text == ((MultiLanUnique.TDS_OUTPUT_MEAL_HISTORY)).ToString())
             {
                 if (SystemConfig.LogonInfo.auth.Meal_outRecord == false)
                 {
@@ -1244,14 +1244,14 @@ namespace dravalix.presentation.view
                 SearchRecordFm srf = new SearchRecordFm();
                 srf.ShowDialog(this);
             }
-            else if (text == (MultiLanUnique.UID_IMPORT_EMPLOYEES).ToString())
+            else if (text == (MultiLanUnique.TDM_IMPORT_USER).ToString())
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER));
                     return;
                 }
-                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.IMPORT_USER_VIEW);
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ImportUser);
             }
             else if (text == (MultiLanUnique.UID_IMPORT_EMPLOYEE_LIST).ToString())
             {
@@ -1453,7 +1453,7 @@ namespace dravalix.presentation.view
                 }
                 MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SYSTEM_INIT);
             }
-            else if (text == (MultiLanUnique.UID_MENU_MDB_BACKUP).ToString())
+            else if (text == (MultiLanUnique.TDM_DB_BACKUP).ToString())
             {
                 // A backup needs both the DataBackup right and SocketManager.UDBClient.dbType
                 // equal to 1. Any other dbType gets the UID_MSG_CLIENT_DB_BACKUP message and no
@@ -1591,6 +1591,115 @@ namespace dravalix.presentation.view
                 }
                 MainControl.ChangeView(MainClassType.SubMenu, SubClassType.EMPLOYEES_BIO_INFO);
             }
+            // The slide menus' own items, routed as the site map and the views route the same jobs.
+            else if (text == (MultiLanUnique.TDS_ADD_USER).ToString())
+                MainControl.ChangeView(MainClassType.Employee, SubClassType.Add);
+            else if (text == (MultiLanUnique.TDS_DELETE_USER).ToString())
+                MainControl.ChangeView(MainClassType.Employee, SubClassType.Delete);
+            else if (text == (MultiLanUnique.TDS_TERMINAL_USER_MGR).ToString())
+                MainControl.ChangeView(MainClassType.Employee, SubClassType.TerminalUserMgr);
+            else if (text == (MultiLanUnique.TDM_SEND_TO_TERMINAL).ToString())
+                MainControl.ChangeView(MainClassType.Employee, SubClassType.SendUserToTerminal);
+            else if (text == (MultiLanUnique.TDS_MKEY_MANAGEMENT).ToString())
+                MainControl.ChangeView(MainClassType.Employee, SubClassType.MobileKeyIssueManagements);
+            else if (text == (MultiLanUnique.TDM_ISSUE_CARD).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CardIssue);
+            else if (text == (MultiLanUnique.TDT_BLACKLIST_DOWNLOAD).ToString())
+                MainControl.ChangeView(MainClassType.Blacklist, SubClassType.BlacklistDownload);
+            else if (text == (MultiLanUnique.TDT_DELETE_BLACKLIST).ToString())
+                MainControl.ChangeView(MainClassType.Blacklist, SubClassType.Delete);
+            else if (text == (MultiLanUnique.TDS_ADD_VISITOR).ToString())
+                MainControl.ChangeView(MainClassType.Visitor, SubClassType.Add);
+            else if (text == (MultiLanUnique.TDS_DELETE_VISITOR).ToString())
+                MainControl.ChangeView(MainClassType.Visitor, SubClassType.Delete);
+            else if (text == (MultiLanUnique.TDM_VISITOR_SEARCH).ToString())
+                MainControl.ChangeView(MainClassType.Visitor, SubClassType.SearchUserAuthType);
+            else if (text == (MultiLanUnique.TDM_LOG_MNG).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SearchLogData);
+            else if (text == (MultiLanUnique.TDM_INOUT_BOARD).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.InOutBoard);
+            else if (text == (MultiLanUnique.TDS_SEARCH_AUDITSERVER).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SearchLogData1);
+            else if (text == (MultiLanUnique.TDS_SEARCH_AUDITTERMINAL).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SearchLogData2);
+            else if (text == (MultiLanUnique.TDM_CHANGE_MASTERPWD).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ChangeMasterPwd);
+            else if (text == (MultiLanUnique.TDM_SERVICE_MANAGER).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ServerControl);
+            else if (text == (MultiLanUnique.TDM_SEARCH_TERMINAL_DATA).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SearchTerminalData);
+            else if (text == (MultiLanUnique.TDM_RESET_EMGCY_STATUS).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ResetEmergency);
+            else if (text == (MultiLanUnique.TDM_SET_LOCKDOWN).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SetLockdown);
+            else if (text == (MultiLanUnique.TDM_RELEASE_LOCKDOWN).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ReleaseLockdown);
+            else if (text == (MultiLanUnique.TDM_DOOROPEN).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DoorOpen);
+            else if (text == (MultiLanUnique.TDM_DOORUNLOCK).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DoorUnlock);
+            else if (text == (MultiLanUnique.TDM_DOORLOCK).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DoorLock);
+            else if (text == (MultiLanUnique.TDM_SEND_NOTICE).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SendToNotice);
+            else if (text == (MultiLanUnique.TDM_MNG_USERBATCH).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.UserBatch);
+            else if (text == (MultiLanUnique.TDM_DATA_QEERY).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SearchUserData);
+            else if (text == (MultiLanUnique.TDM_CREATE_LOG).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ExportAthenLog);
+            else if (text == (MultiLanUnique.TDM_MERGE_LOG).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ImportAthenLog);
+            else if (text == (MultiLanUnique.TDM_IMPORT_LOG).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ImportLog);
+            else if (text == (MultiLanUnique.TDM_MNG_COMPANY).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CompanyInfo);
+            else if (text == (MultiLanUnique.TDS_ADD_TERMINAL).ToString())
+                MainControl.ChangeView(MainClassType.Terminal, SubClassType.Add);
+            else if (text == (MultiLanUnique.TDS_DELETE_TERMINAL).ToString())
+                MainControl.ChangeView(MainClassType.Terminal, SubClassType.Delete);
+            else if (text == (MultiLanUnique.TDS_UPGRADE_FIRMWARE).ToString())
+                MainControl.ChangeView(MainClassType.Terminal, SubClassType.SendFirmware);
+            else if (text == (MultiLanUnique.TDS_SETUP_ADMIN).ToString())
+                MainControl.ChangeView(MainClassType.Terminal, SubClassType.TerminalAdmin);
+            else if (text == (MultiLanUnique.TDT_USERFILE_DOWNLOAD).ToString())
+                MainControl.ChangeView(MainClassType.Terminal, SubClassType.SendUserFile);
+            else if (text == (MultiLanUnique.TDS_SETUP_TERMINAL).ToString())
+                MainControl.ChangeView(MainClassType.Terminal, SubClassType.TerminalOption);
+            else if (text == (MultiLanUnique.TDM_MNG_ANTIPASSBACK).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.AntiPassbackInfo);
+            else if (text == (MultiLanUnique.TDS_TITLE_MAPSETDRAWING).ToString())
+                MainControl.ChangeView(MainClassType.Location, SubClassType.MapLocation);
+            else if (text == (MultiLanUnique.TDS_TITLE_MAPSETTERMINAL).ToString())
+                MainControl.ChangeView(MainClassType.Location, SubClassType.TerminalLocation);
+            else if (text == (MultiLanUnique.TDT_WIZARDMAP).ToString())
+                MainControl.ChangeView(MainClassType.Location, SubClassType.WizardMap);
+            else if (text == (MultiLanUnique.TDM_SET_WIEGANDIN).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.WiegandFormat);
+            else if (text == (MultiLanUnique.TDM_SET_CARDLAYOUT).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CardLayout);
+            else if (text == (MultiLanUnique.TDM_SET_MOBILEKEY).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.MobileKey);
+            else if (text == (MultiLanUnique.TDM_SET_DVR).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DVRSetting);
+            else if (text == (MultiLanUnique.TDM_MNG_HOLIDAY).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.HolidayInfo);
+            else if (text == (MultiLanUnique.TDS_TIMEZONE).ToString())
+                MainControl.ChangeView(MainClassType.Access, SubClassType.TimeZone);
+            else if (text == (MultiLanUnique.TDS_ACCESSTIME).ToString())
+                MainControl.ChangeView(MainClassType.Access, SubClassType.AccessTime);
+            else if (text == (MultiLanUnique.TDS_ACCESSAREA).ToString())
+                MainControl.ChangeView(MainClassType.Access, SubClassType.AccessArea);
+            else if (text == (MultiLanUnique.TDS_ACCESSGROUP).ToString())
+                MainControl.ChangeView(MainClassType.Access, SubClassType.AccessGroup);
+            else if (text == (MultiLanUnique.TDT_WIZARD_ACCESS).ToString())
+                MainControl.ChangeView(MainClassType.Access, SubClassType.AccessWizard);
+            else if (text == (MultiLanUnique.TDS_TITLE_ACCESSINFOSEND).ToString())
+                MainControl.ChangeView(MainClassType.Access, SubClassType.SendAccessToTerminal);
+            else if (text == (MultiLanUnique.TDM_GROUP_SHIFT_SETTINS).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.AccessGroupSchedule);
+            else if (text == (MultiLanUnique.TDM_MNG_AUTHORITY).ToString())
+                MainControl.ChangeView(MainClassType.SubMenu, SubClassType.RegAuthority);
         }
         #endregion
     }

@@ -49,9 +49,10 @@ namespace dravalix.datamodel
     }
 
     /// <summary>
-    /// The kind byte of each item of the user data a terminal sends back (kind, 2-byte length,
-    /// data). 4 is the user message and 8 a face (RegFaceFm reads it so); the others follow in
-    /// the order the items are written for a terminal.
+    /// The kind byte of each item of a user's data (kind, 2-byte length, data), both as a terminal
+    /// sends it back and as SyncTerminalFm writes it for a terminal; Duress is the fingerprint
+    /// item with its template format, finger and duress flag. 4 is the user message and 8 a face
+    /// (RegFaceFm reads it so).
     /// </summary>
     public enum GetUserDataType
     {

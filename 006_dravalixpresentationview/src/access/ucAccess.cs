@@ -482,9 +482,7 @@ namespace dravalix.presentation.view.access
             this.btnShwoSlideMenu.Name = "btnShwoSlideMenu";
             this.btnShwoSlideMenu.Size = new Size(50, 60);
             this.btnShwoSlideMenu.Click += new EventHandler(this.btnShwoSlideMenu_Click);
-            this.pnlButtons.AutoSize = true;
-            this.pnlButtons.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.pnlButtons.Dock = DockStyle.Right;
+            this.pnlButtons.Dock = DockStyle.Fill;
             this.pnlButtons.FlowDirection = FlowDirection.RightToLeft;
             this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.WrapContents = false;
@@ -500,6 +498,9 @@ namespace dravalix.presentation.view.access
             this.pnlTop.Controls.Add(this.lblTitle);
             this.pnlTop.Controls.Add(this.btnHome);
             this.pnlTop.Dock = DockStyle.Top;
+            // The buttons fill what is left right of the home button and the title, as the
+            // monitor view keeps its first 200 px for them.
+            this.pnlTop.Padding = new Padding(200, 0, 0, 0);
             this.pnlTop.Name = "pnlTop";
             this.pnlTop.Size = new Size(1013, 60);
 

@@ -23,6 +23,7 @@ namespace dravalix.presentation.view.work
         private Panel pnlDayOfWeek;
         private Panel pnlCalendar;
         private Label lblTitle;
+        private PictureBoxEx btnHome;
         private Label lblYear;
         private Button btnDownMonth;
         private Button btnUpMonth;
@@ -35,6 +36,7 @@ namespace dravalix.presentation.view.work
             pnlDayOfWeek = new Panel();
             pnlCalendar = new Panel();
             lblTitle = new Label();
+            btnHome = new PictureBoxEx();
             lblYear = new Label();
             btnDownMonth = new Button();
             btnUpMonth = new Button();
@@ -50,6 +52,16 @@ namespace dravalix.presentation.view.work
             lblTitle.Location = new Point(49, 19);
             lblTitle.Font = new Font(lblTitle.Font.FontFamily, 14F);
             pnlTop.Controls.Add(lblTitle);
+            btnHome.BackColor = Color.Transparent;
+            btnHome.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_icon_home;
+            btnHome.BackgroundImageLayout = ImageLayout.Stretch;
+            btnHome.ButtonDown = global::dravalix.presentation.Properties.Resources.bt_icon_home_click;
+            btnHome.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_icon_home;
+            btnHome.ButtonText = "";
+            btnHome.Location = new Point(3, 7);
+            btnHome.Size = new Size(40, 40);
+            btnHome.Click += new EventHandler(btnHome_Click);
+            pnlTop.Controls.Add(btnHome);
             foreach (LabelEx btn in new LabelEx[] { btnSendResult, btnExceptResult, btnWorkState })
             {
                 btn.AutoSize = true;
@@ -163,6 +175,11 @@ namespace dravalix.presentation.view.work
             m_month = m_month.AddMonths(months);
             ShowMonth();
             m_calanderPnl.setMonth(m_month);
+        }
+
+        private void btnHome_Click(object sender, EventArgs e)
+        {
+            MainControl.ChangeView(MainClassType.Main, SubClassType.None);
         }
 
         private void btnDownMonth_Click(object sender, EventArgs e)

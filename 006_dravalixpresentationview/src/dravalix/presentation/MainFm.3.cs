@@ -154,6 +154,11 @@ namespace dravalix.presentation
                         WizardWorkFm wizardFm = new WizardWorkFm();
                         wizardFm.ShowDialog();
                     }
+                    else if (subMenu == SubClassType.SpecialShift)
+                    {
+                        SetSpecialShiftFm specialShiftFm = new SetSpecialShiftFm();
+                        specialShiftFm.ShowDialog();
+                    }
                     else if (subMenu == SubClassType.ProcEmpWork)
                     {
                         ProcEmployeeWorkFm procFm = new ProcEmployeeWorkFm();
@@ -367,6 +372,27 @@ namespace dravalix.presentation
                         sendTerminalUserDel.m_SendType = SocketManager.CMD.SEND_USER3;
                         sendTerminalUserDel.m_procType = 2;
                         sendTerminalUserDel.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.ResetEmergency)
+                    {
+                        SyncTerminalFm emergencyFm = new SyncTerminalFm();
+                        emergencyFm.m_SendType = SocketManager.CMD.SET_EMERGENCY;
+                        emergencyFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.SetLockdown || subMenu == SubClassType.ReleaseLockdown)
+                    {
+                        SyncTerminalFm lockdownFm = new SyncTerminalFm();
+                        lockdownFm.m_SendType = SocketManager.CMD.TERMINAL_LOCK_CONTROL;
+                        lockdownFm.m_procType = (subMenu == SubClassType.SetLockdown) ? 1 : 0;
+                        lockdownFm.ShowDialog(this);
+                    }
+                    else if (subMenu == SubClassType.DoorOpen || subMenu == SubClassType.DoorUnlock || subMenu == SubClassType.DoorLock)
+                    {
+                        SyncTerminalFm doorFm = new SyncTerminalFm();
+                        // m_procType is the DOOR_CONTROL action: 0 open, 1 unlock, 2 lock.
+                        doorFm.m_SendType = SocketManager.CMD.SEND_OPENDOOR;
+                        doorFm.m_procType = subMenu - SubClassType.DoorOpen;
+                        doorFm.ShowDialog(this);
                     }
                     else if (subMenu == SubClassType.SendToNotice)
                     {
@@ -590,7 +616,7 @@ namespace dravalix.presentation
         {
             // Only terminal changes are handled. For DELETE, the list is updated by id, because
             // tInfo may no longer be in the cache.
-            if (cls == JOB.JOB_TERMINAL)
+            if (cls == JOB.JOB_LOG_TERMINAL)
             {
                 Terminal tInfo = SystemConfig.TerminalInfo.GetTerminal(id);
 

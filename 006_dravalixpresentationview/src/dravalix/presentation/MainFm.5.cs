@@ -690,7 +690,7 @@ namespace dravalix.presentation
                                 });
                                 break;
                             }
-                        case JOB.JOB_TERMINAL:
+                        case JOB.JOB_LOG_TERMINAL:
                             {
                                 // The terminal ID is the first four bytes of Param3, read as a
                                 // little-endian Int32.

@@ -146,7 +146,7 @@ namespace dravalix.presentation
             // 
             // pnlMain
             // 
-            this.pnlMain.BackColor = Color.White;
+            this.pnlMain.BackColor = Color.FromArgb(43, 46, 55);
             this.pnlMain.Location = new Point(3, 25);
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new Size(1018, 740);
