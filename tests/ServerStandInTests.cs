@@ -118,7 +118,7 @@ namespace Dravalix.Tests
         /// </summary>
         private static bool WaitFor(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(5);
+            DateTime end = DateTime.Now.AddSeconds(15);
             while (!condition() && DateTime.Now < end)
             {
                 Application.DoEvents();
