@@ -16,10 +16,11 @@ rm -rf "$res"; mkdir -p "$res"
 classes=$(python3 - <<'PY'
 import re, glob
 left = re.findall(r'<Compile Remove="([^"]+)"', open('tests/Dravalix.Tests.csproj').read())
+seen = []
 for f in sorted(glob.glob('tests/*.cs')):
     if f[len('tests/'):] in left: continue
-    for c in re.findall(r'public (?:sealed )?class (\w+)', open(f, encoding='utf-8').read()):
-        print(c)
+    seen += [c for c in re.findall(r'public (?:sealed |partial )?class (\w+)', open(f, encoding='utf-8').read()) if c not in seen]
+print('\n'.join(seen))
 PY
 )
 set +e

@@ -43,7 +43,7 @@ namespace Dravalix.Tests
             Assert.Equal(0, SocketManager.UDBClient.dbGetsource("dravalix", "dravalix", "dravalix", ref source));
             Assert.Equal(0, SocketManager.UDBClient.dbConnect("dravalix", "dravalix", "dravalix"));
             // The sync client, as the loader opens it: it hands the server's replies on to the screens.
-            client = new ClientManager(SocketType.AsyncSocket);
+            client = new ClientManager(SocketType.SyncSocket);
             Assert.True(client.Connect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("SVR_PORT") ?? "9871")));
             SocketManager.Client = client;
 

@@ -490,7 +490,9 @@ namespace dravalix.presentation.view.menu
 		{
 			if(this.lsvHoliday.SelectedItems.Count > 0)
 			{
-				dtpDate.Text = lsvHoliday.SelectedItems[0].SubItems[0].Text;
+				// Mono's Text setter parses only the custom format; Value takes the date the way .NET's
+				// Text setter parses it ("12/25" is the 25th of December this year).
+				dtpDate.Value = DateTime.Parse(lsvHoliday.SelectedItems[0].SubItems[0].Text);
 				txtDateName.Text = lsvHoliday.SelectedItems[0].SubItems[1].Text;
 			}
 		}

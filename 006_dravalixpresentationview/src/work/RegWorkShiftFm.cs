@@ -832,7 +832,7 @@ namespace dravalix.presentation.view.work
                 CodeName name = new CodeName();
                 name.Code = this.txtCode.Text;
                 name.Name = this.txtName.Text;
-                name.ExInfo = this.sd;
+                name.ExInfo = f.GetWorkShift(this.txtCode.Text).ExInfo;
                 SystemConfig.WorkShiftInfo.Add(name);
 
                 SocketFunction sf = new SocketFunction();
@@ -966,7 +966,7 @@ namespace dravalix.presentation.view.work
                 CodeName name = new CodeName();
                 name.Code = this.txtCode.Text;
                 name.Name = this.txtName.Text;
-                name.ExInfo = this.sd;
+                name.ExInfo = f.GetWorkShift(this.txtCode.Text).ExInfo;
                 SystemConfig.WorkShiftInfo.Update(name);
                 
                 SocketFunction sf = new SocketFunction();

@@ -37,8 +37,8 @@ namespace dravalix.presentation.view.menu.log
             m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_AC_GRP.ToString())); //출입단체
             m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_ENTEREXIT.ToString())); //입/출구
             m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_CMDTYPE.ToString())); //명령어
-            m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_REASON.ToString())); //사유
             m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_RESULT.ToString())); //결과
+            m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_REASON.ToString())); //사유
             m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_EXTDATA.ToString())); //확장 데이터
             m_Field.Add(MultiLanguage.GetText(MultiLanUnique.LNG_COMMENT.ToString())); //코멘트
         }
