@@ -175,6 +175,22 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void ABackupIsWrittenAndTheLinkReadsAgainAfterItsReconnect()
+        {
+            WriteUser(Uid, "UQ9811");
+            string file = Path.Combine(Path.GetTempPath(), "dravalix-udb-backup.sql");
+            File.Delete(file);
+
+            // As the site map's backup: the dump, then the database link dropped and opened again.
+            Assert.Equal(0, udb.dbBackup(file));
+            Assert.Equal(0, udb.dbDisconnect());
+            Assert.Equal(0, udb.dbConnect("dravalix", "dravalix", "dravalix"));
+
+            Assert.Contains("'UQ9811'", File.ReadAllText(file));
+            Assert.Equal(1, Count(udb, "tUser", "where C_Unique = 'UQ9811'"));
+        }
+
+        [Fact]
         public void ARolledBackTransactionLeavesNothingAndACommittedOneReachesOtherLinks()
         {
             // As the access screens save: autocommit off, the writes, then commit or roll back.
