@@ -57,6 +57,13 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            // The records the tests saved go with them: their codes (the wizard's start with W)
+            // in every access table, and the user.
+            const string codes = "where C_Code like 'W%' or C_Code in ('T101', 'T102', 'T106', 'T107', 'T108', 'S101', 'S107', "
+                + "'A101', 'A103', 'A104', 'A107', 'A108', 'A109', 'G101', 'G103', 'G104', 'G107', 'G108')";
+            foreach (string table in new[] { "cTimezone", "iTimezone", "cAccessTime", "cAccessArea", "iAccessArea", "cAccessGroup", "iAccessGroup", "cAccessLiftOption" })
+                SocketManager.UDBClient.dbRecordDelete(table, codes);
+            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = 99108");
             client.Close();
         }
 

@@ -70,6 +70,10 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            // The drawings and placements the tests made go, and the two terminals.
+            foreach (string table in new[] { "tMapImage", "iMapDrawing", "iMapTerminal" })
+                SocketManager.UDBClient.dbRecordDelete(table, "");
+            SocketManager.UDBClient.dbRecordDelete("tTerminal", $"where L_ID in ({Tid}, {Tid2})");
             client.Close();
             // The screens' fonts and images are let go here, while nothing else draws: libgdiplus
             // can crash when its finalizers run beside other drawing.
