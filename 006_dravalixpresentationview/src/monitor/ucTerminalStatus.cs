@@ -90,6 +90,13 @@ namespace dravalix.presentation.view.monitor
         /// </summary>
         public void SetTerminalStatus(JOB job, int tid, string name, Terminal_state ts, string strIP, string ver, string macAddr)
         {
+            // The location map shows the same state: kept on the terminal, signalled to the map.
+            if (job == JOB.REFRESH)
+            {
+                Terminal reported = SystemConfig.TerminalInfo.GetTerminal(tid);
+                if (reported != null) reported.TerminalStatus = ts;
+                map.MapSignal.UpdateMapSignal(tid, ts);
+            }
             if (!SystemConfig.LogonInfo.auth.Monitor_terminal) return;
 
             Terminal terminal = SystemConfig.TerminalInfo.GetTerminal(tid);
