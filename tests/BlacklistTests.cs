@@ -23,13 +23,15 @@ namespace Dravalix.Tests
     /// MariaDB, main server with no terminal connected): a visitor blacklisted in its form joins the
     /// list, a listed employee is released back to an access group, the list is sent to a terminal,
     /// and the rules these rest on. Employees come from the database through DBFunction, as at the
-    /// program's start. Message boxes are answered as a user would.
+    /// program's start. Message boxes are answered as a user would. Each test takes away the users,
+    /// group and audit rows it made.
     /// </summary>
     public class BlacklistTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private const int Tid = 7501;
         private readonly ClientManager client;
+        private readonly List<int> madeVisitors = new List<int>();
 
         public BlacklistTests()
         {
@@ -83,6 +85,22 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            foreach (int id in new[] { 7511, 7512, 7513 })
+            {
+                SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_Section = {0} and C_Target = '{1}'",
+                    (int)LOG.SECTION_BLACKLIST, id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0')));
+            }
+            SocketManager.UDBClient.dbRecordDelete("cAccessGroup", "where C_Code = '0751'");
+            foreach (int id in madeVisitors)
+            {
+                SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tVisitor", "where L_UID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("iUserCard", "where L_UID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_Section = {0} and C_Target = '{1}'",
+                    (int)LOG.SECTION_VISITOR, id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0')));
+            }
             client.Close();
         }
 
@@ -201,6 +219,7 @@ namespace Dravalix.Tests
             TextBox txtID = Field<TextBox>(add, "txtID");
             Assert.True(WaitFor(() => txtID.Text.Length > 0), "no blank ID from the server");
             int id = int.Parse(txtID.Text);
+            madeVisitors.Add(id);
             Field<TextBoxEx>(add, "txtName").Text = "Visitor " + id;
             Field<CheckBoxEx>(add, "chkCard").Checked = true;
             Field<TextBoxEx>(add, "txtCardNumber").Text = "BC" + id;

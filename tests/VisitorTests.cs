@@ -20,12 +20,15 @@ namespace Dravalix.Tests
     /// The visitor screens against the stand-ins that scripts/test.sh starts (UDB server with
     /// MariaDB, main server with no terminal connected): a visit registered through the program's
     /// own form (the ID from the server's blank-ID reply) and finished through DBFunction, and the
-    /// rules the registration rests on. Message boxes are answered as a user would.
+    /// rules the registration rests on. Message boxes are answered as a user would. Each test takes
+    /// away the visitors, cards, finished visits and audit rows it made.
     /// </summary>
     public class VisitorTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly ClientManager client;
+        private readonly List<int> madeIds = new List<int>();
+        private readonly List<string> madeNames = new List<string>();
 
         public VisitorTests()
         {
@@ -60,6 +63,16 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            foreach (int id in madeIds)
+            {
+                SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tVisitor", "where L_UID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("iUserCard", "where L_UID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_Section = {0} and C_Target = '{1}'",
+                    (int)LOG.SECTION_VISITOR, id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0')));
+            }
+            foreach (string name in madeNames)
+                SocketManager.UDBClient.dbRecordDelete("tVisited", string.Format("where C_Name = '{0}'", name));
             client.Close();
         }
 
@@ -131,7 +144,10 @@ namespace Dravalix.Tests
             form.Show();
             TextBox txtID = Field<TextBox>(form, "txtID");
             Assert.True(WaitFor(() => txtID.Text.Length > 0), "no blank ID from the server");
+            madeIds.Add(int.Parse(txtID.Text));
             Field<TextBoxEx>(form, "txtName").Text = name.Length > 0 ? name + " " + txtID.Text : "";
+            if (name.Length > 0)
+                madeNames.Add(name + " " + txtID.Text);
             Field<TextBox>(form, "txtVisitorOffice").Text = "ACME";
             Field<TextBox>(form, "txtVisitTarget").Text = "Kim";
             Field<TextBox>(form, "txtVisitGoal").Text = "Audit";
