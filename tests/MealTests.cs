@@ -65,6 +65,11 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            foreach (string table in new[] { "iMeal", "tMealInfo", "iMealPay", "tMealEnter" })
+                Sql("delete from " + table);
+            Sql("delete from tMealType where C_Code <> '****'");
+            foreach (string table in new[] { "tEnter", "tEmploye" })
+                Sql("delete from " + table + " where L_UID in (9301, 9303)");
             client.Close();
         }
 

@@ -243,6 +243,23 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void TheOwnerIsUsableAgainWhenTheFormCloses()
+        {
+            // As the main window opens it: modal over its owner, with the wait dialog of its
+            // constructor.
+            using (Form owner = new Form())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
+            {
+                owner.Show();
+                SetEnvirenmentFm form = new SetEnvirenmentFm();
+                timer.Tick += (s, e) => { timer.Stop(); Call(form, "btnCancel_Click"); };
+                timer.Start();
+                form.ShowDialog(owner);
+                Assert.True(owner.Enabled);
+            }
+        }
+
+        [Fact]
         public void DdnsSettingsLoadFromTConfigAndShowTheMainServersAnswer()
         {
             string host = "node123.ddns-provider.example";

@@ -509,6 +509,10 @@ namespace dravalix.presentation.view.setting
         /// </summary>
         private void SetEnvirenmentFm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Under Mono the wait dialog shown in the constructor disables the owner and, closed
+            // while this dialog is modal, never enables it again.
+            if (Owner != null)
+                Owner.Enabled = true;
             m_localGeneral.onUpdate -= m_localGeneral_onUpdate;
             m_connection.onUpdate -= m_connection_onUpdate;
             m_alarmOption.onUpdate -= m_alarmOption_onUpdate;
