@@ -266,6 +266,7 @@ namespace Dravalix.Tests
             Assert.Equal(new[] { Text("LN_MESSAGE_DOOR_GROUP") }, Answering(() => Click(group, "btOK_Click")));
             group.Close();
 
+            SaveTimeZone("T102", "Noon", "12:00~13:00"); // the access time form lists at least one zone
             InfoAccessTimeFm time = new InfoAccessTimeFm();
             time.Show();
             Field<ComboBox>(time, "cbCode").Text = "S-1";
