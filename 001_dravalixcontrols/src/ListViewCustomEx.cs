@@ -159,6 +159,20 @@ namespace dravalix.controls
             }
         }
 
+        /// <summary>
+        /// Mono drops the column header of a list whose rows changed while it was hidden (a
+        /// monitor list filled behind another view); laying it out again on showing brings it back.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                BeginUpdate();
+                EndUpdate();
+            }
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
