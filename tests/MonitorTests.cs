@@ -80,6 +80,8 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            SocketManager.UDBClient.dbRecordDelete("tTerminal", "where L_ID = " + Tid);
+            SocketManager.UDBClient.dbRecordDelete("iACUInfo", "where L_TID = " + Tid);
             client.Close();
         }
 

@@ -63,7 +63,12 @@ namespace Dravalix.Tests
         public void Dispose()
         {
             foreach (int tid in registered)
+            {
                 new DBFunction().DBDeleteTerminal(tid);
+                SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_Section = {0} and C_Target = '{1}'",
+                    (int)LOG.SECTION_TERMINAL, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
+            }
+            SocketManager.UDBClient.dbRecordDelete("iPassback", "where L_TID = 9951");
             client.Close();
         }
 
