@@ -240,6 +240,27 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AMealTimeWriteOfAnOfflineTerminalIsSentWithTheUnsetWindowsAsTheyStand()
+        {
+            int tid = Register("Gate F", "Canteen");
+            SetTerminalOptionFm form = new SetTerminalOptionFm { m_selectTerminal = tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0') };
+            form.Show();
+            Label lblMsg = Field<Label>(form, "lblMsg");
+            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+
+            // The meal tab reads again; only breakfast is entered, the other windows go out as
+            // the tab shows them.
+            Field<CustomTabControl>(form, "customTabControl1").SelectedIndex = 5;
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+            Field<ucTerminalOption_MealTime>(form, "m_mealTime").stBreakfast.Text = "07:00~09:00";
+            Call(form, "SetTerminalOption");
+            Assert.Equal(MultiLanguage.GetText((MultiLanUnique)6760), lblMsg.Text);
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+            form.Close();
+        }
+
+        [Fact]
         public void AConfigReplyFillsTheOptionTabsWithWhatAWriteCarries()
         {
             SetTerminalOptionFm writer = new SetTerminalOptionFm();

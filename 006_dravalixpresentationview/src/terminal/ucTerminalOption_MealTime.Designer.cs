@@ -116,7 +116,7 @@ namespace dravalix.presentation.view.terminal
             this.stBreakfast.ReadOnly = false;
             this.stBreakfast.Size = new System.Drawing.Size(200, 21);
             this.stBreakfast.TabIndex = 0;
-            this.stBreakfast.Text = ":~:";
+            this.stBreakfast.Text = "00:00~00:00";
             this.stBreakfast.Leave += new System.EventHandler(this.stBreakfast_Leave);
             // 
             // lblLateSack
@@ -142,7 +142,7 @@ namespace dravalix.presentation.view.terminal
             this.stLunch.ReadOnly = false;
             this.stLunch.Size = new System.Drawing.Size(200, 21);
             this.stLunch.TabIndex = 0;
-            this.stLunch.Text = ":~:";
+            this.stLunch.Text = "00:00~00:00";
             this.stLunch.Leave += new System.EventHandler(this.stLunch_Leave);
             // 
             // lblSnack
@@ -168,7 +168,7 @@ namespace dravalix.presentation.view.terminal
             this.stDiner.ReadOnly = false;
             this.stDiner.Size = new System.Drawing.Size(200, 21);
             this.stDiner.TabIndex = 0;
-            this.stDiner.Text = ":~:";
+            this.stDiner.Text = "00:00~00:00";
             this.stDiner.Leave += new System.EventHandler(this.stDiner_Leave);
             // 
             // lblDinner
@@ -194,7 +194,7 @@ namespace dravalix.presentation.view.terminal
             this.stSnack.ReadOnly = false;
             this.stSnack.Size = new System.Drawing.Size(200, 21);
             this.stSnack.TabIndex = 0;
-            this.stSnack.Text = ":~:";
+            this.stSnack.Text = "00:00~00:00";
             this.stSnack.Leave += new System.EventHandler(this.stSnack_Leave);
             // 
             // lblLunch
@@ -220,7 +220,7 @@ namespace dravalix.presentation.view.terminal
             this.stLateSnack.ReadOnly = false;
             this.stLateSnack.Size = new System.Drawing.Size(200, 21);
             this.stLateSnack.TabIndex = 0;
-            this.stLateSnack.Text = ":~:";
+            this.stLateSnack.Text = "00:00~00:00";
             this.stLateSnack.Leave += new System.EventHandler(this.stLateSnack_Leave);
             // 
             // lblBreakfast
