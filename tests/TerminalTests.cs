@@ -63,7 +63,12 @@ namespace Dravalix.Tests
         public void Dispose()
         {
             foreach (int tid in registered)
+            {
                 new DBFunction().DBDeleteTerminal(tid);
+                SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_Section = {0} and C_Target = '{1}'",
+                    (int)LOG.SECTION_TERMINAL, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
+            }
+            SocketManager.UDBClient.dbRecordDelete("iPassback", "where L_TID = 9951");
             client.Close();
         }
 
@@ -230,6 +235,27 @@ namespace Dravalix.Tests
             // Selecting the terminal reads its options; the server answers 1010, not connected,
             // well before the form's own 5-second timeout, which reports 1010 too.
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void AMealTimeWriteOfAnOfflineTerminalIsSentWithTheUnsetWindowsAsTheyStand()
+        {
+            int tid = Register("Gate F", "Canteen");
+            SetTerminalOptionFm form = new SetTerminalOptionFm { m_selectTerminal = tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0') };
+            form.Show();
+            Label lblMsg = Field<Label>(form, "lblMsg");
+            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+
+            // The meal tab reads again; only breakfast is entered, the other windows go out as
+            // the tab shows them.
+            Field<CustomTabControl>(form, "customTabControl1").SelectedIndex = 5;
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+            Field<ucTerminalOption_MealTime>(form, "m_mealTime").stBreakfast.Text = "07:00~09:00";
+            Call(form, "SetTerminalOption");
+            Assert.Equal(MultiLanguage.GetText((MultiLanUnique)6760), lblMsg.Text);
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
             form.Close();
         }
