@@ -49,8 +49,19 @@ namespace Dravalix.Tests
             SystemConfig.LogonInfo = new LogonInfo();
         }
 
+        /// <summary>
+        /// Removes what the tests made, in the database and in SystemConfig's lists.
+        /// </summary>
         public void Dispose()
         {
+            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID in (9101, 9102)");
+            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID in (9101, 9102, 9201)");
+            SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code in ('T91', 'T92')");
+            SocketManager.UDBClient.dbRecordDelete("cStaff", "where c_code = 'T93'");
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
+            SystemConfig.BranchInfo.Remove("T91");
+            SystemConfig.BranchInfo.Remove("T92");
+            SystemConfig.StaffInfo.Remove("T93");
             SocketManager.Client.Close();
         }
 
@@ -125,6 +136,9 @@ namespace Dravalix.Tests
         {
             SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID in (9101, 9102)");
             SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID in (9101, 9102)");
+            // New IDs are pre-checked: IDs another class left in SystemConfig.UserInfo would not be.
+            SystemConfig.UserInfo.Remove(9101);
+            SystemConfig.UserInfo.Remove(9102);
             // The columns: user ID, name, unique ID and branch (TNU 1 to 4).
             File.WriteAllText(Path.Combine(startup, "config", "UserCSVFormat.dat"), "1,2,3,4");
             string csv = Path.Combine(startup, "users.csv");
