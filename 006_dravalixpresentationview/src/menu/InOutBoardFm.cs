@@ -51,6 +51,8 @@ namespace dravalix.presentation.view.menu
                 lvi.SubItems.Add(count.ToString());
                 lsvAntiCode.Items.Add(lvi);
             }
+            // Under Mono the Resize of the constructor comes before the split panels are laid out.
+            InOutBoardFm_Resize(this, EventArgs.Empty);
         }
 
         #region [ BasicStyle3Fm implements ]
