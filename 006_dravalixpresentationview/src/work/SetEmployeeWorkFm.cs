@@ -105,7 +105,7 @@ namespace dravalix.presentation.view.work
 
             string condition;
 
-            const int codeLength = 4;
+            string code = Common.GetCode(cbbSetWork.Text);
 
             for (int rCnt = 0; rCnt < lsvData.Items.Count; rCnt++)
             {
@@ -116,10 +116,9 @@ namespace dravalix.presentation.view.work
                     int uid = Convert.ToInt32(lsvData.Items[rCnt].SubItems[1].Text);
                     condition = string.Format("where L_UID = {0}", uid);
 
-                    // Only the first four characters of the combo text are stored, e.g. "A001 Day"
-                    // saves "A001".
+                    // The code before " : " is stored, e.g. "A001 : Day" saves "A001".
                     byte ret = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, condition,
-                                                                "C_Work", UDBClient.DefColType.COL_CHAR, cbbSetWork.Text.Remove(codeLength), codeLength);
+                                                                "C_Work", UDBClient.DefColType.COL_CHAR, code, Common.GetLength(code));
                     // A failed update stops the batch: earlier rows stay saved and unchecked,
                     // later rows are untouched, and no success message appears.
                     if (ret != (byte)UDBClient.DefRsp.RSP_OK)
@@ -129,7 +128,7 @@ namespace dravalix.presentation.view.work
                     }
 
                     // The local cache changes only after the server accepted the update.
-                    SystemConfig.EmployeeInfo.Update(uid, 5, cbbSetWork.Text.Remove(codeLength));
+                    SystemConfig.EmployeeInfo.Update(uid, 5, code);
 
                     DBFunction dbFunc = new DBFunction();
                     dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_APPLY_SCHEDULE, LOG.PROC_MODIFY, uid.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), cbbSetWork.Text);
