@@ -18,12 +18,20 @@ namespace Dravalix.Tests
     /// starts them). Times are minutes from the start of the day before the work date, so 1440 is
     /// the work date's midnight and 1980 is 09:00.
     /// </summary>
-    public class WorkTests
+    public class WorkTests : IDisposable
     {
         private const int Terminal = 9901;
+        private static readonly List<int> uids = new List<int>();
+        private readonly RManager remoteConfig = SystemConfig.RemoteConfig;
+        private readonly Users users = SystemConfig.UserInfo;
+        private readonly Employees employees = SystemConfig.EmployeeInfo;
+        private readonly CodeNames[] lists = { SystemConfig.BranchInfo, SystemConfig.DepartmentInfo, SystemConfig.StaffInfo,
+            SystemConfig.HolidayInfo, SystemConfig.WorkShiftInfo, SystemConfig.WorkTypeInfo, SystemConfig.WorkMoneyInfo };
 
         public WorkTests()
         {
+            SystemConfig.UserInfo = new Users();
+            SystemConfig.EmployeeInfo = new Employees();
             string startup = Path.Combine(Path.GetTempPath(), "dravalix-work-tests");
             Directory.CreateDirectory(Path.Combine(startup, "log"));
             Global.StartupPath = startup;
@@ -266,6 +274,87 @@ namespace Dravalix.Tests
             Assert.Equal(60, BitConverter.ToInt32(st2, 0));
         }
 
+        [Fact]
+        public void SegmentsFollowTheRealOrRelativeTimesAndEachCategoryIsRoundedAdjustedCappedAndRated()
+        {
+            // X1: 1 counts the real in to out; 2 is overtime from 9 hours after in for at most
+            // 4 hours; 3 counts 12:00-13:00, capped at 30 minutes and doubled in the segment.
+            Shift("X1", new Dictionary<string, int> {
+                { "L_RangeTime1", 1740 }, { "L_RangeTime2", 2820 },
+                { "L_SF1Work", 1 }, { "L_SF1Type", 2 },
+                { "L_SF2Work", 2 }, { "L_SF2Type", 3 }, { "L_SF2Time1", 540 }, { "L_SF2Time2", 240 },
+                { "L_SF3Work", 3 }, { "L_SF3Type", 1 }, { "L_SF3Time1", 2160 }, { "L_SF3Time2", 2220 }, { "L_SF3Max", 30 }, { "L_SF3Rate", 200 } });
+            WorkType("TAOT", "20240101", "X1", "****", "**");
+            // Category 1 in 30-minute steps gains 30 minutes from 8 hours on; category 2 counts
+            // from an hour on at 150 %.
+            Sql("update tWorkType set L_WT1Unit = 3, L_WT1AddCondi = 480, L_WT1AddTime = 30, L_WT2Min = 60, L_WT2Rate = 150 where C_Code = 'TAOT'");
+            Load();
+            int uid = Employee(9108, "TAOT");
+            Punch(uid, "20240304", "080000", 1);
+            Punch(uid, "20240304", "191000", 2);
+            Punch(uid, "20240305", "080000", 1);
+            Punch(uid, "20240305", "174000", 2);
+
+            Process(uid, "20240304", "20240305", false);
+
+            // 08:00-19:10 is 670 minutes, 660 in steps, plus 30; overtime 17:00-19:10 is 130
+            // minutes at 150 %; the hour at noon is capped at 30 and doubled.
+            var day = Result(uid, "20240304");
+            Assert.Equal(690, day["L_WT1Time"]);
+            Assert.Equal(195, day["L_WT2Time"]);
+            Assert.Equal(2460, day["L_WT2In"]);
+            Assert.Equal(60, Result(uid, "20240305")["L_WT3Time"]);
+            // 40 minutes of overtime are under the category's hour.
+            Assert.Equal(0, Result(uid, "20240305")["L_WT2Time"]);
+        }
+
+        [Fact]
+        public void ADayWithOnlyAnInPunchTakesTheShiftsAutomaticOutTime()
+        {
+            Shift("A1", new Dictionary<string, int> {
+                { "L_RangeTime1", 1740 }, { "L_RangeTime2", 2820 }, { "L_LateTime", 1980 }, { "L_LackTime", 2520 }, { "L_AutoOutTime", 2520 },
+                { "L_SF1Work", 1 }, { "L_SF1Type", 1 }, { "L_SF1Time1", 1980 }, { "L_SF1Time2", 2520 } });
+            WorkType("TAAU", "20240101", "A1", "****", "**");
+            Load();
+            int uid = Employee(9109, "TAAU");
+            Punch(uid, "20240304", "085500", 1);
+
+            Process(uid, "20240304", "20240304", false);
+
+            var day = Result(uid, "20240304");
+            Assert.Equal(1, day["L_WorkState"]);
+            Assert.Equal(2520, day["L_OutTime"]);
+            Assert.Equal(0, day["L_LackTime"]);
+            Assert.Equal(540, day["L_WT1Time"]);
+        }
+
+        /// <summary>
+        /// Takes out the rows and list entries the tests made and puts back the lists they replaced.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (int uid in uids)
+                foreach (string table in new[] { "wWorkResult", "wExceptRecord", "wWorkSummary", "wSpecialShift", "tEnter" })
+                    Sql("delete from " + table + " where L_UID = " + uid);
+            uids.Clear();
+            Sql("delete from tTerminal where L_ID = " + Terminal);
+            Sql("delete from wWorkShift where C_Code in ('D1', 'OF', 'N1', 'S1', 'D2', 'X1', 'A1')");
+            Sql("delete from tWorkType where C_Code like 'TA%'");
+            Sql("delete from tMoney where C_Code = 'M1'");
+            Sql("delete from cHoliday where C_Code = 'H1'");
+            Sql("delete from iHoliday where C_Code = 'H1'");
+            SystemConfig.RemoteConfig = remoteConfig;
+            SystemConfig.UserInfo = users;
+            SystemConfig.EmployeeInfo = employees;
+            SystemConfig.BranchInfo = lists[0];
+            SystemConfig.DepartmentInfo = lists[1];
+            SystemConfig.StaffInfo = lists[2];
+            SystemConfig.HolidayInfo = lists[3];
+            SystemConfig.WorkShiftInfo = lists[4];
+            SystemConfig.WorkTypeInfo = lists[5];
+            SystemConfig.WorkMoneyInfo = lists[6];
+        }
+
         private static void Sql(string sql)
         {
             Assert.True(SocketManager.UDBClient.dbExecuteQuery(sql) == 0, sql);
@@ -327,8 +416,8 @@ namespace Dravalix.Tests
         {
             foreach (string table in new[] { "wWorkResult", "wExceptRecord", "wWorkSummary", "wSpecialShift", "tEnter" })
                 Sql("delete from " + table + " where L_UID = " + uid);
-            if (SystemConfig.UserInfo.GetUser(uid) == null)
-                SystemConfig.UserInfo.Add(uid, "Worker", "");
+            uids.Add(uid);
+            SystemConfig.UserInfo.Add(uid, "Worker", "");
             SystemConfig.EmployeeInfo.Add(new Employee { ID = uid, Office = "****", Post = "****", Staff = "****", Work = work, Money = "M1" });
             return uid;
         }
@@ -348,7 +437,7 @@ namespace Dravalix.Tests
 
         private static readonly string[] resultColumns = {
             "L_WorkState", "L_InTime", "L_OutTime", "L_LateTime", "L_LackTime", "L_Modify",
-            "L_WT1In", "L_WT1Out", "L_WT1Late", "L_WT1Lack", "L_WT1Time", "L_WT2Time" };
+            "L_WT1In", "L_WT1Out", "L_WT1Late", "L_WT1Lack", "L_WT1Time", "L_WT2In", "L_WT2Time", "L_WT3Time" };
 
         private static Dictionary<string, object> Result(int uid, string date)
         {
