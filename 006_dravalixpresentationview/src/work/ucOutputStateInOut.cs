@@ -580,7 +580,7 @@ namespace dravalix.presentation.view.work
 							if(this.m_stUseContent[6].fOutput == 1)
 							{
 								ListViewItem lvItemInTime = new ListViewItem();
-								lvItemInTime	= (ListViewItem)lvItem.Clone();
+								lvItemInTime	= CopyItem(lvItem);
 								lvItemInTime.Name	= wr.uid.ToString();
 								lvItemInTime.SubItems[nColidx].Text	= MultiLanguage.GetText(MultiLanUnique.IDS_IO_IN);
 								lvItemInTime.SubItems[nColidx].BackColor = switchColor == true ? Color.FromArgb(240, 240, 255) : Color.White;
@@ -598,7 +598,7 @@ namespace dravalix.presentation.view.work
 							{
 								ListViewItem lvItemOutTime = new ListViewItem();
 							
-								lvItemOutTime	= (ListViewItem)lvItem.Clone();
+								lvItemOutTime	= CopyItem(lvItem);
 								lvItemOutTime.Name	= wr.uid.ToString();
 								lvItemOutTime.SubItems[nColidx].Text	= MultiLanguage.GetText(MultiLanUnique.IDS_IO_OUT);
 								lvItemOutTime.SubItems[nColidx].BackColor = switchColor == true ? Color.FromArgb(240, 240, 255) : Color.White;
@@ -609,7 +609,7 @@ namespace dravalix.presentation.view.work
 							{
 								ListViewItem lvItemLateTime = new ListViewItem();
 
-								lvItemLateTime	= (ListViewItem)lvItem.Clone();
+								lvItemLateTime	= CopyItem(lvItem);
 								lvItemLateTime.Name	= wr.uid.ToString();
 								lvItemLateTime.SubItems[nColidx].Text	= MultiLanguage.GetText(MultiLanUnique.IDS_IO_LATE);
 								lvItemLateTime.SubItems[nColidx].BackColor = switchColor == true ? Color.FromArgb(240, 240, 255) : Color.White;
@@ -620,7 +620,7 @@ namespace dravalix.presentation.view.work
 							{
 								ListViewItem lvItemLackTime = new ListViewItem();
 
-								lvItemLackTime	= (ListViewItem)lvItem.Clone();
+								lvItemLackTime	= CopyItem(lvItem);
 								lvItemLackTime.Name	= wr.uid.ToString();
 								lvItemLackTime.SubItems[nColidx].Text	= MultiLanguage.GetText(MultiLanUnique.IDS_IO_LACK);
 								lvItemLackTime.SubItems[nColidx].BackColor = switchColor == true ? Color.FromArgb(240, 240, 255) : Color.White;
@@ -652,6 +652,18 @@ namespace dravalix.presentation.view.work
 				SocketManager.UDBClient.dbFetchEnd();
 			}
 			lblStatus.Text = String.Format("{0} : {1}", MultiLanguage.GetText(MultiLanUnique.IDS_RECORD), lsvResult.Items.Count);
+		}
+
+		// A copy of the item with its sub-items. Under Mono the list draws no sub-item of a
+		// ListViewItem.Clone(), so the copy is made from the texts and colours.
+		private static ListViewItem CopyItem(ListViewItem item)
+		{
+			ListViewItem copy = new ListViewItem(item.Text);
+			copy.UseItemStyleForSubItems = item.UseItemStyleForSubItems;
+			copy.BackColor = item.BackColor;
+			for (int i = 1; i < item.SubItems.Count; i++)
+				copy.SubItems.Add(item.SubItems[i].Text, item.SubItems[i].ForeColor, item.SubItems[i].BackColor, item.SubItems[i].Font);
+			return copy;
 		}
 
 		// input time data to column
