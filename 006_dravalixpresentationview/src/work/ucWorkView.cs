@@ -23,7 +23,7 @@ namespace dravalix.presentation.view.work
         private Panel pnlDayOfWeek;
         private Panel pnlCalendar;
         private Label lblTitle;
-        private PictureBoxEx btnHome;
+        private PictureBoxEx btnHome, btnShwoSlideMenu;
         private Label lblYear;
         private Button btnDownMonth;
         private Button btnUpMonth;
@@ -37,6 +37,7 @@ namespace dravalix.presentation.view.work
             pnlCalendar = new Panel();
             lblTitle = new Label();
             btnHome = new PictureBoxEx();
+            btnShwoSlideMenu = new PictureBoxEx();
             lblYear = new Label();
             btnDownMonth = new Button();
             btnUpMonth = new Button();
@@ -62,6 +63,16 @@ namespace dravalix.presentation.view.work
             btnHome.Size = new Size(40, 40);
             btnHome.Click += new EventHandler(btnHome_Click);
             pnlTop.Controls.Add(btnHome);
+            btnShwoSlideMenu.BackColor = Color.Transparent;
+            btnShwoSlideMenu.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_right_nev;
+            btnShwoSlideMenu.BackgroundImageLayout = ImageLayout.Zoom;
+            btnShwoSlideMenu.ButtonDown = global::dravalix.presentation.Properties.Resources.bt_right_nev_click;
+            btnShwoSlideMenu.ButtonUp = global::dravalix.presentation.Properties.Resources.bt_right_nev;
+            btnShwoSlideMenu.ButtonText = "";
+            btnShwoSlideMenu.Dock = DockStyle.Right;
+            btnShwoSlideMenu.Size = new Size(50, 60);
+            btnShwoSlideMenu.Click += new EventHandler(btnShwoSlideMenu_Click);
+            pnlTop.Controls.Add(btnShwoSlideMenu);
             foreach (LabelEx btn in new LabelEx[] { btnSendResult, btnExceptResult, btnWorkState })
             {
                 btn.AutoSize = true;
@@ -149,6 +160,8 @@ namespace dravalix.presentation.view.work
         /// </summary>
         public void InitData()
         {
+            // The slide-menu button is shown only when the side menu is configured as collapsed.
+            btnShwoSlideMenu.Visible = SystemConfig.RemoteConfig.General.MenuCollapsed;
             ShowMonth();
             m_calanderPnl.setMonth(m_month);
         }
@@ -180,6 +193,11 @@ namespace dravalix.presentation.view.work
         private void btnHome_Click(object sender, EventArgs e)
         {
             MainControl.ChangeView(MainClassType.Main, SubClassType.None);
+        }
+
+        private void btnShwoSlideMenu_Click(object sender, EventArgs e)
+        {
+            MainControl.ShowSlideMenu();
         }
 
         private void btnDownMonth_Click(object sender, EventArgs e)
