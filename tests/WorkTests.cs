@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Text;
 using dravalix.common;
 using dravalix.datamodel;
@@ -328,14 +330,57 @@ namespace Dravalix.Tests
             Assert.Equal(540, day["L_WT1Time"]);
         }
 
+        [Fact]
+        public void TheWorkSettingOfEmployeesStoresTheCodeOfTheChosenWorkType()
+        {
+            // Work type codes have up to four characters; this one has two.
+            WorkType("TA", "20240101", "D1", "****", "**");
+            Load();
+            int uid = Employee(9110, "****");
+            Sql("insert into tEmploye (L_UID, C_Work) values (" + uid + ", '****')");
+            ServerConfig serverConfig = SystemConfig.ServerConfig;
+            LogonInfo logon = SystemConfig.LogonInfo;
+            IClientManager client = SocketManager.Client;
+            SystemConfig.ServerConfig = new DBFunction().GetServerConfig();
+            SystemConfig.LogonInfo = new LogonInfo { uid = 1 };
+            SocketManager.Client = new ClientManager(SocketType.SyncSocket);
+            try
+            {
+                SetEmployeeWorkFm fm = new SetEmployeeWorkFm();
+                ComboBox work = (ComboBox)typeof(SetEmployeeWorkFm).GetField("cbbSetWork", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                work.SelectedIndex = work.Items.IndexOf("TA : Type TA");
+                // The saved message is answered as a user would.
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray()) form.DialogResult = DialogResult.OK; };
+                    timer.Start();
+                    typeof(SetEmployeeWorkFm).GetMethod("btnSet_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                SystemConfig.ServerConfig = serverConfig;
+                SystemConfig.LogonInfo = logon;
+                SocketManager.Client = client;
+            }
+
+            byte[] code = new byte[5], len = new byte[4];
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordRead("tEmploye", 1, "where L_UID = " + uid,
+                "C_Work", UDBClient.DefColType.COL_VCHAR, code, code.Length, len));
+            Assert.Equal("TA", Common.GetString(code, 0, BitConverter.ToInt32(len, 0)));
+        }
+
         /// <summary>
         /// Takes out the rows and list entries the tests made and puts back the lists they replaced.
         /// </summary>
         public void Dispose()
         {
             foreach (int uid in uids)
-                foreach (string table in new[] { "wWorkResult", "wExceptRecord", "wWorkSummary", "wSpecialShift", "tEnter" })
+            {
+                foreach (string table in new[] { "wWorkResult", "wExceptRecord", "wWorkSummary", "wSpecialShift", "tEnter", "tEmploye" })
                     Sql("delete from " + table + " where L_UID = " + uid);
+                Sql("delete from tAuditServer where C_Target like '%" + uid + "'");
+            }
             uids.Clear();
             Sql("delete from tTerminal where L_ID = " + Terminal);
             Sql("delete from wWorkShift where C_Code in ('D1', 'OF', 'N1', 'S1', 'D2', 'X1', 'A1')");
@@ -414,7 +459,7 @@ namespace Dravalix.Tests
         /// </summary>
         private static int Employee(int uid, string work)
         {
-            foreach (string table in new[] { "wWorkResult", "wExceptRecord", "wWorkSummary", "wSpecialShift", "tEnter" })
+            foreach (string table in new[] { "wWorkResult", "wExceptRecord", "wWorkSummary", "wSpecialShift", "tEnter", "tEmploye" })
                 Sql("delete from " + table + " where L_UID = " + uid);
             uids.Add(uid);
             SystemConfig.UserInfo.Add(uid, "Worker", "");
