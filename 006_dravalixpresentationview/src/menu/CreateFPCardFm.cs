@@ -232,8 +232,10 @@ namespace dravalix.presentation.view.menu
             try
             {
                 // Sound errors are ignored so that a missing wav file never stops issuing. Play
-                // returns without waiting for the sound.
+                // returns without waiting for the sound; Load first reads the file here, since
+                // Mono's Play reads it on a pool thread, where a missing file ends the program.
                 System.Media.SoundPlayer sndCreatingCard = new System.Media.SoundPlayer(String.Format("{0}\\CARD_1.wav", Global.StartupPath));
+                sndCreatingCard.Load();
                 sndCreatingCard.Play();
             }
             catch { }
@@ -408,6 +410,7 @@ namespace dravalix.presentation.view.menu
                 {
                     System.Media.SoundPlayer sndCard = new
                         System.Media.SoundPlayer(String.Format("{0}\\CARD_2.wav", Global.StartupPath));
+                    sndCard.Load();
                     sndCard.Play();
                 }
                 catch { }
