@@ -3885,7 +3885,7 @@ namespace dravalix.datamodel
         LNG_SEARCH = 101486,
         LNG_SELECTABLEFLD = 101487,
         LNG_SELECTFLD = 101488,
-        LNG_SUCCESS = 101489,
+        LNG_SUCCESS = LBL_GRANT, // the authentication log writes a success as LBL_GRANT
         LNG_TERMINAL = 101490,
         LNG_TERMINALIDNNAME = 101491,
         LNG_TIME = 101492,
