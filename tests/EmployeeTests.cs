@@ -24,12 +24,16 @@ namespace Dravalix.Tests
     /// MariaDB, main server with no terminal connected, the fingerprint SDK stand-in): employees
     /// registered, changed and deleted through the program's own forms and read back through
     /// DBFunction, and the rules those jobs rest on. Message boxes and dialogs are answered as a
-    /// user would.
+    /// user would. Each test takes away the employees and codes it made and closes the forms it
+    /// left open.
     /// </summary>
     public partial class EmployeeTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly ClientManager client;
+        private readonly List<int> madeIds = new List<int>();
+        private readonly List<string[]> madeCodes = new List<string[]>();
+        private readonly string started = DateTime.Now.ToString("yyyyMMddHHmmss");
 
         public EmployeeTests()
         {
@@ -71,7 +75,25 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                form.Dispose();
+            foreach (int id in madeIds)
+            {
+                foreach (string table in new[] { "tEmploye", "iUserCard", "iUserFinger", "iUserPicture", "iAdminRestrict", "iUserMobileKey", "tAutoDown", "tPasswdHistory" })
+                    SocketManager.UDBClient.dbRecordDelete(table, "where L_UID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("tHistoryUser", "where L_ID = " + id);
+            }
+            // The audit rows of this test's operator (uid 0).
+            SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_LogonID = 0 and C_EventTime >= '{0}'", started));
+            foreach (string[] code in madeCodes)
+                SocketManager.UDBClient.dbRecordDelete(code[0], string.Format("where C_Code = '{0}'", code[1]));
             client.Close();
+            SocketManager.UDBClient.svrDisconnect();
+            // The fonts and bitmaps the forms leave are freed now, while nothing draws:
+            // libgdiplus and fontconfig are not safe to call from the finalizer thread meanwhile.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         private static UDBClient Connect(string name)
@@ -84,13 +106,14 @@ namespace Dravalix.Tests
             return udb;
         }
 
-        private static void AddCode(string table, string code, string name)
+        private void AddCode(string table, string code, string name)
         {
             if (Count(table, string.Format("where C_Code = '{0}'", code)) == 0)
             {
                 Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite(table, 2,
                     "C_Code", UDBClient.DefColType.COL_CHAR, code, code.Length,
                     "C_Name", UDBClient.DefColType.COL_VCHAR, name, name.Length));
+                madeCodes.Add(new[] { table, code });
             }
         }
 
@@ -168,6 +191,7 @@ namespace Dravalix.Tests
             form.Show();
             TextBox txtID = Field<TextBox>(form, "txtID");
             Assert.True(WaitFor(() => txtID.Text.Length > 0), "no blank ID from the server");
+            madeIds.Add(int.Parse(txtID.Text));
             Field<TextBoxEx>(form, "txtName").Text = name;
             Select(Field<ComboBoxEx>(form, "cbbDept"), "E01");
             Select(Field<ComboBoxEx>(form, "cbbPosition"), "S01");
@@ -175,6 +199,21 @@ namespace Dravalix.Tests
             Field<TextBoxEx>(form, "txtCardNumber").Text = card ?? "EC" + ID(form);
             Click(form, "btnAddCard_Click");
             return form;
+        }
+
+        /// <summary>
+        /// Presses the form's save button, answering its messages. A registration that went
+        /// through asks the server for the next blank ID; its answer is awaited here, as it would
+        /// otherwise reach the next form while that one is still being built, off its thread.
+        /// </summary>
+        private static List<string> Save(InfoEmployeeFm form)
+        {
+            TextBox txtID = Field<TextBox>(form, "txtID");
+            string id = txtID.Text;
+            List<string> messages = Answering(() => Click(form, "btnProcess_Click"));
+            if (messages.Contains(MultiLanguage.GetText(MultiLanUnique.msg6440)))
+                Assert.True(WaitFor(() => txtID.Text != id), "no next blank ID from the server");
+            return messages;
         }
 
         private static int ID(InfoEmployeeFm form)
@@ -195,7 +234,7 @@ namespace Dravalix.Tests
             var added = new List<int>();
             add.onUpdate += (job, uid) => { if (job == JOB.ADD) added.Add(uid); };
 
-            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            List<string> messages = Save(add);
             add.Close();
 
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, messages);
@@ -225,7 +264,7 @@ namespace Dravalix.Tests
         {
             InfoEmployeeFm add = NewEmployee("Employee Two");
             int id = ID(add);
-            Answering(() => Click(add, "btnProcess_Click"));
+            Save(add);
             add.Close();
 
             InfoEmployeeFm edit = new InfoEmployeeFm(JOB.MODIFY) { UserID = id };
@@ -264,7 +303,7 @@ namespace Dravalix.Tests
             InfoEmployeeFm add = NewEmployee("");
             int id = ID(add);
             NeedsField name = SystemConfig.ServerConfig.NecessityField.Employee[1];
-            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            List<string> messages = Save(add);
             Assert.Equal(new[] { name.Title + ":" + MultiLanguage.GetText(MultiLanUnique.msg_NotEmpty) }, messages);
 
             // The department (field 4 of the employee list) made compulsory in the settings.
@@ -272,7 +311,7 @@ namespace Dravalix.Tests
             dept.Necessify = true;
             Field<TextBoxEx>(add, "txtName").Text = "Employee Three";
             Select(Field<ComboBoxEx>(add, "cbbDept"), "****");
-            messages = Answering(() => Click(add, "btnProcess_Click"));
+            messages = Save(add);
             dept.Necessify = false;
             add.Close();
 
@@ -285,24 +324,24 @@ namespace Dravalix.Tests
         {
             InfoEmployeeFm first = NewEmployee("Employee Four");
             string card = "EC" + ID(first);
-            Answering(() => Click(first, "btnProcess_Click"));
+            Save(first);
             first.Close();
 
             InfoEmployeeFm add = NewEmployee("Employee Five", card);
             int id = ID(add);
-            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            List<string> messages = Save(add);
             Assert.Single(messages);
             Assert.Contains(MultiLanguage.GetText(MultiLanUnique.K99_ERR_DUPLICATION_CARD), messages[0]);
             Assert.Empty(Field<ListBox>(add, "lsbCard").Items);
 
             Field<CheckBoxEx>(add, "chkCard").Checked = false;
-            messages = Answering(() => Click(add, "btnProcess_Click"));
+            messages = Save(add);
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.AuthNoneSelected) }, messages);
 
             // With the fill-finger setting on, fingerprint authentication needs enrolled fingers.
             SystemConfig.ServerConfig.FingerPrint.fillFingerEmploye = 1;
             Field<CheckBoxEx>(add, "chkFP").Checked = true;
-            messages = Answering(() => Click(add, "btnProcess_Click"));
+            messages = Save(add);
             SystemConfig.ServerConfig.FingerPrint.fillFingerEmploye = 0;
             add.Close();
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.LID_TEXT_ENROLL_FINGERPRINT_INFO) }, messages);
@@ -331,7 +370,7 @@ namespace Dravalix.Tests
                 Field<TextBox>(dialog, "txtLoginID1").Text = "1001";
                 Click(dialog, "btnApply_Click");
             });
-            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            List<string> messages = Save(add);
             SystemConfig.ServerConfig.Gerneral.adminRestrict = 0;
             add.Close();
 
@@ -347,7 +386,7 @@ namespace Dravalix.Tests
             int id = ID(add);
             Field<CheckBoxEx>(add, "chkFP").Checked = true;
             Click(add, "btnEnroll_Click");
-            Answering(() => Click(add, "btnProcess_Click"));
+            Save(add);
             add.Close();
             Assert.Equal(1, Count("iUserFinger", string.Format("where L_UID = {0}", id)));
 
@@ -377,7 +416,7 @@ namespace Dravalix.Tests
             Field<CheckBoxEx>(add, "chkMobileKey").Checked = true;
             Field<TextBoxEx>(add, "txtMobile_CountryCode").Text = "82";
             Field<TextBoxEx>(add, "txtMobile_PhoneNumber").Text = "1012345678";
-            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, Answering(() => Click(add, "btnProcess_Click")));
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, Save(add));
             add.Close();
             Assert.Equal(1, Count("iUserMobileKey", string.Format("where L_UID = {0} and C_MobilePhone = '01012345678'", id)));
 
@@ -405,7 +444,7 @@ namespace Dravalix.Tests
             Field<CheckBoxEx>(add, "chkPw").Checked = true;
             Field<TextBoxEx>(add, "txtTInputPwd").Text = "1357";
             Field<TextBoxEx>(add, "txtTConfirmPwd").Text = "1357";
-            Answering(() => Click(add, "btnProcess_Click"));
+            Save(add);
             add.Close();
 
             SearchAuthTypeFm search = new SearchAuthTypeFm { JobType = JOB.JOB_USER };
@@ -436,6 +475,7 @@ namespace Dravalix.Tests
         {
             InfoEmployeeFm add = new InfoEmployeeFm(JOB.ADD);
             add.Show();
+            Assert.True(WaitFor(() => Field<TextBox>(add, "txtID").Text.Length > 0), "no blank ID from the server");
             List<string> messages = Answering(() => Click(add, "btnCapturePicture_Click"));
             add.Close();
 

@@ -33,7 +33,7 @@ namespace Dravalix.Tests
             InfoEmployeeFm add = NewEmployee("Employee Ten");
             int id = ID(add);
             add.onUpdate += (job, uid) => { if (job == JOB.ADD) view.InsertViewItemWithID(uid); };
-            Answering(() => Click(add, "btnProcess_Click"));
+            Save(add);
             add.Close();
             ListViewItem row = list.Items.Cast<ListViewItem>().Single(item => item.Name == id.ToString());
             Assert.Equal("Employee Ten", row.SubItems[2].Text);
