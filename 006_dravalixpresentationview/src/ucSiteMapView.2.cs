@@ -100,7 +100,7 @@ namespace dravalix.presentation.view
 				this.btnEmp_mobileIssueKey.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_TYPE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_EMPLOYE) )
 			{
 				this.btnEmp_searchType.PerformClick();
 				return;
