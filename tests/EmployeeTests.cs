@@ -71,10 +71,20 @@ namespace Dravalix.Tests
             SystemConfig.AntiPassbackInfo = db.GetAntiPassbackList();
             SystemConfig.UserInfo = new Users(1);
             SystemConfig.EmployeeInfo = new Employees(1);
+            // As the loader (DravalixContext) does: an exception in a message handler is reported
+            // and the forms stay. Without a handler Mono closes every open form (Application.Exit),
+            // and the form being shown fails with an ObjectDisposedException.
+            Application.ThreadException += OnThreadException;
+        }
+
+        private static void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Console.WriteLine(e.Exception);
         }
 
         public void Dispose()
         {
+            Application.ThreadException -= OnThreadException;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
             foreach (int id in madeIds)
