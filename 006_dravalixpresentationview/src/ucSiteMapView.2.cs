@@ -24,7 +24,7 @@ namespace dravalix.presentation.view
 			// identifier. A label whose text was set under another language, or edited by hand,
 			// matches no branch. The checks run top to bottom and the first match wins, so if two
 			// entries resolve to the same text, only the earlier button is ever clicked.
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MONITORING_MGR) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MONITOR) )
 			{
 				// PerformClick routes through the button's own Click handler, so any rights check
 				// attached to that button, such as MonitorMgr in btnMonitor_Click, still applies
@@ -32,143 +32,143 @@ namespace dravalix.presentation.view
 				this.btnMonitor.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL) )
 			{
 				this.btnTerminal.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_REGISTRATION) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_TERMINAL) )
 			{
 				this.btnTerminal_add.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_DELETE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_TERMINAL) )
 			{
 				this.btnTerminal_del.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_UPGRADE_FIRMWARE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_UPGRADE_FIRMWARE) )
 			{
 				this.btnTerminal_sendFirm.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SET_TERMINAL_OPTION)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_TERMINAL)  )
 			{
 				this.btnTerminal_setOption.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ADMIN) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_ADMIN) )
 			{
 				this.btnTerminal_setAdmin.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_TRANSACTION_FILE)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_USERFILE_DOWNLOAD)  )
 			{
 				this.btnTerminal_sendFile.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EMPLOYEE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_USER) )
 			{
 				this.btnEmployee.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EMPLOYEE_REGISTRATION) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_USER) )
 			{
 				this.btnEmp_add.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EMPLOYEE_DELETE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_USER) )
 			{
 				this.btnEmp_del.PerformClick();
 				return;
 			}
-			// LAN_SEND_DATA is also tested further down for the access section. Because this check
+			// TDS_SEND_TO_TERMINAL is also tested further down for the access section. Because this check
 			// comes first, every label with that text opens the employee send action, and the
 			// later branch is never reached.
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEND_DATA) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL) )
 			{
 				this.btnEmp_sendTerminal.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SUPERVISOR) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL_USER_MGR) )
 			{
 				this.btnEmp_userMngr.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MOBILE_ISSUE_KEY) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MKEY_MANAGEMENT) )
 			{
 				this.btnEmp_mobileIssueKey.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_TYPE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_EMPLOYE) )
 			{
 				this.btnEmp_searchType.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_VISITOR) )
 			{
 				this.btnVisitor.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR_REGISTRATION) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_VISITOR) )
 			{
 				this.btnVisit_add.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR_DELETE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_VISITOR) )
 			{
 				this.btnVisit_del.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_VISITOR_SEARCH_TYPE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_VISITOR) )
 			{
 				this.btnVisit_searchType.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_BLACKLIST_MANAGE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_BLACKLIST) )
 			{
 				this.btnBlacklist.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_BLACKLIST_DELETE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DELETE) )
 			{
 				this.btnBlacklist_del.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_DOWNLOAD_BLACKLIST) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DOWNLOAD) )
 			{
 				this.btnBlacklist_download.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_CONTROL) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_ACCESS) )
 			{
 				this.btnAccess.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TIME_ZONE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_TIMEZONE) )
 			{
 				this.btnAccess_addTimeZone.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_TIME) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSTIME) )
 			{
 				this.btnAccess_addAccessTime.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_AREA) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSAREA) )
 			{
 				this.btnAccess_addArea.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_GROUP) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSGROUP) )
 			{
 				this.btnAccess_addGroup.PerformClick();
 				return;
 			}
-			// This branch is reached only if the text differs from the earlier LAN_SEND_DATA
+			// This branch is reached only if the text differs from the earlier TDS_SEND_TO_TERMINAL
 			// check. The same key is used there, so this branch never runs while the employee
 			// check stays above it.
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEND_DATA) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL) )
 			{
 				this.btnAccess_sendTerminal.PerformClick();
 				return;
@@ -176,12 +176,12 @@ namespace dravalix.presentation.view
 			// Wizard labels are the section text and the wizard text joined with no separator. For
 			// example, with section text "A" and wizard text "W", the label must read exactly
 			// "AW". A space or a different join would fall through to the next checks.
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_ACCESS_CONTROL) + MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_ACCESS) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD) )
 			{
 				this.btnAccess_wizard.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MAP) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_LOCATION) )
 			{
 				this.btnMap.PerformClick();
 				return;
@@ -189,148 +189,148 @@ namespace dravalix.presentation.view
 			// The plain wizard text maps to the map wizard. The access, TNA and meal wizards need
 			// the joined text, so a label showing only the wizard word always opens the map
 			// wizard.
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD) )
 			{
 				this.btnMap_wizard.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TERMINAL_POSITION_REGISTRATION) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETTERMINAL) )
 			{
 				this.btnMap_setTerminalLoc.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MAP_REGISTRATION) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETDRAWING) )
 			{
 				this.btnMap_setMapLoc.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TNA)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TNA)  )
 			{
 				this.btnTNA.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SPECIAL_SHIFT)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_SPECIAL_SHIFT)  )
 			{
 				this.btnTNA_specialShift.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_WORK_STATE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_WORK_STATE) )
 			{
 				this.btnTNA_workState.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_EXCEPTIONAL_RESULT)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_EXCEPT_RECORD)  )
 			{
 				this.btnTNA_exceptResult.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEND_RESULT)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TRANS_WORK_RESULT)  )
 
 			{
 				this.btnTNA_SendResult.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_PROCESS_EMPLOYEE_WORK) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_PROCESS) )
 			{
 				this.btnTNA_ProcEmpWork.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MODIFY_WORK_RESULT)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_RESULT)  )
 			{
 				this.btnTNA_ModWorkResult.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERIOD_RESULT)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_RESULT)  )
 			{
 				this.btnTNA_SearchPeriodResult.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERSON_RESULT)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_RESULT)  )
 			{
 				this.btnTNA_SearchPersonResult.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_PROCESS_WORK_SUMMARY)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_SUMMARY)  )
 			{
 				this.btnTNA_ProcWorkSummary.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MODIFY_WORK_SUMMARY)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_SUMMARY)  )
 			{
 				this.btnTNA_ModWorkSummary.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERIOD_SUMMARY)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_SUMMARY)  )
 			{
 				this.btnTNA_SearchPeriodSummary.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_SEARCH_PERSON_SUMMARY)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_SUMMARY)  )
 			{
 				this.btnTNA_SearchPersonSummary.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_TNA) + MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TNA) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD)  )
 			{
 				this.btnTNA_Wizard.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_SHIFT) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_SHIFT) )
 			{
 				this.btnTNA_RegWorkShift.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_WORK_TYPE)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_TYPE)  )
 			{
 				this.btnTNA_RegWorkType.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_APPLY_EMPLOYEE_WORK)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_EMPLOYE_WORK)  )
 			{
 				this.btnTNA_SetEmployeeWork.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_EXCEPT_CODE) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_PAYMONEY) )
 			{
 				this.btnTNA_RegPayMoney.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MEAL)  )
 			{
 				this.btnMeal.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_HISTORY)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_HISTORY)  )
 			{
 				this.btnMeal_searchHistory.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_HISTORY_BY_DEPARTMENT)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_POST)  )
 			{
 				this.btnMeal_searchDept.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_HISTORY_BY_PERSON)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_PERSON)  )
 			{
 				this.btnMeal_searchPerson.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL)  + MultiLanguage.GetText(MultiLanUnique.LAN_WIZARD)   )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MEAL)  + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD)   )
 			{
 				this.btnMeal_wizard.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_DEFINE_MEAL_CODE)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_CODE)  )
 			{
 				this.btnMeal_setCode.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_APPLY_MEAL_CODE)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_MEALCODE)  )
 			{
 				this.btnMeal_regMealsCode.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.LAN_MEAL_PAY)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_MEALPAY)  )
 			{
 				this.btnMeal_mealPay.PerformClick();
 				return;
@@ -361,7 +361,7 @@ namespace dravalix.presentation.view
 				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.TERMINAL_COPY);
 				return;
 			}
-			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_DATABASE_BACKUP.ToString() ) )
+			if( text == MultiLanguage.GetText( MultiLanUnique.TDM_DB_BACKUP.ToString() ) )
 			{
 				// Backup is gated by the DataBackup right, not by uid. A non-zero uid holding that
 				// right may run it.
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view
 				}										
 				return;
 			}
-			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_PASSWORD.ToString() ) )
+			if( text == MultiLanguage.GetText( MultiLanUnique.TDM_CHANGE_MASTERPWD.ToString() ) )
 			{
 				// Password changes follow the same uid 0 rule as terminal copy.
 				if( SystemConfig.LogonInfo.uid != 0 )
@@ -505,7 +505,7 @@ namespace dravalix.presentation.view
 				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.NETWORK_INFO);
 				return;
 			}
-			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_COMPANY_INFO.ToString() ) )
+			if( text == MultiLanguage.GetText( MultiLanUnique.TDM_MNG_COMPANY.ToString() ) )
 			{
 				// Company info requires mgrScope to be exactly 2. Any other scope value, higher or
 				// lower, is refused.
@@ -714,7 +714,7 @@ namespace dravalix.presentation.view
 				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.OPERATION_MGR);
 				return;
 			}
-			if( text == MultiLanguage.GetText( MultiLanUnique.LAN_ABOUT.ToString() ) )
+			if( text == MultiLanguage.GetText( MultiLanUnique.TDM_INFO.ToString() ) )
 			{
 				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.Info);
 				return;
