@@ -80,9 +80,9 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            client.Close();
             SocketManager.UDBClient.dbRecordDelete("tTerminal", "where L_ID = " + Tid);
             SocketManager.UDBClient.dbRecordDelete("iACUInfo", "where L_TID = " + Tid);
-            client.Close();
         }
 
         private static T Field<T>(object owner, string name)

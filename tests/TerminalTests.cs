@@ -62,6 +62,7 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            client.Close();
             foreach (int tid in registered)
             {
                 new DBFunction().DBDeleteTerminal(tid);
@@ -69,7 +70,6 @@ namespace Dravalix.Tests
                     (int)LOG.SECTION_TERMINAL, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
             }
             SocketManager.UDBClient.dbRecordDelete("iPassback", "where L_TID = 9951");
-            client.Close();
         }
 
         private static T Field<T>(object owner, string name)
@@ -152,6 +152,9 @@ namespace Dravalix.Tests
 
             List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.REGIST_DONE) }, messages);
+            // The form stays open for the next terminal and asks for the next ID; its answer is
+            // awaited so that it does not reach a closed form.
+            Assert.True(WaitFor(() => txtID.Text != tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')), "the next blank ID");
             form.Close();
             registered.Add(tid);
             return tid;
@@ -242,22 +245,23 @@ namespace Dravalix.Tests
         [Fact]
         public void AMealTimeWriteOfAnOfflineTerminalIsSentWithTheUnsetWindowsAsTheyStand()
         {
-            int tid = Register("Gate F", "Canteen");
-            SetTerminalOptionFm form = new SetTerminalOptionFm { m_selectTerminal = tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0') };
-            form.Show();
+            SetTerminalOptionFm form = new SetTerminalOptionFm();
+            form.InitData();
+            // With a handle the server's replies are handed to this thread, as in the program.
+            IntPtr handle = form.Handle;
+            form.GetType().GetField("m_TerminalID", Private).SetValue(form, 9952);
             Label lblMsg = Field<Label>(form, "lblMsg");
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
-            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
 
-            // The meal tab reads again; only breakfast is entered, the other windows go out as
-            // the tab shows them.
+            // The meal tab reads the terminal's meal times first; only breakfast is entered, the
+            // other windows go out as the tab shows them.
             Field<CustomTabControl>(form, "customTabControl1").SelectedIndex = 5;
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
             Field<ucTerminalOption_MealTime>(form, "m_mealTime").stBreakfast.Text = "07:00~09:00";
             Call(form, "SetTerminalOption");
             Assert.Equal(MultiLanguage.GetText((MultiLanUnique)6760), lblMsg.Text);
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
-            form.Close();
+            form.Dispose();
         }
 
         [Fact]
@@ -324,6 +328,8 @@ namespace Dravalix.Tests
             Assert.Equal(8, Field<ucTerminalOption_Lock>(reader, "m_lock").m_scheduletmp[31]);
             byte[] holidays = Field<ucTerminalOption_Holiday>(reader, "m_holiday").m_holidaytmp;
             Assert.Equal(new byte[] { 12, 25, 2 }, holidays.Skip(3).Take(3).ToArray());
+            writer.Dispose();
+            reader.Dispose();
         }
 
         [Fact]
@@ -348,6 +354,7 @@ namespace Dravalix.Tests
             config.reader[0].pb.time_min = 5;
 
             SetTerminalMCPOptionFm form = new SetTerminalMCPOptionFm();
+            IntPtr handle = form.Handle;
             PACKET_HEADER ph = new PACKET_HEADER { Start = 0x21, Command = (byte)SocketManager.CMD.SET_MCP040, TerminalID = tid, ErrorCode = Encoding.ASCII.GetBytes("0000") };
             Call(form, "Client_onSocketReceive", form, new SocketReceivedInfoEvent { PacketHeader = ph, ExtraData = config.Get() });
 
@@ -372,6 +379,7 @@ namespace Dravalix.Tests
             Label lblMsg = Field<Label>(form, "lblMsg");
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+            form.Dispose();
         }
     }
 }
