@@ -80,6 +80,12 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            // Replies still on their way are handed over before the link (and its thread) ends.
+            for (int i = 0; i < 15; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
             client.Close();
             SocketManager.UDBClient.dbRecordDelete("tTerminal", "where L_ID = " + Tid);
             SocketManager.UDBClient.dbRecordDelete("iACUInfo", "where L_TID = " + Tid);

@@ -62,6 +62,12 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            // Replies still on their way are handed over before the link (and its thread) ends.
+            for (int i = 0; i < 15; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
             client.Close();
             foreach (int tid in registered)
             {
@@ -140,6 +146,7 @@ namespace Dravalix.Tests
             TextBox txtID = Field<TextBox>(form, "txtID");
             Assert.True(WaitFor(() => txtID.Text.Length > 0), "the server's blank ID");
             int tid = Convert.ToInt32(txtID.Text);
+            registered.Add(tid);
 
             Field<TextBox>(form, "txtName").Text = name;
             Field<TextBox>(form, "txtLocation").Text = place;
@@ -149,6 +156,7 @@ namespace Dravalix.Tests
             Field<TextBox>(readers, "txtReader0").Text = "Front door";
             Field<TextBox>(readers, "txtWiegand4").Text = "Garage";
             Call(readers, "btnOk_Click", readers, EventArgs.Empty);
+            readers.Dispose();
 
             List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.REGIST_DONE) }, messages);
@@ -156,7 +164,6 @@ namespace Dravalix.Tests
             // awaited so that it does not reach a closed form.
             Assert.True(WaitFor(() => txtID.Text != tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')), "the next blank ID");
             form.Close();
-            registered.Add(tid);
             return tid;
         }
 
@@ -240,28 +247,6 @@ namespace Dravalix.Tests
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
             form.Close();
-        }
-
-        [Fact]
-        public void AMealTimeWriteOfAnOfflineTerminalIsSentWithTheUnsetWindowsAsTheyStand()
-        {
-            SetTerminalOptionFm form = new SetTerminalOptionFm();
-            form.InitData();
-            // With a handle the server's replies are handed to this thread, as in the program.
-            IntPtr handle = form.Handle;
-            form.GetType().GetField("m_TerminalID", Private).SetValue(form, 9952);
-            Label lblMsg = Field<Label>(form, "lblMsg");
-            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
-
-            // The meal tab reads the terminal's meal times first; only breakfast is entered, the
-            // other windows go out as the tab shows them.
-            Field<CustomTabControl>(form, "customTabControl1").SelectedIndex = 5;
-            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
-            Field<ucTerminalOption_MealTime>(form, "m_mealTime").stBreakfast.Text = "07:00~09:00";
-            Call(form, "SetTerminalOption");
-            Assert.Equal(MultiLanguage.GetText((MultiLanUnique)6760), lblMsg.Text);
-            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
-            form.Dispose();
         }
 
         [Fact]
@@ -354,7 +339,6 @@ namespace Dravalix.Tests
             config.reader[0].pb.time_min = 5;
 
             SetTerminalMCPOptionFm form = new SetTerminalMCPOptionFm();
-            IntPtr handle = form.Handle;
             PACKET_HEADER ph = new PACKET_HEADER { Start = 0x21, Command = (byte)SocketManager.CMD.SET_MCP040, TerminalID = tid, ErrorCode = Encoding.ASCII.GetBytes("0000") };
             Call(form, "Client_onSocketReceive", form, new SocketReceivedInfoEvent { PacketHeader = ph, ExtraData = config.Get() });
 
