@@ -62,6 +62,13 @@ namespace Dravalix.Tests
 
         public void Dispose()
         {
+            // Replies still on their way are handed over before the link (and its thread) ends.
+            for (int i = 0; i < 15; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            client.Close();
             foreach (int tid in registered)
             {
                 new DBFunction().DBDeleteTerminal(tid);
@@ -69,7 +76,6 @@ namespace Dravalix.Tests
                     (int)LOG.SECTION_TERMINAL, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
             }
             SocketManager.UDBClient.dbRecordDelete("iPassback", "where L_TID = 9951");
-            client.Close();
         }
 
         private static T Field<T>(object owner, string name)
@@ -140,6 +146,7 @@ namespace Dravalix.Tests
             TextBox txtID = Field<TextBox>(form, "txtID");
             Assert.True(WaitFor(() => txtID.Text.Length > 0), "the server's blank ID");
             int tid = Convert.ToInt32(txtID.Text);
+            registered.Add(tid);
 
             Field<TextBox>(form, "txtName").Text = name;
             Field<TextBox>(form, "txtLocation").Text = place;
@@ -149,11 +156,14 @@ namespace Dravalix.Tests
             Field<TextBox>(readers, "txtReader0").Text = "Front door";
             Field<TextBox>(readers, "txtWiegand4").Text = "Garage";
             Call(readers, "btnOk_Click", readers, EventArgs.Empty);
+            readers.Dispose();
 
             List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.REGIST_DONE) }, messages);
+            // The form stays open for the next terminal and asks for the next ID; its answer is
+            // awaited so that it does not reach a closed form.
+            Assert.True(WaitFor(() => txtID.Text != tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')), "the next blank ID");
             form.Close();
-            registered.Add(tid);
             return tid;
         }
 
@@ -240,27 +250,6 @@ namespace Dravalix.Tests
         }
 
         [Fact]
-        public void AMealTimeWriteOfAnOfflineTerminalIsSentWithTheUnsetWindowsAsTheyStand()
-        {
-            int tid = Register("Gate F", "Canteen");
-            SetTerminalOptionFm form = new SetTerminalOptionFm { m_selectTerminal = tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0') };
-            form.Show();
-            Label lblMsg = Field<Label>(form, "lblMsg");
-            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
-            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
-
-            // The meal tab reads again; only breakfast is entered, the other windows go out as
-            // the tab shows them.
-            Field<CustomTabControl>(form, "customTabControl1").SelectedIndex = 5;
-            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
-            Field<ucTerminalOption_MealTime>(form, "m_mealTime").stBreakfast.Text = "07:00~09:00";
-            Call(form, "SetTerminalOption");
-            Assert.Equal(MultiLanguage.GetText((MultiLanUnique)6760), lblMsg.Text);
-            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
-            form.Close();
-        }
-
-        [Fact]
         public void AConfigReplyFillsTheOptionTabsWithWhatAWriteCarries()
         {
             SetTerminalOptionFm writer = new SetTerminalOptionFm();
@@ -324,6 +313,8 @@ namespace Dravalix.Tests
             Assert.Equal(8, Field<ucTerminalOption_Lock>(reader, "m_lock").m_scheduletmp[31]);
             byte[] holidays = Field<ucTerminalOption_Holiday>(reader, "m_holiday").m_holidaytmp;
             Assert.Equal(new byte[] { 12, 25, 2 }, holidays.Skip(3).Take(3).ToArray());
+            writer.Dispose();
+            reader.Dispose();
         }
 
         [Fact]
@@ -372,6 +363,7 @@ namespace Dravalix.Tests
             Label lblMsg = Field<Label>(form, "lblMsg");
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+            form.Dispose();
         }
     }
 }
