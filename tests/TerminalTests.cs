@@ -58,10 +58,19 @@ namespace Dravalix.Tests
             SystemConfig.EmployeeInfo = new Employees(1);
             SystemConfig.m_mapDVRInfo = new Dictionary<int, DvrInfo>();
             SystemConfig.TerminalInfo = db.GetTerminals();
+            // As the loader does: an exception in a message handler is printed and the forms stay
+            // (without a handler Mono closes every open form).
+            Application.ThreadException += OnThreadException;
+        }
+
+        private static void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Console.WriteLine(e.Exception);
         }
 
         public void Dispose()
         {
+            Application.ThreadException -= OnThreadException;
             // Replies still on their way are handed over before the link (and its thread) ends.
             for (int i = 0; i < 15; i++)
             {
