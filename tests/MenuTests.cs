@@ -17,7 +17,7 @@ namespace Dravalix.Tests
 {
     /// <summary>
     /// The menu screens against the database that scripts/test.sh starts (UDB stand-in and MariaDB
-    /// with db/schema.sql): the CSV user import, the authentication log export and the
+    /// with db/schema.sql): the CSV user import, the authentication log export and merge and the
     /// organisation codes, each through the screen's own handlers. File dialogs and message boxes
     /// are answered as a user would.
     /// </summary>
@@ -221,6 +221,24 @@ namespace Dravalix.Tests
             Assert.Single(logs);
             Assert.Equal("Park", logs[0].Name);
             Assert.Equal(11, logs[0].UID);
+        }
+
+        [Fact]
+        public void MergingACreatedDatFileStoresItsRowsAsTheyWere()
+        {
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
+            AddLog("19990312", 14, "Kang", 0);
+            AddLog("19990313", 15, "Yoon", 0);
+            string dat = Path.Combine(startup, "log_merge.dat");
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.MLU_Complete), Export(dat, 0));
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
+
+            ImportAthenLogFm form = new ImportAthenLogFm();
+            Field<TextBox>(form, "txtFile").Text = dat;
+            Click(form, "btnImport_Click");
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.MLU_Complete), Field<Label>(form, "lblStatus").Text);
+            Assert.Equal("093000", ReadText("tEnter", "C_Time", "where C_Date = '19990312' and L_UID = 14"));
+            Assert.Equal("Yoon", ReadText("tEnter", "C_Name", "where C_Date = '19990313' and C_Time = '093000'"));
         }
 
         [Fact]

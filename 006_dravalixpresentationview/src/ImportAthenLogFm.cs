@@ -114,7 +114,9 @@ namespace dravalix.presentation.view.menu
 
         private static string Field(byte[] data, int start, int length)
         {
-            return Common.GetString(data, start, length).Replace("\0", "");
+            byte[] field = new byte[length];
+            Array.Copy(data, start, field, 0, length);
+            return Common.GetString(field).Replace("\0", "");
         }
 
         private static string Stored(string value)
