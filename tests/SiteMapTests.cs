@@ -14,7 +14,8 @@ namespace Dravalix.Tests
 {
     /// <summary>
     /// The site map (ucSiteMapView, MainFm's map of every screen): its search entries open what
-    /// the map's own labels open, the time-and-attendance setup among them.
+    /// the map's own labels open, the time-and-attendance setup among them, and each of its menu
+    /// entries opens the screen the slide menu opens for the same id.
     /// </summary>
     public class SiteMapTests
     {
@@ -49,18 +50,38 @@ namespace Dravalix.Tests
                 foreach (LabelEx label in labels)
                     label.PerformClick();
                 // Left as the code has them: send to terminal and the search type share one text with
-                // the employee entries, and the map wizard's entry joins the section text its click does not.
-                Tuple<MainClassType, SubClassType>[] shared = { Tuple.Create(MainClassType.Access, SubClassType.SendAccessToTerminal), Tuple.Create(MainClassType.Visitor, SubClassType.SearchUserAuthType), Tuple.Create(MainClassType.Location, SubClassType.WizardMap) };
+                // the employee entries.
+                Tuple<MainClassType, SubClassType>[] shared = { Tuple.Create(MainClassType.Access, SubClassType.SendAccessToTerminal), Tuple.Create(MainClassType.Visitor, SubClassType.SearchUserAuthType) };
                 Assert.Equal(labels.Count, opened.Count);
                 Assert.Empty(opened.Except(found).Except(shared));
                 foreach (SubClassType setup in new[] { SubClassType.RegWorkShift, SubClassType.RegWorkType, SubClassType.SetEmployeeWork, SubClassType.RegPayMoney, SubClassType.WizardWork })
                     Assert.Contains(Tuple.Create(MainClassType.TimeAndAttendance, setup), found);
 
-                // The menu entries that the search hands on to SubMenu.
-                opened.Clear();
-                foreach (MultiLanUnique entry in new[] { MultiLanUnique.TDM_CHANGE_MASTERPWD, MultiLanUnique.TDM_MNG_COMPANY, MultiLanUnique.TDM_INFO })
-                    search.Controls.OfType<LabelEx>().Single(e => e.Text == MultiLanguage.GetText(entry)).PerformClick();
-                Assert.Equal(new[] { SubClassType.ChangeMasterPwd, SubClassType.CompanyInfo, SubClassType.Info }, opened.Select(o => o.Item2).ToArray());
+                // Every search entry opens one screen (the backup entry backs up instead); a menu id opens
+                // what the slide menu opens for it (or for its like there), a T&A one its setup entry's.
+                Dictionary<MultiLanUnique, MultiLanUnique> like = new Dictionary<MultiLanUnique, MultiLanUnique> {
+                    { MultiLanUnique.TDM_SEARCH_DATA, MultiLanUnique.TDM_DATA_QEERY }, { MultiLanUnique.TDM_SET_ENVIRENMENT, MultiLanUnique.TDM_ENVIRONMENT_SETTINGS },
+                    { MultiLanUnique.TDM_SET_ACCESSGROUP_SHIFT, MultiLanUnique.TDM_GROUP_SHIFT_SETTINS }, { MultiLanUnique.TDM_INFO, MultiLanUnique.TDM_PROGRAM_INFO },
+                    { MultiLanUnique.TDM_REG_WORKTIME, MultiLanUnique.TDS_REG_WORK_SHIFT }, { MultiLanUnique.TDM_REG_ATTENDANCE, MultiLanUnique.TDS_REG_WORK_TYPE },
+                    { MultiLanUnique.TDM_SET_ATTENDANCE, MultiLanUnique.TDS_SET_EMPLOYE_WORK }, { MultiLanUnique.TDM_REG_RATEOFPAY, MultiLanUnique.TDS_REG_PAYMONEY } };
+                MethodInfo menu = typeof(ucSlideTabMenu).GetMethod("mnuCtrl_onSubMenuClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                using (ucSlideTabMenu slide = new ucSlideTabMenu())
+                    foreach (LabelEx entry in search.Controls.OfType<LabelEx>().Where(e => e.Text != MultiLanguage.GetText(MultiLanUnique.TDM_DB_BACKUP)))
+                    {
+                        opened.Clear();
+                        entry.PerformClick();
+                        Assert.True(opened.Count == 1, entry.Text + " opens nothing");
+                        MultiLanUnique id;
+                        if (!entry.Text.StartsWith("TDM_") || !Enum.TryParse(entry.Text, out id))
+                            continue;
+                        MultiLanUnique same = like.ContainsKey(id) ? like[id] : id;
+                        if (same.ToString().StartsWith("TDM_"))
+                            menu.Invoke(slide, new object[] { same.ToString() });
+                        else
+                            search.Controls.OfType<LabelEx>().First(e => e.Text == MultiLanguage.GetText(same)).PerformClick();
+                        Assert.Equal(2, opened.Count);
+                        Assert.Equal(opened[1], opened[0]);
+                    }
             }
             finally
             {

@@ -189,7 +189,7 @@ namespace dravalix.presentation.view
 			// The plain wizard text maps to the map wizard. The access, TNA and meal wizards need
 			// the joined text, so a label showing only the wizard word always opens the map
 			// wizard.
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD) || lb.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_LOCATION) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD) )
 			{
 				this.btnMap_wizard.PerformClick();
 				return;
@@ -275,22 +275,22 @@ namespace dravalix.presentation.view
 				this.btnTNA_Wizard.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_SHIFT) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_SHIFT) || lb.Text == MultiLanguage.GetText(MultiLanUnique.TDM_REG_WORKTIME) )
 			{
 				this.btnTNA_RegWorkShift.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_TYPE)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_TYPE) || lb.Text == MultiLanguage.GetText(MultiLanUnique.TDM_REG_ATTENDANCE) )
 			{
 				this.btnTNA_RegWorkType.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_EMPLOYE_WORK)  )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_EMPLOYE_WORK) || lb.Text == MultiLanguage.GetText(MultiLanUnique.TDM_SET_ATTENDANCE) )
 			{
 				this.btnTNA_SetEmployeeWork.PerformClick();
 				return;
 			}
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_PAYMONEY) )
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_PAYMONEY) || lb.Text == MultiLanguage.GetText(MultiLanUnique.TDM_REG_RATEOFPAY) )
 			{
 				this.btnTNA_RegPayMoney.PerformClick();
 				return;
@@ -718,6 +718,73 @@ namespace dravalix.presentation.view
 			{
 				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.Info);
 				return;
+			}
+			// The other menu entries of the search list open what the slide menu opens for the same ids.
+			if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SERVICE_MANAGER.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ServerControl);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_LOG_MNG.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SearchLogData);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_CREATE_LOG.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ExportAthenLog);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_MERGE_LOG.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ImportAthenLog);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SEARCH_DATA.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SearchUserData);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_IMPORT_LOG.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ImportLog);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_INOUT_BOARD.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.InOutBoard);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_RESET_EMGCY_STATUS.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ResetEmergency);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SET_LOCKDOWN.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SetLockdown);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_RELEASE_LOCKDOWN.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ReleaseLockdown);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_DOOROPEN.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DoorOpen);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_DOORUNLOCK.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DoorUnlock);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_DOORLOCK.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DoorLock);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SEND_NOTICE.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.SendToNotice);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_MNG_HOLIDAY.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.HolidayInfo);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_MNG_AUTHORITY.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.RegAuthority);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_MNG_ANTIPASSBACK.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.AntiPassbackInfo);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_MNG_USERBATCH.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.UserBatch);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SET_WIEGANDIN.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.WiegandFormat);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SET_CARDLAYOUT.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CardLayout);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SET_MOBILEKEY.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.MobileKey);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_ISSUE_CARD.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.CardIssue);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SET_ACCESSGROUP_SHIFT.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.AccessGroupSchedule);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SET_DVR.ToString() ) )
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.DVRSetting);
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_IMPORT_USER.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.RegInfo == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_REGISTER) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.SubMenu, SubClassType.ImportUser);
+			}
+			else if( text == MultiLanguage.GetText( MultiLanUnique.TDM_SET_ENVIRENMENT.ToString() ) )
+			{
+				if( SystemConfig.LogonInfo.auth.SetMgr == false )
+				{
+					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.UID_NO_AUTHORITIES), MultiLanguage.GetText(MultiLanUnique.UID_SETTING_MANAGE) );
+					return;
+				}
+				MainControl.ChangeView(MainClassType.Envirenment);
 			}
 		}
 
