@@ -113,9 +113,10 @@ namespace Dravalix.Tests
         }
 
         /// <summary>
-        /// Runs the action with each message box answered OK as it opens; returns their texts.
+        /// Runs the action with each message box answered OK as it opens, and any other dialog
+        /// handed to onDialog; returns the message texts.
         /// </summary>
-        private static List<string> Answering(Action action)
+        private static List<string> Answering(Action action, Action<Form> onDialog = null)
         {
             var messages = new List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -128,6 +129,10 @@ namespace Dravalix.Tests
                         {
                             messages.Add((string)form.GetType().GetField("msgbox_text", Private).GetValue(form));
                             form.DialogResult = DialogResult.OK;
+                        }
+                        else if (form.Modal && onDialog != null)
+                        {
+                            onDialog(form);
                         }
                     }
                 };
@@ -244,9 +249,12 @@ namespace Dravalix.Tests
         }
 
         [Fact]
-        public void AnOptionReadOfAnOfflineTerminalShowsTheServersAnswer()
+        public void AnOptionReadAndAnApplyToOtherTerminalsShowTheServersAnswer()
         {
             int tid = Register("Gate E", "Dock");
+            int other = Register("Gate F", "Dock");
+            int replies = 0;
+            client.onSocketReceive += (s, e) => replies++;
             SetTerminalOptionFm form = new SetTerminalOptionFm { m_selectTerminal = tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0') };
             form.Show();
             Label lblMsg = Field<Label>(form, "lblMsg");
@@ -255,6 +263,28 @@ namespace Dravalix.Tests
             // well before the form's own 5-second timeout, which reports 1010 too.
             string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+
+            // The meal tab reads its times too. With the three reads answered, the meal times are
+            // applied to two other terminals: each is sent, and each row shows the server's answer.
+            Field<CustomTabControl>(form, "customTabControl1").SelectedIndex = 5;
+            Assert.True(WaitFor(() => replies >= 3), "the reads' answers");
+            string[] ids = { tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), other.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0') };
+            string failed = string.Format("{0}(Error:1010)", MultiLanguage.GetText(MultiLanUnique.LAN_989));
+            string[] results = null;
+            DateTime end = DateTime.Now.AddSeconds(4);
+            Answering(() => Call(form, "btnOtherSet_Click", form, EventArgs.Empty), dialog =>
+            {
+                ListViewItem[] rows = Field<ListView>(dialog, "lsvTerminal").Items.Cast<ListViewItem>().Where(row => ids.Contains(row.SubItems[1].Text)).ToArray();
+                if (results == null)
+                {
+                    Array.ForEach(rows, row => row.Checked = true);
+                    Call(dialog, "btnProcess_Click", dialog, EventArgs.Empty);
+                }
+                results = rows.Select(row => row.SubItems[3].Text).ToArray();
+                if (results.All(r => r == failed) || DateTime.Now > end)
+                    dialog.Close();
+            });
+            Assert.Equal(new[] { failed, failed }, results);
             form.Close();
         }
 

@@ -211,6 +211,15 @@ namespace Dravalix.Tests
             ListView list = Field<ListView>(view, "lsvVisitor");
             Assert.Contains(list.Items.Cast<ListViewItem>(), item => item.Name == id.ToString() && item.SubItems[2].Text == name);
 
+            // The view's search of authentication types lists the visitor with its card.
+            var cards = new List<string>();
+            Answering(() => Click(view, "btnSearchAuthMethod_Click"), dialog =>
+            {
+                cards = Field<ListView>(dialog, "lsvData").Items.Cast<ListViewItem>().Where(item => item.SubItems[1].Text == name).Select(item => item.SubItems[5].Text).ToList();
+                dialog.Close();
+            });
+            Assert.Equal(new[] { "1" }, cards);
+
             InfoVisitorFm edit = new InfoVisitorFm(JOB.MODIFY) { UserID = id };
             edit.Show();
             Answering(() => Click(edit, "btnFinish_Click"));

@@ -596,7 +596,7 @@ namespace dravalix.presentation.view
                 return;
             }
             //门禁参数下载
-            if (ph.Command == (byte)SocketManager.CMD.SEND_CONFIG)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_CONFIG_EX || ph.Command == (byte)SocketManager.CMD.SEND_MEALCONFIG)
             {
                 SafeCallMethod.SafeInvoke(this, l =>
                     {

@@ -174,7 +174,7 @@ namespace dravalix.presentation.view
                 if (terminal.Type == (int)TerminalType.CSET && (m_SendType == CMD.SEND_SIREN))
                     continue;
 
-                if (terminal.Type == (int)TerminalType.CSET && (m_SendType == CMD.SEND_CONFIG))
+                if (terminal.Type == (int)TerminalType.CSET && (m_SendType == CMD.SEND_CONFIG_EX || m_SendType == CMD.SEND_MEALCONFIG))
                     continue;
 
 
@@ -217,7 +217,8 @@ namespace dravalix.presentation.view
                     this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13660);
                     break;
 
-                case CMD.SEND_CONFIG:
+                case CMD.SEND_CONFIG_EX:
+                case CMD.SEND_MEALCONFIG:
                 case CMD.SEND_SIREN:
                 case CMD.SEND_ALL_NOTICE:
                     Text = MultiLanguage.GetText((MultiLanUnique)3005);
@@ -358,7 +359,8 @@ namespace dravalix.presentation.view
                     m_ProcessCount = 4;
                     SendTimezoneData();
                     break;
-                case CMD.SEND_CONFIG:
+                case CMD.SEND_CONFIG_EX:
+                case CMD.SEND_MEALCONFIG:
                     SendOptionData();
                     break;
                 case CMD.TERMINAL_LOCK_CONTROL:

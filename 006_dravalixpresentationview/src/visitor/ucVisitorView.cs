@@ -209,7 +209,7 @@ namespace dravalix.presentation.view.visitor
         private void btnSearchAuthMethod_Click(object sender, EventArgs e)
         {
             SearchAuthTypeFm fm = new SearchAuthTypeFm {
-                JobType = JOB.MODIFY
+                JobType = JOB.JOB_VISITOR
             };
             fm.ShowDialog();
         }
