@@ -1,11 +1,13 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace dravalix.presentation.splash
 {
     /// <summary>
-    /// Holds the one start splash while the program loads. It runs on the caller's thread and lets
-    /// the splash repaint on each status change. Status may be set while no splash is shown.
+    /// Holds the one start splash while the program loads. The splash runs its own message loop on a
+    /// thread of its own, so it repaints while the loader works or waits, and the loader's thread gets
+    /// no form (nor the synchronization context a form installs). Status may be set while no splash is shown.
     /// </summary>
     public static class Splasher
     {
@@ -17,7 +19,20 @@ namespace dravalix.presentation.splash
             if (m_splash != null)
                 return;
 
-            m_splash = (ISplash)Activator.CreateInstance(splashFormType);
+            Form splash = null;
+            ManualResetEvent loaded = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                splash = (Form)Activator.CreateInstance(splashFormType);
+                splash.Load += delegate { loaded.Set(); };
+                Application.Run(splash);
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            loaded.WaitOne();
+
+            m_splash = (ISplash)splash;
             Show();
         }
 
@@ -26,15 +41,17 @@ namespace dravalix.presentation.splash
             if (m_splash == null)
                 return;
 
-            m_splash.Show();
-            m_splash.SetStatusInfo(m_status);
-            Application.DoEvents();
+            Invoke(() =>
+            {
+                m_splash.Show();
+                m_splash.SetStatusInfo(m_status);
+            });
         }
 
         public static void Hide()
         {
             if (m_splash != null)
-                m_splash.Hide();
+                Invoke(m_splash.Hide);
         }
 
         public static void Close()
@@ -42,7 +59,7 @@ namespace dravalix.presentation.splash
             if (m_splash == null)
                 return;
 
-            m_splash.SplashClose();
+            Invoke(m_splash.SplashClose);
             m_splash = null;
         }
 
@@ -53,11 +70,14 @@ namespace dravalix.presentation.splash
             {
                 m_status = value;
                 if (m_splash != null)
-                {
-                    m_splash.SetStatusInfo(value);
-                    Application.DoEvents();
-                }
+                    Invoke(() => m_splash.SetStatusInfo(value));
             }
+        }
+
+        // Runs call on the splash's own thread.
+        private static void Invoke(MethodInvoker call)
+        {
+            ((Control)m_splash).Invoke(call);
         }
     }
 }
