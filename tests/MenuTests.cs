@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.datamodel;
 using dravalix.presentation.view.menu;
+using dravalix.presentation.view.menu.tool;
 using dravalix.socket;
 using dravalix.socket.client;
 using Xunit;
@@ -17,9 +18,10 @@ namespace Dravalix.Tests
 {
     /// <summary>
     /// The menu screens against the database that scripts/test.sh starts (UDB stand-in and MariaDB
-    /// with db/schema.sql): the CSV user import, the authentication log export and the
-    /// organisation codes, each through the screen's own handlers. File dialogs and message boxes
-    /// are answered as a user would.
+    /// with db/schema.sql): the CSV user import, the authentication log export, the
+    /// organisation codes and the terminals' notice (sent through the main server's stand-in),
+    /// each through the screen's own handlers. File dialogs and message boxes are answered as a
+    /// user would.
     /// </summary>
     public class MenuTests : IDisposable
     {
@@ -234,6 +236,45 @@ namespace Dravalix.Tests
             {
                 Click(form, "btnCreate_Click");
                 Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MLU_OverLime) }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
+        public void ANoticeIsSentWithTheDefaultPeriodAndAStartAfterTheEndIsRefused()
+        {
+            Terminals terminals = SystemConfig.TerminalInfo;
+            SystemConfig.TerminalInfo = new Terminals();
+            SystemConfig.TerminalInfo.Add(new Terminal { ID = 9301, Name = "Gate A" });
+            SystemConfig.TerminalInfo.Add(new Terminal { ID = 9302, Name = "Gate B" });
+            try
+            {
+                SetNoticeFm form = new SetNoticeFm();
+                form.Show();
+                Field<TextBox>(form, "txtNotice").Text = "Closed on Friday";
+                ListView lsvTerminal = Field<ListView>(form, "lsvTerminal");
+                foreach (ListViewItem item in lsvTerminal.Items)
+                    item.Checked = true;
+                using (Dialogs dialogs = new Dialogs(null))
+                {
+                    // Sent with the period as the form opens; the stand-in answers "not connected".
+                    Click(form, "btnApply_Click");
+                    for (int i = 0; i < 100 && lsvTerminal.Items[1].SubItems[3].Text != MultiLanguage.GetText(MultiLanUnique.MLU_HOST_FAIL); i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Empty(dialogs.Messages);
+                    Assert.All(lsvTerminal.Items.Cast<ListViewItem>(), item => Assert.Equal(MultiLanguage.GetText(MultiLanUnique.MLU_HOST_FAIL), item.SubItems[3].Text));
+
+                    Field<DateTimePicker>(form, "dtPeriodStart").Value = DateTime.Today.AddDays(1);
+                    Click(form, "btnApply_Click");
+                    Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MLU_INVALID_TIME_PERIOD) }, dialogs.Messages);
+                }
+                form.Close();
+            }
+            finally
+            {
+                SystemConfig.TerminalInfo = terminals;
             }
         }
 

@@ -35,7 +35,9 @@ namespace dravalix.presentation
         /// <summary>
         /// Routes a menu pick to its view or dialog. Every view case calls SelectPanel first, so
         /// the target view is on screen before any of its buttons is clicked. The Setting cases
-        /// open dialogs over the current view and never switch panels.
+        /// open dialogs over the current view and never switch panels. A dialog shown with this
+        /// form as owner is disposed as it closes: under Mono the finalizer would dispose it with
+        /// its owner still set.
         /// </summary>
         private void MainControl_onChangedMainControl(MainClassType type, SubClassType subMenu)
         {
@@ -252,11 +254,13 @@ namespace dravalix.presentation
                     {
                         ChangeMasterPwdFm changePwdFm = new ChangeMasterPwdFm();
                         changePwdFm.ShowDialog(this);
+                        changePwdFm.Dispose();
                     }
                     else if (subMenu == SubClassType.ServerControl)
                     {
                         DravalixServiceControlFm serviceFm = new DravalixServiceControlFm();
                         serviceFm.ShowDialog(this);
+                        serviceFm.Dispose();
                     }
                     else if (subMenu == SubClassType.SearchLogData)
                     {
@@ -265,66 +269,78 @@ namespace dravalix.presentation
                         // chosen before ShowDialog, so it opens on the right tab.
                         searchFm.SelectTabIndex(0);
                         searchFm.ShowDialog(this);
+                        searchFm.Dispose();
                     }
                     else if (subMenu == SubClassType.SearchLogData1)
                     {
                         SearchLogDataFm searchFm2 = new SearchLogDataFm();
                         searchFm2.SelectTabIndex(1);
                         searchFm2.ShowDialog(this);
+                        searchFm2.Dispose();
                     }
                     else if (subMenu == SubClassType.SearchLogData2)
                     {
                         SearchLogDataFm searchFm3 = new SearchLogDataFm();
                         searchFm3.SelectTabIndex(2);
                         searchFm3.ShowDialog(this);
+                        searchFm3.Dispose();
                     }
                     else if (subMenu == SubClassType.ExportAthenLog)
                     {
                         ExportAthenLogFm exportFm = new ExportAthenLogFm();
                         exportFm.ShowDialog(this);
+                        exportFm.Dispose();
                     }
                     else if (subMenu == SubClassType.ImportAthenLog)
                     {
                         ImportAthenLogFm importFm = new ImportAthenLogFm();
                         importFm.ShowDialog(this);
+                        importFm.Dispose();
                     }
                     else if (subMenu == SubClassType.SearchUserData)
                     {
                         SearchUserDataFm userFm = new SearchUserDataFm();
                         userFm.onUpdate += new SearchUserDataFm.UpdateDelegate(dlg_onUpdate);
                         userFm.ShowDialog(this);
+                        userFm.Dispose();
                     }
                     else if (subMenu == SubClassType.CompanyInfo)
                     {
                         InfoCompanyFm infoCmpFm = new InfoCompanyFm();
                         infoCmpFm.onUpdate += new InfoCompanyFm.UpdateDelegate(infoCmpFm_onUpdate);
                         infoCmpFm.ShowDialog(this);
+                        infoCmpFm.Dispose();
                     }
                     else if (subMenu == SubClassType.HolidayInfo)
                     {
                         RegHolidayFm holidayFm = new RegHolidayFm();
                         holidayFm.ShowDialog(this);
+                        holidayFm.Dispose();
                     }
                     else if (subMenu == SubClassType.AntiPassbackInfo)
                     {
                         RegAntipassbackFm antipassFm = new RegAntipassbackFm();
                         antipassFm.ShowDialog(this);
+                        antipassFm.Dispose();
                     }
                     else if (subMenu == SubClassType.ImportUser)
                     {
                         ImportUserFm importUserFm = new ImportUserFm();
                         importUserFm.onUpdate += new ImportUserFm.UpdateDelegate(dlg_onUpdate);
                         importUserFm.ShowDialog(this);
+                        importUserFm.Dispose();
                     }
                     else if (subMenu == SubClassType.ImportLog)
                     {
                         ImportLogFm importFm2 = new ImportLogFm();
                         importFm2.ShowDialog(this);
+                        importFm2.Dispose();
                     }
                     else if (subMenu == SubClassType.InOutBoard)
                     {
                         InOutBoardFm boardFm = new InOutBoardFm();
                         boardFm.ShowDialog(this);
+                        boardFm.Dispose();
                     }
                     else if (subMenu == SubClassType.SendCodeConfig)
                     {
@@ -335,6 +351,7 @@ namespace dravalix.presentation
                         sendToTerminalSet.m_SendType = SocketManager.CMD.SEND_TERMINAL_CONFIG_CHANGE;
                         sendToTerminalSet.m_ProcessCount = 0;
                         sendToTerminalSet.ShowDialog(this);
+                        sendToTerminalSet.Dispose();
                     }
                     else if (subMenu == SubClassType.SendWorkMode)
                     {
@@ -344,6 +361,7 @@ namespace dravalix.presentation
                         sendToTerminalMode.m_SendType = SocketManager.CMD.SEND_ACCESSINFO;
                         sendToTerminalMode.m_procType = 1;
                         sendToTerminalMode.ShowDialog(this);
+                        sendToTerminalMode.Dispose();
                     }
                     else if (subMenu == SubClassType.SendSchedule)
                     {
@@ -351,6 +369,7 @@ namespace dravalix.presentation
                         sendToTerminalSch.m_SendType = SocketManager.CMD.SEND_ACCESSINFO;
                         sendToTerminalSch.m_procType = 0;
                         sendToTerminalSch.ShowDialog(this);
+                        sendToTerminalSch.Dispose();
                     }
                     else if (subMenu == SubClassType.SendUserAdd)
                     {
@@ -358,6 +377,7 @@ namespace dravalix.presentation
                         sendToTerminalUser.m_SendType = SocketManager.CMD.SEND_USER3;
                         sendToTerminalUser.m_procType = 0;
                         sendToTerminalUser.ShowDialog(this);
+                        sendToTerminalUser.Dispose();
                     }
                     else if (subMenu == SubClassType.SendUserUpdate)
                     {
@@ -365,6 +385,7 @@ namespace dravalix.presentation
                         sendToTerminalUser2.m_SendType = SocketManager.CMD.SEND_USER3;
                         sendToTerminalUser2.m_procType = 1;
                         sendToTerminalUser2.ShowDialog(this);
+                        sendToTerminalUser2.Dispose();
                     }
                     else if (subMenu == SubClassType.SendUserDelete)
                     {
@@ -372,12 +393,14 @@ namespace dravalix.presentation
                         sendTerminalUserDel.m_SendType = SocketManager.CMD.SEND_USER3;
                         sendTerminalUserDel.m_procType = 2;
                         sendTerminalUserDel.ShowDialog(this);
+                        sendTerminalUserDel.Dispose();
                     }
                     else if (subMenu == SubClassType.ResetEmergency)
                     {
                         SyncTerminalFm emergencyFm = new SyncTerminalFm();
                         emergencyFm.m_SendType = SocketManager.CMD.SET_EMERGENCY;
                         emergencyFm.ShowDialog(this);
+                        emergencyFm.Dispose();
                     }
                     else if (subMenu == SubClassType.SetLockdown || subMenu == SubClassType.ReleaseLockdown)
                     {
@@ -385,6 +408,7 @@ namespace dravalix.presentation
                         lockdownFm.m_SendType = SocketManager.CMD.TERMINAL_LOCK_CONTROL;
                         lockdownFm.m_procType = (subMenu == SubClassType.SetLockdown) ? 1 : 0;
                         lockdownFm.ShowDialog(this);
+                        lockdownFm.Dispose();
                     }
                     else if (subMenu == SubClassType.DoorOpen || subMenu == SubClassType.DoorUnlock || subMenu == SubClassType.DoorLock)
                     {
@@ -393,62 +417,74 @@ namespace dravalix.presentation
                         doorFm.m_SendType = SocketManager.CMD.SEND_OPENDOOR;
                         doorFm.m_procType = subMenu - SubClassType.DoorOpen;
                         doorFm.ShowDialog(this);
+                        doorFm.Dispose();
                     }
                     else if (subMenu == SubClassType.SendToNotice)
                     {
                         SetNoticeFm noticeFm = new SetNoticeFm();
                         noticeFm.ShowDialog(this);
+                        noticeFm.Dispose();
                     }
                     else if (subMenu == SubClassType.AccessGroupSchedule)
                     {
                         AccessGroupShiftFm accessShiftFm = new AccessGroupShiftFm();
                         accessShiftFm.ShowDialog(this);
+                        accessShiftFm.Dispose();
                     }
                     else if (subMenu == SubClassType.CardLayout)
                     {
                         SetCardLayoutFm frm = new SetCardLayoutFm();
                         frm.ShowDialog(this);
+                        frm.Dispose();
                     }
                     else if (subMenu == SubClassType.RegAuthority)
                     {
                         RegAuthorityFm RegAuthForm = new RegAuthorityFm();
                         RegAuthForm.ShowDialog(this);
+                        RegAuthForm.Dispose();
                     }
                     else if (subMenu == SubClassType.CardIssue)
                     {
                         CreateFPCardFm cardFm = new CreateFPCardFm();
                         cardFm.ShowDialog(this);
+                        cardFm.Dispose();
                     }
                     else if (subMenu == SubClassType.WiegandFormat)
                     {
                         WiegandFormatFm formatFm = new WiegandFormatFm();
                         formatFm.ShowDialog(this);
+                        formatFm.Dispose();
                     }
                     else if (subMenu == SubClassType.DVRSetting)
                     {
                         SetDVRConfigFm dvrFm = new SetDVRConfigFm();
                         dvrFm.ShowDialog(this);
+                        dvrFm.Dispose();
                     }
                     else if (subMenu == SubClassType.UserBatch)
                     {
                         SetUserBatchFm batchFm = new SetUserBatchFm();
                         batchFm.onUpdate += new SetUserBatchFm.UpdateDelegate(dlg_onUpdate);
                         batchFm.ShowDialog(this);
+                        batchFm.Dispose();
                     }
                     else if (subMenu == SubClassType.MobileKey)
                     {
                         SetMobileKeyLoginFm mobileFm = new SetMobileKeyLoginFm();
                         mobileFm.ShowDialog(this);
+                        mobileFm.Dispose();
                     }
                     else if (subMenu == SubClassType.SearchTerminalData)
                     {
                         SearchTerminalDataFm searchTerminalFm = new SearchTerminalDataFm();
                         searchTerminalFm.ShowDialog(this);
+                        searchTerminalFm.Dispose();
                     }
                     else if (subMenu == SubClassType.Info)
                     {
                         AboutFm aboutFm = new AboutFm();
                         aboutFm.ShowDialog(this);
+                        aboutFm.Dispose();
                     }
                     else if (subMenu == SubClassType.Help)
                     {
@@ -460,12 +496,22 @@ namespace dravalix.presentation
                             proc.StartInfo.FileName = string.Format(@"{0}\Help\DRAVALIX 4.5_Manual_KOR.pdf", Global.StartupPath);
                         else
                             proc.StartInfo.FileName = string.Format(@"{0}\Help\DRAVALIX 4.5_Manual_ENG.pdf", Global.StartupPath);
-                        proc.Start();
+                        // Under Mono an exception out of a click leaves the mouse captured by the
+                        // clicked menu entry, so a failed start is logged here.
+                        try
+                        {
+                            proc.Start();
+                        }
+                        catch (Exception ex)
+                        {
+                            log.Error(Common.ExtractExceptionMsg(ex));
+                        }
                     }
                     else if (subMenu == SubClassType.SetEnvirenment)
                     {
                         SetEnvirenmentFm setFm = new SetEnvirenmentFm();
                         setFm.ShowDialog(this);
+                        setFm.Dispose();
                     }
                     break;
                 case MainClassType.Envirenment:
@@ -478,6 +524,7 @@ namespace dravalix.presentation
                         envFm.onChangeEnvirenments += new SetEnvirenmentFm.ChangeEnvirenmentsHandler(setFm_onChangeEnvirenments);
                         envFm.ShowDialog(this);
                         envFm.onChangeEnvirenments -= new SetEnvirenmentFm.ChangeEnvirenmentsHandler(setFm_onChangeEnvirenments);
+                        envFm.Dispose();
                     }
                     catch (Exception ex)
                     {

@@ -155,6 +155,7 @@ namespace dravalix.presentation
                         Environment.Exit(Environment.ExitCode);
                     }
                 }
+                svrAddr.Dispose();
             }
             #endregion
 

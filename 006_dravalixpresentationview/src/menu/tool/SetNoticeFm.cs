@@ -178,7 +178,7 @@ namespace dravalix.presentation.view.menu.tool
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MLU_SELECT_TERMINAL));
                 return;
             }
-            if (this.dtPeriodStart.Value > this.dtPeriodEnd.Value)
+            if (this.dtPeriodStart.Value.Date > this.dtPeriodEnd.Value.Date)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MLU_INVALID_TIME_PERIOD));
                 dtPeriodEnd.Focus();
