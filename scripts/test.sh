@@ -10,6 +10,8 @@ scripts/services.sh start
 trap '"$top/scripts/services.sh" stop' EXIT
 out=tests/bin/Debug/net48
 res=$top/tests/bin/results
+# The tests' own scratch folders (Path.GetTempPath()): a folder left by an earlier run could hide a fault.
+rm -rf "${TMPDIR:-/tmp}"/dravalix-*-tests
 rm -rf "$res"; mkdir -p "$res"
 # One run a test class: a Mono crash while a run shuts down (seen in libgdiplus finalizers) then costs
 # only that class's run, which is tried once more.

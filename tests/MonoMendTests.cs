@@ -1,13 +1,16 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using dravalix.common;
 using dravalix.common.converter;
 using dravalix.controls;
 using dravalix.datamodel;
+using dravalix.loader;
 using dravalix.presentation;
 using dravalix.presentation.view;
 using dravalix.presentation.view.menu;
@@ -19,19 +22,21 @@ namespace Dravalix.Tests
 {
     /// <summary>
     /// The program's window (MainFm) as a user has it after logging on, against the stand-ins that
-    /// scripts/test.sh starts: what it does under Mono after a failed help and after a closed
-    /// dialog. Clicks go to the program as the X server hands them over.
+    /// scripts/test.sh starts: what it does under Mono after a failed help, after a click that
+    /// throws and after a closed dialog. Clicks go to the program as the X server hands them over.
     /// </summary>
     public class MonoMendTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly string logon = DateTime.Now.ToString("yyyyMMddHHmmss");
         private readonly MainFm main;
+        private readonly System.Threading.ThreadExceptionEventHandler onThreadException;
 
         public MonoMendTests()
         {
             string startup = Path.Combine(Path.GetTempPath(), "dravalix-mono-tests");
             Directory.CreateDirectory(Path.Combine(startup, "log"));
+            Directory.CreateDirectory(Path.Combine(startup, "config"));
             Global.StartupPath = startup;
             Global.LocalIpAddress = "127.0.0.1";
             Global.Version = "1.0";
@@ -55,8 +60,12 @@ namespace Dravalix.Tests
             SystemConfig.PwdConfig = db.GetPasswordConfig();
             // The first start's master password "1" would ask for a new one first.
             SystemConfig.ServerConfig.MasterPwd = "master";
-            // As the loader does: an exception in a message handler is printed and the forms stay.
-            Application.ThreadException += OnThreadException;
+            // The loader's own handler (its constructor starts the program): an exception in a message
+            // handler is logged and the forms stay.
+            object context = FormatterServices.GetUninitializedObject(typeof(DravalixContext));
+            typeof(DravalixContext).GetField("log", Private).SetValue(context, new LogManager(LogType.Manager, startup));
+            onThreadException = (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler), context, "Application_ThreadException");
+            Application.ThreadException += onThreadException;
 
             // The administrator logs on in the window's logon view.
             main = new MainFm();
@@ -68,11 +77,6 @@ namespace Dravalix.Tests
             Pump(1000);
         }
 
-        private static void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
-        {
-            Console.WriteLine(e.Exception);
-        }
-
         public void Dispose()
         {
             // Closed as the exit menu closes it, after its question.
@@ -81,7 +85,7 @@ namespace Dravalix.Tests
             main.Dispose();
             MainControl.onChangedMainControl -= (MainControl.ChangeMainClassHandler)Delegate.CreateDelegate(typeof(MainControl.ChangeMainClassHandler), main, "MainControl_onChangedMainControl");
             MainControl.onShowSlideMenu -= (MainControl.ShowSlideHandler)Delegate.CreateDelegate(typeof(MainControl.ShowSlideHandler), main, "MainControl_onShowSlideMenu");
-            Application.ThreadException -= OnThreadException;
+            Application.ThreadException -= onThreadException;
             SocketManager.UDBClient.dbRecordDelete("tLogonHistory", string.Format("where L_UID = 1 and C_IP = '127.0.0.1' and C_DateTime >= '{0}'", logon));
             SocketManager.UDBClient.dbRecordDelete("tClientLog", string.Format("where L_LogonID = 1 and C_IPAddr = '127.0.0.1' and C_EventTime >= '{0}'", logon));
             SocketManager.Client.Close();
@@ -158,6 +162,20 @@ namespace Dravalix.Tests
             // next opens the home view.
             Click(help.Controls["lblText"]);
             Click(Field<Control>(monitor, "btnHome"));
+            Assert.True(Field<Control>(main, "m_main").Visible);
+        }
+
+        [Fact]
+        public void AfterAClickThrowsTheNextClickReachesItsControl()
+        {
+            // A control whose click throws, as the terminal options' "other terminals" button does
+            // for an offline terminal; the home button clicked next opens the home view.
+            Label thrower = new Label { Text = "throws", Location = new Point(0, 0) };
+            thrower.Click += (s, e) => { throw new FormatException(); };
+            main.Controls.Add(thrower);
+            thrower.BringToFront();
+            Click(thrower);
+            Click(Field<Control>(Field<Control>(main, "m_monitor"), "btnHome"));
             Assert.True(Field<Control>(main, "m_main").Visible);
         }
 

@@ -39,9 +39,18 @@ namespace dravalix.loader {
 
         private void Application_ThreadException(object sender, ThreadExceptionEventArgs e) {
             log.Error(Common.ExtractExceptionMsg(e.Exception));
+            // Mono keeps the mouse captured by a control whose click threw: let it go, as Windows does.
+            foreach (Form form in Application.OpenForms)
+                ReleaseCapture(form);
 
             XmlManager.XMLSerialize(string.Format("{0}\\config\\RManager.xml", Global.StartupPath),
                     SystemConfig.RemoteConfig, typeof(RManager));
+        }
+        private static void ReleaseCapture(Control control) {
+            if (control.Capture)
+                control.Capture = false;
+            foreach (Control child in control.Controls)
+                ReleaseCapture(child);
         }
         private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e) {
             Exception ex = e.ExceptionObject as Exception;
