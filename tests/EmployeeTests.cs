@@ -12,6 +12,7 @@ using dravalix.datamodel;
 using dravalix.presentation.view;
 using dravalix.presentation.view.employee;
 using dravalix.presentation.view.employee.mobileKey;
+using dravalix.presentation.view.menu;
 using dravalix.socket;
 using dravalix.socket.client;
 using UNIONCOMM.SDK.UCBioBSP;
@@ -478,6 +479,33 @@ namespace Dravalix.Tests
             List<string> messages = Answering(() => Click(manager, "btnLoad_Click"));
             manager.Close();
             Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT) }, messages);
+        }
+
+        [Fact]
+        public void ATypedIdIsAlsoTheUnique()
+        {
+            // uniquetype 1 (the default): the unique follows the ID.
+            InfoEmployeeFm add = NewEmployee("Employee Ten");
+            int id = ID(add) + 100;
+            madeIds.Add(id);
+            Field<TextBox>(add, "txtID").Text = id.ToString();
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, Save(add));
+            add.Close();
+            Assert.Equal(1, Count("tUser", string.Format("where L_ID = {0} and C_Unique = '{0}'", id)));
+        }
+
+        [Fact]
+        public void TheBatchValueListTakesTheOnlyBranch()
+        {
+            // Only the default branch; all three rights, so the targets sit where the screen reads them.
+            SystemConfig.LogonInfo.auth.AccessMgr = SystemConfig.LogonInfo.auth.TNAMgr = SystemConfig.LogonInfo.auth.MealMgr = true;
+            SetUserBatchFm batch = new SetUserBatchFm();
+            batch.Show();
+            ComboBox function = Field<ComboBox>(batch, "cbbFunction");
+            function.SelectedIndex = function.Items.IndexOf(MultiLanguage.GetText(MultiLanUnique.LAN_OFFICE));
+            ComboBox values = Field<ComboBox>(batch, "cbbSetValue");
+            Assert.Equal(0, values.SelectedIndex);
+            batch.Close();
         }
 
         [Fact]

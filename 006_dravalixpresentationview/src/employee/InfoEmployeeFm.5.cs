@@ -29,6 +29,11 @@ namespace dravalix.presentation.view.employee
             string UdatePW = DateTime.Now.ToString("yyyyMMddHHmmss");
             Common.GetLength(UdatePW);
             
+            // With uniquetype 1 the unique mirrors the ID, a typed one too.
+            if (SystemConfig.ServerConfig.Gerneral.uniquetype == 1)
+            {
+                txtUnique.Text = txtID.Text;
+            }
             if (!this.CheckNecessaryField())
                 return false;
             if (!this.CheckValidInput(JOB.ADD))

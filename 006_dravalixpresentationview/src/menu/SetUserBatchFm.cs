@@ -638,8 +638,7 @@ namespace dravalix.presentation.view.menu
         private void cbbFunction_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The value list is rebuilt for whichever function position is now selected. The
-            // shared SelectedIndex = 0 at the end needs at least one entry, and the branch and
-            // department cases need at least two for their SelectedIndex = 1.
+            // shared SelectedIndex = 0 at the end needs at least one entry.
             cbbSetValue.Items.Clear();
 
             if (this.cbbFunction.SelectedIndex == 1)
@@ -678,7 +677,6 @@ namespace dravalix.presentation.view.menu
                 {
                     cbbSetValue.Items.Add(Common.GetCodeNameString(code));
                 }
-                cbbSetValue.SelectedIndex = 1;
             }
             else if (this.cbbFunction.SelectedIndex == 4)
             {
@@ -686,7 +684,6 @@ namespace dravalix.presentation.view.menu
                 {
                     cbbSetValue.Items.Add(Common.GetCodeNameString(code));
                 }
-                cbbSetValue.SelectedIndex = 1;
             }
             else if (this.cbbFunction.SelectedIndex == 5)
             {
@@ -704,7 +701,6 @@ namespace dravalix.presentation.view.menu
                 }
             }
 
-            // Applied in every case, so it replaces the index 1 chosen for branch and department.
             cbbSetValue.SelectedIndex = 0;
         }
 
