@@ -56,8 +56,9 @@ namespace Dravalix.Tests
         /// </summary>
         public void Dispose()
         {
-            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID in (9101, 9102)");
-            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID in (9101, 9102, 9201)");
+            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID in (9101, 9102, 9103)");
+            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID in (9101, 9102, 9103, 9201)");
+            SocketManager.UDBClient.dbRecordDelete("iUserCard", "where C_CardNum = 'C9103'");
             SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code in ('T91', 'T92')");
             SocketManager.UDBClient.dbRecordDelete("cStaff", "where c_code = 'T93'");
             SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
@@ -169,6 +170,29 @@ namespace Dravalix.Tests
             Click(form, "btnSave_Click");
             Assert.Equal(MultiLanguage.GetText(MultiLanUnique.IDS_0030_0282), lsvUser.Items[0].SubItems[5].Text);
             Assert.Equal("Kim Minsu", ReadText("tUser", "C_Name", "where L_ID = 9101"));
+        }
+
+        [Fact]
+        public void AnImportedRowWithAnotherUsersCardIsReportedAndNotSaved()
+        {
+            SystemConfig.UserInfo.Remove(9103);
+            // Card C9103 is held by user 9104.
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("iUserCard", 2,
+                "C_CardNum", UDBClient.DefColType.COL_VCHAR, "C9103", 5,
+                "L_UID", UDBClient.DefColType.COL_LONG, 9104, 4));
+            // The columns: user ID, name and card (TNU 1, 2 and 19).
+            File.WriteAllText(Path.Combine(startup, "config", "UserCSVFormat.dat"), "1,2,19");
+            string csv = Path.Combine(startup, "users.csv");
+            File.WriteAllLines(csv, new[] { "9103,Park Sora,C9103" });
+
+            ImportUserFm form = new ImportUserFm();
+            using (new Dialogs(csv))
+                Click(form, "btnGetFile_Click");
+            Click(form, "btnSave_Click");
+
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.IDS_0005_0187), Field<ListView>(form, "lsvUser").Items[0].SubItems[4].Text);
+            Assert.Null(ReadText("tUser", "C_Name", "where L_ID = 9103"));
+            Assert.Null(ReadText("tEmploye", "C_Office", "where L_UID = 9103"));
         }
 
         private static void AddLog(string date, int uid, string name, int result)

@@ -245,6 +245,36 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AReturningVisitorPickedFromAFinishedVisitKeepsItsMemo()
+        {
+            InfoVisitorFm first = NewVisit("Visitor Seven");
+            int firstId = int.Parse(Field<TextBox>(first, "txtID").Text);
+            string name = Field<TextBoxEx>(first, "txtName").Text;
+            Field<TextBox>(first, "txtVisitorInfo").Text = "Escort to gate 3";
+            Answering(() => Click(first, "btnProcess_Click"));
+            first.Close();
+            InfoVisitorFm edit = new InfoVisitorFm(JOB.MODIFY) { UserID = firstId };
+            edit.Show();
+            Answering(() => Click(edit, "btnFinish_Click"));
+
+            // The same person again, picked from the finished visit; the pick clears the card.
+            InfoVisitorFm again = NewVisit("");
+            int id = int.Parse(Field<TextBox>(again, "txtID").Text);
+            Answering(() => Click(again, "btnVisitorSearch_Click"), dialog =>
+            {
+                Field<ListView>(dialog, "lsvVisited").Items.Cast<ListViewItem>().First(item => item.Text == name).Selected = true;
+                Click(dialog, "btnOk_Click");
+            });
+            Field<CheckBoxEx>(again, "chkCard").Checked = true;
+            Field<TextBoxEx>(again, "txtCardNumber").Text = "VC" + id;
+            Click(again, "btnCardAdd_Click");
+            Answering(() => Click(again, "btnProcess_Click"));
+            again.Close();
+
+            Assert.Equal("Escort to gate 3", new DBFunction().GetVisitor(id).Info);
+        }
+
+        [Fact]
         public void ARequiredFieldLeftEmptyGetsTheProgramsMessage()
         {
             InfoVisitorFm add = NewVisit("");

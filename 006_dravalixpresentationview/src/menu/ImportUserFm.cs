@@ -722,9 +722,9 @@ namespace dravalix.presentation.view.menu
                 // running.
                 bool flagError = true; // 인력데이터 저장(기본정보) 및 기타 사항 저장을 위한 트리거
 
-                // Every write from here to the end of the row runs in transaction mode. Only the
-                // success branch calls dbExecuteTransact before leaving the mode; the failure
-                // branch leaves the mode without calling it.
+                // Every write from here to the end of the row runs in transaction mode. The
+                // success branch commits with dbExecuteTransact(0); the failure branch discards
+                // with dbExecuteTransact(1).
                 dravalix.socket.SocketManager.UDBClient.dbSetTransactMode(0); // 트랜잭션 걸기(타 서버 및 모터링에 등록정보가 보내져 문제점 발생)
 
                 if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("tUser", 19,
@@ -984,7 +984,7 @@ namespace dravalix.presentation.view.menu
                 }
                 else
                 {
-                    dravalix.socket.SocketManager.UDBClient.dbSetTransactMode(1); // 트랜잭션 끊기
+                    dravalix.socket.SocketManager.UDBClient.dbExecuteTransact(1);
                     dravalix.socket.SocketManager.UDBClient.dbSetTransactMode(1); // 트랜잭션 끊기
                 }
                 this.lsvUser.Items[i].EnsureVisible();    // 저장되는 항목 보이게 하기.

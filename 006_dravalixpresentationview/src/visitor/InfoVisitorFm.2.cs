@@ -406,7 +406,7 @@ namespace dravalix.presentation.view.visitor
             txtEtc.Text = d_remark = infoGetVisted.d_remark;
             d_regdate = infoGetVisted.d_regdate;
             txtTel.Text = d_phone = infoGetVisted.d_phone;
-            d_info = infoGetVisted.d_info;
+            txtVisitorInfo.Text = d_info = infoGetVisted.d_info;
             txtEmail.Text = d_email = infoGetVisted.d_email;
             txtVisitorOffice.Text = d_company = infoGetVisted.d_company;
             txtAddress.Text = d_address = infoGetVisted.d_address;
