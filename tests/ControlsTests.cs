@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using dravalix.controls;
 using Xunit;
@@ -62,6 +64,35 @@ namespace Dravalix.Tests
                 list.Pick(row, 2).SelectedIndex = 1;
                 list.Commit();
                 Assert.Equal("02 : Night", row.SubItems[2].Text);
+            }
+        }
+
+        [Fact]
+        public void ListViewExLeavesItsMessageImageToItsOwnThread()
+        {
+            using (var form = new Form())
+            {
+                var list = new ListViewEx { Message = "No data", Dock = DockStyle.Fill };
+                form.Controls.Add(list);
+                form.Show();
+                Application.RaiseIdle(EventArgs.Empty);
+                Image image = list.BackgroundImage;
+                list.Items.Add("1");
+
+                // As WaitDialog does: a message loop on a thread of its own, where Mono raises Idle too.
+                var other = new Thread(() =>
+                {
+                    var dialog = new Form();
+                    var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                    timer.Tick += (s, e) => dialog.Close();
+                    dialog.Load += (s, e) => timer.Start();
+                    Application.Run(dialog);
+                });
+                other.Start();
+                other.Join();
+
+                Assert.Same(image, list.BackgroundImage);
+                Assert.True(image.Width > 0);
             }
         }
 

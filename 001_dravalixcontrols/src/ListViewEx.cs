@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace dravalix.controls
@@ -60,6 +61,7 @@ namespace dravalix.controls
         private bool m_sortAscending = true;
         private PageSettings m_pageSettings;
         private int m_printRow;
+        private readonly Thread m_thread = Thread.CurrentThread;
 
         public ListViewEx()
         {
@@ -552,10 +554,15 @@ namespace dravalix.controls
         /// <summary>
         /// Items are added straight to Items, which raises no event, so the message is shown or
         /// removed once the program is idle. It is drawn into the list's background image, which
-        /// the list paints under its rows.
+        /// the list paints under its rows. Mono raises Idle on every thread's message loop (the wait
+        /// dialog runs one of its own), so the work is done only on the thread that made the list.
         /// </summary>
         private void Application_Idle(object sender, EventArgs e)
         {
+            if (Thread.CurrentThread != m_thread)
+            {
+                return;
+            }
             Size size = ClientSize;
             bool show = Items.Count == 0 && !string.IsNullOrEmpty(Message) && IsHandleCreated && size.Width > 0 && size.Height > 0;
             if (!show)
