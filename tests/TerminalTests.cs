@@ -10,6 +10,7 @@ using dravalix.common;
 using dravalix.common.converter;
 using dravalix.controls;
 using dravalix.datamodel;
+using dravalix.presentation.view;
 using dravalix.presentation.view.terminal;
 using dravalix.socket;
 using dravalix.socket.client;
@@ -196,8 +197,14 @@ namespace Dravalix.Tests
             Assert.Equal("Garage", t.WiegandName[3]);
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), t.RegDate.Substring(0, 8));
             Assert.Equal("Gate A", SystemConfig.TerminalInfo.GetTerminal(tid).Name);
+        }
 
-            // The same ID a second time is refused by the database and nothing changes.
+        [Fact]
+        public void AnIdInUseIsRefusedWithOneMessageAndNoWrite()
+        {
+            int tid = Register("Gate G", "Lobby");
+
+            // The form stops at EXISTING_TID: no write is tried, so no second (write error) box.
             InfoTerminalFm_Basic again = new InfoTerminalFm_Basic(JOB.ADD);
             again.Show();
             TextBox txtID = Field<TextBox>(again, "txtID");
@@ -205,9 +212,23 @@ namespace Dravalix.Tests
             txtID.Text = tid.ToString();
             Field<TextBox>(again, "txtName").Text = "Gate B";
             List<string> messages = Answering(() => Call(again, "btnProcess_Click", again, EventArgs.Empty));
-            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.EXISTING_TID), messages[0]);
-            Assert.Equal("Gate A", new DBFunction().GetTerminal(tid).Name);
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.EXISTING_TID) }, messages);
+            Assert.Equal("Gate G", new DBFunction().GetTerminal(tid).Name);
             again.Close();
+        }
+
+        [Fact]
+        public void SendWithNoTerminalCheckedLeavesTheSendButtonUsable()
+        {
+            // As MainFm opens door open: no row checked, Send says 5915 and stays usable.
+            SyncTerminalFm form = new SyncTerminalFm { m_SendType = SocketManager.CMD.SEND_OPENDOOR };
+            form.Show();
+            foreach (ListViewItem row in Field<ListView>(form, "lsvTerminal").Items)
+                row.Checked = false;
+            List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
+            Assert.Equal(new[] { MultiLanguage.GetText((MultiLanUnique)5915) }, messages);
+            Assert.True(Field<PictureBoxEx>(form, "btnProcess").Enabled);
+            form.Close();
         }
 
         [Fact]

@@ -344,11 +344,10 @@ namespace dravalix.presentation.view
             m_ProcessingCount = 0;
             m_SkipCount = 0;
 
-            // btnProcess was already disabled above, so with nothing checked this return leaves
-            // the button disabled.
             if (lsvTerminal.CheckedItems.Count <= 0)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5915)); //Select a terminal to process.
+                btnProcess.Enabled = true;
                 return;
             }
             switch (m_SendType)

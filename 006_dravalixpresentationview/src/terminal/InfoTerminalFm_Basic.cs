@@ -694,6 +694,7 @@ namespace dravalix.presentation.view.terminal
             if (t != null)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.EXISTING_TID));
+                return false;
             }
 
             GetDataFromView();
