@@ -12,6 +12,9 @@ out=tests/bin/Debug/net48
 res=$top/tests/bin/results
 # The tests' own scratch folders (Path.GetTempPath()): a folder left by an earlier run could hide a fault.
 rm -rf "${TMPDIR:-/tmp}"/dravalix-*-tests
+# Mono's file dialog keeps its last folder in $HOME/.mono/mwf_config and hung where that folder was gone
+# (a checkout since removed): the tests get a home of their own.
+export HOME="${TMPDIR:-/tmp}/dravalix-home-tests"; mkdir -p "$HOME"
 rm -rf "$res"; mkdir -p "$res"
 # One run a test class: a Mono crash while a run shuts down (seen in libgdiplus finalizers) then costs
 # only that class's run, which is tried once more.
