@@ -17,7 +17,8 @@ rm -rf "${TMPDIR:-/tmp}"/dravalix-*-tests
 export HOME="${TMPDIR:-/tmp}/dravalix-home-tests"; mkdir -p "$HOME"
 rm -rf "$res"; mkdir -p "$res"
 # One run a test class: a Mono crash while a run shuts down (seen in libgdiplus finalizers) then costs
-# only that class's run, which is tried once more.
+# only that class's run, which is tried once more; a run that hangs (Mono's crash report, seen once) is
+# ended after 5 minutes.
 classes=$(python3 - <<'PY'
 import re, glob
 left = re.findall(r'<Compile Remove="([^"]+)"', open('tests/Dravalix.Tests.csproj').read())
@@ -31,7 +32,7 @@ PY
 set +e
 for c in $classes; do
   for try in 1 2; do
-    (cd "$out" && timeout 900 xvfb-run -a mono xunit.console.exe Dravalix.Tests.dll -noshadow -appdomains denied \
+    (cd "$out" && xvfb-run -a timeout -k 10 300 mono xunit.console.exe Dravalix.Tests.dll -noshadow -appdomains denied \
       -parallel none -class "Dravalix.Tests.$c" -xml "$res/$c.xml") > "$res/$c.log" 2>&1
     [ -s "$res/$c.xml" ] && break
     echo "$c: the run did not finish (try $try)"

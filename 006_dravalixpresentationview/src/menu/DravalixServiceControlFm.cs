@@ -116,8 +116,9 @@ namespace dravalix.presentation.view.menu
 
                         // Only a reply with Param3[1] equal to 0 (a full query) overwrites the
                         // checkboxes. Timer polls send 1, so edits not yet applied survive each
-                        // refresh.
-                        if (e.PacketHeader.Param3[1] == 0)
+                        // refresh. Like the status boxes below, they are set on the form's thread (the
+                        // reply comes on the socket's; under Mono that raced the form's own text layout).
+                        if (e.PacketHeader.Param3[1] == 0) SafeCallMethod.SafeInvoke<DravalixServiceControlFm>(this, delegate(DravalixServiceControlFm s)
                         {
                             // Flags travel as 'Y' or 'N', and any other char reads as unchecked.
                             chkDRAVALIX_AutoStart.Checked = scinfo.UServer_AutoStart == 'Y';
@@ -128,7 +129,7 @@ namespace dravalix.presentation.view.menu
                             chkUWork_Stop.Checked = scinfo.UWORKServer_SetStop == 'Y';
                             chkCmd_AutoStart.Checked = scinfo.CMDServer_AutoStart == 'Y';
                             chkCmd_Stop.Checked = scinfo.CMDServer_SetStop == 'Y';
-                        }
+                        });
                         SafeCallMethod.SafeInvoke<DravalixServiceControlFm, string>(this, delegate(DravalixServiceControlFm s) { return txtDRAVALIX_status.Text = GetStatusStr(scinfo.UServer_Status); });
                         SafeCallMethod.SafeInvoke<DravalixServiceControlFm, string>(this, delegate(DravalixServiceControlFm s) { return txtUDB_status.Text = GetStatusStr(scinfo.UDBServer_Status); });
                         SafeCallMethod.SafeInvoke<DravalixServiceControlFm, string>(this, delegate(DravalixServiceControlFm s) { return txtUWork_status.Text = GetStatusStr(scinfo.UWORKServer_Status); });
