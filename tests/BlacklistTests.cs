@@ -289,12 +289,16 @@ namespace Dravalix.Tests
         [Fact]
         public void TheCheckedRowsAreSentToATerminalThatIsNotConnected()
         {
+            // 7511 signs in with a password and is sent; 7512 has no way to sign in and is skipped.
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordUpdate("tUser", 1, "where L_ID = 7511",
+                new object[] { "L_AuthValue", UDBClient.DefColType.COL_LONG, 4, 4 }));
             ucBlacklistView view = NewView();
             Row(view, 7511).Checked = true;
             Row(view, 7512).Checked = true;
 
             SyncTerminalFm sync = null;
             string result = null;
+            bool sendEnabled = false;
             DateTime end = DateTime.Now.AddSeconds(20);
             Answering(() => Click(view, "btnDownload_Click"), dialog =>
             {
@@ -307,9 +311,11 @@ namespace Dravalix.Tests
                     terminals.Items[0].Checked = true;
                     dialog.BeginInvoke((Action)(() => Click(dialog, "btnProcess_Click")));
                 }
-                else if (terminals.Items[0].SubItems[3].Text.Contains("1010") || DateTime.Now > end)
+                // Both users' error replies are counted on the row, and then Send is enabled again.
+                else if (terminals.Items[0].SubItems[3].Text.StartsWith("2/2") && Field<Control>(dialog, "btnProcess").Enabled || DateTime.Now > end)
                 {
                     result = terminals.Items[0].SubItems[3].Text;
+                    sendEnabled = Field<Control>(dialog, "btnProcess").Enabled;
                     dialog.Close();
                 }
             });
@@ -318,7 +324,9 @@ namespace Dravalix.Tests
             sync.Dispose();
             Assert.Equal(SocketManager.CMD.SEND_USER3, sync.m_SendType);
             Assert.Equal(new[] { 7511, 7512 }.Select(id => id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0')), sync.m_SelectList.OrderBy(id => id));
+            Assert.StartsWith("2/2", result);
             Assert.Contains("1010", result);
+            Assert.True(sendEnabled, result);
         }
 
         [Fact]

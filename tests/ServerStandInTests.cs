@@ -308,11 +308,15 @@ namespace Dravalix.Tests
 
                 CheckBoxEx autoStart = Field<CheckBoxEx>(form, "chkDRAVALIX_AutoStart");
                 autoStart.Checked = true;
+                CheckBoxEx udbAutoStart = Field<CheckBoxEx>(form, "chkUDB_AutoStart");
+                udbAutoStart.Checked = true;
                 typeof(DravalixServiceControlFm).GetMethod("btnApply_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty });
                 Assert.NotEqual("SERVICE_RUNNING", status.Text);
                 // The reply to the apply carries the settings after the header and resets the boxes from them.
                 Assert.True(WaitFor(() => status.Text == "SERVICE_RUNNING"), "no reply to the apply");
                 Assert.True(autoStart.Checked);
+                // The stand-in keeps what was applied, another service's flags too.
+                Assert.True(udbAutoStart.Checked);
             }
             finally
             {

@@ -202,6 +202,16 @@ namespace dravalix.presentation.view
                                 AddErrorMsg(nRow, ph.Param1,
                                     string.Format("Error:{0}", Common.GetString(ph.ErrorCode)));
                             });
+                            sus2.nUserCheckIndex++;
+                            if (sus2.nUserCheckIndex < m_SelectList.Count)
+                            {
+                                var nUid = Convert.ToInt32(m_SelectList[sus2.nUserCheckIndex]);
+                                SendUserData(ph.TerminalID, nUid);
+                            }
+                            else
+                            {
+                                MultiSendUser();
+                            }
                             break;
                         case 2://skip
                             sus2.nProcessingCount++;
@@ -232,6 +242,10 @@ namespace dravalix.presentation.view
                             {
                                 var nUid = Convert.ToInt32(m_SelectList[sus2.nUserCheckIndex]);
                                 SendUserData(ph.TerminalID, nUid);
+                            }
+                            else
+                            {
+                                MultiSendUser();
                             }
                             break;
                         default:

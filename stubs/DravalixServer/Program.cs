@@ -23,7 +23,8 @@
 // It also stands in for the service manager on SVC_PORT (the ServiceManagerPort of RManager.xml,
 // 9874): each request there is a 4-byte length, then a SERVICE_CONTROL packet; the reply is the
 // packet alone with a SERVICE_CONTROL_INFO. The only service known here is this main server,
-// running; an apply request is answered with its flags for it and starts or stops nothing.
+// running; the eight flags last applied are kept while it runs and given in every reply (a query's
+// too); an apply starts or stops nothing.
 // Settings (environment, as scripts/services.sh sets them): SVR_PORT (the DRAVALIX_ServerPort of
 // config/RManager.xml, 9871), SVC_PORT, DB_SOCKET or DB_PORT (MariaDB), DB_NAME, DB_USER,
 // DB_PASSWORD. It listens on 127.0.0.1 only.
@@ -350,6 +351,14 @@ namespace DravalixServer
             }
         }
 
+        /// <summary>The service flags last applied; none ("N") until the first apply.</summary>
+        static readonly SERVICE_CONTROL_INFO applied = new SERVICE_CONTROL_INFO();
+
+        static char Flag(char flag)
+        {
+            return flag == 'Y' ? 'Y' : 'N';
+        }
+
         /// <summary>
         /// The service manager's side: answers each SERVICE_CONTROL request until the client goes.
         /// </summary>
@@ -365,19 +374,26 @@ namespace DravalixServer
                     {
                         continue;
                     }
-                    // Param3[0] 1 applies the flags sent; Param3[1] goes back as it came.
-                    SERVICE_CONTROL_INFO info = new SERVICE_CONTROL_INFO();
-                    if (req.Param3[0] == 1 && extra.Length >= Marshal.SizeOf(info))
-                    {
-                        DataManager.ByteToStruct(extra, info);
-                    }
+                    // Param3[0] 1 applies the flags sent: they are kept while this runs, and every
+                    // reply, a query's too, gives the flags last applied. Param3[1] goes back as it came.
                     SERVICE_CONTROL_INFO rep = new SERVICE_CONTROL_INFO();
-                    rep.UServer_AutoStart = info.UServer_AutoStart == 'Y' ? 'Y' : 'N';
-                    rep.UServer_SetStop = info.UServer_SetStop == 'Y' ? 'Y' : 'N';
+                    lock (applied)
+                    {
+                        if (req.Param3[0] == 1 && extra.Length >= Marshal.SizeOf(applied))
+                        {
+                            DataManager.ByteToStruct(extra, applied);
+                        }
+                        rep.UServer_AutoStart = Flag(applied.UServer_AutoStart);
+                        rep.UServer_SetStop = Flag(applied.UServer_SetStop);
+                        rep.UDBServer_AutoStart = Flag(applied.UDBServer_AutoStart);
+                        rep.UDBServer_SetStop = Flag(applied.UDBServer_SetStop);
+                        rep.UWORKServer_AutoStart = Flag(applied.UWORKServer_AutoStart);
+                        rep.UWORKServer_SetStop = Flag(applied.UWORKServer_SetStop);
+                        rep.CMDServer_AutoStart = Flag(applied.CMDServer_AutoStart);
+                        rep.CMDServer_SetStop = Flag(applied.CMDServer_SetStop);
+                    }
                     rep.UServer_Status = '4';
-                    // The other services are not known here: no flags, status 0 (shown empty).
-                    rep.UDBServer_AutoStart = rep.UDBServer_SetStop = rep.UWORKServer_AutoStart = rep.UWORKServer_SetStop = 'N';
-                    rep.CMDServer_AutoStart = rep.CMDServer_SetStop = 'N';
+                    // The other services are not known here: status 0 (shown empty).
                     rep.UDBServer_Status = rep.UWORKServer_Status = rep.CMDServer_Status = '0';
                     req.ErrorCode = Encoding.ASCII.GetBytes("0000");
                     s.Send(req, DataManager.StructToByte(rep), false);
