@@ -49,8 +49,10 @@ namespace dravalix.controls
 
             public void Remove(string str)
             {
-                m_items.Remove(str);
-                ctmItems.Items.RemoveByKey(str);
+                int index = m_items.IndexOf(str);
+                if (index < 0) return;
+                m_items.RemoveAt(index);
+                ctmItems.Items.RemoveAt(index);
             }
 
             public void Clear()
