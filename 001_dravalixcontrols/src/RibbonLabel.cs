@@ -243,10 +243,10 @@ namespace dravalix.controls
             String_Brush.Dispose();
 
             // display shadow
-            if (ShowShadow)
+            if (ShowShadow && size.Width <= Width)
             {
-                // The shadow is always placed a half pixel right and down from the single-line
-                // text position, even when the text was split.
+                // The shadow is placed a half pixel right and down from the single-line
+                // text position, and only when the text was not split.
                 SolidBrush B = new SolidBrush(ForeColor);
                 SizeF s = e.Graphics.MeasureString(Text, Font, Width);
                 e.Graphics.DrawString(Text, Font, B, CalculateTextLocation().X + 0.5f, CalculateTextLocation().Y + 0.5f);
@@ -372,19 +372,19 @@ namespace dravalix.controls
                 }
                 case TextAlignStyle.TAlignMiddleTop:
                 {
-                    x = (Width - 80) / 2;
+                    x = (Width - TextRenderer.MeasureText(Text, Font).Width) / 2;
                     y = 0;
                     break;
                 }
                 case TextAlignStyle.TAlignMiddleMiddle:
                 {
-                    x = (Width - 80) / 2;
+                    x = (Width - TextRenderer.MeasureText(Text, Font).Width) / 2;
                     y = (Height - 15) / 2;
                     break;
                 }
                 case TextAlignStyle.TAlignMiddleBottom:
                 {
-                    x = (Width - 80) / 2;
+                    x = (Width - TextRenderer.MeasureText(Text, Font).Width) / 2;
                     y = Height - 15;
                     break;
                 }
