@@ -165,10 +165,10 @@ namespace dravalix.controls
                     double startMinutes = (this.LineValues[i].Rect[j].X < 0f) ? 0.0 : (((double) this.LineValues[i].Rect[j].X) / pixelsPerMinute);
                     double endMinutes = ((((this.LineValues[i].Rect[j].X < 0f) ? 0f : this.LineValues[i].Rect[j].X) +
                                     ((this.LineValues[i].Rect[j].Width < 0f) ? 0f : this.LineValues[i].Rect[j].Width)) / pixelsPerMinute);
-                    int startHour = ((int) startMinutes) / 60;
-                    int startMinute = (int) Math.Round((double) (startMinutes % 60.0));
-                    int endHour = ((int) endMinutes) / 60;
-                    int endMinute = (int) Math.Round((double) (endMinutes % 60.0));
+                    int startHour = ((int) Math.Round(startMinutes)) / 60;
+                    int startMinute = ((int) Math.Round(startMinutes)) % 60;
+                    int endHour = ((int) Math.Round(endMinutes)) / 60;
+                    int endMinute = ((int) Math.Round(endMinutes)) % 60;
                     result[i][j] = string.Format("{0:d2}:{1:d2}~{2:d2}:{3:d2}", new object[] { startHour, startMinute, endHour, endMinute });
                 }
             }
@@ -290,7 +290,7 @@ namespace dravalix.controls
                     if (!isInside)
                     {
                         // New slots always go into row 0, in its first free slot. They start 10 px
-                        // wide, which at Width 302 is about 48 minutes.
+                        // wide, which at Width 302 is about 48 minutes, and stop at the bar's right end.
                         for (int k = 0; k < this.TimeCount; k++)
                         {
                             if (this.LineValues[0].Rect[k].Width <= 0f)
@@ -299,11 +299,11 @@ namespace dravalix.controls
                                 {
                                     // With TimeDisplay on, the slot height leaves room below for
                                     // the hour labels (2 × Font.Size).
-                                    this.LineValues[0].Rect[k] = new RectangleF((float)e.X, 2f, 10f, ((float)this.Height) - ((float)((this.Font.Size * 2f))) - 2f);
+                                    this.LineValues[0].Rect[k] = new RectangleF((float)e.X, 2f, Math.Max(0f, Math.Min(10f, (float)(this.Width - 2 - e.X))), ((float)this.Height) - ((float)((this.Font.Size * 2f))) - 2f);
                                 }
                                 else
                                 {
-                                    this.LineValues[0].Rect[k] = new Rectangle(e.X, 2, 10, this.Height - 2);
+                                    this.LineValues[0].Rect[k] = new Rectangle(e.X, 2, Math.Max(0, Math.Min(10, this.Width - 2 - e.X)), this.Height - 2);
                                 }
                                 if (this.changedValueHandler != null)
                                 {
@@ -450,7 +450,7 @@ namespace dravalix.controls
                         }
                     }
                 }
-                // Finds an edge only where e.X equals it exactly. During a drag the moved edge
+                // Finds an edge only where e.X equals its rounded position. During a drag the moved edge
                 // sits at e.X and is found again. If it was rolled back or capped, nothing
                 // matches, the selection resets, and later moves stop resizing.
                 if (this.LineValues != null)
@@ -463,7 +463,7 @@ namespace dravalix.controls
                             // must have at least that many entries.
                             for (int j = 0; j < this.m_rectCount; j++)
                             {
-                                if (e.X == this.LineValues[i].Rect[j].X)
+                                if (e.X == (int) Math.Round(this.LineValues[i].Rect[j].X))
                                 {
                                     this.Cursor = Cursors.VSplit;
                                     this.nSelectRect1 = i;
@@ -472,7 +472,7 @@ namespace dravalix.controls
                                     this.Invalidate();
                                     return;
                                 }
-                                if (e.X == (this.LineValues[i].Rect[j].X + this.LineValues[i].Rect[j].Width))
+                                if (e.X == (int) Math.Round(this.LineValues[i].Rect[j].X + this.LineValues[i].Rect[j].Width))
                                 {
                                     this.Cursor = Cursors.VSplit;
                                     this.nSelectRect1 = i;
@@ -708,14 +708,16 @@ namespace dravalix.controls
                     if (this.TimeDisplay)
                     {
                         this.LineValues[idx].Rect[j] = new RectangleF(x, 2f, end - x, ((float) this.Height) - ((float) ((this.Font.Size * 2f))) - 2f);
-                        break;
+                        errMsg = "OK";
+                        return true;
                     }
                     this.LineValues[idx].Rect[j] = new RectangleF(x, 2f, end - x, (float) (this.Height - 2));
-                    break;
+                    errMsg = "OK";
+                    return true;
                 }
             }
-            errMsg = "OK";
-            return true;
+            errMsg = "No free slot.";
+            return false;
         }
 
         /// <summary>
