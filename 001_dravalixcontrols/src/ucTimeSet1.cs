@@ -1061,6 +1061,9 @@ namespace dravalix.controls
         {
             m_curNum = MyEnum.m1;
 
+            ctm_3.Visible = true;
+            ctm_4.Visible = true;
+            ctm_5.Visible = true;
             // Hides 6–9 so the tens-of-minutes digit cannot be set above 5 from the menu.
             ctm_6.Visible = false;
             ctm_7.Visible = false;
