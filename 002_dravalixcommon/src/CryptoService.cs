@@ -128,7 +128,7 @@ namespace dravalix.common {
 
 		public string Encrypting(string Source,	string Key) {
 			//변수
-			byte[] bytIn = System.Text.Encoding.ASCII.GetBytes(Source);
+			byte[] bytIn = System.Text.Encoding.UTF8.GetBytes(Source);
 
 			//메모리스트림..
 			MemoryStream ms = new MemoryStream();
@@ -179,10 +179,10 @@ namespace dravalix.common {
 				//Key 길이
 				int moreSize = m_cryptoService.LegalKeySizes[0].MinSize;
 				// key sizes are in bits
-				while (Key.Length * 8 > moreSize) {
+				while (Key.Length * 8 > moreSize && moreSize < m_cryptoService.LegalKeySizes[0].MaxSize) {
 					moreSize += m_cryptoService.LegalKeySizes[0].SkipSize;
 				}
-				sTemp = Key.PadRight(moreSize / 8, ' ');
+				sTemp = Key.PadRight(moreSize / 8, ' ').Substring(0, moreSize / 8);
 			} else
 				sTemp = Key;
 			return System.Text.Encoding.ASCII.GetBytes(sTemp);
