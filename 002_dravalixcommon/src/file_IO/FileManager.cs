@@ -73,7 +73,7 @@ namespace dravalix.common.file_IO {
 		public byte[] ReadByteArray(string path) {
 			byte[] inData = null;
 			try {
-				using (FileStream fs = new FileStream(path, FileMode.Open)) {
+				using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read)) {
 					inData = new byte[fs.Length];
 					fs.Read(inData, 0, inData.Length);
 				}
