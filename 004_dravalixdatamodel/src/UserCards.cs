@@ -85,12 +85,11 @@ namespace dravalix.datamodel
                     return;
                 foreach (UserCard uc in ucs)
                 {
-                    // Stops at the first invalid card, so cards after it in the list are not added
-                    // either.
+                    // Skips an invalid card, so cards after it in the list are still added.
                     if (string.IsNullOrEmpty(uc.CardNum))
-                        return;
+                        continue;
                     if (uc.ID < 1)
-                        return;
+                        continue;
                     if (!Contains(uc.ID, uc.CardNum))
                     {
                         uc.CardNum = uc.CardNum.Replace("\0", "");
@@ -108,11 +107,11 @@ namespace dravalix.datamodel
             {
                 foreach (UserCard uc in ucs.GetUserCards())
                 {
-                    // Like Add(List), the first invalid card ends the whole copy.
+                    // Like Add(List), an invalid card is skipped and the copy goes on.
                     if (string.IsNullOrEmpty(uc.CardNum))
-                        return;
+                        continue;
                     if (uc.ID < 1)
-                        return;
+                        continue;
                     if (!Contains(uc.ID, uc.CardNum))
                     {
                         uc.CardNum = uc.CardNum.Replace("\0", "");
