@@ -89,20 +89,25 @@ namespace dravalix.datamodel
         {
             if (user == null || user.ID < 0)
                 return;
-            // Remove deletes only the first user with this ID, so with duplicate IDs one older
-            // copy survives the update.
-            Remove(user.ID);
-            Add(user);
-            // Sorting relies on User's own comparison; the new entry is appended at the end by Add
-            // before this.
-            Members.Sort();
+            lock (_synLock)
+            {
+                // Remove deletes only the first user with this ID, so with duplicate IDs one older
+                // copy survives the update.
+                Remove(user.ID);
+                Add(user);
+                // Sorting relies on User's own comparison; the new entry is appended at the end by Add
+                // before this.
+                Members.Sort();
+            }
         }
         //获取
         public List<User> GetUsers()
         {
-            // Returns the live list itself, not a copy, so callers see later changes and can
-            // change it.
-            return Members;
+            // Returns a snapshot of the list, copied under the lock.
+            lock (_synLock)
+            {
+                return new List<User>(Members);
+            }
         }
         //获取
         public List<User> GetUsers(int blacklist)
