@@ -88,8 +88,11 @@ namespace dravalix.datamodel
         //获取
         public List<Visitor> GetVisitors()
         {
-            // Returns the live list, read without the lock.
-            return Members;
+            // Returns a snapshot of the list, copied under the lock.
+            lock (_syncLock)
+            {
+                return new List<Visitor>(Members);
+            }
         }
         //获取
         public Visitor GetVisitor(int id)
