@@ -289,9 +289,9 @@ namespace dravalix.presentation.view
 			m_theWidth = base.Width;
 			m_pright = base.Right;
 			m_pbottom = base.Bottom;
-			// Keeps the pointer inside the primary working area while dragging; MouseUp widens it
-			// back to the full screen.
-			System.Windows.Forms.Cursor.Clip = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
+			// Keeps the pointer inside the working area of the form's screen while dragging; MouseUp
+			// or the end of the system's sizing loop releases the clip.
+			System.Windows.Forms.Cursor.Clip = System.Windows.Forms.Screen.FromControl(this).WorkingArea;
 			try
 			{
 				Panel panel = (Panel)sender;
@@ -346,7 +346,7 @@ namespace dravalix.presentation.view
 		{
 			if (IsResize)
 			{
-				System.Windows.Forms.Cursor.Clip = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+				System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
 			}
 		}
 
@@ -362,7 +362,7 @@ namespace dravalix.presentation.view
 		{
 			if (IsResize)
 			{
-				System.Windows.Forms.Cursor.Clip = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+				System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
 			}
 		}
 
@@ -378,7 +378,7 @@ namespace dravalix.presentation.view
 		{
 			if (IsResize)
 			{
-				System.Windows.Forms.Cursor.Clip = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+				System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
 			}
 		}
 
@@ -417,6 +417,7 @@ namespace dravalix.presentation.view
 				// posing as a border click. The system then runs its own move/size loop.
 				WinAPI.ReleaseCapture();
 				WinAPI.SendMessage(base.Handle, 161u, num, 0L);
+				System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
 			}
 		}
 
@@ -432,7 +433,7 @@ namespace dravalix.presentation.view
 		{
 			if (IsResize)
 			{
-				System.Windows.Forms.Cursor.Clip = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+				System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
 			}
 		}
 
@@ -448,7 +449,7 @@ namespace dravalix.presentation.view
 		{
 			if (IsResize)
 			{
-				System.Windows.Forms.Cursor.Clip = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+				System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
 			}
 		}
 
@@ -483,7 +484,7 @@ namespace dravalix.presentation.view
 
 		private void BasicStyle2Fm_Move(object sender, EventArgs e)
 		{
-			Global.ParentDlgPoint = PointToScreen(base.Location);
+			Global.ParentDlgPoint = base.Location;
 		}
 
 		protected override void Dispose(bool disposing)
