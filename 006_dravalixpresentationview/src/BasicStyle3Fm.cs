@@ -318,9 +318,9 @@ namespace dravalix.presentation.view
             m_theWidth = this.Width;
             m_pright = this.Right;
             m_pbottom = this.Bottom;
-            // Confines the pointer to the primary screen's working area while sizing. Every
-            // MouseUp handler widens the clip back to the primary screen's full bounds.
-            Cursor.Clip = Screen.PrimaryScreen.WorkingArea;
+            // Confines the pointer to the working area of the form's screen while sizing. Every
+            // MouseUp handler releases the clip.
+            Cursor.Clip = Screen.FromControl(this).WorkingArea;
             try
             {
                 Panel sidepnl = (Panel)sender;
@@ -380,7 +380,7 @@ namespace dravalix.presentation.view
         private void pnlLeft_MouseUp(object sender, MouseEventArgs e)
         {
             if (!IsResize) return;
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view
         private void pnlRight_MouseUp(object sender, MouseEventArgs e)
         {
             if (!IsResize) return;
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace dravalix.presentation.view
         private void pnlBottom_MouseUp(object sender, MouseEventArgs e)
         {
             if (!IsResize) return;
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void resize(ResizeLocation e)
@@ -458,6 +458,8 @@ namespace dravalix.presentation.view
                 // frame edge of this borderless window. Without ReleaseCapture the panel keeps the
                 // mouse and no sizing starts.
                 WinAPI.SendMessage(this.Handle, (uint)WM_NCLBUTTONDOWN, loc, 0);
+                // The sizing loop has ended and took the button release, so the clip is lifted here.
+                Cursor.Clip = Rectangle.Empty;
             }
         }
 
@@ -477,7 +479,7 @@ namespace dravalix.presentation.view
         private void pnlNesw_MouseUp(object sender, MouseEventArgs e)
         {
             if (!IsResize) return;
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         /// <summary>
@@ -496,7 +498,7 @@ namespace dravalix.presentation.view
         private void pnlNwse_MouseUp(object sender, MouseEventArgs e)
         {
             if (!IsResize) return;
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         /// <summary>
@@ -518,9 +520,9 @@ namespace dravalix.presentation.view
 
         private void BasicStyle3Fm_Move(object sender, EventArgs e)
         {
-            // Stores the form's Location, mapped through PointToScreen, in Global.ParentDlgPoint
+            // Stores the form's Location, already in screen coordinates, in Global.ParentDlgPoint
             // on every move.
-            Global.ParentDlgPoint = this.PointToScreen(this.Location);
+            Global.ParentDlgPoint = this.Location;
         }
 
         #endregion
