@@ -266,9 +266,9 @@ namespace dravalix.presentation.view
             m_theWidth = this.Width;
             m_pright = this.Right;
             m_pbottom = this.Bottom;
-            // Keeps the cursor inside the primary screen's working area while an edge is held. The
-            // MouseUp handlers widen it again to the full primary screen bounds.
-            Cursor.Clip = Screen.PrimaryScreen.WorkingArea;
+            // Keeps the cursor inside the working area of the form's screen while an edge is held.
+            // The MouseUp handlers, or the end of the system's sizing loop, release it.
+            Cursor.Clip = Screen.FromControl(this).WorkingArea;
             try
             {
                 Panel theCtrl = (Panel)sender;
@@ -332,7 +332,7 @@ namespace dravalix.presentation.view
             if (this.IsResize == false)
                 return;
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlRight_MouseMove(object sender, MouseEventArgs e)
@@ -351,7 +351,7 @@ namespace dravalix.presentation.view
             if (this.IsResize == false)
                 return;
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlBottom_MouseMove(object sender, MouseEventArgs e)
@@ -370,7 +370,7 @@ namespace dravalix.presentation.view
             if (this.IsResize == false)
                 return;
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void resize(ResizeLocation e)
@@ -412,6 +412,7 @@ namespace dravalix.presentation.view
                 // this borderless form has no native frame for.
                 WinAPI.ReleaseCapture();
                 WinAPI.SendMessage(this.Handle, (uint)WM_NCLBUTTONDOWN, (long)intSide, 0);
+                Cursor.Clip = Rectangle.Empty;
             }
         }
 
@@ -431,7 +432,7 @@ namespace dravalix.presentation.view
             if (this.IsResize == false)
                 return;
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlNwse_MouseMove(object sender, MouseEventArgs e)
@@ -450,7 +451,7 @@ namespace dravalix.presentation.view
             if (this.IsResize == false)
                 return;
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
         #endregion
 
@@ -472,7 +473,7 @@ namespace dravalix.presentation.view
 
         private void BasicStyle3Fm_Move(object sender, EventArgs e)
         {
-            Global.ParentDlgPoint = this.PointToScreen(Location);
+            Global.ParentDlgPoint = Location;
         }
 
         private void BasicStyleFm_Resize(object sender, EventArgs e)
