@@ -828,6 +828,7 @@ namespace dravalix.presentation.view
 							else
 							{
 								int nStartPos = 0;
+								byCardKeyLength = (byte)(byData.Length);
 								if (byCardKeyLength > 4)
 								{
 									nStartPos = byCardKeyLength - 4;
