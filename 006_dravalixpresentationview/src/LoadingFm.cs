@@ -44,8 +44,8 @@ namespace dravalix.presentation.view
                 bottom = Global.ParentDlgPoint.Y + Global.ParentDlgSize.Height;
             }
 
-            int x = right / 2 - this.Width / 2;
-            int y = bottom / 2 - this.Height / 2;
+            int x = right - (m_bParentFm ? Global.ParentDlgSize.Width : Global.MainFormSize.Width) / 2 - this.Width / 2;
+            int y = bottom - (m_bParentFm ? Global.ParentDlgSize.Height : Global.MainFormSize.Height) / 2 - this.Height / 2;
             this.Location = new Point(x, y);
         }
 
