@@ -155,9 +155,11 @@ namespace dravalix.presentation.view
                  // Loading stops at the first empty piece, so any entries after it are not shown.
                  if (string.IsNullOrEmpty(column[i]))
                      return;
-                 // Each entry needs at least two '/' separators or data[1]/data[2] throws. Any
-                 // fields after the third are ignored.
+                 // Entries with fewer than two '/' separators are skipped. Any fields after the
+                 // third are ignored.
                  string[] data= column[i].Split(new char[] { '/' });
+                 if (data.Length < 3)
+                     continue;
 
                  // The row shows the translated caption, but Name keeps the raw key so saving
                  // writes the key back unchanged.
