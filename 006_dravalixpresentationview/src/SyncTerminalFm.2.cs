@@ -294,9 +294,10 @@ namespace dravalix.presentation.view
                             break;
                         case 2:
                             // A batch that ends at or before the current m_LogBase is a duplicate
-                            // or late reply. It is ignored so progress never moves backward and
+                            // or late reply, unless it is an empty batch starting at m_LogBase.
+                            // It is ignored so progress never moves backward and
                             // the same range is not requested twice.
-                            if (m_LogBase >= ph.Param1 + ph.Param2)
+                            if (m_LogBase >= ph.Param1 + ph.Param2 && !(ph.Param2 == 0 && ph.Param1 == m_LogBase))
                             {
                                 break;
                             }
