@@ -153,7 +153,7 @@ namespace dravalix.presentation.view
                         // Only fingers marked 2 are written. The range checks repeat the ones in
                         // the first loop, so an out-of-range FingerID never indexes downFinger or
                         // d_DuressFinger.
-                        if ((exportData.FingerInfo[i].FingerID - 1) >= 0 && downFinger.Length >= exportData.FingerInfo[i].FingerID - 1 && downFinger[exportData.FingerInfo[i].FingerID - 1] >= 2 && exportData.FingerInfo[i].FingerID >= 1 && exportData.FingerInfo[i].FingerID <= 10)
+                        if ((exportData.FingerInfo[i].FingerID - 1) >= 0 && downFinger.Length > exportData.FingerInfo[i].FingerID - 1 && downFinger[exportData.FingerInfo[i].FingerID - 1] >= 2 && exportData.FingerInfo[i].FingerID >= 1 && exportData.FingerInfo[i].FingerID <= 10)
                         {
                             // Each selected finger is written twice: first as a plain fingerprint
                             // record, then as an extended record that carries the finger ID and
@@ -628,11 +628,8 @@ namespace dravalix.presentation.view
 
                         //IrisData Length
                         irisDataSize = (Int16)nIsTemplate;
-                        pTemp = new byte[2];
-                        IntPtr Param16 = new IntPtr(irisDataSize);
-                        // WriteIntPtr writes a pointer-sized value, which is wider than the 2-byte
-                        // pTemp buffer.
-                        System.Runtime.InteropServices.Marshal.WriteIntPtr(pTemp, 0, Param16);
+                        // The 16-bit length fills the 2-byte pTemp buffer.
+                        pTemp = BitConverter.GetBytes(irisDataSize);
                         Common.memcpy(pExtraData, pExtraDataLen, pTemp, 0, 2);
                         pExtraDataLen += 2;
 
@@ -700,9 +697,7 @@ namespace dravalix.presentation.view
                         int nFaceLength = BitConverter.ToInt32(pTemp, 0);
 
                         FaceSize = (Int16)nFaceLength;
-                        pTemp = new byte[2];
-                        IntPtr Param16 = new IntPtr(FaceSize);
-                        System.Runtime.InteropServices.Marshal.WriteIntPtr(pTemp, 0, Param16);
+                        pTemp = BitConverter.GetBytes(FaceSize);
                         Common.memcpy(pFaceData, pFaceDataLen, pTemp, 0, 2);
                         pFaceDataLen += 2;
                         //face
