@@ -46,7 +46,8 @@ namespace dravalix.presentation.view.access
 		private PictureBoxEx btnApply;
 
 		/// <summary>
-		/// Maps the padded terminal ID text to the last check state reported by ItemChecked.
+		/// Maps the padded terminal ID text to the check state it had before its first ItemChecked
+		/// since the table was last emptied.
 		/// </summary>
 		private Dictionary<string, bool> terminalTable = new Dictionary<string, bool>();
 		private DBFunction m_dbFunc = new DBFunction();
@@ -292,8 +293,8 @@ namespace dravalix.presentation.view.access
 			byte[] bAccessTimelen3 = new byte[4];
 			byte[] bAccessTimelen4 = new byte[4];
 
-			// The table is emptied before the unchecking below and the checking of loaded
-			// terminals, so its entries come only from ItemChecked events raised for this area.
+			// The table is emptied here and again after the loaded terminals are checked, so its
+			// entries come only from changes made after this area is loaded.
 			terminalTable.Clear();
 
 			for (int i = 0; i < lsvTerminal.Items.Count; i++)
@@ -396,6 +397,8 @@ namespace dravalix.presentation.view.access
 			}
 			else if (aRet == 153)
 				MessageBoxEx.Show("[R:cAccessArea] Fail to Get AccessArea");
+
+			terminalTable.Clear();
 		}
 
 		#region 리스트 컨트롤
@@ -594,6 +597,8 @@ namespace dravalix.presentation.view.access
 					}
 				}
 
+				terminalTable.Clear();
+
 				MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.SaveComplete), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			else
@@ -698,11 +703,9 @@ namespace dravalix.presentation.view.access
 			bool bcheck = e.Item.Checked;
 			string strTID = lsvTerminal.Items[i].SubItems[1].Text;
 
-			// Removing before adding keeps one entry per ID, holding the latest state.
-			if(terminalTable.ContainsKey(strTID))
-				terminalTable.Remove(strTID);
-
-			terminalTable.Add(strTID, bcheck);
+			// Only the first change per ID is kept, recording the state the row had before it.
+			if(!terminalTable.ContainsKey(strTID))
+				terminalTable.Add(strTID, !bcheck);
 		}
 
 		#region 폼 디자인포함
