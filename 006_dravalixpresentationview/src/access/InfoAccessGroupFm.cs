@@ -188,9 +188,11 @@ namespace dravalix.presentation.view.access
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                btnApply.Enabled = false;
+                MessageBoxEx.Show(ex.Message, "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             finally
             {
@@ -256,8 +258,11 @@ namespace dravalix.presentation.view.access
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    btnApply.Enabled = false;
+                    MessageBoxEx.Show(ex.Message, "",
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 finally
                 {
