@@ -939,10 +939,9 @@ namespace dravalix.presentation.view.access
             // is left unchanged.
             strRange = strRange.Replace(":", "").Replace("~", "");
             if (strRange.Length != 8) return;
-            int nHourBegin = Convert.ToInt32(strRange.Substring(0, 2));
-            int nMinuteBegin = Convert.ToInt32(strRange.Substring(2, 2));
-            int nHourEnd = Convert.ToInt32(strRange.Substring(4, 2));
-            int nMinuteEnd = Convert.ToInt32(strRange.Substring(6, 2));
+            int nHourBegin, nMinuteBegin, nHourEnd, nMinuteEnd;
+            if (!int.TryParse(strRange.Substring(0, 2), out nHourBegin) || !int.TryParse(strRange.Substring(2, 2), out nMinuteBegin)
+                || !int.TryParse(strRange.Substring(4, 2), out nHourEnd) || !int.TryParse(strRange.Substring(6, 2), out nMinuteEnd)) return;
 
             String strUIValue;
 
@@ -1113,44 +1112,24 @@ namespace dravalix.presentation.view.access
         /// </summary>
         private void DisplayAuthProperty(AUTH_PROPERTY auth_property)
         {
-            // The count starts from zero so that nothing from the previously shown code carries
-            // over.
+            // The boxes are cleared and the count starts from zero so that nothing from the
+            // previously shown code carries over. The CheckedChanged handlers then count each
+            // method checked below.
+            chkFP.Checked = false;
+            chkFPCard.Checked = false;
+            chkPW.Checked = false;
+            chkCard.Checked = false;
+            chkFace.Checked = false;
+            chkIris.Checked = false;
+            chkMobileKey.Checked = false;
             m_nAuthTypeSelectCount = 0;    //선택된 인증방식 갯수
             chkFP.Checked = auth_property.finger;
-            if (chkFP.Checked == true)
-            {
-                m_nAuthTypeSelectCount++;
-            }
             chkFPCard.Checked = auth_property.fpcard;
-            if (chkFPCard.Checked == true)
-            {
-                m_nAuthTypeSelectCount++;
-            }
             chkPW.Checked = auth_property.password;
-            if (chkPW.Checked == true)
-            {
-                m_nAuthTypeSelectCount++;
-            }
             chkCard.Checked = auth_property.card;
-            if (chkCard.Checked == true)
-            {
-                m_nAuthTypeSelectCount++;
-            }
             chkFace.Checked = auth_property.face;
-            if (chkFace.Checked == true)
-            {
-                m_nAuthTypeSelectCount++;
-            }
             chkIris.Checked = auth_property.iris;
-            if (chkIris.Checked == true)
-            {
-                m_nAuthTypeSelectCount++;
-            }
             chkMobileKey.Checked = auth_property.mobilekey;
-            if (chkMobileKey.Checked == true)
-            {
-                m_nAuthTypeSelectCount++;
-            }
             if (auth_property.operation)
             {
                 cbAndOr.SelectedIndex = 1;
@@ -1242,13 +1221,18 @@ namespace dravalix.presentation.view.access
                 // Each box is split on '~' into start and end halves. Every box is checked, and
                 // the unused "00:00~00:00" passes.
                 strStartEnd = strTimeZoneArr[i].Split('~');
+                if (strStartEnd.Length < 2)
+                {
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_INVALIDE_INPUT));
+                    return false;
+                }
                 int nStartTime;
                 int nEndTime;
 
                 // A half is either "HH:MM" (5 characters) or "+HH:MM" (6 characters). The '+'
                 // marks the next day and adds 2400. Example: "22:00~+02:00" gives 2200 and 2600,
                 // so an overnight range passes the start-before-end check.
-                if (strStartEnd[0].Remove(1) == "+")
+                if (strStartEnd[0].StartsWith("+", StringComparison.Ordinal))
                 {
                     if ((strStartEnd[0].Length != 6) || (!strStartEnd[0].Contains(":")))
                     {
@@ -1258,7 +1242,7 @@ namespace dravalix.presentation.view.access
                     int nTempStartTime;
                     nTempStartTime = Convert.ToInt32((strStartEnd[0].Replace("+", "").Replace(":", "")));
                     // The HHMM value is limited to 0..2359 before the next-day offset is added.
-                    if ((nTempStartTime > 2359) || (nTempStartTime < 0))
+                    if ((nTempStartTime > 2359) || (nTempStartTime < 0) || (nTempStartTime % 100 > 59))
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_INVALIDE_INPUT));
                         return false;
@@ -1273,13 +1257,13 @@ namespace dravalix.presentation.view.access
                         return false;
                     }
                     nStartTime = Convert.ToInt32(strStartEnd[0].Replace(":", ""));
-                    if ((nStartTime > 2359) || (nStartTime < 0))
+                    if ((nStartTime > 2359) || (nStartTime < 0) || (nStartTime % 100 > 59))
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_INVALIDE_INPUT));
                         return false;
                     }
                 }
-                if (strStartEnd[1].Remove(1) == "+")
+                if (strStartEnd[1].StartsWith("+", StringComparison.Ordinal))
                 {
                     if ((strStartEnd[1].Length != 6) || (!strStartEnd[1].Contains(":")))
                     {
@@ -1288,7 +1272,7 @@ namespace dravalix.presentation.view.access
                     }
                     int nTempEndTime;
                     nTempEndTime = Convert.ToInt32((strStartEnd[1].Replace("+", "").Replace(":", "")));
-                    if ((nTempEndTime > 2359) || (nTempEndTime < 0))
+                    if ((nTempEndTime > 2359) || (nTempEndTime < 0) || (nTempEndTime % 100 > 59))
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_INVALIDE_INPUT));
                         return false;
@@ -1303,7 +1287,7 @@ namespace dravalix.presentation.view.access
                         return false;
                     }
                     nEndTime = Convert.ToInt32(strStartEnd[1].Replace(":", ""));
-                    if ((nEndTime > 2359) || (nEndTime < 0))
+                    if ((nEndTime > 2359) || (nEndTime < 0) || (nEndTime % 100 > 59))
                     {
                         MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_INVALIDE_INPUT));
                         return false;
