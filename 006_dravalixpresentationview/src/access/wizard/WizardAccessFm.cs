@@ -180,7 +180,7 @@ namespace dravalix.presentation.view.access.wizard
                   int num2 = (int) MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 13970L), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                   return;
                }
-               if (string.IsNullOrEmpty(this.m_accGroupName.txtAccTime.Text) && this.m_accGroupName.txtAccTime.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccArea.Text) && this.m_accGroupName.txtAccArea.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccGroup.Text) && this.m_accGroupName.txtAccGroup.Text.Contains("-"))
+               if (string.IsNullOrEmpty(this.m_accGroupName.txtAccTime.Text) || !this.m_accGroupName.txtAccTime.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccArea.Text) || !this.m_accGroupName.txtAccArea.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccGroup.Text) || !this.m_accGroupName.txtAccGroup.Text.Contains("-"))
                   return;
                break;
          }
@@ -219,7 +219,8 @@ namespace dravalix.presentation.view.access.wizard
                this.m_accGroup.AccGroupCode = this.m_accGroupName.txtAccGroup.Text;
                // The group enters the list only on reaching the Finish page, and btnFinish_Click
                // saves exactly what is in this list.
-               this.m_accGroups.Add(this.m_accGroup);
+               if (!this.ContainsGroup(this.m_accGroup))
+                  this.m_accGroups.Add(this.m_accGroup);
                this.m_finish.SetAccGroupList(this.m_accGroups);
                break;
          }
@@ -298,8 +299,19 @@ namespace dravalix.presentation.view.access.wizard
          this.m_accGroup = new AccGroup();
       }
 
+      private bool ContainsGroup(AccGroup group)
+      {
+         foreach (AccGroup accGroup in this.m_accGroups.Gets())
+         {
+            if (accGroup == group)
+               return true;
+         }
+         return false;
+      }
+
       private void btnFinish_Click(object sender, EventArgs e)
       {
+         bool saved = true;
          // Every group collected since the wizard opened is saved, including those finished before
          // an "add new" restart. For each group the time row goes first, then the area that refers
          // to its time code, then the group.
@@ -313,16 +325,18 @@ namespace dravalix.presentation.view.access.wizard
             // Time code "0000" writes no cAccessTime row, yet the area record still refers to it.
             // RegAccessArea shows that code as "Default".
             if (code1 != "0000")
-               this.RegAccessTime(code1, name1, accGroup.AccTime);
+               saved &= this.RegAccessTime(code1, name1, accGroup.AccTime);
             strArray = accGroup.AccAreaCode.Split('-');
             string code2 = strArray[0].Trim();
             string name2 = strArray[1].Trim();
-            this.RegAccessArea(code2, name2, accGroup.AccTimeCode, accGroup.AccTerminals);
+            saved &= this.RegAccessArea(code2, name2, accGroup.AccTimeCode, accGroup.AccTerminals);
             strArray = accGroup.AccGroupCode.Split('-');
             string code3 = strArray[0].Trim();
             string name3 = strArray[1].Trim();
-            this.RegAccessGroup(code3, name3);
+            saved &= this.RegAccessGroup(code3, name3);
          }
+         if (!saved)
+            return;
          // The modal sync dialog opens only after every record above has been sent.
          if (this.m_finish.chkSetTerminal.Checked)
              new SyncTerminalFm() { m_SendType = SocketManager.CMD.SEND_ACCESSINFO }.ShowDialog((IWin32Window)this);
