@@ -140,7 +140,12 @@ namespace dravalix.presentation.view.blacklist
 
             int nBlacklist = 0;
             // Keeps the first four characters, taken as the group code at the start of the item
-            // text. A shorter text makes Remove throw.
+            // text. A shorter text stops the release.
+            if (cbbAccessGoup.Text.Length < 4)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.AccessGroup_출입그룹), MultiLanguage.GetText(MultiLanUnique.블랙리스트해제));
+                return;
+            }
             string accessgroup = cbbAccessGoup.Text.Remove(4);
             string time = DateTime.Now.ToString("yyyyMMddHHmmss");
 
