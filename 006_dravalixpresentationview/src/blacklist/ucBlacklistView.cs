@@ -407,26 +407,26 @@ namespace dravalix.presentation.view.blacklist
             }
 
             if (m_colLst.Visible("TDS_NAME"))
-                lsvBlacklist.Items[nidx].SubItems[(int)(COL.NAME)].Text = user.Name;
+                lsvBlacklist.Items[nidx].SubItems[SubItemIndex(COL.NAME)].Text = user.Name;
             if (m_colLst.Visible("TDC_UNIQUE_NUMBER"))
-                lsvBlacklist.Items[nidx].SubItems[(int)(COL.UNIQUE)].Text = user.Unique;
+                lsvBlacklist.Items[nidx].SubItems[SubItemIndex(COL.UNIQUE)].Text = user.Unique;
             if (m_colLst.Visible("TDS_CLASS"))
             {
                 if (user.Type == 0)
-                    lsvBlacklist.Items[nidx].SubItems[(int)(COL.CLASS)].Text = MultiLanguage.GetText(MultiLanUnique.TDS_Employee);
+                    lsvBlacklist.Items[nidx].SubItems[SubItemIndex(COL.CLASS)].Text = MultiLanguage.GetText(MultiLanUnique.TDS_Employee);
                 else if (user.Type == 1)
-                    lsvBlacklist.Items[nidx].SubItems[(int)(COL.CLASS)].Text = MultiLanguage.GetText(MultiLanUnique.TDS_VISITOR);
+                    lsvBlacklist.Items[nidx].SubItems[SubItemIndex(COL.CLASS)].Text = MultiLanguage.GetText(MultiLanUnique.TDS_VISITOR);
                 else
-                    lsvBlacklist.Items[nidx].SubItems[(int)(COL.CLASS)].Text = "";
+                    lsvBlacklist.Items[nidx].SubItems[SubItemIndex(COL.CLASS)].Text = "";
             }
             if (m_colLst.Visible("TDS_ACCESSGROUP"))
-                lsvBlacklist.Items[nidx].SubItems[(int)(COL.ACCESS)].Text = Common.GetCodeNameString(SystemConfig.AccessInfo.GetCodeName(user.AccessGroup));
+                lsvBlacklist.Items[nidx].SubItems[SubItemIndex(COL.ACCESS)].Text = Common.GetCodeNameString(SystemConfig.AccessInfo.GetCodeName(user.AccessGroup));
 
             if (m_colLst.Visible("TDS_REGDATE"))
             {
                 type = string.Format("{0}-{1}-{2} {3}:{4}:{5}", user.RegDate.Remove(4), user.RegDate.Remove(6).Remove(0, 4), user.RegDate.Remove(8).Remove(0, 6),
                                                                 user.RegDate.Remove(10).Remove(0, 8), user.RegDate.Remove(12).Remove(0, 10), user.RegDate.Remove(0, 12));
-                lsvBlacklist.Items[nidx].SubItems[(int)(COL.REGDATE)].Text = type;
+                lsvBlacklist.Items[nidx].SubItems[SubItemIndex(COL.REGDATE)].Text = type;
             }
             lsvBlacklist.Items[nidx].Checked = true;
         }
@@ -450,7 +450,7 @@ namespace dravalix.presentation.view.blacklist
             int idx = GetListItemWithID(id);
             if (idx >= 0)
             {
-                String type = lsvBlacklist.Items[idx].SubItems[(int)(COL.CLASS)].Text;
+                String type = m_colLst.Visible("TDS_CLASS") ? lsvBlacklist.Items[idx].SubItems[SubItemIndex(COL.CLASS)].Text : "";
                 if (type == MultiLanguage.GetText(MultiLanUnique.TDS_Employee))
                 {
                     if (onChangeBlacklist != null)
@@ -520,6 +520,22 @@ namespace dravalix.presentation.view.blacklist
                     return i;
             }
             return -1;
+        }
+
+        /// <summary>
+        /// Returns the subitem position of a column, counting only the visible columns added
+        /// before it in InsertViewItem.
+        /// </summary>
+        private int SubItemIndex(COL col)
+        {
+            string[] names = { "TDS_NAME", "TDC_UNIQUE_NUMBER", "TDS_CLASS", "TDS_ACCESSGROUP", "TDS_REGDATE" };
+            int idx = (int)COL.NAME;
+            for (int i = 0; i < (int)col - (int)COL.NAME; i++)
+            {
+                if (m_colLst.Visible(names[i]))
+                    idx++;
+            }
+            return idx;
         }
         #endregion
 
