@@ -85,10 +85,9 @@ namespace dravalix.presentation
                 chkIPAddr.Checked = false;
                 txtIp.Enabled = false;
                 txtPort.Enabled = false;
-                // The DDNS number is loaded only in DDNS mode, so in fixed-address mode the box
-                // starts empty.
-                txtDDNSnum.Text = SystemConfig.RemoteConfig.Connection.DRAVALIX_DDNSnumber;
             }
+            // The DDNS number is loaded in both modes.
+            txtDDNSnum.Text = SystemConfig.RemoteConfig.Connection.DRAVALIX_DDNSnumber;
         }
 
 
@@ -127,21 +126,29 @@ namespace dravalix.presentation
 
         private void btnApply_Click(object sender, EventArgs e)
         {
+            // Both ports are parsed before anything is written; an invalid port leaves the
+            // configuration untouched and the dialog open.
+            int udbPort, svrPort;
+            if (!int.TryParse(this.txtUDBPort.Text, out udbPort))
+            {
+                this.txtUDBPort.Focus();
+                return;
+            }
+            if (!int.TryParse(this.txtPort.Text, out svrPort))
+            {
+                this.txtPort.Focus();
+                return;
+            }
             SystemConfig.RemoteConfig.Connection.UDBServerIP = this.txtUDBIp.Text;
-            // Convert.ToInt32 throws on an empty or non-numeric port. The address above is already
-            // written by then, and Close is not reached.
-            SystemConfig.RemoteConfig.Connection.UDBServerPort = Convert.ToInt32(this.txtUDBPort.Text);
+            SystemConfig.RemoteConfig.Connection.UDBServerPort = udbPort;
             SystemConfig.RemoteConfig.Connection.UdbAccount.OdbcName = this.txtODBCName.Text;
             SystemConfig.RemoteConfig.Connection.UdbAccount.UDBAccId = this.txtLogonID.Text;
             SystemConfig.RemoteConfig.Connection.UdbAccount.UDBAccPwd = this.txtDBLogonPw.Text;
             SystemConfig.RemoteConfig.Connection.DRAVALIX_ServerIP = this.txtIp.Text;
-            // Likewise for this port: every database field above is already written when it
-            // throws.
-            SystemConfig.RemoteConfig.Connection.DRAVALIX_ServerPort = Convert.ToInt32(this.txtPort.Text);
+            SystemConfig.RemoteConfig.Connection.DRAVALIX_ServerPort = svrPort;
             // Stored as 0 whenever DDNS is unchecked, including when both boxes are unchecked.
             SystemConfig.RemoteConfig.Connection.DRAVALIX_UseDDNS = chk_DDNS.Checked == false ? 0 : 1;
-            // Written in both modes, so in fixed-address mode this stores whatever the box holds,
-            // often empty.
+            // Written in both modes; the box holds the stored number unless the user edited it.
             SystemConfig.RemoteConfig.Connection.DRAVALIX_DDNSnumber = txtDDNSnum.Text;
 
 
