@@ -510,7 +510,9 @@ namespace dravalix.presentation
                     else if (subMenu == SubClassType.SetEnvirenment)
                     {
                         SetEnvirenmentFm setFm = new SetEnvirenmentFm();
+                        setFm.onChangeEnvirenments += new SetEnvirenmentFm.ChangeEnvirenmentsHandler(setFm_onChangeEnvirenments);
                         setFm.ShowDialog(this);
+                        setFm.onChangeEnvirenments -= new SetEnvirenmentFm.ChangeEnvirenmentsHandler(setFm_onChangeEnvirenments);
                         setFm.Dispose();
                     }
                     break;
