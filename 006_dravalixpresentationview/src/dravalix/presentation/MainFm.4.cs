@@ -99,7 +99,7 @@ namespace dravalix.presentation
             //记录当前主窗体的位置
             Global.MainFormLocation = this.Location;
             //记录当前主窗体在屏幕的位置
-            Global.MainFormLocationEx = this.PointToScreen(this.Location);
+            Global.MainFormLocationEx = this.Location;
         }
 
         private void pnlTop_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -143,7 +143,7 @@ namespace dravalix.presentation
 
         private void pnlLeft_MouseUp(object sender, MouseEventArgs e)
         {
-            System.Windows.Forms.Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
         }
 
         /// <summary>
@@ -157,8 +157,8 @@ namespace dravalix.presentation
             m_pright = this.Right;
             m_pbottom = this.Bottom;
 
-            // The MouseUp handlers widen the clip back to the full primary screen bounds.
-            System.Windows.Forms.Cursor.Clip = Screen.PrimaryScreen.WorkingArea;
+            // The MouseUp handlers release the clip.
+            System.Windows.Forms.Cursor.Clip = Screen.FromControl(this).WorkingArea;
             try
             {
                 Panel thePnl = (Panel)sender;
@@ -254,6 +254,7 @@ namespace dravalix.presentation
                 // would not take over the drag that this message starts with lCode as the hit-test
                 // area.
                 WinAPI.SendMessage(this.Handle, 0xA1, lCode, 0);
+                System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
             }
         }
 
@@ -267,7 +268,7 @@ namespace dravalix.presentation
 
         private void pnlRight_MouseUp(object sender, MouseEventArgs e)
         {
-            System.Windows.Forms.Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlBottom_MouseMove(object sender, MouseEventArgs e)
@@ -280,7 +281,7 @@ namespace dravalix.presentation
 
         private void pnlBottom_MouseUp(object sender, MouseEventArgs e)
         {
-            System.Windows.Forms.Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlNw_MouseMove(object sender, MouseEventArgs e)
@@ -293,7 +294,7 @@ namespace dravalix.presentation
 
         private void pnlNw_MouseUp(object sender, MouseEventArgs e)
         {
-            System.Windows.Forms.Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlSwresize_MouseMove(object sender, MouseEventArgs e)
@@ -306,7 +307,7 @@ namespace dravalix.presentation
 
         private void pnlSwresize_MouseUp(object sender, MouseEventArgs e)
         {
-            System.Windows.Forms.Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
         }
 
         private void MainFm_Paint(object sender, PaintEventArgs e)
