@@ -207,6 +207,10 @@ namespace dravalix.presentation
                     string strVer = Common.GetString(e.ExtraData, 0, (int)(e.PacketHeader.ExtraDataLen)).Replace("\0", "");
 
                     Terminal terminal = SystemConfig.TerminalInfo.GetTerminal(e.PacketHeader.TerminalID);
+                    if (terminal == null)
+                    {
+                        break;
+                    }
                     terminal.Version = strVer;
                     SystemConfig.TerminalInfo.Update(terminal);
                 }
@@ -735,7 +739,10 @@ namespace dravalix.presentation
                                     //////////////////////////////////////////////////////////////////////
                                     if (ph.Param2 == (int)JOB.ADD)
                                     {
-                                        SystemConfig.TerminalInfo.Add(terminal);
+                                        if (SystemConfig.TerminalInfo.GetTerminal(nTID) == null)
+                                            SystemConfig.TerminalInfo.Add(terminal);
+                                        else
+                                            SystemConfig.TerminalInfo.Update(terminal);
                                         // The list is sorted after each add so the terminal panel
                                         // keeps its order.
                                         SystemConfig.TerminalInfo.Sort();
@@ -744,9 +751,9 @@ namespace dravalix.presentation
                                         DVR_INFO.dvrID = terminal.DVRID;
                                         DVR_INFO.chnl[0] = terminal.DVRChannel1;
                                         DVR_INFO.chnl[1] = terminal.DVRChannel2;
-                                        // Dictionary.Add throws when the key exists, so a repeated
-                                        // add notice for the same terminal ID fails here.
-                                        SystemConfig.m_mapTerminalDVRInfo.Add(terminal.ID, DVR_INFO);
+                                        // The indexer replaces any entry already stored for the
+                                        // same terminal ID.
+                                        SystemConfig.m_mapTerminalDVRInfo[terminal.ID] = DVR_INFO;
 
                                         SafeCallMethod.SafeInvoke(this, delegate
                                         {
@@ -793,6 +800,8 @@ namespace dravalix.presentation
 
                                     string strPassback = Common.GetString(e.ExtraData, 0, (int)ph.ExtraDataLen).Replace("\0", "");
                                     User passbackUser = SystemConfig.UserInfo.GetUser(nUid);
+                                    if (passbackUser == null)
+                                        break;
                                     // GetUser returns the cached user, which is changed and
                                     // written back.
                                     passbackUser.PassbackStatus = strPassback;
@@ -818,8 +827,10 @@ namespace dravalix.presentation
                                     DBFunction DBFunc = new DBFunction();
                                     User user = DBFunc.GetUser(nUid);
                                     Employee employee = DBFunc.GetEmployee(nUid);
+                                    bool bSynchNotice = ph.Param2 == (int)JOB.USER_SYNCH_BEGIN
+                                        || ph.Param2 == (int)JOB.USER_SYNCH_END;
 
-                                    if (SystemConfig.LogonInfo.auth.mgrScope == 1)
+                                    if (!bSynchNotice && SystemConfig.LogonInfo.auth.mgrScope == 1)
                                     {
                                         // "****" on an employee acts as a wildcard that matches
                                         // any office; other offices must equal the operator's.
@@ -833,7 +844,7 @@ namespace dravalix.presentation
                                             return;
                                         }
                                     }
-                                    else if (SystemConfig.LogonInfo.auth.mgrScope == 0) // 제한
+                                    else if (!bSynchNotice && SystemConfig.LogonInfo.auth.mgrScope == 0) // 제한
                                     {
                                         // Scope 0 needs both office and post to match, each with
                                         // "****" as a wildcard; failing either one removes the
@@ -954,6 +965,8 @@ namespace dravalix.presentation
 
                                     string strPassback = Common.GetString(e.ExtraData, 0, (int)ph.ExtraDataLen).Replace("\0", "");
                                     User passbackUser = SystemConfig.UserInfo.GetUser(nUid);
+                                    if (passbackUser == null)
+                                        break;
                                     passbackUser.PassbackStatus = strPassback;
                                     SystemConfig.UserInfo.Update(passbackUser);
                                     break;
