@@ -293,7 +293,7 @@ namespace dravalix.presentation.popup
             ClickPicPopup.Name = Name = name;
             ClickPicPopup.EventTime = EventTime = eventtime;
            
-            ClickPicPopup.DataBuff = buff;
+            ClickPicPopup.DataBuff = DataBuff = buff;
 
             ClickPicPopup.UpdateInfo();
         }
