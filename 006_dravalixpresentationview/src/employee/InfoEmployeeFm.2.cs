@@ -199,7 +199,7 @@ namespace dravalix.presentation.view.employee
 					{
 						cbbDept.Items.Add(Common.GetCodeNameString(deptCodeName));
 					}
-					cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.BranchInfo.GetCodeName(SystemConfig.LogonInfo.cOffice));
+					cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.DepartmentInfo.GetCodeName(SystemConfig.LogonInfo.cPost));
 				}
 				else
 				{
