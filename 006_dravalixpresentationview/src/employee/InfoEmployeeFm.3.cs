@@ -188,6 +188,7 @@ namespace dravalix.presentation.view.employee
             if (emply == null)
             {
                 MessageBoxEx.Show("There is no information to tEmploye database.");
+                return;
             }
             txtID.Text = UserID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0');
             txtName.Text = user.Name;
@@ -588,7 +589,8 @@ namespace dravalix.presentation.view.employee
                 }
 
                 // d_uuid must already have room for 16 bytes, because nothing here allocates it.
-                Common.memcpy(d_uuid, 0, mKey.UUID, 0, 16);
+                if (mKey.UUID != null)
+                    Common.memcpy(d_uuid, 0, mKey.UUID, 0, 16);
                 d_keyno = mKey.KeyNo;
 
                 txtMobile_CountryCode.Text = mKey.CountryCode;
