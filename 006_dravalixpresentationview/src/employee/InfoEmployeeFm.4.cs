@@ -422,6 +422,13 @@ namespace dravalix.presentation.view.employee
                     if (bOkDBProc)
                     {
                         rtnc = SocketManager.UDBClient.dbExecuteTransact(0);      // Commit
+                        if (rtnc != 0)
+                        {
+                            SocketManager.UDBClient.dbExecuteTransact(1);     // Rollback
+                            SocketManager.UDBClient.dbSetTransactMode(1);     // Set Transaction On
+                            MessageBoxEx.Show("[Commit] Fail to Change Blacklist");
+                            return;
+                        }
 
                         rtnc = SocketManager.UDBClient.dbSetTransactMode(1);       // Set Transaction On
                         if (rtnc != 0)
