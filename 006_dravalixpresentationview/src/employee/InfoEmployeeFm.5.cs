@@ -108,6 +108,11 @@ namespace dravalix.presentation.view.employee
                     byte[] arrCnt = new byte[4];
                     byte[] pstrLen = new byte[4];
                     string fromQuery = "";
+                    if (d_countrycode.Equals("82") &&
+                        !d_mobilephone.Substring(0, 1).Equals("0"))
+                    {
+                        d_mobilephone = "0" + d_mobilephone;
+                    }
                     // Excludes the current UID, so the count covers only other users who already
                     // have this mobile number.
                     fromQuery += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", this.UID, this.d_mobilephone.Replace("'", "''"));
@@ -304,7 +309,7 @@ namespace dravalix.presentation.view.employee
                                 {
                                     // For country code 82 a leading 0 is added, for example
                                     // "1012345678" becomes "01012345678". The duplicate-number
-                                    // check above ran on the value before this prefix was added.
+                                    // check above already applied the same prefix.
                                     if (d_countrycode.Equals("82") &&
                                         !d_mobilephone.Substring(0, 1).Equals("0"))
                                     {
@@ -367,13 +372,18 @@ namespace dravalix.presentation.view.employee
                         }
                     }
 
+                    // dbExecuteTransact(0) commits and the failure paths pass 1 to roll back.
+                    // Mode 1 must be restored after either one. A failed commit takes the
+                    // failure path.
+                    if (success && SocketManager.UDBClient.dbExecuteTransact(0) != 0)
+                    {
+                        success = false;
+                        strMsg = "[Commit] Fail to Regist Employe";
+                    }
                     if (success)
                     {
-                        // dbExecuteTransact(0) commits and the failure paths pass 1 to roll back.
-                        // Mode 1 must be restored after either one. The history and audit writes
-                        // below run after the commit, so a failure there cannot undo the
-                        // registration.
-                        SocketManager.UDBClient.dbExecuteTransact(0);
+                        // The history and audit writes below run after the commit, so a failure
+                        // there cannot undo the registration.
                         SocketManager.UDBClient.dbSetTransactMode(1);
 
                         int method = 0;
@@ -430,7 +440,8 @@ namespace dravalix.presentation.view.employee
                 catch (Exception e)
                 {
                     // An exception at any point also rolls back and restores the mode, then
-                    // returns the current value of success.
+                    // returns false.
+                    success = false;
                     SocketManager.UDBClient.dbExecuteTransact(1);
                     SocketManager.UDBClient.dbSetTransactMode(1);
 
