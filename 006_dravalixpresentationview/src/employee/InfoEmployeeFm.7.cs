@@ -43,7 +43,7 @@ namespace dravalix.presentation.view.employee
                 return;
             }
             // An authority whose first four characters are "****" leaves the button disabled.
-            if (!string.IsNullOrEmpty(this.cbbAuthority.Text) && this.cbbAuthority.Text.Remove(4) != "****")
+            if (!string.IsNullOrEmpty(this.cbbAuthority.Text) && !this.cbbAuthority.Text.StartsWith("****", StringComparison.Ordinal))
             {
                 this.btnAdminRestrict.Enabled = true;
                 return;
@@ -319,11 +319,9 @@ namespace dravalix.presentation.view.employee
                     }
                     else
                     {
-                        DBFunction dbFunction = new DBFunction();
-                        UserFace userFace = dbFunction.GetUserFace(this.UserID);
-                        // Stored faces are reloaded from the database. The new faces are appended
-                        // after them, dropping the 12-byte header of the new blob.
-                        Common.memcpy(this.d_faceA, 0, userFace.Face, 0, userFace.FaceLen);
+                        // The new faces are appended after the faces held in memory, dropping the
+                        // 12-byte header of the new blob.
+                        int faceOffset = this.l_faceA;
                         // The total length sits in bytes 0-3 and the face count in bytes 8-11.
                         // E.g. a length of 1000 plus a new 512-byte blob gives 1000 + 500 = 1500.
                         this.l_faceA += regFaceFm.m_faceLen - 12;
@@ -333,7 +331,7 @@ namespace dravalix.presentation.view.employee
                         Array.Clear(array, 0, 4);
                         Common.memcpy(array, 0, this.m_fd.FaceNumber);
                         Common.memcpy(this.d_faceA, 8, array, 0, 4);
-                        Common.memcpy(this.d_faceA, userFace.FaceLen, regFaceFm.m_pFaceData, 12, regFaceFm.m_faceLen - 12);
+                        Common.memcpy(this.d_faceA, faceOffset, regFaceFm.m_pFaceData, 12, regFaceFm.m_faceLen - 12);
                     }
                 }
                 if (this.m_fd.FaceNumber == 0)
