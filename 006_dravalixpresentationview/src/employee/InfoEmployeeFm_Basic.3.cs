@@ -621,6 +621,7 @@ namespace dravalix.presentation.view.employee
                     }
                     picUserPicture.Image = newBmp;
 
+                    imageStream = new MemoryStream();
                     picUserPicture.Image.Save(imageStream, ImageFormat.Jpeg);
                     imageBytes = imageStream.ToArray();
                     d_picture = new byte[30000];
