@@ -146,8 +146,13 @@ namespace dravalix.presentation.view.employee
                         byte[] mobileCnt = new byte[4];
                         byte[] mobileOpen = new byte[4];
 
+                        // The number is compared in the same form it is stored in below.
+                        string chkPhone = d_mobilephone;
+                        if ("82".Equals(d_countrycode) && !chkPhone.Substring(0, 1).Equals("0"))
+                            chkPhone = "0" + chkPhone;
+
                         string mquery = "";
-                        mquery += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", UID, d_mobilephone.Replace("'", "''"));
+                        mquery += string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", UID, chkPhone.Replace("'", "''"));
 
                         byOpen = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b",
                             1, mquery, "COUNT(1)", UDBClient.DefColType.COL_LONG, mobileCnt, mobileCnt.Length, mobileOpen);
@@ -616,9 +621,17 @@ namespace dravalix.presentation.view.employee
 
                     if (ret)
                     {
-                        // The commit result is overwritten. Only the result of turning transaction
-                        // mode back on is checked.
+                        // A failed commit is rolled back and reported before transaction mode
+                        // is turned back on.
                         dbres = SocketManager.UDBClient.dbExecuteTransact((byte)RES_DATABASE.E_OK);
+                        if (dbres != (byte)RES_DATABASE.E_OK)
+                        {
+                            SocketManager.UDBClient.dbExecuteTransact(1);
+                            SocketManager.UDBClient.dbSetTransactMode(1);
+                            log.Error("[Commit] Fail to Modify Employe");
+                            MessageBoxEx.Show("[Commit] Fail to Modify Employe");
+                            return false;
+                        }
                         dbres = SocketManager.UDBClient.dbSetTransactMode(1);
                         if (dbres != (byte)RES_DATABASE.E_OK)
                         {
