@@ -344,13 +344,9 @@ namespace dravalix.presentation.view.employee
                         return;
                     }
 
-                    DBFunction dbFunc = new DBFunction();
-                    // The merge starts from the stored face record, not from d_faceA. Unsaved
-                    // faces in the buffer are overwritten by the stored copy.
-                    UserFace face = dbFunc.GetUserFace(UserID);
+                    // The merge starts from the current buffer d_faceA, so unsaved faces are kept.
                     
-                    Common.memcpy(d_faceA, 0, face.Face, 0, face.FaceLen);
-                    // The new body is added without its 12-byte header. Example: stored 1012 bytes
+                    // The new body is added without its 12-byte header. Example: current 1012 bytes
                     // plus a 512-byte capture gives 1012 + 500 = 1512.
                     l_faceA += form.m_faceLen - 3 * sizeof(int);
 
@@ -364,9 +360,9 @@ namespace dravalix.presentation.view.employee
                     // The updated face count goes into the header at offset 8.
                     Common.memcpy(d_faceA, 2 * sizeof(int), bFaceNum, 0, 4);
 
-                    // The new body, with its header skipped, is appended right after the stored
-                    // record's bytes.
-                    Common.memcpy(d_faceA, face.FaceLen, form.m_pFaceData, 3 * sizeof(int), form.m_faceLen - 3 * sizeof(int));
+                    // The new body, with its header skipped, is appended right after the buffer's
+                    // existing bytes.
+                    Common.memcpy(d_faceA, l_faceA - (form.m_faceLen - 3 * sizeof(int)), form.m_pFaceData, 3 * sizeof(int), form.m_faceLen - 3 * sizeof(int));
                 }
 
                 if (m_fd.FaceNumber == 0)
