@@ -102,7 +102,7 @@ namespace dravalix.presentation.view.employee
             this.grbSipAddr1.Controls.Add(this.txtLoginID1);
             this.grbSipAddr1.Location = new System.Drawing.Point(232, 159);
             this.grbSipAddr1.Name = "grbSipAddr1";
-            this.grbSipAddr1.Size = new System.Drawing.Size(184, 81);
+            this.grbSipAddr1.Size = new System.Drawing.Size(184, 95);
             this.grbSipAddr1.TabIndex = 10;
             this.grbSipAddr1.TabStop = false;
             this.grbSipAddr1.Text = "#SIP Address1";
@@ -110,7 +110,7 @@ namespace dravalix.presentation.view.employee
             // lblRingCount1
             // 
             this.lblRingCount1.AutoSize = true;
-            this.lblRingCount1.Location = new System.Drawing.Point(24, 57);
+            this.lblRingCount1.Location = new System.Drawing.Point(24, 72);
             this.lblRingCount1.Name = "lblRingCount1";
             this.lblRingCount1.Size = new System.Drawing.Size(73, 12);
             this.lblRingCount1.TabIndex = 3;
@@ -118,28 +118,28 @@ namespace dravalix.presentation.view.employee
             // 
             // nudRingCount1
             // 
-            this.nudRingCount1.Location = new System.Drawing.Point(17, 72);
+            this.nudRingCount1.Location = new System.Drawing.Point(103, 68);
             this.nudRingCount1.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
             this.nudRingCount1.Name = "nudRingCount1";
-            this.nudRingCount1.Size = new System.Drawing.Size(120, 21);
+            this.nudRingCount1.Size = new System.Drawing.Size(71, 21);
             this.nudRingCount1.TabIndex = 2;
             this.nudRingCount1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // cbbSIpAddr1
             // 
             this.cbbSIpAddr1.FormattingEnabled = true;
-            this.cbbSIpAddr1.Location = new System.Drawing.Point(6, 61);
+            this.cbbSIpAddr1.Location = new System.Drawing.Point(18, 43);
             this.cbbSIpAddr1.Name = "cbbSIpAddr1";
             this.cbbSIpAddr1.Size = new System.Drawing.Size(151, 20);
             this.cbbSIpAddr1.TabIndex = 1;
             // 
             // txtLoginID1
             // 
-            this.txtLoginID1.Location = new System.Drawing.Point(18, 35);
+            this.txtLoginID1.Location = new System.Drawing.Point(18, 17);
             this.txtLoginID1.Name = "txtLoginID1";
             this.txtLoginID1.Size = new System.Drawing.Size(156, 21);
             this.txtLoginID1.TabIndex = 0;
