@@ -410,7 +410,7 @@ namespace dravalix.presentation.view.employee
 
                 inputFIR.Form = INPUT_FIR_FORM.BIR_HANDLE;
                 inputFIR.InputFIR.FIRinBSP = hNewAuditFIR;
-                export.FIRToTemplate(inputFIR, out m_pExportData, TEMPLATE_TYPE.SIZE400);
+                ret = export.FIRToTemplate(inputFIR, out m_pExportData, TEMPLATE_TYPE.SIZE400);
 
 
                 if (ret == (uint)UCBioAPI_RET_ENUM.UCBioAPIERR_SUCCESS)
@@ -422,6 +422,10 @@ namespace dravalix.presentation.view.employee
                     m_ErrorCode = 5;
                 }
 
+            }
+            else
+            {
+                m_ErrorCode = 5;
             }
             RemoveAllFpInfo();
             FreeExportAuditData();
@@ -1057,9 +1061,8 @@ namespace dravalix.presentation.view.employee
         {
             m_nFingerCount = 0;
 
-            // Only the first-image array is counted, and then indexes 0 up to count − 1 are
-            // copied. Captured fingers therefore have to sit at the start of the arrays with no
-            // gaps, and regFpNum must not exceed 10, the arrays' length.
+            // Only the first-image array is counted, and the captured fingers are then copied in
+            // array order, skipping empty slots. regFpNum must not exceed 10, the arrays' length.
             for (int i = 0; i < SystemConfig.ServerConfig.FingerPrint.regFpNum; i++)
             {
                 if (m_fpimage1[i] != null && m_fpimage1[i].Length > 0)
@@ -1076,8 +1079,13 @@ namespace dravalix.presentation.view.employee
 
             m_ExportAuditData.AuditData = new AUDIT_DATA[m_ExportAuditData.FingerNum];
 
+            int nSrc = 0;
             for (int i = 0; i < m_ExportAuditData.FingerNum; i++)
             {
+                while (m_fpimage1[nSrc] == null || m_fpimage1[nSrc].Length == 0)
+                {
+                    nSrc++;
+                }
 
                 m_ExportAuditData.AuditData[i] = new AUDIT_DATA();
                 // FingerIDs are assigned 1, 2, … in array order, not from which finger was
@@ -1090,10 +1098,11 @@ namespace dravalix.presentation.view.employee
                 int nDataSize = (int)(m_ExportAuditData.ImageWidth * m_ExportAuditData.ImageHeight);
 
                 m_ExportAuditData.AuditData[i].Image[0].Data = new byte[nDataSize];
-                Common.memcpy(m_ExportAuditData.AuditData[i].Image[0].Data, 0, m_fpimage1[i], 0, nDataSize);
+                Common.memcpy(m_ExportAuditData.AuditData[i].Image[0].Data, 0, m_fpimage1[nSrc], 0, nDataSize);
 
                 m_ExportAuditData.AuditData[i].Image[1].Data = new byte[nDataSize];
-                Common.memcpy(m_ExportAuditData.AuditData[i].Image[1].Data, 0, m_fpimage2[i], 0, nDataSize);
+                Common.memcpy(m_ExportAuditData.AuditData[i].Image[1].Data, 0, m_fpimage2[nSrc], 0, nDataSize);
+                nSrc++;
             }
         }
 
@@ -1177,6 +1186,10 @@ namespace dravalix.presentation.view.employee
             // Fires when no reply came within 10,000 ms of the last request, and re-enables Enroll
             // so the capture can be restarted.
             timer_event.Stop();
+            m_fpimage1[m_nFingerNumber] = null;
+            m_fpimage2[m_nFingerNumber] = null;
+            m_EnrollStep = 0;
+            ClearEnrollWindow();
             lblMsg.Text = "Fingerprint registration fail!";
             btnEnroll.Enabled = true;
             btnRemove.Enabled = false;
