@@ -222,18 +222,18 @@ namespace dravalix.presentation.view.employee
 					{
 						switch(m_nCurrStep)
 						{
-							case 0:	pcbFace.Image = Properties.Resources.face_uup;			break;
-							case 1: pcbFace.Image = Properties.Resources.face_ddown;		break; 
+							case 0:	this.SafeInvoke(l => pcbFace.Image = Properties.Resources.face_uup);			break;
+							case 1: this.SafeInvoke(l => pcbFace.Image = Properties.Resources.face_ddown);		break; 
 						}
 					}
 					else
 					{
 						switch(m_nCurrStep)
 						{
-							case 0:	pcbFace.Image = Properties.Resources.face_up;				break;
-							case 1: pcbFace.Image = Properties.Resources.face_uup;				break; 
-							case 2: pcbFace.Image = Properties.Resources.face_down;				break;
-							case 3: pcbFace.Image = Properties.Resources.face_ddown;			break;
+							case 0:	this.SafeInvoke(l => pcbFace.Image = Properties.Resources.face_up);				break;
+							case 1: this.SafeInvoke(l => pcbFace.Image = Properties.Resources.face_uup);				break; 
+							case 2: this.SafeInvoke(l => pcbFace.Image = Properties.Resources.face_down);				break;
+							case 3: this.SafeInvoke(l => pcbFace.Image = Properties.Resources.face_ddown);			break;
 						}
 					}
 				}
@@ -281,8 +281,8 @@ namespace dravalix.presentation.view.employee
 						wTemp += m_fd.FaceInfo[i].Length;
 
                         // The similar-face check is sent for every block except the first, and
-                        // only when the option is checked.
-                        if (i != 0 && chkAllowSimilarFace.Checked)
+                        // only when similar faces are not allowed.
+                        if (i != 0 && !chkAllowSimilarFace.Checked)
                         {
                             m_sockFunc.SendRequestDuplicateFaceCheck((byte[])m_fd.FaceInfo[i].Data.Clone(), m_fd.FaceInfo[i].Length); 
                         }
