@@ -277,7 +277,7 @@ namespace dravalix.presentation.view.employee
             DsError.ThrowExceptionForHR(hr);
             //Release COM objects.
             Marshal.FreeCoTaskMem(caGUID.pElems);
-            Marshal.ReleaseComObject(pPropPages);
+            pPropPages = null;
             // QueryFilterInfo adds a reference to the graph only when the filter is in one, so the
             // reference is released only in that case.
             if (filterInfo.pGraph != null)
@@ -422,7 +422,7 @@ namespace dravalix.presentation.view.employee
             //取视频的宽高，构建一个参考视频的Bitmap对象
             int stride = this.Video_Width * (-3);
             //位图数列处理          
-            IntPtr topPtr = (IntPtr)((int)buffer + (size - 3 * this.Video_Width));
+            IntPtr topPtr = new IntPtr(buffer.ToInt64() + (size - 3 * this.Video_Width));
             // A 24-bit RGB frame from the grabber is stored bottom-up. Starting at the last row
             // and using a negative stride flips it upright. For 320x240 the size is 230400, so
             // topPtr is buffer + 229440 and the stride is -960. This assumes each row is exactly 3
