@@ -130,7 +130,15 @@ namespace dravalix.presentation.view.employee.mobileKey
                     // Start and end are joined into one 24-character period, for example
                     // "202403050930202503050930". The 25-byte szPeriod buffer in the search holds
                     // this value.
-                    value = String.Format(queryStr, dtpStart.Value.ToString("yyyyMMddHHmm"), dtpStart.Value.AddYears(1).ToString("yyyyMMddHHmm"));
+                    if (rdbLimit1Month.Checked == true)
+                    {
+                        // A renewal keeps the row's start and moves its end one year later.
+                        string szRowPeriod = lsvUser.CheckedItems[i].SubItems[(int)IDX_MKEY.BATCH_PERIOD].Text;
+                        System.DateTime renewedEndDt = DateTime.ParseExact(szRowPeriod.Substring(12, 12), "yyyyMMddHHmm", System.Globalization.CultureInfo.InvariantCulture).AddYears(1);
+                        value = String.Format(queryStr, szRowPeriod.Substring(0, 12), renewedEndDt.ToString("yyyyMMddHHmm"));
+                    }
+                    else
+                        value = String.Format(queryStr, dtpStart.Value.ToString("yyyyMMddHHmm"), dtpStart.Value.AddYears(1).ToString("yyyyMMddHHmm"));
                     queryStr = String.Format("where L_UID = {0}", nTemp);
                     SocketManager.UDBClient.dbRecordUpdate("iUserMobileKey", 1, queryStr,
                         "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, value, value.Length                
