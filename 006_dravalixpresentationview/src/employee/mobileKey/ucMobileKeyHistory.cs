@@ -146,6 +146,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         private void btnSearch_Click(object sender, EventArgs e)
         {            
             lsvLog.Items.Clear();
+            m_nSelectIndex = -1;
 
             // "1=1" lets each filter be appended with " and". Only users with a mobile-key UUID
             // are matched.
@@ -231,6 +232,8 @@ namespace dravalix.presentation.view.employee.mobileKey
         private void RequestImkeyLog(int nIdx)
         {
             int nCount = lsvLog.Items.Count;
+            if (lsvLog.Items[nIdx].SubItems.Count <= (int)IDX_MKEY.LOG_UUID)
+                return;
             // The UUID column has zero width, so it is hidden but still read here.
             string uuid = lsvLog.Items[nIdx].SubItems[(int)IDX_MKEY.LOG_UUID].Text;
             // These are captured before the list is cleared below, because the reply rows reuse
