@@ -172,7 +172,7 @@ namespace dravalix.presentation.view.map
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 m_fileName = dialog.SafeFileName;
-                FileStream stream = new FileStream(dialog.FileName, FileMode.Open);
+                FileStream stream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // A Bitmap built from a stream needs that stream for its whole life. The image is
                 // redrawn into target so the background survives closing the stream and disposing
@@ -217,9 +217,8 @@ namespace dravalix.presentation.view.map
                 }
                 
                 // 전체 도면 변경 사항이 있으면
-                if (m_fileName != (SystemConfig.MapImgs.GetMapImage("****") != null ? SystemConfig.MapImgs.GetMapImage("****").Name : ""))
-                {
-                    if (m_fileSize != (SystemConfig.MapImgs.GetMapImage("****") != null ? SystemConfig.MapImgs.GetMapImage("****").FileSize : 0))
+                if (m_fileName != (SystemConfig.MapImgs.GetMapImage("****") != null ? SystemConfig.MapImgs.GetMapImage("****").FileName : "")
+                    || m_fileSize != (SystemConfig.MapImgs.GetMapImage("****") != null ? SystemConfig.MapImgs.GetMapImage("****").FileSize : 0))
                     {
                  
                         MapImage img = new MapImage();
@@ -250,7 +249,6 @@ namespace dravalix.presentation.view.map
                         img.FileData = (byte[])ImgBuffer.Clone();
                         SystemConfig.MapImgs.Update(img);
                     }
-                }
 
                 // An empty condition clears every position row. All current markers are then
                 // written again.
@@ -264,7 +262,10 @@ namespace dravalix.presentation.view.map
                         "L_PosY", UDBClient.DefColType.COL_LONG, img.PosY, 4);
 
                     if (ret != 0)
-                        break;
+                    {
+                        log.Error("[W:iMapDrawing] Fail to Save Map Item(Drawing)");
+                        return;
+                    }
 
                     // Updates the shared cache entry in place. An entry is expected for every code
                     // in m_curMapImages.
