@@ -41,13 +41,13 @@ namespace dravalix.presentation.view.map
 
                 MapImage image = this.MapImages.GetMapImage(this.Code);
 
-                this.txtName.Text = image.Name;
-
                 this.txtCode.Enabled = false;
                 this.txtName.Enabled = false;
 
                 if (image != null)
                 {
+                    this.txtName.Text = image.Name;
+                    this.pnlDrawing.Name = image.FileName;
                     this.pnlDrawing.BackgroundImage = image.FileImage;
                     // The bytes are copied so the stored image is not shared with this form until
                     // the edit is saved.
@@ -58,7 +58,7 @@ namespace dravalix.presentation.view.map
 
                 // Stored positions use the 640x480 space of pnlDrawing. Only values above that
                 // bound are reset to the centre, 320,240; negative values are kept.
-                foreach (MapTerminal mTerminal in this.MapTerminals.GetMapTerminals(image.Code))
+                foreach (MapTerminal mTerminal in this.MapTerminals.GetMapTerminals(this.Code))
                 {
                     // 위치가 정상적이지 않은 경우.
                     if (mTerminal.PosX > 640) mTerminal.PosX = 320;
