@@ -74,6 +74,7 @@ namespace dravalix.presentation.view.map
 
         private string m_fileName;
         private int m_fileSize = 0;
+        private bool m_imgChanged = false;
 
 		private LogManager log = new LogManager(LogType.Manager);
 
@@ -228,6 +229,7 @@ namespace dravalix.presentation.view.map
             this.ImgBuffer = (byte[])curMapImage.FileData.Clone();
             this.m_fileName = curMapImage.FileName;
             this.m_fileSize = curMapImage.FileSize;
+            this.m_imgChanged = false;
 			
             // Markers and the working set are cleared first, so terminals of the previously shown
             // map do not carry over.
@@ -317,7 +319,7 @@ namespace dravalix.presentation.view.map
 			if (result == DialogResult.OK)
 			{
                 this.m_fileName = dlg.SafeFileName;
-                System.IO.FileStream fileStream = new System.IO.FileStream(dlg.FileName, System.IO.FileMode.Open);
+                System.IO.FileStream fileStream = new System.IO.FileStream(dlg.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 				// The picture is redrawn into a new bitmap because a GDI+ Bitmap read from a
 				// stream needs that stream for its lifetime. The copy stays valid after the stream
 				// is closed and myBitmap is disposed below.
@@ -335,6 +337,7 @@ namespace dravalix.presentation.view.map
 				// The format is taken from the last three characters of the file name, e.g.
 				// "floor.png" gives "png".
 				ImgBuffer = Common.ImageToByteArray(myBitmap, dlg.SafeFileName.Remove(0, dlg.SafeFileName.Length - 3));
+				this.m_imgChanged = true;
 				// L_FileSize is the length of the bytes stored, which the location view reads back
 				// by it.
 				this.m_fileSize = ImgBuffer.Length;
@@ -404,6 +407,7 @@ namespace dravalix.presentation.view.map
             {
                 // Count 6 matches the six column groups. A failed row is logged and skipped, so
                 // the map stays registered with only the rows that were written.
+                mapItem.MapCode = curValue.Code;
                 ret = SocketManager.UDBClient.dbRecordWrite("iMapTerminal", 6, new object[] {
                         "C_MapCode", UDBClient.DefColType.COL_VCHAR,   mapItem.MapCode,    Common.GetLength(mapItem.MapCode),
                         "L_TID",     UDBClient.DefColType.COL_LONG,      mapItem.TID,        sizeof(int), 
@@ -482,9 +486,9 @@ namespace dravalix.presentation.view.map
             // Single quotes are doubled for the SQL literal, e.g. code A'B becomes 'A''B'.
             string tWhere = string.Format("where c_code = '{0}'", this.txtCode.Text.Replace("'", "''"));
             MapImage curValue = SystemConfig.MapImgs.GetMapImage(txtCode.Text);
-            // The image columns are sent only when the file name differs from the cached one.
-            // Otherwise only the name is written.
-            if (curValue.FileName != this.m_fileName)
+            // The image columns are sent only when a new image was picked or the file name differs
+            // from the cached one. Otherwise only the name is written.
+            if (this.m_imgChanged || curValue.FileName != this.m_fileName)
             {
                 byte[] fileData = ImgBuffer;
                 ret = SocketManager.UDBClient.dbRecordUpdate("tMapImage", 4, tWhere, new object[] {
