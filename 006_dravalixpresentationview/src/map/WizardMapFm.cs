@@ -389,12 +389,12 @@ namespace dravalix.presentation.view.map
 				// SINT columns always pass length 4.
 				result = (byte)SocketManager.UDBClient.dbRecordWrite("tMapImage", 5, new object[] { "C_Code", UDBClient.DefColType.COL_CHAR, mapImage.Code, Common.GetLength(mapImage.Code), "C_Name", UDBClient.DefColType.COL_VCHAR, mapImage.Name, Common.GetLength(mapImage.Name), "C_FileName", UDBClient.DefColType.COL_VCHAR, mapImage.FileName, Common.GetLength(mapImage.FileName), "L_FileSize", UDBClient.DefColType.COL_LONG, mapImage.FileSize, 4, "B_FileData", UDBClient.DefColType.COL_LVBINARY, mapImage.FileData, mapImage.FileData.Length });
 
-				// A failed image write returns here. No terminals are written, nothing is
-				// broadcast and the form stays open.
+				// A failed image write is logged and left out of the cache, and the loop goes
+				// on with the rest.
 				if (result != 0)
 				{
 					udb_log.Error("[W:iMapItem] Fail to Regist Map Item");
-					return;
+					continue;
 				}
 				SystemConfig.MapImgs.Add(mapImage);
 
