@@ -34,7 +34,7 @@ namespace dravalix.presentation.view.map
         ucZoneLocation m_zoneLocation;
         /// <summary>
         /// This is set by list selection or a zone double-click, and the icon-size commands use it.
-        /// A double-click in the event list opens a plan without changing it.
+        /// A double-click in the event list sets it too when the row has a map code.
         /// </summary>
         string m_selectCode = null;
 
@@ -490,7 +490,7 @@ namespace dravalix.presentation.view.map
                     {
                         MapTerminal mi = new MapTerminal();
 
-                        mi.MapCode = Common.GetString(code, 0, BitConverter.ToInt32(codeLen, 0));
+                        mi.MapCode = Common.GetString(code, 0, BitConverter.ToInt32(codeLen, 0)).Trim();
                         int iTID = mi.TID = BitConverter.ToInt32(szTID, 0);
                         mi.Type = BitConverter.ToInt32(type, 0);
                         mi.PosX = BitConverter.ToInt32(posx, 0);
@@ -1064,7 +1064,12 @@ namespace dravalix.presentation.view.map
             if (lsvEvent.SelectedItems.Count < 1)
                 return;
 
-            SetTerminalMap(lsvEvent.SelectedItems[0].SubItems[3].Text);
+            string code = lsvEvent.SelectedItems[0].SubItems[3].Text;
+            if (string.IsNullOrEmpty(code))
+                return;
+
+            m_selectCode = code;
+            SetTerminalMap(m_selectCode);
         }
 
         private void ucTerminalMapView_Resize(object sender, EventArgs e)
