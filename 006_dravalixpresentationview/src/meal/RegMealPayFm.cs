@@ -286,6 +286,8 @@ namespace dravalix.presentation.view.meal
             return int.TryParse(text, out nPay) ? nPay.ToString() : "0";
         }
 
+        private bool m_bPayFailed = false;
+
         /// <summary>
         /// Writes all four menu prices for every meal period, updating existing rows and inserting
         /// missing ones. The text is read even from disabled boxes, so copied prices are saved.
@@ -305,6 +307,7 @@ namespace dravalix.presentation.view.meal
 
             // There is one pass per meal type, 0 to 4, so the default cases below are never
             // reached.
+            m_bPayFailed = false;
             for (i = 0; i < 5; i++)
             {
 
@@ -401,6 +404,8 @@ namespace dravalix.presentation.view.meal
                 }
 
                 retCode = SocketManager.UDBClient.dbExecuteQuery(strSql);
+                if (retCode != (byte)ErrorCode.Success)
+                    m_bPayFailed = true;
                 // One audit entry is written on each pass, five per save, whatever dbExecuteQuery
                 // returned.
                 new DBFunction().DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_SET_MEAL_COST, LOG.PROC_APPLY, "", "");
@@ -468,9 +473,14 @@ namespace dravalix.presentation.view.meal
 
         private void btnSet_Click(object sender, EventArgs e)
         {
-            // The values are saved and the window closes without reloading, so nothing read back
-            // from the server is shown.
+            // The values are saved and, when every write succeeds, the window closes without
+            // reloading, so nothing read back from the server is shown.
             SetPay();
+            if (m_bPayFailed)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LAN_ERR_UPDATE));
+                return;
+            }
             Close();
         }
 
