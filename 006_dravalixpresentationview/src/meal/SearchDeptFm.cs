@@ -509,7 +509,7 @@ namespace dravalix.presentation.view.meal {
 				sSQL += string.Format(" AND a.C_Office = '{0}' ", EscapeSqlValue(cbOffice.Text.Substring(0, Common.GetCodeSize(cbOffice.Text))) );
 			} else if (SystemConfig.LogonInfo.auth.mgrScope == 1) {
 				//전체 사업장 검색(본인소속 사업장, 알수없는사업장만)
-				sSQL += string.Format(" AND (a.C_Office = '{0}' or a.C_Office = '{1}') ", EscapeSqlValue(cbOffice.Text.Substring(0, Common.GetCodeSize(cbOffice.Text))), "****" );
+				sSQL += string.Format(" AND (a.C_Office = '{0}' or a.C_Office = '{1}') ", EscapeSqlValue(SystemConfig.LogonInfo.cOffice), "****" );
 			}
 
 			if (cbPost.SelectedIndex != 0) {
@@ -517,7 +517,7 @@ namespace dravalix.presentation.view.meal {
 				sSQL += string.Format(" AND a.C_Post = '{0}' ",   EscapeSqlValue(cbPost  .Text.Substring(0, Common.GetCodeSize(cbPost  .Text))) );
 			} else if (SystemConfig.LogonInfo.auth.mgrScope == 0) {
 				//전체 부서 검색(본인소속 부서, 알수없는부서만)
-				sSQL += string.Format(" AND (a.C_Post = '{0}') ", EscapeSqlValue(cbPost.Text.Substring(0, Common.GetCodeSize(cbPost.Text))) );
+				sSQL += string.Format(" AND (a.C_Post = '{0}' or a.C_Post = '{1}') ", EscapeSqlValue(SystemConfig.LogonInfo.cPost), "****" );
 			}
 
 			// Each result row is one office, department, date and meal type. The Order by is
@@ -879,7 +879,7 @@ namespace dravalix.presentation.view.meal {
 
 		private void SearchDeptFm_Move(object sender, EventArgs e) {
 			// The screen position and size are stored in Global for use elsewhere.
-			Global.ParentDlgPoint	= this.PointToScreen(this.Location);
+			Global.ParentDlgPoint	= this.Location;
 		}
 
 		private void SearchDeptFm_Resize(object sender, EventArgs e) {
