@@ -201,7 +201,7 @@ namespace dravalix.presentation.view.meal.wizard
             txtStartTime.Text = strtimes[0].Trim();
             // Keeps the last four digits of the stored five, so "00830" becomes "0830" and then
             // "08:30".
-            if (txtStartTime.Text.Length > 4)
+            if (txtStartTime.Text.Length > 4 && !txtStartTime.Text.Contains('+'))
             {
                 txtStartTime.Text = txtStartTime.Text.Remove(0, txtStartTime.Text.Length - 4);
             }
@@ -251,6 +251,8 @@ namespace dravalix.presentation.view.meal.wizard
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.tid_6115));
                 return; //-- 이미 등록된 코드입니다.
             }
+            if (!this.CheckValidInput(JOB.ADD))
+                return;
 
             int meal = cbbMeal.SelectedIndex;
             string strStartTime = txtStartTime.Text.Trim().Replace(":", "");
@@ -303,6 +305,8 @@ namespace dravalix.presentation.view.meal.wizard
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.tid_6115));
                 return;
             }
+            if (!this.CheckValidInput(JOB.MODIFY))
+                return;
 
             int meal = cbbMeal.SelectedIndex;
             string strStartTime = txtStartTime.Text.Trim().Replace(":", "");
