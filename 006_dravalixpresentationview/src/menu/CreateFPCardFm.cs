@@ -155,9 +155,9 @@ namespace dravalix.presentation.view.menu
 						int iBlock			= BitConverter.ToInt32(L_Block, 0);
 						string	szKeyValue;
 
-						// The character count passed is the Int32 read from the buffer's own first
-						// four bytes.
-						szKeyValue = Common.GetString(C_KeyValue, 0, BitConverter.ToInt32(C_KeyValue, 0));
+						// The character count passed is the length the fetch returned for the
+						// column.
+						szKeyValue = Common.GetString(C_KeyValue, 0, BitConverter.ToInt32(N_KeyValue, 0));
 			
 						ListViewItem item = new ListViewItem(szSector);
 						item.SubItems.Add(iBlock.ToString());
