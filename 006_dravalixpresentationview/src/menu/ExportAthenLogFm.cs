@@ -363,7 +363,7 @@ namespace dravalix.presentation.view.menu
                             index++; // for Progeress bar
 
                             this.lblStatus.Text = string.Format("{0} {1}/{2}", Global.strProcessing, index, total);
-                            prbProcess.Value = index;
+                            prbProcess.Value = Math.Min(index, prbProcess.Maximum);
                             // The loop runs on the UI thread, so the label is repainted by hand to
                             // show progress.
                             this.lblStatus.Refresh();
