@@ -178,7 +178,7 @@ namespace dravalix.presentation.view.menu
 						string strPath = folderBrowserDialog.SelectedPath + "\\mnt\\nand\\database\\log\\";
 						// Split('|') lets more patterns be added to the string. With "*.dat" alone
 						// it yields one pattern.
-						string[] files = "*.dat".Split('|').SelectMany((string searchPattern) => Directory.GetFiles(strPath, searchPattern)).ToArray();
+						string[] files = Directory.Exists(strPath) ? "*.dat".Split('|').SelectMany((string searchPattern) => Directory.GetFiles(strPath, searchPattern)).ToArray() : new string[0];
 						for (int i = 0; i < files.Length; i++)
 						{
 							ProcessLogData(files[i], terminalIDText);
@@ -197,7 +197,7 @@ namespace dravalix.presentation.view.menu
 						if (m_TerminalID > 0)
 						{
 							string strPath2 = folderBrowserDialog.SelectedPath + "\\log\\";
-							string[] files2 = "*.dat".Split('|').SelectMany((string searchPattern) => Directory.GetFiles(strPath2, searchPattern)).ToArray();
+							string[] files2 = Directory.Exists(strPath2) ? "*.dat".Split('|').SelectMany((string searchPattern) => Directory.GetFiles(strPath2, searchPattern)).ToArray() : new string[0];
 							for (int j = 0; j < files2.Length; j++)
 							{
 								ProcessLogData(files2[j], folderSuffix);
