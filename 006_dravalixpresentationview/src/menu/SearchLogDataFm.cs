@@ -174,7 +174,7 @@ namespace dravalix.presentation.view.menu
 
         private void SearchLogDataFm_Move(object sender, EventArgs e)
         {
-            Global.ParentDlgPoint = PointToScreen(Location);
+            Global.ParentDlgPoint = Location;
         }
 
         private void SearchLogDataFm_FormClosing(object sender, FormClosingEventArgs e)
