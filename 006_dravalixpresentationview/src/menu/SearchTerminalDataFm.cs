@@ -363,6 +363,7 @@ namespace dravalix.presentation.view.menu
                 else
                 {
                     lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.lan_success_to_get_user_info);
+                    GetTerminalUser();
                 }
             }
             else
@@ -560,7 +561,10 @@ namespace dravalix.presentation.view.menu
             item.SubItems.Add(m_terminal[m_nSelectedTerminal].Name);
             item.SubItems.Add(usr.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
             item.SubItems.Add(usr.Name);
+            item.SubItems.Add("");
+            item.SubItems.Add("");
             item.SubItems.Add(usr.Unique);
+            item.SubItems.Add(status);
             this.lsvData.Items.Add(item);
         }
         
