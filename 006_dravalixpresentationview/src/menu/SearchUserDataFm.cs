@@ -291,8 +291,9 @@ namespace dravalix.presentation.view.menu
 
         /// <summary>
         /// Entries depend on the operator's permissions, so an entry's index shifts with which
-        /// earlier entries are present. InitializeCbCode matches entries by text, while
-        /// btnSearch_Click and GetTargetUsers switch on the index.
+        /// earlier entries are present. InitializeCbCode and btnSearch_Click match entries by text,
+        /// while GetTargetUsers and MakeSearchCondition_User map the index back to its entry
+        /// through GetDetailCode.
         /// </summary>
         private void InitializeCbDetail()
         {
@@ -598,7 +599,7 @@ namespace dravalix.presentation.view.menu
         private void MakeSearchCondition_User(ref string strQuery)
         {
             string column = null;
-            switch (cbbDetail.SelectedIndex)
+            switch (GetDetailCode(cbbDetail.SelectedIndex))
             {
                 case 1:
                     if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.SYSTEM)
@@ -722,9 +723,8 @@ namespace dravalix.presentation.view.menu
 
             try
             {
-                // Index 8 is the terminal entry when every permission-gated entry before it is
-                // present. It reads the list from a terminal instead of from memory.
-                if (cbbDetail.SelectedIndex == 8)
+                // The terminal entry reads the list from a terminal instead of from memory.
+                if (cbbDetail.Text == MultiLanguage.GetText(MultiLanUnique.LBL_TerminalInfo2))
                 {
                     GetTerminalUser();
                 }
@@ -737,6 +737,24 @@ namespace dravalix.presentation.view.menu
             {
                 log.Error(t.Message);
             }
+        }
+
+        private int GetDetailCode(int detail)
+        {
+            if (detail < 0 || detail >= cbbDetail.Items.Count)
+                return detail;
+            string[] texts = {
+                MultiLanguage.GetText(MultiLanUnique.MSG_MsgNoCondition),
+                MultiLanguage.GetText(MultiLanUnique.TVI_CompanyInformation),
+                MultiLanguage.GetText(MultiLanUnique.TVI_DepartmentInformation),
+                MultiLanguage.GetText(MultiLanUnique.MNU_AccesssInformation),
+                MultiLanguage.GetText(MultiLanUnique.TVI_Authority),
+                MultiLanguage.GetText(MultiLanUnique.TVI_Worktype),
+                MultiLanguage.GetText(MultiLanUnique.TVI_Mealtype),
+                MultiLanguage.GetText(MultiLanUnique.TVI_WorkMoney),
+                MultiLanguage.GetText(MultiLanUnique.LBL_TerminalInfo2) };
+            int code = Array.IndexOf(texts, cbbDetail.Items[detail].ToString());
+            return code >= 0 ? code : detail;
         }
 
         private void SearchFromUDB()
@@ -1247,7 +1265,7 @@ namespace dravalix.presentation.view.menu
             List<Visitor> visitors = SystemConfig.VisitorInfo.GetVisitors();
 
             List<User> targetUsers = new List<User>();
-            switch (detail)
+            switch (GetDetailCode(detail))
             {
                 case 0: // 정보없음
                     // Keeps only USER_TYPE.EMPLOYEE users.
@@ -1407,8 +1425,8 @@ namespace dravalix.presentation.view.menu
                 case 3: // 출입지정
                     codeString = ((ComboBoxEx)cbbCode).Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
-                    targetVisitors = users.SelectMany(user => employees, (user, emp) => new { user, emp })
-                        .Where(a => (a.user.AccessGroup == strVal) && (a.user.ID == a.emp.Key))
+                    targetVisitors = users.SelectMany(user => visitors, (user, vst) => new { user, vst })
+                        .Where(a => (a.user.AccessGroup == strVal) && (a.user.ID == a.vst.ID))
                         .OrderBy(a => a.user.ID)
                         .Select(a => a.user)
                         .ToList();
@@ -1831,7 +1849,7 @@ namespace dravalix.presentation.view.menu
             int index = 0;
 
             DBFunction DBFunc = new DBFunction();
-            while ((index = lsvData.CheckedIndices[0]) >= 0)
+            while (lsvData.CheckedIndices.Count > 0 && (index = lsvData.CheckedIndices[0]) >= 0)
             {
                 // Column 1 holds the padded ID for both targets, since TNU.USERID and TNV.USERID
                 // are both 1.
@@ -1972,7 +1990,8 @@ namespace dravalix.presentation.view.menu
                 int ii = 0;
                 foreach (string[] record in contents)
                 {
-                    if (SystemConfig.ServerConfig.Gerneral.authdata == 1)
+                    if (SystemConfig.ServerConfig.Gerneral.authdata == 1 &&
+                        record.Length > (cbbTarget.SelectedIndex == 0 ? (int)TNU.STATUS : (int)TNV.MOBILENUMBER + 1))
                     {
                         string Localfp1 = "";
                         string faceData = "";
@@ -2210,7 +2229,7 @@ namespace dravalix.presentation.view.menu
 
         private void SearchUserDataFm_Move(object sender, EventArgs e)
         {
-            Global.ParentDlgPoint = this.PointToScreen(Location);
+            Global.ParentDlgPoint = Location;
         }
 
         private void SearchUserDataFm_Resize(object sender, EventArgs e)
@@ -2339,6 +2358,7 @@ namespace dravalix.presentation.view.menu
                 {
                     // m_upcount 0 means the terminal has no users, and nothing more is requested.
                     lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.MSG_MsgNoData);//Converter
+                    WaitDialog.Close();
                 }
             }
             else
