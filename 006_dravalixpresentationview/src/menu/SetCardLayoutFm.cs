@@ -173,6 +173,7 @@ namespace dravalix.presentation.view.menu
             this.cbbDT_Block.Items.Add("0");
             this.cbbDT_Block.Items.Add("1");
             this.cbbDT_Block.Items.Add("2");
+            this.cbbDT_Block.SelectedIndex = 0;
 
             this.rdbDT_KeyType0.Checked = true;
             // Must be set before LoadCardLayout_Data, which adds each row's length to this number.
@@ -439,7 +440,7 @@ namespace dravalix.presentation.view.menu
                 keyvalue = keyvalue.Replace(" ", "");
                 // The AID column exists only on rows added while MAD was checked, and on every row
                 // read back from the table. Other read types store "ffff".
-                if (rdbDT_ReadType2.Checked)
+                if (rdbDT_ReadType2.Checked && lsvData.Items[i].SubItems.Count > 6)
                 {
                     aid = lsvData.Items[i].SubItems[6].Text;
                 }
