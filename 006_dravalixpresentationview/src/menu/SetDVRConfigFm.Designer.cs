@@ -206,7 +206,7 @@ namespace dravalix.presentation.view.menu
             this.txtDvrPort.AllowedChar = dravalix.controls.TextBoxEx.AllowedCharType.OnlyDigit;
             this.txtDvrPort.ExceptChar = null;
             this.txtDvrPort.Location = new System.Drawing.Point(183, 69);
-            this.txtDvrPort.MaxLength = 4;
+            this.txtDvrPort.MaxLength = 5;
             this.txtDvrPort.Name = "txtDvrPort";
             this.txtDvrPort.Size = new System.Drawing.Size(271, 21);
             this.txtDvrPort.TabIndex = 2;
