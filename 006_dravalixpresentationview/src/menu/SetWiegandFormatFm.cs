@@ -485,6 +485,10 @@ namespace dravalix.presentation.view.menu
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                SocketManager.Client.onSocketReceive -= new EventHandler<SocketReceivedInfoEvent>(Client_onSocketReceive);
+            }
             base.Dispose(disposing);
         }
     }
