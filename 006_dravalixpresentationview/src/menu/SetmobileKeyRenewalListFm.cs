@@ -28,7 +28,7 @@ namespace dravalix.presentation.view.menu
         const int N_KEY = 8;
 
         /// <summary>
-        /// Row index written by ManualRenewal. The constructor and each search reset it to -1.
+        /// Row index written by btnApply_Click and read by ManualRenewal. The constructor and each search reset it to -1.
         /// </summary>
         int nSelectIndex;
         
@@ -325,6 +325,7 @@ namespace dravalix.presentation.view.menu
                     PACKET_HEADER sSendHd = new PACKET_HEADER();
                     sSendHd.Start = 0x21;
                     sSendHd.Command = 183;
+                    nSelectIndex = this.lsvRenewal.CheckedItems[n].Index;
                     sSendHd.ClientID = SystemConfig.CID;
                     sSendHd.TerminalID = 0;
                     sSendHd.Param1 = 0;
