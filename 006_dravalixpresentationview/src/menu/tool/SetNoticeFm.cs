@@ -285,7 +285,12 @@ namespace dravalix.presentation.view.menu.tool
             {
                 SafeCallMethod.SafeInvoke(this, (l) =>
                     {
-                        // Stop the timer first so it cannot fire after a real reply and advance
+                        // Ignore a reply that does not belong to the terminal currently waited on.
+                        if (m_TerminalCheckedIndex == -1 || ph.TerminalID != m_nTerminalID)
+                        {
+                            return;
+                        }
+                        // Stop the timer so it cannot fire after a real reply and advance
                         // the queue a second time.
                         timer_sync.Stop();
                         // An ErrorCode starting with '0' means success, and only success is
