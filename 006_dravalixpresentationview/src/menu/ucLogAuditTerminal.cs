@@ -282,7 +282,10 @@ namespace dravalix.presentation.view.menu
                     toolTip.SetToolTip(this.lsvData, string.Format("Count: {0}", this.lsvData.Items.Count));
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBoxEx.Show("[FR:tAuditTerminal] " + ex.Message);
+            }
         }
 
         /// <summary>
