@@ -345,6 +345,7 @@ namespace dravalix.presentation.view.menu
                     {
                         log.Error("[C:UDB] Fail to get DRAVALIX_Database Source.");
                         m_udbClient.svrDisconnect();
+                        EndFailedSearch();
                         return;
                     }
                 }
@@ -357,6 +358,7 @@ namespace dravalix.presentation.view.menu
                     {
                         log.Error("[C:UDB] Fail to connect DRAVALIX_Database");
                         m_udbClient.svrDisconnect();
+                        EndFailedSearch();
                         return;
                     }
                 }
@@ -364,6 +366,7 @@ namespace dravalix.presentation.view.menu
             else
             {
                 log.Error("[C:UDB] Fail to connect UDB_Server!");
+                EndFailedSearch();
                 return;
             }
 
@@ -982,6 +985,22 @@ namespace dravalix.presentation.view.menu
             }
         }
 
+        private void EndFailedSearch()
+        {
+            SafeCallMethod.SafeInvoke(this, delegate (ucLogAuthResult s)
+            {
+                this.btnSearch.Enabled = true;
+                this.btnSave.Enabled = true;
+                this.btnSaveEx.Enabled = true;
+                this.btnPrint.Enabled = true;
+                this.btnDelete.Enabled = true;
+                this.lsvData.Enabled = true;
+            }
+            );
+            WaitDialog.Close();
+            if (onTabLock != null) onTabLock(false);
+        }
+
         /// <summary>
         /// The arguments arrive as total then current, but WaitDialog.Message takes current then
         /// total.
@@ -1033,7 +1052,7 @@ namespace dravalix.presentation.view.menu
                     // no joins, the conditions go straight onto tEnter.
                     if (strTable.Length > 0)
                     {
-                        strQuery = string.Format("delete from tEnter where exists (select tEnter.C_Date, tEnter.C_Time, tEnter.L_TID, tEnter.L_UID from {0} {1})", strTable, strCondition);
+                        strQuery = string.Format("delete from tEnter where exists (select 1 from (select tEnter.C_Date, tEnter.C_Time, tEnter.L_TID, tEnter.L_UID from {0} {1}) m where m.C_Date = tEnter.C_Date and m.C_Time = tEnter.C_Time and m.L_TID = tEnter.L_TID and m.L_UID = tEnter.L_UID)", strTable, strCondition);
                     }
                     else
                     {
