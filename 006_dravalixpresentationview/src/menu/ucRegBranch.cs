@@ -261,10 +261,16 @@ namespace dravalix.presentation.view.menu {
 		}
 
 		/// <summary>
-		/// Only the name is validated, apart from rejecting the default code. It must be non-empty
+		/// Only the name is validated, apart from rejecting an empty or the default code. It must be non-empty
 		/// and at most 30 by Common.GetLength.
 		/// </summary>
 		private bool CheckCodeAndName() {
+			if( txtCode.Text.Length == 0 ) {
+				MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.Notfound_Code ) );
+				txtCode.Focus();
+				return false;
+			}
+
 			if( txtCode.Text == "****" ) {
 				MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique.Cannot_Change_Default_Office ) );
 				txtCode.Focus();
