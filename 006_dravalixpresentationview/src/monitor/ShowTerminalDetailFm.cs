@@ -64,6 +64,7 @@ namespace dravalix.presentation.view.monitor
             // For an unknown terminal every value keeps its designer text "[None]".
             if (info == null)
             {
+                m_stopWatching = new Stopwatch();
                 return;
             }
 
@@ -82,8 +83,12 @@ namespace dravalix.presentation.view.monitor
             // "/<meal text>/".
             txtFunction.Text = string.Format("{0}/{1}/{2}", info.FnWork == 1 ? MultiLanguage.GetText(MultiLanUnique.Lan_Setting_DAC_Worktime) : "", info.FnMeal == 1 ? MultiLanguage.GetText(MultiLanUnique.Lan_Setup_Meal) : "", info.FnSchool == 1 ? MultiLanguage.GetText(MultiLanUnique.Lan_Setup_SchoolBell) : "");
             txtLocation.Text = info.Place;
-            // tzKeyName must be a time zone ID known to this machine, or this call throws.
-            txtTimezone.Text = TimeZoneInfo.FindSystemTimeZoneById(info.tzKeyName).DisplayName;
+            // A tzKeyName that is not a time zone ID known to this machine keeps the designer text.
+            try
+            {
+                txtTimezone.Text = TimeZoneInfo.FindSystemTimeZoneById(info.tzKeyName).DisplayName;
+            }
+            catch { }
 
             // Types other than the three below show an empty string.
             string strType = "";
