@@ -283,7 +283,7 @@ namespace dravalix.presentation.view.monitor
                             User tmpUser = SystemConfig.UserInfo.GetUser(tmpID);
 
                             if (tmpUser == null)
-                                return;
+                                continue;
                             strName = tmpUser.Name;
                         }
 
@@ -369,11 +369,11 @@ namespace dravalix.presentation.view.monitor
                         string strIP = string.Format("{0}.{1}.{2}.{3}", tmp_ip[0], tmp_ip[1], tmp_ip[2], tmp_ip[3]);
                         string strPcName = "";
                         // The PC name is capped at 64 bytes. Shorter extra data is read in full.
-                        if (e.ExtraData.Length < 64)
+                        if (e.ExtraData != null && e.ExtraData.Length < 64)
                         {
                             strPcName = dravalix.common.Common.GetString(e.ExtraData, 0, e.ExtraData.Length);
                         }
-                        else
+                        else if (e.ExtraData != null)
                         {
                             strPcName = dravalix.common.Common.GetString(e.ExtraData, 0, 64);
                         }
