@@ -1009,7 +1009,7 @@ namespace dravalix.presentation.view.setting
             m_svrConfig.TNA.timeShape           = SystemConfig.ServerConfig.TNA.timeShape;        //근무시간 표시 유형(시스템공유)
 
             //마지막 처리일 초기화 => SystemConfig.ServerConfig.TNA.xx 값은 관리자가 보고 있는 값이 정상이기 때문에 사용자 기준으로 초기화 한다
-            if (SystemConfig.LogonInfo.auth.mgrScope == 2)
+            if (SystemConfig.LogonInfo.auth.mgrScope == 2 || SystemConfig.RemoteConfig.WorkLastProc == null)
             {
                 //총관리자는 서버 결과를 보고 초기화 한다
                 m_svrConfig.TNA.wLastResultDate = SystemConfig.ServerConfig.TNA.wLastResultDate;  //최근처리된 결과 일자(시스템공유)
@@ -1018,8 +1018,8 @@ namespace dravalix.presentation.view.setting
             }
             else
             {
-                // Scopes other than 2 show the last-processing values kept locally in
-                // RemoteConfig.WorkLastProc instead of the server's.
+                // Scopes other than 2 with a local record show the last-processing values kept
+                // locally in RemoteConfig.WorkLastProc instead of the server's.
                 m_svrConfig.TNA.wLastResultDate = SystemConfig.RemoteConfig.WorkLastProc.LastProcResultDate;  //최근처리된 결과 일자(시스템공유)
                 m_svrConfig.TNA.wLastSumDate = SystemConfig.RemoteConfig.WorkLastProc.LastProcSummDate;      //최근처리된 집계 일자(시스템공유)
                 m_svrConfig.TNA.wLastSumWeek = SystemConfig.RemoteConfig.WorkLastProc.LastProcSummWeek;      //최근처리된 집계주차(시스템공유)
@@ -1345,6 +1345,8 @@ namespace dravalix.presentation.view.setting
 
                 }
 
+                SystemConfig.RemoteConfig.Connection.ServiceManagerPort = m_connection.Config.ServiceManagerPort;
+
                 dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid,
                                                 LOG.SECTION_ENVIRONMENT,
                                                 LOG.DETAIL_LOCAL_CONNECT,
@@ -1410,9 +1412,9 @@ namespace dravalix.presentation.view.setting
                 #endregion
 
                 // Stored only after the comparisons above, which need the previous lengths.
-                SystemConfig.ServerConfig.tidCipher = Convert.ToInt32(m_serverGerneral.txtTidLength.Text);
-                SystemConfig.ServerConfig.uidCipher = Convert.ToInt32(m_serverGerneral.txtUidLength.Text);
-                SystemConfig.ServerConfig.uniqueCipher = Convert.ToInt32(m_serverGerneral.txtUniqueLength.Text);
+                SystemConfig.ServerConfig.tidCipher = string.IsNullOrEmpty(m_serverGerneral.txtTidLength.Text) ? 8 : Convert.ToInt32(m_serverGerneral.txtTidLength.Text);
+                SystemConfig.ServerConfig.uidCipher = string.IsNullOrEmpty(m_serverGerneral.txtUidLength.Text) ? 8 : Convert.ToInt32(m_serverGerneral.txtUidLength.Text);
+                SystemConfig.ServerConfig.uniqueCipher = string.IsNullOrEmpty(m_serverGerneral.txtUniqueLength.Text) ? SystemConfig.ServerConfig.uniqueCipher : Convert.ToInt32(m_serverGerneral.txtUniqueLength.Text);
             }
 
             // A fingerprint save always reports isChangedFP, including when only the blacklist
@@ -1499,6 +1501,7 @@ namespace dravalix.presentation.view.setting
                 }
                 #endregion
 
+                m_fingerprint.Config.InitFastSearch = SystemConfig.ServerConfig.FingerPrint.InitFastSearch;
                 SystemConfig.ServerConfig.FingerPrint = m_fingerprint.Config;
             }
 
