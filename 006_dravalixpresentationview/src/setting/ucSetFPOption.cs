@@ -92,7 +92,11 @@ namespace dravalix.presentation.view.setting
                 // Setting SelectedIndex on the ComboBoxes below raises SelectedIndexChanged
                 // whenever the index changes. Each handler writes the value back into m_config and
                 // calls UpdateConfigValue, so loading a config can already fire onUpdate.
+                var storedFindUserByFP = m_config.FindUserByFP;
+                var storedInitFastSearch = m_config.InitFastSearch;
                 chkRegSameFP.Checked = (m_config.regSameFp == 0) ? false : true;
+                m_config.FindUserByFP = storedFindUserByFP;
+                m_config.InitFastSearch = storedInitFastSearch;
                 chkFillMaxRegFP.Checked = (m_config.fillFingerEmploye == 0) ? false : true;
                 chkFindUserFromFP.Checked = (m_config.FindUserByFP == 0) ? false : true;
                 // TemplateFormat must be 0..2, the index into the three designer items.
