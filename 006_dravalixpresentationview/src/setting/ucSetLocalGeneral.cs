@@ -280,7 +280,7 @@ namespace dravalix.presentation.view.setting
                 this.grbMonitor.Location = new Point(10, 406);
             }
 
-            UpdateAutoUpConfigValue();
+            UpdateConfigValue();
         }
 
         private void txtUpIpAddress_TextChanged(object sender, EventArgs e)
