@@ -61,6 +61,8 @@ namespace dravalix.presentation.view.setting
 					this.cbbSumStartDay.SelectedIndex = m_config.sumStartDay - 1;
 				else
 					this.cbbSumStartDay.SelectedIndex = 0;
+				if (this.cbbSumPeriodType.SelectedIndex == 0 || this.cbbSumPeriodType.SelectedIndex == 3)
+					m_config.sumStartDay = Convert.ToInt32(this.txtSumStartDay.Text);
 
 				// Turns yyyyMMdd into the picker's yyyy-MM-dd. Inserting at 6 before 4 keeps the
 				// second index valid: "yyyyMMdd" becomes "yyyyMM-dd", then "yyyy-MM-dd". A string
@@ -341,7 +343,11 @@ namespace dravalix.presentation.view.setting
 			if (string.IsNullOrEmpty(txtSumStartDay.Text))
 				m_config.sumStartDay = 1;
 			else
-				m_config.sumStartDay = Convert.ToInt32(txtSumStartDay.Text);
+			{
+				int value;
+				if (int.TryParse(txtSumStartDay.Text, out value))
+					m_config.sumStartDay = value;
+			}
 
             UpdateConfigValue();
         }
