@@ -346,6 +346,10 @@ namespace dravalix.presentation.view.terminal
                             ph.Command = 32;
                             ph.ClientID = SystemConfig.CID;
                             ph.TerminalID = this.m_TerminalID;
+                            Terminal next = SystemConfig.TerminalInfo.GetTerminal(this.m_TerminalID);
+                            int unit = (next.Type == 0) ? 0x8000 : 0x400;
+                            this.m_ResizePacket = (this.m_FileSize > ((next.Type == 0) ? 0x40000000 : 0x100000)) ? 4 : 1;
+                            this.m_ProcessCount = (this.m_FileSize / (unit * this.m_ResizePacket)) + (((this.m_FileSize % (unit * this.m_ResizePacket)) == 0) ? 0 : 1);
                             ph.Param1 = this.m_ProcessCount;
                             ph.Param2 = this.m_FileSize;
                             ph.Param3[0] = 1;
