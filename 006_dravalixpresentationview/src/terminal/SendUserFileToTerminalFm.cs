@@ -667,7 +667,7 @@ namespace dravalix.presentation.view.terminal
                     //////////////////////////////////////////////////////////////////////////
                     // 3-3. 송신 패킷 송신
                     SocketManager.Client.SendMessage(DataManager.StructToByte(_PacketHeader), _SendScroolDataByte, _ScroolDataLength, false);
-                    timer1.Start();
+                    this.SafeInvoke(s => timer1.Start());
                 }
                 else if (e.PacketHeader.Param3[0] == 2)
                 {
@@ -751,7 +751,7 @@ namespace dravalix.presentation.view.terminal
                         //////////////////////////////////////////////////////////////////////////
                         // 3-3. 송신 패킷 송신
                         SocketManager.Client.SendMessage(DataManager.StructToByte(_PacketHeader), _SendScroolDataByte, _ScroolDataLength, false);
-                        timer1.Start();
+                        this.SafeInvoke(s => timer1.Start());
                     }
                 }
             }
