@@ -509,7 +509,7 @@ namespace dravalix.presentation.view.terminal
 						ClientID = SystemConfig.CID,
 						TerminalID = m_TerminalID
 					};
-					pACKET_HEADER3.Param3[0] = 1;
+					pACKET_HEADER3.Param3[0] = (m_cmdPara = 1);
 					// The flag tells the panel which section of the full block to apply.
 					pACKET_HEADER3.Param2 = mCP040_OPTION_FLAG.GetValue();
 					pACKET_HEADER3.ExtraDataLen = (ushort)Marshal.SizeOf((object)m_appConfig);
@@ -835,6 +835,12 @@ namespace dravalix.presentation.view.terminal
 			SocketReceivedInfoEvent e2 = socketReceivedInfoEvent;
 			Client_onSocketReceive(this, e2);
 			ChangeControlStatus(status: true);
+			// After a timed-out read, Set stays off as SetMCP040 left it, so no stale block is
+			// written back.
+			if (m_cmdType == SocketManager.CMD.SET_MCP040 && m_cmdPara == 0)
+			{
+				btnSet.Enabled = false;
+			}
 		}
 
 		private void cbbTerminal_SelectedIndexChanged(object sender, EventArgs e)
@@ -885,7 +891,7 @@ namespace dravalix.presentation.view.terminal
 
 		private void SetTerminalMCPOptionFm_Move(object sender, EventArgs e)
 		{
-			Global.ParentDlgPoint = PointToScreen(base.Location);
+			Global.ParentDlgPoint = base.Location;
 		}
 
 		private void SetTerminalMCPOptionFm_Resize(object sender, EventArgs e)
