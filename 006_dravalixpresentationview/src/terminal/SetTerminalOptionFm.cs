@@ -516,8 +516,10 @@ namespace dravalix.presentation.view.terminal
             {
                 GetTerminalOption();
             }
-            catch
+            catch (Exception ex)
             {
+                lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), ex.Message);
+                this.Enabled = true;
                 this.btnClose.Enabled = true;
             }
         }
@@ -556,6 +558,8 @@ namespace dravalix.presentation.view.terminal
 
             byte[] extraData;
 
+            try
+            {
             // 사이렌
             if (this.customTabControl1.SelectedIndex == 4)
             {
@@ -718,6 +722,12 @@ namespace dravalix.presentation.view.terminal
                 Common.memcpy(extraData, tx_len, DataManager.StructToByte(tx2), 0, tx2_len);
                 Common.memcpy(extraData, tx_len + tx2_len, DataManager.StructToByte(tc), 0, tc_len);
                 Common.memcpy(extraData, tx_len + tx2_len + tc_len, DataManager.StructToByte(sx), 0, sx_len);
+            }
+            }
+            catch
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)10938), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                return;
             }
 
             // The packet is built once for the current terminal and handed to SyncTerminalFm;
