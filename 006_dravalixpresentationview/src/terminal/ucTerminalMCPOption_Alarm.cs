@@ -449,7 +449,7 @@ namespace dravalix.presentation.view.terminal
                     // and AlarmList must stay in step.
                     int itemIndex = FindItemIndexFromList(time);
                     byte[] content = Common.GetBytes(lsvAlarm.Items[itemIndex].SubItems[2].Text);
-                    Common.memcpy(fileData, (i * structSize) + (i * 50) + structSize, content, 0, content.Length);
+                    Common.memcpy(fileData, (i * structSize) + (i * 50) + structSize, content, 0, Math.Min(content.Length, 50));
                 }
 
                 dravalix.common.file_IO.FileManager fileManager = new dravalix.common.file_IO.FileManager();
