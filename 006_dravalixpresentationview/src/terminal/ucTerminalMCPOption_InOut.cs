@@ -168,11 +168,14 @@ namespace dravalix.presentation.view.terminal
         /// </summary>
         private void btnOutApply_Click(object sender, EventArgs e)
         {
-            m_pgmOutputs[m_outputIndex].type = (byte)cbbOutType.SelectedIndex;
-            // Convert.ToByte throws on an empty box, on non-digit text, or on a value over 255
+            // Nothing is stored for an empty box, non-digit text, or a value over 255
             // (e.g. "300", which MaxLength 3 still allows).
-            m_pgmOutputs[m_outputIndex].time = Convert.ToByte(txtOutTime.Text);
-            m_pgmOutputs[m_outputIndex].param1 = Convert.ToByte(txtOutParam.Text);
+            byte outTime, outParam;
+            if (!byte.TryParse(txtOutTime.Text, out outTime) || !byte.TryParse(txtOutParam.Text, out outParam))
+                return;
+            m_pgmOutputs[m_outputIndex].type = (byte)cbbOutType.SelectedIndex;
+            m_pgmOutputs[m_outputIndex].time = outTime;
+            m_pgmOutputs[m_outputIndex].param1 = outParam;
             m_pgmOutputs[m_outputIndex].param2 = chkOutInverted.Checked == true ? (byte)1 : (byte)0;
         }
 
@@ -188,9 +191,12 @@ namespace dravalix.presentation.view.terminal
 
         private void btnInApply_Click(object sender, EventArgs e)
         {
+            byte inTime, inParam;
+            if (!byte.TryParse(txtInTime.Text, out inTime) || !byte.TryParse(txtInParam.Text, out inParam))
+                return;
             m_pgmInputs[m_inputIndex].type = (byte)cbbInType.SelectedIndex;
-            m_pgmInputs[m_inputIndex].time = Convert.ToByte(txtInTime.Text);
-            m_pgmInputs[m_inputIndex].option = Convert.ToByte(txtInParam.Text);
+            m_pgmInputs[m_inputIndex].time = inTime;
+            m_pgmInputs[m_inputIndex].option = inParam;
         }
 
         #endregion
