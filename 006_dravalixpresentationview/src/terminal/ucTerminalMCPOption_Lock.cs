@@ -29,13 +29,13 @@ namespace dravalix.presentation.view.terminal
         private ucTimeLine[] m_scheduleTimes;
         /// <summary>
         /// Holds minutes since midnight for each of the three lock slots as [start, end]. A [0, 0]
-        /// entry marks an unused slot, and the overlap check skips it. Only
-        /// tlSetLock_onChangedValue writes it.
+        /// entry marks an unused slot, and the overlap check skips it.
+        /// tlSetLock_onChangedValue writes it, and SetTimeText resets it.
         /// </summary>
         private int[][] m_setLockArr = new int[3][];
         /// <summary>
-        /// Same layout for the three open slots. Only tlSetOpen_onChangedValue writes it, and the
-        /// lock check reads it.
+        /// Same layout for the three open slots. tlSetOpen_onChangedValue writes it, SetTimeText
+        /// resets it, and the lock check reads it.
         /// </summary>
         private int[][] m_setOpenArr = new int[3][];
 
@@ -807,6 +807,19 @@ namespace dravalix.presentation.view.terminal
             // them.
             this.tlSetLock.Clear();
             this.tlSetOpen.Clear();
+            for (int n = 0; n < 3; n++)
+            {
+                this.m_setLockArr[n][0] = 0;
+                this.m_setLockArr[n][1] = 0;
+                this.m_setOpenArr[n][0] = 0;
+                this.m_setOpenArr[n][1] = 0;
+            }
+            this.txtLockTime1.Text = "00:00~00:00";
+            this.txtLockTime2.Text = "00:00~00:00";
+            this.txtLockTime3.Text = "00:00~00:00";
+            this.txtOpenTime1.Text = "00:00~00:00";
+            this.txtOpenTime2.Text = "00:00~00:00";
+            this.txtOpenTime3.Text = "00:00~00:00";
 
             // A constructed Enter event lets each KeyUp handler run its normal parse-and-push path
             // for every loaded slot.
