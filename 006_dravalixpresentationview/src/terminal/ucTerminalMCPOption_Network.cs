@@ -371,6 +371,7 @@ namespace dravalix.presentation.view.terminal
         public void UpdateTab()
         {
             this.rdbStatic.Checked = this.m_netInfo.nettype == 0;
+            this.rdbDHCP.Checked = this.m_netInfo.nettype != 0;
             this.txtPort.Text = this.m_netInfo.sport.ToString();
             this.txtTerminalIP.Text = string.Format("{0}.{1}.{2}.{3}", new object[] { this.m_netInfo.addr_cip.uc[0], this.m_netInfo.addr_cip.uc[1], this.m_netInfo.addr_cip.uc[2], this.m_netInfo.addr_cip.uc[3] });
             this.txtSubnet.Text = string.Format("{0}.{1}.{2}.{3}", new object[] { this.m_netInfo.addr_subnet.uc[0], this.m_netInfo.addr_subnet.uc[1], this.m_netInfo.addr_subnet.uc[2], this.m_netInfo.addr_subnet.uc[3] });
