@@ -287,10 +287,9 @@ namespace dravalix.presentation.view.terminal
 
             // Only the first four characters of the item text are copied into the four-byte
             // buffer, and loading looks those four characters up again. Text shorter than four
-            // characters makes GetBytes throw ArgumentOutOfRangeException, and non-ASCII
-            // characters are stored as '?'.
-            System.Text.Encoding.ASCII.GetBytes(this.cbbEnterZone.Text, 0, 4, this.m_reader[this.m_readerIndex].pb.entry, 0);
-            System.Text.Encoding.ASCII.GetBytes(this.cbbExitZone.Text, 0, 4, this.m_reader[this.m_readerIndex].pb.exit, 0);
+            // characters is padded with zero bytes, and non-ASCII characters are stored as '?'.
+            System.Text.Encoding.ASCII.GetBytes(this.cbbEnterZone.Text.PadRight(4, '\0'), 0, 4, this.m_reader[this.m_readerIndex].pb.entry, 0);
+            System.Text.Encoding.ASCII.GetBytes(this.cbbExitZone.Text.PadRight(4, '\0'), 0, 4, this.m_reader[this.m_readerIndex].pb.exit, 0);
             this.m_reader[this.m_readerIndex].pb.type = (byte)this.cbbAntiType.SelectedIndex;
             // The date part of the picker is dropped, and only hour, minute and second are kept as
             // the lockout time.
