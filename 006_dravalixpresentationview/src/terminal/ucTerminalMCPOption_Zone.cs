@@ -129,6 +129,7 @@ namespace dravalix.presentation.view.terminal
             // text or values above 255.
             m_zone[m_zoneIndex].num = Convert.ToByte(txtNumber.Text);
             // At most 10 characters are written into the name bytes, matching txtName.MaxLength.
+            Array.Clear(m_zone[m_zoneIndex].name, 0, m_zone[m_zoneIndex].name.Length);
             Encoding.ASCII.GetBytes(txtName.Text, 0, Common.GetLength(txtName.Text) > 10 ? 10 : Common.GetLength(txtName.Text), m_zone[m_zoneIndex].name, 0);
             m_zone[m_zoneIndex].type = (byte)cbbType.SelectedIndex;
             m_zone[m_zoneIndex].resp = chkResponse.Checked ? (byte)1 : (byte)0;
