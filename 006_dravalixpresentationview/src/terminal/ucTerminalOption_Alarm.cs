@@ -238,6 +238,14 @@ namespace dravalix.presentation.view.terminal
                 return;
             }
 
+            string strCheckKey = string.Format("{0:00}:{1:00}", nudHour.Value, nudMinute.Value);
+            int nExistIndex = GetItemIndex(strCheckKey);
+            if (nExistIndex >= 0 && nExistIndex != lsvAlarm.SelectedIndices[0])
+            {
+                MessageBoxEx.Show(dravalix.common.MultiLanguage.GetText(MultiLanUnique.LID_ALREADY_TIME));
+                return;
+            }
+
             bool isModify = false;
             Alarm_Config selcCfg = new Alarm_Config();
             // The selected row's "HH:mm" text is split on ':' to find the entry to change, so the
