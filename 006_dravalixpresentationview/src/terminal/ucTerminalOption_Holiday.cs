@@ -114,6 +114,7 @@ namespace dravalix.presentation.view.terminal
             int m = Convert.ToInt32(dates[0]);
             int d = Convert.ToInt32(dates[1]);
             // Only month and day are kept, so the calendar shows the entry in today's year.
+            if (d > DateTime.DaysInMonth(mcHoliday.TodayDate.Year, m)) return;
             DateTime dt = new DateTime(mcHoliday.TodayDate.Year, m, d);
             mcHoliday.SelectionRange = new SelectionRange(dt, dt);
         }
