@@ -164,9 +164,16 @@ namespace dravalix.presentation.view.terminal
         /// </summary>
         private bool ValidationCheck(int sep, int sTime, int eTime)
         {
+            // A window that runs past midnight (start later than end) is checked as two parts:
+            // start to 23:59 and 00:00 to end.
+            if (sTime > eTime)
+            {
+                return ValidationCheck(sep, sTime, 1439) && ValidationCheck(sep, 0, eTime);
+            }
+
             // Each block reads the other window's text afresh, so the check sees whatever is
-            // currently typed in the other controls, not saved values.
-            if (sep != 0)
+            // currently typed in the other controls, not saved values. Unset windows are skipped.
+            if (sep != 0 && stBreakfast.Text != "00:00~00:00")
             {
                 string[] str = stBreakfast.Text.Split('~');
                 string[] sTime1 = str[0].Split(':');
@@ -191,7 +198,7 @@ namespace dravalix.presentation.view.terminal
                 }
             }
 
-            if (sep != 1)
+            if (sep != 1 && stLunch.Text != "00:00~00:00")
             {
                 string[] str = stLunch.Text.Split('~');
                 string[] sTime1 = str[0].Split(':');
@@ -213,7 +220,7 @@ namespace dravalix.presentation.view.terminal
                 }
             }
 
-            if (sep != 2)
+            if (sep != 2 && stDiner.Text != "00:00~00:00")
             {
                 string[] str = stDiner.Text.Split('~');
                 string[] sTime1 = str[0].Split(':');
@@ -235,7 +242,7 @@ namespace dravalix.presentation.view.terminal
                 }
             }
                         
-            if (sep != 3)
+            if (sep != 3 && stSnack.Text != "00:00~00:00")
             {
                 string[] str = stSnack.Text.Split('~');
                 string[] sTime1 = str[0].Split(':');
@@ -257,7 +264,7 @@ namespace dravalix.presentation.view.terminal
                 }
             }
 
-            if (sep != 4)
+            if (sep != 4 && stLateSnack.Text != "00:00~00:00")
             {
                 string[] str = stLateSnack.Text.Split('~');
                 string[] sTime1 = str[0].Split(':');
