@@ -114,10 +114,10 @@ namespace dravalix.presentation.view.terminal
             Common.memcpy(proxy_addr, 0, Paddr, 0, Paddr.Length);
 
             byte[] ID = System.Text.Encoding.ASCII.GetBytes(strId);
-            Common.memcpy(account_id, 0, ID, 0, ID.Length);
+            Common.memcpy(account_id, 0, ID, 0, Math.Min(ID.Length, account_id.Length));
 
             byte[] PW = System.Text.Encoding.ASCII.GetBytes(strPw);
-            Common.memcpy(account_pw, 0, PW, 0, PW.Length);
+            Common.memcpy(account_pw, 0, PW, 0, Math.Min(PW.Length, account_pw.Length));
 
             // All 320 bytes are written, zero padding included, so the old record is fully
             // replaced.
