@@ -214,11 +214,12 @@ namespace dravalix.presentation.view.terminal
                 if (nItem >= 0)
                 {
                     string strVer = Common.GetString(e.ExtraData, 0, ph.ExtraDataLen);
-                    // This writes at TNL.VERSION, a fixed index, so it relies on every column
-                    // before the version column being visible.
-                    SafeCallMethod.SafeInvoke(this, (l) => lsvTerminal.Items[nItem].SubItems[(Int32)TNL.VERSION].Text = strVer);
+                    // The version cell's position depends on which columns before it are visible.
+                    if (m_colLst.Visible("TDS_VERSION"))
+                        SafeCallMethod.SafeInvoke(this, (l) => lsvTerminal.Items[nItem].SubItems[GetCellIndex("TDS_VERSION")].Text = strVer);
 
                     Terminal t = SystemConfig.TerminalInfo.GetTerminal(ph.TerminalID);
+                    t.Version = strVer;
                     SystemConfig.TerminalInfo.Update(t);
                 }
             }
@@ -559,9 +560,11 @@ namespace dravalix.presentation.view.terminal
                             TimeZoneInfo curTZ = TimeZoneInfo.Local;
                             t.tzKeyName = curTZ.Id;
                         }
-                        // Unlike AddTerminalToList, there is no try/catch here, so an unknown key
-                        // throws out of this method.
-                        TimeZoneInfo tz = TimeZoneInfo.FindSystemTimeZoneById(t.tzKeyName);
+                        // As in AddTerminalToList, a key FindSystemTimeZoneById rejects shows the
+                        // local zone's display name instead.
+                        TimeZoneInfo tz;
+                        try { tz = TimeZoneInfo.FindSystemTimeZoneById(t.tzKeyName); }
+                        catch { tz = TimeZoneInfo.Local; }
                         lsvTerminal.Items[i].SubItems[index++].Text = tz.DisplayName;
                     }
                     if (m_colLst.Visible("TDC_TYPE"))
@@ -620,25 +623,25 @@ namespace dravalix.presentation.view.terminal
                     // A null or empty argument leaves that cell unchanged.
                     if (m_colLst.Visible("TDS_NAME") && !string.IsNullOrEmpty(tName))
                     {
-                        index = m_colLst.IndexOf("TDS_NAME");
+                        index = GetCellIndex("TDS_NAME");
                         lsvTerminal.Items[i].SubItems[index].Text = tName;
                     }
                     if (m_colLst.Visible("TDS_IPADDRESS") && !string.IsNullOrEmpty(strIP))
                     {
-                        index = m_colLst.IndexOf("TDS_IPADDRESS");
-                        // The +2 skips subitem 0 and the ID cell. It hits the intended cell only
-                        // when no column ahead of this one in m_colLst is hidden.
-                        lsvTerminal.Items[i].SubItems[index + 2].Text = strIP;
+                        index = GetCellIndex("TDS_IPADDRESS");
+                        // The cell index skips subitem 0, the ID cell and every visible cell
+                        // added before this one.
+                        lsvTerminal.Items[i].SubItems[index].Text = strIP;
                     }
                     if (m_colLst.Visible("TDS_MACADDR") && !string.IsNullOrEmpty(macAddr))
                     {
-                        index = m_colLst.IndexOf("TDS_MACADDR");
-                        lsvTerminal.Items[i].SubItems[index + 2].Text = macAddr;
+                        index = GetCellIndex("TDS_MACADDR");
+                        lsvTerminal.Items[i].SubItems[index].Text = macAddr;
                     }
                     if (m_colLst.Visible("TDS_VERSION") && !string.IsNullOrEmpty(ver))
                     {
-                        index = m_colLst.IndexOf("TDS_VERSION");
-                        lsvTerminal.Items[i].SubItems[index + 2].Text = ver;
+                        index = GetCellIndex("TDS_VERSION");
+                        lsvTerminal.Items[i].SubItems[index].Text = ver;
                     }
                     return;
                 }
@@ -760,6 +763,20 @@ namespace dravalix.presentation.view.terminal
             {
                 if (lsvTerminal.Items[i].SubItems[(Int32)TNL.ID].Text == tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'))
                     return i;
+            }
+            return -1;
+        }
+        private int GetCellIndex(string colName)
+        {
+            // Cells follow the fixed order of m_listColumn, as in AddTerminalToList.
+            int index = 2;
+            foreach (string entry in m_listColumn.Split(','))
+            {
+                string name = entry.Split('/')[0];
+                if (name == colName)
+                    return index;
+                if (m_colLst.Visible(name))
+                    index++;
             }
             return -1;
         }
