@@ -159,8 +159,16 @@ namespace dravalix.presentation.view
 
             if (chkMasterLogin.Checked) {
 
-                m_UID = Convert.ToInt32(txtID.Text);
-                if (inputPassword.ToLower() == (SystemConfig.ServerConfig.MasterPwd.ToLower()))
+                if (!Int32.TryParse(txtID.Text, out m_UID))
+                {
+                    epTextPwd.SetError(txtID, MultiLanguage.GetText(MultiLanUnique.m_Authorized102));
+                    txtID.Focus();
+                    return;
+                }
+                bool isMasterPwdOk = "Y".Equals(SystemConfig.PwdConfig.szUpperLowerSame)
+                    ? inputPassword.ToLower() == SystemConfig.ServerConfig.MasterPwd.ToLower()
+                    : inputPassword == SystemConfig.ServerConfig.MasterPwd;
+                if (isMasterPwdOk)
                 {
                     String strCmd = "Where L_UID = 0 and C_LogonSuccess = 'S' GROUP By L_UID";
 
@@ -416,7 +424,12 @@ namespace dravalix.presentation.view
             string condition = "";
             if (SystemConfig.ServerConfig.Gerneral.LoginAsUniqueID == 0)   // 사용자 UID로 로그인해야 한다면
             { 
-                m_UID = Convert.ToInt32(txtID.Text);
+                if (!Int32.TryParse(txtID.Text, out m_UID))
+                {
+                    epTextPwd.SetError(txtID, MultiLanguage.GetText(MultiLanUnique.m_Authorized102));
+                    txtID.Focus();
+                    return;
+                }
                 condition = string.Format("Where a.L_Id = {0} and a.L_Type = 0 and a.L_id = b.L_UID and b.C_Authority = c.C_code", m_UID);
             }
             else if (SystemConfig.ServerConfig.Gerneral.LoginAsUniqueID == 1)
@@ -900,6 +913,7 @@ namespace dravalix.presentation.view
             {
                 txtID.Focus();
                 epTextID.SetError(txtID, MultiLanguage.GetText(MultiLanUnique.M_Common798));
+                Global.ucBioAPI.CloseDevice(_QualityThreshold);
                 return;
             }
       
