@@ -134,7 +134,7 @@ namespace dravalix.presentation.view
             this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13507L));
             this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)0xbb0L));
             this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)0xbbaL));
-            this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)0x2b06L));
+            this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)0x2b07L));
             this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)0x2a64L));
             this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)0x2a68L));
             this.m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)0x2b0dL));
@@ -325,7 +325,7 @@ namespace dravalix.presentation.view
         }
 
         /// <summary>
-        /// This handler only switches panels; the filtering of links happens in txtSearch_KeyPress.
+        /// This handler switches panels and reruns the filtering in txtSearch_KeyPress on the current text.
         /// Clearing the box brings back the site map, and any text at all shows the search panel.
         /// </summary>
         private void txtSearch_TextChanged(object sender, EventArgs e)
@@ -339,6 +339,7 @@ namespace dravalix.presentation.view
             {
                 this.pnlSearch.Visible = true;
                 this.pnlSiteMap.Visible = false;
+                this.txtSearch_KeyPress(sender, null);
             }
         }
     }
