@@ -159,7 +159,7 @@ namespace dravalix.presentation.view
             m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13507));
             m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)2992));
             m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3002));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11014));
+            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11015));
 
             m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10852));
             m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10856));
@@ -335,12 +335,13 @@ namespace dravalix.presentation.view
             }
             pnlSearch.Visible = true;
             pnlSiteMap.Visible = false;
+            txtSearch_KeyPress(sender, null);
         }
 
         /// <summary>
         /// KeyPress runs before the typed character reaches Text, so the filter uses the text as it
-        /// stood before this key. picEnter replays a key press so the current text can be filtered.
-        /// KeyChar is never read.
+        /// stood before this key; txtSearch_TextChanged runs it again on the current text.
+        /// picEnter replays a key press so the current text can be filtered. KeyChar is never read.
         /// </summary>
         private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -565,7 +566,7 @@ namespace dravalix.presentation.view
                 btnMap.PerformClick();
             }
             //설정 마법사
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13910))
+            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13509) + MultiLanguage.GetText((MultiLanUnique)13910))
             {
                 btnMap_wizard.PerformClick();
             }
