@@ -158,6 +158,8 @@ namespace dravalix.presentation.view
             // A leaf entry passes its key straight to the host and leaves every submenu closed.
             if (mitem.DropDownItems.Count == 0)
             {
+                m_curActiveIdx = -1;
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(b.Name);
                 return;
@@ -174,6 +176,7 @@ namespace dravalix.presentation.view
 
             b.KeepPress = true;
             m_curActiveIdx = b.Index;
+            m_curSubIdx = -1;
 
             // The panel grows to hold every visible row, so the scroll checks see the real content
             // height. Its Resize handler then updates the scroll buttons.
@@ -236,6 +239,7 @@ namespace dravalix.presentation.view
 
             if (mitemsub.DropDownItems.Count == 0)
             {
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(subbtn.Name);
                 return;
@@ -445,6 +449,7 @@ namespace dravalix.presentation.view
         private void Moving2(object obj)
         {
             MovingInfo info = obj as MovingInfo;
+            ucSlideSubMenuBtn[] arr = m_submenuArr;
             int height = 0;
 
             while (height < info.Height)
@@ -457,8 +462,11 @@ namespace dravalix.presentation.view
                     Speed = info.Height - height;
 
 
-                for (int i = info.Index; i < m_submenuArr.Length; i++)
-                    SafeCallMethod.SafeInvoke(this, l => m_submenuArr[i].Location = new Point(10, m_submenuArr[i].Location.Y + Speed));
+                for (int i = info.Index; i < arr.Length && arr == m_submenuArr; i++)
+                {
+                    ucSlideSubMenuBtn b = arr[i];
+                    SafeCallMethod.SafeInvoke(this, l => b.Location = new Point(10, b.Location.Y + Speed));
+                }
 
                 height = height + Speed;
                 Thread.Sleep(1);
