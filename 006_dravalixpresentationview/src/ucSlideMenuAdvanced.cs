@@ -119,6 +119,8 @@ namespace dravalix.presentation.view
             // A leaf entry reports its untranslated item text and opens nothing.
             if (item.DropDownItems.Count == 0)
             {
+                m_curActiveIdx = -1;
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -134,6 +136,7 @@ namespace dravalix.presentation.view
             }
             btn.KeepPress = true;
             m_curActiveIdx = btn.Index;
+            m_curSubIdx = -1;
 
             // The panel grows by one 34 px row per drop-down item, so the scroll arrows see the
             // full height.
@@ -185,6 +188,7 @@ namespace dravalix.presentation.view
 
             if (secondItem.DropDownItems.Count == 0)
             {
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -385,6 +389,7 @@ namespace dravalix.presentation.view
         private void Moving2(object obj)
         {
             MovingInfo info = obj as MovingInfo;
+            ucSlideSubMenuBtn[] arr = m_submenuArr;
             int total = 0;
             while (total < info.Height)
             {
@@ -394,13 +399,14 @@ namespace dravalix.presentation.view
                 else if (total + nSpeed > info.Height)
                     nSpeed = info.Height - total;
 
-                for (int i = info.Index; i < m_submenuArr.Length; i++)
+                for (int i = info.Index; i < arr.Length && arr == m_submenuArr; i++)
                 {
+                    ucSlideSubMenuBtn b = arr[i];
                     SafeCallMethod.SafeInvoke(
                         this,
                         l =>
                         {
-                            return m_submenuArr[i].Location = new Point(10, m_submenuArr[i].Location.Y + nSpeed);
+                            return b.Location = new Point(10, b.Location.Y + nSpeed);
                         });
                 }
 
