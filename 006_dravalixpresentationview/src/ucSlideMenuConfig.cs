@@ -154,6 +154,8 @@ namespace dravalix.presentation.view
                     // shown.
                     onSubMenuClick(btn.Name);
                 }
+                m_curActiveIdx = -1;
+                m_curSubIdx = -1;
                 return;
             }
 
@@ -170,6 +172,7 @@ namespace dravalix.presentation.view
 
             btn.KeepPress = true;
             m_curActiveIdx = btn.Index;
+            m_curSubIdx = -1;
             // The panel's Resize is also wired to ucSlideMenu_Resize, so this resize shows btnDown
             // once the content is taller than the control.
             pnlMenuCtrl.Size = new Size(pnlMenuCtrl.Size.Width, (ctmMain.Items.Count + stripMenuItem.DropDownItems.Count) * 34);
@@ -235,6 +238,7 @@ namespace dravalix.presentation.view
 
             if (stripMenuItem1.DropDownItems.Count == 0)
             {
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                 {
                     onSubMenuClick(btn.Name);
@@ -445,6 +449,7 @@ namespace dravalix.presentation.view
         private void Moving2(object obj)
         {
             MovingInfo info = obj as MovingInfo;
+            ucSlideSubMenuBtn[] arr = m_submenuArr;
             int nowHeight = 0;
             while (nowHeight < info.Height)
             {
@@ -458,9 +463,10 @@ namespace dravalix.presentation.view
                     nSpeed = info.Height - nowHeight;
                 }
 
-                for (int i = info.Index; i < m_submenuArr.Length; i++)
+                for (int i = info.Index; i < arr.Length && arr == m_submenuArr; i++)
                 {
-                    this.SafeInvoke(l => m_submenuArr[i].Location = new Point(10, m_submenuArr[i].Location.Y + nSpeed));
+                    ucSlideSubMenuBtn b = arr[i];
+                    this.SafeInvoke(l => b.Location = new Point(10, b.Location.Y + nSpeed));
                 }
 
                 nowHeight += nSpeed;
