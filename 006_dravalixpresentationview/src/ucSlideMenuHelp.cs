@@ -145,6 +145,8 @@ namespace dravalix.presentation.view
             // and nothing is expanded.
             if (mui.DropDownItems.Count == 0)
             {
+                m_curActiveIdx = -1;
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(uc.Name);
                 return;
@@ -161,6 +163,7 @@ namespace dravalix.presentation.view
 
             uc.KeepPress = true;
             m_curActiveIdx = uc.Index;
+            m_curSubIdx = -1;
 
             //扩展控件区高度
             pnlMenuCtrl.Size = new Size(pnlMenuCtrl.Size.Width, (ctmMain.Items.Count + mui.DropDownItems.Count) * 34);
@@ -218,6 +221,7 @@ namespace dravalix.presentation.view
             mui_sub = (ToolStripMenuItem)mui.DropDownItems[uc.Index];
             if (mui_sub.DropDownItems.Count == 0)
             {
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(uc.Name);
                 return;
@@ -396,6 +400,7 @@ namespace dravalix.presentation.view
         private void Moving2(object obj)
         {
             MovingInfo mi = obj as MovingInfo;
+            ucSlideSubMenuBtn[] arr = m_submenuArr;
 
             int MoveY = 0;
             while (MoveY < mi.Height)
@@ -410,8 +415,11 @@ namespace dravalix.presentation.view
                     nSpeed = mi.Height - MoveY;
                 }
 
-                for (int i = mi.Index; i < m_submenuArr.Length; i++)
-                    this.SafeInvoke(l => m_submenuArr[i].Location = new Point(10, m_submenuArr[i].Location.Y + nSpeed));
+                for (int i = mi.Index; i < arr.Length && arr == m_submenuArr; i++)
+                {
+                    ucSlideSubMenuBtn b = arr[i];
+                    this.SafeInvoke(l => b.Location = new Point(10, b.Location.Y + nSpeed));
+                }
 
                 MoveY = MoveY + nSpeed;
                 Thread.Sleep(1);
