@@ -173,6 +173,8 @@ namespace dravalix.presentation.view
             menuItem = (ToolStripMenuItem)ctmMain.Items[btn.Index];
             if (menuItem.DropDownItems.Count == 0)
             {
+                m_curActiveIdx = -1;
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -187,6 +189,7 @@ namespace dravalix.presentation.view
             }
             btn.KeepPress = true;
             m_curActiveIdx = btn.Index;
+            m_curSubIdx = -1;
             // The panel grows to hold the group's entries, which re-evaluates the scroll arrows
             // through the panel's Resize handler.
             pnlMenuCtrl.Size = new Size(pnlMenuCtrl.Size.Width, (ctmMain.Items.Count + menuItem.DropDownItems.Count) * 34);
@@ -242,6 +245,7 @@ namespace dravalix.presentation.view
             subMenuItem = (ToolStripMenuItem)menuItem.DropDownItems[btn.Index];
             if (subMenuItem.DropDownItems.Count == 0)
             {
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -453,6 +457,7 @@ namespace dravalix.presentation.view
         private void Moving2(object obj)
         {
             MovingInfo info = obj as MovingInfo;
+            ucSlideSubMenuBtn[] arr = m_submenuArr;
             for (int j = 0; j < info.Height; )
             {
                 int nSpeed = j / 3;
@@ -464,9 +469,10 @@ namespace dravalix.presentation.view
                 {
                     nSpeed = info.Height - j;
                 }
-                for (int i = info.Index; i < m_submenuArr.Length; i++)
+                for (int i = info.Index; i < arr.Length && arr == m_submenuArr; i++)
                 {
-                    SafeCallMethod.SafeInvoke(this, o => m_submenuArr[i].Location = new Point(10, m_submenuArr[i].Location.Y + nSpeed));
+                    ucSlideSubMenuBtn b = arr[i];
+                    SafeCallMethod.SafeInvoke(this, o => b.Location = new Point(10, b.Location.Y + nSpeed));
                 }
                 j += nSpeed;
                 Thread.Sleep(1);
