@@ -154,6 +154,8 @@ namespace dravalix.presentation.view
             // An entry with no children is reported straight away and stays collapsed.
             if (menu.DropDownItems.Count == 0)
             {
+                m_curActiveIdx = -1;
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -171,6 +173,7 @@ namespace dravalix.presentation.view
 
             btn.KeepPress = true;
             m_curActiveIdx = btn.Index;
+            m_curSubIdx = -1;
 
             // For the user entry this gives (2 + 7) * 34 = 306 px. The resulting panel Resize
             // updates the down button.
@@ -233,6 +236,7 @@ namespace dravalix.presentation.view
 
             if (submenu.DropDownItems.Count == 0)
             {
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -430,6 +434,7 @@ namespace dravalix.presentation.view
         private void Moving2(object obj)
         {
             MovingInfo info = obj as MovingInfo;
+            ucSlideSubMenuBtn[] arr = m_submenuArr;
 
             int height = 0;
             while (height < info.Height)
@@ -440,9 +445,10 @@ namespace dravalix.presentation.view
                 else if (height + speed > info.Height)
                     speed = info.Height - height;
 
-                for (int i = info.Index; i < m_submenuArr.Length; i++)
+                for (int i = info.Index; i < arr.Length && arr == m_submenuArr; i++)
                 {
-                    SafeCallMethod.SafeInvoke(this, l => m_submenuArr[i].Location = new Point(10, m_submenuArr[i].Location.Y + speed));
+                    ucSlideSubMenuBtn b = arr[i];
+                    SafeCallMethod.SafeInvoke(this, l => b.Location = new Point(10, b.Location.Y + speed));
                 }
 
                 height += speed;
