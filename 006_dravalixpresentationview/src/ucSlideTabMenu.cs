@@ -386,7 +386,7 @@ namespace dravalix.presentation.view
                         else if (iMoving + nSpeed > MenuHei) nSpeed = MenuHei - iMoving;
                         SafeCallMethod.SafeInvoke(this, l =>
                         {
-                                mnuLiveViewCtrl.Size = new Size(Width, iMoving);
+                                mnuLiveViewCtrl.Size = new Size(Width, iMoving + nSpeed);
 
                                 btnUsers.Location = new Point(0, btnUsers.Location.Y + nSpeed);
                                 btnReports.Location = new Point(0, btnReports.Location.Y + nSpeed);
@@ -463,7 +463,7 @@ namespace dravalix.presentation.view
                         else if (iMoving + nSpeed > MenuHei) nSpeed = MenuHei - iMoving;
                         SafeCallMethod.SafeInvoke(this, l =>
                         {
-                                mnuUserCtrl.Size = new Size(Width, iMoving);
+                                mnuUserCtrl.Size = new Size(Width, iMoving + nSpeed);
 
                                 btnReports.Location = new Point(0, btnReports.Location.Y + nSpeed);
                                 btnTNA.Location = new Point(0, btnTNA.Location.Y + nSpeed);
@@ -530,7 +530,7 @@ namespace dravalix.presentation.view
                         else if (iMoving + nSpeed > MenuHei) nSpeed = MenuHei - iMoving;
                         SafeCallMethod.SafeInvoke(this, l =>
                         {
-                                mnuReportCtrl.Size = new Size(Width, iMoving);
+                                mnuReportCtrl.Size = new Size(Width, iMoving + nSpeed);
 
                                 btnTNA.Location = new Point(0, btnTNA.Location.Y + nSpeed);
                                 btnMeal.Location = new Point(0, btnMeal.Location.Y + nSpeed);
@@ -595,7 +595,7 @@ namespace dravalix.presentation.view
                         else if (iMoving + nSpeed > MenuHei) nSpeed = MenuHei - iMoving;
                         SafeCallMethod.SafeInvoke(this, l =>
                         {
-                                mnuOtherCtrl.Size = new Size(Width, iMoving);
+                                mnuOtherCtrl.Size = new Size(Width, iMoving + nSpeed);
 
                                 btnAdvanced.Location = new Point(0, btnAdvanced.Location.Y + nSpeed);
                                 btnSettings.Location = new Point(0, btnSettings.Location.Y + nSpeed);
@@ -654,7 +654,7 @@ namespace dravalix.presentation.view
                         else if (iMoving + nSpeed > MenuHei) nSpeed = MenuHei - iMoving;
                         SafeCallMethod.SafeInvoke(this, l =>
                         {
-                                mnuAdvancedCtrl.Size = new Size(Width, iMoving);
+                                mnuAdvancedCtrl.Size = new Size(Width, iMoving + nSpeed);
 
                                 btnSettings.Location = new Point(0, btnSettings.Location.Y + nSpeed);
                                 btnHelp.Location = new Point(0, btnHelp.Location.Y + nSpeed);
@@ -710,7 +710,7 @@ namespace dravalix.presentation.view
                         else if (iMoving + nSpeed > MenuHei) nSpeed = MenuHei - iMoving;
                         SafeCallMethod.SafeInvoke(this, l =>
                         {
-                                mnuConfigCtrl.Size = new Size(Width, iMoving);
+                                mnuConfigCtrl.Size = new Size(Width, iMoving + nSpeed);
 
                                 btnHelp.Location = new Point(0, btnHelp.Location.Y + nSpeed);
                         });
@@ -765,7 +765,7 @@ namespace dravalix.presentation.view
                         else if (iMoving + nSpeed > MenuHei) nSpeed = MenuHei - iMoving;
                         SafeCallMethod.SafeInvoke(this, l =>
                         {
-                                mnuHelpCtrl.Size = new Size(Width, iMoving);
+                                mnuHelpCtrl.Size = new Size(Width, iMoving + nSpeed);
                         });
                         iMoving += nSpeed;
                         System.Threading.Thread.Sleep(1);
