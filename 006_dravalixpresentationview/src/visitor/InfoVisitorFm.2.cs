@@ -118,11 +118,12 @@ namespace dravalix.presentation.view.visitor
 				}
 			}
 
-			// Only a message is shown here. The field reads below dereference iVisitInfo, so they
-			// throw if the visitor row is absent.
+			// If the visitor row is absent, a message is shown and loading stops, because the
+			// field reads below dereference iVisitInfo.
 			if (iVisitInfo == null)
 			{
 				MessageBoxEx.Show("There is no information to tVisitor database.");
+				return;
 			}
 
 			this.txtID.Text = UserID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0');
@@ -329,7 +330,7 @@ namespace dravalix.presentation.view.visitor
             {
                 // The stream is not closed if Bitmap construction throws. It is closed only after
                 // the image has been drawn into the copy.
-                FileStream fs = new FileStream(imageDlg.FileName, FileMode.Open);
+                FileStream fs = new FileStream(imageDlg.FileName, FileMode.Open, FileAccess.Read);
                 Bitmap src_bitmap = new Bitmap(fs);
                 // Every picture is scaled to 160x120 regardless of aspect ratio, which keeps the
                 // JPEG small enough for the 7168-byte limit.
@@ -456,12 +457,14 @@ namespace dravalix.presentation.view.visitor
         private bool CheckValidInput(JOB type)
         {
             // The ID range check applies only when a positive maxVid is configured.
-            // Convert.ToInt32 throws on non-numeric text, before the emptiness checks in the
-            // switch run.
+            // Empty or non-numeric text is reported as out of range, before the emptiness checks
+            // in the switch run.
             if (SystemConfig.ServerConfig.Gerneral.useVid > 0 && SystemConfig.ServerConfig.Gerneral.maxVid > 0)
             {
-                if (Convert.ToInt32(this.txtID.Text) < SystemConfig.ServerConfig.Gerneral.minVid ||
-                    Convert.ToInt32(this.txtID.Text) > SystemConfig.ServerConfig.Gerneral.maxVid)
+                int vid;
+                if (!int.TryParse(this.txtID.Text, out vid) ||
+                    vid < SystemConfig.ServerConfig.Gerneral.minVid ||
+                    vid > SystemConfig.ServerConfig.Gerneral.maxVid)
                 {
                     MessageBoxEx.Show(MultiLanguage.GetText(MLUnique.K98_ERR_RANGE_USER_ID));
                     return false;
