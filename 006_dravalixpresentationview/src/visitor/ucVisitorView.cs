@@ -368,6 +368,11 @@ namespace dravalix.presentation.view.visitor
 
         private void dlg_onDoubleClick(int uid, int page)
         {
+            if (!SystemConfig.LogonInfo.auth.Visitor_mod)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 0x170cL), MultiLanguage.GetText((MultiLanUnique) 0x36b8L));
+                return;
+            }
             // With paging the ID may sit on another page, so only its sign is checked. Without
             // paging it must be a loaded row.
             if ((this.lsvVisitor.Paging || (this.lsvVisitor.Items.IndexOfKey(uid.ToString()) >= 0)) && (uid >= 0))
