@@ -503,6 +503,12 @@ namespace dravalix.presentation.view.work
                 return;
             }
             
+            if (colUserID < 0 || colWorkDate < 0)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MODWORKRESULT_SAVE_ERROR));
+                return;
+            }
+
             int i, j;
 
             int cntItems = lsvResult.Items.Count;
@@ -711,6 +717,12 @@ namespace dravalix.presentation.view.work
                 return;
             }
 
+            if (colUserID < 0 || colWorkDate < 0 || colWorkIn < 0 || colWorkOut < 0)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.COMMON_PROC_ERROR));
+                return;
+            }
+
             UWorkProc pUp = new UWorkProc();
 
             // The recalculation range comes from the pickers, not from the rows shown.
@@ -762,7 +774,8 @@ namespace dravalix.presentation.view.work
                     user = SystemConfig.UserInfo.GetUser(Convert.ToInt32(strUID));
                     if (user == null)
                     {
-                        lsvResult.Items[i].SubItems[colModify].Text = MultiLanguage.GetText(MultiLanUnique.MODWORKRESULT_NO_USER);
+                        if (colModify >= 0)
+                            lsvResult.Items[i].SubItems[colModify].Text = MultiLanguage.GetText(MultiLanUnique.MODWORKRESULT_NO_USER);
                         lsvResult.Items[i].BackColor = Color.PaleVioletRed;
 
                         result = false;
@@ -849,8 +862,11 @@ namespace dravalix.presentation.view.work
                     else
                     {
                         MessageBoxEx.Show(pUp.LastErrorMessage);
-                        lsvResult.Items[i].SubItems[colModify].Text = MultiLanguage.GetText(MultiLanUnique.MODWORKRESULT_PROC_ERROR);
-                        lsvResult.Items[i].SubItems[colModify].BackColor = Color.PaleVioletRed;
+                        if (colModify >= 0)
+                        {
+                            lsvResult.Items[i].SubItems[colModify].Text = MultiLanguage.GetText(MultiLanUnique.MODWORKRESULT_PROC_ERROR);
+                            lsvResult.Items[i].SubItems[colModify].BackColor = Color.PaleVioletRed;
+                        }
 
                         result = false;
                         continue;
@@ -1292,8 +1308,13 @@ namespace dravalix.presentation.view.work
 
             // idx counts only visible columns, so it is the ListView column index.
             int idx = 0;
+            colUserID = colWorkDate = colModify = -1;
+            colWorkIn = colWorkOut = -1;
             for (int i = 0; i < m_cntContent; i++ )
             {
+                if (m_stUseContent[i].fOutput == 0)
+                    continue;
+
                 if (m_stUseContent[i].nDefIndex == (int)IDX.MODIFY_WORKRESULT_ID)
                     colUserID = idx;
 
