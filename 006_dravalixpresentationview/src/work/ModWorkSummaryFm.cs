@@ -660,15 +660,16 @@ namespace dravalix.presentation.view.work
 
 			// ReLayout 하기
 			int colCount = 0;
+			colModify = -1;
 			for (int ii = 0; ii < m_cntContent; ii++)
 			{
 				// colCount advances only when a header is added, so colUserID and colModify are
 				// grid positions, not default-table indexes.
 				if (m_stUseContent[ii].nDefIndex == (byte)IDX.MODIFY_WORKSUMMARY_ID)		colUserID = colCount;
-				if (m_stUseContent[ii].nDefIndex == (byte)IDX.MODIFY_WORKSUMMARY_MODIFY)	colModify = colCount;
 
 				if (m_stUseContent[ii].fOutput != 0)
 				{
+					if (m_stUseContent[ii].nDefIndex == (byte)IDX.MODIFY_WORKSUMMARY_MODIFY)	colModify = colCount;
 					ColumnHeader colHeader = new ColumnHeader();
 					colHeader.Text = m_stDefContent[m_stUseContent[ii].nDefIndex].strTitle;
 					colHeader.TextAlign = HorizontalAlignment.Center;
@@ -767,6 +768,7 @@ namespace dravalix.presentation.view.work
 		{
 			string input, tmpQuery;
 			int iValue;
+			double dValue;
 			WorkUtil util = new dravalix.common.work.WorkUtil();
 
 			input = lsvResult.Items[nRow].SubItems[nCol].Text;
@@ -820,7 +822,7 @@ namespace dravalix.presentation.view.work
 				case (byte)IDX.MODIFY_WORKSUMMARY_ST6TIME:		// "L_ST6Time = {0}"
 					if ((iValue = util.ConvHHMMtoMinute(input)) >= 0) tmpQuery = string.Format(", L_ST6Time = {0}", iValue);	break;
 				case (byte)IDX.MODIFY_WORKSUMMARY_MONEY:		// "D_PayMoney = {0}"
-					tmpQuery = string.Format(", D_PayMoney = {0}", Convert.ToDouble(input));								break;
+					if (double.TryParse(input, out dValue)) tmpQuery = string.Format(", D_PayMoney = {0}", dValue);		break;
 				case (byte)IDX.MODIFY_WORKSUMMARY_REMARK:		// "C_Remark = '{0}'"
 					// Single quotes are doubled so the remark stays inside its SQL literal.
 					tmpQuery = string.Format(", C_Remark = '{0}'", input.Replace("'", "''"));								break;
