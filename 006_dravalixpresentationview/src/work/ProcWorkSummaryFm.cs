@@ -51,8 +51,8 @@ namespace dravalix.presentation.view.work
                 }
             }
 
-            string strSumDate = SystemConfig.RemoteConfig.WorkLastProc.LastProcSummDate;
-            Int32 iWeek7LastSumWeek = SystemConfig.RemoteConfig.WorkLastProc.LastProcSummWeek;
+            string strSumDate = SystemConfig.RemoteConfig.WorkLastProc == null ? null : SystemConfig.RemoteConfig.WorkLastProc.LastProcSummDate;
+            Int32 iWeek7LastSumWeek = SystemConfig.RemoteConfig.WorkLastProc == null ? 0 : SystemConfig.RemoteConfig.WorkLastProc.LastProcSummWeek;
             // Users with mgrScope 2 and uid 0 read the server-wide last summary. Everyone else
             // reads their own remote config, matching what btnProcess_Click writes.
             if (SystemConfig.LogonInfo.auth.mgrScope == 2 || SystemConfig.LogonInfo.uid == 0)
@@ -114,9 +114,12 @@ namespace dravalix.presentation.view.work
             }
             else
             {
-                // Monthly mode moves one month past the last end's month, so month 12 rolls to
-                // month 1 of the next year.
-                iMonth++;
+                // Monthly mode moves one month past the last end's month when the last end falls
+                // on or after the start day, so month 12 rolls to month 1 of the next year.
+                if (iDay >= SystemConfig.ServerConfig.TNA.sumStartDay)
+                {
+                    iMonth++;
+                }
                 if (iMonth > 12)
                 {
                     iYear++;
@@ -124,12 +127,12 @@ namespace dravalix.presentation.view.work
                 }
 
                 // A start day below 1 is raised to 1 in the shared config itself. A day beyond the
-                // target month's length makes the DateTime constructor throw.
+                // target month's length is cut to that month's last day.
                 if (SystemConfig.ServerConfig.TNA.sumStartDay < 1)
                 {
                     SystemConfig.ServerConfig.TNA.sumStartDay = 1;
                 }
-                dtpSum.Value = new DateTime(iYear, iMonth, SystemConfig.ServerConfig.TNA.sumStartDay, 0, 0, 0);
+                dtpSum.Value = new DateTime(iYear, iMonth, Math.Min(SystemConfig.ServerConfig.TNA.sumStartDay, DateTime.DaysInMonth(iYear, iMonth)), 0, 0, 0);
             }
 
             this.RefreshData();
@@ -228,14 +231,14 @@ namespace dravalix.presentation.view.work
                 // The period runs from the start day to the day before the same day next month.
                 // Start day 16 gives the 16th to the 15th; start day 1 gives a whole calendar
                 // month.
-                dtpStart.Value = new DateTime(iYear, iMonth, SystemConfig.ServerConfig.TNA.sumStartDay);
+                dtpStart.Value = new DateTime(iYear, iMonth, Math.Min(SystemConfig.ServerConfig.TNA.sumStartDay, DateTime.DaysInMonth(iYear, iMonth)));
                 iMonth++;
                 if (iMonth > 12)
                 {
                     iYear++;
                     iMonth = 1;
                 }
-                dtpEnd.Value = new DateTime(iYear, iMonth, SystemConfig.ServerConfig.TNA.sumStartDay);
+                dtpEnd.Value = new DateTime(iYear, iMonth, Math.Min(SystemConfig.ServerConfig.TNA.sumStartDay, DateTime.DaysInMonth(iYear, iMonth)));
                 dtpEnd.Value = dtpEnd.Value.AddDays(-1);
             }
         }
