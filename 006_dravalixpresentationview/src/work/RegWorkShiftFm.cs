@@ -1016,8 +1016,8 @@ namespace dravalix.presentation.view.work
             string value;
             int value_len;
             value = "**"; value_len = Common.GetLength(value);
-            string where = string.Format("where C_HoliCode = '{0}'", this.txtCode.Text.Replace("'", "''"));
-            // Rows in tWorkType matched on C_HoliCode get C_HoliShift set to the fixed code "**"
+            string where = string.Format("where C_HoliShift = '{0}'", this.txtCode.Text.Replace("'", "''"));
+            // Rows in tWorkType whose C_HoliShift holds this code get it set to the fixed code "**"
             // in the same group as the delete.
             returnValue = SocketManager.UDBClient.dbRecordUpdate("tWorkType", 1, where, new object[] {
                 "C_HoliShift", UDBClient.DefColType.COL_CHAR, value, value_len });
