@@ -403,7 +403,7 @@ namespace dravalix.presentation.view.work
                     this.cbbDept.Items.Add(Common.GetCodeNameString(codename));
                 }
 
-                this.cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.BranchInfo.GetCodeName(SystemConfig.LogonInfo.cOffice));
+                this.cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.DepartmentInfo.GetCodeName(SystemConfig.LogonInfo.cPost));
             }
             else
             {
@@ -499,7 +499,7 @@ namespace dravalix.presentation.view.work
                 strQuery += string.Format(" and C_OfficeCode = '{0}'", Common.GetCode(this.cbbBranch.Text));
             }
 
-            if (this.cbbDept.Text.Remove(4) != "****")
+            if (this.cbbDept.Text.Length > 0 && this.cbbDept.Text.Remove(4) != "****")
             {
                 strQuery += string.Format(" and C_PostCode = '{0}'", Common.GetCode(this.cbbDept.Text));
             }
