@@ -496,7 +496,7 @@ namespace dravalix.presentation.view.work
                 {
                     cbbDept.Items.Add(Common.GetCodeNameString(codeName));
                 }
-                cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.BranchInfo.GetCodeName(SystemConfig.LogonInfo.cOffice));
+                cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.DepartmentInfo.GetCodeName(SystemConfig.LogonInfo.cPost));
             }
             else
             {
@@ -561,7 +561,7 @@ namespace dravalix.presentation.view.work
                 // quoted literal.
                 strWhere += string.Format(" and C_OfficeCode = '{0}'", (Common.GetCode(cbbBranch.Text) ?? "").Replace("'", "''"));
             }
-            if (cbbDept.Text.Remove(4) != "****")
+            if (cbbDept.Text.Length > 0 && cbbDept.Text.Remove(4) != "****")
             {
                 strWhere += string.Format(" and C_PostCode = '{0}'", (Common.GetCode(cbbDept.Text) ?? "").Replace("'", "''"));
             }
