@@ -622,6 +622,14 @@ namespace dravalix.presentation.view.work
             }
             catch (Exception) {}
 
+            // The same value also holds the column layout written by SaveUseOutputConfig; that
+            // text is not a list of widths.
+            string strLayout = "";
+            for (int i = 0; i < this.m_cntContent; i++)
+                strLayout = strLayout + string.Format("{0:00}{1}", this.m_stUseContent[i].nDefIndex, this.m_stUseContent[i].fOutput);
+            if (strLayout.Equals(strValue))
+                return false;
+
             int cx;
             int maxCol = this.lsvResult.Columns.Count;
 
