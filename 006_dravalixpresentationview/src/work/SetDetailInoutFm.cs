@@ -504,16 +504,17 @@ namespace dravalix.presentation.view.work
         private void btnApply_Click(object sender, EventArgs e)
         {
             #region 당일 근태 처리 구간
-            // The parsed value is assigned to SD inside the test. A negative result means
+            // The parsed value is assigned to a local inside the test. A negative result means
             // ConvDHHMMtoMinute could not parse the text.
-            if ((this.SD.RangeTime1 = wUtil.ConvDHHMMtoMinute(this.txtRangeTm1.Text)) < 0)
+            int rangeTm1, rangeTm2;
+            if ((rangeTm1 = wUtil.ConvDHHMMtoMinute(this.txtRangeTm1.Text)) < 0)
             {
                 this.txtRangeTm1.Focus();
                 MessageBoxEx.Show(string.Format("[{0}] : {1} \n{2}", MultiLanguage.GetText(MultiLanUnique.DailyProcessRange), MultiLanguage.GetText(MultiLanUnique.InvalidTimeFormat), MultiLanguage.GetText(MultiLanUnique.TimeFormatExample)));
                 return;
             }
 
-            if ((this.SD.RangeTime2 = wUtil.ConvDHHMMtoMinute(this.txtRangeTm2.Text)) < 0)
+            if ((rangeTm2 = wUtil.ConvDHHMMtoMinute(this.txtRangeTm2.Text)) < 0)
             {
                 this.txtRangeTm2.Focus();
                 MessageBoxEx.Show(string.Format("[{0}] : {1} \n{2}", MultiLanguage.GetText(MultiLanUnique.DailyProcessRange), MultiLanguage.GetText(MultiLanUnique.InvalidTimeFormat), MultiLanguage.GetText(MultiLanUnique.TimeFormatExample)));
@@ -521,7 +522,7 @@ namespace dravalix.presentation.view.work
             }
             // The start must be strictly earlier than the end. Equal values are rejected, so the
             // window is never empty.
-            if (this.SD.RangeTime1 >= this.SD.RangeTime2)
+            if (rangeTm1 >= rangeTm2)
             {
                 this.txtRangeTm1.Focus();
                 MessageBoxEx.Show(string.Format("[{0}] : {1}", MultiLanguage.GetText(MultiLanUnique.DailyProcessRange), MultiLanguage.GetText(MultiLanUnique.StartBeforeEnd)));
@@ -530,19 +531,77 @@ namespace dravalix.presentation.view.work
             #endregion
 
             #region 자동 기록 생성
-            // Local copies are passed by ref, so SD.AutoInTime and SD.AutoOutTime change only when
-            // their own check passes. An unchecked box stores -1.
+            // Local copies are passed by ref, so SD.AutoInTime and SD.AutoOutTime change only after
+            // every check below passes. An unchecked box stores -1.
             int inTime = this.SD.AutoInTime;
             int outTime = this.SD.AutoOutTime;
 
-            // Auto times are checked against the window just saved in SD, inclusive at both ends.
+            // Auto times are checked against the window just read, inclusive at both ends.
             // For example, with a window of 540 to 1080, both 540 and 1080 are accepted.
-            if (!GetClockTime(this.chkAutoIn.Checked, ref inTime, txtAutoInTime, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.AutoCreateIn))) return;
-            this.SD.AutoInTime = inTime;
+            if (!GetClockTime(this.chkAutoIn.Checked, ref inTime, txtAutoInTime, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.AutoCreateIn))) return;
 
-            if (!GetClockTime(this.chkAutoOut.Checked, ref outTime, txtAutoOutTime, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.AutoCreateOut))) return;
-            this.SD.AutoOutTime = outTime;
+            if (!GetClockTime(this.chkAutoOut.Checked, ref outTime, txtAutoOutTime, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.AutoCreateOut))) return;
             #endregion
+
+            #region 고정 제외 시간 설정
+            // The five exception pairs are worked on in locals and copied back only after all five
+            // pass. A failure in any one leaves all five SD pairs unchanged.
+            int except1Tm1 = this.SD.Except1TM1;
+            int except1Tm2 = this.SD.Except1TM2;
+            int except2Tm1 = this.SD.Except2TM1;
+            int except2Tm2 = this.SD.Except2TM2;
+            int except3Tm1 = this.SD.Except3TM1;
+            int except3Tm2 = this.SD.Except3TM2;
+            int except4Tm1 = this.SD.Except4TM1;
+            int except4Tm2 = this.SD.Except4TM2;
+            int except5Tm1 = this.SD.Except5TM1;
+            int except5Tm2 = this.SD.Except5TM2;
+
+            // Each enabled pair must have start < end and must lie within the daily window. For
+            // example, with a window of 540 to 1080, 720 to 780 passes, but 1000 to 1100 fails
+            // because 1100 > 1080.
+            if (!GetAreaTimes(this.chkExcept1.Checked, ref except1Tm1, ref except1Tm2, this.txtExcept1Tm1, this.txtExcept1Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Except1))) return;
+            if (!GetAreaTimes(this.chkExcept2.Checked, ref except2Tm1, ref except2Tm2, this.txtExcept2Tm1, this.txtExcept2Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Except2))) return;
+            if (!GetAreaTimes(this.chkExcept3.Checked, ref except3Tm1, ref except3Tm2, this.txtExcept3Tm1, this.txtExcept3Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Except3))) return;
+            if (!GetAreaTimes(this.chkExcept4.Checked, ref except4Tm1, ref except4Tm2, this.txtExcept4Tm1, this.txtExcept4Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Except4))) return;
+            if (!GetAreaTimes(this.chkExcept5.Checked, ref except5Tm1, ref except5Tm2, this.txtExcept5Tm1, this.txtExcept5Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Except5))) return;
+            #endregion
+
+            #region 다중 출퇴근 구간 설정
+            // The same copy-then-commit pattern is used for the four in/out ranges. When
+            // MultiRange is 0, RefreshData leaves these boxes unchecked and disabled, so all four
+            // store -1.
+            int range1Tm1 = this.SD.Range1TM1;
+            int range1Tm2 = this.SD.Range1TM2;
+            int range2Tm1 = this.SD.Range2TM1;
+            int range2Tm2 = this.SD.Range2TM2;
+            int range3Tm1 = this.SD.Range3TM1;
+            int range3Tm2 = this.SD.Range3TM2;
+            int range4Tm1 = this.SD.Range4TM1;
+            int range4Tm2 = this.SD.Range4TM2;
+
+            if (!GetAreaTimes(this.chkRange1.Checked, ref range1Tm1, ref range1Tm2, this.txtRange1Tm1, this.txtRange1Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Range1))) return;
+            if (!GetAreaTimes(this.chkRange2.Checked, ref range2Tm1, ref range2Tm2, this.txtRange2Tm1, this.txtRange2Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Range2))) return;
+            if (!GetAreaTimes(this.chkRange3.Checked, ref range3Tm1, ref range3Tm2, this.txtRange3Tm1, this.txtRange3Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Range3))) return;
+            if (!GetAreaTimes(this.chkRange4.Checked, ref range4Tm1, ref range4Tm2, this.txtRange4Tm1, this.txtRange4Tm2, rangeTm1, rangeTm2, MultiLanguage.GetText(MultiLanUnique.Range4))) return;
+
+            this.SD.Except1TM1 = except1Tm1; this.SD.Except1TM2 = except1Tm2;
+            this.SD.Except2TM1 = except2Tm1; this.SD.Except2TM2 = except2Tm2;
+            this.SD.Except3TM1 = except3Tm1; this.SD.Except3TM2 = except3Tm2;
+            this.SD.Except4TM1 = except4Tm1; this.SD.Except4TM2 = except4Tm2;
+            this.SD.Except5TM1 = except5Tm1; this.SD.Except5TM2 = except5Tm2;
+
+            this.SD.Range1TM1 = range1Tm1; this.SD.Range1TM2 = range1Tm2;
+            this.SD.Range2TM1 = range2Tm1; this.SD.Range2TM2 = range2Tm2;
+            this.SD.Range3TM1 = range3Tm1; this.SD.Range3TM2 = range3Tm2;
+            this.SD.Range4TM1 = range4Tm1; this.SD.Range4TM2 = range4Tm2;
+            #endregion
+
+            this.SD.RangeTime1 = rangeTm1;
+            this.SD.RangeTime2 = rangeTm2;
+            this.SD.AutoInTime = inTime;
+            this.SD.AutoOutTime = outTime;
+
             #region 기록 제외 시간 설정
             // Only 1 or 0 is stored, although RefreshData accepts any nonzero value as on.
             if (this.chkExceptExit.Checked)
@@ -564,60 +623,6 @@ namespace dravalix.presentation.view.work
                 this.SD.ExceptOut = 0;
             }
             this.SD.ExceptInMode = this.cbbExceptInMode.SelectedIndex;
-            #endregion
-
-            #region 고정 제외 시간 설정
-            // The five exception pairs are worked on in locals and copied back only after all five
-            // pass. A failure in any one leaves all five SD pairs unchanged.
-            int except1Tm1 = this.SD.Except1TM1;
-            int except1Tm2 = this.SD.Except1TM2;
-            int except2Tm1 = this.SD.Except2TM1;
-            int except2Tm2 = this.SD.Except2TM2;
-            int except3Tm1 = this.SD.Except3TM1;
-            int except3Tm2 = this.SD.Except3TM2;
-            int except4Tm1 = this.SD.Except4TM1;
-            int except4Tm2 = this.SD.Except4TM2;
-            int except5Tm1 = this.SD.Except5TM1;
-            int except5Tm2 = this.SD.Except5TM2;
-
-            // Each enabled pair must have start < end and must lie within the daily window. For
-            // example, with a window of 540 to 1080, 720 to 780 passes, but 1000 to 1100 fails
-            // because 1100 > 1080.
-            if (!GetAreaTimes(this.chkExcept1.Checked, ref except1Tm1, ref except1Tm2, this.txtExcept1Tm1, this.txtExcept1Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Except1))) return;
-            if (!GetAreaTimes(this.chkExcept2.Checked, ref except2Tm1, ref except2Tm2, this.txtExcept2Tm1, this.txtExcept2Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Except2))) return;
-            if (!GetAreaTimes(this.chkExcept3.Checked, ref except3Tm1, ref except3Tm2, this.txtExcept3Tm1, this.txtExcept3Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Except3))) return;
-            if (!GetAreaTimes(this.chkExcept4.Checked, ref except4Tm1, ref except4Tm2, this.txtExcept4Tm1, this.txtExcept4Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Except4))) return;
-            if (!GetAreaTimes(this.chkExcept5.Checked, ref except5Tm1, ref except5Tm2, this.txtExcept5Tm1, this.txtExcept5Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Except5))) return;
-
-            this.SD.Except1TM1 = except1Tm1; this.SD.Except1TM2 = except1Tm2;
-            this.SD.Except2TM1 = except2Tm1; this.SD.Except2TM2 = except2Tm2;
-            this.SD.Except3TM1 = except3Tm1; this.SD.Except3TM2 = except3Tm2;
-            this.SD.Except4TM1 = except4Tm1; this.SD.Except4TM2 = except4Tm2;
-            this.SD.Except5TM1 = except5Tm1; this.SD.Except5TM2 = except5Tm2;
-            #endregion
-
-            #region 다중 출퇴근 구간 설정
-            // The same copy-then-commit pattern is used for the four in/out ranges. When
-            // MultiRange is 0, RefreshData leaves these boxes unchecked and disabled, so all four
-            // store -1.
-            int range1Tm1 = this.SD.Range1TM1;
-            int range1Tm2 = this.SD.Range1TM2;
-            int range2Tm1 = this.SD.Range2TM1;
-            int range2Tm2 = this.SD.Range2TM2;
-            int range3Tm1 = this.SD.Range3TM1;
-            int range3Tm2 = this.SD.Range3TM2;
-            int range4Tm1 = this.SD.Range4TM1;
-            int range4Tm2 = this.SD.Range4TM2;
-
-            if (!GetAreaTimes(this.chkRange1.Checked, ref range1Tm1, ref range1Tm2, this.txtRange1Tm1, this.txtRange1Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Range1))) return;
-            if (!GetAreaTimes(this.chkRange2.Checked, ref range2Tm1, ref range2Tm2, this.txtRange2Tm1, this.txtRange2Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Range2))) return;
-            if (!GetAreaTimes(this.chkRange3.Checked, ref range3Tm1, ref range3Tm2, this.txtRange3Tm1, this.txtRange3Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Range3))) return;
-            if (!GetAreaTimes(this.chkRange4.Checked, ref range4Tm1, ref range4Tm2, this.txtRange4Tm1, this.txtRange4Tm2, this.SD.RangeTime1, this.SD.RangeTime2, MultiLanguage.GetText(MultiLanUnique.Range4))) return;
-
-            this.SD.Range1TM1 = range1Tm1; this.SD.Range1TM2 = range1Tm2;
-            this.SD.Range2TM1 = range2Tm1; this.SD.Range2TM2 = range2Tm2;
-            this.SD.Range3TM1 = range3Tm1; this.SD.Range3TM2 = range3Tm2;
-            this.SD.Range4TM1 = range4Tm1; this.SD.Range4TM2 = range4Tm2;
             #endregion
 
             // SD has already been updated in place; OK tells the caller to show its new window.
