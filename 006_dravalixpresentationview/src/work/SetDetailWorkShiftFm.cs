@@ -608,10 +608,11 @@ namespace dravalix.presentation.view.work
                     , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
                 return ;
             }
-            // Rate goes through Convert.ToInt32 with no check. Empty or non-numeric text throws
-            // FormatException, and a number beyond Int32 throws OverflowException. Either one
-            // happens after the earlier fields are already stored.
-            SD.SF1.Rate = Convert.ToInt32(txtTime1Rate.Text);
+            // Rate must parse as an Int32. Empty, non-numeric or out-of-range text stops the save
+            // here, after the earlier fields are already stored.
+            int rate;
+            if (!TryGetRate(txtTime1Rate, 10171, out rate)) return ;
+            SD.SF1.Rate = rate;
             // The saved Range is the combo position, not a range number, so it depends on the
             // items Load added.
             SD.SF1.Range = cbbShift1Range.SelectedIndex;
@@ -640,7 +641,8 @@ namespace dravalix.presentation.view.work
                     , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
                 return;
             }
-            SD.SF2.Rate = Convert.ToInt32(txtTime2Rate.Text);
+            if (!TryGetRate(txtTime2Rate, 10172, out rate)) return ;
+            SD.SF2.Rate = rate;
             SD.SF2.Range = cbbShift2Range.SelectedIndex;
             // This is the same as shift 1. A failed check above returns before this point, so
             // shifts 3 to 5 keep their previous values in SD.
@@ -667,7 +669,8 @@ namespace dravalix.presentation.view.work
                     , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
                 return ;
             }
-            SD.SF3.Rate = Convert.ToInt32(txtTime3Rate.Text);
+            if (!TryGetRate(txtTime3Rate, 10173, out rate)) return ;
+            SD.SF3.Rate = rate;
             SD.SF3.Range = cbbShift3Range.SelectedIndex;
             SD.SF3.AutoOut = (!chkShift3AutoOut.Checked ? 0 : 1);
             #endregion == shift3 ==
@@ -692,7 +695,8 @@ namespace dravalix.presentation.view.work
                     , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
                 return ;
             }
-            SD.SF4.Rate = Convert.ToInt32(txtTime4Rate.Text);
+            if (!TryGetRate(txtTime4Rate, 10174, out rate)) return ;
+            SD.SF4.Rate = rate;
             SD.SF4.Range = cbbShift4Range.SelectedIndex;
             SD.SF4.AutoOut = (!chkShift4AutoOut.Checked ? 0 : 1);
             #endregion = shift4 =
@@ -717,7 +721,8 @@ namespace dravalix.presentation.view.work
                     , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
                 return ;
             }
-            SD.SF5.Rate = Convert.ToInt32(txtTime5Rate.Text);
+            if (!TryGetRate(txtTime5Rate, 10175, out rate)) return ;
+            SD.SF5.Rate = rate;
             SD.SF5.Range = cbbShift5Range.SelectedIndex;
             SD.SF5.AutoOut = (!chkShift5AutoOut.Checked ? 0 : 1);
             #endregion == shift5 ==
@@ -740,6 +745,17 @@ namespace dravalix.presentation.view.work
             // Closing without a DialogResult makes a modal ShowDialog return Cancel. Any fields
             // stored in SD by an earlier failed save attempt stay as they are.
             Close();
+        }
+
+        private bool TryGetRate(TextBox txtRate, int shiftKey, out int rate)
+        {
+            if (int.TryParse(txtRate.Text, out rate))
+                return true;
+            txtRate.Focus();
+            MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
+                , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)shiftKey)
+                , MultiLanguage.GetText((MultiLanUnique)10254), MultiLanguage.GetText((MultiLanUnique)10295)));
+            return false;
         }
         #endregion
 
