@@ -178,9 +178,10 @@ namespace dravalix.presentation.view.work {
                 return;
             }
             // These integer fields are parsed without the negative-value check used for the time
-            // fields. Text that is not a whole number makes Convert.ToInt32 throw instead of
-            // showing a message.
-            WT.Rate = Convert.ToInt32(txtTimeRate.Text);
+            // fields. Text that is not a whole number shows a message and leaves the field focused.
+            int rate, addCondi, delCondi;
+            if(!TryReadInt(txtTimeRate, MultiLanguage.GetText(MultiLanUnique.IDS_ADD_TIME_RATE), out rate)) return;
+            WT.Rate = rate;
 
             if((ST.AddTime = wUtil.ConvHHMMtoMinute(txtAddSumm.Text)) < 0) {
                 txtAddSumm.Focus();
@@ -189,7 +190,8 @@ namespace dravalix.presentation.view.work {
                     , MultiLanguage.GetText(MultiLanUnique.IDS_CAUTION_TIME)));
                 return;
             }
-            ST.AddCondi = Convert.ToInt32(txtAddSummCondition.Text);
+            if(!TryReadInt(txtAddSummCondition, MultiLanguage.GetText(MultiLanUnique.IDS_SUM_ADD_TIME_CONDITION), out addCondi)) return;
+            ST.AddCondi = addCondi;
             if((ST.DelTime = wUtil.ConvHHMMtoMinute(txtDelSumm.Text)) < 0) {
                 txtDelSumm.Focus();
                 MessageBoxEx.Show(string.Format("{0}({1}) \n{2}", MultiLanguage.GetText(MultiLanUnique.IDS_MESSAGE)
@@ -197,7 +199,8 @@ namespace dravalix.presentation.view.work {
                     , MultiLanguage.GetText(MultiLanUnique.IDS_CAUTION_TIME)));
                 return;
             }
-            ST.DelCondi = Convert.ToInt32(txtDelSummCondition.Text);
+            if(!TryReadInt(txtDelSummCondition, MultiLanguage.GetText(MultiLanUnique.IDS_SUM_DEL_TIME_CONDITION), out delCondi)) return;
+            ST.DelCondi = delCondi;
             if((ST.Min = wUtil.ConvHHMMtoMinute(txtSummMinTime.Text)) < 0) {
                 txtSummMinTime.Focus();
                 MessageBoxEx.Show(string.Format("{0}({1}) \n{2}", MultiLanguage.GetText(MultiLanUnique.IDS_MESSAGE)
@@ -228,6 +231,15 @@ namespace dravalix.presentation.view.work {
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e) {
             this.Close();
+        }
+
+        private bool TryReadInt(Control box, string label, out int value) {
+            if(int.TryParse(box.Text, out value)) return true;
+            box.Focus();
+            MessageBoxEx.Show(string.Format("{0}({1}) \n{2}", MultiLanguage.GetText(MultiLanUnique.IDS_MESSAGE)
+                , label
+                , MultiLanguage.GetText(MultiLanUnique.IDS_CAUTION_TIME)));
+            return false;
         }
     }
 }
