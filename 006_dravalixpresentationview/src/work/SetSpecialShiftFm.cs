@@ -168,7 +168,8 @@ namespace dravalix.presentation.view.work
         #region Control Event Hanlding
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(this.txtPeriod.Text) || Convert.ToInt32(this.txtPeriod.Text) > 31)
+            int nPeriodValue;
+            if (String.IsNullOrEmpty(this.txtPeriod.Text) || !Int32.TryParse(this.txtPeriod.Text, out nPeriodValue) || nPeriodValue > 31)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Invalid_Period));
                 this.txtPeriod.Focus();
@@ -460,7 +461,7 @@ namespace dravalix.presentation.view.work
             DateTime dtStart = m_dtStartDate;
             DateTime dtEnd;
             String strStart = dtStart.ToString("yyyyMMdd");
-            dtEnd = dtStart.AddDays(Convert.ToInt32(this.txtPeriod.Text) - 1);
+            dtEnd = dtStart.AddDays(iColumnsCnt - m_nColEdit - 1);
             String strEnd = dtEnd.ToString("yyyyMMdd");
             for (i = 0; i < iCount; i++)
             {
@@ -491,7 +492,7 @@ namespace dravalix.presentation.view.work
                                 if (bRet != 0)
                                 {
                                     MessageBoxEx.Show("[D:wSpecialShift] Fail to Set Special Shift Code");
-                                    break;
+                                    return;
                                 }
 
                                 bRet = SocketManager.UDBClient.dbRecordWrite("wSpecialShift", 3,
@@ -501,7 +502,7 @@ namespace dravalix.presentation.view.work
                                 if (bRet != 0)
                                 {
                                     MessageBoxEx.Show("[W:wSpecialShift] Fail to Set Special Shift Code");
-                                    break;
+                                    return;
                                 }
                             }
                         }
