@@ -272,14 +272,14 @@ namespace dravalix.presentation.view.work
             }
             // Without a work type no shifts are computed, and every day gets a blank "**" result.
             // em.Work must not be null here because Trim is called on it.
-            if (em.Work == "****" || string.IsNullOrEmpty(em.Work.Trim()))
+            if (m_employeeInfo.cWork == "****" || string.IsNullOrEmpty(em.Work.Trim()))
             {
                 ret = ProcessUndefinedWork(m_employeeInfo, fIgnore);
                 return ret;
             }
             // Taken from the lookup done just above, with cWork possibly replaced by "****".
-            // em.Work is only checked against "****" and blank, so an unknown non-blank code
-            // reaches here with cn null.
+            // An unknown code has cWork set to "****" and is handled above, so cn is not null
+            // here.
             m_workData = (WorkData)cn.ExInfo;
             // Order matters. LAST_OUT must be the first event before the punches are loaded. Old
             // exception records for the period are deleted before days are recomputed, because
