@@ -383,11 +383,11 @@ namespace dravalix.presentation.view.work
 			{
 				ColumnHeader ch = new ColumnHeader();
 				
-				// Day columns are keyed by day of month alone, the form InputTimeToColumn looks
-				// up. The loop starts at midnight of the start date and runs while the date is not
-				// past the end value.
+				// Day columns show the day of month and are keyed by the yyyyMMdd date, the form
+				// InputTimeToColumn looks up. The loop starts at midnight of the start date and runs
+				// while the date is not past the end value.
 				ch.Text			= dt.Day.ToString();
-				ch.Name			= dt.Day.ToString();
+				ch.Name			= dt.ToString("yyyyMMdd");
 				ch.TextAlign	= HorizontalAlignment.Center;
 				ch.Width		= 50;
 
@@ -568,6 +568,17 @@ namespace dravalix.presentation.view.work
 							// which the index-based writes into day cells need.
 							for(int i = nColidx; i < lsvResult.Columns.Count; i++)
 							{
+								if(lvItem == null)
+								{
+									lvItem				= new ListViewItem("");
+									lvItem.UseItemStyleForSubItems = false;
+									if(switchColor)
+									{
+										lvItem.BackColor	= System.Drawing.Color.FromArgb(240,240,255);
+									}
+									lvItem.Name			= wr.uid.ToString();
+									continue;
+								}
 								lvItem.SubItems.Add("");
 								lvItem.SubItems[lvItem.SubItems.Count - 1].BackColor = switchColor == true ? Color.FromArgb(240,240,255) : Color.White;
 							}
@@ -670,49 +681,50 @@ namespace dravalix.presentation.view.work
 		private void InputTimeToColumn(WorkResult wr, int find_idx)
 		{
 			string strResult = "";
-			// workDate is yyyyMMdd. Dropping six characters leaves the day, and the int conversion
-			// strips a leading zero, so a date ending in "05" gives 5 and matches the day column
-			// Name "5".
-			int the_date = Convert.ToInt32(wr.workDate.Remove(0, 6));
-			int find_column = lsvResult.Columns.IndexOfKey(the_date.ToString());
+			// workDate is yyyyMMdd, the Name of its day column.
+			int find_column = lsvResult.Columns.IndexOfKey(wr.workDate);
+			int row_idx = find_idx;
 
 			if(this.m_stUseContent[6].fOutput == 1)
 			{
 				strResult = this.GetContentString((byte)IDX.STATE_INOUT_INTIME, wr);
 				// A time with no value comes back as "#--:--" and is shown as an empty cell.
 				strResult = strResult == "#--:--" ? "" : strResult;
-				lsvResult.Items[find_idx].SubItems[find_column].Text = strResult;
+				lsvResult.Items[row_idx].SubItems[find_column].Text = strResult;
 				// A late day colours the In cell, and a short day colours the Out cell in the row
 				// below.
 				if (wr.latetime > 0)
 				{
-					lsvResult.Items[find_idx].SubItems[find_column].BackColor = Color.LightPink;
+					lsvResult.Items[row_idx].SubItems[find_column].BackColor = Color.LightPink;
 				}
+				row_idx++;
 			}
 
 			if(this.m_stUseContent[7].fOutput == 1)
 			{
 				strResult = this.GetContentString((byte)IDX.STATE_INOUT_OUTTIME, wr);
 				strResult = strResult == "#--:--" ? "" : strResult;
-				lsvResult.Items[find_idx + 1].SubItems[find_column].Text = strResult;
+				lsvResult.Items[row_idx].SubItems[find_column].Text = strResult;
 				if (wr.lacktime > 0)
 				{
-					lsvResult.Items[find_idx + 1].SubItems[find_column].BackColor = Color.LightSalmon;
+					lsvResult.Items[row_idx].SubItems[find_column].BackColor = Color.LightSalmon;
 				}
+				row_idx++;
 			}
 
 			if(this.m_stUseContent[8].fOutput == 1)
 			{
 				strResult = this.GetContentString((byte)IDX.STATE_INOUT_LATETIME, wr);
 				strResult = strResult == "#--:--" ? "" : strResult;
-				lsvResult.Items[find_idx + 2].SubItems[find_column].Text = strResult;
+				lsvResult.Items[row_idx].SubItems[find_column].Text = strResult;
+				row_idx++;
 			}
 
 			if(this.m_stUseContent[9].fOutput == 1)
 			{
 				strResult = this.GetContentString((byte)IDX.STATE_INOUT_LACKTIME, wr);
 				strResult = strResult == "#--:--" ? "" : strResult;
-				lsvResult.Items[find_idx + 3].SubItems[find_column].Text = strResult;
+				lsvResult.Items[row_idx].SubItems[find_column].Text = strResult;
 			}
 		}
 
