@@ -98,6 +98,8 @@ namespace dravalix.presentation.view.work.wizard
             hidePage(i);
             showPage(0);
             m_pageIndex = SelectedPageIndex.SetBasicTime;
+            btnBefore.Enabled = false;
+            UpdateMessage();
             // Later steps write into m_workSet, so a new instance is created before the pages
             // restart.
             m_workSet = new WorkSet();
@@ -242,6 +244,7 @@ namespace dravalix.presentation.view.work.wizard
                         // Both sides go through ConvDHHMMtoMinute, so the comparisons below use
                         // one unit.
                         int workMin2 = this.wUtil.ConvDHHMMtoMinute(this.m_basicTime.tsEnd.Time);
+                        m_workSet.IsWorkTime2 = m_workSet.IsWorkTime3 = m_workSet.IsWorkTime4 = m_workSet.IsWorkTime5 = false;
 
                         //근로전
                         if (this.m_exTime.chkTimeBeforeShift.Checked)
@@ -399,6 +402,7 @@ namespace dravalix.presentation.view.work.wizard
                 case SelectedPageIndex.SetSchedule:
                     {
                         string code = string.Empty;
+                        this.m_workinfo.WD.ShiftCode = string.Empty;
                         // Each schedule row's third column must hold a code of at least two
                         // characters that does not start with "**". The first two characters of
                         // each row are appended to WD.ShiftCode in row order, so rows "A1" and
