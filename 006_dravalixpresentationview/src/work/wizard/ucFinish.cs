@@ -62,7 +62,11 @@ namespace dravalix.presentation.view.work.wizard
                 string pkCode = Common.GetString(pCode, 0, BitConverter.ToInt32(iLen, 0));
 
                 // Example: W041 becomes 41, then 42, and is shown as W042.
-                int i = Convert.ToInt32(pkCode.Replace("W", ""));
+                int i;
+                if (!int.TryParse(pkCode.Replace("W", ""), out i))
+                {
+                    return;
+                }
                 i++;
 
                 // Past W999 the code box keeps whatever text it already had.
