@@ -197,6 +197,7 @@ namespace dravalix.socket
                             ex.mgrScope = BitConverter.ToInt32(mgrScrope, 0);
                             // A flag is true only when the stored value is greater than zero. Zero
                             // and negative values both read as false.
+                            ex.MonitorMgr = BitConverter.ToInt32(monitorMgr, 0) > 0 ? true : false;
                             ex.Monitor_client = BitConverter.ToInt32(monitor_client, 0) > 0 ? true : false;
                             ex.Monitor_terminal = BitConverter.ToInt32(monitor_terminal, 0) > 0 ? true : false;
                             ex.Monitor_authLog = BitConverter.ToInt32(monitor_authlog, 0) > 0 ? true : false;
@@ -244,9 +245,11 @@ namespace dravalix.socket
                             ex.Meal_outDept = BitConverter.ToInt32(meal_outDept, 0) > 0 ? true : false;
                             ex.Meal_outPerson = BitConverter.ToInt32(meal_outPerson, 0) > 0 ? true : false;
                             ex.Meal_set = BitConverter.ToInt32(meal_set, 0) > 0 ? true : false;
+                            ex.LogMgr = BitConverter.ToInt32(logMgr, 0) > 0 ? true : false;
                             ex.Log_outRecord = BitConverter.ToInt32(log_outRecord, 0) > 0 ? true : false;
                             ex.Log_delRecord = BitConverter.ToInt32(log_delRecord, 0) > 0 ? true : false;
                             ex.DataBackup = BitConverter.ToInt32(dataBackup, 0) > 0 ? true : false;
+                            ex.SetMgr = BitConverter.ToInt32(setMgr, 0) > 0 ? true : false;
                             ex.Set_local = BitConverter.ToInt32(set_local, 0) > 0 ? true : false;
                             ex.Set_server = BitConverter.ToInt32(set_server, 0) > 0 ? true : false;
                             ex.Set_pwd = BitConverter.ToInt32(set_pwd, 0) > 0 ? true : false;
