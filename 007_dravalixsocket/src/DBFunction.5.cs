@@ -224,6 +224,21 @@ namespace dravalix.socket
                 // carry over. A user with no card rows then reads CardNum as 0.
                 Array.Clear(buffer107, 0, buffer107.Length);
                 Array.Clear(buffer59, 0, buffer59.Length);
+                Array.Clear(buffer103, 0, buffer103.Length);
+                Array.Clear(buffer66, 0, buffer66.Length);
+                Array.Clear(buffer78, 0, buffer78.Length);
+                Array.Clear(buffer80, 0, buffer80.Length);
+                Array.Clear(buffer82, 0, buffer82.Length);
+                Array.Clear(buffer84, 0, buffer84.Length);
+                Array.Clear(buffer86, 0, buffer86.Length);
+                Array.Clear(buffer88, 0, buffer88.Length);
+                Array.Clear(buffer90, 0, buffer90.Length);
+                Array.Clear(buffer92, 0, buffer92.Length);
+                Array.Clear(buffer94, 0, buffer94.Length);
+                Array.Clear(buffer96, 0, buffer96.Length);
+                Array.Clear(buffer98, 0, buffer98.Length);
+                Array.Clear(buffer100, 0, buffer100.Length);
+                Array.Clear(buffer102, 0, buffer102.Length);
                 num2 = udbClient.dbFetchGet();
                 if (num2 == 0)
                 {
