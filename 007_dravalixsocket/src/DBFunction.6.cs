@@ -270,10 +270,13 @@ namespace dravalix.socket
 				{
                     //카드 정보가 없으면 이전에 조회한 카드 갯수로 설정됨.
                     System.Array.Clear(L_RegServer, 0, L_RegServer.Length);
-                    // A NULL column leaves its bound buffer unchanged. These two are cleared
-                    // before every fetch so that a user with no card or RegServer value reads 0
-                    // instead of the previous row's value.
+                    // A NULL column leaves its bound buffer unchanged. These are cleared before
+                    // every fetch so that a user with no card, RegServer, duress finger or
+                    // employee row reads 0 or empty instead of the previous row's value.
                     System.Array.Clear(i_CardNum, 0, i_CardNum.Length);
+                    System.Array.Clear(B_DuressFinger, 0, B_DuressFinger.Length);
+                    foreach (byte[] empLen in new byte[][] { C_IncludeDateLen, C_RetiredDateLen, C_OfficeLen, C_PostLen, C_StaffLen, C_AuthorityLen, C_WorkLen, C_MealLen, C_MoneyLen, C_PhoneLen, C_EmailLen, C_AddressLen, C_RemarkLen })
+                        System.Array.Clear(empLen, 0, empLen.Length);
 
                     nRet = udbClient.dbFetchGet();
 					if (nRet == 0)
@@ -430,6 +433,7 @@ namespace dravalix.socket
                             }
 
                             System.Array.Clear(B_Fp_Template, 0, B_Fp_Template.Length);
+                            System.Array.Clear(B_Fp_TemplateLen, 0, B_Fp_TemplateLen.Length);
                         }
 
                         newUser.FaceCount = 0;
