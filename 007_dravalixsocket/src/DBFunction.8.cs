@@ -144,8 +144,12 @@ namespace dravalix.socket
             int fetched = 0;
             while (result == 0)
             {
-                // Each dbFetchGet overwrites all bound buffers. That is why every value is copied
-                // into new objects before the next iteration.
+                // Each dbFetchGet overwrites the bound buffers of non-NULL columns. That is why every
+                // value is copied into new objects before the next iteration, and the buffers of
+                // outer-joined columns are cleared first.
+                Array.Clear((Array)cardNumBuf, 0, cardNumBuf.Length);
+                foreach (byte[] len in new byte[][] { textFirLen, officeLen, postLen, targetLen, goalLen, companyLen, infoLen, phoneLen, emailLen, addressLen, remarkLen })
+                    Array.Clear((Array)len, 0, len.Length);
                 result = udbClient.dbFetchGet();
                 if (result != 0)
                     break;
@@ -183,8 +187,8 @@ namespace dravalix.socket
                 user.UserVoip.Ringcount1 = BitConverter.ToInt32(ringCountBuf, 0);
                 user.UserVoip.Loginid1 = Common.GetString(loginIdBuf, 0, BitConverter.ToInt32(loginIdLen, 0));
                 user.UserVoip.Sipaddr1 = Common.GetString(sipAddrBuf, 0, BitConverter.ToInt32(sipAddrLen, 0));
-                // CardNum comes from a per-user grouped count. It is read even when the user has
-                // no card row, in which case the buffer holds whatever was last written to it.
+                // CardNum comes from a per-user grouped count. Its buffer is cleared before each
+                // fetch, so a user with no card row reads 0.
                 user.CardCount = BitConverter.ToInt32(cardNumBuf, 0);
                 // Decryption runs only when encryptedUserinfo is exactly 1. Otherwise the stored
                 // text is kept as read.
