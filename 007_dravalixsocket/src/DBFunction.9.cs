@@ -184,8 +184,9 @@ namespace dravalix.socket
             // after being logged.
             while (nRet == 0)
             {
-                // Each call overwrites every bound buffer, so values must be copied out of them
-                // before the next call.
+                // Each call overwrites the bound buffers of non-NULL columns, so values must be
+                // copied out of them before the next call, and the duress buffer is cleared first.
+                System.Array.Clear(szB_DuressFinger, 0, szB_DuressFinger.Length);
                 nRet = SocketManager.UDBClient.dbFetchGet();
                 if (nRet == 0)
                 {
