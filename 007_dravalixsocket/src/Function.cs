@@ -139,8 +139,8 @@ namespace dravalix.socket
             byte[] C_Remark = new byte[256];
             byte[] C_RemarkLength = new byte[4];
 
-            // The duress finger column is binary. The whole 10-byte buffer is copied for each row
-            // without using its length buffer.
+            // The duress finger column is binary. Only the bytes given by its length buffer are
+            // copied for each row, and the rest of the 10 bytes stay zero.
             byte[] L_DuressFinger = new byte[10];
             byte[] L_DuressFingerLength = new byte[4];
             byte[] L_AuthValue = new byte[4];
@@ -295,8 +295,9 @@ namespace dravalix.socket
                     item.Partition = BitConverter.ToInt32(L_Partition, 0);
                     item.FaceIdentify = BitConverter.ToInt32(L_FaceIdentify, 0);
                     item.IrisIdentify = BitConverter.ToInt32(L_IrisIdentify, 0);
-                    // Cloned because the same buffer is overwritten by the next row's fetch.
-                    item.DuressFinger = (byte[])L_DuressFinger.Clone();
+                    // Copied because the same buffer is overwritten by the next row's fetch.
+                    item.DuressFinger = new byte[L_DuressFinger.Length];
+                    Array.Copy(L_DuressFinger, item.DuressFinger, Math.Max(0, Math.Min(BitConverter.ToInt32(L_DuressFingerLength, 0), L_DuressFinger.Length)));
                     item.UserVoip = new UserVoipInfo();
                     item.UserVoip.Voipused = BitConverter.ToInt32(L_VoipUsed, 0);
                     item.UserVoip.Dooropen = BitConverter.ToInt32(L_DoorOpen, 0);
