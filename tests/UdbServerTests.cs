@@ -41,6 +41,8 @@ namespace Dravalix.Tests
             udb.dbRecordDelete("tCommandDown", string.Format("where L_TID in ({0}, {1})", Tid, OtherTid));
             udb.dbRecordDelete("iHoliday", "where C_Code in ('U81', 'U82')");
             udb.dbRecordDelete("iUserCard", "where L_UID = " + Uid);
+            udb.dbRecordDelete("tUser", "where L_ID = " + OtherUid);
+            udb.dbRecordDelete("cAuthority", "where C_Code = 'U81'");
             udb.svrDisconnect();
         }
 
@@ -160,6 +162,39 @@ namespace Dravalix.Tests
 
             Assert.Equal(new[] { "UC9811A", "UC9811B" }, cards.GetUserCardList(Uid).Select(c => c.CardNum).OrderBy(c => c));
             Assert.Equal(fetched, total);
+        }
+
+        [Fact]
+        public void TheAuthorityListKeepsTheManagerPermissionsOfEachSection()
+        {
+            Sql("insert into cAuthority (C_Code, C_Name, L_MntMgr, L_LogMgr, L_SetMgr, L_EmpMgr) values ('U81', 'Managers', 1, 1, 1, 1)");
+
+            AuthorityItem auth = (AuthorityItem)db.GetCodeNameList(DBTable.cAuthority, "").GetCodeName("U81").ExInfo;
+
+            Assert.True(auth.MonitorMgr);
+            Assert.True(auth.LogMgr);
+            Assert.True(auth.SetMgr);
+            Assert.True(auth.EmployeeMgr);
+        }
+
+        [Fact]
+        public void TheEmployeeListGivesAUserWithoutADuressFingerNone()
+        {
+            SystemConfig.ServerConfig = db.GetServerConfig();
+            SystemConfig.LogonInfo = new LogonInfo { uid = 1, cOffice = "****", cPost = "****", auth = new AuthorityItem { mgrScope = 2 } };
+            byte[] duress = { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 };
+            Assert.Equal(0, udb.dbRecordWrite("tUser", 4,
+                "L_ID", UDBClient.DefColType.COL_LONG, Uid, 4,
+                "C_Name", UDBClient.DefColType.COL_VCHAR, "User " + Uid, Common.GetLength("User " + Uid),
+                "C_Unique", UDBClient.DefColType.COL_VCHAR, "UQ9811", Common.GetLength("UQ9811"),
+                "B_DuressFinger", UDBClient.DefColType.COL_LVBINARY, duress, duress.Length));
+            WriteUser(OtherUid, "UQ9812");
+            Users users = new Users();
+
+            db.GetEmployeeListEx(users, new Employees(), udb);
+
+            Assert.Equal(duress, users.GetUser(Uid).DuressFinger);
+            Assert.Equal(new byte[10], users.GetUser(OtherUid).DuressFinger);
         }
 
         [Fact]
