@@ -149,6 +149,22 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AnOfficeOperatorGetsTheEndOfAUserSynch()
+        {
+            // An operator limited to his office; another client's user synch of no changes: its
+            // begin and its end, which carries the count of changes where a user's ID would be.
+            SystemConfig.LogonInfo.auth.mgrScope = 1;
+            SystemConfig.LogonInfo.cOffice = "0001";
+            MethodInfo receive = typeof(MainFm).GetMethod("Server_onSocketReceive", Private);
+            foreach (JOB step in new[] { JOB.USER_SYNCH_BEGIN, JOB.USER_SYNCH_END })
+            {
+                PACKET_HEADER ph = new PACKET_HEADER { Command = (byte)SocketManager.CMD.BROADCAST_SYNCH_DATA, ClientID = (ushort)(SystemConfig.CID + 1), Param1 = (int)JOB.JOB_USER, Param2 = (int)step };
+                receive.Invoke(main, new object[] { SocketManager.Client, new SocketReceivedInfoEvent { PacketHeader = ph, ExtraData = new byte[0] } });
+            }
+            Assert.Equal(0, Field<int>(main, "m_nSynchCount"));
+        }
+
+        [Fact]
         public void AfterTheHelpFailsTheNextClickReachesItsControl()
         {
             // The help entry of the slide menu, opened as a user opens it.

@@ -90,5 +90,64 @@ namespace Dravalix.Tests
                 SystemConfig.LogonInfo = logon;
             }
         }
+
+        /// <summary>
+        /// Types a term into the site map's search box, as a user does, and gives each search
+        /// entry, whether it shows, and what a click on it opens if it shows.
+        /// </summary>
+        private static List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>> Search(string term)
+        {
+            RManager config = SystemConfig.RemoteConfig;
+            LogonInfo logon = SystemConfig.LogonInfo;
+            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig() };
+            SystemConfig.LogonInfo = new LogonInfo { uid = 0, auth = new AuthorityItem { mgrScope = 2 } };
+            foreach (FieldInfo right in typeof(AuthorityItem).GetFields().Where(f => f.FieldType == typeof(bool)))
+                right.SetValue(SystemConfig.LogonInfo.auth, true);
+            List<Tuple<MainClassType, SubClassType>> opened = new List<Tuple<MainClassType, SubClassType>>();
+            MainControl.ChangeMainClassHandler record = (type, sub) => opened.Add(Tuple.Create(type, sub));
+            MainControl.onChangedMainControl += record;
+            try
+            {
+                ucSiteMapView view = new ucSiteMapView();
+                view.InitControlText();
+                view.InitData();
+                FieldInfo[] fields = typeof(ucSiteMapView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
+                ((Control)fields.Single(f => f.Name == "txtSearch").GetValue(view)).Text = term;
+                Panel search = (Panel)fields.Single(f => f.Name == "pnlSearch").GetValue(view);
+                List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>> entries = new List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>>();
+                foreach (LabelEx entry in search.Controls.OfType<LabelEx>())
+                {
+                    opened.Clear();
+                    bool shows = entry.Visible;
+                    if (shows)
+                        entry.PerformClick();
+                    entries.Add(Tuple.Create(entry, shows, opened.ToList()));
+                }
+                return entries;
+            }
+            finally
+            {
+                MainControl.onChangedMainControl -= record;
+                SystemConfig.RemoteConfig = config;
+                SystemConfig.LogonInfo = logon;
+            }
+        }
+
+        [Fact]
+        public void TheFirstTermTypedShowsTheEntriesThatHoldIt()
+        {
+            string term = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_VISITOR);
+            var entries = Search(term);
+            Assert.Contains(entries, e => e.Item1.Text == term);
+            foreach (var entry in entries)
+                Assert.True(entry.Item2 == entry.Item1.Text.ToUpper().Contains(term.ToUpper()), entry.Item1.Text);
+        }
+
+        [Fact]
+        public void TheVisitorsSearchTypeHasItsSearchEntry()
+        {
+            Tuple<MainClassType, SubClassType> visitors = Tuple.Create(MainClassType.Visitor, SubClassType.SearchUserAuthType);
+            Assert.Contains(Search(MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_VISITOR)), e => e.Item3.Contains(visitors));
+        }
     }
 }
