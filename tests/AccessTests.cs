@@ -324,6 +324,50 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AReopenedTimeZoneWithTwoMethodsIsSavedAgain()
+        {
+            InfoTimeZoneFm form = new InfoTimeZoneFm();
+            form.Show();
+            Field<ComboBox>(form, "cbbTimeZoneCode").Text = "T108";
+            Field<TextBox>(form, "txtName").Text = "Gate";
+            Field<StartEndTimeControl>(form, "txtTimeRange1").Text = "07:00~09:00";
+            Field<CheckBoxEx>(form, "chkTimeZone1").Checked = true;
+            Field<CheckBoxEx>(form, "chkFP").Checked = true;
+            Field<CheckBoxEx>(form, "chkCard").Checked = true;
+            Assert.Equal(new[] { Text("LAN_CHANGE_COMPLETE") }, Answering(() => Click(form, "btOK_Click")));
+            form.Close();
+
+            // Fingerprint or card, as loaded, is two methods and saves again unchanged.
+            InfoTimeZoneFm again = new InfoTimeZoneFm { m_strCode = "T108" };
+            List<string> messages = Answering(() =>
+            {
+                again.Show();
+                Field<TextBox>(again, "txtName").Text = "Front gate";
+                Click(again, "btOK_Click");
+            });
+            again.Close();
+            Assert.Equal(new[] { Text("LAN_CHANGE_COMPLETE") }, messages);
+            Assert.Equal(1, Count("cTimezone", "where C_Code = 'T108' and C_Name = 'Front gate'"));
+        }
+
+        [Fact]
+        public void CheckingATerminalInAnAreaQueuesItsDownload()
+        {
+            SystemConfig.ServerConfig.Gerneral.autodown = 1;
+            string queued = string.Format("where L_Target = {0} and C_RegTime >= '{1}'", (int)JOB.SEND_SERVERDATA, DateTime.Now.AddSeconds(-1).ToString("yyyyMMddHHmmss"));
+            int before = Count("tAutoDown", queued);
+            try
+            {
+                SaveArea("A108", "Gate", "****");
+                Assert.Equal(before + 1, Count("tAutoDown", queued));
+            }
+            finally
+            {
+                SocketManager.UDBClient.dbRecordDelete("tAutoDown", queued);
+            }
+        }
+
+        [Fact]
         public void TheWizardNumbersItsGroupsAfterTheHighestWCode()
         {
             string name = "Night";
