@@ -531,7 +531,7 @@ namespace dravalix.presentation.view.menu
 
         private void InOutBoardFm_Move(object sender, EventArgs e)
         {
-            Global.ParentDlgPoint = PointToScreen(Location);
+            Global.ParentDlgPoint = Location;
         }
 
         private void InOutBoardFm_Resize(object sender, EventArgs e)
