@@ -1058,7 +1058,7 @@ namespace dravalix.presentation.view.menu
         /// </summary>
         private void SetUserBatchFm_Move(object sender, EventArgs e)
         {
-            Global.ParentDlgPoint = PointToScreen(this.Location);
+            Global.ParentDlgPoint = this.Location;
         }
 
         private void SetUserBatchFm_Resize(object sender, EventArgs e)
