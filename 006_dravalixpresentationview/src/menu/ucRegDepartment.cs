@@ -280,6 +280,12 @@ namespace dravalix.presentation.view.menu
         /// </summary>
         private bool CheckCodeAndName()
         {
+            if (this.txtCode.Text.Length == 0)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.NotExistCode));
+                this.txtCode.Focus();
+                return false;
+            }
             if (this.txtCode.Text == "****")
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.CannotUseDefaultCode));
