@@ -297,11 +297,18 @@ namespace dravalix.presentation.view.menu
         }
 
         /// <summary>
-        /// Returns false and focuses the offending box on the first failed rule: reserved code,
-        /// empty name, name too long.
+        /// Returns false and focuses the offending box on the first failed rule: empty code,
+        /// reserved code, empty name, name too long.
         /// </summary>
         private bool CheckCodeAndName()
         {
+            if( this.txtCode.Text.Length == 0 )
+            {
+                MessageBoxEx.Show( MultiLanguage.GetText( MultiLanUnique._6200 ) );
+                this.txtCode.Focus( );
+                return false;
+            }
+
             // "****" is hidden from the list by InitData, so the ContainsKey check in add would
             // not catch it. This guard keeps add and modify from touching that row.
             if (this.txtCode.Text == "****")
