@@ -59,11 +59,12 @@ namespace Dravalix.Tests
             SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID in (9101, 9102, 9103)");
             SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID in (9101, 9102, 9103, 9201)");
             SocketManager.UDBClient.dbRecordDelete("iUserCard", "where C_CardNum = 'C9103'");
-            SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code in ('T91', 'T92')");
+            SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code in ('T91', 'T92', '')");
             SocketManager.UDBClient.dbRecordDelete("cStaff", "where c_code = 'T93'");
             SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
             SystemConfig.BranchInfo.Remove("T91");
             SystemConfig.BranchInfo.Remove("T92");
+            SystemConfig.BranchInfo.Remove("");
             SystemConfig.StaffInfo.Remove("T93");
             SocketManager.Client.Close();
         }
@@ -98,14 +99,14 @@ namespace Dravalix.Tests
 
         /// <summary>
         /// While it lives, the next file dialog is answered with a path and every message box with
-        /// its first button; the texts of the message boxes are kept.
+        /// its first button (or the answer given); the texts of the message boxes are kept.
         /// </summary>
         private sealed class Dialogs : IDisposable
         {
             private readonly Timer timer = new Timer { Interval = 100 };
             public readonly List<string> Messages = new List<string>();
 
-            public Dialogs(string file)
+            public Dialogs(string file, DialogResult answer = DialogResult.OK)
             {
                 timer.Tick += (s, e) =>
                 {
@@ -114,7 +115,7 @@ namespace Dravalix.Tests
                         if (form.GetType().Name == "MessageBoxForm")
                         {
                             Messages.Add((string)form.GetType().GetField("msgbox_text", Private).GetValue(form));
-                            form.DialogResult = DialogResult.OK;
+                            form.DialogResult = answer;
                         }
                         else if (form.GetType().Name == "DialogForm" && file != null)
                         {
@@ -268,6 +269,36 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void DeletingAllListedLogsOfADepartmentKeepsTheOtherLogs()
+        {
+            SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
+            SocketManager.UDBClient.dbRecordDelete("tEmploye", "where L_UID in (9101, 9102)");
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tEmploye", 2,
+                "L_UID", UDBClient.DefColType.COL_LONG, 9101, 4, "C_Post", UDBClient.DefColType.COL_VCHAR, "T94", 3));
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tEmploye", 2,
+                "L_UID", UDBClient.DefColType.COL_LONG, 9102, 4, "C_Post", UDBClient.DefColType.COL_VCHAR, "T95", 3));
+            AddLog("19990320", 9101, "Han", 0);
+            AddLog("19990320", 9102, "Seo", 0);
+
+            // An operator of department T94 lists its one log of March 1999 and deletes all of the list.
+            SystemConfig.LogonInfo = new LogonInfo { cPost = "T94", auth = new AuthorityItem { mgrScope = 0, Log_delRecord = true } };
+            ucLogAuthResult view = new ucLogAuthResult();
+            view.InitControlText();
+            DateTimePicker start = Field<DateTimePicker>(view, "dtpStartDate"), end = Field<DateTimePicker>(view, "dtpEndDate");
+            start.Value = new DateTime(1999, 3, 1);
+            start.Checked = true;
+            end.Value = new DateTime(1999, 3, 31, 23, 59, 0);
+            end.Checked = true;
+            Field<ListView>(view, "lsvData").Items.Add(new ListViewItem(new[] { "", "1999-03-20", "09:30:00", "3", "9101", "Han" }) { Checked = true });
+            view.GetType().GetField("isChangeSearchCondition", Private).SetValue(view, false);
+            using (new Dialogs(null, DialogResult.Yes))
+                Click(view, "btnDelete_Click");
+
+            Assert.Null(ReadText("tEnter", "C_Name", "where C_Date = '19990320' and L_UID = 9101"));
+            Assert.Equal("Seo", ReadText("tEnter", "C_Name", "where C_Date = '19990320' and L_UID = 9102"));
+        }
+
+        [Fact]
         public void ExportAuthLogRefusesAPeriodOfMoreThanHundredDays()
         {
             ExportAthenLogFm form = new ExportAthenLogFm();
@@ -341,6 +372,20 @@ namespace Dravalix.Tests
             using (new Dialogs(null))
                 Click(branch, "btnModify_Click");
             Assert.Equal("Renamed branch", new DBFunction().GetCodeNameList(DBTable.cOffice, "").GetCodeName("T91").Name);
+        }
+
+        [Fact]
+        public void ABranchWithAnEmptyCodeIsRefused()
+        {
+            ucRegBranch branch = Editor<ucRegBranch>("m_branch", new List<string>());
+            Field<TextBox>(branch, "txtCode").Text = "";
+            Field<TextBox>(branch, "txtName").Text = "No code";
+            using (Dialogs dialogs = new Dialogs(null))
+            {
+                Click(branch, "btnAdd_Click");
+                Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.Notfound_Code) }, dialogs.Messages);
+            }
+            Assert.Null(ReadText("cOffice", "c_name", "where c_code = ''"));
         }
 
         [Fact]
