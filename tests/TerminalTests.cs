@@ -425,5 +425,74 @@ namespace Dravalix.Tests
             Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
             form.Dispose();
         }
+
+        [Fact]
+        public void ATimedOutMcpOptionReadLeavesSetOffAndTheTerminalChoiceOpen()
+        {
+            SetTerminalMCPOptionFm form = new SetTerminalMCPOptionFm();
+            form.Show();
+            // A read goes out and no answer comes within the form's 5 seconds: the timer's tick
+            // reports the failure before the server's answer is handed to the form.
+            form.GetType().GetField("m_TerminalID", Private).SetValue(form, 9952);
+            Call(form, "GetTerminalOption");
+            Call(form, "timer_event_Tick", form, EventArgs.Empty);
+
+            // Nothing was read, so Set stays off; another terminal can be chosen, or Get tried again.
+            Assert.False(Field<Control>(form, "btnSet").Enabled);
+            Assert.True(Field<Control>(form, "cbbTerminal").Enabled);
+            Assert.True(Field<Control>(form, "btnGet").Enabled);
+            Assert.True(Field<Control>(form, "btnClose").Enabled);
+            Label lblMsg = Field<Label>(form, "lblMsg");
+            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
+            WaitFor(() => lblMsg.Text == answer, 3);
+            form.Close();
+        }
+
+        [Fact]
+        public void AnEmptyLogBatchWhileRecordsRemainStopsWithARetry()
+        {
+            int tid = Register("Gate H", "Gatehouse");
+            SyncTerminalFm form = new SyncTerminalFm { m_SendType = SocketManager.CMD.SEND_ACCESSLOG };
+            form.Show();
+            ListViewItem row = Field<ListView>(form, "lsvTerminal").Items.Cast<ListViewItem>()
+                .First(r => r.SubItems[1].Text == tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+            // The terminal reported 10 records and none is read yet; its first batch comes back empty.
+            form.GetType().GetField("m_TerminalCheckedIndex", Private).SetValue(form, row.Index);
+            form.GetType().GetField("m_TerminalID", Private).SetValue(form, tid);
+            form.GetType().GetField("m_LogCount", Private).SetValue(form, 10);
+            form.GetType().GetField("m_LogBase", Private).SetValue(form, 0);
+            PACKET_HEADER ph = new PACKET_HEADER { Start = 0x21, Command = (byte)SocketManager.CMD.SEND_ACCESSLOG, TerminalID = tid, ErrorCode = Encoding.ASCII.GetBytes("0000"), Param1 = 0, Param2 = 0 };
+            ph.Param3[0] = 2;
+            Call(form, "Client_onSocketReceive", form, new SocketReceivedInfoEvent { PacketHeader = ph });
+
+            Assert.Equal("0/10(Error:EmptyRecord)", row.SubItems[3].Text);
+            Assert.True(Field<Control>(form, "btnReTry").Visible);
+            form.Close();
+        }
+
+        [Fact]
+        public void AUsersFaceIsPackedWithItsTwoByteLength()
+        {
+            int uid = 99952;
+            SocketManager.UDBClient.dbRecordDelete("iUserFace", "where L_UID = " + uid);
+            // The stored blob: size, dsize, count, then each face as length, 4 bytes, data.
+            byte[] face = new byte[] { 7, 8, 9 };
+            byte[] blob = new[] { 27, 15, 1, face.Length, 0 }.SelectMany(BitConverter.GetBytes).Concat(face).ToArray();
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("iUserFace", 2,
+                "L_UID", UDBClient.DefColType.COL_LONG, uid, 4,
+                "B_Face", UDBClient.DefColType.COL_LVBINARY, blob, blob.Length));
+            try
+            {
+                SyncTerminalFm form = new SyncTerminalFm();
+                byte[] packed = new byte[100];
+                int length = (int)Call(form, "MakeFaceData", uid, packed);
+                Assert.Equal(new byte[] { (byte)GetUserDataType.Face, 3, 0, 7, 8, 9 }, packed.Take(length).ToArray());
+                form.Dispose();
+            }
+            finally
+            {
+                SocketManager.UDBClient.dbRecordDelete("iUserFace", "where L_UID = " + uid);
+            }
+        }
     }
 }
