@@ -370,6 +370,88 @@ namespace Dravalix.Tests
             Assert.Equal("TA", Common.GetString(code, 0, BitConverter.ToInt32(len, 0)));
         }
 
+        [Fact]
+        public void AnEmployeeOnAWorkTypeThatIsNotSetUpGetsBlankDays()
+        {
+            // TAXX is not among the work types.
+            int uid = Employee(9111, "TAXX");
+            Punch(uid, "20240304", "090000", 1);
+
+            Process(uid, "20240304", "20240305", false);
+
+            Assert.Equal("**", ShiftOf(uid, "20240304"));
+            Assert.Equal((int)WorkState.NONE, Result(uid, "20240305")["L_WorkState"]);
+        }
+
+        [Fact]
+        public void TheSummaryFormOpensOnThePeriodAfterTheLastOneSummarised()
+        {
+            // Monthly periods from the 16th: the last one ran from 16 February to 15 March. No
+            // summary has been made from this client yet.
+            ServerConfig serverConfig = SystemConfig.ServerConfig;
+            LogonInfo logon = SystemConfig.LogonInfo;
+            SystemConfig.ServerConfig = new ServerConfig { uidCipher = 8,
+                TNA = new TimeAttendance { sumPeriodType = (int)SumPeriod.Month, sumStartDay = 16, wLastSumDate = "20240315" } };
+            SystemConfig.LogonInfo = new LogonInfo { uid = 1, auth = new AuthorityItem { mgrScope = 2 } };
+            try
+            {
+                using (ProcWorkSummaryFm fm = new ProcWorkSummaryFm())
+                {
+                    DateTimePicker start = (DateTimePicker)typeof(ProcWorkSummaryFm).GetField("dtpStart", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                    DateTimePicker end = (DateTimePicker)typeof(ProcWorkSummaryFm).GetField("dtpEnd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                    Assert.Equal(new DateTime(2024, 3, 16), start.Value.Date);
+                    Assert.Equal(new DateTime(2024, 4, 15), end.Value.Date);
+                }
+            }
+            finally
+            {
+                SystemConfig.ServerConfig = serverConfig;
+                SystemConfig.LogonInfo = logon;
+            }
+        }
+
+        [Fact]
+        public void DeletingAShiftGivesTheFixedCodeToTheWorkTypesThatWorkItOnHolidays()
+        {
+            Shift("D2", new Dictionary<string, int> { { "L_RangeTime1", 1740 }, { "L_RangeTime2", 2820 } });
+            // TAHS works D2 on the holidays of H1; TAHC has a holiday code that reads like the
+            // shift's code and works OF on those holidays.
+            WorkType("TAHS", "20240101", "D1", "H1", "D2");
+            WorkType("TAHC", "20240101", "D1", "D2", "OF");
+            Load();
+            ServerConfig serverConfig = SystemConfig.ServerConfig;
+            LogonInfo logon = SystemConfig.LogonInfo;
+            IClientManager client = SocketManager.Client;
+            SystemConfig.ServerConfig = new ServerConfig { uidCipher = 8, TNA = new TimeAttendance() };
+            SystemConfig.LogonInfo = new LogonInfo { uid = 1 };
+            SocketManager.Client = new ClientManager(SocketType.SyncSocket);
+            try
+            {
+                RegWorkShiftFm fm = new RegWorkShiftFm();
+                ((TextBox)typeof(RegWorkShiftFm).GetField("txtCode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm)).Text = "D2";
+                // The question before the delete is answered as a user would.
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray()) form.DialogResult = DialogResult.OK; };
+                    timer.Start();
+                    typeof(RegWorkShiftFm).GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                SystemConfig.ServerConfig = serverConfig;
+                SystemConfig.LogonInfo = logon;
+                SocketManager.Client = client;
+                Sql("delete from tAuditServer where C_Target = 'D2'");
+            }
+
+            int rows = -1;
+            Assert.Equal(0, SocketManager.UDBClient.dbGetRecordCount("wWorkShift", "where C_Code = 'D2'", ref rows));
+            Assert.Equal(0, rows);
+            Assert.Equal("**", HoliShiftOf("TAHS"));
+            Assert.Equal("OF", HoliShiftOf("TAHC"));
+        }
+
         /// <summary>
         /// Takes out the rows and list entries the tests made and puts back the lists they replaced.
         /// </summary>
@@ -504,6 +586,14 @@ namespace Dravalix.Tests
                 row[resultColumns[i]] = BitConverter.ToInt32(buffers[i], 0);
             row["D_PayMoney"] = BitConverter.ToDouble(pay, 0);
             return row;
+        }
+
+        private static string HoliShiftOf(string workType)
+        {
+            byte[] code = new byte[5], len = new byte[4];
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordRead("tWorkType", 1, "where C_Code = '" + workType + "'",
+                "C_HoliShift", UDBClient.DefColType.COL_VCHAR, code, code.Length, len));
+            return Common.GetString(code, 0, BitConverter.ToInt32(len, 0));
         }
 
         private static string ShiftOf(int uid, string date)
