@@ -1403,7 +1403,7 @@ namespace dravalix.presentation.view.terminal
 
         private void InfoTerminalFm_Move(object sender, EventArgs e)
         {
-            Global.ParentDlgPoint = this.PointToScreen(this.Location);
+            Global.ParentDlgPoint = this.Location;
         }
 
         private void InfoTerminalFm_Resize(object sender, EventArgs e)
