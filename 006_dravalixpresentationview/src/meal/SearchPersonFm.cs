@@ -1021,7 +1021,7 @@ namespace dravalix.presentation.view.meal
 
         private void SearchPersonFm_Move(object sender, EventArgs e)
         {
-            Global.ParentDlgPoint = PointToScreen(Location);
+            Global.ParentDlgPoint = Location;
         }
 
         private void SearchPersonFm_Resize(object sender, EventArgs e)
