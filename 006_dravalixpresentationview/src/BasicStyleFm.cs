@@ -243,7 +243,7 @@ namespace dravalix.presentation.view
             this.m_theWidth = this.Width;
             this.m_pright = this.Right;
             this.m_pbottom = this.Bottom;
-            Cursor.Clip = Screen.PrimaryScreen.WorkingArea;
+            Cursor.Clip = Screen.FromControl(this).WorkingArea;
             try
             {
                 Panel pnlSender = (Panel)sender;
@@ -298,7 +298,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlRight_MouseMove(object sender, MouseEventArgs e)
@@ -321,7 +321,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlBottom_MouseMove(object sender, MouseEventArgs e)
@@ -344,7 +344,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         /// <summary>
@@ -387,6 +387,7 @@ namespace dravalix.presentation.view
                 // sent hit-test message starts the system's own sizing on the form.
                 WinAPI.ReleaseCapture();
                 WinAPI.SendMessage(this.Handle, WM_NCLBUTTONDOWN, direction, 0);
+                Cursor.Clip = Rectangle.Empty;
             }
         }
 
@@ -410,7 +411,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void pnlNwse_MouseMove(object sender, MouseEventArgs e)
@@ -433,7 +434,7 @@ namespace dravalix.presentation.view
                 return;
             }
 
-            Cursor.Clip = Screen.PrimaryScreen.Bounds;
+            Cursor.Clip = Rectangle.Empty;
         }
 
         private void BasicStyleFm_Resize(object sender, EventArgs e)
