@@ -143,6 +143,8 @@ namespace dravalix.presentation.view
             // untranslated item text (for example "TDM_DB_BACKUP"), not the localized caption.
             if (item_main.DropDownItems.Count == 0)
             {
+                m_curActiveIdx = -1;
+                m_curSubIdx = -1;
                 if(onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -164,6 +166,7 @@ namespace dravalix.presentation.view
 
             btn.KeepPress = true;
             m_curActiveIdx = btn.Index;
+            m_curSubIdx = -1;
             
             // The panel grows to hold every row, so the scroll checks can compare its height with
             // the control's. For example, 12 items plus 3 children gives 15 * 34 = 510.
@@ -225,6 +228,7 @@ namespace dravalix.presentation.view
 
             if (item_sub.DropDownItems.Count == 0)
             {
+                m_curSubIdx = -1;
                 if (onSubMenuClick != null)
                     onSubMenuClick(btn.Name);
                 return;
@@ -433,6 +437,7 @@ namespace dravalix.presentation.view
         private void Moving2(object obj)
         {
             MovingInfo info = obj as MovingInfo;
+            ucSlideSubMenuBtn[] arr = m_submenuArr;
 
             int nSpeed = 0;
             while (nSpeed < info.Height)
@@ -447,10 +452,11 @@ namespace dravalix.presentation.view
                     _nSpeed = info.Height - nSpeed;
                 }
 
-                for (int i = info.Index; i < m_submenuArr.Length; i++)
+                for (int i = info.Index; i < arr.Length && arr == m_submenuArr; i++)
                 {
-                    SafeCallMethod.SafeInvoke<ucSlideMenuOther, Point>(this, l => m_submenuArr[i].Location =
-                                 new Point(10, m_submenuArr[i].Location.Y + _nSpeed));
+                    ucSlideSubMenuBtn b = arr[i];
+                    SafeCallMethod.SafeInvoke<ucSlideMenuOther, Point>(this, l => b.Location =
+                                 new Point(10, b.Location.Y + _nSpeed));
                 }
 
                 nSpeed += _nSpeed;
