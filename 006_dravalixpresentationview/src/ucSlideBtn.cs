@@ -73,9 +73,8 @@ namespace dravalix.presentation.view
             set
             {
                 // A size of 0 becomes 5 points because Font rejects a zero size. The face comes
-                // from the control's Font, not the label's, so this drops a name set through
-                // ButtonTextFont.
-                lblText.Font = new Font(Font.Name, value == 0 ? 5 : value, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(129));
+                // from the label's current Font, so a name set through ButtonTextFont is kept.
+                lblText.Font = new Font(lblText.Font.Name, value == 0 ? 5 : value, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(129));
             }
         }
 
