@@ -42,7 +42,10 @@ namespace dravalix.presentation.view
         private void btnOk_Click(object sender, EventArgs e)
         {
             string current = SystemConfig.ServerConfig.MasterPwd ?? "";
-            if (txtOld.Text.ToLower() != current.ToLower())
+            bool isOldOk = "Y".Equals(SystemConfig.PwdConfig.szUpperLowerSame)
+                ? txtOld.Text.ToLower() == current.ToLower()
+                : txtOld.Text == current;
+            if (!isOldOk)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_PASSWORD_RETRY));
                 txtOld.Focus();
