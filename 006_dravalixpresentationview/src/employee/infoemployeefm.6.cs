@@ -113,6 +113,8 @@ namespace dravalix.presentation.view.employee
 				{
 					byte[] dbLength2 = new byte[] { 0, 0, 0, 0 }, tmpBuffer2 = new byte[4];
 					strClauseModify = "";
+					if( d_countrycode.Equals( "82" ) && ! d_mobilephone.Substring(0, 1).Equals("0") )
+						d_mobilephone = "0" + d_mobilephone;
 					// The phone check joins users to mobile keys and excludes this user. A count
 					// above zero means another user already holds the phone number. The count is
 					// read as a 4-byte little-endian int from tmpBuffer2.
@@ -635,11 +637,19 @@ Skip_SaveTran:
 					if ( ret )
 					{
 						result = SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_COMMIT );
+						// A failed commit is rolled back and reported before the caches, history and
+						// broadcast below.
+						if(result != (int)UDBClient.DefRsp.RSP_OK)
+						{
+							SocketManager.UDBClient.dbExecuteTransact( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK );
+							SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
+							log.Error( "[Commit] Fail to Modify Employe" );
+							MessageBoxEx.Show( "[Commit] Fail to Modify Employe" );
+							return false;
+						}
 						result = SocketManager.UDBClient.dbSetTransactMode( (byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
-						// Only the mode switch result is checked here, because result has already
-						// been overwritten by the commit call above. At this point the data is
-						// committed, so returning false skips the history, cache and broadcast
-						// steps, not the save itself.
+						// At this point the data is committed, so a failed mode switch returning
+						// false skips the history, cache and broadcast steps, not the save itself.
 						if(result != (int)UDBClient.DefRsp.RSP_OK)
 						{
 							MessageBoxEx.Show( "[SetTransact On] Fail to Modify Employe" );
