@@ -320,6 +320,8 @@ namespace dravalix.presentation.view.employee
                             byte[] l_val = new byte[4];
                             byte[] retLen = new byte[4];
                             string strQuery = "";
+                            if (d_countrycode.Equals("82") && d_mobilephone.Substring(0,1).Equals("0") == false)
+                                d_mobilephone = "0"+d_mobilephone;
                             // Counts other users, not this UID, who already hold the same mobile
                             // number. The apostrophe is doubled so it stays inside the SQL
                             // literal.
