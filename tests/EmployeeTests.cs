@@ -448,6 +448,41 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AMobileNumberHeldByAnotherEmployeeIsRefusedAsItIsStored()
+        {
+            InfoEmployeeFm first = NewEmployee("Employee Eleven");
+            Field<CheckBoxEx>(first, "chkMobileKey").Checked = true;
+            Field<TextBoxEx>(first, "txtMobile_CountryCode").Text = "82";
+            Field<TextBoxEx>(first, "txtMobile_PhoneNumber").Text = "1055501234";
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, Save(first));
+            first.Close();
+
+            // The same number typed again for a new employee: stored with its leading 0, it is
+            // already taken.
+            InfoEmployeeFm add = NewEmployee("Employee Twelve");
+            int id = ID(add);
+            Field<CheckBoxEx>(add, "chkMobileKey").Checked = true;
+            Field<TextBoxEx>(add, "txtMobile_CountryCode").Text = "82";
+            Field<TextBoxEx>(add, "txtMobile_PhoneNumber").Text = "1055501234";
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg13476) }, Save(add));
+            Field<CheckBoxEx>(add, "chkMobileKey").Checked = false;
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, Save(add));
+            add.Close();
+
+            // And given to that employee by a change.
+            InfoEmployeeFm edit = new InfoEmployeeFm(JOB.MODIFY) { UserID = id };
+            edit.Show();
+            Field<CheckBoxEx>(edit, "chkMobileKey").Checked = true;
+            Field<TextBoxEx>(edit, "txtMobile_CountryCode").Text = "82";
+            Field<TextBoxEx>(edit, "txtMobile_PhoneNumber").Text = "1055501234";
+            List<string> messages = Answering(() => Click(edit, "btnProcess_Click"));
+            edit.Close();
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MLU_s_already_registered_phone) }, messages);
+            Assert.Equal(1, Count("iUserMobileKey", "where C_MobilePhone = '01055501234'"));
+        }
+
+        [Fact]
         public void TheSearchByAuthenticationTypeListsTheEmployeesMethods()
         {
             InfoEmployeeFm add = NewEmployee("Employee Nine");
