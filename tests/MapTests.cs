@@ -476,6 +476,22 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void ANewImageUnderTheSameFileNameIsStoredByModifying()
+        {
+            RegTerminalDrawingFm form = RegisterMap("0011", "Hall", Tid, new Point(20, 20));
+            Field<ListView>(form, "lsvRegData").Items.Cast<ListViewItem>().Single(i => i.Text == "0011").Selected = true;
+            // The plan redrawn and saved again as Hall.jpg.
+            Driving(() => Click(form, "btnGetImg_Click"), Picture("Hall.jpg", 80, 60));
+            Assert.Equal(new[] { Text(MultiLanUnique.IDS_CHANGEQUESTION) }, Driving(() => Click(form, "btnModify_Click")));
+            form.Close();
+
+            Form host;
+            Restart(out host);
+            host.Close();
+            Assert.Equal(new Size(80, 60), SystemConfig.MapImgs.GetMapImage("0011").FileImage.Size);
+        }
+
+        [Fact]
         public void TheIconSizeChosenInTheViewIsKeptForTheWholeDrawing()
         {
             RegisterMap("0009", "Gym", Tid, new Point(20, 20)).Close();
