@@ -86,8 +86,8 @@ namespace dravalix.presentation.view.employee
                     cbbDept.Items.Add(Common.GetCodeNameString(code));
                 }
                 // SelectedText replaces the edit text rather than selecting an item; here it is
-                // filled with a branch name.
-                cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.BranchInfo.GetCodeName(SystemConfig.LogonInfo.cOffice));
+                // filled with the user's own department.
+                cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.DepartmentInfo.GetCodeName(SystemConfig.LogonInfo.cPost));
             }
             else
             {
