@@ -80,7 +80,7 @@ namespace SmartAutoUpdater
          try
          {
             serializer = new System.Xml.Serialization.XmlSerializer(objType);
-            stream = new System.IO.FileStream(filename, System.IO.FileMode.Open);
+            stream = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             return serializer.Deserialize(stream);
          }
          catch
