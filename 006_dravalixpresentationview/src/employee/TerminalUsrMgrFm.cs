@@ -595,10 +595,10 @@ namespace dravalix.presentation.view.employee
                                 if (AddFingerInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
                                     if (AddFaceInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK &&
-                                       AddIrisInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
+                                       AddIrisInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK &&
+                                       SocketManager.UDBClient.dbExecuteTransact(0) == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                     {
                                         bTransact = true;
-                                        SocketManager.UDBClient.dbExecuteTransact(0);
                                         SocketManager.UDBClient.dbSetTransactMode(1);
 
                                         ACCESS_FLAG aFlag = m_UserInfo.Access_Flag();
