@@ -138,6 +138,12 @@ namespace dravalix.socket.client
                     Close();
                     
                 }
+                else
+                {
+                    byte[] received = new byte[bytesRead];
+                    Array.Copy(so.Buffer, received, bytesRead);
+                    m_receivedBuff = received;
+                }
                 // 다시 비동기 서버 수신으로 들어간다.
                 Receive();
 
@@ -213,11 +219,10 @@ namespace dravalix.socket.client
                     bytes = Encoding.UTF8.GetBytes(message);
 
                     // client가 연결이 끊어졌을 때 재시도 수행
-                    if (!m_clientSocket.Connected)
+                    if (m_clientSocket == null || !m_clientSocket.Connected)
                     {
-                        // Connect is asynchronous, so m_clientSocket may still be the old socket
-                        // here and the send below can fail on it.
-                        Connect(m_ip, m_port);
+                        // Reconnects synchronously so the send below uses the new socket.
+                        ReconnectForSend();
                     }
                     Socket worker = m_clientSocket;
                     // Send the data to the client
@@ -245,9 +250,9 @@ namespace dravalix.socket.client
                     byte[] bytes = new byte[message.Length];
                     bytes = Encoding.UTF8.GetBytes(message);
 
-                    if (!m_clientSocket.Connected)
+                    if (m_clientSocket == null || !m_clientSocket.Connected)
                     {
-                        Connect(m_ip, m_port);
+                        ReconnectForSend();
                     }
 
                     Socket worker = m_clientSocket;
@@ -270,9 +275,9 @@ namespace dravalix.socket.client
         {
             lock (syncLock)
             {
-                if (!m_clientSocket.Connected)
+                if (m_clientSocket == null || !m_clientSocket.Connected)
                 {
-                    Connect(m_ip, m_port);
+                    ReconnectForSend();
                 }
 
                 Socket worker = m_clientSocket;
@@ -288,9 +293,9 @@ namespace dravalix.socket.client
         {
             lock (syncLock)
             {
-                if (!m_clientSocket.Connected)
+                if (m_clientSocket == null || !m_clientSocket.Connected)
                 {
-                    Connect(m_ip, m_port);
+                    ReconnectForSend();
                 }
 
                 Socket worker = m_clientSocket;
@@ -308,9 +313,9 @@ namespace dravalix.socket.client
         {
             lock (syncLock)
             {
-                if (!m_clientSocket.Connected)
+                if (m_clientSocket == null || !m_clientSocket.Connected)
                 {
-                    Connect(m_ip, m_port);
+                    ReconnectForSend();
                 }
 
                 Socket worker = m_clientSocket;
@@ -324,6 +329,14 @@ namespace dravalix.socket.client
 
                 return m_receivedBuff;
             }
+        }
+
+        private void ReconnectForSend()
+        {
+            Socket clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
+            clientSocket.Connect(new IPEndPoint(IPAddress.Parse(m_ip), m_port));
+            this.m_clientSocket = clientSocket;
+            Receive();
         }
 
         private void CallBack_SendMsg(IAsyncResult ar)
