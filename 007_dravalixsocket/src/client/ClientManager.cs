@@ -142,10 +142,17 @@ namespace dravalix.socket.client
         {
             PACKET_HEADER ph = new PACKET_HEADER();
             // Parses the header from the leading bytes of info to decide whether to encrypt; the
-            // header changes made by ProcessPendingWrite go to ph, not to the info bytes that are
+            // header changes made by ProcessPendingWrite are copied into the info bytes that are
             // sent.
             DataManager.ByteToStruct(info, ph);
             exinfo = ProcessPendingWrite(ph, exinfo, ref exLen);
+            if (ph.Start == 0x23)
+            {
+                byte[] hdr = DataManager.StructToByte(ph);
+                byte[] newInfo = (byte[])info.Clone();
+                Array.Copy(hdr, 0, newInfo, 0, hdr.Length);
+                info = newInfo;
+            }
             return m_client.SendMessage(info, exinfo, exLen, isExistRetValue);
         }
 
@@ -252,9 +259,9 @@ namespace dravalix.socket.client
                 ph.ExtraCheckSum = DataManager.GetExtraCheckSum(retBytes, ph.ExtraDataLen);
                 ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
 
-                // Adds only the 4-byte prefix, not the padding, so a caller sending exLen bytes
-                // can drop the final block.
-                exLen = exLen + 4;
+                // Covers the 4-byte prefix and the padding, so a caller sending exLen bytes
+                // sends every block.
+                exLen = retBytes.Length;
 
                 return retBytes;
             }
@@ -317,10 +324,10 @@ namespace dravalix.socket.client
                     {
                         return;
                     }
-                    ph.ExtraCheckSum = DataManager.GetExtraCheckSum(pData, ph.ExtraDataLen);
                     // Moves the data to offset 0 over the prefix and zeroes the rest, so padding
                     // bytes are cleared.
                     Common.memcpy(tempData, 0, pData, 4, ph.ExtraDataLen);
+                    ph.ExtraCheckSum = DataManager.GetExtraCheckSum(tempData, ph.ExtraDataLen);
                     Array.Clear(pData, 0, pData.Length);
                     Common.memcpy(pData, 0, tempData, 0, ph.ExtraDataLen);
 
