@@ -138,9 +138,10 @@ namespace dravalix.socket.client
             lock (syncLock)
             {
 
-                // The flag is cleared before sending so that a packet arriving during the send is
-                // raised as an unsolicited message, not taken as the reply.
-                IsExistRetValue = false;
+                // Any earlier signal is cleared and the flag is set before sending, so a reply that
+                // arrives as soon as the request is out is taken as the reply.
+                waitHandle.Reset();
+                IsExistRetValue = isExistRetValue;
                 if (m_clientSocket != null && m_clientSocket.Connected)
                 {
                     int currPos = 0;
@@ -158,15 +159,15 @@ namespace dravalix.socket.client
                         remain -= realSend;
                     }
 
-                    // The flag is set only after the whole buffer has been written, so the
-                    // listener treats only packets that arrive after the request as its reply.
-                    IsExistRetValue = isExistRetValue;
-
-                    if (IsExistRetValue)
+                    if (isExistRetValue)
                     {
-                        // The wait lasts at most 20000 ms. Its result is not checked, so on a
-                        // timeout the method returns whatever m_receivedBuff already holds.
-                        waitHandle.WaitOne(20000);
+                        // The wait lasts at most 20000 ms. On a timeout the flag is cleared, so a
+                        // late reply is not taken, and the method returns whatever m_receivedBuff
+                        // already holds.
+                        if (!waitHandle.WaitOne(20000))
+                        {
+                            IsExistRetValue = false;
+                        }
                     }
 
                 }
@@ -178,7 +179,8 @@ namespace dravalix.socket.client
         {
             lock (syncLock)
             {
-                IsExistRetValue = false;
+                waitHandle.Reset();
+                IsExistRetValue = isExistRetValue;
                 if (m_clientSocket != null && m_clientSocket.Connected)
                 {
                     int currPos = 0;
@@ -208,11 +210,9 @@ namespace dravalix.socket.client
                         }
                     }
 
-                    IsExistRetValue = isExistRetValue;
-
-                    if (IsExistRetValue)
+                    if (isExistRetValue && !waitHandle.WaitOne(20000))
                     {
-                        waitHandle.WaitOne(20000);
+                        IsExistRetValue = false;
                     }
 
                 }
@@ -224,8 +224,8 @@ namespace dravalix.socket.client
         {
             lock (syncLock)
             {
-
-                IsExistRetValue = false;
+                waitHandle.Reset();
+                IsExistRetValue = isExistRetValue;
                 if (m_clientSocket != null && m_clientSocket.Connected)
                 {
                     int currPos = 0;
@@ -255,11 +255,9 @@ namespace dravalix.socket.client
                         }
                     }
 
-                    IsExistRetValue = isExistRetValue;
-
-                    if (IsExistRetValue)
+                    if (isExistRetValue && !waitHandle.WaitOne(20000))
                     {
-                        waitHandle.WaitOne(20000);
+                        IsExistRetValue = false;
                     }
 
                 }
@@ -280,7 +278,17 @@ namespace dravalix.socket.client
                     int realRecvice = 0;
 
                     byte[] buff = new byte[32];
-                    realRecvice = m_clientSocket.Receive(buff, 0, 32, SocketFlags.None);
+                    int headerRead = 0;
+                    while (headerRead < 32)
+                    {
+                        realRecvice = m_clientSocket.Receive(buff, headerRead, 32 - headerRead, SocketFlags.None);
+                        if (realRecvice == 0)
+                        {
+                            Close();
+                            return;
+                        }
+                        headerRead += realRecvice;
+                    }
 
                     PACKET_HEADER header = new PACKET_HEADER();
                     ByteToStruct(buff, header);
