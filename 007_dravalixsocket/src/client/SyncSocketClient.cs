@@ -104,9 +104,18 @@ namespace dravalix.socket.client
                 // Sets the field to null first so IsConnected reports false even when shutdown
                 // throws.
                 m_clientSocket = null;
-                sdx.Shutdown(SocketShutdown.Both);
-                sdx.Disconnect(false);
-                sdx.Close();
+                try
+                {
+                    sdx.Shutdown(SocketShutdown.Both);
+                    sdx.Disconnect(false);
+                }
+                catch (SocketException)
+                {
+                }
+                finally
+                {
+                    sdx.Close();
+                }
             }
         }
 
@@ -123,9 +132,9 @@ namespace dravalix.socket.client
                 byte[] bytes = new byte[message.Length];
                 bytes = Encoding.UTF8.GetBytes(message);
 
-                // Throws NullReferenceException after Close or Disconnect because m_clientSocket
-                // is null.
-                if (!m_clientSocket.Connected)
+                // Reconnects when Close or Disconnect cleared m_clientSocket or it is no longer
+                // connected.
+                if (m_clientSocket == null || !m_clientSocket.Connected)
                 {
                     Connect(m_ip, m_port);
                 }
@@ -153,7 +162,7 @@ namespace dravalix.socket.client
                 byte[] bytes = new byte[message.Length];
                 bytes = Encoding.UTF8.GetBytes(message);
                 
-                if (!m_clientSocket.Connected)
+                if (m_clientSocket == null || !m_clientSocket.Connected)
                 {
                     Connect(m_ip, m_port);
                 }
