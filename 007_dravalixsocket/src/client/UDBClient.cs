@@ -1231,6 +1231,7 @@ namespace dravalix.socket.client
 
                 int size = 0;
                 Common.memcpy(ref size, ci.pLen, 0);
+                if (sendCol.Length < j + 4 + size) Array.Resize<byte>(ref sendCol, j + 4 + size);
                 Common.memcpy(sendCol, j, size);
                 j += 4;
                 Common.memcpy(sendCol, j, ci.pBuf, 0, size);
@@ -1695,6 +1696,8 @@ namespace dravalix.socket.client
 
             try
             {
+                lock (syncLock)
+                {
                 if (fConnSvr == false)
                 {
                     errType = (byte)DefErrType.ERR_MYSELF;
@@ -1722,6 +1725,7 @@ namespace dravalix.socket.client
                 {
                     ret = rpi.type;
                 }
+                } //lock(syncLock)
             } //try
             catch (Exception ex)
             {
