@@ -11,7 +11,7 @@ using dravalix.datamodel;
 namespace dravalix.socket.server
 {
     /// <summary>
-    /// TCP listener that accepts one connection at a time and reads a single block from each
+    /// TCP listener that accepts connections and reads a single block from each
     /// connection. A message is treated as client information when it starts with the UTF-8 XML
     /// declaration.
     /// </summary>
@@ -85,18 +85,21 @@ namespace dravalix.socket.server
         }
 
         /// <summary>
-        /// Handles one accepted connection, then always starts the next accept in the finally
-        /// block. Once the listener is closed, that next accept throws and is swallowed inside
+        /// Handles one accepted connection, starting the next accept as soon as the connection is
+        /// accepted, or in the finally block if the accept failed. Once the listener is closed,
+        /// that next accept throws and is swallowed inside
         /// StartAccept, which ends the loop.
         /// </summary>
         private void OnListenCallBack(IAsyncResult ar)
         {
             
             
+            Socket socket = null;
             try
             {
                 Socket listener = (Socket)ar.AsyncState;
-                Socket socket = listener.EndAccept(ar);
+                socket = listener.EndAccept(ar);
+                StartAccept();
 
                 byte[] buffer = new byte[65503];
                 // A single Receive call may return only part of a message that was sent in several
@@ -126,7 +129,10 @@ namespace dravalix.socket.server
             }
             finally
             {
-                StartAccept();
+                if (socket != null)
+                    socket.Close();
+                else
+                    StartAccept();
             }
         }
 
