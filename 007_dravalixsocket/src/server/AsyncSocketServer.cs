@@ -115,6 +115,12 @@ namespace dravalix.socket.server
                         }
                     }
                 }
+                else
+                {
+                    this.ProcessLogoff();
+                    this.Close();
+                    return;
+                }
                 Receive();
             }
             catch (NullReferenceException ex)
@@ -208,7 +214,8 @@ namespace dravalix.socket.server
         {
             get
             {
-                return this.clientSocket.Connected;
+                Socket soc = this.clientSocket;
+                return soc != null && soc.Connected;
             }
         }
 
