@@ -63,9 +63,10 @@ namespace dravalix.socket.server
         {
             while (true)
             {
+                Socket socket = null;
                 try
                 {
-                    Socket socket = m_socketListener.Accept();
+                    socket = m_socketListener.Accept();
 
                     if (socket.Connected)
                     {
@@ -113,6 +114,13 @@ namespace dravalix.socket.server
                 catch
                 {
                     continue;
+                }
+                finally
+                {
+                    if (socket != null)
+                    {
+                        socket.Close();
+                    }
                 }
             }
         }
