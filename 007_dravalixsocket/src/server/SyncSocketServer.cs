@@ -125,7 +125,7 @@ namespace dravalix.socket.server
 
                         return true;
                     }
-                    return true;
+                    return false;
                 }
             }
             catch
@@ -225,6 +225,12 @@ namespace dravalix.socket.server
 
                     byte[] headMsg = new byte[4];
                     tempSize = clientSocket.Receive(headMsg, 0, 4, SocketFlags.None);
+                    if (tempSize == 0)
+                    {
+                        this.ProcessLogoff();
+                        this.Close();
+                        return;
+                    }
 
                     //收到包的长度
                     byte[] sendlen = new byte[4];
@@ -314,7 +320,8 @@ namespace dravalix.socket.server
         {
             get
             {
-                return this.clientSocket.Connected;
+                Socket soc = this.clientSocket;
+                return soc != null && soc.Connected;
             }
         }
 
