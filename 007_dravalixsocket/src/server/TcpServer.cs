@@ -60,9 +60,10 @@ namespace dravalix.socket.server
 
             while (true)
             {
+                Socket socket = null;
                 try
                 {
-                    Socket socket = listener.AcceptSocket();
+                    socket = listener.AcceptSocket();
 
                     if (socket.Connected)
                     {
@@ -113,6 +114,13 @@ namespace dravalix.socket.server
                 catch
                 {
                     continue;
+                }
+                finally
+                {
+                    if (socket != null)
+                    {
+                        socket.Close();
+                    }
                 }
             }
         }
