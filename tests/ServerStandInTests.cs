@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -336,6 +337,24 @@ namespace Dravalix.Tests
             Assert.Equal(Marshal.SizeOf(typeof(MobileKeySetupInfo)), reply.PacketHeader.ExtraDataLen);
             MobileKeySetupInfo info = (MobileKeySetupInfo)DataManager.ByteToStruct(reply.ExtraData, new MobileKeySetupInfo());
             Assert.All(new[] { info.szUserEMail, info.szUserPassword, info.szClientSecret }, b => Assert.All(b, x => Assert.Equal(0, x)));
+        }
+
+        [Fact]
+        public void ALinkTheServerClosesIsReportedDownWithNoPacketRaised()
+        {
+            // A server that takes the link and closes it, as the main server does when it stops.
+            System.Net.Sockets.TcpListener server = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            ClientManager c = new ClientManager(SocketType.SyncSocket);
+            int packets = 0;
+            c.onSocketReceive += (s, e) => System.Threading.Interlocked.Increment(ref packets);
+            Assert.True(c.Connect("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port));
+            server.AcceptSocket().Close();
+            server.Stop();
+
+            // MainFm's CheckSocket opens the link again once it is reported down.
+            Assert.True(WaitFor(() => !c.IsConnected));
+            Assert.Equal(0, packets);
         }
     }
 }
