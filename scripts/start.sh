@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
-# Builds and starts the program (005 dravalix.loader) with MariaDB and both stand-ins,
+# Builds and starts the program (dravalix.loader) with MariaDB and both stand-ins,
 # under xvfb-run when there is no display; stops the services when the program ends.
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 cd "$top"
-exe=005_dravalixloader/bin/Debug/net48/dravalix.loader.exe
+exe=dravalix.loader/bin/Debug/net48/dravalix.loader.exe
 dotnet build Dravalix.sln -nologo -v q -clp:NoSummary
 if [ ! -f "$exe" ]; then
   echo "The program does not build yet: dravalix.loader.exe is not there (see README.md, files left out)."

@@ -42,9 +42,9 @@ namespace Dravalix.Tests
             Global.Version = "1.0";
             // What the loader reads and opens at start.
             string shipped = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(shipped, "005_dravalixloader", "config", "RManager.xml")))
+            while (!File.Exists(Path.Combine(shipped, "dravalix.loader", "config", "RManager.xml")))
                 shipped = Path.GetDirectoryName(shipped.TrimEnd(Path.DirectorySeparatorChar));
-            SystemConfig.RemoteConfig = (RManager)XmlManager.XMLDeserialize(Path.Combine(shipped, "005_dravalixloader", "config", "RManager.xml"), typeof(RManager));
+            SystemConfig.RemoteConfig = (RManager)XmlManager.XMLDeserialize(Path.Combine(shipped, "dravalix.loader", "config", "RManager.xml"), typeof(RManager));
             SocketManager.UDBClient = new UDBClient("MonoMendTests");
             string version = "", source = "";
             Assert.Equal(0, SocketManager.UDBClient.svrConnect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("UDB_PORT") ?? "9872"), ref version));

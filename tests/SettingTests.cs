@@ -41,10 +41,10 @@ namespace Dravalix.Tests
             Global.LocalIpAddress = "127.0.0.1";
             // The loader's own settings file, read the way the loader reads it.
             string shipped = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(shipped, "005_dravalixloader", "config", "RManager.xml")))
+            while (!File.Exists(Path.Combine(shipped, "dravalix.loader", "config", "RManager.xml")))
                 shipped = Path.GetDirectoryName(shipped.TrimEnd(Path.DirectorySeparatorChar));
             configFile = Path.Combine(startup, "config", "RManager.xml");
-            File.Copy(Path.Combine(shipped, "005_dravalixloader", "config", "RManager.xml"), configFile, true);
+            File.Copy(Path.Combine(shipped, "dravalix.loader", "config", "RManager.xml"), configFile, true);
             SystemConfig.RemoteConfig = (RManager)XmlManager.XMLDeserialize(configFile, typeof(RManager));
             SystemConfig.LogonInfo = new LogonInfo
             {

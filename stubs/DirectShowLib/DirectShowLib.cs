@@ -1,7 +1,7 @@
 // Stand-in for the DirectShowLib library (DirectShow webcam capture, a device). No camera is
 // attached: every device category enumerates none, and a filter graph built without a source
 // connects nothing, so the grabber never holds a frame and capture hands back no image.
-// Only the members that 006 (employee/WebCamOptionFm.cs) calls.
+// Only the members that dravalix.presentation (employee/WebCamOptionFm.cs) calls.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -1,8 +1,8 @@
 // DravalixServer: a plain stand-in for the main server, the server that commands the access
 // terminals. No terminal ever connects to it, so every terminal is offline. It accepts the
-// program's connections (007's SocketManager.Client) and reads each packet as the program writes it:
+// program's connections (dravalix.socket's SocketManager.Client) and reads each packet as the program writes it:
 // the 32-byte PACKET_HEADER, then ExtraDataLen bytes; when Start is 0x23 those are SEED blocks
-// (002's Seed256) holding a 4-byte length, the data and zero padding. A request sent that way is
+// (dravalix.common's Seed256) holding a 4-byte length, the data and zero padding. A request sent that way is
 // answered that way. The replies carry the request's command:
 //   REQUEST_CLIENTLOGON    accepted: ErrorCode "0000" and a new ClientID
 //   NOTIFY_CLIENTLOGOFF    no reply; the client leaves the client list

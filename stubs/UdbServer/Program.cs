@@ -1,5 +1,5 @@
 // UdbServer: a stand-in for the UDB database server, on MariaDB.
-// It reads the packets that 007's UDBClient (over MySocket) writes to TCP, runs each command on
+// It reads the packets that dravalix.socket's UDBClient (over MySocket) writes to TCP, runs each command on
 // MariaDB through MySqlConnector and answers in the layout UDBClient reads back.
 // Settings (environment, as scripts/services.sh sets them): UDB_PORT (port to listen on, 9872),
 // DB_SOCKET or DB_PORT (MariaDB), DB_NAME, DB_USER, DB_PASSWORD. The ODBC name the program is set
