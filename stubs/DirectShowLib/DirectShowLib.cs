@@ -325,6 +325,6 @@ namespace DirectShowLib
 
 namespace DirectShowLib.SBE
 {
-    // The namespace is imported by employee/InfoEmployeeFm_Basic.7.cs; no type of it is used.
+    // The namespace is imported by employee/InfoEmployeeFm_Basic.ButtonColors.cs; no type of it is used.
     internal static class Imported { }
 }

@@ -1,255 +1,394 @@
 using System;
-using System.Diagnostics;
-using System.Text;
-using dravalix.datamodel;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using dravalix.common;
-using dravalix.common.converter;
+using dravalix.datamodel;
+using System.Xml;
 
 namespace dravalix.socket.client
 {
-    /// <summary>
-    /// Blocking client: Connect and the string sends go straight to the socket, while the
-    /// byte-array sends always return null and send nothing.
-    /// </summary>
     public class SyncSocketClient : AbstractClient
     {
+        public bool IsExistRetValue { get; set; }
+
+        private static readonly object syncLock = new object();
+        private LogManager log = new LogManager(LogType.Socket);
+        private Thread receiveThread;
+        private AutoResetEvent waitHandle = new AutoResetEvent(false);
+
+
         public SyncSocketClient()
-            : base()
         {
-            m_clientSocket = null;
-            // 기본적으로 접속시간은 현재 시간을 가진다
-            m_lastReceivedTime = DateTime.Now;
+            m_clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
         }
 
-        ///<summary>
-        ///Server 로 연결
-        ///</summary>
-        ///<param name="serverIP">서버 IP주소 </param>
-        ///<param name="port">port No </param>
-        ///<returns></returns>
         public override bool Connect(string ip, int port)
         {
-            base.Connect(ip, port);
-            m_ip = ip;
-            m_port = port;
+            base.Connect(ip,port);
 
-            // IPAddress.Parse throws outside the try below, so a malformed address escapes
-            // Connect.
-            IPAddress serverIP = IPAddress.Parse(Common.GetString(m_ip));
-            
+            IPAddress ipaddress = IPAddress.Parse(ip);
+            IPEndPoint ipEndPoint = new IPEndPoint(ipaddress, port);
             try
             {
-
-                // Create the socket object
-                m_clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
-
-                IPEndPoint serverEP = new IPEndPoint(serverIP, m_port);
-                m_clientSocket.Connect(serverEP);
+                if(m_clientSocket == null)
+                {
+                    m_clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
+                }
+                m_clientSocket.Connect(ipEndPoint);
+                
+                Start();
+                
+                return true;
             }
-            catch (InvalidOperationException r)
+            catch(InvalidOperationException)
             {
+                // An InvalidOperationException from Connect gets one retry on a brand-new socket
+                // before the method gives up.
                 try
                 {
                     m_clientSocket = new Socket(AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
+                    m_clientSocket.Connect(ipEndPoint);
 
-                    IPEndPoint serverEP = new IPEndPoint(serverIP, m_port);
-
-                    // #22471 Connection refused 발생시 소켓 갱신 코드 추가
-                    m_clientSocket.Connect(serverEP);
-                    // Returns without calling Receive, unlike the normal path.
+                    Start();
                     return true;
                 }
                 catch
                 {
                     return false;
                 }
-
             }
-            catch (Exception f)
+            catch(Exception)
             {
                 return false;
             }
-
-            Receive();
-
-            return true;
-
         }
 
-        public override void Receive()
+        private void Start()
         {
-            // Raises the event with a null header and data; listeners must handle both being null.
-            if (m_receivedClientInfo != null)
-            {
-                OnClientInfo(null, null);                
-            }
+            receiveThread = new Thread(Receive);
+            // As a background thread, the listener does not keep the process alive when it exits.
+            receiveThread.IsBackground = true;
+            receiveThread.Start();
         }
 
         public override void Disconnect()
         {
-            if (m_clientSocket != null && m_clientSocket.Connected)
+            try
             {
-                m_clientSocket.Disconnect(false);
+                if (m_clientSocket != null)
+                {
+                    if (m_clientSocket.Connected)
+                    {
+                        m_clientSocket.Disconnect(false);
+                    }
+                    m_clientSocket.Close();
+                }
+                // Abort is inside the try, so a null receiveThread, as when nothing was ever
+                // connected, is simply ignored.
+                receiveThread.Abort();
+            }
+            catch
+            {
+            }
+            finally
+            {
+                // Both fields are cleared even when closing fails, so the next Connect creates a
+                // fresh socket and listener.
                 m_clientSocket = null;
+                receiveThread = null;
             }
         }
 
         public override void Close()
         {
-            if (m_clientSocket != null)
+            try
             {
-                System.Net.Sockets.Socket sdx = m_clientSocket;
-                // Sets the field to null first so IsConnected reports false even when shutdown
-                // throws.
+                if (m_clientSocket != null )
+                {
+                    m_clientSocket.Close();
+                }
+                receiveThread.Abort();
+            }
+            catch
+            {
+            }
+            finally
+            {
                 m_clientSocket = null;
-                try
-                {
-                    sdx.Shutdown(SocketShutdown.Both);
-                    sdx.Disconnect(false);
-                }
-                catch (SocketException)
-                {
-                }
-                finally
-                {
-                    sdx.Close();
-                }
+                receiveThread = null;
             }
         }
 
-        /// <summary>
-        /// 메시지 보내기
-        /// </summary>
-        /// <param name="message">내용</param>
         public override void SendMessage(string message)
         {
-            try
-            {
-                PACKET_HEADER ph = new PACKET_HEADER();
-                ph.Initialize();
-                byte[] bytes = new byte[message.Length];
-                bytes = Encoding.UTF8.GetBytes(message);
+            SendMessage(System.Text.Encoding.Default.GetBytes(message), false);
+        }
 
-                // Reconnects when Close or Disconnect cleared m_clientSocket or it is no longer
-                // connected.
-                if (m_clientSocket == null || !m_clientSocket.Connected)
+        public override void SendMessage(string message, byte[] exSendBuffer)
+        {
+            SendMessage(System.Text.Encoding.Default.GetBytes(message), exSendBuffer, false);
+        }
+
+        public override byte[] SendMessage(byte[] buff, bool isExistRetValue)
+        {
+            // syncLock is static, so every instance in the process shares it. Only one request and
+            // its wait can be in progress at a time.
+            lock (syncLock)
+            {
+
+                // Any earlier signal is cleared and the flag is set before sending, so a reply that
+                // arrives as soon as the request is out is taken as the reply.
+                waitHandle.Reset();
+                IsExistRetValue = isExistRetValue;
+                if (m_clientSocket != null && m_clientSocket.Connected)
                 {
-                    Connect(m_ip, m_port);
+                    int currPos = 0;
+                    int all = buff.Length;
+                    int remain = all;
+                    int realSend = 0;
+
+                    // Send can write fewer bytes than asked, so the loop keeps going from the
+                    // current offset until all bytes are out. For example, 100 bytes sent as 60
+                    // and then 40 ends with currPos equal to 100.
+                    while (currPos < all)
+                    {
+                        realSend = m_clientSocket.Send(buff, currPos, remain, SocketFlags.None);
+                        currPos += realSend;
+                        remain -= realSend;
+                    }
+
+                    if (isExistRetValue)
+                    {
+                        // The wait lasts at most 20000 ms. On a timeout the flag is cleared, so a
+                        // late reply is not taken, and the method returns whatever m_receivedBuff
+                        // already holds.
+                        if (!waitHandle.WaitOne(20000))
+                        {
+                            IsExistRetValue = false;
+                        }
+                    }
+
                 }
-                m_clientSocket.Send(bytes);
-                // Logs with the system default encoding, which can differ from the UTF-8 bytes
-                // that were sent.
-                string str = Encoding.Default.GetString(bytes);
-                Trace.WriteLine(string.Format("데이터 송신 : {0}", str), this.ToString());
-            }
-            catch (Exception e)
-            {
-                throw;
+
+                return m_receivedBuff;
             }
         }
-
-        /// <summary>
-        /// 클라이언트로 메시지 보내기
-        /// </summary>
-        /// <param name="message">메시지</param>
-        /// <param name="exinfo">Extra데이터</param>
-        public override void SendMessage(string message, byte[] exinfo)
+        public override byte[] SendMessage(byte[] buff, byte[] exSendBuffer, bool isExistRetValue)
         {
-            try
+            lock (syncLock)
             {
-                byte[] bytes = new byte[message.Length];
-                bytes = Encoding.UTF8.GetBytes(message);
-                
-                if (m_clientSocket == null || !m_clientSocket.Connected)
+                waitHandle.Reset();
+                IsExistRetValue = isExistRetValue;
+                if (m_clientSocket != null && m_clientSocket.Connected)
                 {
-                    Connect(m_ip, m_port);
+                    int currPos = 0;
+                    int all = buff.Length;
+                    int remain = all;
+                    int realSend = 0;
+                    while (currPos < all)
+                    {
+                        realSend = m_clientSocket.Send(buff, currPos, remain, SocketFlags.None);
+                        currPos += realSend;
+                        remain -= realSend;
+                    }
+                    // Unlike the exLen overload, this one reads exSendBuffer.Length directly, so
+                    // callers must pass a non-null array. An empty array sends only the main
+                    // buffer.
+                    if (exSendBuffer.Length > 0)
+                    {
+                        currPos = 0;
+                        all = exSendBuffer.Length;
+                        remain = all;
+                        realSend = 0;
+                        while (currPos < all)
+                        {
+                            realSend = m_clientSocket.Send(exSendBuffer, currPos, remain, SocketFlags.None);
+                            currPos += realSend;
+                            remain -= realSend;
+                        }
+                    }
+
+                    if (isExistRetValue && !waitHandle.WaitOne(20000))
+                    {
+                        IsExistRetValue = false;
+                    }
+
                 }
 
-                Socket worker = m_clientSocket;
-                // Send the data to the client
-                worker.Send(bytes);
-                // Sent as a second write; a blocking send returns only after the data is handed to
-                // the socket, so order is kept.
-                worker.Send(exinfo);
-            }
-            catch (Exception e)
-            {
-                throw;
+                return m_receivedBuff;
             }
         }
-
-
-        /// <summary>
-        /// 클라이언트로 메시지 보내기 
-        /// </summary>
-        /// <param name="clientInfo"></param>
-        /// <returns></returns>
-        public override byte[] SendMessage(byte[] info, bool isExistRetValue)
+        public override byte[] SendMessage(byte[] buff, byte[] exSendBuffer, int exLen, bool isExistRetValue)
         {
-            try
+            lock (syncLock)
             {
-                return null;
-            }
-            catch (Exception e)
-            {
-                throw;
+                waitHandle.Reset();
+                IsExistRetValue = isExistRetValue;
+                if (m_clientSocket != null && m_clientSocket.Connected)
+                {
+                    int currPos = 0;
+                    int all = buff.Length;
+                    int remain = all;
+                    int realSend = 0;
+
+                    while (currPos < all)
+                    {
+                        realSend = m_clientSocket.Send(buff, currPos, remain, SocketFlags.None);
+                        currPos += realSend;
+                        remain -= realSend;
+                    }
+                    if (exSendBuffer != null && exSendBuffer.Length > 0)
+                    {
+                        currPos = 0;
+                        // Only the first exLen bytes of exSendBuffer are sent, not the whole
+                        // array, so exLen must not exceed its length.
+                        all = exLen;
+                        remain = all;
+                        realSend = 0;
+                        while (currPos < all)
+                        {
+                            realSend = m_clientSocket.Send(exSendBuffer, currPos, remain, SocketFlags.None);
+                            currPos += realSend;
+                            remain -= realSend;
+                        }
+                    }
+
+                    if (isExistRetValue && !waitHandle.WaitOne(20000))
+                    {
+                        IsExistRetValue = false;
+                    }
+
+                }
+
+                return m_receivedBuff;
             }
         }
 
-        public override byte[] SendMessage(byte[] info, byte[] exinfo, int exLen, bool isExistRetValue)
+        public override void Receive()
         {
-            try
+            while (true)
             {
-                return null;
-            }
-            catch (Exception e)
-            {
-                throw;
-            }
+                try
+                {
+                    int currPos = 0;
+                    int all = 0;
+                    int remain = 0;
+                    int realRecvice = 0;
 
+                    byte[] buff = new byte[32];
+                    int headerRead = 0;
+                    while (headerRead < 32)
+                    {
+                        realRecvice = m_clientSocket.Receive(buff, headerRead, 32 - headerRead, SocketFlags.None);
+                        if (realRecvice == 0)
+                        {
+                            Close();
+                            return;
+                        }
+                        headerRead += realRecvice;
+                    }
+
+                    PACKET_HEADER header = new PACKET_HEADER();
+                    ByteToStruct(buff, header);
+
+                    // A length that turns negative after the cast to int is rejected. The catch
+                    // below logs it, and the loop goes on to read the next header.
+                    all = (int)header.ExtraDataLen;
+                    if (all < 0)
+                    {
+                        throw new InvalidOperationException("Invalid extra data length: " + header.ExtraDataLen);
+                    }
+                    remain = all;
+                    byte[] extraData;
+
+                    using (MemoryStream received = new MemoryStream())
+                    {
+                        // The read buffer is capped at 8192 bytes, so a large declared length does
+                        // not allocate it all at once. A length of zero skips the loop and leaves
+                        // extraData empty.
+                        byte[] chunk = new byte[Math.Min(all, 8192)];
+                        while (currPos < all)
+                        {
+                            realRecvice = m_clientSocket.Receive(chunk, 0, Math.Min(remain, chunk.Length), SocketFlags.None);
+                            // A zero-byte read means the peer has closed the connection. Reading
+                            // stops, and whatever has arrived so far is used.
+                            if (realRecvice == 0)
+                            {
+                                break;
+                            }
+                            received.Write(chunk, 0, realRecvice);
+                            currPos += realRecvice;
+                            remain -= realRecvice;
+                        }
+                        extraData = received.ToArray();
+                    }
+
+                    // The listener hands a packet to the waiting sender only while the sender has
+                    // asked for a reply. Clearing the flag first makes only the first packet count
+                    // as the reply. Later packets go to OnClientInfo until the next send asks
+                    // again.
+                    if (IsExistRetValue)
+                    {
+                        IsExistRetValue = false;
+                        m_receivedBuff = buff;
+                        waitHandle.Set();
+                    }
+                    else
+                    {
+                        OnClientInfo(header, extraData);
+                    }
+                }
+                catch (SocketException exc)
+                {
+                    // Only these three codes close the connection. Any other socket error is
+                    // swallowed, and the loop tries to receive again.
+                    if (exc.ErrorCode == 10035 // WSAEWOULDBLOCK
+                        || exc.ErrorCode == 10060 //远程客户端在一段时间后没有响应，或连接的主机没有响应。
+                        || exc.ErrorCode == 10054 //远程主机强迫关闭一个现有连接
+                        )
+                    {
+                        Close();
+                    }
+                }
+                catch (ObjectDisposedException exc)
+                {
+                    log.Error(exc.Message);
+                }
+                catch (InvalidOperationException exc)
+                {
+                    log.Error(exc.Message);
+                }
+                catch (XmlException exc)
+                {
+                    log.Error(exc.Message);
+                }
+                catch (ThreadAbortException)
+                {
+                }
+                catch (Exception exc)
+                {
+                    log.Error(exc.Message);
+                }
+            }
         }
 
-        public override byte[] SendMessage(byte[] info, byte[] exinfo, bool isExistRetValue)
-        {
-            try
-            {
-                return null;
-            }
-            catch (Exception e)
-            {
-                throw;
-            }
-
-        }
-
-        #region "Counterpart or Open API transfer area"
         public override bool IsConnected
         {
             get
             {
-                try
-                {
-                    if (m_clientSocket == null)
-                    {
-                        return false;
-                    }
-                    else
-                    {
-                        return m_clientSocket.Connected;
-                    }
-
-                }
-                catch (Exception ex)
+                // A client that was closed or disconnected has a null socket and so reports false
+                // here.
+                if (m_clientSocket == null)
                 {
                     return false;
                 }
+                else
+                {
+                    return m_clientSocket.Connected;
+                }
             }
         }
-        #endregion   
     }
-
-
-
 }
