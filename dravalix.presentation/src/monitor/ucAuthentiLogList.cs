@@ -253,7 +253,7 @@ namespace dravalix.presentation.view.monitor
                 String str = "";
                 string strRFID;
 
-                //#1819 RAM에 보관할 커트수를 초과하면 리스트를 지우고 추가. 
+                // RAM에 보관할 커트수를 초과하면 리스트를 지우고 추가. 
                 if (lsvEvent.Items.Count >= SystemConfig.RemoteConfig.General.MonitorLstMaxCnt && SystemConfig.RemoteConfig.General.MonitorLstMaxCnt > 0)
                 {
 					// The whole list is cleared once it holds MonitorLstMaxCnt rows; rows are not
@@ -411,7 +411,7 @@ namespace dravalix.presentation.view.monitor
                     {
                         switch (logData.Mode)
                         {
-                            case (byte)OffMode.MMP_AU_IN://#1787 Access Type에 따라 Auth Mode 다르게 출력하도록 
+                            case (byte)OffMode.MMP_AU_IN:// Access Type에 따라 Auth Mode 다르게 출력하도록 
                                 if (terminal.FnWork == (int)OnOffMode.MODE_ON)
                                     str = MultiLanguage.GetText(MultiLanUnique.TDS_TNAInFingerType);    // In 로그
                                 else
@@ -677,12 +677,12 @@ namespace dravalix.presentation.view.monitor
                             lvi.ForeColor = Common.GetColor(SystemConfig.RemoteConfig.General.AuthFailListColor);
                             break;
                         case (byte)CertifyReturnCode.CR_FAIL_OVER_COUNT_ZONE:
-                            lvi.SubItems.Add(MultiLanguage.GetText(MultiLanUnique.MSG_OvercountedArea));//#17556
+                            lvi.SubItems.Add(MultiLanguage.GetText(MultiLanUnique.MSG_OvercountedArea));
                             lvi.ForeColor = Common.GetColor(SystemConfig.RemoteConfig.General.AuthFailListColor);
 
                             break;
                         case (byte)CertifyReturnCode.CR_FAIL_OVER_COUNT_USER:
-                            lvi.SubItems.Add(MultiLanguage.GetText(MultiLanUnique.MSG_OvercountedUser));//#17556
+                            lvi.SubItems.Add(MultiLanguage.GetText(MultiLanUnique.MSG_OvercountedUser));
                             lvi.ForeColor = Common.GetColor(SystemConfig.RemoteConfig.General.AuthFailListColor);
 
                             break;
@@ -785,7 +785,7 @@ namespace dravalix.presentation.view.monitor
                         // indexes terminal.ReaderName. A missing or empty name shows the generic
                         // port label with the number.
                         long portNum = (long)((int)logData.Device - (int)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0);
-                        string strRs485 = "";//#12462
+                        string strRs485 = "";
 
                         if (portNum <= 7 && terminal.ReaderName.Length > portNum)
                         {
@@ -794,7 +794,7 @@ namespace dravalix.presentation.view.monitor
 
                         if (strRs485.Length == 0)
                             str = String.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDS_REG_RS485_Port_No), portNum);// RS-485 Port No
-                        else//#12462
+                        else
                             str = String.Format("{0} : {1}", portNum, strRs485);
 
                     }
@@ -847,7 +847,7 @@ namespace dravalix.presentation.view.monitor
 
                 // A popup needs either the event's own picture or a valid stored user picture.
                 // Only the event's own picture sets the photo icon.
-                if ((pPictureData != null) || Common.IsValidPicture(pPicture, BitConverter.ToInt32(nedt, 0))) // RT#4987 얼굴인식 성공했을 경우 이벤트 발생시키도록 수정
+                if ((pPictureData != null) || Common.IsValidPicture(pPicture, BitConverter.ToInt32(nedt, 0))) // 얼굴인식 성공했을 경우 이벤트 발생시키도록 수정
                 {
                     if (pPictureData != null)
                     {
@@ -855,7 +855,7 @@ namespace dravalix.presentation.view.monitor
                         lvi.ImageIndex = 0;
                     }
 
-                    //#3324 실시간 팝업 설정에 따라 팝업 출력
+                    // 실시간 팝업 설정에 따라 팝업 출력
                     if (SystemConfig.RemoteConfig.PicturePopup.MaxPopup > 0)
                     {
                         if (logData.Result == (byte)CertifyReturnCode.CR_SUCCESS || !SystemConfig.RemoteConfig.PicturePopup.OnlySuccess)
@@ -955,7 +955,7 @@ namespace dravalix.presentation.view.monitor
                             {
                                 lsvEvent.Items[idx].ImageIndex = 0;
 
-                                //#3324 실시간 팝업 설정에 따라 팝업 출력
+                                // 실시간 팝업 설정에 따라 팝업 출력
                                 if (SystemConfig.RemoteConfig.PicturePopup.MaxPopup > 0)
                                 {
                                     if (pLogData.Result == (byte)CertifyReturnCode.CR_SUCCESS || !SystemConfig.RemoteConfig.PicturePopup.OnlySuccess)
@@ -978,10 +978,10 @@ namespace dravalix.presentation.view.monitor
                                         {
                                             string uName = lsvEvent.Items[idx].SubItems[3].Text;
                                             //여기서 팝업창 갱신
-                                            PicturePopupFm popup = PicturePopup.RealTime.Get(strTime);//#3324 시간으로 팝업창 탐색
+                                            PicturePopupFm popup = PicturePopup.RealTime.Get(strTime);// 시간으로 팝업창 탐색
                                             // A popup is found by the event time alone. An
                                             // existing popup only has its picture replaced.
-                                            if (popup == null)//#3324 해당 팝업창이 없으면
+                                            if (popup == null)// 해당 팝업창이 없으면
                                             {
                                                 //기본 초기화 작업. 
                                                 if (PicturePopup.RealTime.Count >= SystemConfig.RemoteConfig.PicturePopup.MaxPopup)//현재 띄워진 팝업창 #가 설정된 팝업 최대 몇개보다 많으면
@@ -993,7 +993,7 @@ namespace dravalix.presentation.view.monitor
                                                 PicturePopup.LastPopup = 0;
                                                 PicturePopup.RealTime.Show();
                                             }
-                                            else//#3324 해당 팝업창이 있으면 그 팝업창에 갱신요청
+                                            else// 해당 팝업창이 있으면 그 팝업창에 갱신요청
                                             {
                                                 popup.UpdatePicture(pPictureData);
                                             }
@@ -1055,7 +1055,7 @@ namespace dravalix.presentation.view.monitor
             RequestPictureToServer(idx, "Monitor Result");
             this.Focus();
         }
-        //#10454. 저장된 사진이 아닌 선택된 사진 요청하는 함수로 수정.
+        // 저장된 사진이 아닌 선택된 사진 요청하는 함수로 수정.
         private bool RequestPictureToServer(int nItem, string pszListName)
         {
             // Asks the server for the picture of one row's event. Only "Monitor Result" reads the
@@ -1085,7 +1085,7 @@ namespace dravalix.presentation.view.monitor
             int nUid = stremp == "****" ? 0 : Convert.ToInt32(stremp);
             // Refreshes the click popup before the request is sent; the photo itself is not
             // handled in this method.
-            PicturePopup.ListClick.Update(nTid, nUid, strname, strtime, null);//#10454 클릭 팝업 Instance 갱신(위치도 갱신 시킨다
+            PicturePopup.ListClick.Update(nTid, nUid, strname, strtime, null);// 클릭 팝업 Instance 갱신(위치도 갱신 시킨다
             PicturePopup.LastPopup = (int)PicturePopup.LAST_POPUP.ListClick;
             //전송용
             string strCheckTime = strtime;
@@ -1355,12 +1355,12 @@ namespace dravalix.presentation.view.monitor
 						byte[] AES = new byte[65];
 						dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(AES, strUserName);
 						strUserName = Common.GetString(AES);
-						strUserName = strUserName.Replace("\0", "");//issue 3838(\0 문자 제거)
+						strUserName = strUserName.Replace("\0", "");//(\0 문자 제거)
 
 						Array.Clear(AES, 0, AES.Length);
 						dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(AES, strUniqueName);
 						strUniqueName = Common.GetString(AES);
-						strUniqueName = strUniqueName.Replace("\0", ""); //issue 3838(\0 문자 제거)
+						strUniqueName = strUniqueName.Replace("\0", ""); //(\0 문자 제거)
 					}
 
 					string strEmployee = "";
@@ -1766,16 +1766,16 @@ namespace dravalix.presentation.view.monitor
 						{
 							// Same port numbering as in AddCertifyResult.
 							long portNum = (long)(nZone - (long)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0);
-							string strRs485 = "";//#12462
+							string strRs485 = "";
 
 							if (portNum <= 7 && terminalInfo != null && terminalInfo.ReaderName.Length > portNum)
 							{
 								strRs485 = terminalInfo.ReaderName[portNum];
-							}//#12462
+							}
 
 							if (strRs485.Length == 0)
 								strEmployee = String.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDS_REG_RS485_Port_No), portNum);
-							else//#12462
+							else
 								strEmployee = String.Format("{0} : {1}", portNum, strRs485);
 
 						}
@@ -1835,7 +1835,7 @@ namespace dravalix.presentation.view.monitor
 
         private void ExcuteDVRPlayer(int tid, int year, int month, int day, int hour, int minute, int second)
         {
-            dravalix.datamodel.Terminal_DvrInfo termDvr = dravalix.datamodel.SystemConfig.m_mapTerminalDVRInfo[tid];//#16930 TMS_2CH_NVR플러그인에 방향성 기입 기능이 추가에 따른 변경
+            dravalix.datamodel.Terminal_DvrInfo termDvr = dravalix.datamodel.SystemConfig.m_mapTerminalDVRInfo[tid];// TMS_2CH_NVR플러그인에 방향성 기입 기능이 추가에 따른 변경
 
             // Nothing happens when the terminal has no DVR entry, or when its entry points at a
             // DVR id not in m_mapDVRInfo.
@@ -1884,7 +1884,7 @@ namespace dravalix.presentation.view.monitor
 
                     DateTime dt = new DateTime(year, month, day, hour, minute, second);
                     dt.AddSeconds(-dvrInfo.prevTime);
-                    //#8308 dt.addSeconds만큼 추가한 시간이 전송되어 VMSService에서 재생시간이 달라지는 문제 수정.
+                    // dt.addSeconds만큼 추가한 시간이 전송되어 VMSService에서 재생시간이 달라지는 문제 수정.
                     data.ti.year = (ushort)dt.Year;
                     data.ti.mon = (byte)dt.Month;
                     data.ti.day = (byte)dt.Day;

@@ -89,7 +89,7 @@ namespace dravalix.socket.client
                     m_Socket = new Socket(AddressFamily.InterNetwork, 
                         System.Net.Sockets.SocketType.Stream, ProtocolType.Tcp);
 
-                    // #22471 Connection refused 발생시 소켓 갱신 코드 추가
+                    // Connection refused 발생시 소켓 갱신 코드 추가
                     m_Socket.Connect(ipEnd);
 
                     return true;

@@ -56,7 +56,7 @@ namespace dravalix.socket.client
 
                     IPEndPoint serverEP = new IPEndPoint(serverIP, m_port);
 
-                    // #22471 Connection refused 발생시 소켓 갱신 코드 추가
+                    // Connection refused 발생시 소켓 갱신 코드 추가
                     m_clientSocket.Connect(serverEP);
                     // Returns without calling Receive, unlike the normal path.
                     return true;
