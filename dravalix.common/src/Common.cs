@@ -1063,7 +1063,7 @@ namespace dravalix.common
             }
             if (src is byte)
             {
-                memcpy(dest, dstIdx, (int)(byte)src);
+                memcpy(dest, dstIdx, (byte)src);
                 return;
             }
             if (src is double)

@@ -4,7 +4,6 @@ using System.ComponentModel;
 namespace dravalix.controls
 {
     using System.Drawing;
-    using System.ComponentModel;
     using System.Data;
     using System.Windows.Forms;
     using System.Collections.Generic;
@@ -35,7 +34,7 @@ namespace dravalix.controls
                 // entry.
                 if (string.IsNullOrEmpty(str)) return;
                 m_items.Add(str);
-                ctmItems.Items.Add(str as string);
+                ctmItems.Items.Add(str);
             }
 
             public void AddRange(Object[] obj)

@@ -53,7 +53,7 @@ namespace dravalix.datamodel
                     // Packs each byte most-significant-bit first, the reverse of how SetShort read
                     // it, while keeping the low byte first. For example, SetShort(0x0001) gives
                     // {0x80, 0x00}.
-                    Return[byteIndex] = (byte)(Return[byteIndex] | ((byte)(((int)1) << ( (7 - bitIndex)))));
+                    Return[byteIndex] = (byte)(Return[byteIndex] | ((byte)(1 << ( (7 - bitIndex)))));
                 }
                 bitIndex++;
                 if (bitIndex == 8)

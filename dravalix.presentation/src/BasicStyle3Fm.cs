@@ -457,7 +457,7 @@ namespace dravalix.presentation.view
                 // hands the drag to the system's own sizing loop, as if the pointer were on a real
                 // frame edge of this borderless window. Without ReleaseCapture the panel keeps the
                 // mouse and no sizing starts.
-                WinAPI.SendMessage(this.Handle, (uint)WM_NCLBUTTONDOWN, loc, 0);
+                WinAPI.SendMessage(this.Handle, WM_NCLBUTTONDOWN, loc, 0);
                 // The sizing loop has ended and took the button release, so the clip is lifted here.
                 Cursor.Clip = Rectangle.Empty;
             }

@@ -411,7 +411,7 @@ namespace dravalix.presentation.view
                 // with a hit-test code then starts the system's own sizing on that edge, which
                 // this borderless form has no native frame for.
                 WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(this.Handle, (uint)WM_NCLBUTTONDOWN, (long)intSide, 0);
+                WinAPI.SendMessage(this.Handle, WM_NCLBUTTONDOWN, intSide, 0);
                 Cursor.Clip = Rectangle.Empty;
             }
         }

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 
 using dravalix.datamodel;
 using dravalix.common;
-using dravalix.common;
 
 namespace dravalix.presentation.view
 {
@@ -494,7 +493,7 @@ namespace dravalix.presentation.view
             // 
             // pnlTitle
             // 
-            this.pnlTitle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(28)))), ((int)(((byte)(28)))), ((int)(((byte)(28)))));
+            this.pnlTitle.BackColor = System.Drawing.Color.FromArgb(28, 28, 28);
             this.pnlTitle.Controls.Add(this.ptbImg);
             this.pnlTitle.Controls.Add(this.lblTitle);
             this.pnlTitle.Controls.Add(this.pictureClose);
@@ -527,7 +526,7 @@ namespace dravalix.presentation.view
             // 
             // pictureClose
             // 
-            this.pictureClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureClose.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.pictureClose.BackColor = System.Drawing.Color.Transparent;
             this.pictureClose.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_closewin;
             this.pictureClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -540,7 +539,7 @@ namespace dravalix.presentation.view
             // 
             // pnlLeft
             // 
-            this.pnlLeft.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(28)))), ((int)(((byte)(28)))), ((int)(((byte)(28)))));
+            this.pnlLeft.BackColor = System.Drawing.Color.FromArgb(28, 28, 28);
             this.pnlLeft.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlLeft.Location = new System.Drawing.Point(0, 25);
             this.pnlLeft.Name = "pnlLeft";
@@ -552,7 +551,7 @@ namespace dravalix.presentation.view
             // 
             // pnlRight
             // 
-            this.pnlRight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(28)))), ((int)(((byte)(28)))), ((int)(((byte)(28)))));
+            this.pnlRight.BackColor = System.Drawing.Color.FromArgb(28, 28, 28);
             this.pnlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnlRight.Location = new System.Drawing.Point(323, 25);
             this.pnlRight.Name = "pnlRight";
@@ -564,7 +563,7 @@ namespace dravalix.presentation.view
             // 
             // pnlBottom
             // 
-            this.pnlBottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(28)))), ((int)(((byte)(28)))), ((int)(((byte)(28)))));
+            this.pnlBottom.BackColor = System.Drawing.Color.FromArgb(28, 28, 28);
             this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlBottom.Location = new System.Drawing.Point(3, 173);
             this.pnlBottom.Name = "pnlBottom";
@@ -576,8 +575,8 @@ namespace dravalix.presentation.view
             // 
             // pnlNwse
             // 
-            this.pnlNwse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.pnlNwse.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.pnlNwse.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
+            this.pnlNwse.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.pnlNwse.Cursor = System.Windows.Forms.Cursors.SizeNWSE;
             this.pnlNwse.Location = new System.Drawing.Point(317, 164);
             this.pnlNwse.Name = "pnlNwse";
@@ -589,8 +588,8 @@ namespace dravalix.presentation.view
             // 
             // pnlNesw
             // 
-            this.pnlNesw.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.pnlNesw.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.pnlNesw.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+            this.pnlNesw.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.pnlNesw.Cursor = System.Windows.Forms.Cursors.SizeNESW;
             this.pnlNesw.Location = new System.Drawing.Point(9, 164);
             this.pnlNesw.Name = "pnlNesw";
@@ -603,7 +602,7 @@ namespace dravalix.presentation.view
             // BasicStyleFm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.ClientSize = new System.Drawing.Size(326, 176);
             this.Controls.Add(this.pnlNwse);
             this.Controls.Add(this.pnlNesw);

@@ -44,7 +44,7 @@ namespace dravalix.presentation.view
 
 			// Only guest searches pass BlackType.Use as the blacklist filter; all other types pass
 			// 0.
-			if (type == (int)dravalix.datamodel.USER_TYPE.GUEST)
+			if (type == USER_TYPE.GUEST)
 			{
 				m_nBlacklist = (int)(dravalix.datamodel.BlackType.Use);
 			}
@@ -226,7 +226,7 @@ namespace dravalix.presentation.view
 						// match is listed.
 						if (onFind != null)
 						{
-							bVisible = onFind((int)user.ID);
+							bVisible = onFind(user.ID);
 						}
 
 						if (bVisible == true)
@@ -239,7 +239,7 @@ namespace dravalix.presentation.view
 								= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 							item.SubItems.Add(user.Name);
 							item.SubItems.Add(user.Unique);
-							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));					
+							item.SubItems.Add(user.Type == USER_TYPE.ADMIN ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));					
 
 							lsvFind.Items.Add(item);
 						}
@@ -282,7 +282,7 @@ namespace dravalix.presentation.view
 						bool bVisible = true;
 						if (onFind != null)
 						{
-							bVisible = onFind((int)user.ID);
+							bVisible = onFind(user.ID);
 						}
 						
 						if (bVisible == true)
@@ -291,7 +291,7 @@ namespace dravalix.presentation.view
 								= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 							item.SubItems.Add(user.Name);
 							item.SubItems.Add(user.Unique);
-							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
+							item.SubItems.Add(user.Type == USER_TYPE.ADMIN ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 
 							lsvFind.Items.Add(item);
 						}
@@ -333,7 +333,7 @@ namespace dravalix.presentation.view
 						bool bVisible = true;
 						if (onFind != null)
 						{
-							bVisible = onFind((int)user.ID);
+							bVisible = onFind(user.ID);
 						}
 
 						if (bVisible == true)
@@ -342,7 +342,7 @@ namespace dravalix.presentation.view
 								= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 							item.SubItems.Add(user.Name);
 							item.SubItems.Add(user.Unique);
-							item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
+							item.SubItems.Add(user.Type == USER_TYPE.ADMIN ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 		
 							lsvFind.Items.Add(item);
 						}
@@ -363,7 +363,7 @@ namespace dravalix.presentation.view
 				{
 
 					uint nRtn = dravalix.common.Global.ucBioAPI.OpenDevice((short)(UCBioAPI.Type.DEVICE_ID.AUTO));
-					if (nRtn != (uint)UCBioAPI.Error.NONE)
+					if (nRtn != UCBioAPI.Error.NONE)
 					{
 						MessageBoxEx.Show(String.Format("{0} (Error : 0x{1:x})",
 										MultiLanguage.GetText(MultiLanUnique.COMMON_FPSCANNER_ERROR), nRtn));
@@ -376,12 +376,12 @@ namespace dravalix.presentation.view
 
 					UCBioAPI.Type.HFIR hCapturedFIR;
 					nRtn = dravalix.common.Global.ucBioAPI.Capture(UCBioAPI.Type.FIR_PURPOSE.VERIFY, out hCapturedFIR, (int)(UCBioAPI.Type.TIMEOUT.DEFAULT), null, null);
-					if (nRtn == (uint)UCBioAPI.Error.NONE)
+					if (nRtn == UCBioAPI.Error.NONE)
 					{
 						UCBioAPI.FastSearch.CALLBACK_INFO_0 cBack = new UCBioAPI.FastSearch.CALLBACK_INFO_0();
 						UCBioAPI.FastSearch.FP_INFO fpInfoResult;
 						nRtn = dravalix.common.Global.BioAPI_fastSearch.Identify(hCapturedFIR, (uint)(SystemConfig.ServerConfig.FingerPrint.levelSameFp), out fpInfoResult, cBack);
-						if (nRtn == (uint)UCBioAPI.Error.NONE)
+						if (nRtn == UCBioAPI.Error.NONE)
 						{
 							dravalix.datamodel.User user = SystemConfig.UserInfo.GetUser((int)fpInfoResult.ID);
 							// A fingerprint match is listed only if the identified user has the
@@ -391,7 +391,7 @@ namespace dravalix.presentation.view
 								bool bVisible = true;
 								if (onFind != null)
 								{
-									bVisible = onFind((int)user.ID);
+									bVisible = onFind(user.ID);
 								}
 
 								if (bVisible == true)
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view
 									 = new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 									item.SubItems.Add(user.Name);
 									item.SubItems.Add(user.Unique);
-									item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
+									item.SubItems.Add(user.Type == USER_TYPE.ADMIN ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 									lsvFind.Items.Add(item);
 								}
 							}
@@ -529,7 +529,7 @@ namespace dravalix.presentation.view
 					bool bVisible = true;
 					if (onFind != null)
 					{
-						bVisible = onFind((int)user.ID);
+						bVisible = onFind(user.ID);
 					}
 
 					if (bVisible == true)
@@ -538,7 +538,7 @@ namespace dravalix.presentation.view
 							= new ListViewItem(Convert.ToString(user.ID).PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
 						item.SubItems.Add(user.Name);
 						item.SubItems.Add(user.Unique);
-						item.SubItems.Add(user.Type == (int)(USER_TYPE.ADMIN) ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
+						item.SubItems.Add(user.Type == USER_TYPE.ADMIN ? MultiLanguage.GetText(MultiLanUnique.USER_ADMIN) : MultiLanguage.GetText(MultiLanUnique.USER_USER));
 						item.SubItems.Add(strCard);
 
 						lsvFind.Items.Add(item);
@@ -619,7 +619,7 @@ namespace dravalix.presentation.view
 			UCBioAPI.Type.DEVICE_INFO_EX[] pInfoEx;
 			short deviceId = 0;
 			nRtn = dravalix.common.Global.ucBioAPI.EnumerateDevice(out nDevCount, out idArray, out pInfoEx);
-			if (nRtn == (uint)(UCBioAPI.Error.NONE))
+			if (nRtn == UCBioAPI.Error.NONE)
 			{
 				if (nDevCount > 0)
 				{
@@ -640,7 +640,7 @@ namespace dravalix.presentation.view
 			try
 			{
 				nRtn = dravalix.common.Global.ucBioAPI.OpenDevice((short)(UCBioAPI.Type.DEVICE_ID.AUTO));
-				if (nRtn != (uint)(UCBioAPI.Error.NONE))
+				if (nRtn != UCBioAPI.Error.NONE)
 				{
 					BSPErrorMsg(MultiLanguage.GetText(MultiLanUnique.COMMON_FPSCANNER_ERROR), nRtn);
 					return;
@@ -661,7 +661,7 @@ namespace dravalix.presentation.view
 					#region #EM
 					//#Em
 					nRtn = smcCardReader.RFPowerOn();
-					if (nRtn != (uint)(UCBioAPI.Error.NONE))
+					if (nRtn != UCBioAPI.Error.NONE)
 					{
 						BSPErrorMsg("Failed to ready Card Reader.!", nRtn);
 						cbbFind.Text = "Read Error. !!!";
@@ -718,7 +718,7 @@ namespace dravalix.presentation.view
 
 								nRtn = smcCardReader.ReadBlock((byte)_sector, (byte)_block, out _pData, ba12_EM, UCBioAPI.SmartCard.AUTH_MODE.A, UCBioAPI.SmartCard.LED_MODE.GREEN_ON);
 
-								if (nRtn == (uint)(UCBioAPI.Error.NONE))
+								if (nRtn == UCBioAPI.Error.NONE)
 								{
 									String sData = "";
 									sData = dravalix.common.Common.GetString(_pData, _start, _length);
@@ -759,7 +759,7 @@ namespace dravalix.presentation.view
 					Byte byCardKeyLength = 0;  //#백번카드 고유번호 size
 
 					nRtn = smcCardReader.ReadSerial(out byData);
-					if (nRtn == (uint)(UCBioAPI.Error.NONE))
+					if (nRtn == UCBioAPI.Error.NONE)
 					{
 						#region #Initialize Select Type
 						// The device ID taken from enumeration decides the default format when
@@ -871,13 +871,13 @@ namespace dravalix.presentation.view
 						}
 						#endregion
 					}
-					else if (nRtn == (uint)(UCBioAPI.Error.SMARTCARD) || nRtn == (uint)(UCBioAPI.Error.SMARTCARD_UNKOWN))
+					else if (nRtn == UCBioAPI.Error.SMARTCARD || nRtn == UCBioAPI.Error.SMARTCARD_UNKOWN)
 					{
 						MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.COMMON_NOTSUPPORTED_CARD)); //#현재 리더는 지원하지 않는 카드입니다.
 
 						cbbFind.Text = "";
 					}
-					else if (nRtn == (uint)(UCBioAPI.Error.INVALID_PARAMETER))
+					else if (nRtn == UCBioAPI.Error.INVALID_PARAMETER)
 					{
 						MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.COMMON_NOSUPPORT_8FORMAT)); //#리더기 8Format 지원기능이 없습니다. 업그레이드 하세요.
 

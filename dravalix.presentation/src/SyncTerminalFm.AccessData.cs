@@ -110,8 +110,8 @@ namespace dravalix.presentation.view
                 pHeader.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pHeader));
                 pHeader.ExtraCheckSum = 0;
 
-                pHeader.ExtraCheckSum += DataManager.GetExtraCheckSum(pHoliday, (int)pHeader.ExtraDataLen);
-                SocketManager.Client.SendMessage(DataManager.StructToByte(pHeader), pHoliday, (int)pHeader.ExtraDataLen, false);
+                pHeader.ExtraCheckSum += DataManager.GetExtraCheckSum(pHoliday, pHeader.ExtraDataLen);
+                SocketManager.Client.SendMessage(DataManager.StructToByte(pHeader), pHoliday, pHeader.ExtraDataLen, false);
 
                 // The status column is set through SafeInvoke here, while the other senders write
                 // it directly.
@@ -401,10 +401,10 @@ namespace dravalix.presentation.view
             pHeader.TerminalID = m_TerminalID;
             pHeader.Param2 = i;
             pHeader.Param3[0] = 0x01;
-            pHeader.Param3[1] = (byte)0;
+            pHeader.Param3[1] = 0;
             pHeader.ExtraDataLen = (ushort)(System.Runtime.InteropServices.Marshal.SizeOf(new TimeZoneST()) * i);
             pHeader.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pHeader));
-            pHeader.ExtraCheckSum = DataManager.GetExtraCheckSum(m_pTimeZone, (int)pHeader.ExtraDataLen);
+            pHeader.ExtraCheckSum = DataManager.GetExtraCheckSum(m_pTimeZone, pHeader.ExtraDataLen);
             SocketManager.Client.SendMessage(DataManager.StructToByte(pHeader), m_pTimeZone, false);
 
             lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = Global.strProcessing;
@@ -641,12 +641,12 @@ namespace dravalix.presentation.view
         {
             byte[] timebytearr = new byte[5];
             // Byte 4 is zeroed after each copy, but only the first 4 bytes are read as the string.
-            Common.memcpy(timebytearr, 0, time, 0, 4); timebytearr[4] = (byte)0x00;
+            Common.memcpy(timebytearr, 0, time, 0, 4); timebytearr[4] = 0x00;
             Int16 oneday, twoday; ;
             string tmp = Common.GetString(timebytearr, 0, 4);
             oneday = Convert.ToInt16(tmp);
 
-            Common.memcpy(timebytearr, 0, time, 4, 4); timebytearr[4] = (byte)0x00;
+            Common.memcpy(timebytearr, 0, time, 4, 4); timebytearr[4] = 0x00;
             tmp = Common.GetString(timebytearr, 0, 4);
             twoday = Convert.ToInt16(tmp);
 
@@ -755,8 +755,8 @@ namespace dravalix.presentation.view
             pHeader.ExtraDataLen = (ushort)(System.Runtime.InteropServices.Marshal.SizeOf(new ACCESSCTRL_TIME()) * i);
             pHeader.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pHeader));
             pHeader.ExtraCheckSum = 0;
-            pHeader.ExtraCheckSum += DataManager.GetExtraCheckSum(pAccessTimeArr, (int)pHeader.ExtraDataLen);
-            SocketManager.Client.SendMessage(DataManager.StructToByte(pHeader), pAccessTimeArr, (int)pHeader.ExtraDataLen, false);
+            pHeader.ExtraCheckSum += DataManager.GetExtraCheckSum(pAccessTimeArr, pHeader.ExtraDataLen);
+            SocketManager.Client.SendMessage(DataManager.StructToByte(pHeader), pAccessTimeArr, pHeader.ExtraDataLen, false);
 
             // The terminal's status column (3) shows the processing text until the timer moves the
             // sync on.
@@ -877,9 +877,9 @@ namespace dravalix.presentation.view
             pHeader.ExtraDataLen = (ushort)(System.Runtime.InteropServices.Marshal.SizeOf(new ACCESS_GROUP_C()) * i);
             pHeader.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pHeader));
             pHeader.ExtraCheckSum = 0;
-            pHeader.ExtraCheckSum += DataManager.GetExtraCheckSum(pAccessGroupArr, (int)pHeader.ExtraDataLen);
+            pHeader.ExtraCheckSum += DataManager.GetExtraCheckSum(pAccessGroupArr, pHeader.ExtraDataLen);
 
-            SocketManager.Client.SendMessage(DataManager.StructToByte(pHeader), pAccessGroupArr, (int)pHeader.ExtraDataLen, false);
+            SocketManager.Client.SendMessage(DataManager.StructToByte(pHeader), pAccessGroupArr, pHeader.ExtraDataLen, false);
 
             lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = Global.strProcessing;
             lsvTerminal.EndUpdate();

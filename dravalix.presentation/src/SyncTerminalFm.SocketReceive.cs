@@ -347,7 +347,7 @@ namespace dravalix.presentation.view
                                 // The reply header is reused as the next request. Fields the
                                 // terminal may have changed are reset before the checksum is
                                 // computed.
-                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Start = SocketManager.START_MARK;
                                 ph.Command = (byte)SocketManager.CMD.SEND_ACCESSLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;
@@ -403,7 +403,7 @@ namespace dravalix.presentation.view
                                 // When all records are read, a Param3[0] == 3 request is sent. The
                                 // terminal's reply to it resets the counters in case 3 and moves
                                 // on to the next terminal.
-                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Start = SocketManager.START_MARK;
                                 ph.Command = (byte)SocketManager.CMD.SEND_ACCESSLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;
@@ -526,7 +526,7 @@ namespace dravalix.presentation.view
 
                             if (m_LogCount > m_LogBase)
                             {
-                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Start = SocketManager.START_MARK;
                                 ph.Command = (byte)SocketManager.CMD.NOTIFY_AUDITLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;
@@ -552,7 +552,7 @@ namespace dravalix.presentation.view
                             }
                             else
                             {
-                                ph.Start = (byte)SocketManager.START_MARK;
+                                ph.Start = SocketManager.START_MARK;
                                 ph.Command = (byte)SocketManager.CMD.NOTIFY_AUDITLOG;
                                 ph.ClientID = SystemConfig.CID;
                                 ph.TerminalID = m_TerminalID;

@@ -17,7 +17,7 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = int.Parse(this.lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_GROUPSHIFT;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID; ;
@@ -179,7 +179,7 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = Convert.ToInt32(this.lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_CARDLAYOUT;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID; ;
             packet_header.TerminalID = m_TerminalID;
@@ -212,13 +212,13 @@ namespace dravalix.presentation.view
             byte bDoorNo = (byte)(nDoorNumber);
             byte bFunction = 1;
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_OPENDOOR;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
             packet_header.Param2 = bDoorNo;
-            packet_header.Param3[0] = (Byte)bDoorNo;
-            packet_header.Param3[7] = (Byte)bFunction;
+            packet_header.Param3[0] = bDoorNo;
+            packet_header.Param3[7] = bFunction;
             packet_header.HeaderCheckSum = dravalix.common.converter.DataManager.GetHeaderCheckSum(dravalix.common.converter.DataManager.StructToByte(packet_header));
             packet_header.ExtraCheckSum = 0;
             dravalix.socket.SocketManager.Client.SendMessage(dravalix.common.converter.DataManager.StructToByte(packet_header), false);
@@ -240,7 +240,7 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = Convert.ToInt32(lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SET_EMERGENCY;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -267,7 +267,7 @@ namespace dravalix.presentation.view
             }
             m_TerminalID = Convert.ToInt32(lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.TERMINAL_LOCK_CONTROL;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -276,7 +276,7 @@ namespace dravalix.presentation.view
                 packet_header.Param3[0] = 1;
             else
                 packet_header.Param3[0] = 0;
-            packet_header.Param3[1] = (byte)1;
+            packet_header.Param3[1] = 1;
             packet_header.ExtraDataLen = 0;
             packet_header.HeaderCheckSum = dravalix.common.converter.DataManager.GetHeaderCheckSum(dravalix.common.converter.DataManager.StructToByte(packet_header));
             packet_header.ExtraCheckSum = 0;
@@ -296,7 +296,7 @@ namespace dravalix.presentation.view
         void GetTerminalAccessLogData()
         {
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -361,7 +361,7 @@ namespace dravalix.presentation.view
             m_LogCount = 0;
             m_LogBase = 0;
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -434,7 +434,7 @@ namespace dravalix.presentation.view
             m_LogCount = 0;
             m_LogBase = 0;
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -456,7 +456,7 @@ namespace dravalix.presentation.view
         int GetTerminalAuditLogData()
         {
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
@@ -572,11 +572,11 @@ namespace dravalix.presentation.view
             // Send method starts it again after sending.
             timer_sync.Stop();
             dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-            packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+            packet_header.Start = socket.SocketManager.START_MARK;
             packet_header.Command = (Byte)this.m_SendType;
             packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
             packet_header.TerminalID = this.m_TerminalID;
-            packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode((int)dravalix.datamodel.ErrorCode.TIMEOUT);
+            packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode(datamodel.ErrorCode.TIMEOUT);
             packet_header.ExtraDataLen = 0;
             // A timeout is reported by building a header that looks like a terminal reply carrying
             // ERROR_TIMEOUT and passing it to the normal receive handler, so timeouts go through
@@ -600,11 +600,11 @@ namespace dravalix.presentation.view
             {
                 m_multiSendTimer.Remove(tid);
                 dravalix.datamodel.PACKET_HEADER packet_header = new dravalix.datamodel.PACKET_HEADER();
-                packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+                packet_header.Start = socket.SocketManager.START_MARK;
                 packet_header.Command = (Byte)this.m_SendType;
                 packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
                 packet_header.TerminalID = tid;
-                packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode((int)dravalix.datamodel.ErrorCode.TIMEOUT);
+                packet_header.ErrorCode = dravalix.common.Common.ConvertErrorCode(datamodel.ErrorCode.TIMEOUT);
                 packet_header.ExtraDataLen = 0;
                 // The terminal ID comes from the timer's Tag rather than m_TerminalID, so each
                 // parallel send reports a timeout against its own terminal.
@@ -619,7 +619,7 @@ namespace dravalix.presentation.view
             // greater than m_LogBase; otherwise the timer stops and nothing is sent.
             if (m_LogCount > m_LogBase)
             {
-                packet_header.Start = (Byte)dravalix.socket.SocketManager.START_MARK;
+                packet_header.Start = socket.SocketManager.START_MARK;
                 packet_header.Command = (Byte)dravalix.socket.SocketManager.CMD.SEND_ACCESSLOG;
                 packet_header.ClientID = dravalix.datamodel.SystemConfig.CID;
                 packet_header.TerminalID = m_TerminalID;

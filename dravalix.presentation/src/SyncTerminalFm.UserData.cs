@@ -171,7 +171,7 @@ namespace dravalix.presentation.view
 
                             byte[] pData = new byte[2];
 
-                            Common.memcpy(pData, 0, (int)pData16);
+                            Common.memcpy(pData, 0, pData16);
                             Common.memcpy(pExtraData, pExtraDataLen, pData, 0, 2);
                             pExtraDataLen += 2;
                             Common.memcpy(pExtraData, pExtraDataLen, exportData.FingerInfo[i].Template[0].Data, 0, exportData.FingerInfo[i].Template[0].Data.Length);
@@ -189,7 +189,7 @@ namespace dravalix.presentation.view
                             pData16 = (Int16)(exportData.FingerInfo[i].Template[0].Data.Length * exportData.SamplesPerFinger + 4);
 
                             pData = new byte[2];
-                            Common.memcpy(pData, 0, (int)pData16);
+                            Common.memcpy(pData, 0, pData16);
                             Common.memcpy(pExtraData, pExtraDataLen, pData, 0, 2);
                             pExtraDataLen += 2;
 
@@ -240,7 +240,7 @@ namespace dravalix.presentation.view
                                 // always moves on by 24.
                                 Int16 pData16 = 24;
                                 byte[] pData = new byte[2];
-                                Common.memcpy(pData, 0, (int)pData16);
+                                Common.memcpy(pData, 0, pData16);
                                 Common.memcpy(pExtraData, pExtraDataLen, pData, 0, 2);
                                 pExtraDataLen += 2;
 
@@ -285,7 +285,7 @@ namespace dravalix.presentation.view
 
                         byte[] pData16 = new byte[2];
 
-                        Common.memcpy(pData16, 0, (int)pLength16);
+                        Common.memcpy(pData16, 0, pLength16);
                         Common.memcpy(pExtraData, pExtraDataLen, pData16, 0, 2);
                         pExtraDataLen += 2;
                         Common.memcpy(pExtraData, pExtraDataLen, pPictureData, 0, pLength16);
@@ -312,7 +312,7 @@ namespace dravalix.presentation.view
                     pLength16 += 1;
                     byte[] pData16 = new byte[2];
 
-                    Common.memcpy(pData16, 0, (int)pLength16);
+                    Common.memcpy(pData16, 0, pLength16);
                     Common.memcpy(pExtraData, pExtraDataLen, pData16, 0, 2);
                     pExtraDataLen += 2;
                     Common.memcpy(pExtraData, pExtraDataLen, UserMessage, 0, pLength16);

@@ -514,7 +514,7 @@ namespace dravalix.presentation.view
                 // Send AccessLogRequest
                 PACKET_HEADER pHeader = new PACKET_HEADER();
 
-                pHeader.Start = (byte)SocketManager.START_MARK;
+                pHeader.Start = SocketManager.START_MARK;
                 pHeader.Command = (byte)CMD.SEND_ACCESSLOG;
                 pHeader.ClientID = SystemConfig.CID;
                 pHeader.TerminalID = m_TerminalID;

@@ -1212,7 +1212,7 @@ namespace dravalix.presentation.view
             this.chkMasterLogin.Checked = false;
             this.chkMasterLogin.CheckedImg = null;
             this.chkMasterLogin.CheckText = "#마스터 관리자 로그인";
-            this.chkMasterLogin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkMasterLogin.ForeColor = System.Drawing.Color.FromArgb(60, 60, 60);
             this.chkMasterLogin.Location = new System.Drawing.Point(76, 178);
             this.chkMasterLogin.Name = "chkMasterLogin";
             this.chkMasterLogin.NotCheckedImg = null;
@@ -1222,13 +1222,13 @@ namespace dravalix.presentation.view
             // 
             // btnOk
             // 
-            this.btnOk.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(100)))), ((int)(((byte)(170)))));
-            this.btnOk.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(100)))), ((int)(((byte)(170)))));
-            this.btnOk.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(143)))), ((int)(((byte)(90)))), ((int)(((byte)(160)))));
+            this.btnOk.BackColor = System.Drawing.Color.FromArgb(153, 100, 170);
+            this.btnOk.ButtonColor = System.Drawing.Color.FromArgb(153, 100, 170);
+            this.btnOk.ButtonDownColor = System.Drawing.Color.FromArgb(143, 90, 160);
             this.btnOk.ButtonText = "#로그인";
             this.btnOk.ButtonTextColor = System.Drawing.Color.White;
             this.btnOk.ButtonTextDownColor = System.Drawing.Color.White;
-            this.btnOk.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.btnOk.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
             this.btnOk.Location = new System.Drawing.Point(23, 336);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(344, 41);
@@ -1240,7 +1240,7 @@ namespace dravalix.presentation.view
             this.txtID.AllowedChar = TextBoxEx.AllowedCharType.All;
             this.txtID.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtID.ExceptChar = null;
-            this.txtID.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.txtID.ForeColor = System.Drawing.Color.FromArgb(60, 60, 60);
             this.txtID.Location = new System.Drawing.Point(87, 213);
             this.txtID.MaxLength = 8;
             this.txtID.Name = "txtID";
@@ -1254,7 +1254,7 @@ namespace dravalix.presentation.view
             this.txtPassword.AllowedChar = TextBoxEx.AllowedCharType.All;
             this.txtPassword.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtPassword.ExceptChar = null;
-            this.txtPassword.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.txtPassword.ForeColor = System.Drawing.Color.FromArgb(60, 60, 60);
             this.txtPassword.Location = new System.Drawing.Point(87, 256);
             this.txtPassword.MaxLength = 31;
             this.txtPassword.Name = "txtPassword";

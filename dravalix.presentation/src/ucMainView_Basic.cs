@@ -100,8 +100,8 @@ namespace dravalix.presentation.view
               // The stream is left open on purpose: a GDI+ Bitmap built from a stream needs that
               // stream for as long as the image is used.
               MemoryStream input = new MemoryStream(numArray2);
-              Bitmap bitmap = new Bitmap((Stream) input);
-              this.picLoginUser.Image = (Image) bitmap;
+              Bitmap bitmap = new Bitmap(input);
+              this.picLoginUser.Image = bitmap;
             }
           }
         }
@@ -148,7 +148,7 @@ namespace dravalix.presentation.view
     {
       // Without a configured logo the built-in image is shown.
       if (SystemConfig.ServerConfig.Gerneral.GetLogoImage() == null)
-        this.picLog.BackgroundImage = (Image) Resources.img_callman;
+        this.picLog.BackgroundImage = Resources.img_callman;
       else
         this.picLog.BackgroundImage = SystemConfig.ServerConfig.Gerneral.GetLogoImage();
     }
@@ -341,7 +341,7 @@ namespace dravalix.presentation.view
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (ucMainView_Basic));
       this.pnlMainBtn = new PanelEx();
       this.picDravalixText = new PictureBox();
@@ -370,17 +370,17 @@ namespace dravalix.presentation.view
       this.pnlLogin.SuspendLayout();
       ((ISupportInitialize) this.picLoginUser).BeginInit();
       this.SuspendLayout();
-      this.pnlMainBtn.Controls.Add((Control) this.picDravalixText);
-      this.pnlMainBtn.Controls.Add((Control) this.picLog);
-      this.pnlMainBtn.Controls.Add((Control) this.m_monitor);
-      this.pnlMainBtn.Controls.Add((Control) this.m_terminal);
-      this.pnlMainBtn.Controls.Add((Control) this.m_user);
-      this.pnlMainBtn.Controls.Add((Control) this.m_visitor);
-      this.pnlMainBtn.Controls.Add((Control) this.m_blacklist);
-      this.pnlMainBtn.Controls.Add((Control) this.m_access);
-      this.pnlMainBtn.Controls.Add((Control) this.m_location);
-      this.pnlMainBtn.Controls.Add((Control) this.m_tna);
-      this.pnlMainBtn.Controls.Add((Control) this.m_meal);
+      this.pnlMainBtn.Controls.Add(picDravalixText);
+      this.pnlMainBtn.Controls.Add(picLog);
+      this.pnlMainBtn.Controls.Add(m_monitor);
+      this.pnlMainBtn.Controls.Add(m_terminal);
+      this.pnlMainBtn.Controls.Add(m_user);
+      this.pnlMainBtn.Controls.Add(m_visitor);
+      this.pnlMainBtn.Controls.Add(m_blacklist);
+      this.pnlMainBtn.Controls.Add(m_access);
+      this.pnlMainBtn.Controls.Add(m_location);
+      this.pnlMainBtn.Controls.Add(m_tna);
+      this.pnlMainBtn.Controls.Add(m_meal);
       this.pnlMainBtn.DoubleBuffered = true;
       this.pnlMainBtn.Location = new Point(140, 188);
       this.pnlMainBtn.Name = "pnlMainBtn";
@@ -388,7 +388,7 @@ namespace dravalix.presentation.view
       this.pnlMainBtn.Size = new Size(744, 372);
       this.pnlMainBtn.TabIndex = 11;
       this.pnlMainBtn.MouseEnter += new EventHandler(this.button_onEnter);
-      this.picDravalixText.BackgroundImage = (Image) Resources.text_dravalix_s;
+      this.picDravalixText.BackgroundImage = Resources.text_dravalix_s;
       this.picDravalixText.BackgroundImageLayout = ImageLayout.Stretch;
       this.picDravalixText.Location = new Point(248, 0);
       this.picDravalixText.Name = "picDravalixText";
@@ -491,7 +491,7 @@ namespace dravalix.presentation.view
       this.lblNotice.TabIndex = 13;
       this.lblNotice.Text = "\uACF5\uC9C0\uC0AC\uD56D";
       this.pnlMsg.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
-      this.pnlMsg.Controls.Add((Control) this.lblNotice);
+      this.pnlMsg.Controls.Add(lblNotice);
       this.pnlMsg.DoubleBuffered = true;
       this.pnlMsg.Location = new Point(522, 647);
       this.pnlMsg.Name = "pnlMsg";
@@ -499,16 +499,16 @@ namespace dravalix.presentation.view
       this.pnlMsg.Size = new Size(480, 100);
       this.pnlMsg.TabIndex = 14;
       this.btnConversion.BackColor = Color.Transparent;
-      this.btnConversion.BackgroundImage = (Image) Resources.bt_conversion;
+      this.btnConversion.BackgroundImage = Resources.bt_conversion;
       this.btnConversion.BackgroundImageLayout = ImageLayout.Stretch;
-      this.btnConversion.ButtonDown = (Image) Resources.bt_conversion;
-      this.btnConversion.ButtonEnter = (Image) Resources.bt_conversion_enter;
-      this.btnConversion.ButtonLeave = (Image) Resources.bt_conversion;
+      this.btnConversion.ButtonDown = Resources.bt_conversion;
+      this.btnConversion.ButtonEnter = Resources.bt_conversion_enter;
+      this.btnConversion.ButtonLeave = Resources.bt_conversion;
       this.btnConversion.ButtonText = "";
       this.btnConversion.ButtonTextAlign = ContentAlignment.MiddleCenter;
       this.btnConversion.ButtonTextColor = Color.Empty;
       this.btnConversion.ButtonTextSize = 1;
-      this.btnConversion.ButtonUp = (Image) null;
+      this.btnConversion.ButtonUp = null;
       this.btnConversion.Location = new Point(5, 5);
       this.btnConversion.Name = "btnConversion";
       this.btnConversion.Size = new Size(50, 50);
@@ -517,10 +517,10 @@ namespace dravalix.presentation.view
       this.btnConversion.Click += new EventHandler(this.btnHome_Click);
       this.pnlLogin.Anchor = AnchorStyles.Right | AnchorStyles.Top;
       this.pnlLogin.BackColor = SystemColors.Control;
-      this.pnlLogin.BackgroundImage = (Image) Resources.login_tap_basic;
+      this.pnlLogin.BackgroundImage = Resources.login_tap_basic;
       this.pnlLogin.BackgroundImageLayout = ImageLayout.Stretch;
-      this.pnlLogin.Controls.Add((Control) this.picLoginUser);
-      this.pnlLogin.Controls.Add((Control) this.lblAccUser);
+      this.pnlLogin.Controls.Add(picLoginUser);
+      this.pnlLogin.Controls.Add(lblAccUser);
       this.pnlLogin.Location = new Point(760, 5);
       this.pnlLogin.Name = "pnlLogin";
       this.pnlLogin.Size = new Size(125, 165);
@@ -544,10 +544,10 @@ namespace dravalix.presentation.view
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.Transparent;
       this.BackgroundImageLayout = ImageLayout.Stretch;
-      this.Controls.Add((Control) this.pnlMsg);
-      this.Controls.Add((Control) this.btnConversion);
-      this.Controls.Add((Control) this.pnlMainBtn);
-      this.Controls.Add((Control) this.pnlLogin);
+      this.Controls.Add(pnlMsg);
+      this.Controls.Add(btnConversion);
+      this.Controls.Add(pnlMainBtn);
+      this.Controls.Add(pnlLogin);
       this.DoubleBuffered = true;
       this.Name = "ucMainView_Basic";
       this.Size = new Size(1024, 768);

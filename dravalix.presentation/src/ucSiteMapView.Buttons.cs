@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using dravalix.common;
-using dravalix.common;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.presentation.control;

@@ -289,7 +289,7 @@ namespace dravalix.presentation.view
             // The bottom-right anchor keeps the footer in the corner when Resize changes
             // pnlSearch's size. Its first position is taken from pnlSearch's size at the time
             // InitData runs.
-            label2.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            label2.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             label2.AutoSize = true;
             label2.ForeColor = System.Drawing.Color.Black;
             label2.Location = new System.Drawing.Point(pnlSearch.Width - 60, pnlSearch.Height - 20);

@@ -55,7 +55,7 @@ namespace dravalix.presentation.view
             get { return lblText.Font.Size; }
             // A size of 0 becomes 5. The family comes from the control's Font, so this replaces a
             // family set through ButtonTextFont. Set the size first.
-            set { lblText.Font = new Font(this.Font.Name, (float)(value == 0 ? 5 : value), FontStyle.Regular, GraphicsUnit.Point, ((byte)(129))); }
+            set { lblText.Font = new Font(this.Font.Name, (float)(value == 0 ? 5 : value), FontStyle.Regular, GraphicsUnit.Point, 129); }
         }
         [Category("SlideButton")]
         [Description("ButtonText Text Color")]
@@ -73,7 +73,7 @@ namespace dravalix.presentation.view
             get { return lblText.Font; }
             // Only the family is taken from value. The current size is kept and the style is
             // always Regular.
-            set { lblText.Font = new Font(value.Name, lblText.Font.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129))); }
+            set { lblText.Font = new Font(value.Name, lblText.Font.Size, FontStyle.Regular, GraphicsUnit.Point, 129); }
         }
 
         #endregion

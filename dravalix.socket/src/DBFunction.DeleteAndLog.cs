@@ -128,7 +128,7 @@ namespace dravalix.socket
                     function.BroadcastClientModify(
                         JOB.JOB_LOG_USER_EMPLOYEE, //target
                         JOB.DELETE,        //Process
-                        (int)(id),
+                        id,
                         default(CHANGED_USERDATA_PROPERTY_1),
                         default(CHANGED_USERDATA_PROPERTY_2));
                 }
@@ -143,7 +143,7 @@ namespace dravalix.socket
                     function.BroadcastClientModify(
                     JOB.JOB_LOG_USER_ADMIN, //target
                     JOB.DELETE, //Process
-                    (int)(id),
+                    id,
                     default(CHANGED_USERDATA_PROPERTY_1),
                     default(CHANGED_USERDATA_PROPERTY_2));
                 }
@@ -252,7 +252,7 @@ namespace dravalix.socket
                     function.BroadcastClientModify(
                         JOB.JOB_LOG_USER_VISITOR, //target
                         JOB.DELETE, //Process
-                        (int)(id),
+                        id,
                         default(CHANGED_USERDATA_PROPERTY_1),
                         default(CHANGED_USERDATA_PROPERTY_2));
                 }
@@ -267,7 +267,7 @@ namespace dravalix.socket
                     function.BroadcastClientModify(
                         JOB.JOB_LOG_USER_ADMIN, //target
                         JOB.DELETE, //Process
-                        (int)(id),
+                        id,
                         default(CHANGED_USERDATA_PROPERTY_1),
                         default(CHANGED_USERDATA_PROPERTY_2));
                 }
@@ -336,7 +336,7 @@ namespace dravalix.socket
                 function.BroadcastClientModify(
                     JOB.JOB_LOG_TERMINAL, //target
                     JOB.DELETE, //Process
-                    (int)(id),
+                    id,
                     default(CHANGED_USERDATA_PROPERTY_1),
                     default(CHANGED_USERDATA_PROPERTY_2));
             }
@@ -385,13 +385,13 @@ namespace dravalix.socket
 
             date = currDatetime.ToString("yyyyMMddHHmmss");
             byte err = SocketManager.UDBClient.dbRecordWrite(DBTable.tAuditServer, 7,
-                "C_EventTime", UDBClient.DefColType.COL_CHAR, (object)date, Common.GetLength((object)date),
-                "L_LogonID", UDBClient.DefColType.COL_LONG, (object)logonID, sizeof(Int32),
+                "C_EventTime", UDBClient.DefColType.COL_CHAR, date, Common.GetLength(date),
+                "L_LogonID", UDBClient.DefColType.COL_LONG, logonID, sizeof(Int32),
                 "L_Section", UDBClient.DefColType.COL_LONG, (int)section, sizeof(Int32),
                 "L_Detail", UDBClient.DefColType.COL_LONG, (int)detail, sizeof(Int32),
-                "C_Target", UDBClient.DefColType.COL_VCHAR, (object)target, Common.GetLength((object)target),
+                "C_Target", UDBClient.DefColType.COL_VCHAR, target, Common.GetLength(target),
                 "L_Process", UDBClient.DefColType.COL_LONG, (int)proc, sizeof(Int32),
-                "C_Remark", UDBClient.DefColType.COL_VCHAR, (object)remark, Common.GetLength((object)remark));
+                "C_Remark", UDBClient.DefColType.COL_VCHAR, remark, Common.GetLength(remark));
             if (err != 0) {
                 log.Error("[W:tAuditServer] Fail to save Audit Log");
                 return false;

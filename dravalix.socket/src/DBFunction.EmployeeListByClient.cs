@@ -422,7 +422,7 @@ namespace dravalix.socket
                             // be read from the export result.
                             exportText.FIRToTemplate(inputFir, out expData, templateType);
 
-                            newUser.FingerCount = (int)expData.FingerNum;
+                            newUser.FingerCount = expData.FingerNum;
 
                             // When fast search is enabled at startup, each template is also loaded
                             // into the in-memory matcher and keyed by user ID.

@@ -379,7 +379,7 @@ namespace dravalix.socket
                         }
 
                         export.FIRToTemplate(input, out dat, templateType);
-                        user.FingerCount = (int)dat.FingerNum;
+                        user.FingerCount = dat.FingerNum;
                         if (SystemConfig.ServerConfig.FingerPrint.InitFastSearch)
                         {
                             UCBioAPI.FastSearch.FP_INFO[] fp_info;

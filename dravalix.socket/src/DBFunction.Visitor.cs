@@ -115,23 +115,23 @@ namespace dravalix.socket
             // "****" are always included as well.
             if (SystemConfig.LogonInfo.auth.mgrScope == 2)
             {
-                condition = string.Format(" where a.L_Type = {0}", (object)1);
+                condition = string.Format(" where a.L_Type = {0}", 1);
                 // The count query joins tUser and tVisitor with a plain WHERE equality, while the
                 // fetch uses left outer joins. The count serves only as the progress total passed
                 // to f.
-                countCondition = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID", (object)1);
+                countCondition = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID", 1);
             }
             else if (SystemConfig.LogonInfo.auth.mgrScope == 1)
             {
                 // Single quotes are doubled so the office text stays inside its SQL literal. For
                 // example, O'Neil becomes O''Neil. A null office becomes the empty string.
-                condition = string.Format(" where a.L_Type = {0} and (b.C_Office = '{1}' or b.C_Office = '{2}') ", (object)1, (object)"****", (object)(SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
-                countCondition = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Office = '{1}' or b.C_Office = '{2}') ", (object)1, (object)"****", (object)(SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
+                condition = string.Format(" where a.L_Type = {0} and (b.C_Office = '{1}' or b.C_Office = '{2}') ", 1, "****", (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
+                countCondition = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Office = '{1}' or b.C_Office = '{2}') ", 1, "****", (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
             }
             else
             {
-                condition = string.Format(" where a.L_Type = {0} and (b.C_Post = '{1}' or b.C_Post = '{2}') ", (object)1, (object)"****", (object)(SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
-                countCondition = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Post = '{1}' or b.C_Post = '{2}') ", (object)1, (object)"****", (object)(SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
+                condition = string.Format(" where a.L_Type = {0} and (b.C_Post = '{1}' or b.C_Post = '{2}') ", 1, "****", (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
+                countCondition = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID and (b.C_Post = '{1}' or b.C_Post = '{2}') ", 1, "****", (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
             }
             int Count = 0;
             udbClient.dbGetRecordCount("tUser a, tVisitor b", countCondition, ref Count);
@@ -140,16 +140,16 @@ namespace dravalix.socket
             // The 45 must equal the number of column groups that follow. Each group is a name, a
             // type, a buffer, its length and a length or indicator buffer. Adding or removing a
             // column means changing this count as well.
-            byte result = udbClient.dbFetchRead("((((tUser a left outer join tVisitor b on a.L_ID=b.L_UID) left outer join iUserFinger c on a.L_ID = c.L_UID) left outer join iUserFace d on a.L_ID=d.L_UID) left outer join iUserIris f on a.L_ID=f.L_UID) left outer join (select  L_UID,count(*) as CardNum from iUserCard Group by L_UID) e on a.L_ID=e.L_UID", 45, Additional, "a.L_ID", UDBClient.DefColType.COL_LONG, (object)idBuf, (object)idBuf.Length, (object)sharedInd, "a.C_Name", UDBClient.DefColType.COL_VCHAR, (object)nameBuf, (object)nameBuf.Length, (object)nameLen, "a.C_Unique", UDBClient.DefColType.COL_VCHAR, (object)uniqueBuf, (object)uniqueBuf.Length, (object)uniqueLen, "a.L_VOIPUsed", UDBClient.DefColType.COL_LONG, (object)voipUsedBuf, (object)voipUsedBuf.Length, (object)voipUsedInd, "a.L_DoorOpen", UDBClient.DefColType.COL_LONG, (object)doorOpenBuf, (object)doorOpenBuf.Length, (object)doorOpenInd, "a.L_AutoAnswer", UDBClient.DefColType.COL_LONG, (object)autoAnswerBuf, (object)autoAnswerBuf.Length, (object)autoAnswerInd, "a.L_EnableMeta1", UDBClient.DefColType.COL_LONG, (object)enableMetaBuf, (object)enableMetaBuf.Length, (object)enableMetaInd, "a.L_RingCount1", UDBClient.DefColType.COL_LONG, (object)ringCountBuf, (object)ringCountBuf.Length, (object)ringCountInd, "a.C_LoginID1", UDBClient.DefColType.COL_VCHAR, (object)loginIdBuf, (object)loginIdBuf.Length, (object)loginIdLen, "a.C_SipAddr1", UDBClient.DefColType.COL_VCHAR, (object)sipAddrBuf, (object)sipAddrBuf.Length, (object)sipAddrLen, "a.L_Type", UDBClient.DefColType.COL_LONG, (object)typeBuf, (object)typeBuf.Length, (object)typeInd, "a.C_Regdate", UDBClient.DefColType.COL_CHAR, (object)regDateBuf, (object)regDateBuf.Length, (object)regDateLen, "a.L_OptDateLimit", UDBClient.DefColType.COL_LONG, (object)optDateLimitBuf, (object)optDateLimitBuf.Length, (object)optDateLimitInd, "a.C_DateLimit", UDBClient.DefColType.COL_CHAR, (object)dateLimitBuf, (object)dateLimitBuf.Length, (object)dateLimitLen, "a.L_AuthValue", UDBClient.DefColType.COL_LONG, (object)authValueBuf, (object)authValueBuf.Length, (object)authValueInd, "a.C_Password", UDBClient.DefColType.COL_VCHAR, (object)passwordBuf, (object)passwordBuf.Length, (object)passwordLen, "a.L_Identify", UDBClient.DefColType.COL_LONG, (object)identifyBuf, (object)identifyBuf.Length, (object)identifyInd, "a.L_VerifyLevel", UDBClient.DefColType.COL_LONG, (object)verifyLevelBuf, (object)verifyLevelBuf.Length, (object)verifyLevelInd, "a.C_AccessGroup", UDBClient.DefColType.COL_CHAR, (object)accessGroupBuf, (object)accessGroupBuf.Length, (object)accessGroupLen, "a.C_PassbackStatus", UDBClient.DefColType.COL_CHAR, (object)passbackStatusBuf, (object)passbackStatusBuf.Length, (object)passbackStatusLen, "a.L_IsNotice", UDBClient.DefColType.COL_LONG, (object)isNoticeBuf, (object)isNoticeBuf.Length, (object)isNoticeInd, "a.C_UserMessage", UDBClient.DefColType.COL_VCHAR, (object)userMessageBuf, (object)userMessageBuf.Length, (object)userMessageLen, "a.L_Blacklist", UDBClient.DefColType.COL_LONG, (object)blacklistBuf, (object)blacklistBuf.Length, (object)blacklistInd, "a.C_RemotePW", UDBClient.DefColType.COL_VCHAR, (object)remotePwBuf, (object)remotePwBuf.Length, (object)remotePwLen, "a.L_LogonLocked", UDBClient.DefColType.COL_LONG, (object)logonLockedBuf, (object)logonLockedBuf.Length, (object)logonLockedInd, "a.C_Notice", UDBClient.DefColType.COL_VCHAR, (object)noticeBuf, (object)noticeBuf.Length, (object)noticeLen, "a.L_ExceptPassback", UDBClient.DefColType.COL_LONG, (object)exceptPassbackBuf, (object)exceptPassbackBuf.Length, (object)exceptPassbackInd, "a.L_Partition", UDBClient.DefColType.COL_LONG, (object)partitionBuf, (object)partitionBuf.Length, (object)partitionInd, "a.L_FaceIdentify", UDBClient.DefColType.COL_LONG, (object)faceIdentifyBuf, (object)faceIdentifyBuf.Length, (object)faceIdentifyInd, "a.L_IrisIdentify", UDBClient.DefColType.COL_LONG, (object)irisIdentifyBuf, (object)irisIdentifyBuf.Length, (object)irisIdentifyInd, "b.C_Office", UDBClient.DefColType.COL_VCHAR, (object)officeBuf, (object)officeBuf.Length, (object)officeLen, "b.C_Post", UDBClient.DefColType.COL_VCHAR, (object)postBuf, (object)postBuf.Length, (object)postLen, "b.C_Target", UDBClient.DefColType.COL_CHAR, (object)targetBuf, (object)targetBuf.Length, (object)targetLen, "b.C_Goal", UDBClient.DefColType.COL_CHAR, (object)goalBuf, (object)goalBuf.Length, (object)goalLen, "b.C_Company", UDBClient.DefColType.COL_CHAR, (object)companyBuf, (object)companyBuf.Length, (object)companyLen, "b.C_Info", UDBClient.DefColType.COL_CHAR, (object)infoBuf, (object)infoBuf.Length, (object)infoLen, "b.C_Phone", UDBClient.DefColType.COL_CHAR, (object)phoneBuf, (object)phoneBuf.Length, (object)phoneLen, "b.C_Email", UDBClient.DefColType.COL_CHAR, (object)emailBuf, (object)emailBuf.Length, (object)emailLen, "b.C_Address", UDBClient.DefColType.COL_CHAR, (object)addressBuf, (object)addressBuf.Length, (object)addressLen, "b.C_Remark", UDBClient.DefColType.COL_CHAR, (object)remarkBuf, (object)remarkBuf.Length, (object)remarkLen, "c.L_isWideChar", UDBClient.DefColType.COL_LONG, (object)isWideCharBuf, (object)isWideCharBuf.Length, (object)sharedInd, "c.B_textFIR", UDBClient.DefColType.COL_LVBINARY, (object)textFirBuf, (object)textFirBuf.Length, (object)textFirLen, "d.B_Face", UDBClient.DefColType.COL_LVBINARY, (object)faceBuf, (object)faceBuf.Length, (object)faceLen, "f.B_Iris", UDBClient.DefColType.COL_LVBINARY, (object)irisBuf, (object)irisBuf.Length, (object)irisLen, "e.CardNum", UDBClient.DefColType.COL_LONG, (object)cardNumBuf, (object)cardNumBuf.Length, (object)sharedInd);
+            byte result = udbClient.dbFetchRead("((((tUser a left outer join tVisitor b on a.L_ID=b.L_UID) left outer join iUserFinger c on a.L_ID = c.L_UID) left outer join iUserFace d on a.L_ID=d.L_UID) left outer join iUserIris f on a.L_ID=f.L_UID) left outer join (select  L_UID,count(*) as CardNum from iUserCard Group by L_UID) e on a.L_ID=e.L_UID", 45, Additional, "a.L_ID", UDBClient.DefColType.COL_LONG, idBuf, idBuf.Length, sharedInd, "a.C_Name", UDBClient.DefColType.COL_VCHAR, nameBuf, nameBuf.Length, nameLen, "a.C_Unique", UDBClient.DefColType.COL_VCHAR, uniqueBuf, uniqueBuf.Length, uniqueLen, "a.L_VOIPUsed", UDBClient.DefColType.COL_LONG, voipUsedBuf, voipUsedBuf.Length, voipUsedInd, "a.L_DoorOpen", UDBClient.DefColType.COL_LONG, doorOpenBuf, doorOpenBuf.Length, doorOpenInd, "a.L_AutoAnswer", UDBClient.DefColType.COL_LONG, autoAnswerBuf, autoAnswerBuf.Length, autoAnswerInd, "a.L_EnableMeta1", UDBClient.DefColType.COL_LONG, enableMetaBuf, enableMetaBuf.Length, enableMetaInd, "a.L_RingCount1", UDBClient.DefColType.COL_LONG, ringCountBuf, ringCountBuf.Length, ringCountInd, "a.C_LoginID1", UDBClient.DefColType.COL_VCHAR, loginIdBuf, loginIdBuf.Length, loginIdLen, "a.C_SipAddr1", UDBClient.DefColType.COL_VCHAR, sipAddrBuf, sipAddrBuf.Length, sipAddrLen, "a.L_Type", UDBClient.DefColType.COL_LONG, typeBuf, typeBuf.Length, typeInd, "a.C_Regdate", UDBClient.DefColType.COL_CHAR, regDateBuf, regDateBuf.Length, regDateLen, "a.L_OptDateLimit", UDBClient.DefColType.COL_LONG, optDateLimitBuf, optDateLimitBuf.Length, optDateLimitInd, "a.C_DateLimit", UDBClient.DefColType.COL_CHAR, dateLimitBuf, dateLimitBuf.Length, dateLimitLen, "a.L_AuthValue", UDBClient.DefColType.COL_LONG, authValueBuf, authValueBuf.Length, authValueInd, "a.C_Password", UDBClient.DefColType.COL_VCHAR, passwordBuf, passwordBuf.Length, passwordLen, "a.L_Identify", UDBClient.DefColType.COL_LONG, identifyBuf, identifyBuf.Length, identifyInd, "a.L_VerifyLevel", UDBClient.DefColType.COL_LONG, verifyLevelBuf, verifyLevelBuf.Length, verifyLevelInd, "a.C_AccessGroup", UDBClient.DefColType.COL_CHAR, accessGroupBuf, accessGroupBuf.Length, accessGroupLen, "a.C_PassbackStatus", UDBClient.DefColType.COL_CHAR, passbackStatusBuf, passbackStatusBuf.Length, passbackStatusLen, "a.L_IsNotice", UDBClient.DefColType.COL_LONG, isNoticeBuf, isNoticeBuf.Length, isNoticeInd, "a.C_UserMessage", UDBClient.DefColType.COL_VCHAR, userMessageBuf, userMessageBuf.Length, userMessageLen, "a.L_Blacklist", UDBClient.DefColType.COL_LONG, blacklistBuf, blacklistBuf.Length, blacklistInd, "a.C_RemotePW", UDBClient.DefColType.COL_VCHAR, remotePwBuf, remotePwBuf.Length, remotePwLen, "a.L_LogonLocked", UDBClient.DefColType.COL_LONG, logonLockedBuf, logonLockedBuf.Length, logonLockedInd, "a.C_Notice", UDBClient.DefColType.COL_VCHAR, noticeBuf, noticeBuf.Length, noticeLen, "a.L_ExceptPassback", UDBClient.DefColType.COL_LONG, exceptPassbackBuf, exceptPassbackBuf.Length, exceptPassbackInd, "a.L_Partition", UDBClient.DefColType.COL_LONG, partitionBuf, partitionBuf.Length, partitionInd, "a.L_FaceIdentify", UDBClient.DefColType.COL_LONG, faceIdentifyBuf, faceIdentifyBuf.Length, faceIdentifyInd, "a.L_IrisIdentify", UDBClient.DefColType.COL_LONG, irisIdentifyBuf, irisIdentifyBuf.Length, irisIdentifyInd, "b.C_Office", UDBClient.DefColType.COL_VCHAR, officeBuf, officeBuf.Length, officeLen, "b.C_Post", UDBClient.DefColType.COL_VCHAR, postBuf, postBuf.Length, postLen, "b.C_Target", UDBClient.DefColType.COL_CHAR, targetBuf, targetBuf.Length, targetLen, "b.C_Goal", UDBClient.DefColType.COL_CHAR, goalBuf, goalBuf.Length, goalLen, "b.C_Company", UDBClient.DefColType.COL_CHAR, companyBuf, companyBuf.Length, companyLen, "b.C_Info", UDBClient.DefColType.COL_CHAR, infoBuf, infoBuf.Length, infoLen, "b.C_Phone", UDBClient.DefColType.COL_CHAR, phoneBuf, phoneBuf.Length, phoneLen, "b.C_Email", UDBClient.DefColType.COL_CHAR, emailBuf, emailBuf.Length, emailLen, "b.C_Address", UDBClient.DefColType.COL_CHAR, addressBuf, addressBuf.Length, addressLen, "b.C_Remark", UDBClient.DefColType.COL_CHAR, remarkBuf, remarkBuf.Length, remarkLen, "c.L_isWideChar", UDBClient.DefColType.COL_LONG, isWideCharBuf, isWideCharBuf.Length, sharedInd, "c.B_textFIR", UDBClient.DefColType.COL_LVBINARY, textFirBuf, textFirBuf.Length, textFirLen, "d.B_Face", UDBClient.DefColType.COL_LVBINARY, faceBuf, faceBuf.Length, faceLen, "f.B_Iris", UDBClient.DefColType.COL_LVBINARY, irisBuf, irisBuf.Length, irisLen, "e.CardNum", UDBClient.DefColType.COL_LONG, cardNumBuf, cardNumBuf.Length, sharedInd);
             int fetched = 0;
             while (result == 0)
             {
                 // Each dbFetchGet overwrites the bound buffers of non-NULL columns. That is why every
                 // value is copied into new objects before the next iteration, and the buffers of
                 // outer-joined columns are cleared first.
-                Array.Clear((Array)cardNumBuf, 0, cardNumBuf.Length);
+                Array.Clear(cardNumBuf, 0, cardNumBuf.Length);
                 foreach (byte[] len in new byte[][] { textFirLen, officeLen, postLen, targetLen, goalLen, companyLen, infoLen, phoneLen, emailLen, addressLen, remarkLen })
-                    Array.Clear((Array)len, 0, len.Length);
+                    Array.Clear(len, 0, len.Length);
                 result = udbClient.dbFetchGet();
                 if (result != 0)
                     break;
@@ -201,15 +201,15 @@ namespace dravalix.socket
                     user.Name = user.Name.Replace("\0", "");
                     // The buffer is cleared between fields so a shorter result does not keep the
                     // tail of the previous one. Trailing NULs are then stripped from the string.
-                    Array.Clear((Array)buffer, 0, buffer.Length);
+                    Array.Clear(buffer, 0, buffer.Length);
                     Seed256.RNativeAPI_DecrytoString(buffer, user.Unique);
                     user.Unique = Common.GetString(buffer);
                     user.Unique = user.Unique.Replace("\0", "");
-                    Array.Clear((Array)buffer, 0, buffer.Length);
+                    Array.Clear(buffer, 0, buffer.Length);
                     Seed256.RNativeAPI_DecrytoString(buffer, user.Password);
                     user.Password = Common.GetString(buffer);
                     user.Password = user.Password.Replace("\0", "");
-                    Array.Clear((Array)buffer, 0, buffer.Length);
+                    Array.Clear(buffer, 0, buffer.Length);
                     Seed256.RNativeAPI_DecrytoString(buffer, user.RemotePW);
                     user.RemotePW = Common.GetString(buffer);
                     user.RemotePW = user.RemotePW.Replace("\0", "");
@@ -246,7 +246,7 @@ namespace dravalix.socket
                     // The FIR is exported to an ISO19794 template only to read FingerNum. The
                     // exported template itself is not kept.
                     new UCBioAPI.Export(Global.ucBioAPI).FIRToTemplate(inputFir, out exportData, UCBioAPI.Type.TEMPLATE_TYPE.ISO19794);
-                    user.FingerCount = (int)exportData.FingerNum;
+                    user.FingerCount = exportData.FingerNum;
                     // Fingerprints are added to fast search only when InitFastSearch is set, keyed
                     // by the user ID. The fpInfo output is not used.
                     if (SystemConfig.ServerConfig.FingerPrint.InitFastSearch)
@@ -284,7 +284,7 @@ namespace dravalix.socket
             }
             // Only result 153 is logged. Any other non-zero result ends the loop silently,
             // including the normal end of rows.
-            if ((int)result == 153)
+            if (result == 153)
                 this.log.Error("[R:tUser] Fail to get User List.!!!");
             // The fetch is closed once the loop ends, whatever result ended it.
             udbClient.dbFetchEnd();
@@ -296,7 +296,7 @@ namespace dravalix.socket
         /// </summary>
         public Visitor GetVisitor(int uid)
         {
-            Visitor visitor = (Visitor)null;
+            Visitor visitor = null;
             byte[] idBuf = new byte[4];
             byte[] idInd = new byte[4];
             // These buffers are one byte shorter than the matching ones in GetVisitorListEx. A
@@ -322,10 +322,10 @@ namespace dravalix.socket
             byte[] remarkBuf = new byte[255];
             byte[] remarkLen = new byte[4];
             // uid is an int, so it is formatted directly without quoting.
-            string Condition = string.Format(" where L_UID = {0}", (object)uid);
+            string Condition = string.Format(" where L_UID = {0}", uid);
             // The 11 must match the number of column groups that follow.
-            byte result = SocketManager.UDBClient.dbRecordRead("tVisitor", 11, Condition, "L_UID", UDBClient.DefColType.COL_LONG, (object)idBuf, (object)idBuf.Length, (object)idInd, "C_Office", UDBClient.DefColType.COL_VCHAR, (object)officeBuf, (object)officeBuf.Length, (object)officeLen, "C_Post", UDBClient.DefColType.COL_VCHAR, (object)postBuf, (object)postBuf.Length, (object)postLen, "C_Target", UDBClient.DefColType.COL_CHAR, (object)targetBuf, (object)targetBuf.Length, (object)targetLen, "C_Goal", UDBClient.DefColType.COL_CHAR, (object)goalBuf, (object)goalBuf.Length, (object)goalLen, "C_Company", UDBClient.DefColType.COL_CHAR, (object)companyBuf, (object)companyBuf.Length, (object)companyLen, "C_Info", UDBClient.DefColType.COL_CHAR, (object)infoBuf, (object)infoBuf.Length, (object)infoLen, "C_Phone", UDBClient.DefColType.COL_CHAR, (object)phoneBuf, (object)phoneBuf.Length, (object)phoneLen, "C_Email", UDBClient.DefColType.COL_CHAR, (object)emailBuf, (object)emailBuf.Length, (object)emailLen, "C_Address", UDBClient.DefColType.COL_CHAR, (object)addressBuf, (object)addressBuf.Length, (object)addressLen, "C_Remark", UDBClient.DefColType.COL_CHAR, (object)remarkBuf, (object)remarkBuf.Length, (object)remarkLen);
-            if ((int)result == 0)
+            byte result = SocketManager.UDBClient.dbRecordRead("tVisitor", 11, Condition, "L_UID", UDBClient.DefColType.COL_LONG, idBuf, idBuf.Length, idInd, "C_Office", UDBClient.DefColType.COL_VCHAR, officeBuf, officeBuf.Length, officeLen, "C_Post", UDBClient.DefColType.COL_VCHAR, postBuf, postBuf.Length, postLen, "C_Target", UDBClient.DefColType.COL_CHAR, targetBuf, targetBuf.Length, targetLen, "C_Goal", UDBClient.DefColType.COL_CHAR, goalBuf, goalBuf.Length, goalLen, "C_Company", UDBClient.DefColType.COL_CHAR, companyBuf, companyBuf.Length, companyLen, "C_Info", UDBClient.DefColType.COL_CHAR, infoBuf, infoBuf.Length, infoLen, "C_Phone", UDBClient.DefColType.COL_CHAR, phoneBuf, phoneBuf.Length, phoneLen, "C_Email", UDBClient.DefColType.COL_CHAR, emailBuf, emailBuf.Length, emailLen, "C_Address", UDBClient.DefColType.COL_CHAR, addressBuf, addressBuf.Length, addressLen, "C_Remark", UDBClient.DefColType.COL_CHAR, remarkBuf, remarkBuf.Length, remarkLen);
+            if (result == 0)
             {
                 visitor = new Visitor();
                 visitor.ID = BitConverter.ToInt32(idBuf, 0);
@@ -340,7 +340,7 @@ namespace dravalix.socket
                 visitor.Address = Common.GetString(addressBuf, 0, BitConverter.ToInt32(addressLen, 0));
                 visitor.Remark = Common.GetString(remarkBuf, 0, BitConverter.ToInt32(remarkLen, 0));
             }
-            else if ((int)result == 153)
+            else if (result == 153)
                 this.log.Error("[R:tVisitor] Fail to get Visitor Item.!!!");
             return visitor;
         }

@@ -24,7 +24,7 @@ namespace UNIONCOMM.SDK.UCBioBSP
         public enum UCBioAPI_RETURN : uint
         {
             UCBioAPIERROR_NONE = Error.NONE,
-            UCBAPI_RETURN_USER_NOT_FOUND = (uint)UCBioAPI_RET_ENUM.UCBioAPIERR_FASTSEARCH_USERID_NOT_FOUND,
+            UCBAPI_RETURN_USER_NOT_FOUND = UCBioAPI_RET_ENUM.UCBioAPIERR_FASTSEARCH_USERID_NOT_FOUND,
         }
 
         public enum UCBioAPIERROR : uint

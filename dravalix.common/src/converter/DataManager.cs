@@ -51,7 +51,7 @@ namespace dravalix.common.converter
             byte checkSum = 0;
             for (int i = 0; i < pHeader.Length - 2; i++)
             {
-                checkSum += (byte)pHeader[i];
+                checkSum += pHeader[i];
             }
             return checkSum;
         }
@@ -71,7 +71,7 @@ namespace dravalix.common.converter
             byte checkSum = 0;
             for (int i = 0; i < dataLen; i++)
             {
-                checkSum += (byte)pExtraData[i];
+                checkSum += pExtraData[i];
             }
             return checkSum;
         }

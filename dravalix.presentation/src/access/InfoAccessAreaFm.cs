@@ -898,7 +898,7 @@ namespace dravalix.presentation.view.access
 			this.lsvTerminal.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
 			this.lsvTerminal.FullRowSelect = true;
 			this.lsvTerminal.GridLines = true;
-			this.lsvTerminal.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
+			this.lsvTerminal.GridLinesColor = System.Drawing.Color.FromArgb(244, 244, 244);
 			this.lsvTerminal.Location = new System.Drawing.Point(9, 22);
 			this.lsvTerminal.Message = null;
 			this.lsvTerminal.Name = "lsvTerminal";

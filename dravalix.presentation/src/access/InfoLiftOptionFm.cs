@@ -126,7 +126,7 @@ namespace dravalix.presentation.view.access
                     // Casting to short gives two bytes, low byte first, so bits 0 to 7 of the
                     // BitArray are the bits of byte i/8, lowest bit first. For example, if byte 0
                     // is 0x05, boxes 0 and 2 are ticked.
-                    ba = new BitArray(BitConverter.GetBytes((short)b_LiftFloor[i / 8]).ToArray());
+                    ba = new BitArray(BitConverter.GetBytes(b_LiftFloor[i / 8]).ToArray());
                     chkBox[i].Checked = ba[j];
                     j++;
                     j %= 8;

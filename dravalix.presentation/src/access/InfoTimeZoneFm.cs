@@ -247,7 +247,7 @@ namespace dravalix.presentation.view.access
                         // The remark is read back as 12 groups of three digits, with zone N at
                         // offset (N-1)*3, and any non-zero group checks that zone. It must hold at
                         // least 36 characters, or Substring throws here, outside any try block.
-                        nSelectPortTxt = (String)strTimeport.Substring(nIndex * 3, 3);
+                        nSelectPortTxt = strTimeport.Substring(nIndex * 3, 3);
                         nPortValue = Convert.ToInt32(nSelectPortTxt);
                         foreach (Control t in grbTimeInfo.Controls)
                         {

@@ -229,7 +229,7 @@ namespace dravalix.presentation.view.employee
 				{
 					// ExInfo of every authority code is expected to be an AuthorityItem. Any other
 					// object makes this cast throw.
-					AuthorityItem authorityItem = (AuthorityItem)(object)codeName3.ExInfo;
+					AuthorityItem authorityItem = (AuthorityItem)codeName3.ExInfo;
 					int mgrScope = SystemConfig.LogonInfo.auth.mgrScope;
 					if (mgrScope < authorityItem.mgrScope)
 					{
@@ -277,7 +277,7 @@ namespace dravalix.presentation.view.employee
             {
                 foreach (MealType mealType in SystemConfig.MealTypeInfo.GetMealTypes())
                 {
-                    cbbMeal.Items.Add(string.Format("{0} : {1}", ((CodeName)mealType).Code, ((CodeName)mealType).Name));
+                    cbbMeal.Items.Add(string.Format("{0} : {1}", mealType.Code, mealType.Name));
                 }
             }
 			// The same "****" guarantee as for the shift list, applied to meal codes.

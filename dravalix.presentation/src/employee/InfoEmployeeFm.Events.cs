@@ -214,7 +214,7 @@ namespace dravalix.presentation.view.employee
                             {
                                 // The ID is zero-padded to uidCipher digits, e.g. ID 42 with a
                                 // width of 8 shows as "00000042".
-                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_BLOCKED), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), text, Common.GetFingerName((int)fpInfo.FingerID));
+                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_BLOCKED), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), text, Common.GetFingerName(fpInfo.FingerID));
                                 msg = "\n" + msg;
                                 msg = MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_NO_REGIST) + msg;
                                 MessageBoxEx.Show(msg);
@@ -222,7 +222,7 @@ namespace dravalix.presentation.view.employee
                             }
                             else if (SystemConfig.ServerConfig.FingerPrint.regSameFp == 0)
                             {
-                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_ALREADY_REGIST), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), text, Common.GetFingerName((int)fpInfo.FingerID));
+                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_ALREADY_REGIST), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), text, Common.GetFingerName(fpInfo.FingerID));
                                 msg = "\n" + msg;
                                 msg = MultiLanguage.GetText(MultiLanUnique.TEXT_NO_REGIST) + msg;
                                 MessageBoxEx.Show(msg);
@@ -379,7 +379,7 @@ namespace dravalix.presentation.view.employee
                 Font font = new Font("Arial", 32f);
                 StringFormat format = new StringFormat();
                 format.FormatFlags = StringFormatFlags.DirectionRightToLeft;
-                graphics.DrawString(s, font, brush, new PointF((float)(this.picUserPicture.Width / 2 + 20), (float)(this.picUserPicture.Height / 2 - 20)), format);
+                graphics.DrawString(s, font, brush, new PointF(this.picUserPicture.Width / 2 + 20, this.picUserPicture.Height / 2 - 20), format);
                 format.Dispose();
                 font.Dispose();
             }
@@ -619,7 +619,7 @@ namespace dravalix.presentation.view.employee
                     // checksum is taken over the serialized header, which includes that length.
                     header.ExtraDataLen = (ushort)Common.GetLength(str);
                     header.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(header));
-                    header.ExtraCheckSum = DataManager.GetExtraCheckSum(Common.GetBytes(str), (int)header.ExtraDataLen);
+                    header.ExtraCheckSum = DataManager.GetExtraCheckSum(Common.GetBytes(str), header.ExtraDataLen);
                     SocketManager.Client.SendMessage(DataManager.StructToByte(header), Common.GetBytes(str), false);
                     return;
                 }
@@ -700,7 +700,7 @@ namespace dravalix.presentation.view.employee
 				};
                 header.ExtraDataLen = (ushort)this.d_keyno.Length;
                 header.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(header));
-                header.ExtraCheckSum = DataManager.GetExtraCheckSum(Common.GetBytes(this.d_keyno), (int)header.ExtraDataLen);
+                header.ExtraCheckSum = DataManager.GetExtraCheckSum(Common.GetBytes(this.d_keyno), header.ExtraDataLen);
                 SocketManager.Client.SendMessage(DataManager.StructToByte(header), Common.GetBytes(this.d_keyno), false);
                 return;
             }

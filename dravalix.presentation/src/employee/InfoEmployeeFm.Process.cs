@@ -212,9 +212,9 @@ namespace dravalix.presentation.view.employee
                         string str = MultiLanguage.GetText(MultiLanUnique.SameFingerRegistered);
                         str += "\r\n";
                         str += "[";
-                        str += Common.GetFingerName((int)ExportData.FingerInfo[i].FingerID);
+                        str += Common.GetFingerName(ExportData.FingerInfo[i].FingerID);
                         str += " , ";
-                        str += Common.GetFingerName((int)ExportData.FingerInfo[j].FingerID);
+                        str += Common.GetFingerName(ExportData.FingerInfo[j].FingerID);
                         str += "]";
                         MessageBoxEx.Show(str);
                     }

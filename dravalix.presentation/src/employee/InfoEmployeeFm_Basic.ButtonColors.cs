@@ -6,7 +6,6 @@ using System.IO.Ports;
 using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.common;
-using dravalix.common;
 using XPExplorerBar;
 
 namespace dravalix.presentation.view.employee

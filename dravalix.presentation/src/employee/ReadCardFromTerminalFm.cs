@@ -105,12 +105,12 @@ namespace dravalix.presentation.view.employee
 
             PACKET_HEADER ndata = new PACKET_HEADER();
 
-            ndata.Start = (byte)0x21;
-            ndata.Command = (byte)0x07;
+            ndata.Start = 0x21;
+            ndata.Command = 0x07;
             ndata.ClientID = SystemConfig.CID;
             ndata.TerminalID = m_TerminalID;
-            ndata.Param1 = (byte)0x02;//1:카드없는 경우 복구 모드, 2: 정상 모드
-            ndata.Param2 = (byte)0x0A; //카드ID의 길이
+            ndata.Param1 = 0x02;//1:카드없는 경우 복구 모드, 2: 정상 모드
+            ndata.Param2 = 0x0A; //카드ID의 길이
             ndata.ExtraDataLen = 0;
             // Every field must be set before this line. Changing one afterwards leaves the
             // checksum stale.

@@ -238,7 +238,7 @@ namespace dravalix.presentation.view.employee
                 this.SafeInvoke(s => lblMsg.Text = "Fingerprint Registration Failed!");
                 return;
             }
-            this.SafeInvoke(s => ReceiveTerminalData(e.PacketHeader, e.ExtraData, (int)e.PacketHeader.ExtraDataLen));
+            this.SafeInvoke(s => ReceiveTerminalData(e.PacketHeader, e.ExtraData, e.PacketHeader.ExtraDataLen));
         }
         #endregion
 
@@ -452,7 +452,7 @@ namespace dravalix.presentation.view.employee
             requestFromTerminal.Start = 0x21;
             requestFromTerminal.Command = (byte)SocketManager.CMD.RECEIVE_FP_IMAGE1;
             requestFromTerminal.ClientID = SystemConfig.CID;
-            requestFromTerminal.TerminalID = (int)m_TerminalID;
+            requestFromTerminal.TerminalID = m_TerminalID;
             requestFromTerminal.Param1 = 0x02;
             requestFromTerminal.Param2 = 0x00;
             // Param3[0] = 1 opens a new transfer, and the terminal answers with the image size
@@ -515,7 +515,7 @@ namespace dravalix.presentation.view.employee
                 case 1:     // 이미지 사이즈
                     nIdx = 0;
                     nOffset = 0;
-                    m_imgSize = (int)ph.Param2;
+                    m_imgSize = ph.Param2;
                     m_recvSize = 0;
                     // The announced byte count must equal width × height of a known size, because
                     // the preview and the SDK later read exactly width × height bytes. For
@@ -565,10 +565,10 @@ namespace dravalix.presentation.view.employee
 
                     break;
                 case 2:     // 이미지 데이터
-                    nIdx = (int)ph.Param2;
+                    nIdx = ph.Param2;
                     {
                         byte[] chunkBuffer = (m_EnrollStep == 0) ? m_fpimage1[m_nFingerNumber] : m_fpimage2[m_nFingerNumber];
-                        long chunkLength = (long)ph.ExtraDataLen;
+                        long chunkLength = ph.ExtraDataLen;
                         // Rejects a chunk that would write past the announced buffer. Chunk n is
                         // copied to offset n × 1024, so index 3 with 1,024 bytes covers bytes
                         // 3,072 to 4,095 and needs a buffer of at least 4,096. It also rejects a
@@ -576,7 +576,7 @@ namespace dravalix.presentation.view.employee
                         // shorter than its declared length.
                         if (chunkBuffer == null || nIdx < 0 || chunkLength < 0
                             || (long)nIdx * 1024 + chunkLength > chunkBuffer.Length
-                            || (long)m_recvSize + chunkLength > chunkBuffer.Length
+                            || m_recvSize + chunkLength > chunkBuffer.Length
                             || (chunkLength > 0 && (exData == null || exData.Length < chunkLength)))
                         {
                             lblMsg.Text = "Fingerprint Registration Failed!";
@@ -585,7 +585,7 @@ namespace dravalix.presentation.view.employee
                         }
                     }
                     nOffset = nIdx * 1024;
-                    m_recvSize += (int)ph.ExtraDataLen;
+                    m_recvSize += ph.ExtraDataLen;
 
                     // Completion is detected by the running byte total reaching the announced
                     // size, not by the chunk index. The last chunk is copied inside each branch
@@ -594,7 +594,7 @@ namespace dravalix.presentation.view.employee
                     {
                         if (m_EnrollStep == 0)
                         {
-                            Common.memcpy(m_fpimage1[m_nFingerNumber], nOffset, exData, 0, (int)ph.ExtraDataLen);
+                            Common.memcpy(m_fpimage1[m_nFingerNumber], nOffset, exData, 0, ph.ExtraDataLen);
                             nIdx++;
                             // Switching to step 1 before the second request routes the next image
                             // into m_fpimage2.
@@ -618,7 +618,7 @@ namespace dravalix.presentation.view.employee
                         }
                         else  // EnrollStep == 1 
                         {
-                            Common.memcpy(m_fpimage2[m_nFingerNumber], nOffset, exData, 0, (int)ph.ExtraDataLen);
+                            Common.memcpy(m_fpimage2[m_nFingerNumber], nOffset, exData, 0, ph.ExtraDataLen);
                             nIdx++;
                             // Back to step 0, so the next capture of any finger starts with the
                             // first image.
@@ -746,7 +746,7 @@ namespace dravalix.presentation.view.employee
                                             if (SystemConfig.ServerConfig.Gerneral.blacklist != 0  && BitConverter.ToInt32(blacklist, 0) == 1)
                                             {
                                                 whereStr = MultiLanguage.GetText(MultiLanUnique.FINDENROLLMESSAGE_STRING16) + 
-                                                    fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0') + UserName + Common.GetFingerName((int)fpInfo.FingerID);
+                                                    fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0') + UserName + Common.GetFingerName(fpInfo.FingerID);
                                                 whereStr = "\n" + whereStr;
                                                 whereStr = MultiLanguage.GetText(MultiLanUnique.FINDENROLLMESSAGE_STRING15) + whereStr;
                                                 lblMsg.Text = whereStr;
@@ -759,7 +759,7 @@ namespace dravalix.presentation.view.employee
                                                 whereStr = string.Format(MultiLanguage.GetText(MultiLanUnique.FINDENROLLMESSAGE_STRING14),
                                                     fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                                                     UserName,
-                                                    Common.GetFingerName((int)fpInfo.FingerID)
+                                                    Common.GetFingerName(fpInfo.FingerID)
                                                     );
                                                 whereStr = "\n" + whereStr;
                                                 whereStr = MultiLanguage.GetText(MultiLanUnique.COMMON_MSG_17) + whereStr;
@@ -863,11 +863,11 @@ namespace dravalix.presentation.view.employee
                     {
                         if (m_EnrollStep == 0)
                         {
-                            Common.memcpy(m_fpimage1[m_nFingerNumber], nOffset, exData, 0, (int)ph.ExtraDataLen);
+                            Common.memcpy(m_fpimage1[m_nFingerNumber], nOffset, exData, 0, ph.ExtraDataLen);
                         }
                         else
                         {
-                            Common.memcpy(m_fpimage2[m_nFingerNumber], nOffset, exData, 0, (int)ph.ExtraDataLen);
+                            Common.memcpy(m_fpimage2[m_nFingerNumber], nOffset, exData, 0, ph.ExtraDataLen);
                         }
 
                         nIdx++;

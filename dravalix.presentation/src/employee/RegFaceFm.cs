@@ -461,7 +461,7 @@ namespace dravalix.presentation.view.employee
 			PACKET_HEADER packetHeader = new PACKET_HEADER();
 			packetHeader.Start = 33; //!
 			packetHeader.Command = Command.CMD_GET_FINGER_IMAGE;
-			packetHeader.ClientID = (UInt16)SystemConfig.CID;
+			packetHeader.ClientID = SystemConfig.CID;
 			packetHeader.TerminalID = nTid;
 			packetHeader.ErrorCode = Common.ConvertErrorCode(ErrorCode.TIMEOUT);
 			packetHeader.ExtraDataLen = 0;
@@ -549,12 +549,12 @@ namespace dravalix.presentation.view.employee
 			// btnClose
 			// 
 			this.btnClose.AccessibleDescription = "";
-			this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-			this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-			this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+			this.btnClose.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(102, 102, 102);
 			this.btnClose.ButtonText = "#Close";
 			this.btnClose.ButtonTextColor = System.Drawing.Color.White;
-			this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+			this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnClose.Location = new System.Drawing.Point(303, 437);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(100, 25);
@@ -564,12 +564,12 @@ namespace dravalix.presentation.view.employee
 			// btnCancel
 			// 
 			this.btnCancel.AccessibleDescription = "";
-			this.btnCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(124)))), ((int)(((byte)(126)))));
-			this.btnCancel.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(124)))), ((int)(((byte)(126)))));
-			this.btnCancel.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(114)))), ((int)(((byte)(114)))), ((int)(((byte)(116)))));
+			this.btnCancel.BackColor = System.Drawing.Color.FromArgb(124, 124, 126);
+			this.btnCancel.ButtonColor = System.Drawing.Color.FromArgb(124, 124, 126);
+			this.btnCancel.ButtonDownColor = System.Drawing.Color.FromArgb(114, 114, 116);
 			this.btnCancel.ButtonText = "#Cancel";
 			this.btnCancel.ButtonTextColor = System.Drawing.Color.White;
-			this.btnCancel.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+			this.btnCancel.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnCancel.Location = new System.Drawing.Point(197, 437);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(100, 25);
@@ -579,12 +579,12 @@ namespace dravalix.presentation.view.employee
 			// btnStart
 			// 
 			this.btnStart.AccessibleDescription = "";
-			this.btnStart.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnStart.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnStart.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+			this.btnStart.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnStart.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnStart.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnStart.ButtonText = "#Start";
 			this.btnStart.ButtonTextColor = System.Drawing.Color.White;
-			this.btnStart.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+			this.btnStart.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnStart.Location = new System.Drawing.Point(91, 437);
 			this.btnStart.Name = "btnStart";
 			this.btnStart.Size = new System.Drawing.Size(100, 25);

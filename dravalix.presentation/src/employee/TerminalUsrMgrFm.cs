@@ -480,7 +480,7 @@ namespace dravalix.presentation.view.employee
                     {
                         case 1:
                             break;
-                        case (byte)2:
+                        case 2:
                             SafeCallMethod.SafeInvoke(this, delegate(TerminalUsrMgrFm item)
                             {
                                 DeleteUser(packet_header);
@@ -488,7 +488,7 @@ namespace dravalix.presentation.view.employee
                             }
                                                       );
                             break;
-                        case (byte)3:
+                        case 3:
                             SafeCallMethod.SafeInvoke(this, delegate(TerminalUsrMgrFm item)
                             {
                                 GetUserCount(packet_header);
@@ -496,7 +496,7 @@ namespace dravalix.presentation.view.employee
                             }
                                                       );
                             break;
-                        case (byte)4:
+                        case 4:
                             SafeCallMethod.SafeInvoke(this, delegate(TerminalUsrMgrFm item)
                             {
                                 GetUserInfo(packet_header, e.ExtraData);
@@ -504,7 +504,7 @@ namespace dravalix.presentation.view.employee
                             }
                                                       );
                             break;
-                        case (byte)6:
+                        case 6:
                             SafeCallMethod.SafeInvoke(this, delegate(TerminalUsrMgrFm item)
                             {
                                 GetUserData(packet_header, e.ExtraData);
@@ -519,7 +519,7 @@ namespace dravalix.presentation.view.employee
                     if (packet_header.Param2 > 0)
                     {
                         m_isDupliFace = true;
-                        m_nDuplFaceID = (int)packet_header.Param2;
+                        m_nDuplFaceID = packet_header.Param2;
                     }
                     m_DuplFaceMREvent.Set();
                 }
@@ -536,7 +536,7 @@ namespace dravalix.presentation.view.employee
             string str = "";
             if (bh.Param2 > 0)
             {
-                AppendFaceData(exData, (int)bh.ExtraDataLen);
+                AppendFaceData(exData, bh.ExtraDataLen);
             }
             else
             {
@@ -559,7 +559,7 @@ namespace dravalix.presentation.view.employee
                 }
 
                 string retMsg = "";
-                bool ret = AppendFaceData(exData, (int)bh.ExtraDataLen);
+                bool ret = AppendFaceData(exData, bh.ExtraDataLen);
                 if (ret)
                 {
                     ret = ProcessFaceData(m_faceData, m_faceLen, ref retMsg);
@@ -924,7 +924,7 @@ namespace dravalix.presentation.view.employee
                                 Common.memcpy(ExbBuf, 0, exData, ExLen, ExbBuf.Length);
 
                             string retMsg = "";
-                            bool ret = ProcessExtraData(ExbBuf, (int)bh.ExtraDataLen, ref retMsg);
+                            bool ret = ProcessExtraData(ExbBuf, bh.ExtraDataLen, ref retMsg);
 
                             if (!ret)
                             {
@@ -1579,8 +1579,8 @@ namespace dravalix.presentation.view.employee
                             {
                                 d_loginid[i] = new byte[20];
                                 d_sipaddr[i] = new byte[36];
-                                d_enablemeta[i] = (byte)(i == 0 ? pVoip.user_info.addr1_meta[0] : pVoip.user_info.addr2_meta[0]);
-                                d_ringcount[i] = (byte)(i == 0 ? pVoip.user_info.addr1_meta[1] : pVoip.user_info.addr2_meta[1]);
+                                d_enablemeta[i] = i == 0 ? pVoip.user_info.addr1_meta[0] : pVoip.user_info.addr2_meta[0];
+                                d_ringcount[i] = i == 0 ? pVoip.user_info.addr1_meta[1] : pVoip.user_info.addr2_meta[1];
                                 Common.memcpy(d_loginid[i], 0,
                                     i == 0 ? pVoip.user_info.addr1_logon_id : pVoip.user_info.addr2_logon_id,
                                     0, pVoip.user_info.addr2_logon_id.Length);
@@ -1631,7 +1631,7 @@ namespace dravalix.presentation.view.employee
                             DataManager.ByteToStruct(buf, pMKey);
                             Common.memcpy(d_countrycode, 0, pMKey.phone_info.countrycode, 0, 4);
                             Common.memcpy(d_mobilephone, 0, pMKey.phone_info.phonenumber, 0, 12);
-                            d_issuecount = (int)pMKey.issuecount;
+                            d_issuecount = pMKey.issuecount;
                             Common.memcpy(d_uuid, 0, pMKey.uuid, 0, 16);
                             d_keytype = 1;
                         }
@@ -1646,10 +1646,10 @@ namespace dravalix.presentation.view.employee
             {
                 UCBioAPI.Export UCBioExport = new UCBioAPI.Export(Global.ucBioAPI);
                 ucret = UCBioExport.ImportDataToFIR(exData, UCBioAPI.Type.FIR_PURPOSE.ENROLL, out hFIR);
-                if (ucret == (uint)UCBioAPI.Error.NONE)
+                if (ucret == UCBioAPI.Error.NONE)
                 {
                     ucret = Global.ucBioAPI.GetTextFIRFromHandle(hFIR, out FingerFIR);
-                    if (ucret != (uint)UCBioAPI.Error.NONE)
+                    if (ucret != UCBioAPI.Error.NONE)
                     {
                         retMsg = "Fail GetTextFIRFromHandle()";
                         return false;
@@ -2155,7 +2155,7 @@ namespace dravalix.presentation.view.employee
                     SocketManager.UDBClient.dbRecordDelete("iUserCard", condition);
             }
 
-            for (int i = 0; i < (int)m_nCardCount; i++)
+            for (int i = 0; i < m_nCardCount; i++)
             {
                 d_cardnum = m_szCardNumber[i];
                 l_cardnum = d_cardnum.Length;
@@ -2421,7 +2421,7 @@ namespace dravalix.presentation.view.employee
 
                 UCBioAPI.Export UCBioExport = new UCBioAPI.Export(Global.ucBioAPI);
                 uint ucret = UCBioExport.TemplateToFIREx(origData, (uint)nPW_INPUT * 2, nPW_OUTPUT, UCBioAPI.Type.FIR_PURPOSE.IDENTIFY, out hCheckFIR);
-                if (ucret == (uint)UCBioAPI.Error.NONE)
+                if (ucret == UCBioAPI.Error.NONE)
                 {
                     CheckedData.Form = UCBioAPI.Type.INPUT_FIR_FORM.FIR_HANDLE;
                     CheckedData.InputFIR.FIRinBSP = hCheckFIR;
@@ -2438,7 +2438,7 @@ namespace dravalix.presentation.view.employee
                 UCBioAPI.FastSearch.FP_INFO resultInfo;											// 인식 결과 정보
                 UCBioAPI.FastSearch.CALLBACK_INFO_0 sCallbackInfo = new UCBioAPI.FastSearch.CALLBACK_INFO_0();
                 ucret = Global.BioAPI_fastSearch.Identify(CheckedData, (uint)SystemConfig.ServerConfig.FingerPrint.levelSameFp, out resultInfo, sCallbackInfo);
-                if (ucret == (uint)UCBioAPI.Error.NONE)
+                if (ucret == UCBioAPI.Error.NONE)
                 {
                     if (SystemConfig.ServerConfig.FingerPrint.EnrollUserID != resultInfo.ID)
                     {
@@ -2465,7 +2465,7 @@ namespace dravalix.presentation.view.employee
                             condition = string.Format(MultiLanguage.GetText((MultiLanUnique)10865), //등록된 사용자 (아이디:{0} / 명칭:{1}/ 지문:{2})
                                                       resultInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                                                       name,
-                                                      Common.GetFingerName((int)resultInfo.FingerID));
+                                                      Common.GetFingerName(resultInfo.FingerID));
                             condition = "\n" + condition;
                             condition = MultiLanguage.GetText(MultiLanUnique.VMSG10864)//이미 서비스 사용자(블랙리스트)로 등록이 되어 있으므로 저장할 수 없습니다.
                                                   + condition;
@@ -2479,7 +2479,7 @@ namespace dravalix.presentation.view.employee
                             condition = string.Format(MultiLanguage.GetText(MultiLanUnique.VMSG10863), //등록된 사용자 (아이디:{0} / 명칭:{1}/ 지문:{2})
                                                    resultInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                                                    name,
-                                                   Common.GetFingerName((int)resultInfo.FingerID));
+                                                   Common.GetFingerName(resultInfo.FingerID));
 
                             condition = "\n" + condition;
                             condition = MultiLanguage.GetText((MultiLanUnique)6715)//이미 서버에 등록되어 있으므로 덮어쓰시겠습니까?

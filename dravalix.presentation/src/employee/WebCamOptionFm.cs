@@ -270,7 +270,7 @@ namespace dravalix.presentation.view.employee
             }
 
             //Create and display the OlePropertyFrame.
-            object oDevice = (object)dev;
+            object oDevice = dev;
             // This shows a modal frame for the one filter, using its name as the caption and every
             // collected page.
             hr = OleCreatePropertyFrame(Handle, 0, 0, filterInfo.achName, 1, ref oDevice, caGUID.cElems, caGUID.pElems, 0, 0, IntPtr.Zero);
@@ -308,12 +308,12 @@ namespace dravalix.presentation.view.employee
         {
             //Create new instances of Graph, Grabbers and AmMediatype.
             AMMediaType pAmMediaType = new AMMediaType();
-            pSampleGrabber = (ISampleGrabber)new SampleGrabber();
+            pSampleGrabber = new SampleGrabber();
             pSampleGrabberFilter = (IBaseFilter)pSampleGrabber;
-            pVideoRenderer = (IBaseFilter)new VideoRenderer();
-            pGraphBuilder = (IGraphBuilder)new FilterGraph();
+            pVideoRenderer = new VideoRenderer();
+            pGraphBuilder = new FilterGraph();
             pMediaControl = (IMediaControl)pGraphBuilder;
-            pCaptureGraphBuilder2 = (ICaptureGraphBuilder2)new CaptureGraphBuilder2();
+            pCaptureGraphBuilder2 = new CaptureGraphBuilder2();
 
             //Specify the video format for the capture filter.
             pCaptureGraphBuilder2.SetFiltergraph(pGraphBuilder);

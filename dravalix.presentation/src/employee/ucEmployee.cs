@@ -563,7 +563,7 @@ namespace dravalix.presentation.view.user
 
         private void FindEmployee()
         {
-            FindUserFm fm = new FindUserFm((int)USER_TYPE.EMPLOYEE, lsvEmployee.m_PageRowCount);
+            FindUserFm fm = new FindUserFm(USER_TYPE.EMPLOYEE, lsvEmployee.m_PageRowCount);
             fm.onClick += new FindUserFm.FindUserDelegate(dlg_onFind);
             fm.onDoubleClick += new FindUserFm.FindUserDelegate(dlg_onDoubleClick);
             fm.ShowDialog();

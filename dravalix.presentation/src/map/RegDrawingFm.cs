@@ -109,7 +109,7 @@ namespace dravalix.presentation.view.map
                         map.Location = new Point(item.PosX, item.PosY);
                         map.onUpdate += new ucMapZone.UpdateDelegate(map_onUpdate);
                         map.onMoving += new ucMapZone.ControlMoveDelegate(map_onMoving);
-                        (map as Control).Name = item.Code;
+                        map.Name = item.Code;
                         ptbDrawing.Controls.Add(map);
                         // Stores a copy rather than the cached item, so dragging changes only
                         // m_curMapImages. The shared cache is updated only by Save.
@@ -188,7 +188,7 @@ namespace dravalix.presentation.view.map
                 }
 
 
-                ptbDrawing.BackgroundImage = (Image)target;
+                ptbDrawing.BackgroundImage = target;
                 // Encodes from source before it is disposed. The format is the last three
                 // characters of the file name, for example "plan.jpg" gives "jpg".
                 ImgBuffer = Common.ImageToByteArray(source, dialog.SafeFileName.Remove(0, dialog.SafeFileName.Length - 3));
@@ -234,7 +234,7 @@ namespace dravalix.presentation.view.map
 
                         ret = SocketManager.UDBClient.dbRecordWrite("tMapImage", 5,
                             "C_Code", UDBClient.DefColType.COL_CHAR, img.Code, Common.GetLength(img.Code),
-                            "C_Name", UDBClient.DefColType.COL_VCHAR, (object)img.Name, Common.GetLength(img.Name),
+                            "C_Name", UDBClient.DefColType.COL_VCHAR, img.Name, Common.GetLength(img.Name),
                             "C_FileName", UDBClient.DefColType.COL_VCHAR, img.FileName, Common.GetLength(img.FileName),
                             "L_FileSize", UDBClient.DefColType.COL_LONG, img.FileSize, 4,
                             "B_FileData", UDBClient.DefColType.COL_LVBINARY, ImgBuffer, ImgBuffer.Length);
@@ -365,7 +365,7 @@ namespace dravalix.presentation.view.map
                     map.Location = new Point(e.X, e.Y);
                     map.onUpdate += new ucMapZone.UpdateDelegate(map_onUpdate);
                     map.onMoving += new ucMapZone.ControlMoveDelegate(map_onMoving);
-                    (map as Control).Name = frm.MapCode;
+                    map.Name = frm.MapCode;
                     ptbDrawing.Controls.Add(map);
                     MapImage img = new MapImage();
                     img.Code = frm.MapCode;

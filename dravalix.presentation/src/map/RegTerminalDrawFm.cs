@@ -69,7 +69,7 @@ namespace dravalix.presentation.view.map
                     map.onUpdate += new ucMapTerminal.UpdateDelegate(map_onUpdate);
                     map.onMoving += new ucMapTerminal.ControlMoveDelegate(map_onMoving);
 
-                    Control obj = (Control)map;
+                    Control obj = map;
                     // The control name must be the zero-padded TID, because map_onUpdate removes
                     // the control by that key. With tidCipher 4, TID 7 becomes "0007".
                     obj.Name = mTerminal.TID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0');
@@ -317,7 +317,7 @@ namespace dravalix.presentation.view.map
                     map.onUpdate += new ucMapTerminal.UpdateDelegate(map_onUpdate);
                     map.onMoving += new ucMapTerminal.ControlMoveDelegate(map_onMoving);
 
-                    Control obj = (Control)map;
+                    Control obj = map;
                     obj.Name = tid;
                     obj.BringToFront();
                     pnlDrawing.Controls.Add(obj);

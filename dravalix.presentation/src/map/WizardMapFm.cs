@@ -379,7 +379,7 @@ namespace dravalix.presentation.view.map
 			DBFunction dbFunction = new DBFunction();
 
 			byte result = SocketManager.UDBClient.dbRecordDelete("tMapImage", "");
-			result = (byte)SocketManager.UDBClient.dbRecordDelete("iMapDrawing", "");
+			result = SocketManager.UDBClient.dbRecordDelete("iMapDrawing", "");
 
 			SystemConfig.MapImgs.Clear();
 
@@ -387,7 +387,7 @@ namespace dravalix.presentation.view.map
 			{
 				// The count 5 matches the five quadruples of column name, type, value and length.
 				// SINT columns always pass length 4.
-				result = (byte)SocketManager.UDBClient.dbRecordWrite("tMapImage", 5, new object[] { "C_Code", UDBClient.DefColType.COL_CHAR, mapImage.Code, Common.GetLength(mapImage.Code), "C_Name", UDBClient.DefColType.COL_VCHAR, mapImage.Name, Common.GetLength(mapImage.Name), "C_FileName", UDBClient.DefColType.COL_VCHAR, mapImage.FileName, Common.GetLength(mapImage.FileName), "L_FileSize", UDBClient.DefColType.COL_LONG, mapImage.FileSize, 4, "B_FileData", UDBClient.DefColType.COL_LVBINARY, mapImage.FileData, mapImage.FileData.Length });
+				result = SocketManager.UDBClient.dbRecordWrite("tMapImage", 5, new object[] { "C_Code", UDBClient.DefColType.COL_CHAR, mapImage.Code, Common.GetLength(mapImage.Code), "C_Name", UDBClient.DefColType.COL_VCHAR, mapImage.Name, Common.GetLength(mapImage.Name), "C_FileName", UDBClient.DefColType.COL_VCHAR, mapImage.FileName, Common.GetLength(mapImage.FileName), "L_FileSize", UDBClient.DefColType.COL_LONG, mapImage.FileSize, 4, "B_FileData", UDBClient.DefColType.COL_LVBINARY, mapImage.FileData, mapImage.FileData.Length });
 
 				// A failed image write is logged and left out of the cache, and the loop goes
 				// on with the rest.
@@ -402,7 +402,7 @@ namespace dravalix.presentation.view.map
 				// (0, 50) gets no iMapDrawing row.
 				if (mapImage.PosX > 0 && mapImage.PosY > 0)
 				{
-					result = (byte)SocketManager.UDBClient.dbRecordWrite("iMapDrawing", 3,	new object[]{"C_MapCode", UDBClient.DefColType.COL_VCHAR, mapImage.Code, Common.GetLength(mapImage.Code), "L_PosX", UDBClient.DefColType.COL_LONG, mapImage.PosX, 4, "L_PosY", UDBClient.DefColType.COL_LONG, mapImage.PosY, 4});
+					result = SocketManager.UDBClient.dbRecordWrite("iMapDrawing", 3, new object[] { "C_MapCode", UDBClient.DefColType.COL_VCHAR, mapImage.Code, Common.GetLength(mapImage.Code), "L_PosX", UDBClient.DefColType.COL_LONG, mapImage.PosX, 4, "L_PosY", UDBClient.DefColType.COL_LONG, mapImage.PosY, 4 });
 
 				}
 
@@ -417,14 +417,14 @@ namespace dravalix.presentation.view.map
 				}			
 			}
 
-			result = (byte)SocketManager.UDBClient.dbRecordDelete("iMapTerminal", "");
+			result = SocketManager.UDBClient.dbRecordDelete("iMapTerminal", "");
 					
 			SystemConfig.MapTerminals.Clear();
 
 			foreach (MapTerminal mapTerminal in m_mapTerminals.GetMapTerminals())
 			{
 				// Six quadruples, matching the count 6.
-				result = (byte)SocketManager.UDBClient.dbRecordWrite("iMapTerminal", 6, new object[] { "C_MapCode", UDBClient.DefColType.COL_VCHAR, mapTerminal.MapCode, Common.GetLength(mapTerminal.MapCode), "L_TID", UDBClient.DefColType.COL_LONG, mapTerminal.TID, 4, "L_Type", UDBClient.DefColType.COL_LONG, mapTerminal.Type, 4, "L_PosX", UDBClient.DefColType.COL_LONG, mapTerminal.PosX, 4, "L_PosY", UDBClient.DefColType.COL_LONG, mapTerminal.PosY, 4, "L_Size", UDBClient.DefColType.COL_LONG, mapTerminal.Size, 4 });
+				result = SocketManager.UDBClient.dbRecordWrite("iMapTerminal", 6, new object[] { "C_MapCode", UDBClient.DefColType.COL_VCHAR, mapTerminal.MapCode, Common.GetLength(mapTerminal.MapCode), "L_TID", UDBClient.DefColType.COL_LONG, mapTerminal.TID, 4, "L_Type", UDBClient.DefColType.COL_LONG, mapTerminal.Type, 4, "L_PosX", UDBClient.DefColType.COL_LONG, mapTerminal.PosX, 4, "L_PosY", UDBClient.DefColType.COL_LONG, mapTerminal.PosY, 4, "L_Size", UDBClient.DefColType.COL_LONG, mapTerminal.Size, 4 });
 
 				// A failed terminal write is logged and left out of the cache, and the loop goes
 				// on with the rest.

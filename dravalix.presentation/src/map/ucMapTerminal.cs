@@ -346,7 +346,7 @@ namespace dravalix.presentation.view.map
             // nSize / 5 is integer division done before the float conversion. For example, 50
             // gives 10 and 44 gives 8, not 8.8.
             float fSize = nSize / 5;
-            txtText.Font = new Font(this.Font.Name, fSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129)));
+            txtText.Font = new Font(this.Font.Name, fSize, FontStyle.Regular, GraphicsUnit.Point, 129);
             // SetText and SetImage must run after the new Size is set, because they measure
             // against Width, Height and the text box height.
             SetText();
@@ -734,7 +734,7 @@ namespace dravalix.presentation.view.map
             // 
             // txtText
             // 
-            this.txtText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(228)))), ((int)(((byte)(0)))));
+            this.txtText.BackColor = System.Drawing.Color.FromArgb(255, 228, 0);
             this.txtText.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtText.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.txtText.Enabled = false;

@@ -277,8 +277,8 @@ namespace dravalix.presentation.view.map
             // 
             // lsvRegData
             // 
-            this.lsvRegData.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)));
+            this.lsvRegData.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left);
             this.lsvRegData.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.col_code,
             this.col_name,

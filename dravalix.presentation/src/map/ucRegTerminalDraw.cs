@@ -234,8 +234,8 @@ namespace dravalix.presentation.view.map
             // 
             // lsvData
             // 
-            this.lsvData.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)));
+            this.lsvData.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left);
             this.lsvData.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.col_code,
             this.col_name,
@@ -278,12 +278,12 @@ namespace dravalix.presentation.view.map
             // 
             // btnDelete
             // 
-            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
-            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
+            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(23, 23, 23);
+            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(23, 23, 23);
             this.btnDelete.ButtonDownColor = System.Drawing.Color.Empty;
             this.btnDelete.ButtonText = "#삭제";
             this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
-            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnDelete.Location = new System.Drawing.Point(94, 39);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(80, 25);
@@ -292,12 +292,12 @@ namespace dravalix.presentation.view.map
             // 
             // btnModify
             // 
-            this.btnModify.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
-            this.btnModify.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
+            this.btnModify.BackColor = System.Drawing.Color.FromArgb(23, 23, 23);
+            this.btnModify.ButtonColor = System.Drawing.Color.FromArgb(23, 23, 23);
             this.btnModify.ButtonDownColor = System.Drawing.Color.Empty;
             this.btnModify.ButtonText = "#수정";
             this.btnModify.ButtonTextColor = System.Drawing.Color.White;
-            this.btnModify.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnModify.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnModify.Location = new System.Drawing.Point(94, 8);
             this.btnModify.Name = "btnModify";
             this.btnModify.Size = new System.Drawing.Size(80, 25);
@@ -306,12 +306,12 @@ namespace dravalix.presentation.view.map
             // 
             // btnRegist
             // 
-            this.btnRegist.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(121)))), ((int)(((byte)(231)))));
-            this.btnRegist.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(121)))), ((int)(((byte)(231)))));
+            this.btnRegist.BackColor = System.Drawing.Color.FromArgb(20, 121, 231);
+            this.btnRegist.ButtonColor = System.Drawing.Color.FromArgb(20, 121, 231);
             this.btnRegist.ButtonDownColor = System.Drawing.Color.Empty;
             this.btnRegist.ButtonText = "#추가";
             this.btnRegist.ButtonTextColor = System.Drawing.Color.White;
-            this.btnRegist.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnRegist.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnRegist.Location = new System.Drawing.Point(6, 8);
             this.btnRegist.Name = "btnRegist";
             this.btnRegist.Size = new System.Drawing.Size(80, 25);

@@ -78,7 +78,7 @@ namespace dravalix.presentation.view.meal
             {
                 // The next lines assume GetEmployee returns an Employee for every listed user,
                 // since its Meal code is read unchecked.
-                employee = SystemConfig.EmployeeInfo.GetEmployee(user.ID) as Employee;
+                employee = SystemConfig.EmployeeInfo.GetEmployee(user.ID);
 
                 item = new System.Windows.Forms.ListViewItem();
                 item.Checked = true;
@@ -88,7 +88,7 @@ namespace dravalix.presentation.view.meal
                 item.SubItems.Add(user.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
                 item.SubItems.Add(user.Name);
                 item.SubItems.Add(user.Unique);
-                item.SubItems.Add(Common.GetCodeNameString((CodeName)SystemConfig.MealTypeInfo.GetMealType(employee.Meal)));
+                item.SubItems.Add(Common.GetCodeNameString(SystemConfig.MealTypeInfo.GetMealType(employee.Meal)));
                 item.SubItems.Add("");
                 item.SubItems.Add("");
                 this.lsvData.Items.Add(item);
@@ -521,7 +521,7 @@ namespace dravalix.presentation.view.meal
                 // The employee's meal code, C_Meal in tEmploye, selects the meal windows that
                 // apply.
                 string query = "WHERE a.C_Code = b.C_Code2 AND b.C_Code1 = (SELECT C_Meal FROM tEmploye WHERE L_UID = " + uid + ")";
-                byte rc = SocketManager.UDBClient.dbFetchRead(DBQuery.Q_FROM_IMEAL_JOIN_TMEALINFO, (byte)3,
+                byte rc = SocketManager.UDBClient.dbFetchRead(DBQuery.Q_FROM_IMEAL_JOIN_TMEALINFO, 3,
                                                                query,
                                                                "a.L_MealType", UDBClient.DefColType.COL_LONG, type, type.Length, type_l,
                                                                "a.C_MealTime1", UDBClient.DefColType.COL_VCHAR, mealTime1, mealTime1.Length, mealTime1_l,
@@ -639,7 +639,7 @@ namespace dravalix.presentation.view.meal
             // 아침 로그가 아래와 같다면 정상적인 시점임
             query = "WHERE a.C_Code = b.C_Code2 AND a.L_MealType = " + pMealType + " AND b.C_Code1 = (SELECT C_Meal FROM tEmploye WHERE L_UID = " + pUid
                             + ")";
-            rc = SocketManager.UDBClient.dbRecordRead(DBQuery.Q_FROM_IMEAL_JOIN_TMEALINFO, (byte)2,
+            rc = SocketManager.UDBClient.dbRecordRead(DBQuery.Q_FROM_IMEAL_JOIN_TMEALINFO, 2,
                                                          query,
                                                          "a.C_MealTime1", UDBClient.DefColType.COL_CHAR, mealTime1, mealTime1.Length, mealTime1_l,
                                                          "a.C_MealTime2", UDBClient.DefColType.COL_CHAR, mealTime2, mealTime2.Length, mealTime2_l);

@@ -552,7 +552,7 @@ namespace dravalix.presentation.view.meal
             this.lsvMeal.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvMeal.FullRowSelect = true;
             this.lsvMeal.GridLines = true;
-            this.lsvMeal.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(233)))), ((int)(((byte)(233)))));
+            this.lsvMeal.GridLinesColor = System.Drawing.Color.FromArgb(233, 233, 233);
             this.lsvMeal.Location = new System.Drawing.Point(40, 252);
             this.lsvMeal.Message = null;
             this.lsvMeal.Name = "lsvMeal";
@@ -702,12 +702,12 @@ namespace dravalix.presentation.view.meal
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // btnApply
             this.btnApply.AccessibleDescription = "";
-            this.btnApply.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnApply.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnApply.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnApply.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnApply.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnApply.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnApply.ButtonText = "#적용";
             this.btnApply.ButtonTextColor = System.Drawing.Color.White;
-            this.btnApply.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnApply.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnApply.Location = new System.Drawing.Point(484, 144);
             this.btnApply.Name = "btnApply";
             this.btnApply.Size = new System.Drawing.Size(90, 25);
@@ -715,12 +715,12 @@ namespace dravalix.presentation.view.meal
             this.btnApply.Click += new System.EventHandler(this.btnApply_Click);
             // btnDelete
             this.btnDelete.AccessibleDescription = "";
-            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnDelete.ButtonText = "#삭제";
             this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
-            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnDelete.Location = new System.Drawing.Point(484, 175);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(90, 25);

@@ -99,9 +99,9 @@ namespace dravalix.presentation.view.meal
                     "L_Menu3", UDBClient.DefColType.COL_LONG, head3, 4, extra,
                     "L_Menu4", UDBClient.DefColType.COL_LONG, head4, 4, extra);
 
-                if (retCode == (byte)ErrorCode.Success)
+                if (retCode == ErrorCode.Success)
                 {
-                    while (SocketManager.UDBClient.dbFetchGet() == (byte)ErrorCode.Success)
+                    while (SocketManager.UDBClient.dbFetchGet() == ErrorCode.Success)
                     {
                         // Each LONGVAR column arrives as four bytes and is read as Int32 in
                         // machine byte order. Meal type 0 is breakfast, 1 lunch, 2 dinner, 3 late
@@ -318,7 +318,7 @@ namespace dravalix.presentation.view.meal
                 retCode = SocketManager.UDBClient.dbRecordRead("iMealpay", 1, strWhere, "L_MealType",
                     UDBClient.DefColType.COL_LONG, rdType, 4, extra);
 
-                if (retCode == (byte)ErrorCode.Success)
+                if (retCode == ErrorCode.Success)
                 {
                     strSql = "UPDATE iMealPay SET ";
 
@@ -404,7 +404,7 @@ namespace dravalix.presentation.view.meal
                 }
 
                 retCode = SocketManager.UDBClient.dbExecuteQuery(strSql);
-                if (retCode != (byte)ErrorCode.Success)
+                if (retCode != ErrorCode.Success)
                     m_bPayFailed = true;
                 // One audit entry is written on each pass, five per save, whatever dbExecuteQuery
                 // returned.

@@ -258,7 +258,7 @@ namespace dravalix.presentation.view.meal
             // 
             this.lblDay.AutoSize = true;
             this.lblDay.BackColor = Color.Transparent;
-            this.lblDay.Font = new Font("굴림", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129)));
+            this.lblDay.Font = new Font("굴림", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.lblDay.ForeColor = Color.White;
             this.lblDay.Location = new Point(10, 10);
             this.lblDay.Name = "lblDay";
@@ -267,7 +267,7 @@ namespace dravalix.presentation.view.meal
             // 
             // lblRemaindResult
             // 
-            this.lblRemaindResult.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.lblRemaindResult.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.lblRemaindResult.AutoSize = true;
             this.lblRemaindResult.BackColor = Color.Transparent;
             this.lblRemaindResult.ForeColor = Color.FromArgb(195, 171, 111);
@@ -279,7 +279,7 @@ namespace dravalix.presentation.view.meal
             // 
             // lblOutResult
             // 
-            this.lblOutResult.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.lblOutResult.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.lblOutResult.AutoSize = true;
             this.lblOutResult.BackColor = Color.Transparent;
             this.lblOutResult.ForeColor = Color.FromArgb(29, 234, 9);
@@ -291,7 +291,7 @@ namespace dravalix.presentation.view.meal
             // 
             // lblInResult
             // 
-            this.lblInResult.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.lblInResult.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.lblInResult.AutoSize = true;
             this.lblInResult.BackColor = Color.Transparent;
             this.lblInResult.ForeColor = Color.FromArgb(147, 148, 254);
@@ -303,7 +303,7 @@ namespace dravalix.presentation.view.meal
             // 
             // lblDinner
             // 
-            this.lblDinner.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.lblDinner.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.lblDinner.AutoSize = true;
             this.lblDinner.BackColor = Color.Transparent;
             this.lblDinner.ForeColor = Color.FromArgb(127, 127, 127);
@@ -316,7 +316,7 @@ namespace dravalix.presentation.view.meal
             // 
             // lblLunch
             // 
-            this.lblLunch.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.lblLunch.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.lblLunch.AutoSize = true;
             this.lblLunch.BackColor = Color.Transparent;
             this.lblLunch.ForeColor = Color.FromArgb(127, 127, 127);
@@ -329,7 +329,7 @@ namespace dravalix.presentation.view.meal
             // 
             // lblBreakfast
             // 
-            this.lblBreakfast.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.lblBreakfast.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.lblBreakfast.AutoSize = true;
             this.lblBreakfast.BackColor = Color.Transparent;
             this.lblBreakfast.ForeColor = Color.FromArgb(127, 127, 127);

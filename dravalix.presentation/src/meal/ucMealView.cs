@@ -139,7 +139,7 @@ namespace dravalix.presentation.view.meal
 
             // DayCount / 7 is already integer division, so Math.Floor changes nothing here.
             int iFloor = (int)Math.Floor((double)(DayCount / 7));
-            int iMod = (int)(DayCount % 7);
+            int iMod = DayCount % 7;
 
             int module = 0;
             // A month starting on Sunday has no leading blank cells, so only the leftover days can

@@ -53,7 +53,7 @@ namespace dravalix.presentation.view.menu
             header.Start = 0x21;
             header.Command = (byte)SocketManager.CMD.SERVICE_CONTROL;
             header.ClientID = SystemConfig.CID;
-            header.Param3[0] = (byte)0;
+            header.Param3[0] = 0;
             header.Param3[1] = (byte)(OnlyStatus);
             header.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(header));
 
@@ -156,7 +156,7 @@ namespace dravalix.presentation.view.menu
             header.Start = 0x21;
             header.Command = (byte)SocketManager.CMD.SERVICE_CONTROL;
             header.ClientID = SystemConfig.CID;
-            header.Param3[0] = (byte)1;
+            header.Param3[0] = 1;
             header.ExtraDataLen = (ushort)Marshal.SizeOf(scinfo);
             // The header checksum is taken over the header bytes as they stand, so ExtraDataLen
             // must already be set. ExtraCheckSum, assigned afterwards, is not part of that

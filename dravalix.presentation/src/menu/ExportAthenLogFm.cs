@@ -4,7 +4,6 @@ using dravalix.common;
 using dravalix.common.converter;
 using dravalix.common.crypto;
 using dravalix.common.file_IO;
-using dravalix.common;
 using dravalix.datamodel;
 using dravalix.presentation.Properties;
 using dravalix.socket;
@@ -372,7 +371,7 @@ namespace dravalix.presentation.view.menu
 
                     // Only this code marks the export as failed. Any other code that ends the loop
                     // is taken as the end of the rows, and the file is kept.
-                    if (ErrorCode == (byte)153)
+                    if (ErrorCode == 153)
                     {
                         this.log.Error("[FR:tEnter] Fail to read Access_LOG");
                         result = false;

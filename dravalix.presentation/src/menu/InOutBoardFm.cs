@@ -64,39 +64,39 @@ namespace dravalix.presentation.view.menu
         {
             base.InitControlText();
 
-            Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_INOUTSTATUSBOARD);
-            BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_MESSAGE_INOUTBOARD_FM);
+            Text = MultiLanguage.GetText(MultiLanUnique.STR_INOUTSTATUSBOARD);
+            BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.STR_MESSAGE_INOUTBOARD_FM);
 
 
-            btnSearch.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_SEARCH);
-            btnFind.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_FIND);
-            btnSave.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_SAVE);
-            btnPrint.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_PRINT);
+            btnSearch.Text = MultiLanguage.GetText(MultiLanUnique.STR_SEARCH);
+            btnFind.Text = MultiLanguage.GetText(MultiLanUnique.STR_FIND);
+            btnSave.Text = MultiLanguage.GetText(MultiLanUnique.STR_SAVE);
+            btnPrint.Text = MultiLanguage.GetText(MultiLanUnique.STR_PRINT);
 
-            lblAnti.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_ANTI_INFO);
-            lblMoveTrack.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_MOVETRACK_INFO);
-            lblUsers.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_USER_LIST_BY_ANTI);
+            lblAnti.Text = MultiLanguage.GetText(MultiLanUnique.STR_ANTI_INFO);
+            lblMoveTrack.Text = MultiLanguage.GetText(MultiLanUnique.STR_MOVETRACK_INFO);
+            lblUsers.Text = MultiLanguage.GetText(MultiLanUnique.STR_USER_LIST_BY_ANTI);
 
-            lblSucess.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.SUCCESS);
-            lblSoftPass.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.SOFT_PASSBACK);
-            lblDuress.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.DURESS);
+            lblSucess.Text = MultiLanguage.GetText(MultiLanUnique.SUCCESS);
+            lblSoftPass.Text = MultiLanguage.GetText(MultiLanUnique.SOFT_PASSBACK);
+            lblDuress.Text = MultiLanguage.GetText(MultiLanUnique.DURESS);
 
-            mnuPreview.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_PREVIEW);
-            mnuPageSetup.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_PAGE_SETUP);
-            mnuPrint.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_PRINT);
+            mnuPreview.Text = MultiLanguage.GetText(MultiLanUnique.STR_PREVIEW);
+            mnuPageSetup.Text = MultiLanguage.GetText(MultiLanUnique.STR_PAGE_SETUP);
+            mnuPrint.Text = MultiLanguage.GetText(MultiLanUnique.STR_PRINT);
 
-            col_check.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_SELECT);
-            col_code.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_CODE);
-            col_name.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_NAME);
-            col_count.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_USER_COUNT);
+            col_check.Text = MultiLanguage.GetText(MultiLanUnique.STR_SELECT);
+            col_code.Text = MultiLanguage.GetText(MultiLanUnique.STR_CODE);
+            col_name.Text = MultiLanguage.GetText(MultiLanUnique.STR_NAME);
+            col_count.Text = MultiLanguage.GetText(MultiLanUnique.STR_USER_COUNT);
 
-            col_usrID.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_ID);
-            col_usrName.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_NAME);
-            col_usrUnique.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_IDTYPE);
-            col_type.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_USER_TYPE);
-            col_location.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_ANTIPASSBACK_LOCATION);
-            col_usrBranch.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_BRANCH);
-            col_usrAccGroup.Text = MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_ACCESSGROUP);
+            col_usrID.Text = MultiLanguage.GetText(MultiLanUnique.STR_ID);
+            col_usrName.Text = MultiLanguage.GetText(MultiLanUnique.STR_NAME);
+            col_usrUnique.Text = MultiLanguage.GetText(MultiLanUnique.STR_IDTYPE);
+            col_type.Text = MultiLanguage.GetText(MultiLanUnique.STR_USER_TYPE);
+            col_location.Text = MultiLanguage.GetText(MultiLanUnique.STR_ANTIPASSBACK_LOCATION);
+            col_usrBranch.Text = MultiLanguage.GetText(MultiLanUnique.STR_BRANCH);
+            col_usrAccGroup.Text = MultiLanguage.GetText(MultiLanUnique.STR_ACCESSGROUP);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace dravalix.presentation.view.menu
                         lvi.SubItems.Add(user.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
                         lvi.SubItems.Add(user.Name);
                         lvi.SubItems.Add(user.Unique);
-                        lvi.SubItems.Add(user.Type == 0 ? MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_EMPLOYEE) : MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_VISITOR));
+                        lvi.SubItems.Add(user.Type == 0 ? MultiLanguage.GetText(MultiLanUnique.STR_EMPLOYEE) : MultiLanguage.GetText(MultiLanUnique.STR_VISITOR));
                         lvi.SubItems.Add(Common.GetCodeNameString(SystemConfig.AntiPassbackInfo.GetCodeName(user.PassbackStatus)));
                         lvi.SubItems.Add(Common.GetCodeNameString(SystemConfig.BranchInfo.GetCodeName(office)));
                         lvi.SubItems.Add(Common.GetCodeNameString(SystemConfig.AccessInfo.GetCodeName(user.AccessGroup)));
@@ -196,7 +196,7 @@ namespace dravalix.presentation.view.menu
         {
             if (lsvUsers.Items.Count == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.NO_RECORD));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.NO_RECORD));
                 return;
             }
 
@@ -208,7 +208,7 @@ namespace dravalix.presentation.view.menu
             // The check is case-sensitive, so a name ending in CSV is refused.
             if (!sfd.FileName.EndsWith("csv"))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_CSV_SAVE_ERROR));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STR_CSV_SAVE_ERROR));
                 return;
             }
 
@@ -222,7 +222,7 @@ namespace dravalix.presentation.view.menu
         {
             if (lsvUsers.Items.Count == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_NO_PRINT));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STR_NO_PRINT));
                 return;
             }
 
@@ -231,7 +231,7 @@ namespace dravalix.presentation.view.menu
 
         private void mnuPreview_Click(object sender, EventArgs e)
         {
-            lsvUsers.Preview(MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_INOUTSTATUSBOARD));
+            lsvUsers.Preview(MultiLanguage.GetText(MultiLanUnique.STR_INOUTSTATUSBOARD));
         }
 
         private void mnuPageSetup_Click(object sender, EventArgs e)
@@ -241,7 +241,7 @@ namespace dravalix.presentation.view.menu
 
         private void mnuPrint_Click(object sender, EventArgs e)
         {
-            lsvUsers.Print(MultiLanguage.GetText((MultiLanUnique)MultiLanUnique.STR_INOUTSTATUSBOARD));
+            lsvUsers.Print(MultiLanguage.GetText(MultiLanUnique.STR_INOUTSTATUSBOARD));
         }
 
         private void btnFind_Click(object sender, EventArgs e)

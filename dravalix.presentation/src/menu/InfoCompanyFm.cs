@@ -159,7 +159,7 @@ namespace dravalix.presentation.view.menu {
 			this.BasicStyleTopSize = new System.Drawing.Size( 405, 65 );
 			this.ClientSize = new System.Drawing.Size( 485, 601 );
 			this.Controls.Add( this.tabControl1 );
-			this.Font = new System.Drawing.Font( "굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 129 ) ) );
+			this.Font = new System.Drawing.Font( "굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
 			this.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.Name = "InfoCompanyFm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

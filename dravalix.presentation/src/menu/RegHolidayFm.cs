@@ -103,7 +103,7 @@ namespace dravalix.presentation.view.menu
 			// into "{0}" so string.Format can put 32 in.
 			if (lsvHoliday.Items.Count >= 32)
 			{
-				MessageBoxEx.Show(string.Format((string)MultiLanguage.GetText(MultiLanUnique.M_BCHAR_NOT_MORE_THAN_ZERO).Replace("%d", "{0}"), 32));
+				MessageBoxEx.Show(string.Format(MultiLanguage.GetText(MultiLanUnique.M_BCHAR_NOT_MORE_THAN_ZERO).Replace("%d", "{0}"), 32));
 				return;
 			}
 			
@@ -615,12 +615,12 @@ namespace dravalix.presentation.view.menu
             // 
             // btnDelDate
             // 
-            this.btnDelDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
-            this.btnDelDate.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
-            this.btnDelDate.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(33)))), ((int)(((byte)(33)))));
+            this.btnDelDate.BackColor = System.Drawing.Color.FromArgb(23, 23, 23);
+            this.btnDelDate.ButtonColor = System.Drawing.Color.FromArgb(23, 23, 23);
+            this.btnDelDate.ButtonDownColor = System.Drawing.Color.FromArgb(33, 33, 33);
             this.btnDelDate.ButtonText = "#삭제";
             this.btnDelDate.ButtonTextColor = System.Drawing.Color.White;
-            this.btnDelDate.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnDelDate.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnDelDate.ButtonTextFont = new System.Drawing.Font("굴림", 9F);
             this.btnDelDate.Location = new System.Drawing.Point(262, 48);
             this.btnDelDate.Name = "btnDelDate";
@@ -630,12 +630,12 @@ namespace dravalix.presentation.view.menu
             // 
             // btnModifyDate
             // 
-            this.btnModifyDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
-            this.btnModifyDate.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
-            this.btnModifyDate.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(33)))), ((int)(((byte)(33)))));
+            this.btnModifyDate.BackColor = System.Drawing.Color.FromArgb(23, 23, 23);
+            this.btnModifyDate.ButtonColor = System.Drawing.Color.FromArgb(23, 23, 23);
+            this.btnModifyDate.ButtonDownColor = System.Drawing.Color.FromArgb(33, 33, 33);
             this.btnModifyDate.ButtonText = "#수정";
             this.btnModifyDate.ButtonTextColor = System.Drawing.Color.White;
-            this.btnModifyDate.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnModifyDate.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnModifyDate.ButtonTextFont = new System.Drawing.Font("굴림", 9F);
             this.btnModifyDate.Location = new System.Drawing.Point(262, 19);
             this.btnModifyDate.Name = "btnModifyDate";
@@ -645,12 +645,12 @@ namespace dravalix.presentation.view.menu
             // 
             // btnAddDate
             // 
-            this.btnAddDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(121)))), ((int)(((byte)(231)))));
-            this.btnAddDate.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(121)))), ((int)(((byte)(231)))));
-            this.btnAddDate.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(131)))), ((int)(((byte)(241)))));
+            this.btnAddDate.BackColor = System.Drawing.Color.FromArgb(20, 121, 231);
+            this.btnAddDate.ButtonColor = System.Drawing.Color.FromArgb(20, 121, 231);
+            this.btnAddDate.ButtonDownColor = System.Drawing.Color.FromArgb(21, 131, 241);
             this.btnAddDate.ButtonText = "#추가";
             this.btnAddDate.ButtonTextColor = System.Drawing.Color.White;
-            this.btnAddDate.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnAddDate.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnAddDate.ButtonTextFont = new System.Drawing.Font("굴림", 9F);
             this.btnAddDate.Location = new System.Drawing.Point(181, 19);
             this.btnAddDate.Name = "btnAddDate";
@@ -718,12 +718,12 @@ namespace dravalix.presentation.view.menu
             // btnModify
             // 
             this.btnModify.AccessibleDescription = "";
-            this.btnModify.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnModify.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnModify.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnModify.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnModify.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnModify.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnModify.ButtonText = "#변경";
             this.btnModify.ButtonTextColor = System.Drawing.Color.White;
-            this.btnModify.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnModify.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnModify.Location = new System.Drawing.Point(137, 476);
             this.btnModify.Name = "btnModify";
             this.btnModify.Size = new System.Drawing.Size(90, 27);
@@ -733,12 +733,12 @@ namespace dravalix.presentation.view.menu
             // btnClose
             // 
             this.btnClose.AccessibleDescription = "";
-            this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(114)))), ((int)(((byte)(114)))), ((int)(((byte)(116)))));
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(114, 114, 116);
             this.btnClose.ButtonText = "#종료";
             this.btnClose.ButtonTextColor = System.Drawing.Color.White;
-            this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnClose.Location = new System.Drawing.Point(593, 476);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(90, 27);
@@ -748,12 +748,12 @@ namespace dravalix.presentation.view.menu
             // btnDelete
             // 
             this.btnDelete.AccessibleDescription = "";
-            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnDelete.ButtonText = "#삭제";
             this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
-            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnDelete.Location = new System.Drawing.Point(233, 476);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(90, 27);
@@ -763,12 +763,12 @@ namespace dravalix.presentation.view.menu
             // btnRegist
             // 
             this.btnRegist.AccessibleDescription = "";
-            this.btnRegist.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnRegist.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnRegist.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnRegist.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnRegist.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnRegist.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnRegist.ButtonText = "#추가";
             this.btnRegist.ButtonTextColor = System.Drawing.Color.White;
-            this.btnRegist.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnRegist.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnRegist.Location = new System.Drawing.Point(41, 476);
             this.btnRegist.Name = "btnRegist";
             this.btnRegist.Size = new System.Drawing.Size(90, 27);

@@ -268,7 +268,7 @@ namespace dravalix.presentation.view.menu
 
             #region SENDPACKET
             PACKET_HEADER sendPacket = new PACKET_HEADER();
-            sendPacket.Start = (byte)SocketManager.START_MARK;
+            sendPacket.Start = SocketManager.START_MARK;
             sendPacket.Command = (byte)SocketManager.CMD.SEND_USER3;
             sendPacket.ClientID = SystemConfig.CID;
             sendPacket.TerminalID = m_TerminalID;
@@ -344,7 +344,7 @@ namespace dravalix.presentation.view.menu
                 if (m_upcount > m_upbase)
                 {
                     bh = new PACKET_HEADER();
-                    bh.Start = (byte)SocketManager.START_MARK;
+                    bh.Start = SocketManager.START_MARK;
                     bh.Command = (byte)SocketManager.CMD.SEND_USER3;
                     bh.ClientID = SystemConfig.CID;
                     bh.TerminalID = m_TerminalID;
@@ -353,7 +353,7 @@ namespace dravalix.presentation.view.menu
                         bh.Param2 = 10;
                     else
                         bh.Param2 = m_upcount - m_upbase;
-                    bh.Param3[0] = (byte)4;
+                    bh.Param3[0] = 4;
                     bh.ExtraDataLen = 0;
                     bh.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(bh));
                     bh.ExtraCheckSum = 0;
@@ -485,7 +485,7 @@ namespace dravalix.presentation.view.menu
                     if (m_upcount > m_upbase)
                     {
                         bh = new PACKET_HEADER();
-                        bh.Start = (byte)SocketManager.START_MARK;
+                        bh.Start = SocketManager.START_MARK;
                         bh.Command = (byte)SocketManager.CMD.SEND_USER3;
                         bh.ClientID = SystemConfig.CID;
                         bh.TerminalID = m_TerminalID;
@@ -494,7 +494,7 @@ namespace dravalix.presentation.view.menu
                             bh.Param2 = 10;
                         else
                             bh.Param2 = m_upcount - m_upbase;
-                        bh.Param3[0] = (byte)4;
+                        bh.Param3[0] = 4;
                         bh.ExtraDataLen = 0;
                         bh.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(bh));
                         bh.ExtraCheckSum = 0;
@@ -535,7 +535,7 @@ namespace dravalix.presentation.view.menu
             this.timer_event.Stop();
 
             PACKET_HEADER bh = new PACKET_HEADER();
-            bh.Start = (byte)SocketManager.START_MARK;
+            bh.Start = SocketManager.START_MARK;
             bh.Command = (byte)SocketManager.CMD.SEND_USER3;
             bh.ClientID = SystemConfig.CID;
             bh.TerminalID = m_TerminalID;

@@ -766,11 +766,11 @@ namespace dravalix.presentation.view.menu
             }
             else if (SystemConfig.LogonInfo.auth.mgrScope == (int)Operatorauth.MgrScope.OFFICE)
             {
-                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Office = '{1}'", (int)dravalix.datamodel.USER_TYPE.EMPLOYEE, (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
+                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Office = '{1}'", USER_TYPE.EMPLOYEE, (SystemConfig.LogonInfo.cOffice ?? "").Replace("'", "''"));
             }
             else
             {
-                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Post = '{1}'", (int)dravalix.datamodel.USER_TYPE.EMPLOYEE, (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
+                strQuery = string.Format("where a.L_Type = {0} and a.L_ID = b.L_UID and b.C_Post = '{1}'", USER_TYPE.EMPLOYEE, (SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
             }
 
             switch (cbbTarget.SelectedIndex)
@@ -1270,13 +1270,13 @@ namespace dravalix.presentation.view.menu
                 case 0: // 정보없음
                     // Keeps only USER_TYPE.EMPLOYEE users.
                     targetUsers = users
-                        .Where(user => user.Type == (int)USER_TYPE.EMPLOYEE)
+                        .Where(user => user.Type == USER_TYPE.EMPLOYEE)
                         .OrderBy(user => user.ID)
                         .ToList();
                     break;
 
                 case 1: // 근무지
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     // Keeps the leading code (Common.GetCodeSize characters) of the "code : name"
                     // text, so it compares against stored codes.
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
@@ -1290,7 +1290,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 2: // 부서
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetUsers = users.SelectMany(user => employees, (user, emp) => new { user, emp })
                         .Where(a => (a.emp.Value.Post == strVal) && (a.user.ID == a.emp.Key))
@@ -1300,7 +1300,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 3: // 출입지정
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetUsers = users.SelectMany(user => employees, (user, emp) => new { user, emp })
                         .Where(a => (a.user.AccessGroup == strVal) && (a.user.ID == a.emp.Key))
@@ -1310,7 +1310,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 4: // 권한종류(권한그룹)
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetUsers = users.SelectMany(user => employees, (user, emp) => new { user, emp })
                         .Where(a => (a.emp.Value.Authority == strVal) && (a.user.ID == a.emp.Key))
@@ -1320,7 +1320,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 5: // 근무형태
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetUsers = users.SelectMany(user => employees, (user, emp) => new { user, emp })
                         .Where(a => (a.emp.Value.Work == strVal) && (a.user.ID == a.emp.Key))
@@ -1330,7 +1330,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 6: // 식사종류(식사형태)
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetUsers = users.SelectMany(user => employees, (user, emp) => new { user, emp })
                         .Where(a => (a.emp.Value.Meal == strVal) && (a.user.ID == a.emp.Key))
@@ -1340,7 +1340,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 7: // 임금형태
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetUsers = users.SelectMany(user => employees, (user, emp) => new { user, emp })
                         .Where(a => (a.emp.Value.Money == strVal) && (a.user.ID == a.emp.Key))
@@ -1397,13 +1397,13 @@ namespace dravalix.presentation.view.menu
                 case 0: // 정보없음
                     // Keeps only USER_TYPE.GUEST users.
                     targetVisitors = users
-                        .Where(user => user.Type == (int)USER_TYPE.GUEST)
+                        .Where(user => user.Type == USER_TYPE.GUEST)
                         .OrderBy(user => user.ID)
                         .ToList();
                     break;
 
                 case 1: // 방문지점
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetVisitors = users.SelectMany(user => visitors, (user, vst) => new { user, vst })
                         .Where(a => (a.vst.Office == strVal) && (a.user.ID == a.vst.ID))
@@ -1413,7 +1413,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 2: // 방문부서
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetVisitors = users.SelectMany(user => visitors, (user, vst) => new { user, vst })
                         .Where(a => (a.vst.Post == strVal) && (a.user.ID == a.vst.ID))
@@ -1423,7 +1423,7 @@ namespace dravalix.presentation.view.menu
                     break;
 
                 case 3: // 출입지정
-                    codeString = ((ComboBoxEx)cbbCode).Text;
+                    codeString = cbbCode.Text;
                     strVal = codeString.Remove(Common.GetCodeSize(codeString), codeString.Length - Common.GetCodeSize(codeString));
                     targetVisitors = users.SelectMany(user => visitors, (user, vst) => new { user, vst })
                         .Where(a => (a.user.AccessGroup == strVal) && (a.user.ID == a.vst.ID))
@@ -2692,7 +2692,7 @@ namespace dravalix.presentation.view.menu
             // 
             // lblStatus
             // 
-            this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblStatus.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(40, 740);
             this.lblStatus.Name = "lblStatus";
@@ -2816,7 +2816,7 @@ namespace dravalix.presentation.view.menu
             // btnDelete
             // 
             this.btnDelete.AccessibleDescription = "";
-            this.btnDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDelete.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnDelete.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
@@ -2832,7 +2832,7 @@ namespace dravalix.presentation.view.menu
             // btnClose
             // 
             this.btnClose.AccessibleDescription = "";
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnClose.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
             this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
             this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(114, 114, 116);
@@ -2848,7 +2848,7 @@ namespace dravalix.presentation.view.menu
             // btnSendTerminal
             // 
             this.btnSendTerminal.AccessibleDescription = "";
-            this.btnSendTerminal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSendTerminal.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnSendTerminal.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSendTerminal.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSendTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
@@ -2864,7 +2864,7 @@ namespace dravalix.presentation.view.menu
             // btnExportToUSB
             // 
             this.btnExportToUSB.AccessibleDescription = "";
-            this.btnExportToUSB.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExportToUSB.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnExportToUSB.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnExportToUSB.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnExportToUSB.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
@@ -2880,7 +2880,7 @@ namespace dravalix.presentation.view.menu
             // btnSaveFile
             // 
             this.btnSaveFile.AccessibleDescription = "";
-            this.btnSaveFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSaveFile.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnSaveFile.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSaveFile.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSaveFile.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
@@ -2896,7 +2896,7 @@ namespace dravalix.presentation.view.menu
             // btnSearch
             // 
             this.btnSearch.AccessibleDescription = "";
-            this.btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSearch.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnSearch.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
@@ -2911,9 +2911,9 @@ namespace dravalix.presentation.view.menu
             // 
             // lsvData
             // 
-            this.lsvData.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lsvData.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lsvData.CheckBoxes = true;
             this.lsvData.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvData.FullRowSelect = true;
@@ -2930,8 +2930,8 @@ namespace dravalix.presentation.view.menu
             // 
             // panel1
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panel1.AutoScroll = true;
             this.panel1.Controls.Add(this.chkIncludeAuthData);
             this.panel1.Controls.Add(this.grbAuthType);

@@ -295,7 +295,7 @@ namespace dravalix.presentation.view.menu
             this.lsvAble.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvAble.FullRowSelect = true;
             this.lsvAble.GridLines = true;
-            this.lsvAble.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(233)))), ((int)(((byte)(233)))));
+            this.lsvAble.GridLinesColor = System.Drawing.Color.FromArgb(233, 233, 233);
             this.lsvAble.Location = new System.Drawing.Point(12, 52);
             this.lsvAble.Message = null;
             this.lsvAble.Name = "lsvAble";
@@ -326,7 +326,7 @@ namespace dravalix.presentation.view.menu
             this.lsvSelected.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvSelected.FullRowSelect = true;
             this.lsvSelected.GridLines = true;
-            this.lsvSelected.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(233)))), ((int)(((byte)(233)))));
+            this.lsvSelected.GridLinesColor = System.Drawing.Color.FromArgb(233, 233, 233);
             this.lsvSelected.Location = new System.Drawing.Point(290, 52);
             this.lsvSelected.Message = null;
             this.lsvSelected.Name = "lsvSelected";

@@ -107,7 +107,7 @@ namespace dravalix.presentation.view.menu
 
             // update local hashtable
             DvrInfo DVR = new DvrInfo();
-            DVR.dvrID = (int)dvrID;
+            DVR.dvrID = dvrID;
             DVR.dvrIP = this.txtDvrIP.Text;
             DVR.dvrPort = Convert.ToInt32(this.txtDvrPort.Text);
             DVR.dvrLoginID = this.txtDvrLogID.Text;
@@ -166,7 +166,7 @@ namespace dravalix.presentation.view.menu
                 if (SystemConfig.m_mapDVRInfo.ContainsKey(dvrID))
                 {
                     DvrInfo DVR = new DvrInfo();
-                    DVR.dvrID = (int)dvrID;
+                    DVR.dvrID = dvrID;
                     DVR.dvrIP = this.txtDvrIP.Text;
                     DVR.dvrPort = Convert.ToInt32(this.txtDvrPort.Text);
                     DVR.dvrLoginID = this.txtDvrLogID.Text;

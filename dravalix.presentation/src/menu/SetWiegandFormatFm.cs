@@ -335,12 +335,12 @@ namespace dravalix.presentation.view.menu
             // btnOutFromTerminal
             // 
             this.btnOutFromTerminal.AccessibleDescription = "";
-            this.btnOutFromTerminal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnOutFromTerminal.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnOutFromTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnOutFromTerminal.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnOutFromTerminal.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnOutFromTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnOutFromTerminal.ButtonText = "Read from Terminal";
             this.btnOutFromTerminal.ButtonTextColor = System.Drawing.Color.White;
-            this.btnOutFromTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnOutFromTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnOutFromTerminal.Location = new System.Drawing.Point(9, 28);
             this.btnOutFromTerminal.Name = "btnOutFromTerminal";
             this.btnOutFromTerminal.Size = new System.Drawing.Size(180, 25);
@@ -350,12 +350,12 @@ namespace dravalix.presentation.view.menu
             // btnOutToTerminal
             // 
             this.btnOutToTerminal.AccessibleDescription = "";
-            this.btnOutToTerminal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnOutToTerminal.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnOutToTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnOutToTerminal.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnOutToTerminal.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnOutToTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnOutToTerminal.ButtonText = "Send to Terminal";
             this.btnOutToTerminal.ButtonTextColor = System.Drawing.Color.White;
-            this.btnOutToTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnOutToTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnOutToTerminal.Location = new System.Drawing.Point(9, 59);
             this.btnOutToTerminal.Name = "btnOutToTerminal";
             this.btnOutToTerminal.Size = new System.Drawing.Size(180, 25);
@@ -376,12 +376,12 @@ namespace dravalix.presentation.view.menu
             // btnInToTerminal
             // 
             this.btnInToTerminal.AccessibleDescription = "";
-            this.btnInToTerminal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnInToTerminal.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnInToTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnInToTerminal.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnInToTerminal.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnInToTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnInToTerminal.ButtonText = "Send to Terminal";
             this.btnInToTerminal.ButtonTextColor = System.Drawing.Color.White;
-            this.btnInToTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnInToTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnInToTerminal.Location = new System.Drawing.Point(10, 59);
             this.btnInToTerminal.Name = "btnInToTerminal";
             this.btnInToTerminal.Size = new System.Drawing.Size(180, 25);
@@ -391,12 +391,12 @@ namespace dravalix.presentation.view.menu
             // btnInFromTerminal
             // 
             this.btnInFromTerminal.AccessibleDescription = "";
-            this.btnInFromTerminal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnInFromTerminal.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnInFromTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnInFromTerminal.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnInFromTerminal.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnInFromTerminal.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnInFromTerminal.ButtonText = "Read from Terminal";
             this.btnInFromTerminal.ButtonTextColor = System.Drawing.Color.White;
-            this.btnInFromTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnInFromTerminal.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnInFromTerminal.Location = new System.Drawing.Point(10, 28);
             this.btnInFromTerminal.Name = "btnInFromTerminal";
             this.btnInFromTerminal.Size = new System.Drawing.Size(180, 25);
@@ -438,12 +438,12 @@ namespace dravalix.presentation.view.menu
             // btnWiegandFormat
             // 
             this.btnWiegandFormat.AccessibleDescription = "";
-            this.btnWiegandFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnWiegandFormat.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnWiegandFormat.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnWiegandFormat.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnWiegandFormat.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnWiegandFormat.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnWiegandFormat.ButtonText = "Wiegand Formant Setting";
             this.btnWiegandFormat.ButtonTextColor = System.Drawing.Color.White;
-            this.btnWiegandFormat.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnWiegandFormat.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnWiegandFormat.Location = new System.Drawing.Point(66, 134);
             this.btnWiegandFormat.Name = "btnWiegandFormat";
             this.btnWiegandFormat.Size = new System.Drawing.Size(350, 40);

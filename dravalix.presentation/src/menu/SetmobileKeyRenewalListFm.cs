@@ -486,7 +486,7 @@ namespace dravalix.presentation.view.menu
                             bEncData = new byte[100];
                             // The 16 UUID bytes become hex text in the hidden column 9, which
                             // SendManualSynch sends as the body.
-                            Common.HexToStr(bEncData, colUuid, (byte)16);
+                            Common.HexToStr(bEncData, colUuid, 16);
                             item.SubItems.Add(Common.GetString(bEncData));
 
                             this.lsvRenewal.Items.Add(item);

@@ -430,7 +430,7 @@ namespace dravalix.presentation.view.menu
                         else if (logonID == 0)
                             user = MultiLanguage.GetText(MultiLanUnique.SYS_MASTER);
                         else
-                            user = SystemConfig.UserInfo.GetUser((int)logonID).Name;
+                            user = SystemConfig.UserInfo.GetUser(logonID).Name;
 
                         // Pads the ID to uidCipher digits. With uidCipher 4, ID 7 shows as "0007 :
                         // name".
@@ -1277,9 +1277,9 @@ namespace dravalix.presentation.view.menu
             // 
             // lsvData
             // 
-            this.lsvData.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lsvData.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lsvData.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.col_date,
             this.col_id,
@@ -1291,7 +1291,7 @@ namespace dravalix.presentation.view.menu
             this.lsvData.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvData.FullRowSelect = true;
             this.lsvData.GridLines = true;
-            this.lsvData.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
+            this.lsvData.GridLinesColor = System.Drawing.Color.FromArgb(244, 244, 244);
             this.lsvData.Location = new System.Drawing.Point(3, 76);
             this.lsvData.Message = "There are no items to show in this view";
             this.lsvData.Name = "lsvData";
@@ -1345,12 +1345,12 @@ namespace dravalix.presentation.view.menu
             // btnSearch
             // 
             this.btnSearch.AccessibleDescription = "";
-            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnSearch.ButtonText = "#조회";
             this.btnSearch.ButtonTextColor = System.Drawing.Color.White;
-            this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnSearch.Location = new System.Drawing.Point(653, 8);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(90, 25);
@@ -1360,12 +1360,12 @@ namespace dravalix.presentation.view.menu
             // btnDelete
             // 
             this.btnDelete.AccessibleDescription = "";
-            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(82)))), ((int)(((byte)(92)))));
+            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(92, 82, 92);
             this.btnDelete.ButtonText = "#삭제";
             this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
-            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnDelete.Location = new System.Drawing.Point(845, 39);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(90, 25);
@@ -1394,12 +1394,12 @@ namespace dravalix.presentation.view.menu
             // btnSave
             // 
             this.btnSave.AccessibleDescription = "";
-            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnSave.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnSave.ButtonText = "#저장";
             this.btnSave.ButtonTextColor = System.Drawing.Color.White;
-            this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnSave.Location = new System.Drawing.Point(749, 8);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(90, 25);
@@ -1409,12 +1409,12 @@ namespace dravalix.presentation.view.menu
             // btnPrint
             // 
             this.btnPrint.AccessibleDescription = "";
-            this.btnPrint.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrint.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrint.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnPrint.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrint.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrint.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnPrint.ButtonText = "#인쇄";
             this.btnPrint.ButtonTextColor = System.Drawing.Color.White;
-            this.btnPrint.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnPrint.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnPrint.Location = new System.Drawing.Point(845, 8);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(90, 25);

@@ -480,9 +480,9 @@ namespace dravalix.presentation.view.menu
             // 
             // lsvData
             // 
-            this.lsvData.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lsvData.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.lsvData.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.col_date,
             this.col_tid,
@@ -496,7 +496,7 @@ namespace dravalix.presentation.view.menu
             this.lsvData.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvData.FullRowSelect = true;
             this.lsvData.GridLines = true;
-            this.lsvData.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
+            this.lsvData.GridLinesColor = System.Drawing.Color.FromArgb(244, 244, 244);
             this.lsvData.Location = new System.Drawing.Point(3, 50);
             this.lsvData.Message = "There are no items to show in this view";
             this.lsvData.Name = "lsvData";
@@ -548,12 +548,12 @@ namespace dravalix.presentation.view.menu
             // btnSearch
             // 
             this.btnSearch.AccessibleDescription = "";
-            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnSearch.ButtonText = "#조회";
             this.btnSearch.ButtonTextColor = System.Drawing.Color.White;
-            this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnSearch.Location = new System.Drawing.Point(749, 8);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(90, 25);
@@ -563,12 +563,12 @@ namespace dravalix.presentation.view.menu
             // btnDelete
             // 
             this.btnDelete.AccessibleDescription = "";
-            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(82)))), ((int)(((byte)(92)))));
+            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(92, 82, 92);
             this.btnDelete.ButtonText = "#삭제";
             this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
-            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnDelete.Location = new System.Drawing.Point(845, 8);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(90, 25);

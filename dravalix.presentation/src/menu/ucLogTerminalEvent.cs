@@ -284,7 +284,7 @@ namespace dravalix.presentation.view.menu
             ref string strClass, ref string strEvent, string strTime, int nTid, 
             int nUid, int nClass, int nDetail, int nAccount, int nTargetID, int nPartition, int nQualifier)
         {
-            Terminal tmnl = SystemConfig.TerminalInfo.GetTerminal((int)nTid);
+            Terminal tmnl = SystemConfig.TerminalInfo.GetTerminal(nTid);
             // Rows whose TID is not in TerminalInfo are not listed, so the list can hold fewer
             // rows than were fetched.
             if (tmnl == null)
@@ -354,7 +354,7 @@ namespace dravalix.presentation.view.menu
             // Class goes in the high word and detail in the low word; btnDelete_Click reads them
             // back with HIWORD and LOWORD, so the two sides must stay paired. The ushort casts
             // keep only 16 bits of each code.
-            item.Tag = (object)Common.MAKELONG((ushort)nDetail, (ushort)nClass);            
+            item.Tag = Common.MAKELONG((ushort)nDetail, (ushort)nClass);            
 
             lsvData.Items.Add(item);
 

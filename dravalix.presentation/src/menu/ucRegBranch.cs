@@ -388,12 +388,12 @@ namespace dravalix.presentation.view.menu {
 			// btnAdd
 			// 
 			this.btnAdd.AccessibleDescription = "";
-			this.btnAdd.BackColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 109 ) ) ) ), ( (int)( ( (byte)( 70 ) ) ) ), ( (int)( ( (byte)( 123 ) ) ) ) );
-			this.btnAdd.ButtonColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 109 ) ) ) ), ( (int)( ( (byte)( 70 ) ) ) ), ( (int)( ( (byte)( 123 ) ) ) ) );
-			this.btnAdd.ButtonDownColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 109 ) ) ) ), ( (int)( ( (byte)( 60 ) ) ) ), ( (int)( ( (byte)( 123 ) ) ) ) );
+			this.btnAdd.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnAdd.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnAdd.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnAdd.ButtonText = "#추가";
 			this.btnAdd.ButtonTextColor = System.Drawing.Color.White;
-			this.btnAdd.ButtonTextDownColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 146 ) ) ) ), ( (int)( ( (byte)( 205 ) ) ) ), ( (int)( ( (byte)( 25 ) ) ) ) );
+			this.btnAdd.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnAdd.Location = new System.Drawing.Point( 300, 100 );
 			this.btnAdd.Name = "btnAdd";
 			this.btnAdd.Size = new System.Drawing.Size( 90, 25 );
@@ -403,12 +403,12 @@ namespace dravalix.presentation.view.menu {
 			// btnModify
 			// 
 			this.btnModify.AccessibleDescription = "";
-			this.btnModify.BackColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 109 ) ) ) ), ( (int)( ( (byte)( 70 ) ) ) ), ( (int)( ( (byte)( 123 ) ) ) ) );
-			this.btnModify.ButtonColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 109 ) ) ) ), ( (int)( ( (byte)( 70 ) ) ) ), ( (int)( ( (byte)( 123 ) ) ) ) );
-			this.btnModify.ButtonDownColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 109 ) ) ) ), ( (int)( ( (byte)( 60 ) ) ) ), ( (int)( ( (byte)( 123 ) ) ) ) );
+			this.btnModify.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnModify.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnModify.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnModify.ButtonText = "#변경";
 			this.btnModify.ButtonTextColor = System.Drawing.Color.White;
-			this.btnModify.ButtonTextDownColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 146 ) ) ) ), ( (int)( ( (byte)( 205 ) ) ) ), ( (int)( ( (byte)( 25 ) ) ) ) );
+			this.btnModify.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnModify.Location = new System.Drawing.Point( 300, 131 );
 			this.btnModify.Name = "btnModify";
 			this.btnModify.Size = new System.Drawing.Size( 90, 25 );
@@ -418,12 +418,12 @@ namespace dravalix.presentation.view.menu {
 			// btnDelete
 			// 
 			this.btnDelete.AccessibleDescription = "";
-			this.btnDelete.BackColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 92 ) ) ) ), ( (int)( ( (byte)( 92 ) ) ) ), ( (int)( ( (byte)( 92 ) ) ) ) );
-			this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 92 ) ) ) ), ( (int)( ( (byte)( 92 ) ) ) ), ( (int)( ( (byte)( 92 ) ) ) ) );
-			this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 92 ) ) ) ), ( (int)( ( (byte)( 82 ) ) ) ), ( (int)( ( (byte)( 92 ) ) ) ) );
+			this.btnDelete.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnDelete.ButtonDownColor = System.Drawing.Color.FromArgb(92, 82, 92);
 			this.btnDelete.ButtonText = "#삭제";
 			this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
-			this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 146 ) ) ) ), ( (int)( ( (byte)( 205 ) ) ) ), ( (int)( ( (byte)( 25 ) ) ) ) );
+			this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnDelete.Location = new System.Drawing.Point( 300, 162 );
 			this.btnDelete.Name = "btnDelete";
 			this.btnDelete.Size = new System.Drawing.Size( 90, 25 );
@@ -438,7 +438,7 @@ namespace dravalix.presentation.view.menu {
 			this.Controls.Add( this.btnDelete );
 			this.Controls.Add( this.lsvData );
 			this.Controls.Add( this.grbInput );
-			this.Font = new System.Drawing.Font( "굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 129 ) ) );
+			this.Font = new System.Drawing.Font( "굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
 			this.Name = "ucRegBranch";
 			this.Size = new System.Drawing.Size( 400, 400 );
 			this.grbInput.ResumeLayout( false );

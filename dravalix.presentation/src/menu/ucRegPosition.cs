@@ -90,7 +90,7 @@ namespace dravalix.presentation.view.menu
             #endregion
 
             #region DB 갱신
-            byte nReturn = SocketManager.UDBClient.dbRecordWrite( "cStaff", ( byte )( 2 ),
+            byte nReturn = SocketManager.UDBClient.dbRecordWrite( "cStaff", 2,
                                                                   "c_code", UDBClient.DefColType.COL_CHAR, txtCode.Text, Common.GetLength( txtCode.Text ),
                                                                   "c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength( txtName.Text ) );
             // The list, StaffInfo, audit log and notifications change only after the database
@@ -165,7 +165,7 @@ namespace dravalix.presentation.view.menu
             // Single quotes are doubled so a code keeps inside the SQL string literal, e.g. O'K
             // becomes 'O''K'.
             string sWhere = String.Format( "where c_code = '{0}'", this.txtCode.Text.Replace( "'", "''" ) );
-            byte nReturn = SocketManager.UDBClient.dbRecordUpdate( "cStaff", ( byte )( 1 ), sWhere,
+            byte nReturn = SocketManager.UDBClient.dbRecordUpdate( "cStaff", 1, sWhere,
                                                         "c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength( txtName.Text ) );
             if( nReturn == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK )
             {
@@ -241,7 +241,7 @@ namespace dravalix.presentation.view.menu
             // this update fails we return, so the code stays in cStaff and no employee is left
             // holding a code that no longer exists.
             string sWhere = string.Format( "where C_Staff = '{0}'", this.txtCode.Text.Replace( "'", "''" ) );
-            nReturn = SocketManager.UDBClient.dbRecordUpdate( "tEmploye", ( byte )( 1 ), sWhere,
+            nReturn = SocketManager.UDBClient.dbRecordUpdate( "tEmploye", 1, sWhere,
                                                               "C_Staff", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") );
             if( nReturn != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK )
             {

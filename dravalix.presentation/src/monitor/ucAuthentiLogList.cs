@@ -784,7 +784,7 @@ namespace dravalix.presentation.view.monitor
                         // The RS-485 port number is the offset from RS485_0, 0 to 7, and also
                         // indexes terminal.ReaderName. A missing or empty name shows the generic
                         // port label with the number.
-                        long portNum = (long)((int)logData.Device - (int)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0);
+                        long portNum = logData.Device - (int)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0;
                         string strRs485 = "";
 
                         if (portNum <= 7 && terminal.ReaderName.Length > portNum)
@@ -803,7 +803,7 @@ namespace dravalix.presentation.view.monitor
                         // portNum is 1-based here: WiegandName[portNum - 1] holds its name, e.g.
                         // portNum 1 reads WiegandName[0]. Without a name the cell reads "Wiegand
                         // <n>".
-                        int portNum = (int)logData.Device - (int)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0 - 7;
+                        int portNum = logData.Device - (int)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0 - 7;
                         string strWiegand = "";
 
                         if (terminal.WiegandName != null && terminal.WiegandName.Length > portNum - 1)
@@ -1132,7 +1132,7 @@ namespace dravalix.presentation.view.monitor
             // header checksum covers the header as it stands at this point. Assigning
             // ExtraCheckSum first would change the value sent.
             lpHeader.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(lpHeader));
-            lpHeader.ExtraCheckSum = DataManager.GetExtraCheckSum(DataManager.StructToByte(Info), (int)(lpHeader.ExtraDataLen));
+            lpHeader.ExtraCheckSum = DataManager.GetExtraCheckSum(DataManager.StructToByte(Info), lpHeader.ExtraDataLen);
 
             SocketManager.Client.SendMessage(DataManager.StructToByte(lpHeader), DataManager.StructToByte(Info), false);
 
@@ -1765,7 +1765,7 @@ namespace dravalix.presentation.view.monitor
 						else if ((nZone >= (byte)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0 && nZone <= (byte)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_7))
 						{
 							// Same port numbering as in AddCertifyResult.
-							long portNum = (long)(nZone - (long)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0);
+							long portNum = nZone - (long)MMP_IO_DEVICE_CODE.MMP_IO_AC_PORT_RS485_0;
 							string strRs485 = "";
 
 							if (portNum <= 7 && terminalInfo != null && terminalInfo.ReaderName.Length > portNum)

@@ -461,7 +461,7 @@ namespace dravalix.presentation.view.monitor
             // 
             // pnlTop
             // 
-            this.pnlTop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(46)))), ((int)(((byte)(55)))));
+            this.pnlTop.BackColor = System.Drawing.Color.FromArgb(43, 46, 55);
             this.pnlTop.Controls.Add(this.lblTitle);
             this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTop.Location = new System.Drawing.Point(0, 0);
@@ -472,7 +472,7 @@ namespace dravalix.presentation.view.monitor
             // lblTitle
             // 
             this.lblTitle.AutoSize = true;
-            this.lblTitle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(131)))), ((int)(((byte)(35)))));
+            this.lblTitle.ForeColor = System.Drawing.Color.FromArgb(231, 131, 35);
             this.lblTitle.Location = new System.Drawing.Point(15, 9);
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(87, 12);
@@ -541,13 +541,13 @@ namespace dravalix.presentation.view.monitor
             // lsvEvent
             // 
             this.lsvEvent.AutoScroll = true;
-            this.lsvEvent.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(72)))), ((int)(((byte)(85)))));
+            this.lsvEvent.BackColor = System.Drawing.Color.FromArgb(74, 72, 85);
             this.lsvEvent.CheckBoxes = false;
             this.lsvEvent.ColumnHeaderHeight = 30;
             this.lsvEvent.Columns = new dravalix.controls.ColumnHeaderEx[0];
-            this.lsvEvent.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(58)))), ((int)(((byte)(72)))));
+            this.lsvEvent.GridLinesColor = System.Drawing.Color.FromArgb(62, 58, 72);
             this.lsvEvent.HideSelection = true;
-            this.lsvEvent.ListBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(46)))), ((int)(((byte)(55)))));
+            this.lsvEvent.ListBackColor = System.Drawing.Color.FromArgb(43, 46, 55);
             this.lsvEvent.ListContextMenu = null;
             this.lsvEvent.Location = new System.Drawing.Point(5, 34);
             this.lsvEvent.MouseHoverRecEvent = false;
@@ -561,7 +561,7 @@ namespace dravalix.presentation.view.monitor
             // ucEventList
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(44)))), ((int)(((byte)(55)))));
+            this.BackColor = System.Drawing.Color.FromArgb(46, 44, 55);
             this.Controls.Add(this.lsvEvent);
             this.Controls.Add(this.pnlTop);
             this.Name = "ucEventList";

@@ -64,7 +64,7 @@ namespace dravalix.presentation.view.monitor
             // 
             // btnSetColumns
             // 
-            this.btnSetColumns.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
+            this.btnSetColumns.BackColor = System.Drawing.Color.FromArgb(253, 253, 253);
             this.btnSetColumns.ButtonImage = global::dravalix.presentation.Properties.Resources.list_colset;
             this.btnSetColumns.ButtonText = "#컬럼설정";
             this.btnSetColumns.Location = new System.Drawing.Point(100, 0);
@@ -75,7 +75,7 @@ namespace dravalix.presentation.view.monitor
             // 
             // btnClear
             // 
-            this.btnClear.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
+            this.btnClear.BackColor = System.Drawing.Color.FromArgb(253, 253, 253);
             this.btnClear.ButtonImage = global::dravalix.presentation.Properties.Resources.list_delete;
             this.btnClear.ButtonText = "#리스트청소";
             this.btnClear.Location = new System.Drawing.Point(0, 0);
@@ -87,7 +87,7 @@ namespace dravalix.presentation.view.monitor
             // ucListMenuPopup
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
+            this.BackColor = System.Drawing.Color.FromArgb(253, 253, 253);
             this.Controls.Add(this.btnSetColumns);
             this.Controls.Add(this.btnClear);
             this.Name = "ucListMenuPopup";

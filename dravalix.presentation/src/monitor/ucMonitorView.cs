@@ -481,7 +481,7 @@ namespace dravalix.presentation.view.monitor
                         // The photo is used only when the declared length matches the bytes
                         // actually received and the data passes the picture check. A truncated
                         // image is dropped.
-                        if (e.PacketHeader.ExtraDataLen > 0 && GetExtraDataLength(e) == e.PacketHeader.ExtraDataLen && Common.IsValidPicture(e.ExtraData, (int)e.PacketHeader.ExtraDataLen))
+                        if (e.PacketHeader.ExtraDataLen > 0 && GetExtraDataLength(e) == e.PacketHeader.ExtraDataLen && Common.IsValidPicture(e.ExtraData, e.PacketHeader.ExtraDataLen))
                         {
                             // LastPopup 0 sends the photo to the real-time popup; any other value
                             // sends it to the popup opened from a list click.
@@ -623,7 +623,7 @@ namespace dravalix.presentation.view.monitor
                                             AlarmPopup.Close(SystemConfig.RemoteConfig.AlarmPopup.PopupMax - 1);
                                         }
 
-                                        string sResult = Common.GetAuthResultText((int)logData.Result);
+                                        string sResult = Common.GetAuthResultText(logData.Result);
 
                                         AlarmPopupFm alarmPopupDlg = new AlarmPopupFm(e.PacketHeader.TerminalID, logData.UserID, strEventTime, MultiLanguage.GetText(1753), sResult);
                                         alarmPopupDlg.onClose += new AlarmPopupFm.CloseDelegate(alarmPopupDlg_onClose);
@@ -641,7 +641,7 @@ namespace dravalix.presentation.view.monitor
                 #region 서버 모니터링 리스트
                 case SocketManager.CMD.NOTIFY_STATUS:
 
-                    if (e.PacketHeader.ExtraDataLen > 0 && GetExtraDataLength(e) == e.PacketHeader.ExtraDataLen && Common.IsValidPicture(e.ExtraData, (int)e.PacketHeader.ExtraDataLen))
+                    if (e.PacketHeader.ExtraDataLen > 0 && GetExtraDataLength(e) == e.PacketHeader.ExtraDataLen && Common.IsValidPicture(e.ExtraData, e.PacketHeader.ExtraDataLen))
                         {
                             if (PicturePopup.LastPopup == 0)
                             {
@@ -689,7 +689,7 @@ namespace dravalix.presentation.view.monitor
         {
             if (e.ExtraData == null)
                 return 0;
-            return (int)Math.Min((long)e.PacketHeader.ExtraDataLen, (long)e.ExtraData.Length);
+            return (int)Math.Min(e.PacketHeader.ExtraDataLen, (long)e.ExtraData.Length);
         }
         /// <summary>
         /// Type 0 is the database link and type 1 is the server link. Other values change nothing.
@@ -873,7 +873,7 @@ namespace dravalix.presentation.view.monitor
             // 
             // lblUDB
             // 
-            this.lblUDB.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblUDB.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.lblUDB.AutoSize = true;
             this.lblUDB.ForeColor = System.Drawing.Color.White;
             this.lblUDB.Location = new System.Drawing.Point(792, 35);
@@ -884,7 +884,7 @@ namespace dravalix.presentation.view.monitor
             // 
             // lblServer
             // 
-            this.lblServer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblServer.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.lblServer.AutoSize = true;
             this.lblServer.ForeColor = System.Drawing.Color.White;
             this.lblServer.Location = new System.Drawing.Point(792, 13);
@@ -896,7 +896,7 @@ namespace dravalix.presentation.view.monitor
             // lblTitle
             // 
             this.lblTitle.AutoSize = true;
-            this.lblTitle.Font = new System.Drawing.Font("굴림", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lblTitle.Font = new System.Drawing.Font("굴림", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
             this.lblTitle.ForeColor = System.Drawing.Color.White;
             this.lblTitle.Location = new System.Drawing.Point(49, 19);
             this.lblTitle.Name = "lblTitle";
@@ -906,9 +906,9 @@ namespace dravalix.presentation.view.monitor
             // 
             // splitContainer_main
             // 
-            this.splitContainer_main.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.splitContainer_main.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.splitContainer_main.BackColor = System.Drawing.Color.FromArgb(43, 46, 55);
             this.splitContainer_main.Location = new System.Drawing.Point(0, 60);
             this.splitContainer_main.Name = "splitContainer_main";
@@ -968,7 +968,7 @@ namespace dravalix.presentation.view.monitor
             // 
             // picDB
             // 
-            this.picDB.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.picDB.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.picDB.BackgroundImage = global::dravalix.presentation.Properties.Resources.icon_red_light;
             this.picDB.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picDB.Location = new System.Drawing.Point(778, 35);
@@ -980,7 +980,7 @@ namespace dravalix.presentation.view.monitor
             // 
             // picServer
             // 
-            this.picServer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.picServer.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.picServer.BackgroundImage = global::dravalix.presentation.Properties.Resources.icon_red_light;
             this.picServer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picServer.Location = new System.Drawing.Point(778, 13);

@@ -199,7 +199,7 @@ namespace dravalix.presentation.view.setting
         /// </summary>
         void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
-            PACKET_HEADER ph = (PACKET_HEADER)e.PacketHeader;
+            PACKET_HEADER ph = e.PacketHeader;
             if (e.PacketHeader.Command == (byte)SocketManager.CMD.DDNS_CONFIG)
                 SafeCallMethod.SafeInvoke(this, (f)
                     =>
@@ -502,12 +502,12 @@ namespace dravalix.presentation.view.setting
             // 
             // btnInit
             // 
-            this.btnInit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnInit.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnInit.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnInit.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnInit.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnInit.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnInit.ButtonText = "#초기화";
             this.btnInit.ButtonTextColor = System.Drawing.Color.White;
-            this.btnInit.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(200)))), ((int)(((byte)(24)))));
+            this.btnInit.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 200, 24);
             this.btnInit.ForeColor = System.Drawing.Color.White;
             this.btnInit.Location = new System.Drawing.Point(102, 219);
             this.btnInit.Name = "btnInit";

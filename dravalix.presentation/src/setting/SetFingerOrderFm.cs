@@ -264,12 +264,12 @@ namespace dravalix.presentation.view.setting
             // btnReset
             // 
             this.btnReset.AccessibleDescription = "";
-            this.btnReset.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnReset.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnReset.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnReset.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnReset.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnReset.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnReset.ButtonText = "#초기화";
             this.btnReset.ButtonTextColor = System.Drawing.Color.White;
-            this.btnReset.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnReset.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnReset.Location = new System.Drawing.Point(234, 87);
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new System.Drawing.Size(80, 25);
@@ -279,12 +279,12 @@ namespace dravalix.presentation.view.setting
             // btnTop
             // 
             this.btnTop.AccessibleDescription = "";
-            this.btnTop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnTop.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnTop.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnTop.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnTop.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnTop.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnTop.ButtonText = "#맨 앞으로";
             this.btnTop.ButtonTextColor = System.Drawing.Color.White;
-            this.btnTop.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnTop.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnTop.Location = new System.Drawing.Point(234, 127);
             this.btnTop.Name = "btnTop";
             this.btnTop.Size = new System.Drawing.Size(80, 25);
@@ -294,12 +294,12 @@ namespace dravalix.presentation.view.setting
             // btnPrev
             // 
             this.btnPrev.AccessibleDescription = "";
-            this.btnPrev.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrev.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrev.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnPrev.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrev.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrev.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnPrev.ButtonText = "#앞으로";
             this.btnPrev.ButtonTextColor = System.Drawing.Color.White;
-            this.btnPrev.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnPrev.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnPrev.Location = new System.Drawing.Point(234, 153);
             this.btnPrev.Name = "btnPrev";
             this.btnPrev.Size = new System.Drawing.Size(80, 25);
@@ -309,12 +309,12 @@ namespace dravalix.presentation.view.setting
             // btnNext
             // 
             this.btnNext.AccessibleDescription = "";
-            this.btnNext.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnNext.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnNext.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnNext.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnNext.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnNext.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnNext.ButtonText = "#뒤로";
             this.btnNext.ButtonTextColor = System.Drawing.Color.White;
-            this.btnNext.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnNext.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnNext.Location = new System.Drawing.Point(234, 184);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(80, 25);
@@ -324,12 +324,12 @@ namespace dravalix.presentation.view.setting
             // btnBottom
             // 
             this.btnBottom.AccessibleDescription = "";
-            this.btnBottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnBottom.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnBottom.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnBottom.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnBottom.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnBottom.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnBottom.ButtonText = "#맨 뒤로";
             this.btnBottom.ButtonTextColor = System.Drawing.Color.White;
-            this.btnBottom.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnBottom.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnBottom.Location = new System.Drawing.Point(234, 210);
             this.btnBottom.Name = "btnBottom";
             this.btnBottom.Size = new System.Drawing.Size(80, 25);

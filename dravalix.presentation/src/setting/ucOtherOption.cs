@@ -194,7 +194,7 @@ namespace dravalix.presentation.view.setting
             byte[] bMobileOpenLength = new byte[4];
 
             byte retValue;
-            retValue = SocketManager.UDBClient.dbRecordRead("tConfig", (byte)2, "",
+            retValue = SocketManager.UDBClient.dbRecordRead("tConfig", 2, "",
                 new object[] { "C_WebOpen", UDBClient.DefColType.COL_VCHAR, bWebOpen, bWebOpen.Length, bWebOpenLength,
                                "C_MobileOpen", UDBClient.DefColType.COL_VCHAR, bMobileOpen, bMobileOpen.Length, bMobileOpenLength});
             // If the read fails, the boxes keep their designer defaults (unchecked), and the
@@ -272,7 +272,7 @@ namespace dravalix.presentation.view.setting
             else
                 sMobileOpen += "0";
 
-            SocketManager.UDBClient.dbRecordUpdate("tConfig", (byte)2, "",
+            SocketManager.UDBClient.dbRecordUpdate("tConfig", 2, "",
                 new object[] { "C_WebOpen", UDBClient.DefColType.COL_VCHAR, sWebOpen, Common.GetLength(sWebOpen),
                                "C_MobileOpen", UDBClient.DefColType.COL_VCHAR, sMobileOpen, Common.GetLength(sMobileOpen)});
         }

@@ -198,7 +198,7 @@ namespace dravalix.presentation.view.terminal
                         try
                         {
                             FileStream stream = new FileStream(this.m_filePath, FileMode.OpenOrCreate, FileAccess.Read);
-                            stream.Seek((long) offset, SeekOrigin.Begin);
+                            stream.Seek(offset, SeekOrigin.Begin);
                             stream.Read(buffer, 0, count);
                             stream.Close();
                         }
@@ -277,7 +277,7 @@ namespace dravalix.presentation.view.terminal
                         try
                         {
                             FileStream stream2 = new FileStream(this.m_filePath, FileMode.OpenOrCreate, FileAccess.Read);
-                            stream2.Seek((long) offset, SeekOrigin.Begin);
+                            stream2.Seek(offset, SeekOrigin.Begin);
                             stream2.Read(buffer, 0, count);
                             stream2.Close();
                         }

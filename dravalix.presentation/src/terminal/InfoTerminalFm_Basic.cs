@@ -12,7 +12,6 @@ using dravalix.presentation.Properties;
 using dravalix.socket;
 using dravalix.socket.client;
 using dravalix.controls;
-using dravalix.common;
 
 
 namespace dravalix.presentation.view.terminal
@@ -2013,7 +2012,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnClose.BackColor = System.Drawing.Color.Transparent;
             this.btnClose.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_gry;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -2034,7 +2033,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // btnProcess
             // 
-            this.btnProcess.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnProcess.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnProcess.BackColor = System.Drawing.Color.Transparent;
             this.btnProcess.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_blue;
             this.btnProcess.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -2164,7 +2163,7 @@ namespace dravalix.presentation.view.terminal
             // btnSetReader
             // 
             this.btnSetReader.AccessibleDescription = "";
-            this.btnSetReader.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSetReader.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnSetReader.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSetReader.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
             this.btnSetReader.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
@@ -2180,9 +2179,9 @@ namespace dravalix.presentation.view.terminal
             // 
             // pnlMain
             // 
-            this.pnlMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.pnlMain.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlMain.AutoScroll = true;
             this.pnlMain.Controls.Add(this.lblBasicInfo);
             this.pnlMain.Controls.Add(this.cbbRemoteCtrl);

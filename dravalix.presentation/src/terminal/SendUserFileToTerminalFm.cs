@@ -512,7 +512,7 @@ namespace dravalix.presentation.view.terminal
 
                 PACKET_HEADER _SendPacket = new PACKET_HEADER();
                 _SendPacket.Start = 33;
-                _SendPacket.Command = (byte)Constant.REQ_SET_USER_FILE;
+                _SendPacket.Command = Constant.REQ_SET_USER_FILE;
                 _SendPacket.ClientID = SystemConfig.CID;
                 _SendPacket.TerminalID = m_TerminalID;
                 // In this Ready request Param1 carries the chunk count and Param2 the total file
@@ -563,7 +563,7 @@ namespace dravalix.presentation.view.terminal
         {
             //////////////////////////////////////////////////////////////////////////
             // 1. command 확인
-            if (e.PacketHeader.Command != (byte)Constant.REQ_SET_USER_FILE)
+            if (e.PacketHeader.Command != Constant.REQ_SET_USER_FILE)
                 return;
 
             // A matching reply arrived in time, so the timeout for the current terminal is
@@ -738,7 +738,7 @@ namespace dravalix.presentation.view.terminal
                         _PacketHeader.ClientID = SystemConfig.CID;
                         // Restores the terminal ID from the current selection, not from the
                         // received header.
-                        _PacketHeader.TerminalID = (int)m_TerminalID;
+                        _PacketHeader.TerminalID = m_TerminalID;
                         _PacketHeader.Param1 = m_ProcessCount; // 처리할 count
                         _PacketHeader.Param2 = m_ProcessingCount; // 처리된 count
                         _PacketHeader.Param3[0] = 2;
@@ -812,7 +812,7 @@ namespace dravalix.presentation.view.terminal
             lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = Global.strProcessing;
             PACKET_HEADER _SendPacket = new PACKET_HEADER();
             _SendPacket.Start = 33;
-            _SendPacket.Command = (byte)Constant.REQ_SET_USER_FILE;
+            _SendPacket.Command = Constant.REQ_SET_USER_FILE;
             _SendPacket.ClientID = SystemConfig.CID;
             _SendPacket.TerminalID = m_TerminalID;
             

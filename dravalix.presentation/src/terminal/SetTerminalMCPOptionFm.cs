@@ -973,13 +973,13 @@ namespace dravalix.presentation.view.terminal
 			this.customTabControl1.Name = "customTabControl1";
 			this.customTabControl1.SelectedIndex = 0;
 			this.customTabControl1.Size = new System.Drawing.Size(810, 440);
-			this.customTabControl1.TabColor = System.Drawing.Color.FromArgb(((int)(((byte)(198)))), ((int)(((byte)(203)))), ((int)(((byte)(209)))));
-			this.customTabControl1.TabColor_BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.customTabControl1.TabColor = System.Drawing.Color.FromArgb(198, 203, 209);
+			this.customTabControl1.TabColor_BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.customTabControl1.TabColor_BackColorClick = System.Drawing.Color.Black;
-			this.customTabControl1.TabColor_textColor = System.Drawing.Color.FromArgb(((int)(((byte)(178)))), ((int)(((byte)(178)))), ((int)(((byte)(178)))));
-			this.customTabControl1.TabColor_textColorClick = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(205)))), ((int)(((byte)(0)))));
-			this.customTabControl1.TabColor_TopColor = System.Drawing.Color.FromArgb(((int)(((byte)(103)))), ((int)(((byte)(103)))), ((int)(((byte)(103)))));
-			this.customTabControl1.TabColor_TopColorClick = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(205)))), ((int)(((byte)(0)))));
+			this.customTabControl1.TabColor_textColor = System.Drawing.Color.FromArgb(178, 178, 178);
+			this.customTabControl1.TabColor_textColorClick = System.Drawing.Color.FromArgb(0, 205, 0);
+			this.customTabControl1.TabColor_TopColor = System.Drawing.Color.FromArgb(103, 103, 103);
+			this.customTabControl1.TabColor_TopColorClick = System.Drawing.Color.FromArgb(0, 205, 0);
 			this.customTabControl1.TabHeight = 30;
 			this.customTabControl1.TabIndex = 9;
 			this.customTabControl1.Tabs = new dravalix.controls.CustomTabButton[] {
@@ -993,7 +993,7 @@ namespace dravalix.presentation.view.terminal
         this.tab_lock,
         this.tab_holiday,
         this.tab_schedules};
-			this.customTabControl1.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.customTabControl1.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.customTabControl1.TabWidth = 80;
 			this.customTabControl1.SelectedIndexChanged += new dravalix.controls.CustomTabControl.SelectedIndexChangedEvent(this.customTabControl1_SelectedIndexChanged);
 			// 
@@ -1006,126 +1006,126 @@ namespace dravalix.presentation.view.terminal
 			this.tab_reader.Size = new System.Drawing.Size(80, 30);
 			this.tab_reader.TabButtonText = "#리더";
 			this.tab_reader.TabIndex = 0;
-			this.tab_reader.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_reader.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_reader.Tag = 0;
 			// 
 			// tab_partition
 			// 
-			this.tab_partition.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_partition.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_partition.IsClick = false;
 			this.tab_partition.Location = new System.Drawing.Point(80, 0);
 			this.tab_partition.Name = "tab_partition";
 			this.tab_partition.Size = new System.Drawing.Size(80, 30);
 			this.tab_partition.TabButtonText = "#파티션";
 			this.tab_partition.TabIndex = 0;
-			this.tab_partition.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_partition.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_partition.Tag = 1;
 			// 
 			// tab_zone
 			// 
-			this.tab_zone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_zone.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_zone.IsClick = false;
 			this.tab_zone.Location = new System.Drawing.Point(160, 0);
 			this.tab_zone.Name = "tab_zone";
 			this.tab_zone.Size = new System.Drawing.Size(80, 30);
 			this.tab_zone.TabButtonText = "#지역";
 			this.tab_zone.TabIndex = 0;
-			this.tab_zone.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_zone.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_zone.Tag = 2;
 			// 
 			// tab_inout
 			// 
-			this.tab_inout.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_inout.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_inout.IsClick = false;
 			this.tab_inout.Location = new System.Drawing.Point(240, 0);
 			this.tab_inout.Name = "tab_inout";
 			this.tab_inout.Size = new System.Drawing.Size(80, 30);
 			this.tab_inout.TabButtonText = "#입/출력";
 			this.tab_inout.TabIndex = 0;
-			this.tab_inout.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_inout.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_inout.Tag = 3;
 			// 
 			// tab_lockSetting
 			// 
-			this.tab_lockSetting.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_lockSetting.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_lockSetting.IsClick = false;
 			this.tab_lockSetting.Location = new System.Drawing.Point(320, 0);
 			this.tab_lockSetting.Name = "tab_lockSetting";
 			this.tab_lockSetting.Size = new System.Drawing.Size(80, 30);
 			this.tab_lockSetting.TabButtonText = "#잠금설정";
 			this.tab_lockSetting.TabIndex = 0;
-			this.tab_lockSetting.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_lockSetting.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_lockSetting.Tag = 4;
 			// 
 			// tab_network
 			// 
-			this.tab_network.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_network.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_network.IsClick = false;
 			this.tab_network.Location = new System.Drawing.Point(400, 0);
 			this.tab_network.Name = "tab_network";
 			this.tab_network.Size = new System.Drawing.Size(80, 30);
 			this.tab_network.TabButtonText = "#네트워크";
 			this.tab_network.TabIndex = 0;
-			this.tab_network.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_network.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_network.Tag = 5;
 			// 
 			// tab_system
 			// 
-			this.tab_system.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_system.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_system.IsClick = false;
 			this.tab_system.Location = new System.Drawing.Point(480, 0);
 			this.tab_system.Name = "tab_system";
 			this.tab_system.Size = new System.Drawing.Size(80, 30);
 			this.tab_system.TabButtonText = "#시스템";
 			this.tab_system.TabIndex = 0;
-			this.tab_system.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_system.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_system.Tag = 6;
 			// 
 			// tab_lock
 			// 
-			this.tab_lock.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_lock.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_lock.IsClick = false;
 			this.tab_lock.Location = new System.Drawing.Point(560, 0);
 			this.tab_lock.Name = "tab_lock";
 			this.tab_lock.Size = new System.Drawing.Size(80, 30);
 			this.tab_lock.TabButtonText = "#잠금";
 			this.tab_lock.TabIndex = 0;
-			this.tab_lock.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_lock.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_lock.Tag = 7;
 			// 
 			// tab_holiday
 			// 
-			this.tab_holiday.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_holiday.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_holiday.IsClick = false;
 			this.tab_holiday.Location = new System.Drawing.Point(640, 0);
 			this.tab_holiday.Name = "tab_holiday";
 			this.tab_holiday.Size = new System.Drawing.Size(80, 30);
 			this.tab_holiday.TabButtonText = "#공휴일";
 			this.tab_holiday.TabIndex = 0;
-			this.tab_holiday.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_holiday.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_holiday.Tag = 8;
 			// 
 			// tab_schedules
 			// 
-			this.tab_schedules.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+			this.tab_schedules.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
 			this.tab_schedules.IsClick = false;
 			this.tab_schedules.Location = new System.Drawing.Point(720, 0);
 			this.tab_schedules.Name = "tab_schedules";
 			this.tab_schedules.Size = new System.Drawing.Size(80, 30);
 			this.tab_schedules.TabButtonText = "#일정";
 			this.tab_schedules.TabIndex = 0;
-			this.tab_schedules.TabSeparationColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(107)))), ((int)(((byte)(107)))));
+			this.tab_schedules.TabSeparationColor = System.Drawing.Color.FromArgb(107, 107, 107);
 			this.tab_schedules.Tag = 9;
 			// 
 			// btnSet
 			// 
 			this.btnSet.AccessibleDescription = "";
-			this.btnSet.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSet.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSet.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+			this.btnSet.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSet.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSet.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnSet.ButtonText = "#적용";
 			this.btnSet.ButtonTextColor = System.Drawing.Color.White;
-			this.btnSet.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+			this.btnSet.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnSet.Location = new System.Drawing.Point(624, 606);
 			this.btnSet.Name = "btnSet";
 			this.btnSet.Size = new System.Drawing.Size(110, 27);
@@ -1135,12 +1135,12 @@ namespace dravalix.presentation.view.terminal
 			// btnClose
 			// 
 			this.btnClose.AccessibleDescription = "";
-			this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-			this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-			this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(114)))), ((int)(((byte)(114)))), ((int)(((byte)(116)))));
+			this.btnClose.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(114, 114, 116);
 			this.btnClose.ButtonText = "#닫기";
 			this.btnClose.ButtonTextColor = System.Drawing.Color.White;
-			this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+			this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnClose.Location = new System.Drawing.Point(740, 606);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(110, 27);
@@ -1150,12 +1150,12 @@ namespace dravalix.presentation.view.terminal
 			// btnGet
 			// 
 			this.btnGet.AccessibleDescription = "";
-			this.btnGet.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnGet.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnGet.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+			this.btnGet.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnGet.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnGet.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnGet.ButtonText = "#새로 고침";
 			this.btnGet.ButtonTextColor = System.Drawing.Color.White;
-			this.btnGet.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+			this.btnGet.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnGet.Location = new System.Drawing.Point(508, 606);
 			this.btnGet.Name = "btnGet";
 			this.btnGet.Size = new System.Drawing.Size(110, 27);

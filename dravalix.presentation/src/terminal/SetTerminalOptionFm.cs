@@ -1210,7 +1210,7 @@ namespace dravalix.presentation.view.terminal
 
                     byte[] m_ba_extData = SetSirenOption();
 
-                    ph_alarm.ExtraCheckSum = DataManager.GetExtraCheckSum(m_ba_extData, (int)ph_alarm.ExtraDataLen);
+                    ph_alarm.ExtraCheckSum = DataManager.GetExtraCheckSum(m_ba_extData, ph_alarm.ExtraDataLen);
 
                     dravalix.socket.SocketManager.Client.SendMessage(DataManager.StructToByte(ph_alarm), m_ba_extData, false);
 

@@ -1013,12 +1013,12 @@ namespace dravalix.presentation.view.terminal
             // btnApply
             // 
             this.btnApply.AccessibleDescription = "";
-            this.btnApply.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(174)))), ((int)(((byte)(14)))));
-            this.btnApply.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(174)))), ((int)(((byte)(14)))));
-            this.btnApply.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(164)))), ((int)(((byte)(14)))));
+            this.btnApply.BackColor = System.Drawing.Color.FromArgb(124, 174, 14);
+            this.btnApply.ButtonColor = System.Drawing.Color.FromArgb(124, 174, 14);
+            this.btnApply.ButtonDownColor = System.Drawing.Color.FromArgb(124, 164, 14);
             this.btnApply.ButtonText = "#적용";
             this.btnApply.ButtonTextColor = System.Drawing.Color.White;
-            this.btnApply.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnApply.ButtonTextDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnApply.Location = new System.Drawing.Point(284, 226);
             this.btnApply.Name = "btnApply";
             this.btnApply.Size = new System.Drawing.Size(75, 27);
@@ -1049,7 +1049,7 @@ namespace dravalix.presentation.view.terminal
             this.tlSetLock.IsSetAllow = true;
             gradientModeLineColor1.GradientEndColor = System.Drawing.Color.Red;
             gradientModeLineColor1.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
-            gradientModeLineColor1.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor1.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor1.Name = null;
             this.tlSetLock.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor1};
@@ -1091,7 +1091,7 @@ namespace dravalix.presentation.view.terminal
             this.tlSetOpen.IsSetAllow = true;
             gradientModeLineColor2.GradientEndColor = System.Drawing.Color.Blue;
             gradientModeLineColor2.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
-            gradientModeLineColor2.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor2.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor2.Name = null;
             this.tlSetOpen.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor2};
@@ -1384,11 +1384,11 @@ namespace dravalix.presentation.view.terminal
             this.tlHol3.IsSetAllow = false;
             gradientModeLineColor3.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor3.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor3.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor3.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor3.Name = null;
             gradientModeLineColor4.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor4.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor4.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor4.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor4.Name = null;
             this.tlHol3.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor3,
@@ -1433,11 +1433,11 @@ namespace dravalix.presentation.view.terminal
             this.tlHol2.IsSetAllow = false;
             gradientModeLineColor5.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor5.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor5.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor5.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor5.Name = null;
             gradientModeLineColor6.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor6.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor6.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor6.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor6.Name = null;
             this.tlHol2.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor5,
@@ -1482,11 +1482,11 @@ namespace dravalix.presentation.view.terminal
             this.tlFri.IsSetAllow = false;
             gradientModeLineColor7.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor7.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor7.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor7.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor7.Name = null;
             gradientModeLineColor8.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor8.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor8.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor8.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor8.Name = null;
             this.tlFri.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor7,
@@ -1531,11 +1531,11 @@ namespace dravalix.presentation.view.terminal
             this.tlTue.IsSetAllow = false;
             gradientModeLineColor9.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor9.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor9.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor9.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor9.Name = null;
             gradientModeLineColor10.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor10.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor10.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor10.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor10.Name = null;
             this.tlTue.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor9,
@@ -1580,11 +1580,11 @@ namespace dravalix.presentation.view.terminal
             this.tlHol1.IsSetAllow = false;
             gradientModeLineColor11.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor11.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor11.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor11.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor11.Name = null;
             gradientModeLineColor12.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor12.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor12.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor12.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor12.Name = null;
             this.tlHol1.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor11,
@@ -1629,11 +1629,11 @@ namespace dravalix.presentation.view.terminal
             this.tlThu.IsSetAllow = false;
             gradientModeLineColor13.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor13.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor13.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor13.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor13.Name = null;
             gradientModeLineColor14.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor14.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor14.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor14.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor14.Name = null;
             this.tlThu.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor13,
@@ -1678,9 +1678,9 @@ namespace dravalix.presentation.view.terminal
             this.tlMon.IsSetAllow = false;
             gradientModeLineColor15.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor15.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor15.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor15.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor15.Name = null;
-            gradientModeLineColor16.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor16.GradientEndColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor16.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             gradientModeLineColor16.GradientStartColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor16.Name = null;
@@ -1727,11 +1727,11 @@ namespace dravalix.presentation.view.terminal
             this.tlSat.IsSetAllow = false;
             gradientModeLineColor17.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor17.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor17.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor17.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor17.Name = null;
             gradientModeLineColor18.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor18.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor18.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor18.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor18.Name = null;
             this.tlSat.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor17,
@@ -1776,11 +1776,11 @@ namespace dravalix.presentation.view.terminal
             this.tlWed.IsSetAllow = false;
             gradientModeLineColor19.GradientEndColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor19.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor19.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor19.GradientStartColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor19.Name = null;
             gradientModeLineColor20.GradientEndColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor20.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-            gradientModeLineColor20.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor20.GradientStartColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor20.Name = null;
             this.tlWed.LineColors = new dravalix.controls.GradientModeLineColor[] {
         gradientModeLineColor19,
@@ -1823,11 +1823,11 @@ namespace dravalix.presentation.view.terminal
             this.tlSun.Cursor = System.Windows.Forms.Cursors.VSplit;
             this.tlSun.IntervalDisplay = true;
             this.tlSun.IsSetAllow = false;
-            gradientModeLineColor21.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            gradientModeLineColor21.GradientEndColor = System.Drawing.Color.FromArgb(255, 192, 192);
             gradientModeLineColor21.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             gradientModeLineColor21.GradientStartColor = System.Drawing.Color.IndianRed;
             gradientModeLineColor21.Name = null;
-            gradientModeLineColor22.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            gradientModeLineColor22.GradientEndColor = System.Drawing.Color.FromArgb(192, 192, 255);
             gradientModeLineColor22.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             gradientModeLineColor22.GradientStartColor = System.Drawing.Color.RoyalBlue;
             gradientModeLineColor22.Name = null;

@@ -481,7 +481,7 @@ namespace dravalix.presentation.view.terminal
             // 
             // pnlAntipassback
             // 
-            this.pnlAntipassback.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(198)))), ((int)(((byte)(203)))), ((int)(((byte)(209)))));
+            this.pnlAntipassback.BackColor = System.Drawing.Color.FromArgb(198, 203, 209);
             this.pnlAntipassback.Controls.Add(this.lblEnterZone);
             this.pnlAntipassback.Controls.Add(this.lblLockoutTime);
             this.pnlAntipassback.Controls.Add(this.cbbEnterZone);
@@ -793,12 +793,12 @@ namespace dravalix.presentation.view.terminal
             // btnApply
             // 
             this.btnApply.AccessibleDescription = "";
-            this.btnApply.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(174)))), ((int)(((byte)(14)))));
-            this.btnApply.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(174)))), ((int)(((byte)(14)))));
-            this.btnApply.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(164)))), ((int)(((byte)(14)))));
+            this.btnApply.BackColor = System.Drawing.Color.FromArgb(124, 174, 14);
+            this.btnApply.ButtonColor = System.Drawing.Color.FromArgb(124, 174, 14);
+            this.btnApply.ButtonDownColor = System.Drawing.Color.FromArgb(124, 164, 14);
             this.btnApply.ButtonText = "#적용";
             this.btnApply.ButtonTextColor = System.Drawing.Color.White;
-            this.btnApply.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnApply.ButtonTextDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnApply.Location = new System.Drawing.Point(268, 8);
             this.btnApply.Name = "btnApply";
             this.btnApply.Size = new System.Drawing.Size(67, 27);

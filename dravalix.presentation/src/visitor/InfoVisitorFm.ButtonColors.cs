@@ -3,8 +3,6 @@ using System.Drawing.Imaging;
 using System.IO.Ports;
 using System.Windows.Forms;
 using dravalix.common;
-using dravalix.common;
-using dravalix.common;
 using dravalix.controls;
 using dravalix.socket;
 

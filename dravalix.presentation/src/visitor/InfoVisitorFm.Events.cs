@@ -384,7 +384,7 @@ namespace dravalix.presentation.view.visitor
                 qry = Common.GetString(newJsonBuff, 0, newJsonBuff.Length);
 
                 PACKET_HEADER packet = new PACKET_HEADER();
-                packet.Start = (byte)SocketManager.START_MARK;
+                packet.Start = SocketManager.START_MARK;
                 packet.Command = (byte)SocketManager.CMD.MOBILEKEY_DISCARD;
                 packet.ClientID = SystemConfig.CID;
                 packet.TerminalID = 0;
@@ -593,7 +593,7 @@ namespace dravalix.presentation.view.visitor
                     inFir1.InputFIR.FIRinBSP = hFIR1;
 
                     bool matched;
-                    Global.ucBioAPI.VerifyMatch(inFir0, inFir1, out matched, (FIR_PAYLOAD)null);
+                    Global.ucBioAPI.VerifyMatch(inFir0, inFir1, out matched, null);
 
                     if (matched)
                     {
@@ -706,7 +706,7 @@ namespace dravalix.presentation.view.visitor
             if (d_keyno.Length > 0)
             {
                 PACKET_HEADER packet = new PACKET_HEADER();
-                packet.Start = (int)SocketManager.START_MARK;
+                packet.Start = SocketManager.START_MARK;
                 packet.Command = (byte)SocketManager.CMD.MOBILEKEY_STATUS;
                 packet.ClientID = SystemConfig.CID;
                 packet.TerminalID = 0;

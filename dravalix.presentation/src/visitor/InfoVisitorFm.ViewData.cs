@@ -784,7 +784,7 @@ namespace dravalix.presentation.view.visitor
                     // 4..7, then the JPEG data from byte 8. SetDataToView reads it back with the
                     // same offsets.
                     Buffer.BlockCopy(System.Text.Encoding.Default.GetBytes("JPG"), 0, d_picture, 0, 3);
-                    Buffer.BlockCopy(BitConverter.GetBytes((int)image.Length), 0, d_picture, 4, 4);
+                    Buffer.BlockCopy(BitConverter.GetBytes(image.Length), 0, d_picture, 4, 4);
                     Buffer.BlockCopy(image, 0, d_picture, 8, image.Length);
                     l_picture = image.Length + Marshal.SizeOf(new Picture_header());
                 }

@@ -573,7 +573,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // btnSave
             // 
-            this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSave.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnSave.AutoSize = true;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
             this.btnSave.ForeColor = System.Drawing.Color.White;
@@ -583,14 +583,14 @@ namespace dravalix.presentation.view.visitor
             this.btnSave.TabIndex = 10;
             this.btnSave.Text = "#저장";
             this.btnSave.TextColor = System.Drawing.Color.White;
-            this.btnSave.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.btnSave.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.btnSave.TextEnterColor = System.Drawing.Color.Empty;
             this.btnSave.TextLength = 9F;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnRefresh.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnRefresh.AutoSize = true;
             this.btnRefresh.BackColor = System.Drawing.Color.Transparent;
             this.btnRefresh.ForeColor = System.Drawing.Color.White;
@@ -600,14 +600,14 @@ namespace dravalix.presentation.view.visitor
             this.btnRefresh.TabIndex = 9;
             this.btnRefresh.Text = "#갱신";
             this.btnRefresh.TextColor = System.Drawing.Color.White;
-            this.btnRefresh.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.btnRefresh.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.btnRefresh.TextEnterColor = System.Drawing.Color.Empty;
             this.btnRefresh.TextLength = 9F;
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // btnSetColumns
             // 
-            this.btnSetColumns.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSetColumns.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnSetColumns.AutoSize = true;
             this.btnSetColumns.BackColor = System.Drawing.Color.Transparent;
             this.btnSetColumns.ForeColor = System.Drawing.Color.White;
@@ -617,14 +617,14 @@ namespace dravalix.presentation.view.visitor
             this.btnSetColumns.TabIndex = 8;
             this.btnSetColumns.Text = "#컬럼설정";
             this.btnSetColumns.TextColor = System.Drawing.Color.White;
-            this.btnSetColumns.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.btnSetColumns.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.btnSetColumns.TextEnterColor = System.Drawing.Color.Empty;
             this.btnSetColumns.TextLength = 9F;
             this.btnSetColumns.Click += new System.EventHandler(this.btnSetColumns_Click);
             // 
             // btnFind
             // 
-            this.btnFind.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnFind.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnFind.AutoSize = true;
             this.btnFind.BackColor = System.Drawing.Color.Transparent;
             this.btnFind.ForeColor = System.Drawing.Color.White;
@@ -634,7 +634,7 @@ namespace dravalix.presentation.view.visitor
             this.btnFind.TabIndex = 7;
             this.btnFind.Text = "#찾기";
             this.btnFind.TextColor = System.Drawing.Color.White;
-            this.btnFind.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.btnFind.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.btnFind.TextEnterColor = System.Drawing.Color.Empty;
             this.btnFind.TextLength = 9F;
             this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
@@ -663,7 +663,7 @@ namespace dravalix.presentation.view.visitor
             // lblTitle
             // 
             this.lblTitle.AutoSize = true;
-            this.lblTitle.Font = new System.Drawing.Font("굴림", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lblTitle.Font = new System.Drawing.Font("굴림", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
             this.lblTitle.ForeColor = System.Drawing.Color.White;
             this.lblTitle.Location = new System.Drawing.Point(50, 18);
             this.lblTitle.Name = "lblTitle";
@@ -693,7 +693,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // btnSearchAuthMethod
             // 
-            this.btnSearchAuthMethod.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSearchAuthMethod.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnSearchAuthMethod.AutoSize = true;
             this.btnSearchAuthMethod.BackColor = System.Drawing.Color.Transparent;
             this.btnSearchAuthMethod.Enabled = false;
@@ -704,7 +704,7 @@ namespace dravalix.presentation.view.visitor
             this.btnSearchAuthMethod.TabIndex = 2;
             this.btnSearchAuthMethod.Text = "#방문객 인증 수단 조회";
             this.btnSearchAuthMethod.TextColor = System.Drawing.Color.White;
-            this.btnSearchAuthMethod.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.btnSearchAuthMethod.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.btnSearchAuthMethod.TextEnterColor = System.Drawing.Color.Empty;
             this.btnSearchAuthMethod.TextLength = 9F;
             this.btnSearchAuthMethod.Visible = false;
@@ -712,7 +712,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // btnDelete
             // 
-            this.btnDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDelete.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnDelete.AutoSize = true;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
             this.btnDelete.Enabled = false;
@@ -723,7 +723,7 @@ namespace dravalix.presentation.view.visitor
             this.btnDelete.TabIndex = 1;
             this.btnDelete.Text = "#방문객 삭제";
             this.btnDelete.TextColor = System.Drawing.Color.White;
-            this.btnDelete.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.btnDelete.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.btnDelete.TextEnterColor = System.Drawing.Color.Empty;
             this.btnDelete.TextLength = 9F;
             this.btnDelete.Visible = false;
@@ -731,7 +731,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // btnAdd
             // 
-            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAdd.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnAdd.AutoSize = true;
             this.btnAdd.BackColor = System.Drawing.Color.Transparent;
             this.btnAdd.Enabled = false;
@@ -742,7 +742,7 @@ namespace dravalix.presentation.view.visitor
             this.btnAdd.TabIndex = 0;
             this.btnAdd.Text = "#방문객 추가";
             this.btnAdd.TextColor = System.Drawing.Color.White;
-            this.btnAdd.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.btnAdd.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.btnAdd.TextEnterColor = System.Drawing.Color.Empty;
             this.btnAdd.TextLength = 9F;
             this.btnAdd.Visible = false;
@@ -765,14 +765,14 @@ namespace dravalix.presentation.view.visitor
             this.labelEx2.TabIndex = 0;
             this.labelEx2.Text = "#방문객 추가";
             this.labelEx2.TextColor = System.Drawing.Color.White;
-            this.labelEx2.TextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(232)))), ((int)(((byte)(17)))));
+            this.labelEx2.TextDownColor = System.Drawing.Color.FromArgb(163, 232, 17);
             this.labelEx2.TextEnterColor = System.Drawing.Color.Empty;
             this.labelEx2.TextLength = 9F;
             this.labelEx2.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // pnlMain
             // 
-            this.pnlMain.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(46)))), ((int)(((byte)(55)))));
+            this.pnlMain.BackColor = System.Drawing.Color.FromArgb(43, 46, 55);
             this.pnlMain.Controls.Add(this.lsvVisitor);
             this.pnlMain.Controls.Add(this.pophelpCtrl);
             this.pnlMain.Location = new System.Drawing.Point(0, 60);
@@ -782,17 +782,17 @@ namespace dravalix.presentation.view.visitor
             // 
             // lsvVisitor
             // 
-            this.lsvVisitor.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right));
+            this.lsvVisitor.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right;
             this.lsvVisitor.AutoScroll = true;
-            this.lsvVisitor.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(72)))), ((int)(((byte)(85)))));
+            this.lsvVisitor.BackColor = System.Drawing.Color.FromArgb(74, 72, 85);
             this.lsvVisitor.CheckBoxes = true;
             this.lsvVisitor.ColumnHeaderHeight = 30;
             this.lsvVisitor.Columns = new dravalix.controls.ColumnHeaderEx[0];
-            this.lsvVisitor.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(58)))), ((int)(((byte)(72)))));
+            this.lsvVisitor.GridLinesColor = System.Drawing.Color.FromArgb(62, 58, 72);
             this.lsvVisitor.HideSelection = false;
-            this.lsvVisitor.ListBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(46)))), ((int)(((byte)(55)))));
+            this.lsvVisitor.ListBackColor = System.Drawing.Color.FromArgb(43, 46, 55);
             this.lsvVisitor.ListContextMenu = null;
             this.lsvVisitor.Location = new System.Drawing.Point(20, 20);
             this.lsvVisitor.MouseHoverRecEvent = false;
@@ -810,7 +810,7 @@ namespace dravalix.presentation.view.visitor
             // 
             // pophelpCtrl
             // 
-            this.pophelpCtrl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pophelpCtrl.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             // The .resx never came with the first commit: a blank placeholder.
             this.pophelpCtrl.BackgroundImage = new System.Drawing.Bitmap(16, 16);
             this.pophelpCtrl.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;

@@ -2241,9 +2241,9 @@ namespace dravalix.presentation.view.work
             // 
             // lsvResult
             // 
-            this.lsvResult.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lsvResult.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.lsvResult.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvResult.FullRowSelect = true;
             this.lsvResult.GridLines = true;
@@ -2312,7 +2312,7 @@ namespace dravalix.presentation.view.work
             // 
             // lblStatus
             // 
-            this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblStatus.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(40, 673);
             this.lblStatus.Name = "lblStatus";
@@ -2322,8 +2322,8 @@ namespace dravalix.presentation.view.work
             // 
             // pnlTop
             // 
-            this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.pnlTop.AutoScroll = true;
             this.pnlTop.Controls.Add(this.lblBranch);
             this.pnlTop.Controls.Add(this.cbbBranch);

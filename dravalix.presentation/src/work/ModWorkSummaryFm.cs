@@ -1007,12 +1007,12 @@ namespace dravalix.presentation.view.work
 			// 
 			// btnSave
 			// 
-			this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+			this.btnSave.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnSave.ButtonText = "#저장";
 			this.btnSave.ButtonTextColor = System.Drawing.Color.White;
-			this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(200)))), ((int)(((byte)(24)))));
+			this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 200, 24);
 			this.btnSave.ForeColor = System.Drawing.Color.White;
 			this.btnSave.Location = new System.Drawing.Point(756, 5);
 			this.btnSave.Name = "btnSave";
@@ -1022,12 +1022,12 @@ namespace dravalix.presentation.view.work
 			// 
 			// btnSearch
 			// 
-			this.btnSearch.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+			this.btnSearch.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnSearch.ButtonText = "#조회";
 			this.btnSearch.ButtonTextColor = System.Drawing.Color.White;
-			this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(200)))), ((int)(((byte)(24)))));
+			this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 200, 24);
 			this.btnSearch.ForeColor = System.Drawing.Color.White;
 			this.btnSearch.Location = new System.Drawing.Point(660, 5);
 			this.btnSearch.Name = "btnSearch";
@@ -1037,12 +1037,12 @@ namespace dravalix.presentation.view.work
 			// 
 			// btnClose
 			// 
-			this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-			this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-			this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(82)))), ((int)(((byte)(92)))));
+			this.btnClose.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+			this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(92, 82, 92);
 			this.btnClose.ButtonText = "#닫기";
 			this.btnClose.ButtonTextColor = System.Drawing.Color.White;
-			this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(200)))), ((int)(((byte)(24)))));
+			this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 200, 24);
 			this.btnClose.ForeColor = System.Drawing.Color.White;
 			this.btnClose.Location = new System.Drawing.Point(852, 36);
 			this.btnClose.Name = "btnClose";
@@ -1052,12 +1052,12 @@ namespace dravalix.presentation.view.work
 			// 
 			// btnSetting
 			// 
-			this.btnSetting.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSetting.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-			this.btnSetting.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+			this.btnSetting.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSetting.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+			this.btnSetting.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
 			this.btnSetting.ButtonText = "#설정";
 			this.btnSetting.ButtonTextColor = System.Drawing.Color.White;
-			this.btnSetting.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(200)))), ((int)(((byte)(24)))));
+			this.btnSetting.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 200, 24);
 			this.btnSetting.ForeColor = System.Drawing.Color.White;
 			this.btnSetting.Location = new System.Drawing.Point(852, 5);
 			this.btnSetting.Name = "btnSetting";
@@ -1067,13 +1067,13 @@ namespace dravalix.presentation.view.work
 			// 
 			// lsvResult
 			// 
-			this.lsvResult.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-						| System.Windows.Forms.AnchorStyles.Left)
-						| System.Windows.Forms.AnchorStyles.Right)));
+			this.lsvResult.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
 			this.lsvResult.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
 			this.lsvResult.FullRowSelect = true;
 			this.lsvResult.GridLines = true;
-			this.lsvResult.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(222)))), ((int)(((byte)(222)))));
+			this.lsvResult.GridLinesColor = System.Drawing.Color.FromArgb(222, 222, 222);
 			this.lsvResult.Location = new System.Drawing.Point(39, 192);
 			this.lsvResult.Message = null;
 			this.lsvResult.MultiSelect = false;
@@ -1087,12 +1087,12 @@ namespace dravalix.presentation.view.work
 			// btnReset
 			// 
 			this.btnReset.AccessibleDescription = "";
-			this.btnReset.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(124)))), ((int)(((byte)(126)))));
-			this.btnReset.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(124)))), ((int)(((byte)(126)))));
-			this.btnReset.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(114)))), ((int)(((byte)(114)))), ((int)(((byte)(116)))));
+			this.btnReset.BackColor = System.Drawing.Color.FromArgb(124, 124, 126);
+			this.btnReset.ButtonColor = System.Drawing.Color.FromArgb(124, 124, 126);
+			this.btnReset.ButtonDownColor = System.Drawing.Color.FromArgb(114, 114, 116);
 			this.btnReset.ButtonText = "<>";
 			this.btnReset.ButtonTextColor = System.Drawing.Color.White;
-			this.btnReset.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+			this.btnReset.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
 			this.btnReset.Location = new System.Drawing.Point(816, 41);
 			this.btnReset.Name = "btnReset";
 			this.btnReset.Size = new System.Drawing.Size(30, 20);
@@ -1110,8 +1110,8 @@ namespace dravalix.presentation.view.work
 			// 
 			// pnlTop
 			// 
-			this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+			this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.pnlTop.AutoScroll = true;
 			this.pnlTop.Controls.Add(this.lblBranch);
 			this.pnlTop.Controls.Add(this.cbbBranch);

@@ -80,7 +80,7 @@ namespace dravalix.presentation.view.work
             // corresponds to i + 1 days.
             for (int i = 1; i <= 30; i++)
             {
-                string str = string.Format("{0} {1}", i, MultiLanguage.GetText((long) 0x2841L));
+                string str = string.Format("{0} {1}", i, MultiLanguage.GetText(0x2841L));
                 this.cbbSpinCount.Items.Add(str);
             }
             foreach (dravalix.datamodel.CodeName name2 in SystemConfig.WorkTypeInfo.GetCodeNames())
@@ -107,19 +107,19 @@ namespace dravalix.presentation.view.work
         {
             if (this.txtCode.Text == "****")
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x1a2cL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x1a2cL));
                 this.txtCode.Focus();
                 return false;
             }
             if ((this.txtCode.Text.Length > 30) || !Common.IsRightCode(this.txtCode.Text, Common.ENUM_CODE_TYPE.TYPE_STR))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x176bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x176bL));
                 this.txtCode.Focus();
                 return false;
             }
             if (this.txtName.Text.Length == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x1770L));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x1770L));
                 this.txtName.Focus();
                 return false;
             }
@@ -143,7 +143,7 @@ namespace dravalix.presentation.view.work
                 item.SubItems.Add(util.GetDayofWeekString((int) time.DayOfWeek));
                 // This "** : …" placeholder is exactly what GetWorkTypeValue rejects as "no shift
                 // chosen".
-                string text = string.Format("{0} : {1}", "**", MultiLanguage.GetText((long) 0x2842L));
+                string text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(0x2842L));
                 item.SubItems.Add(text);
                 item.SubItems.Add("");
                 this.lsvSchedule.Items.Add(item);
@@ -201,7 +201,7 @@ namespace dravalix.presentation.view.work
                     // selects the offending row and aborts the save.
                     if (!Common.IsRightCode(text, Common.ENUM_CODE_TYPE.TYPE_INT))
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText((long) 0x283bL));
+                        MessageBoxEx.Show(MultiLanguage.GetText(0x283bL));
                         this.lsvSchedule.Focus();
                         this.lsvSchedule.Items[i].Selected = true;
                         return false;
@@ -210,7 +210,7 @@ namespace dravalix.presentation.view.work
                     // An empty result means the typed code is not a known shift.
                     if (codeNameString == "")
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText((long) 0x283bL));
+                        MessageBoxEx.Show(MultiLanguage.GetText(0x283bL));
                         this.lsvSchedule.Focus();
                         this.lsvSchedule.Items[i].Selected = true;
                         return false;
@@ -227,7 +227,7 @@ namespace dravalix.presentation.view.work
                 // whole save is refused with that row selected.
                 if ((str4.Length < 2) || (str4.Remove(2) == "**"))
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x283bL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x283bL));
                     this.lsvSchedule.Focus();
                     this.lsvSchedule.Items[j].Selected = true;
                     return false;
@@ -638,34 +638,34 @@ namespace dravalix.presentation.view.work
         public override void InitControlText()
         {
             base.InitControlText();
-            this.Text = MultiLanguage.GetText((long) 0x34f6L);
-            this.BasicStyleMessage = MultiLanguage.GetText((long) 0x3568L);
-            this.lblCode.Text = MultiLanguage.GetText((long) 0x52dL);
-            this.lblName.Text = MultiLanguage.GetText((long) 0x532L);
-            this.btnRegist.Text = MultiLanguage.GetText((long) 0x7dL);
-            this.btnModify.Text = MultiLanguage.GetText((long) 140L);
-            this.btnDelete.Text = MultiLanguage.GetText((long) 0x91L);
-            this.btnClose.Text = MultiLanguage.GetText((long) 150L);
-            this.lblHolidayCode.Text = MultiLanguage.GetText((long) 0x27c7L);
-            this.lblHolidayShift.Text = MultiLanguage.GetText((long) 0x27c8L);
-            this.lblBasicDay.Text = MultiLanguage.GetText((long) 0x27c9L);
-            this.lblSpinCount.Text = MultiLanguage.GetText((long) 0x27caL);
-            this.btnDetailWorkTime1.Text = string.Format("{0} {1}", MultiLanguage.GetText((long) 0x277aL), MultiLanguage.GetText((long) 0x2795L));
-            this.btnDetailWorkTime2.Text = string.Format("{0} {1}", MultiLanguage.GetText((long) 0x277fL), MultiLanguage.GetText((long) 0x2795L));
-            this.btnDetailWorkTime3.Text = string.Format("{0} {1}", MultiLanguage.GetText((long) 0x2784L), MultiLanguage.GetText((long) 0x2795L));
-            this.btnDetailWorkTime4.Text = string.Format("{0} {1}", MultiLanguage.GetText((long) 0x2789L), MultiLanguage.GetText((long) 0x2795L));
-            this.btnDetailWorkTime5.Text = string.Format("{0} {1}", MultiLanguage.GetText((long) 0x278eL), MultiLanguage.GetText((long) 0x2795L));
-            this.btnDetailWorkTime6.Text = string.Format("{0} {1}", MultiLanguage.GetText((long) 0x2793L), MultiLanguage.GetText((long) 0x2795L));
-            this.grbInputInfo.Text = MultiLanguage.GetText((long) 0x857L);
-            this.grbSetHoliday.Text = MultiLanguage.GetText((long) 0x2747L);
-            this.grbSetSchedule.Text = MultiLanguage.GetText((long) 0x27b6L);
-            this.grbDetailWorkTime.Text = MultiLanguage.GetText((long) 0x27b7L);
-            this.col_code.Text = MultiLanguage.GetText((long) 0x52dL);
-            this.col_name.Text = MultiLanguage.GetText((long) 0x532L);
-            this.col_date.Text = MultiLanguage.GetText((long) 0x274dL);
-            this.col_yoil.Text = MultiLanguage.GetText((long) 0x274eL);
-            this.col_specify.Text = MultiLanguage.GetText((long) 0x27cbL);
-            this.col_input.Text = MultiLanguage.GetText((long) 0x27ccL);
+            this.Text = MultiLanguage.GetText(0x34f6L);
+            this.BasicStyleMessage = MultiLanguage.GetText(0x3568L);
+            this.lblCode.Text = MultiLanguage.GetText(0x52dL);
+            this.lblName.Text = MultiLanguage.GetText(0x532L);
+            this.btnRegist.Text = MultiLanguage.GetText(0x7dL);
+            this.btnModify.Text = MultiLanguage.GetText(140L);
+            this.btnDelete.Text = MultiLanguage.GetText(0x91L);
+            this.btnClose.Text = MultiLanguage.GetText(150L);
+            this.lblHolidayCode.Text = MultiLanguage.GetText(0x27c7L);
+            this.lblHolidayShift.Text = MultiLanguage.GetText(0x27c8L);
+            this.lblBasicDay.Text = MultiLanguage.GetText(0x27c9L);
+            this.lblSpinCount.Text = MultiLanguage.GetText(0x27caL);
+            this.btnDetailWorkTime1.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x277aL), MultiLanguage.GetText(0x2795L));
+            this.btnDetailWorkTime2.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x277fL), MultiLanguage.GetText(0x2795L));
+            this.btnDetailWorkTime3.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x2784L), MultiLanguage.GetText(0x2795L));
+            this.btnDetailWorkTime4.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x2789L), MultiLanguage.GetText(0x2795L));
+            this.btnDetailWorkTime5.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x278eL), MultiLanguage.GetText(0x2795L));
+            this.btnDetailWorkTime6.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x2793L), MultiLanguage.GetText(0x2795L));
+            this.grbInputInfo.Text = MultiLanguage.GetText(0x857L);
+            this.grbSetHoliday.Text = MultiLanguage.GetText(0x2747L);
+            this.grbSetSchedule.Text = MultiLanguage.GetText(0x27b6L);
+            this.grbDetailWorkTime.Text = MultiLanguage.GetText(0x27b7L);
+            this.col_code.Text = MultiLanguage.GetText(0x52dL);
+            this.col_name.Text = MultiLanguage.GetText(0x532L);
+            this.col_date.Text = MultiLanguage.GetText(0x274dL);
+            this.col_yoil.Text = MultiLanguage.GetText(0x274eL);
+            this.col_specify.Text = MultiLanguage.GetText(0x27cbL);
+            this.col_input.Text = MultiLanguage.GetText(0x27ccL);
         }
 
         public override void InitFont()
@@ -820,7 +820,7 @@ namespace dravalix.presentation.view.work
                 // The code came from a selected list row, so that row exists.
                 if (workType == null)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x1838L));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x1838L));
                     SystemConfig.WorkTypeInfo.Remove(code);
                     int itemIndex = this.GetItemIndex(code);
                     this.lsvData.Items.RemoveAt(itemIndex);
@@ -855,7 +855,7 @@ namespace dravalix.presentation.view.work
             // deleted as a work type.
             if (this.txtCode.Text == "****")
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x1a2cL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x1a2cL));
                 this.txtCode.Focus();
             }
             else
@@ -863,10 +863,10 @@ namespace dravalix.presentation.view.work
                 int itemIndex = this.GetItemIndex(this.txtCode.Text);
                 if (itemIndex < 0)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x1838L));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x1838L));
                     this.txtCode.Focus();
                 }
-                else if (MessageBoxEx.Show(MultiLanguage.GetText((long) 0x18ceL), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
+                else if (MessageBoxEx.Show(MultiLanguage.GetText(0x18ceL), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
                 {
                     bool flag = true;
                     // Both outcome paths below end with dbSetTransactMode(1). dbExecuteTransact(0)
@@ -968,7 +968,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
             }
             else
             {
@@ -980,7 +980,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT1 = fm.WT;
                     this.WD.ST1 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
                 }
             }
         }
@@ -989,7 +989,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
             }
             else
             {
@@ -1001,7 +1001,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT2 = fm.WT;
                     this.WD.ST2 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
                 }
             }
         }
@@ -1010,7 +1010,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
             }
             else
             {
@@ -1022,7 +1022,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT3 = fm.WT;
                     this.WD.ST3 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
                 }
             }
         }
@@ -1031,7 +1031,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
             }
             else
             {
@@ -1043,7 +1043,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT4 = fm.WT;
                     this.WD.ST4 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
                 }
             }
         }
@@ -1052,7 +1052,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
             }
             else
             {
@@ -1064,7 +1064,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT5 = fm.WT;
                     this.WD.ST5 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
                 }
             }
         }
@@ -1073,7 +1073,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
             }
             else
             {
@@ -1085,7 +1085,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT6 = fm.WT;
                     this.WD.ST6 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText((long) 0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
                 }
             }
         }
@@ -1100,7 +1100,7 @@ namespace dravalix.presentation.view.work
             // A duplicate is detected only against codes already in the list view.
             if (this.GetItemIndex(this.txtCode.Text) >= 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x17e3L));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x17e3L));
                 this.txtCode.Focus();
                 return;
             }
@@ -1157,7 +1157,7 @@ namespace dravalix.presentation.view.work
                 function2.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.ADD, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
                 // After a successful registration the form resets to a blank new record.
                 this.RefreshData("");
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x1928L), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBoxEx.Show(MultiLanguage.GetText(0x1928L), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -1175,7 +1175,7 @@ namespace dravalix.presentation.view.work
             int itemIndex = this.GetItemIndex(this.txtCode.Text);
             if (itemIndex < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x1838L));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x1838L));
                 this.txtCode.Focus();
                 return;
             }
@@ -1225,7 +1225,7 @@ namespace dravalix.presentation.view.work
                 function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_MODIFY, this.txtCode.Text, "");
                 SocketFunction function2 = new SocketFunction();
                 function2.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.MODIFY, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
-                MessageBoxEx.Show(MultiLanguage.GetText((long) 0x192dL));
+                MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
             }
             else
             {
@@ -1249,7 +1249,7 @@ namespace dravalix.presentation.view.work
             // WD.ShiftCode holds one two-character shift code per day of the cycle, so day n reads
             // characters 2n and 2n+1. For example, with ShiftCode "010203" and a three-day cycle,
             // the days get "01", "02" and "03".
-            long num = (this.WD.ShiftCode == null) ? 0L : ((long) this.WD.ShiftCode.Length);
+            long num = (this.WD.ShiftCode == null) ? 0L : WD.ShiftCode.Length;
             int num2 = 0;
             while (num2 < (this.cbbSpinCount.SelectedIndex + 1))
             {
@@ -1263,7 +1263,7 @@ namespace dravalix.presentation.view.work
                 // later days unassigned. The slicing assumes ShiftCode has an even length.
                 if ((num2 * 2L) >= num)
                 {
-                    text = string.Format("{0} : {1}", "**", MultiLanguage.GetText((long) 0x2842L));
+                    text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(0x2842L));
                 }
                 else
                 {
@@ -1274,7 +1274,7 @@ namespace dravalix.presentation.view.work
                     // is chosen for that day.
                     if (text == "")
                     {
-                        text = string.Format("{0} : {1}", "**", MultiLanguage.GetText((long) 0x2842L));
+                        text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(0x2842L));
                     }
                 }
                 item.SubItems.Add(text);

@@ -289,7 +289,7 @@ namespace dravalix.presentation.view.work
 
                     // The slot position nIdx is the display order, and nDefIndex chooses which
                     // default column sits there. So "06" in slot 0 puts the work date first.
-                    this.m_stUseContent[nIdx].nDefIndex = (byte)(int)(Convert.ToInt32(strResult.Substring(6 * nIdx, 2)));
+                    this.m_stUseContent[nIdx].nDefIndex = (byte)Convert.ToInt32(strResult.Substring(6 * nIdx, 2));
                     this.m_stUseContent[nIdx].fOutput = (byte)Convert.ToInt32(strResult.Substring((6 * nIdx) + 2, 1));
                     this.m_stUseContent[nIdx].nColSize = (byte)Convert.ToInt32(strResult.Substring((6 * nIdx) + 3, 3));
                 }
@@ -359,9 +359,9 @@ namespace dravalix.presentation.view.work
                     ColumnHeader hdrColumn = new ColumnHeader();
                     // The title always comes from the default table, so saved layouts store only
                     // indexes, never text.
-                    hdrColumn.Text = this.m_stDefContent[(int)m_stUseContent[nIdx].nDefIndex].strTitle;
+                    hdrColumn.Text = this.m_stDefContent[m_stUseContent[nIdx].nDefIndex].strTitle;
                     hdrColumn.TextAlign = HorizontalAlignment.Center;
-                    hdrColumn.Width = (int)(m_stUseContent[nIdx].nColSize);
+                    hdrColumn.Width = m_stUseContent[nIdx].nColSize;
                     this.lsvResult.Columns.Add(hdrColumn);
                 }
             }

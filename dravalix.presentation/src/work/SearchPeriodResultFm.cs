@@ -633,7 +633,7 @@ namespace dravalix.presentation.view.work
                     // the default order.
                     Col.Text = m_stDefContent[m_stUseContent[i].nDefIndex].strTitle;
                     Col.TextAlign = HorizontalAlignment.Center;
-                    Col.Width = (int)m_stUseContent[i].nColSize;
+                    Col.Width = m_stUseContent[i].nColSize;
                     this.lsvResult.Columns.Add(Col);
                 }
             }
@@ -762,7 +762,7 @@ namespace dravalix.presentation.view.work
 
             // "****" is the prefix of the "All" entry added in RefreshData. Remove(4) needs text
             // of at least four characters and throws on shorter text.
-            if (((string)this.cbbBranch.Text).Remove(4) == "****")
+            if (cbbBranch.Text.Remove(4) == "****")
             {
                 // With mgrScope 1, choosing "All" still limits the search to the logged-on user's
                 // own office.
@@ -772,10 +772,10 @@ namespace dravalix.presentation.view.work
             else
             {
                 // Single quotes are doubled so the code can sit inside the quoted SQL literal.
-                strQuery += string.Format(" and C_OfficeCode = '{0}'", (Common.GetCode((string)this.cbbBranch.Text) ?? "").Replace("'", "''"));
+                strQuery += string.Format(" and C_OfficeCode = '{0}'", (Common.GetCode(cbbBranch.Text) ?? "").Replace("'", "''"));
             }
 
-            if (((string)this.cbbDept.Text).Remove(4) == "****")
+            if (cbbDept.Text.Remove(4) == "****")
             {
                 // With mgrScope 0, choosing "All" in the department box still limits the search to
                 // the user's own post. The branch box adds no filter in that case.
@@ -784,7 +784,7 @@ namespace dravalix.presentation.view.work
             }
             else
             {
-                strQuery += string.Format(" and C_PostCode = '{0}'", (Common.GetCode((string)this.cbbDept.Text) ?? "").Replace("'", "''"));
+                strQuery += string.Format(" and C_PostCode = '{0}'", (Common.GetCode(cbbDept.Text) ?? "").Replace("'", "''"));
             }
 
             int cnt = 0;

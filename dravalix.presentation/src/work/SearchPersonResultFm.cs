@@ -1083,7 +1083,7 @@ namespace dravalix.presentation.view.work {
 				// casts keep width at most 255, so three digits always fit. The flag stays one
 				// digit only while it is below 10.
 				fmt = String.Format("{0:00}{1}{2:000}",
-					(Byte)m_stUseContent[lop].nDefIndex,
+                    m_stUseContent[lop].nDefIndex,
 					(Byte)m_stUseContent[lop].fOutput,
 					(Byte)m_stUseContent[lop].nColSize);
 				saveOpt += fmt;

@@ -162,7 +162,7 @@ namespace dravalix.presentation.view.work
 
             // Week Combobox
             if (SystemConfig.ServerConfig.TNA.sumPeriodType != (int)SumPeriod.Month)      // 주간,반월단위 집계인 경우만....
-                cbbWeek.SelectedIndex = (int)SystemConfig.ServerConfig.TNA.wLastSumWeek;
+                cbbWeek.SelectedIndex = SystemConfig.ServerConfig.TNA.wLastSumWeek;
         }
         #endregion
 
@@ -576,7 +576,7 @@ namespace dravalix.presentation.view.work
                     // column at all.
                     col.Text = this.m_stDefContent[this.m_stUseContent[i].nDefIndex].strTitle;
                     col.TextAlign = HorizontalAlignment.Center;
-                    col.Width = (int)this.m_stDefContent[this.m_stUseContent[i].nDefIndex].nColSize;
+                    col.Width = m_stDefContent[m_stUseContent[i].nDefIndex].nColSize;
 
                     lsvResult.Columns.Add(col);
                 }
@@ -1306,9 +1306,9 @@ namespace dravalix.presentation.view.work
             // 
             // lsvResult
             // 
-            this.lsvResult.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
+            this.lsvResult.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom)
             | AnchorStyles.Left)
-            | AnchorStyles.Right)));
+            | AnchorStyles.Right);
             this.lsvResult.CurRectSize = new Rectangle(0, 0, 0, 0);
             this.lsvResult.FullRowSelect = true;
             this.lsvResult.GridLines = true;
@@ -1399,7 +1399,7 @@ namespace dravalix.presentation.view.work
             // 
             // lblStatus
             // 
-            this.lblStatus.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.lblStatus.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new Point(40, 675);
             this.lblStatus.Name = "lblStatus";
@@ -1426,8 +1426,8 @@ namespace dravalix.presentation.view.work
             // 
             // pnlTop
             // 
-            this.pnlTop.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
-            | AnchorStyles.Right)));
+            this.pnlTop.Anchor = ((AnchorStyles.Top | AnchorStyles.Left)
+            | AnchorStyles.Right);
             this.pnlTop.AutoScroll = true;
             this.pnlTop.Controls.Add(this.lblEmployee);
             this.pnlTop.Controls.Add(this.lblFind);

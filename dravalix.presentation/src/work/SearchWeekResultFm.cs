@@ -1019,13 +1019,13 @@ namespace dravalix.presentation.view.work
             // 
             // lsvResult
             // 
-            this.lsvResult.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lsvResult.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right));
+            | System.Windows.Forms.AnchorStyles.Right;
             this.lsvResult.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvResult.FullRowSelect = true;
             this.lsvResult.GridLines = true;
-            this.lsvResult.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.lsvResult.GridLinesColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.lsvResult.Location = new System.Drawing.Point(40, 192);
             this.lsvResult.Message = null;
             this.lsvResult.Name = "lsvResult";
@@ -1101,12 +1101,12 @@ namespace dravalix.presentation.view.work
             // btnSearch
             // 
             this.btnSearch.AccessibleDescription = "";
-            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSearch.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSearch.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnSearch.ButtonText = "#조회";
             this.btnSearch.ButtonTextColor = System.Drawing.Color.White;
-            this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnSearch.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnSearch.Location = new System.Drawing.Point(660, 5);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(90, 25);
@@ -1116,12 +1116,12 @@ namespace dravalix.presentation.view.work
             // btnClose
             // 
             this.btnClose.AccessibleDescription = "";
-            this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(124)))), ((int)(((byte)(124)))), ((int)(((byte)(126)))));
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(124, 124, 126);
             this.btnClose.ButtonText = "#닫기";
             this.btnClose.ButtonTextColor = System.Drawing.Color.White;
-            this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnClose.Location = new System.Drawing.Point(852, 36);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(90, 25);
@@ -1131,12 +1131,12 @@ namespace dravalix.presentation.view.work
             // btnSet
             // 
             this.btnSet.AccessibleDescription = "";
-            this.btnSet.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSet.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSet.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnSet.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSet.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSet.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnSet.ButtonText = "#설정";
             this.btnSet.ButtonTextColor = System.Drawing.Color.White;
-            this.btnSet.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnSet.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnSet.Location = new System.Drawing.Point(852, 5);
             this.btnSet.Name = "btnSet";
             this.btnSet.Size = new System.Drawing.Size(90, 25);
@@ -1147,12 +1147,12 @@ namespace dravalix.presentation.view.work
             // btnPrint
             // 
             this.btnPrint.AccessibleDescription = "";
-            this.btnPrint.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrint.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrint.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnPrint.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrint.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrint.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnPrint.ButtonText = "#인쇄";
             this.btnPrint.ButtonTextColor = System.Drawing.Color.White;
-            this.btnPrint.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnPrint.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnPrint.Location = new System.Drawing.Point(756, 5);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(90, 25);
@@ -1162,12 +1162,12 @@ namespace dravalix.presentation.view.work
             // btnSave
             // 
             this.btnSave.AccessibleDescription = "";
-            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnSave.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnSave.ButtonText = "#저장";
             this.btnSave.ButtonTextColor = System.Drawing.Color.White;
-            this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnSave.Location = new System.Drawing.Point(756, 36);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(90, 25);
@@ -1176,7 +1176,7 @@ namespace dravalix.presentation.view.work
             // 
             // lblStatus
             // 
-            this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblStatus.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(40, 673);
             this.lblStatus.Name = "lblStatus";
@@ -1186,8 +1186,8 @@ namespace dravalix.presentation.view.work
             // 
             // pnlTop
             // 
-            this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlTop.AutoScroll = true;
             this.pnlTop.Controls.Add(this.lblBranch);
             this.pnlTop.Controls.Add(this.cbbDept);

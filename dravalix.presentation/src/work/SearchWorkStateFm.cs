@@ -24,7 +24,7 @@ namespace dravalix.presentation.view.work
             // Runs after InitializeComponent so it replaces the size set from the designer's
             // 1000x700 client area. A 1200x800 main window gives 1080x720, with fractions
             // truncated, and the designer's 600x400 MinimumSize still applies.
-            Size = new Size((int)((double)Global.MainFormSize.Width * 0.9), (int)((double)Global.MainFormSize.Height * 0.9));
+            Size = new Size((int)(Global.MainFormSize.Width * 0.9), (int)(Global.MainFormSize.Height * 0.9));
 
             // Pages are added in the same order as the designer's Tabs array, whose Tag values run
             // 0 to 3, so keep the two in step.

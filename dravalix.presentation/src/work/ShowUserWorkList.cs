@@ -409,7 +409,7 @@ namespace dravalix.presentation.view.work
             this.lsvUsers.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvUsers.FullRowSelect = true;
             this.lsvUsers.GridLines = true;
-            this.lsvUsers.GridLinesColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(233)))), ((int)(((byte)(233)))));
+            this.lsvUsers.GridLinesColor = System.Drawing.Color.FromArgb(233, 233, 233);
             this.lsvUsers.Location = new System.Drawing.Point(8, 60);
             this.lsvUsers.Message = null;
             this.lsvUsers.Name = "lsvUsers";
@@ -462,12 +462,12 @@ namespace dravalix.presentation.view.work
             // btnClose
             // 
             this.btnClose.AccessibleDescription = "";
-            this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(92)))), ((int)(((byte)(92)))));
-            this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(92)))), ((int)(((byte)(82)))), ((int)(((byte)(92)))));
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnClose.ButtonColor = System.Drawing.Color.FromArgb(92, 92, 92);
+            this.btnClose.ButtonDownColor = System.Drawing.Color.FromArgb(92, 82, 92);
             this.btnClose.ButtonText = "#닫기";
             this.btnClose.ButtonTextColor = System.Drawing.Color.White;
-            this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnClose.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnClose.Location = new System.Drawing.Point(506, 66);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(127, 27);
@@ -477,12 +477,12 @@ namespace dravalix.presentation.view.work
             // btnPrint
             // 
             this.btnPrint.AccessibleDescription = "";
-            this.btnPrint.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrint.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnPrint.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnPrint.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrint.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnPrint.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnPrint.ButtonText = "#인쇄";
             this.btnPrint.ButtonTextColor = System.Drawing.Color.White;
-            this.btnPrint.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnPrint.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnPrint.Location = new System.Drawing.Point(506, 212);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(127, 27);
@@ -492,12 +492,12 @@ namespace dravalix.presentation.view.work
             // btnSave
             // 
             this.btnSave.AccessibleDescription = "";
-            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(70)))), ((int)(((byte)(123)))));
-            this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(60)))), ((int)(((byte)(123)))));
+            this.btnSave.BackColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSave.ButtonColor = System.Drawing.Color.FromArgb(109, 70, 123);
+            this.btnSave.ButtonDownColor = System.Drawing.Color.FromArgb(109, 60, 123);
             this.btnSave.ButtonText = "#저장";
             this.btnSave.ButtonTextColor = System.Drawing.Color.White;
-            this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
+            this.btnSave.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
             this.btnSave.Location = new System.Drawing.Point(506, 179);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(127, 27);
@@ -574,7 +574,7 @@ namespace dravalix.presentation.view.work
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Animation = true;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.ClientSize = new System.Drawing.Size(656, 529);
             this.Controls.Add(this.rdbUnique);
             this.Controls.Add(this.rdbName);

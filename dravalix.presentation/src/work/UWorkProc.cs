@@ -3021,7 +3021,7 @@ namespace dravalix.presentation.view.work
                 nShiftTime = sf.Max;
             }
             //比率
-            nShiftTime = (int)(nShiftTime * ((double)sf.Rate / 100.0));
+            nShiftTime = (int)(nShiftTime * (sf.Rate / 100.0));
             return nShiftTime;
         }
 
@@ -3348,7 +3348,7 @@ namespace dravalix.presentation.view.work
                 nWorkTime = wd.Max;
             }
             //比率
-            nWorkTime = (int)(nWorkTime * ((double)wd.Rate / 100.0));
+            nWorkTime = (int)(nWorkTime * (wd.Rate / 100.0));
             return nWorkTime;
         }
 
@@ -3398,7 +3398,7 @@ namespace dravalix.presentation.view.work
             else if (mi.PayUnit == 4)
                 timeUnit = 1;
             else timeUnit = 60;
-            m_workResult.paymoney = (double)0;
+            m_workResult.paymoney = 0;
             // The division is done on integers before multiplying, so partial blocks are not paid.
             // For example, 95 min with 30-min blocks and rate 20 pays 3 * 20 = 60.
             m_workResult.paymoney += m_workResult.wttime[0] / timeUnit * mi.WT1;

@@ -1051,9 +1051,9 @@ namespace dravalix.presentation.view.work
             // 
             // lsvResult
             // 
-            this.lsvResult.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lsvResult.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lsvResult.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvResult.GridLines = true;
             this.lsvResult.GridLinesColor = System.Drawing.Color.FromArgb(240, 240, 240);
@@ -1095,7 +1095,7 @@ namespace dravalix.presentation.view.work
             // 
             // lblStatus
             // 
-            this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblStatus.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(12, 535);
             this.lblStatus.Name = "lblStatus";
@@ -1105,8 +1105,8 @@ namespace dravalix.presentation.view.work
             // 
             // pnlTop
             // 
-            this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlTop.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlTop.AutoScroll = true;
             this.pnlTop.Controls.Add(this.cbbBranch);
             this.pnlTop.Controls.Add(this.cbbDept);

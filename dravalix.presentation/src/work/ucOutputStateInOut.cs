@@ -262,7 +262,7 @@ namespace dravalix.presentation.view.work
 					// the matching default title.
 					columnHeader.Text			= m_stDefContent[m_stUseContent[i].nDefIndex].strTitle;
 					columnHeader.TextAlign		= HorizontalAlignment.Center;
-					columnHeader.Width			= (int)m_stUseContent[i].nColSize;
+					columnHeader.Width			= m_stUseContent[i].nColSize;
 					lsvResult.Columns.Add(columnHeader);
 				}
 			}

@@ -628,7 +628,7 @@ namespace dravalix.presentation.view.work
 
                     // The buffers are read on every pass, but a row is listed only when this fetch
                     // returned 0. The pass that reports the end of data adds nothing.
-                    if (nRet == (byte)0)
+                    if (nRet == 0)
                     {
                         bool isFirstCol = true;
                         ListViewItem ltvi = null;

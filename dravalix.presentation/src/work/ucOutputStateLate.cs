@@ -11,7 +11,6 @@ using dravalix.socket.client;
 using dravalix.controls;
 using dravalix.common;
 using dravalix.common.work;
-using dravalix.common;
 using dravalix.datamodel;
 
 namespace dravalix.presentation.view.work

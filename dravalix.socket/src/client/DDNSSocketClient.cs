@@ -50,7 +50,7 @@ namespace dravalix.socket.client
                     Common.memcpy(stReq.LocalIP, 0, Common.GetBytes(LocalIP), 0, Common.GetLength(LocalIP));
                     Common.memcpy(stReq.HostName, 0, Common.GetBytes(HostName), 0, Common.GetLength(HostName));
 
-                    stHeader.Command = (byte)0xD3;
+                    stHeader.Command = 0xD3;
                     stHeader.Param[0] = 0x01;
                     stHeader.Param[1] = 0x01;
                     stHeader.ExtraDataLen = (ushort)Marshal.SizeOf(stReq);

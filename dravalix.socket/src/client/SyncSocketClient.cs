@@ -295,7 +295,7 @@ namespace dravalix.socket.client
 
                     // A length that turns negative after the cast to int is rejected. The catch
                     // below logs it, and the loop goes on to read the next header.
-                    all = (int)header.ExtraDataLen;
+                    all = header.ExtraDataLen;
                     if (all < 0)
                     {
                         throw new InvalidOperationException("Invalid extra data length: " + header.ExtraDataLen);

@@ -514,7 +514,7 @@ namespace dravalix.socket.client
                 }
                 if (ret == (byte)DefRsp.RSP_OK)
                 {
-                    ret = (byte)rpi.type;
+                    ret = rpi.type;
                 }
                 if (ret == (byte)DefRsp.RSP_OK)
                 {
@@ -554,7 +554,7 @@ namespace dravalix.socket.client
                 }
                 if (ret == (byte)DefRsp.RSP_OK)
                 {
-                    ret = (byte)rpi.type;
+                    ret = rpi.type;
                 }
                 spi.paramList.Clear();
                 rpi.paramList.Clear();

@@ -61,11 +61,11 @@ namespace dravalix.presentation.view.access.wizard
          // navigation code index this array with it.
          this.m_pages = new Control[5]
          {
-            (Control) this.m_accTerminal,
-            (Control) this.m_timezone,
-            (Control) this.m_accTime,
-            (Control) this.m_accGroupName,
-            (Control) this.m_finish
+             m_accTerminal,
+             m_timezone,
+             m_accTime,
+             m_accGroupName,
+             m_finish
          };
          // Every page fills pnlPage and starts hidden; only the page at m_pageIndex is shown.
          for (int index = 0; index < this.m_pages.Length; ++index)
@@ -240,28 +240,28 @@ namespace dravalix.presentation.view.access.wizard
          this.lblTree5.Font = this.Font;
          if (this.m_pageIndex == WizardAccessFm.SelectedPageIndex.SetAccTerminal)
          {
-            this.pnlStatus.BackgroundImage = (Image) Resources.step5_1;
+            this.pnlStatus.BackgroundImage = Resources.step5_1;
             this.lblTree1.Font = font;
             this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 13963L);
             this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13661L);
          }
          else if (this.m_pageIndex == WizardAccessFm.SelectedPageIndex.SetTimezone)
          {
-            this.pnlStatus.BackgroundImage = (Image) Resources.step5_2;
+            this.pnlStatus.BackgroundImage = Resources.step5_2;
             this.lblTree2.Font = font;
             this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 7320L);
             this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13662L);
          }
          else if (this.m_pageIndex == WizardAccessFm.SelectedPageIndex.SetAccTime)
          {
-            this.pnlStatus.BackgroundImage = (Image) Resources.step5_3;
+            this.pnlStatus.BackgroundImage = Resources.step5_3;
             this.lblTree3.Font = font;
             this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 7325L);
             this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13663L);
          }
          else if (this.m_pageIndex == WizardAccessFm.SelectedPageIndex.SetAccGroup)
          {
-            this.pnlStatus.BackgroundImage = (Image) Resources.step5_4;
+            this.pnlStatus.BackgroundImage = Resources.step5_4;
             this.lblTree4.Font = font;
             this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 7335L);
             this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13664L);
@@ -270,7 +270,7 @@ namespace dravalix.presentation.view.access.wizard
          {
             if (this.m_pageIndex != WizardAccessFm.SelectedPageIndex.Finish)
                return;
-            this.pnlStatus.BackgroundImage = (Image) Resources.step5_5;
+            this.pnlStatus.BackgroundImage = Resources.step5_5;
             this.lblTree5.Font = font;
             this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 13917L);
             this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13665L);
@@ -339,7 +339,7 @@ namespace dravalix.presentation.view.access.wizard
             return;
          // The modal sync dialog opens only after every record above has been sent.
          if (this.m_finish.chkSetTerminal.Checked)
-             new SyncTerminalFm() { m_SendType = SocketManager.CMD.SEND_ACCESSINFO }.ShowDialog((IWin32Window)this);
+             new SyncTerminalFm() { m_SendType = SocketManager.CMD.SEND_ACCESSINFO }.ShowDialog(this);
          if (this.m_finish.chkSetUser.Checked)
             MainControl.ChangeView(MainClassType.Employee, SubClassType.None);
          int num = (int) MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 6440L));
@@ -377,132 +377,132 @@ namespace dravalix.presentation.view.access.wizard
          string sat = accTime.Sat;
          string hol = accTime.Hol;
          string holGroup = accTime.HolGroup;
-         string recordFilter = string.Format("where C_Code = '{0}'", (object) EscapeFilterValue(str1));
+         string recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(str1));
          // The read is used only for its status. The 5-byte buffer and the trailing 4-byte array
          // are not looked at afterwards.
-         byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessTime", (short) 1, recordFilter, new object[5]
+         byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessTime", 1, recordFilter, new object[5]
          {
             "C_Code",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) numArray1,
-            (object) numArray1.Length,
-            (object) numArray2
+             UDBClient.DefColType.COL_CHAR,
+             numArray1,
+             numArray1.Length,
+             numArray2
          });
          // A non-zero read result is taken to mean no row with this code exists, so a new row is
          // written. Zero means the row exists and is updated. useSocket therefore marks an insert,
          // and the audit log below records it as a create.
-         bool useSocket = num2 != (byte) 0;
+         bool useSocket = num2 != 0;
          byte num3;
          // The short argument is the column count and must equal the array length divided by four,
          // since each column takes a name, a type, a value and a length. Here that is 13 × 4 = 52,
          // and 12 × 4 = 48 for the update below, which has no C_Code. Adding a column means
          // changing both numbers.
-         num3 = num2 != (byte) 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessTime", (short) 13, new object[52]
+         num3 = num2 != 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessTime", 13, new object[52]
          {
             "C_Code",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) str1,
-            (object) Common.GetLength((object) str1),
+             UDBClient.DefColType.COL_CHAR,
+             str1,
+             Common.GetLength( str1),
             "C_Name",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str2,
-            (object) Common.GetLength((object) str2),
+             UDBClient.DefColType.COL_VCHAR,
+             str2,
+             Common.GetLength( str2),
             "L_Flag",
-            (object) UDBClient.DefColType.COL_LONG,
-            (object) num1,
-            (object) 4,
+             UDBClient.DefColType.COL_LONG,
+             num1,
+             4,
             "C_Holiday",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) holGroup,
-            (object) Common.GetLength((object) holGroup),
+             UDBClient.DefColType.COL_VCHAR,
+             holGroup,
+             Common.GetLength( holGroup),
             "C_Sun",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) sun,
-            (object) Common.GetLength((object) sun),
+             UDBClient.DefColType.COL_VCHAR,
+             sun,
+             Common.GetLength( sun),
             "C_Mon",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) mon,
-            (object) Common.GetLength((object) mon),
+             UDBClient.DefColType.COL_VCHAR,
+             mon,
+             Common.GetLength( mon),
             "C_The",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) tue,
-            (object) Common.GetLength((object) tue),
+             UDBClient.DefColType.COL_VCHAR,
+             tue,
+             Common.GetLength( tue),
             "C_Wed",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) wed,
-            (object) Common.GetLength((object) wed),
+             UDBClient.DefColType.COL_VCHAR,
+             wed,
+             Common.GetLength( wed),
             "C_Thu",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) thu,
-            (object) Common.GetLength((object) thu),
+             UDBClient.DefColType.COL_VCHAR,
+             thu,
+             Common.GetLength( thu),
             "C_Fri",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) fri,
-            (object) Common.GetLength((object) fri),
+             UDBClient.DefColType.COL_VCHAR,
+             fri,
+             Common.GetLength( fri),
             "C_Sat",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) sat,
-            (object) Common.GetLength((object) sat),
+             UDBClient.DefColType.COL_VCHAR,
+             sat,
+             Common.GetLength( sat),
             "C_Hol",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) hol,
-            (object) Common.GetLength((object) hol),
+             UDBClient.DefColType.COL_VCHAR,
+             hol,
+             Common.GetLength( hol),
             "C_Remark",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) premarkS,
-            (object) Common.GetLength((object) premarkS)
-         }) : SocketManager.UDBClient.dbRecordUpdate("cAccessTime", (short) 12, recordFilter, new object[48]
+             UDBClient.DefColType.COL_CHAR,
+             premarkS,
+             Common.GetLength( premarkS)
+         }) : SocketManager.UDBClient.dbRecordUpdate("cAccessTime", 12, recordFilter, new object[48]
          {
             "C_Name",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str2,
-            (object) Common.GetLength((object) str2),
+             UDBClient.DefColType.COL_VCHAR,
+             str2,
+             Common.GetLength( str2),
             "L_Flag",
-            (object) UDBClient.DefColType.COL_LONG,
-            (object) num1,
-            (object) 4,
+             UDBClient.DefColType.COL_LONG,
+             num1,
+             4,
             "C_Holiday",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) holGroup,
-            (object) Common.GetLength((object) holGroup),
+             UDBClient.DefColType.COL_VCHAR,
+             holGroup,
+             Common.GetLength( holGroup),
             "C_Sun",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) sun,
-            (object) Common.GetLength((object) sun),
+             UDBClient.DefColType.COL_VCHAR,
+             sun,
+             Common.GetLength( sun),
             "C_Mon",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) mon,
-            (object) Common.GetLength((object) mon),
+             UDBClient.DefColType.COL_VCHAR,
+             mon,
+             Common.GetLength( mon),
             "C_The",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) tue,
-            (object) Common.GetLength((object) tue),
+             UDBClient.DefColType.COL_VCHAR,
+             tue,
+             Common.GetLength( tue),
             "C_Wed",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) wed,
-            (object) Common.GetLength((object) wed),
+             UDBClient.DefColType.COL_VCHAR,
+             wed,
+             Common.GetLength( wed),
             "C_Thu",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) thu,
-            (object) Common.GetLength((object) thu),
+             UDBClient.DefColType.COL_VCHAR,
+             thu,
+             Common.GetLength( thu),
             "C_Fri",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) fri,
-            (object) Common.GetLength((object) fri),
+             UDBClient.DefColType.COL_VCHAR,
+             fri,
+             Common.GetLength( fri),
             "C_Sat",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) sat,
-            (object) Common.GetLength((object) sat),
+             UDBClient.DefColType.COL_VCHAR,
+             sat,
+             Common.GetLength( sat),
             "C_Hol",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) hol,
-            (object) Common.GetLength((object) hol),
+             UDBClient.DefColType.COL_VCHAR,
+             hol,
+             Common.GetLength( hol),
             "C_Remark",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) premarkS,
-            (object) Common.GetLength((object) premarkS)
+             UDBClient.DefColType.COL_CHAR,
+             premarkS,
+             Common.GetLength( premarkS)
          });
-         if (num3 == (byte) 0)
+         if (num3 == 0)
          {
             // Raised only after the write succeeded, and before the audit log and the broadcast.
             if (this.onAccessTimeUpdate != null)
@@ -512,7 +512,7 @@ namespace dravalix.presentation.view.access.wizard
                dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_INSERT, str1, "");
             else
                dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_MODIFY, str1, "");
-            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, (object) str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             return true;
          }
          return false;
@@ -539,112 +539,112 @@ namespace dravalix.presentation.view.access.wizard
          string str5 = "****";
          // From here on, every exit must end with dbSetTransactMode(1), as both return paths below
          // do. A new early return would leave the client in mode 0.
-         SocketManager.UDBClient.dbSetTransactMode((byte) 0);
+         SocketManager.UDBClient.dbSetTransactMode(0);
          bool flag = true;
          bool useSocket = false;
-         recordFilter = string.Format("where C_Code = '{0}'", (object) EscapeFilterValue(str1));
-         byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessArea", (short) 1, recordFilter, new object[5]
+         recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(str1));
+         byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessArea", 1, recordFilter, new object[5]
          {
             "C_Code",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) numArray1,
-            (object) numArray1.Length,
-            (object) numArray2
+             UDBClient.DefColType.COL_CHAR,
+             numArray1,
+             numArray1.Length,
+             numArray2
          });
-         useSocket = num2 != (byte) 0;
+         useSocket = num2 != 0;
          byte num3;
          // Same column rule: 8 × 4 = 32 on insert and 7 × 4 = 28 on update. C_Name is sent as
          // unWCHAR here, while cAccessTime sends it as unCHAR.
-         num3 = num2 != (byte) 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessArea", (short) 8, new object[32]
+         num3 = num2 != 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessArea", 8, new object[32]
          {
             "C_Code",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) str1,
-            (object) Common.GetLength((object) str1),
+             UDBClient.DefColType.COL_CHAR,
+             str1,
+             Common.GetLength( str1),
             "C_Name",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str2,
-            (object) Common.GetLength((object) str2),
+             UDBClient.DefColType.COL_VCHAR,
+             str2,
+             Common.GetLength( str2),
             "L_Flag",
-            (object) UDBClient.DefColType.COL_LONG,
-            (object) num1,
-            (object) 4,
+             UDBClient.DefColType.COL_LONG,
+             num1,
+             4,
             "C_AccessTime",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) code1,
-            (object) Common.GetLength((object) code1),
+             UDBClient.DefColType.COL_VCHAR,
+             code1,
+             Common.GetLength( code1),
             "C_AccessTime2",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str3,
-            (object) Common.GetLength((object) str3),
+             UDBClient.DefColType.COL_VCHAR,
+             str3,
+             Common.GetLength( str3),
             "C_AccessTime3",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str4,
-            (object) Common.GetLength((object) str4),
+             UDBClient.DefColType.COL_VCHAR,
+             str4,
+             Common.GetLength( str4),
             "C_AccessTime4",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str5,
-            (object) Common.GetLength((object) str5),
+             UDBClient.DefColType.COL_VCHAR,
+             str5,
+             Common.GetLength( str5),
             "C_Remark",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) premarkS,
-            (object) Common.GetLength((object) premarkS)
-         }) : SocketManager.UDBClient.dbRecordUpdate("cAccessArea", (short) 7, recordFilter, new object[28]
+             UDBClient.DefColType.COL_CHAR,
+             premarkS,
+             Common.GetLength( premarkS)
+         }) : SocketManager.UDBClient.dbRecordUpdate("cAccessArea", 7, recordFilter, new object[28]
          {
             "C_Name",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str2,
-            (object) Common.GetLength((object) str2),
+             UDBClient.DefColType.COL_VCHAR,
+             str2,
+             Common.GetLength( str2),
             "L_Flag",
-            (object) UDBClient.DefColType.COL_LONG,
-            (object) num1,
-            (object) 4,
+             UDBClient.DefColType.COL_LONG,
+             num1,
+             4,
             "C_AccessTime",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) code1,
-            (object) Common.GetLength((object) code1),
+             UDBClient.DefColType.COL_VCHAR,
+             code1,
+             Common.GetLength( code1),
             "C_AccessTime2",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str3,
-            (object) Common.GetLength((object) str3),
+             UDBClient.DefColType.COL_VCHAR,
+             str3,
+             Common.GetLength( str3),
             "C_AccessTime3",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str4,
-            (object) Common.GetLength((object) str4),
+             UDBClient.DefColType.COL_VCHAR,
+             str4,
+             Common.GetLength( str4),
             "C_AccessTime4",
-            (object) UDBClient.DefColType.COL_VCHAR,
-            (object) str5,
-            (object) Common.GetLength((object) str5),
+             UDBClient.DefColType.COL_VCHAR,
+             str5,
+             Common.GetLength( str5),
             "C_Remark",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) premarkS,
-            (object) Common.GetLength((object) premarkS)
+             UDBClient.DefColType.COL_CHAR,
+             premarkS,
+             Common.GetLength( premarkS)
          });
-         if (num3 != (byte) 0)
+         if (num3 != 0)
             flag = false;
          else
          {
             // The terminal rows for this code are deleted and then rewritten, so the saved set
             // replaces the earlier one instead of adding to it.
-            if (SocketManager.UDBClient.dbRecordDelete("iAccessArea", recordFilter) != (byte) 0)
+            if (SocketManager.UDBClient.dbRecordDelete("iAccessArea", recordFilter) != 0)
                flag = false;
             // This writes one iAccessArea row per terminal. The first failed write stops the loop
             // and sends the method down the mode-1 path below. An empty list writes no rows and
             // still counts as success.
             foreach (Terminal terminal in ts.GetTerminals())
             {
-               num3 = SocketManager.UDBClient.dbRecordWrite("iAccessArea", (short) 2, new object[8]
+               num3 = SocketManager.UDBClient.dbRecordWrite("iAccessArea", 2, new object[8]
                {
                   "C_Code",
-                  (object) UDBClient.DefColType.COL_CHAR,
-                  (object) str1,
-                  (object) Common.GetLength((object) str1),
+                   UDBClient.DefColType.COL_CHAR,
+                   str1,
+                   Common.GetLength( str1),
                   "L_Tid",
-                  (object) UDBClient.DefColType.COL_LONG,
-                  (object) terminal.ID,
-                  (object) 4
+                   UDBClient.DefColType.COL_LONG,
+                   terminal.ID,
+                   4
                });
-               if (num3 != (byte) 0)
+               if (num3 != 0)
                {
                   flag = false;
                   break;
@@ -653,8 +653,8 @@ namespace dravalix.presentation.view.access.wizard
          }
          if (flag)
          {
-            SocketManager.UDBClient.dbExecuteTransact((byte) 0);
-            SocketManager.UDBClient.dbSetTransactMode((byte) 1);
+            SocketManager.UDBClient.dbExecuteTransact(0);
+            SocketManager.UDBClient.dbSetTransactMode(1);
             string[] data;
             // The pause runs on the UI thread, so the form does not respond during it.
             // RegAccessGroup pauses the same way, so each saved group costs 1 s when dbType is 1
@@ -678,19 +678,19 @@ namespace dravalix.presentation.view.access.wizard
                // text. For example, "0001 - Office" gives the remark "0001 : Office", and any
                // "0000" code gives "0000 : Default".
                data = accTime.Split('-');
-               this.onAccesAreaUpdate(str1, str2, string.Format("{0} : {1}", (object) data[0].Trim(), (object) (data[0].Trim() == "0000" ? "Default" : data[1].Trim())));
+               this.onAccesAreaUpdate(str1, str2, string.Format("{0} : {1}", data[0].Trim(), data[0].Trim() == "0000" ? "Default" : data[1].Trim()));
             }
-            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, (object) str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             return true;
          }
-         SocketManager.UDBClient.dbExecuteTransact((byte) 1);
-         SocketManager.UDBClient.dbSetTransactMode((byte) 1);
+         SocketManager.UDBClient.dbExecuteTransact(1);
+         SocketManager.UDBClient.dbSetTransactMode(1);
          return false;
       }
 
       private bool RegAccessGroup(string code, string name)
       {
-         string recordFilter = string.Format("where C_Code = '{0}'", (object) EscapeFilterValue(code));
+         string recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(code));
          byte[] numArray1 = new byte[5];
          byte[] numArray2 = new byte[4];
          int num1 = 0;
@@ -698,93 +698,93 @@ namespace dravalix.presentation.view.access.wizard
          string premarkS = "";
          string str3 = code;
          string str4 = name;
-         SocketManager.UDBClient.dbSetTransactMode((byte) 0);
+         SocketManager.UDBClient.dbSetTransactMode(0);
          bool flag = true;
          bool useSocket;
-         byte num3 = SocketManager.UDBClient.dbRecordRead("cAccessGroup", (short) 1, recordFilter, new object[5]
+         byte num3 = SocketManager.UDBClient.dbRecordRead("cAccessGroup", 1, recordFilter, new object[5]
          {
             "C_Code",
-            (object) UDBClient.DefColType.COL_CHAR,
-            (object) numArray1,
-            (object) numArray1.Length,
-            (object) numArray2
+             UDBClient.DefColType.COL_CHAR,
+             numArray1,
+             numArray1.Length,
+             numArray2
          });
          byte num4;
          // This follows the same rule as the other two methods with the branches swapped. Zero
          // means the row exists and is updated; anything else inserts and sets useSocket.
-         if (num3 == (byte) 0)
+         if (num3 == 0)
          {
             useSocket = false;
-            num4 = SocketManager.UDBClient.dbRecordUpdate("cAccessGroup", (short) 3, recordFilter, new object[12]
+            num4 = SocketManager.UDBClient.dbRecordUpdate("cAccessGroup", 3, recordFilter, new object[12]
             {
                "C_Name",
-               (object) UDBClient.DefColType.COL_VCHAR,
-               (object) str4,
-               (object) Common.GetLength((object) str4),
+                UDBClient.DefColType.COL_VCHAR,
+                str4,
+                Common.GetLength( str4),
                "L_Flag",
-               (object) UDBClient.DefColType.COL_LONG,
-               (object) num1,
-               (object) num2,
+                UDBClient.DefColType.COL_LONG,
+                num1,
+                num2,
                "C_Remark",
-               (object) UDBClient.DefColType.COL_CHAR,
-               (object) premarkS,
-               (object) Common.GetLength((object) premarkS)
+                UDBClient.DefColType.COL_CHAR,
+                premarkS,
+                Common.GetLength( premarkS)
             });
          }
          else
          {
             useSocket = true;
             // The column count is 4 × 4 = 16 here; the update above has 3 × 4 = 12.
-            num4 = SocketManager.UDBClient.dbRecordWrite("cAccessGroup", (short) 4, new object[16]
+            num4 = SocketManager.UDBClient.dbRecordWrite("cAccessGroup", 4, new object[16]
             {
                "C_Code",
-               (object) UDBClient.DefColType.COL_CHAR,
-               (object) str3,
-               (object) Common.GetLength((object) str3),
+                UDBClient.DefColType.COL_CHAR,
+                str3,
+                Common.GetLength( str3),
                "C_Name",
-               (object) UDBClient.DefColType.COL_VCHAR,
-               (object) str4,
-               (object) Common.GetLength((object) str4),
+                UDBClient.DefColType.COL_VCHAR,
+                str4,
+                Common.GetLength( str4),
                "L_Flag",
-               (object) UDBClient.DefColType.COL_LONG,
-               (object) num1,
-               (object) num2,
+                UDBClient.DefColType.COL_LONG,
+                num1,
+                num2,
                "C_Remark",
-               (object) UDBClient.DefColType.COL_CHAR,
-               (object) premarkS,
-               (object) Common.GetLength((object) premarkS)
+                UDBClient.DefColType.COL_CHAR,
+                premarkS,
+                Common.GetLength( premarkS)
             });
          }
-         if (num4 != (byte) 0)
+         if (num4 != 0)
             flag = false;
-         if (num4 == (byte) 0)
+         if (num4 == 0)
          {
-            if (SocketManager.UDBClient.dbRecordDelete("iAccessGroup", recordFilter) != (byte) 0)
+            if (SocketManager.UDBClient.dbRecordDelete("iAccessGroup", recordFilter) != 0)
                flag = false;
             int num5 = 1;
             // The group is linked with L_Type 1 and its own code as C_AccessCode. Earlier link
             // rows for this code were deleted just above, so on success only this row remains.
-            if (SocketManager.UDBClient.dbRecordWrite("iAccessGroup", (short) 3, new object[12]
+            if (SocketManager.UDBClient.dbRecordWrite("iAccessGroup", 3, new object[12]
             {
                "C_Code",
-               (object) UDBClient.DefColType.COL_CHAR,
-               (object) str3,
-               (object) Common.GetLength((object) str3),
+                UDBClient.DefColType.COL_CHAR,
+                str3,
+                Common.GetLength( str3),
                "L_Type",
-               (object) UDBClient.DefColType.COL_LONG,
-               (object) num5,
-               (object) num2,
+                UDBClient.DefColType.COL_LONG,
+                num5,
+                num2,
                "C_AccessCode",
-               (object) UDBClient.DefColType.COL_VCHAR,
-               (object) str3,
-               (object) Common.GetLength((object) str3)
-            }) != (byte) 0)
+                UDBClient.DefColType.COL_VCHAR,
+                str3,
+                Common.GetLength( str3)
+            }) != 0)
                flag = false;
          }
          if (flag)
          {
-            SocketManager.UDBClient.dbExecuteTransact((byte) 0);
-            SocketManager.UDBClient.dbSetTransactMode((byte) 1);
+            SocketManager.UDBClient.dbExecuteTransact(0);
+            SocketManager.UDBClient.dbSetTransactMode(1);
             if (SocketManager.UDBClient.dbType == 1)
             {
                Thread.Sleep(500);
@@ -794,8 +794,8 @@ namespace dravalix.presentation.view.access.wizard
                Thread.Sleep(100);
             }
             if (this.onAccessGroupUpdate != null)
-               this.onAccessGroupUpdate(str3, str4, string.Format("{0},", (object) str3));
-            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, (object) str3, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+               this.onAccessGroupUpdate(str3, str4, string.Format("{0},", str3));
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, str3, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             CodeName codeName = new CodeName();
             codeName.Code = str3;
             codeName.Name = str4;
@@ -814,8 +814,8 @@ namespace dravalix.presentation.view.access.wizard
             }
             return true;
          }
-         SocketManager.UDBClient.dbExecuteTransact((byte) 1);
-         SocketManager.UDBClient.dbSetTransactMode((byte) 1);
+         SocketManager.UDBClient.dbExecuteTransact(1);
+         SocketManager.UDBClient.dbSetTransactMode(1);
          return false;
       }
 
@@ -897,14 +897,14 @@ namespace dravalix.presentation.view.access.wizard
          this.btnCancel.TabIndex = 26;
          this.btnCancel.Click += new global::System.EventHandler(this.btnCancel_Click);
          this.panel2.BackColor = global::System.Drawing.Color.FromArgb(219, 219, 219);
-         this.panel2.Controls.Add((global::System.Windows.Forms.Control) this.panel3);
+         this.panel2.Controls.Add(panel3);
          this.panel2.Location = new global::System.Drawing.Point(28, 117);
          this.panel2.Name = "panel2";
          this.panel2.Size = new global::System.Drawing.Size(650, 70);
          this.panel2.TabIndex = 24;
          this.panel3.BackColor = global::System.Drawing.Color.White;
-         this.panel3.Controls.Add((global::System.Windows.Forms.Control) this.lblMsg);
-         this.panel3.Controls.Add((global::System.Windows.Forms.Control) this.lblHeadTitle);
+         this.panel3.Controls.Add(lblMsg);
+         this.panel3.Controls.Add(lblHeadTitle);
          this.panel3.Location = new global::System.Drawing.Point(17, 0);
          this.panel3.Name = "panel3";
          this.panel3.Size = new global::System.Drawing.Size(615, 70);
@@ -927,13 +927,13 @@ namespace dravalix.presentation.view.access.wizard
          this.pnlPage.Size = new global::System.Drawing.Size(650, 310);
          this.pnlPage.TabIndex = 23;
          this.pnlStatus.BackColor = global::System.Drawing.Color.White;
-         this.pnlStatus.BackgroundImage = (global::System.Drawing.Image) global::dravalix.presentation.Properties.Resources.step5_1;
+         this.pnlStatus.BackgroundImage = Resources.step5_1;
          this.pnlStatus.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.Stretch;
-         this.pnlStatus.Controls.Add((global::System.Windows.Forms.Control) this.lblTree5);
-         this.pnlStatus.Controls.Add((global::System.Windows.Forms.Control) this.lblTree4);
-         this.pnlStatus.Controls.Add((global::System.Windows.Forms.Control) this.lblTree3);
-         this.pnlStatus.Controls.Add((global::System.Windows.Forms.Control) this.lblTree2);
-         this.pnlStatus.Controls.Add((global::System.Windows.Forms.Control) this.lblTree1);
+         this.pnlStatus.Controls.Add(lblTree5);
+         this.pnlStatus.Controls.Add(lblTree4);
+         this.pnlStatus.Controls.Add(lblTree3);
+         this.pnlStatus.Controls.Add(lblTree2);
+         this.pnlStatus.Controls.Add(lblTree1);
          this.pnlStatus.Location = new global::System.Drawing.Point(28, 32);
          this.pnlStatus.Name = "pnlStatus";
          this.pnlStatus.Size = new global::System.Drawing.Size(650, 70);
@@ -975,25 +975,25 @@ namespace dravalix.presentation.view.access.wizard
          this.lblTree1.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
          this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.None;
          this.ClientSize = new global::System.Drawing.Size(708, 555);
-         this.Controls.Add((global::System.Windows.Forms.Control) this.btnFinish);
-         this.Controls.Add((global::System.Windows.Forms.Control) this.btnNext);
-         this.Controls.Add((global::System.Windows.Forms.Control) this.btnBefore);
-         this.Controls.Add((global::System.Windows.Forms.Control) this.btnCancel);
-         this.Controls.Add((global::System.Windows.Forms.Control) this.panel2);
-         this.Controls.Add((global::System.Windows.Forms.Control) this.pnlPage);
-         this.Controls.Add((global::System.Windows.Forms.Control) this.pnlStatus);
+         this.Controls.Add(btnFinish);
+         this.Controls.Add(btnNext);
+         this.Controls.Add(btnBefore);
+         this.Controls.Add(btnCancel);
+         this.Controls.Add(panel2);
+         this.Controls.Add(pnlPage);
+         this.Controls.Add(pnlStatus);
          this.Font = new global::System.Drawing.Font("굴림", 9f);
          this.ForeColor = global::System.Drawing.SystemColors.ControlText;
          this.Name = nameof (WizardAccessFm);
          this.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterParent;
          this.Text = "WizardAccessFm";
-         this.Controls.SetChildIndex((global::System.Windows.Forms.Control) this.pnlStatus, 0);
-         this.Controls.SetChildIndex((global::System.Windows.Forms.Control) this.pnlPage, 0);
-         this.Controls.SetChildIndex((global::System.Windows.Forms.Control) this.panel2, 0);
-         this.Controls.SetChildIndex((global::System.Windows.Forms.Control) this.btnCancel, 0);
-         this.Controls.SetChildIndex((global::System.Windows.Forms.Control) this.btnBefore, 0);
-         this.Controls.SetChildIndex((global::System.Windows.Forms.Control) this.btnNext, 0);
-         this.Controls.SetChildIndex((global::System.Windows.Forms.Control) this.btnFinish, 0);
+         this.Controls.SetChildIndex(pnlStatus, 0);
+         this.Controls.SetChildIndex(pnlPage, 0);
+         this.Controls.SetChildIndex(panel2, 0);
+         this.Controls.SetChildIndex(btnCancel, 0);
+         this.Controls.SetChildIndex(btnBefore, 0);
+         this.Controls.SetChildIndex(btnNext, 0);
+         this.Controls.SetChildIndex(btnFinish, 0);
          this.panel2.ResumeLayout(false);
          this.panel3.ResumeLayout(false);
          this.panel3.PerformLayout();

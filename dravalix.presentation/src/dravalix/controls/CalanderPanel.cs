@@ -154,7 +154,7 @@ namespace dravalix.controls
                     // ForeColor is set only for Sundays and Saturdays and is never reset, so a
                     // cell that held a weekend day keeps that color in a later month. This only
                     // happens if the column count is not seven.
-                    if ((int)dt.DayOfWeek == 0)
+                    if (dt.DayOfWeek == 0)
                     {
                         m_workCtrList[j + num2 - 1].lblDay.ForeColor = Color.Red;
                     }
@@ -185,7 +185,7 @@ namespace dravalix.controls
 
                     m_mealCtrList[j + num2 - 1].lblDay.Text = string.Format("{0:00}", j);
 
-                    if ((int)dt.DayOfWeek == 0)
+                    if (dt.DayOfWeek == 0)
                     {
                         m_mealCtrList[j + num2 - 1].lblDay.ForeColor = Color.Red;
                     }
@@ -285,7 +285,7 @@ namespace dravalix.controls
             {
                 // Binds each column to a 4-byte buffer; every dbFetchGet overwrites the buffers
                 // with the next row.
-                byte ret = SocketManager.UDBClient.dbFetchRead("wWorkResult", (byte)3, strExec,
+                byte ret = SocketManager.UDBClient.dbFetchRead("wWorkResult", 3, strExec,
                          "L_UID", UDBClient.DefColType.COL_LONG, pIdx, pIdx.Length, pIdxLen,
                          "L_WorkState", UDBClient.DefColType.COL_LONG, pState, pState.Length, pStateLen,
                          "L_LateTime", UDBClient.DefColType.COL_LONG, pLateTime, pLateTime.Length, pLateTimeLen);
@@ -365,7 +365,7 @@ namespace dravalix.controls
 
             try
             {
-                byte ret = SocketManager.UDBClient.dbFetchRead("tEnter a, tMealEnter b", (byte)2, strExec,
+                byte ret = SocketManager.UDBClient.dbFetchRead("tEnter a, tMealEnter b", 2, strExec,
                          "b.L_MealType", UDBClient.DefColType.COL_LONG, pIdx, pIdx.Length, pIdxLen,
                          "sum(b.L_MealCount)", UDBClient.DefColType.COL_LONG, pMealCount, pMealCount.Length, pMealCountLen);
                 while (ret == (byte)UDBClient.DefRsp.RSP_OK)

@@ -445,7 +445,7 @@ namespace dravalix.presentation
             this.txtIp.TabIndex = 3;
             this.txtIp.Text = "...";
             // btnCancel
-            this.btnCancel.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.btnCancel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             this.btnCancel.BackColor = System.Drawing.Color.Transparent;
             this.btnCancel.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_gry;
             this.btnCancel.BackgroundImageLayout = ImageLayout.Stretch;
@@ -465,7 +465,7 @@ namespace dravalix.presentation
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
 
             // btnApply
-            this.btnApply.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.btnApply.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             this.btnApply.BackColor = System.Drawing.Color.Transparent;
             this.btnApply.BackgroundImage = global::dravalix.presentation.Properties.Resources.bt_blue;
             this.btnApply.BackgroundImageLayout = ImageLayout.Stretch;

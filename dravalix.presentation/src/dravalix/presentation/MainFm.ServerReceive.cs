@@ -204,7 +204,7 @@ namespace dravalix.presentation
                     if( e.ExtraData.Length == 0 ) break;
 
                     // Only ExtraDataLen bytes are read and NUL padding is removed.
-                    string strVer = Common.GetString(e.ExtraData, 0, (int)(e.PacketHeader.ExtraDataLen)).Replace("\0", "");
+                    string strVer = Common.GetString(e.ExtraData, 0, e.PacketHeader.ExtraDataLen).Replace("\0", "");
 
                     Terminal terminal = SystemConfig.TerminalInfo.GetTerminal(e.PacketHeader.TerminalID);
                     if (terminal == null)
@@ -798,7 +798,7 @@ namespace dravalix.presentation
                                     if (ph.ExtraDataLen <= 0)
                                         break;
 
-                                    string strPassback = Common.GetString(e.ExtraData, 0, (int)ph.ExtraDataLen).Replace("\0", "");
+                                    string strPassback = Common.GetString(e.ExtraData, 0, ph.ExtraDataLen).Replace("\0", "");
                                     User passbackUser = SystemConfig.UserInfo.GetUser(nUid);
                                     if (passbackUser == null)
                                         break;
@@ -963,7 +963,7 @@ namespace dravalix.presentation
                                     if (ph.ExtraDataLen <= 0)
                                         break;
 
-                                    string strPassback = Common.GetString(e.ExtraData, 0, (int)ph.ExtraDataLen).Replace("\0", "");
+                                    string strPassback = Common.GetString(e.ExtraData, 0, ph.ExtraDataLen).Replace("\0", "");
                                     User passbackUser = SystemConfig.UserInfo.GetUser(nUid);
                                     if (passbackUser == null)
                                         break;

@@ -217,7 +217,7 @@ namespace dravalix.presentation.view.employee.mobileKey
             // below depend on this pairing. The 8 is the number of bound columns.
             byte err = SocketManager.UDBClient.dbFetchRead(
                    "tUser a Left outer join iUserMobileKey b",
-                   (byte)8,                
+                   8,                
                    queryStr,
                    "a.L_ID", UDBClient.DefColType.COL_LONG, nUserId, nUserId.Length,                
                    nIdLen, "a.C_Name", UDBClient.DefColType.COL_VCHAR, szId, szId.Length,                

@@ -100,7 +100,7 @@ namespace dravalix.presentation.view.employee.mobileKey
                 int nAvail = (e.ExtraData == null || nSize <= 0) ? 0 : e.ExtraData.Length / nSize;
                 // Rows are capped by the bytes actually received, and a negative Param1 gives
                 // none. With 300 bytes and a 100-byte record, Param1 = 5 yields 3 rows.
-                int nCount = dh.Param1 < 0 ? 0 : (dh.Param1 > nAvail ? nAvail : (int)dh.Param1);
+                int nCount = dh.Param1 < 0 ? 0 : (dh.Param1 > nAvail ? nAvail : dh.Param1);
                 MobileKeyIssueLog[] LogList = new MobileKeyIssueLog[nCount];
                 string action;
                 
@@ -218,7 +218,7 @@ namespace dravalix.presentation.view.employee.mobileKey
                         item.SubItems.Add("");
                         // 16 UUID bytes become 32 hex characters plus a terminator.
                         byte[] strUID = new byte[33];
-                        Common.HexToStr(strUID, uid, (byte)16);
+                        Common.HexToStr(strUID, uid, 16);
                         item.SubItems.Add(Common.GetString(strUID));
                         lsvLog.Items.Add(item);
                     }

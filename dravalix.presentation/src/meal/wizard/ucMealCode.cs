@@ -796,7 +796,7 @@ namespace dravalix.presentation.view.meal.wizard
 			this.btnDelete.ButtonText = "#삭제";
 			this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
 			this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
-			this.btnDelete.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.btnDelete.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
 			this.btnDelete.Location = new System.Drawing.Point(642, 5);
 			this.btnDelete.Name = "btnDelete";
 			this.btnDelete.Size = new System.Drawing.Size(80, 25);
@@ -811,7 +811,7 @@ namespace dravalix.presentation.view.meal.wizard
 			this.btnModify.ButtonText = "#수정";
 			this.btnModify.ButtonTextColor = System.Drawing.Color.White;
 			this.btnModify.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
-			this.btnModify.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.btnModify.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
 			this.btnModify.Location = new System.Drawing.Point(556, 5);
 			this.btnModify.Name = "btnModify";
 			this.btnModify.Size = new System.Drawing.Size(80, 25);
@@ -826,7 +826,7 @@ namespace dravalix.presentation.view.meal.wizard
 			this.btnAdd.ButtonText = "#추가";
 			this.btnAdd.ButtonTextColor = System.Drawing.Color.White;
 			this.btnAdd.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
-			this.btnAdd.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.btnAdd.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
 			this.btnAdd.Location = new System.Drawing.Point(471, 5);
 			this.btnAdd.Name = "btnAdd";
 			this.btnAdd.Size = new System.Drawing.Size(80, 25);

@@ -126,9 +126,9 @@ namespace dravalix.presentation.view.meal.wizard
                     byte answer = SocketManager.UDBClient.dbFetchRead("tMealType", 1,
                                                           filter,
                                                           "C_Code", UDBClient.DefColType.COL_CHAR, Code, Code.Length, CodeLen);
-                    if (answer == (byte)ErrorCode.Success)
+                    if (answer == ErrorCode.Success)
                     {
-                        while (SocketManager.UDBClient.dbFetchGet() == (byte)ErrorCode.Success)
+                        while (SocketManager.UDBClient.dbFetchGet() == ErrorCode.Success)
                         {
                             string strCode = Common.GetString(Code, 0, BitConverter.ToInt32(CodeLen, 0));
                             this.cbbCode.Items.Add(strCode);
@@ -173,7 +173,7 @@ namespace dravalix.presentation.view.meal.wizard
             byte[] periodLen = new byte[4];
             // One length buffer serves both integer columns; their lengths are not read.
             byte[] DataLen = new byte[4];
-            byte answer = (byte)ErrorCode.Fail;
+            byte answer = ErrorCode.Fail;
 
             filter = string.Format(" WHERE C_Code = '{0}' ", EscapeSql(code));
             answer = SocketManager.UDBClient.dbRecordRead("tMealType",
@@ -183,7 +183,7 @@ namespace dravalix.presentation.view.meal.wizard
                                                   "L_DayLimit", UDBClient.DefColType.COL_LONG, dayLimit, 4, DataLen,
                                                   "L_MonthLimit", UDBClient.DefColType.COL_LONG, monthLimit, 4, DataLen,
                                                   "C_Period", UDBClient.DefColType.COL_CHAR, period, period.Length, periodLen);
-            if (answer == (byte)ErrorCode.Success)
+            if (answer == ErrorCode.Success)
             {
                 mealtypeinfo.MealType.Code = code;
                 mealtypeinfo.MealType.Name = Common.GetString(name, 0, BitConverter.ToInt32(nameLen, 0));
@@ -197,9 +197,9 @@ namespace dravalix.presentation.view.meal.wizard
                     answer = SocketManager.UDBClient.dbFetchRead("tMealInfo", 1,
                                                           filter,
                                                           "C_Code2", UDBClient.DefColType.COL_VCHAR, Code, Code.Length, CodeLen);
-                    if (answer == (byte)ErrorCode.Success)
+                    if (answer == ErrorCode.Success)
                     {
-                        while (SocketManager.UDBClient.dbFetchGet() == (byte)ErrorCode.Success)
+                        while (SocketManager.UDBClient.dbFetchGet() == ErrorCode.Success)
                         {
                             string strCode = Common.GetString(Code, 0, BitConverter.ToInt32(CodeLen, 0));
                             mealtypeinfo.CodeList.Add(strCode);
@@ -311,7 +311,7 @@ namespace dravalix.presentation.view.meal.wizard
             byte[] code = new byte[5];
             string period;
             byte[] codeLen = new byte[4];
-            byte answer = (byte)ErrorCode.Fail;
+            byte answer = ErrorCode.Fail;
             int iTemp = 0;
             int event_ = 0;
             bool condition = false;
@@ -343,7 +343,7 @@ namespace dravalix.presentation.view.meal.wizard
             SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
             string strCode = Common.GetString(code, 0, BitConverter.ToInt32(codeLen, 0));
 
-            if (answer == (byte)ErrorCode.Success)
+            if (answer == ErrorCode.Success)
             {
                 // The limit boxes take numeric input of at most three characters, so their text
                 // goes into the statement unquoted as a number.
@@ -368,13 +368,13 @@ namespace dravalix.presentation.view.meal.wizard
                 event_ = 1;
             }
             answer = SocketManager.UDBClient.dbExecuteQuery(filter2);
-            if (answer == (byte)ErrorCode.Success)
+            if (answer == ErrorCode.Success)
             {
                 // The type's slot links are replaced as a whole. All rows for the code are
                 // deleted, then one row is inserted per checked slot.
                 filter = string.Format("DELETE FROM tMealInfo WHERE C_Code1 = '{0}' ", EscapeSql(strCode));
                 answer = SocketManager.UDBClient.dbExecuteQuery(filter);
-                if (answer == (byte)ErrorCode.Success)
+                if (answer == ErrorCode.Success)
                 {
                     condition = true;
                     for (iTemp = 0; iTemp < this.lsvMeal.Items.Count; iTemp++)
@@ -386,7 +386,7 @@ namespace dravalix.presentation.view.meal.wizard
                             answer = SocketManager.UDBClient.dbExecuteQuery(filter2);
                             // The first failed insert stops the loop and leaves condition false,
                             // so the whole save is rolled back, the type row included.
-                            if (answer == (byte)ErrorCode.Fail)
+                            if (answer == ErrorCode.Fail)
                             {
                                 condition = false;
                                 break;
@@ -451,7 +451,7 @@ namespace dravalix.presentation.view.meal.wizard
         public void Delete()
         {
             string filter;
-            byte answer = (byte)ErrorCode.Fail;
+            byte answer = ErrorCode.Fail;
             bool condition = false;
 
             if (this.cbbCode.Text == "")
@@ -464,11 +464,11 @@ namespace dravalix.presentation.view.meal.wizard
             SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
             filter = string.Format(" DELETE FROM tMealType WHERE C_Code = '{0}'", EscapeSql(this.cbbCode.Text));
             answer = SocketManager.UDBClient.dbExecuteQuery(filter);
-            if (answer == (byte)ErrorCode.Success)
+            if (answer == ErrorCode.Success)
             {
                 filter = string.Format(" DELETE FROM tMealInfo WHERE C_Code1 = '{0}' ", EscapeSql(this.cbbCode.Text));
                 answer = SocketManager.UDBClient.dbExecuteQuery(filter);
-                if (answer == (byte)ErrorCode.Success)
+                if (answer == ErrorCode.Success)
                 {
                     condition = true;
                 }

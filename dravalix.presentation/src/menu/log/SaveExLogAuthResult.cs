@@ -287,7 +287,7 @@ namespace dravalix.presentation.view.menu.log
 
             //설정파일 저장
             XmlManager.XMLSerialize(String.Format("{0}\\config\\AuthResultSaveOption.xml", Global.StartupPath),
-                    (object)m_saveOption, typeof(AuthResultSaveOption));
+                    m_saveOption, typeof(AuthResultSaveOption));
 
             //불러들인 옵션에 따른 데이터 가공
             SetListItem();

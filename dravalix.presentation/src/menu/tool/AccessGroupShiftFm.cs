@@ -159,7 +159,7 @@ namespace dravalix.presentation.view.menu.tool
                         strStartDate = string.Format("{0:s4}-{1:s2}-{2:s2}", strStartDate.Substring(0, 4), strStartDate.Substring(4, 2), strStartDate.Substring(6, 2));
                         item.SubItems.Add(strStartDate);
 
-                        nSpinCount = (int)Convert.ToInt32(BitConverter.ToInt32(d_spinday, 0));
+                        nSpinCount = Convert.ToInt32(BitConverter.ToInt32(d_spinday, 0));
                         strSpinCount = string.Format("{0} {1}", nSpinCount, MultiLanguage.GetText(MultiLanUnique.MID_FRM_AccessGroupShift_SPINDAY));
                         item.SubItems.Add(strSpinCount);
 
@@ -502,7 +502,7 @@ namespace dravalix.presentation.view.menu.tool
                 result = dravalix.socket.SocketManager.UDBClient.dbRecordWrite("tAccessShiftSchedule", 4,
                     "C_AccessGroup", UDBClient.DefColType.COL_CHAR, strAccessGroup, Common.GetLength(strAccessGroup),
                     "C_BasicDate", UDBClient.DefColType.COL_VCHAR, strAccessDate, Common.GetLength(strAccessDate),
-                    "L_SpinDays", UDBClient.DefColType.COL_LONG, (int)nCount, 4,
+                    "L_SpinDays", UDBClient.DefColType.COL_LONG, nCount, 4,
                     "C_ShiftCode", UDBClient.DefColType.COL_CHAR, strShiftCodeSet, Common.GetLength(strShiftCodeSet));
 
                 // The first failed write stops the loop, and the transaction is rolled back below.
@@ -568,11 +568,11 @@ namespace dravalix.presentation.view.menu.tool
                 timeInfo.year = Convert.ToUInt16(xxx.Substring(0, 4));
                 timeInfo.mon = Convert.ToByte(xxx.Substring(5, 2));
                 timeInfo.day = Convert.ToByte(xxx.Substring(8, 2));
-                Common.memcpy(pSynchData, nLength, (object)timeInfo.year, 0, 2);
+                Common.memcpy(pSynchData, nLength, timeInfo.year, 0, 2);
                 nLength += 2;
-                Common.memcpy(pSynchData, nLength, (object)timeInfo.mon, 0, 1);
+                Common.memcpy(pSynchData, nLength, timeInfo.mon, 0, 1);
                 nLength += 1;
-                Common.memcpy(pSynchData, nLength, (object)timeInfo.day, 0, 1);
+                Common.memcpy(pSynchData, nLength, timeInfo.day, 0, 1);
                 nLength += 1;
 
                 xxx = this.lsvAccessGroupShift.Items[i].SubItems[2].Text.Replace(MultiLanguage.GetText(MultiLanUnique.MID_FRM_AccessGroupShift_SPINDAY), "");

@@ -245,7 +245,7 @@ namespace dravalix.presentation.view.menu.tool
             ph.ExtraDataLen = (byte)System.Runtime.InteropServices.Marshal.SizeOf(new PUBLIC_NOTICE_MESSAGE());
             ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
             ph.ExtraCheckSum = 0;
-            ph.ExtraCheckSum += (byte)DataManager.GetExtraCheckSum(DataManager.StructToByte(m_Notice));
+            ph.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(m_Notice));
             SocketManager.Client.SendMessage(DataManager.StructToByte(ph), DataManager.StructToByte(m_Notice), false);
 
             lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = Global.strProcessing;

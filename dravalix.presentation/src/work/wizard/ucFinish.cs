@@ -55,7 +55,7 @@ namespace dravalix.presentation.view.work.wizard
             // number first and reading one record is enough.
             string strWhere = "where c_code like 'W%' order by c_code desc";
             
-            byte returnValue = SocketManager.UDBClient.dbRecordRead("tWorkType", (byte)1, strWhere, new object[] { "C_Code", UDBClient.DefColType.COL_CHAR, pCode, pCode.Length, iLen });
+            byte returnValue = SocketManager.UDBClient.dbRecordRead("tWorkType", 1, strWhere, new object[] { "C_Code", UDBClient.DefColType.COL_CHAR, pCode, pCode.Length, iLen });
             if (returnValue == 0)
             {
                 // iLen holds the length of the code read into pCode.

@@ -334,13 +334,13 @@ namespace dravalix.presentation.view.work.wizard
             // 
             // btnDelete
             // 
-            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
-            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(23)))), ((int)(((byte)(23)))));
+            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(23, 23, 23);
+            this.btnDelete.ButtonColor = System.Drawing.Color.FromArgb(23, 23, 23);
             this.btnDelete.ButtonDownColor = System.Drawing.Color.Empty;
             this.btnDelete.ButtonText = "#삭제";
             this.btnDelete.ButtonTextColor = System.Drawing.Color.White;
-            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
-            this.btnDelete.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.btnDelete.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
+            this.btnDelete.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
             this.btnDelete.Location = new System.Drawing.Point(493, 115);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(80, 25);
@@ -349,13 +349,13 @@ namespace dravalix.presentation.view.work.wizard
             // 
             // btnRegist
             // 
-            this.btnRegist.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(121)))), ((int)(((byte)(231)))));
-            this.btnRegist.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(121)))), ((int)(((byte)(231)))));
+            this.btnRegist.BackColor = System.Drawing.Color.FromArgb(20, 121, 231);
+            this.btnRegist.ButtonColor = System.Drawing.Color.FromArgb(20, 121, 231);
             this.btnRegist.ButtonDownColor = System.Drawing.Color.Empty;
             this.btnRegist.ButtonText = "#추가 등록";
             this.btnRegist.ButtonTextColor = System.Drawing.Color.White;
-            this.btnRegist.ButtonTextDownColor = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(205)))), ((int)(((byte)(25)))));
-            this.btnRegist.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.btnRegist.ButtonTextDownColor = System.Drawing.Color.FromArgb(146, 205, 25);
+            this.btnRegist.ButtonTextFont = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
             this.btnRegist.Location = new System.Drawing.Point(377, 115);
             this.btnRegist.Name = "btnRegist";
             this.btnRegist.Size = new System.Drawing.Size(110, 25);

@@ -18,7 +18,7 @@ namespace dravalix.common
             // The header checksum is taken before ExtraCheckSum is set, so it is computed with
             // that field still at its default. Every sender in this class follows this order.
             PACKET_HEADER t = new PACKET_HEADER();
-            t.Start = (int)SocketManager.START_MARK;
+            t.Start = SocketManager.START_MARK;
             t.Command = (byte)SocketManager.CMD.REQUEST_CLIENTLOGON;
             // Param3[2] and [3] carry the assembly's major and minor version. The (byte) casts
             // keep only the low 8 bits, so a version part above 255 wraps.
@@ -44,10 +44,10 @@ namespace dravalix.common
         public void SendClientLogOff()
         {
             PACKET_HEADER m_hLogOff = new PACKET_HEADER();
-            m_hLogOff.Start = (int)SocketManager.START_MARK;
+            m_hLogOff.Start = SocketManager.START_MARK;
             m_hLogOff.Command = (byte)SocketManager.CMD.NOTIFY_CLIENTLOGOFF;
             m_hLogOff.ClientID = SystemConfig.CID;
-            m_hLogOff.ExtraDataLen = (ushort)0;
+            m_hLogOff.ExtraDataLen = 0;
             m_hLogOff.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hLogOff));
             m_hLogOff.ExtraCheckSum = 0;
             SocketManager.Client.SendMessage(DataManager.StructToByte(m_hLogOff), false);
@@ -62,11 +62,11 @@ namespace dravalix.common
         public void SendRequireTerminalInfo()
         {
             PACKET_HEADER m_hCmd = new PACKET_HEADER();
-            m_hCmd.Start = (int)SocketManager.START_MARK;
+            m_hCmd.Start = SocketManager.START_MARK;
             m_hCmd.Command = (byte)SocketManager.CMD.REQUEST_TERMINALLIST_2;
             // ClientID stays 0 here, unlike the client list request, which sends SystemConfig.CID.
             m_hCmd.ClientID = 0;
-            m_hCmd.ExtraDataLen = (ushort)0;
+            m_hCmd.ExtraDataLen = 0;
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
             m_hCmd.ExtraCheckSum = 0;
 
@@ -75,10 +75,10 @@ namespace dravalix.common
         public void SendRequireClientInfo()
         {
             PACKET_HEADER m_hCmd = new PACKET_HEADER();
-            m_hCmd.Start = (int)SocketManager.START_MARK;
+            m_hCmd.Start = SocketManager.START_MARK;
             m_hCmd.Command = (byte)SocketManager.CMD.REQUEST_CLIENTLIST_2;
             m_hCmd.ClientID = SystemConfig.CID;
-            m_hCmd.ExtraDataLen = (ushort)0;
+            m_hCmd.ExtraDataLen = 0;
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
             m_hCmd.ExtraCheckSum = 0;
 
@@ -95,7 +95,7 @@ namespace dravalix.common
                 return false;
 
             PACKET_HEADER t = new PACKET_HEADER();
-            t.Start = (int)SocketManager.START_MARK;
+            t.Start = SocketManager.START_MARK;
             t.Command = (byte)SocketManager.CMD.BROADCAST_SYNCH_DATA;
             t.ClientID = SystemConfig.CID;
             t.Param1 = (int)jobClass;
@@ -118,7 +118,7 @@ namespace dravalix.common
             {
                 t.Param3[5] = 0;
             }
-            t.ExtraDataLen = (ushort)0;
+            t.ExtraDataLen = 0;
             t.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(t));
             t.ExtraCheckSum = 0;
 
@@ -133,7 +133,7 @@ namespace dravalix.common
         public bool BroadcastClientModify(JOB jobClass, JOB jobType, object jobDest, CHANGED_USERDATA_PROPERTY_1 up1, CHANGED_USERDATA_PROPERTY_2 up2)
         {
             PACKET_HEADER t = new PACKET_HEADER();
-            t.Start = (int)SocketManager.START_MARK;
+            t.Start = SocketManager.START_MARK;
             t.Command = (byte)SocketManager.CMD.BROADCAST_SYNCH_DATA;
             t.ClientID = SystemConfig.CID;
             t.Param1 = (int)jobClass;
@@ -155,7 +155,7 @@ namespace dravalix.common
             {
                 t.Param3[5] = 0;
             }
-            t.ExtraDataLen = (ushort)0;
+            t.ExtraDataLen = 0;
             t.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(t));
             t.ExtraCheckSum = 0;
 
@@ -183,7 +183,7 @@ namespace dravalix.common
         public bool BroadcastClientModify(JOB jobClass, JOB jobType, object jobDest, CHANGED_USERDATA_PROPERTY_1 up1, CHANGED_USERDATA_PROPERTY_2 up2, byte[] exinfo = null)
         {
             PACKET_HEADER t = new PACKET_HEADER();
-            t.Start = (int)SocketManager.START_MARK;
+            t.Start = SocketManager.START_MARK;
             t.Command = (byte)SocketManager.CMD.BROADCAST_SYNCH_DATA;
             t.ClientID = SystemConfig.CID;
             t.Param1 = (int)jobClass;
@@ -207,7 +207,7 @@ namespace dravalix.common
             }
             if (exinfo == null)
             {
-                t.ExtraDataLen = (ushort)0;
+                t.ExtraDataLen = 0;
                 t.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(t));
                 t.ExtraCheckSum = 0;
 
@@ -259,12 +259,12 @@ namespace dravalix.common
             }
 
             PACKET_HEADER t = new PACKET_HEADER();
-            t.Start = (int)SocketManager.START_MARK;
+            t.Start = SocketManager.START_MARK;
             t.Command = (byte)SocketManager.CMD.SEND_OPENDOOR;
             t.ClientID = SystemConfig.CID;
             t.TerminalID = tid;
             t.Param1 = uid;
-            t.Param3[0] = (byte)opt;
+            t.Param3[0] = opt;
             // Param3[0] carries the control option and Param3[7] the door. The (byte) cast keeps
             // only the low 8 bits of door.
             t.Param3[7] = (byte)door;
@@ -289,10 +289,10 @@ namespace dravalix.common
         public void ClientTestCommand()
         {
             PACKET_HEADER m_hCmd = new PACKET_HEADER();
-            m_hCmd.Start = (int)SocketManager.START_MARK;
+            m_hCmd.Start = SocketManager.START_MARK;
             m_hCmd.Command = (byte)SocketManager.CMD.TEST_COMMAND;
             m_hCmd.ClientID = SystemConfig.CID;
-            m_hCmd.ExtraDataLen = (ushort)0;
+            m_hCmd.ExtraDataLen = 0;
             m_hCmd.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(m_hCmd));
             m_hCmd.ExtraCheckSum = 0;
 
@@ -305,7 +305,7 @@ namespace dravalix.common
         public void SendRegFace(int tid, byte isReg, byte faceCount = 1)
         {
             PACKET_HEADER m_hCmd = new PACKET_HEADER();
-            m_hCmd.Start = (int)SocketManager.START_MARK;
+            m_hCmd.Start = SocketManager.START_MARK;
             m_hCmd.Command = (byte)SocketManager.CMD.SEND_FACE_REG;
             m_hCmd.ClientID = SystemConfig.CID;
             m_hCmd.TerminalID = tid;
@@ -328,7 +328,7 @@ namespace dravalix.common
         public void SendRegIris(int tid, byte isReg, byte irisCount = 1)
         {
             PACKET_HEADER m_hCmd = new PACKET_HEADER();
-            m_hCmd.Start = (int)SocketManager.START_MARK;
+            m_hCmd.Start = SocketManager.START_MARK;
             m_hCmd.Command = (byte)SocketManager.CMD.SEND_IRIS_REG;
             m_hCmd.ClientID = SystemConfig.CID;
             m_hCmd.TerminalID = tid;
@@ -348,7 +348,7 @@ namespace dravalix.common
         public void SendRequestDuplicateFaceCheck(Byte[] buff, int buffSize)
         {
             PACKET_HEADER m_hCmd = new PACKET_HEADER();
-            m_hCmd.Start = (int)SocketManager.START_MARK;
+            m_hCmd.Start = SocketManager.START_MARK;
             m_hCmd.Command = (byte)SocketManager.CMD.REQUEST_DUPLICATE_FACE;
             m_hCmd.ClientID = SystemConfig.CID;
             m_hCmd.TerminalID = 0;
