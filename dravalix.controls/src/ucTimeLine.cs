@@ -4,7 +4,6 @@ namespace dravalix.controls
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Drawing2D;
-    using System.Threading;
     using System.Windows.Forms;
 
     /// <summary>
@@ -14,11 +13,6 @@ namespace dravalix.controls
     /// </summary>
     public class ucTimeLine : UserControl
     {
-        /// <summary>
-        /// Set through onChangedValue. A false return rejects the change, and the control rolls it
-        /// back.
-        /// </summary>
-        private ChangedValueDelegate changedValueHandler;
         private IContainer components;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem ctmInit;
@@ -66,9 +60,9 @@ namespace dravalix.controls
                 {
                     this.LineValues[i].Rect[j].X = -1f;
                     this.LineValues[i].Rect[j].Width = -1f;
-                    if (this.changedValueHandler != null)
+                    if (this.onChangedValue != null)
                     {
-                        this.changedValueHandler(i, j, "00:00~00:00");
+                        this.onChangedValue(i, j, "00:00~00:00");
                     }
                 }
             }
@@ -160,7 +154,7 @@ namespace dravalix.controls
                 result[i] = new string[this.TimeCount];
                 for (int j = 0; j < this.TimeCount; j++)
                 {
-                    double pixelsPerMinute = ((double) (this.Width - 2)) / 1440.0;
+                    double pixelsPerMinute = (this.Width - 2) / 1440.0;
                     // Worked example at Width 302: X 112.5 / 0.2083 gives 540 minutes, 09:00.
                     double startMinutes = (this.LineValues[i].Rect[j].X < 0f) ? 0.0 : (((double) this.LineValues[i].Rect[j].X) / pixelsPerMinute);
                     double endMinutes = ((((this.LineValues[i].Rect[j].X < 0f) ? 0f : this.LineValues[i].Rect[j].X) +
@@ -299,15 +293,15 @@ namespace dravalix.controls
                                 {
                                     // With TimeDisplay on, the slot height leaves room below for
                                     // the hour labels (2 × Font.Size).
-                                    this.LineValues[0].Rect[k] = new RectangleF((float)e.X, 2f, Math.Max(0f, Math.Min(10f, (float)(this.Width - 2 - e.X))), ((float)this.Height) - ((float)((this.Font.Size * 2f))) - 2f);
+                                    this.LineValues[0].Rect[k] = new RectangleF(e.X, 2f, Math.Max(0f, Math.Min(10f, this.Width - 2 - e.X)), Height - ((float)((this.Font.Size * 2f))) - 2f);
                                 }
                                 else
                                 {
                                     this.LineValues[0].Rect[k] = new Rectangle(e.X, 2, Math.Max(0, Math.Min(10, this.Width - 2 - e.X)), this.Height - 2);
                                 }
-                                if (this.changedValueHandler != null)
+                                if (this.onChangedValue != null)
                                 {
-                                    double pixelsPerMinute = ((double)(this.Width - 2)) / 1440.0;
+                                    double pixelsPerMinute = (this.Width - 2) / 1440.0;
                                     int start = ((int)(this.LineValues[0].Rect[k].X / pixelsPerMinute));
                                     int end = ((int)((this.LineValues[0].Rect[k].X + this.LineValues[0].Rect[k].Width) / pixelsPerMinute));
                                     // A slot shorter than one minute is reported as empty and not
@@ -318,18 +312,18 @@ namespace dravalix.controls
                                         int startMinute = start % 60;
                                         int endHour = end / 60;
                                         int endMinute = end % 60;
-                                        bool accepted = this.changedValueHandler(0, k, string.Format("{0:d2}:{1:d2}~{2:d2}:{3:d2}", startHour, startMinute, endHour, endMinute));
+                                        bool accepted = this.onChangedValue(0, k, string.Format("{0:d2}:{1:d2}~{2:d2}:{3:d2}", startHour, startMinute, endHour, endMinute));
                                         if (!accepted)
                                         {
                                             // An empty rectangle has Width 0, so a rejected slot
                                             // becomes free again.
                                             this.LineValues[0].Rect[k] = new Rectangle();
-                                            this.changedValueHandler(0, k, "00:00~00:00");
+                                            this.onChangedValue(0, k, "00:00~00:00");
                                         }
                                     }
                                     else
                                     {
-                                        this.changedValueHandler(0, k, "00:00~00:00");
+                                        this.onChangedValue(0, k, "00:00~00:00");
                                     }
                                 }
                                 break;
@@ -415,9 +409,9 @@ namespace dravalix.controls
                             this.LineValues[this.nSelectRect1].Rect[this.nSelectRect2].Width += grow;
                         }
                     }
-                    if (this.changedValueHandler != null)
+                    if (this.onChangedValue != null)
                     {
-                        double pixelsPerMinute = ((double) (this.Width - 2)) / 1440.0;
+                        double pixelsPerMinute = (this.Width - 2) / 1440.0;
                         int start = (int)(this.LineValues[this.nSelectRect1].Rect[this.nSelectRect2].X / pixelsPerMinute);
                         int end = (int)((this.LineValues[this.nSelectRect1].Rect[this.nSelectRect2].X + this.LineValues[this.nSelectRect1].Rect[this.nSelectRect2].Width) / pixelsPerMinute);
                         if (start < end)
@@ -435,7 +429,7 @@ namespace dravalix.controls
                             }
                             // With several handlers attached, a multicast delegate returns only
                             // the last handler's result.
-                            bool accepted = this.changedValueHandler(this.nSelectRect1, this.nSelectRect2, string.Format("{0:d2}:{1:d2}~{2:d2}:{3:d2}", new object[] { hour, minute, endHour, endMinute }));
+                            bool accepted = this.onChangedValue(this.nSelectRect1, this.nSelectRect2, string.Format("{0:d2}:{1:d2}~{2:d2}:{3:d2}", new object[] { hour, minute, endHour, endMinute }));
                             if (!accepted)
                             {
                                 this.LineValues[this.nSelectRect1].Rect[this.nSelectRect2].X = x;
@@ -446,7 +440,7 @@ namespace dravalix.controls
                         {
                             // Start and end round to the same minute: the slot is reported empty
                             // but keeps its rectangle.
-                            this.changedValueHandler(this.nSelectRect1, this.nSelectRect2, "00:00~00:00");
+                            this.onChangedValue(this.nSelectRect1, this.nSelectRect2, "00:00~00:00");
                         }
                     }
                 }
@@ -519,7 +513,7 @@ namespace dravalix.controls
         {
             if (this.TimeDisplay)
             {
-                double hourWidth = ((double)(this.Width - 2)) / 24.0;
+                double hourWidth = (this.Width - 2) / 24.0;
                 for (int i = 1; i < 0x18; i++)
                 {
                     // One-digit labels are shifted left by half a font size and two-digit ones by
@@ -529,9 +523,9 @@ namespace dravalix.controls
                 using (Pen pen = new Pen(this.SplitColor))
                 {
                     // Line between the bar and the label strip.
-                    e.Graphics.DrawLine(pen, (float)0f, (float)(((float)this.Height) - ((float)((this.Font.Size * 2f)))), (float)(this.Width - 2), (float)(((float)this.Height) - ((float)((this.Font.Size * 2f)))));
+                    e.Graphics.DrawLine(pen, (float)0f, (float)(Height - ((float)((this.Font.Size * 2f)))), this.Width - 2, (float)(Height - ((float)((this.Font.Size * 2f)))));
                 }
-                RectangleF[] rects = new RectangleF[] { new RectangleF(0f, 0f, (float)(this.Width - 2), ((float)this.Height) - ((float)this.Font.Size * 2f)) };
+                RectangleF[] rects = new RectangleF[] { new RectangleF(0f, 0f, this.Width - 2, Height - ((float)this.Font.Size * 2f)) };
                 e.Graphics.FillRectangles(new SolidBrush(this.RectColor), rects);
             }
             else
@@ -592,7 +586,7 @@ namespace dravalix.controls
                 // is taller, which here marks each hour. Integer division means a UnitTime that
                 // does not divide 1440 leaves a short last step.
                 int tickCount = 0x5a0 / this.m_nInterval;
-                double tickWidth = ((double)(this.Width - 2)) / ((double)tickCount);
+                double tickWidth = (this.Width - 2) / ((double)tickCount);
                 int baseline = this.TimeDisplay ? (this.Height - ((int)(this.Font.Size * 2f))) : this.Height;
                 using (Pen pen = new Pen(this.SplitColor))
                 {
@@ -651,14 +645,14 @@ namespace dravalix.controls
                 errMsg = "The start time is greater than the end time.";
                 return false;
             }
-            double pixelsPerMinute = ((double) (this.Width - 2)) / 1440.0;
+            double pixelsPerMinute = (this.Width - 2) / 1440.0;
             // Truncated to whole pixels. At Width 302, 09:00 becomes 540 × 0.2083 = 112.5, stored
             // as 112.
             int x = (int)(startMinutes * pixelsPerMinute);
             int width = ((int)(endMinutes * pixelsPerMinute)) - x;
             if (this.TimeDisplay)
             {
-                this.LineValues[lineIdx].Rect[rectIdx] = new RectangleF((float)x, 2f, (float)width, ((float)this.Height) - ((float)((this.Font.Size * 2f))) - 2f);
+                this.LineValues[lineIdx].Rect[rectIdx] = new RectangleF(x, 2f, width, Height - ((float)((this.Font.Size * 2f))) - 2f);
             }
             else
             {
@@ -688,7 +682,7 @@ namespace dravalix.controls
                 errMsg = "The start time is greater than the end time.";
                 return false;
             }
-            double pixelsPerMinute = ((double) (this.Width - 2)) / 1440.0;
+            double pixelsPerMinute = (this.Width - 2) / 1440.0;
             float x = (float) ((startMinutes * pixelsPerMinute));
             float end = (float) ((endMinutes * pixelsPerMinute));
             for (int i = 0; i < this.TimeCount; i++)
@@ -707,11 +701,11 @@ namespace dravalix.controls
                 {
                     if (this.TimeDisplay)
                     {
-                        this.LineValues[idx].Rect[j] = new RectangleF(x, 2f, end - x, ((float) this.Height) - ((float) ((this.Font.Size * 2f))) - 2f);
+                        this.LineValues[idx].Rect[j] = new RectangleF(x, 2f, end - x, Height - ((float) ((this.Font.Size * 2f))) - 2f);
                         errMsg = "OK";
                         return true;
                     }
-                    this.LineValues[idx].Rect[j] = new RectangleF(x, 2f, end - x, (float) (this.Height - 2));
+                    this.LineValues[idx].Rect[j] = new RectangleF(x, 2f, end - x, this.Height - 2);
                     errMsg = "OK";
                     return true;
                 }
@@ -737,16 +731,16 @@ namespace dravalix.controls
                 errMsg = "The start time is greater than the end time.";
                 return false;
             }
-            double pixelsPerMinute = ((double) (this.Width - 2)) / 1440.0;
+            double pixelsPerMinute = (this.Width - 2) / 1440.0;
             int x = (int)(startMinutes * pixelsPerMinute);
             int width = ((int)(endMinutes * pixelsPerMinute)) - x;
             if (this.TimeDisplay)
             {
-                this.LineValues[idx].Rect[recIdx] = new RectangleF((float)x, 2f, (float)width, ((float)this.Height) - ((float)((this.Font.Size * 2f))) - 2f);
+                this.LineValues[idx].Rect[recIdx] = new RectangleF(x, 2f, width, Height - ((float)((this.Font.Size * 2f))) - 2f);
             }
             else
             {
-                this.LineValues[idx].Rect[recIdx] = new RectangleF((float)x, 2f, (float)width, (float)(this.Height - 2));
+                this.LineValues[idx].Rect[recIdx] = new RectangleF(x, 2f, width, this.Height - 2);
             }
             errMsg = "OK";
             return true;
@@ -755,36 +749,9 @@ namespace dravalix.controls
         public delegate bool ChangedValueDelegate(int index1, int index2, string value);
 
         /// <summary>
-        /// Lock-free add and remove: the loop retries the compare-exchange until no other thread
-        /// has replaced the handler in between.
+        /// A false return rejects the change, and the control rolls it back.
         /// </summary>
-        public event ChangedValueDelegate onChangedValue
-        {
-            add
-            {
-                ChangedValueDelegate original;
-                ChangedValueDelegate current = this.changedValueHandler;
-                do
-                {
-                    original = current;
-                    ChangedValueDelegate combined = (ChangedValueDelegate) Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange<ChangedValueDelegate>(ref this.changedValueHandler, combined, original);
-                }
-                while (current != original);
-            }
-            remove
-            {
-                ChangedValueDelegate original;
-                ChangedValueDelegate current = this.changedValueHandler;
-                do
-                {
-                    original = current;
-                    ChangedValueDelegate removed = (ChangedValueDelegate) Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange<ChangedValueDelegate>(ref this.changedValueHandler, removed, original);
-                }
-                while (current != original);
-            }
-        }
+        public event ChangedValueDelegate onChangedValue;
 
         [Category("TimeLine"), Description("Time Count (Max 12)")]
         public virtual int TimeCount

@@ -10,44 +10,9 @@ namespace dravalix.presentation.view.map
     {
         
         public delegate void UpdateMapSignalHandler(int tid, Terminal_state ts);
-        private static UpdateMapSignalHandler MapUpdateHandler;
 
 
-        /// <summary>
-        /// Delegates are immutable, so add builds a new combined delegate and swaps it in with
-        /// CompareExchange. If another thread changed the field after it was read, the swap fails
-        /// and the loop retries with the newer value, so no subscription is lost.
-        /// </summary>
-        public static event UpdateMapSignalHandler onUpdateMapSignal
-        {
-            add
-            {
-                
-                UpdateMapSignalHandler _prev = MapUpdateHandler;
-                UpdateMapSignalHandler _current;
-                do
-                {
-                    _current = _prev as UpdateMapSignalHandler ;
-                    UpdateMapSignalHandler _value = (UpdateMapSignalHandler)Delegate.Combine(_current, value as UpdateMapSignalHandler);
-                    _prev = System.Threading.Interlocked.CompareExchange<UpdateMapSignalHandler>(ref MapUpdateHandler, _value, _current);
-                } while (_prev != _current);
-
-     
-            }
-            remove
-            {
-              
-                UpdateMapSignalHandler _prev = MapUpdateHandler;
-                UpdateMapSignalHandler _current;
-                do
-                {
-                    _current = _prev as UpdateMapSignalHandler ;
-                    UpdateMapSignalHandler _value = (UpdateMapSignalHandler)Delegate.Remove(_current, value as UpdateMapSignalHandler);
-                    _prev = System.Threading.Interlocked.CompareExchange<UpdateMapSignalHandler>(ref MapUpdateHandler, _value, _current);
-                } while (_prev != _current);
-             
-            }
-        }
+        public static event UpdateMapSignalHandler onUpdateMapSignal;
 
         /// <summary>
         /// Handlers run synchronously on the caller's thread, in subscription order. An exception
@@ -55,9 +20,9 @@ namespace dravalix.presentation.view.map
         /// </summary>
         public static void UpdateMapSignal(int tid, Terminal_state ts)
         {
-            if (MapUpdateHandler != null)
+            if (onUpdateMapSignal != null)
             {
-                MapUpdateHandler(tid, ts);
+                onUpdateMapSignal(tid, ts);
             }
         }
         

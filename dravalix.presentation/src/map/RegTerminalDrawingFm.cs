@@ -12,40 +12,11 @@ namespace dravalix.presentation.view.map
 	/// </summary>
 	public partial class RegTerminalDrawingFm : BasicStyle3Fm
 	{
-        /// <summary>
-        /// Backing field for onUpdate. It is invoked directly after a map is registered, changed or
-        /// deleted, with the job and the map code.
-        /// </summary>
-        private UpdateDelegate li;          // 결과 함수 호출 이벤트
-
 		/// <summary>
-		/// Hides the base onUpdate. Add and remove retry until CompareExchange sees li unchanged
-		/// since it was read, so two threads subscribing at once cannot lose a handler. Combine and
-		/// Remove return new delegates, so li is replaced only whole.
+		/// Raised directly after a map is registered, changed or deleted, with the job and the map
+		/// code.
 		/// </summary>
-		public new event UpdateDelegate onUpdate
-		{
-			add
-			{
-				UpdateDelegate oldHandler,
-					curHandler;
-				do
-				{
-					oldHandler = this.li;
-					curHandler = (UpdateDelegate)System.Delegate.Combine(oldHandler, value);
-				} while (System.Threading.Interlocked.CompareExchange(ref li, curHandler, oldHandler) != oldHandler);
-			}
-			remove
-			{
-				UpdateDelegate oldHandler,
-					curHandler;
-				do
-				{
-					oldHandler = li;
-					curHandler = (UpdateDelegate)System.Delegate.Remove(oldHandler, value);
-				} while (System.Threading.Interlocked.CompareExchange(ref li, curHandler, oldHandler) != oldHandler);
-			}
-		}
+		public event UpdateDelegate onUpdate;          // 결과 함수 호출 이벤트
 
         /// <summary>
         /// 지도 배경 이미지의 원본 Byte
@@ -191,7 +162,7 @@ namespace dravalix.presentation.view.map
 				map.ShowContextMenu = false;
 				map.onUpdate += new ucMapTerminal.UpdateDelegate(map_onUpdate);
 				map.onMoving += new ucMapTerminal.ControlMoveDelegate(map_onMoving);
-                ((Control)map).Name = selectItemFm.TID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0');
+                map.Name = selectItemFm.TID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0');
 				this.ptbDrawing.Controls.Add(map);
 
                 MapTerminal curMapTerminal = new MapTerminal();
@@ -250,7 +221,7 @@ namespace dravalix.presentation.view.map
                 map.UpdateSize(mapItem.Size);
                 map.onUpdate += new ucMapTerminal.UpdateDelegate(this.map_onUpdate);
                 map.onMoving += new ucMapTerminal.ControlMoveDelegate(this.map_onMoving);
-                ((Control)map).Name = mapItem.TID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0');
+                map.Name = mapItem.TID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0');
                 this.ptbDrawing.Controls.Add(map);
 
                 // A copy goes into the working set, so drags reported through map_onMoving change
@@ -434,7 +405,7 @@ namespace dravalix.presentation.view.map
             this.lsvRegData.Items.Add(item);
 
 			// Subscribers are called after the database and cache already hold the new map.
-			this.li(JOB.ADD, this.txtCode.Text);
+			this.onUpdate(JOB.ADD, this.txtCode.Text);
 
 			SocketFunction function = new SocketFunction();
 			// Register, modify and delete all broadcast a JOB.MAP change (JOB.MODIFY), with 0
@@ -559,7 +530,7 @@ namespace dravalix.presentation.view.map
             lsvRegData.Items[idx].SubItems[1].Text = this.txtName.Text;
             lsvRegData.Items[idx].SubItems[2].Text = this.m_fileName;
 
-            this.li(JOB.MODIFY, this.txtCode.Text);
+            this.onUpdate(JOB.MODIFY, this.txtCode.Text);
 
 			SocketFunction function = new SocketFunction();
 			function.BroadcastClientModify(JOB.MAP, JOB.MODIFY, 0, CHANGED_USERDATA_PROPERTY_1.NONE, CHANGED_USERDATA_PROPERTY_2.NONE);
@@ -633,7 +604,7 @@ namespace dravalix.presentation.view.map
             SystemConfig.MapTerminals.Remove(this.txtCode.Text);
             this.m_curMapTerminals.Remove(this.txtCode.Text);
 
-            this.li(JOB.DELETE, this.txtCode.Text);
+            this.onUpdate(JOB.DELETE, this.txtCode.Text);
 
 
             SocketFunction function = new SocketFunction();

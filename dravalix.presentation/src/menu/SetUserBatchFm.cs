@@ -21,41 +21,9 @@ namespace dravalix.presentation.view.menu
         /// code, and the uid text as shown in the list.
         /// </summary>
         public delegate void UpdateDelegate(JOB target, JOB func, String code, String uid);
-        private UpdateDelegate rj = null;
         private UDBClient udbClient = null;
         
-        public event UpdateDelegate onUpdate
-        {
-            // The subscriber list is swapped in without a lock. Combine builds a new delegate from
-            // the value read, and CompareExchange stores it only if rj has not changed since that
-            // read. Otherwise the loop retries with the newer list, so no add is lost when two
-            // threads subscribe at the same time.
-            add
-            {
-                UpdateDelegate thread = rj;
-                UpdateDelegate original;
-                do
-                {
-                    original = thread;
-                    UpdateDelegate inserted = (UpdateDelegate)Delegate.Combine(original, value);
-                    thread = System.Threading.Interlocked.CompareExchange(ref rj, inserted, original);
-                } while (thread != original);
-            }
-
-            // Same compare-and-retry pattern as add. Delegate.Remove returns the list unchanged
-            // when the handler is not in it.
-            remove
-            {
-                UpdateDelegate thread = rj;
-                UpdateDelegate original;
-                do
-                {
-                    original = thread;
-                    UpdateDelegate removed = (UpdateDelegate)Delegate.Remove(original, value);
-                    thread = System.Threading.Interlocked.CompareExchange(ref rj, removed, original);
-                } while (thread != original);
-            }
-        }
+        public event UpdateDelegate onUpdate;
 
         private LogManager log = new LogManager(LogType.Manager);
 
@@ -729,9 +697,9 @@ namespace dravalix.presentation.view.menu
             user.AccessGroup = accCode;
             SystemConfig.UserInfo.Update(user);
 
-            if (rj != null)
+            if (onUpdate != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.RETAIN_ACCESSGROUP, accCode, uid);
+                onUpdate(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.RETAIN_ACCESSGROUP, accCode, uid);
             }
             return true;
         }
@@ -761,9 +729,9 @@ namespace dravalix.presentation.view.menu
             emp.Work = sCode;
             SystemConfig.EmployeeInfo.Update(emp);
 
-            if (rj != null)
+            if (onUpdate != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.WORKTYPE, sCode, uid);
+                onUpdate(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.WORKTYPE, sCode, uid);
             }
             return true;
         }
@@ -791,9 +759,9 @@ namespace dravalix.presentation.view.menu
             emp.Meal = sCode;
             SystemConfig.EmployeeInfo.Update(emp);
 
-            if (rj != null)
+            if (onUpdate != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.MEALTYPE, sCode, uid);
+                onUpdate(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.MEALTYPE, sCode, uid);
             }
             return true;
         }
@@ -821,9 +789,9 @@ namespace dravalix.presentation.view.menu
             emp.Office = sCode;
             SystemConfig.EmployeeInfo.Update(emp);
 
-            if (rj != null)
+            if (onUpdate != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.BRANCH, sCode, uid);
+                onUpdate(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.BRANCH, sCode, uid);
             }
             return true;
         }
@@ -851,9 +819,9 @@ namespace dravalix.presentation.view.menu
             emp.Post = sCode;
             SystemConfig.EmployeeInfo.Update(emp);
 
-            if (rj != null)
+            if (onUpdate != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.DEPARTMENT, sCode, uid);
+                onUpdate(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.DEPARTMENT, sCode, uid);
             }
             return true;
         }
@@ -881,9 +849,9 @@ namespace dravalix.presentation.view.menu
             emp.Staff = sCode;
             SystemConfig.EmployeeInfo.Update(emp);
 
-            if (rj != null)
+            if (onUpdate != null)
             {
-                rj(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.STAFF, sCode, uid);
+                onUpdate(cbbTarget.SelectedIndex == 0 ? JOB.JOB_USER : JOB.JOB_VISITOR, JOB.STAFF, sCode, uid);
             }
             return true;
         }

@@ -3,7 +3,6 @@ namespace dravalix.presentation.view.menu
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Threading;
     using System.Windows.Forms;
     using dravalix.common;
     using dravalix.controls;
@@ -21,7 +20,6 @@ namespace dravalix.presentation.view.menu
         private IContainer components;
         private ColumnHeader col_code;
         private ColumnHeader col_name;
-        private UpdateDelegate lr;
         private Label lblCode;
         private Label lblName;
         private ListView lsvData;
@@ -29,39 +27,7 @@ namespace dravalix.presentation.view.menu
         private TextBox txtCode;
         private TextBox txtName;
 
-        /// <summary>
-        /// Both accessors retry a compare-and-swap loop, so a handler added or removed on another
-        /// thread between the read and the exchange is not lost.
-        /// </summary>
-        public event UpdateDelegate onUpdate
-        {
-            add
-            {
-                UpdateDelegate delegate2;
-                UpdateDelegate lr = this.lr;
-                // Delegate.Combine returns a new delegate, so the field is swapped only if it
-                // still holds the value read at the start of this pass.
-                do
-                {
-                    delegate2 = lr;
-                    UpdateDelegate delegate3 = (UpdateDelegate)Delegate.Combine(delegate2, value);
-                    lr = Interlocked.CompareExchange<UpdateDelegate>(ref this.lr, delegate3, delegate2);
-                }
-                while (lr != delegate2);
-            }
-            remove
-            {
-                UpdateDelegate delegate2;
-                UpdateDelegate lr = this.lr;
-                do
-                {
-                    delegate2 = lr;
-                    UpdateDelegate delegate3 = (UpdateDelegate)Delegate.Remove(delegate2, value);
-                    lr = Interlocked.CompareExchange<UpdateDelegate>(ref this.lr, delegate3, delegate2);
-                }
-                while (lr != delegate2);
-            }
-        }
+        public event UpdateDelegate onUpdate;
 
         public ucRegDepartment()
         {
@@ -120,7 +86,7 @@ namespace dravalix.presentation.view.menu
 
             // Each column takes four entries (name, type, value, length), and the count argument
             // matches the number of columns written.
-            byte result = SocketManager.UDBClient.dbRecordWrite("cPost", (short)2, new object[] { 
+            byte result = SocketManager.UDBClient.dbRecordWrite("cPost", 2, new object[] { 
                 "c_code", UDBClient.DefColType.COL_CHAR, this.txtCode.Text, Common.GetLength(this.txtCode.Text), "c_name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text)
              });
 
@@ -139,7 +105,7 @@ namespace dravalix.presentation.view.menu
                 SystemConfig.DepartmentInfo.Add(name);
                 DBFunction function = new DBFunction();
                 function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_INSERT, this.txtCode.Text, "");
-                this.lr(JOB.JOB_OFFICE, JOB.ADD, this.txtCode.Text);
+                this.onUpdate(JOB.JOB_OFFICE, JOB.ADD, this.txtCode.Text);
                 
                 SocketFunction function2 = new SocketFunction();
                 function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.ADD, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
@@ -181,7 +147,7 @@ namespace dravalix.presentation.view.menu
                 // Single quotes are doubled for the SQL literal, so O'Neil becomes 'O''Neil'. The
                 // same condition is used for both tEmploye and tVisitor.
                 string condition = string.Format("where C_Post = '{0}'", this.txtCode.Text.Replace("'", "''"));
-                num = SocketManager.UDBClient.dbRecordUpdate("tEmploye", (short)1, condition, new object[] { "C_Post", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") });
+                num = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, condition, new object[] { "C_Post", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") });
 
                 if (num != 0)
                 {
@@ -189,7 +155,7 @@ namespace dravalix.presentation.view.menu
                 }
                 else
                 {
-                    num = SocketManager.UDBClient.dbRecordUpdate("tVisitor", (short)1, condition, new object[] { "C_Post", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") });
+                    num = SocketManager.UDBClient.dbRecordUpdate("tVisitor", 1, condition, new object[] { "C_Post", UDBClient.DefColType.COL_VCHAR, "****", Common.GetLength("****") });
                     if (num != 0)
                     {
                         MessageBoxEx.Show("[U:tVisitor] Fail to Delete Post");
@@ -208,7 +174,7 @@ namespace dravalix.presentation.view.menu
                             SystemConfig.DepartmentInfo.Remove(this.txtCode.Text);
                             DBFunction function = new DBFunction();
                             function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_DELETE, this.txtCode.Text, "");
-                            this.lr(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
+                            this.onUpdate(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
                             SocketFunction function2 = new SocketFunction();
                             function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.DELETE, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
 
@@ -240,7 +206,7 @@ namespace dravalix.presentation.view.menu
                 else if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.ConfirmModify), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
                 {
                     string condition = string.Format("where c_code = '{0}'", this.txtCode.Text.Replace("'", "''"));
-                    byte result = SocketManager.UDBClient.dbRecordUpdate("cPost", (short)1, condition, new object[] { "c_name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text) });
+                    byte result = SocketManager.UDBClient.dbRecordUpdate("cPost", 1, condition, new object[] { "c_name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text) });
 
                     if (result == 0)
                     {
@@ -257,7 +223,7 @@ namespace dravalix.presentation.view.menu
                         SystemConfig.DepartmentInfo.Update(name);
                         DBFunction function = new DBFunction();
                         function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_MODIFY, this.txtCode.Text, "");
-                        this.lr(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
+                        this.onUpdate(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
 
                         SocketFunction function2 = new SocketFunction();
                         function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.MODIFY, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));

@@ -44,39 +44,7 @@ namespace dravalix.presentation.view.setting
             this.lblLFDLevel.Text = MultiLanguage.GetText(MultiLanUnique.TID_Set_LFDLevel);
         }
 
-        private UpdateDelegate rc;
-        public event UpdateDelegate onUpdate
-        {
-            add
-            {
-                UpdateDelegate oldHandler;
-                UpdateDelegate assumedValue;
-
-                // Lock-free add. If another thread replaced rc between the read and the exchange,
-                // CompareExchange returns that newer value and the loop retries against it.
-                do
-                {
-                    oldHandler = rc;
-                    UpdateDelegate newHandler = (UpdateDelegate)Delegate.Combine(oldHandler, value);
-                    assumedValue = System.Threading.Interlocked.CompareExchange<UpdateDelegate>(ref rc, newHandler, oldHandler);
-                }
-                while (assumedValue != oldHandler);
-            }
-            remove
-            {
-                UpdateDelegate oldHandler;
-                UpdateDelegate assumedValue;
-
-                // Same retry loop as add, so a concurrent add or remove is never lost.
-                do
-                {
-                    oldHandler = rc;
-                    UpdateDelegate newHandler = (UpdateDelegate)Delegate.Remove(oldHandler, value);
-                    assumedValue = System.Threading.Interlocked.CompareExchange<UpdateDelegate>(ref rc, newHandler, oldHandler);
-                }
-                while (assumedValue != oldHandler);
-            }
-        }
+        public event UpdateDelegate onUpdate;
         /// <summary>
         /// isNewValue is true when at least one compared field differs from the stored server
         /// configuration.
@@ -272,11 +240,11 @@ namespace dravalix.presentation.view.setting
             {
                 // The handler is called with false as well, so a listener can clear its changed
                 // state when edits return to the stored values.
-                if (rc != null) rc(true);
+                if (onUpdate != null) onUpdate(true);
             }
             else
             {
-                if (rc != null) rc(false);
+                if (onUpdate != null) onUpdate(false);
             }
         }
 

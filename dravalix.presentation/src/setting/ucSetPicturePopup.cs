@@ -12,38 +12,7 @@ namespace dravalix.presentation.view.setting
     public partial class ucSetPicturePopup : UserControl , IBasicStyle
     {
         private dravalix.datamodel.PicturePopupConfig      m_config;
-        private UpdateDelegate                         rg = null;
-        public event UpdateDelegate onUpdate
-        {
-            add
-            {
-                UpdateDelegate onupdate;
-                UpdateDelegate comparand;
-                onupdate = this.rg;
-                // Lock-free subscribe: if another thread replaced rg between the read and the
-                // swap, CompareExchange returns the newer value and the loop retries on top of it.
-                do
-                {
-                    comparand = onupdate;
-                    onupdate = System.Threading.Interlocked.CompareExchange<UpdateDelegate>(ref this.rg,
-                        (UpdateDelegate)System.Delegate.Combine(comparand, value), comparand);
-                    
-                } while (onupdate != comparand);
-            }
-            remove
-            {
-                UpdateDelegate onupdate;
-                UpdateDelegate comparand;
-                onupdate = rg;
-                // Same retry loop as add, so a concurrent add or remove is never lost.
-                do
-                {
-                    comparand = onupdate;
-                    onupdate = System.Threading.Interlocked.CompareExchange<UpdateDelegate>(
-                        ref this.rg, (UpdateDelegate)System.Delegate.Remove(comparand, value), comparand);
-                } while (onupdate != comparand);
-            }
-        }
+        public event UpdateDelegate onUpdate;
 
         
         public PicturePopupConfig Config
@@ -331,11 +300,11 @@ namespace dravalix.presentation.view.setting
             {
                 // true means at least one field differs from the saved values, and false means all
                 // of them match again.
-                if (rg != null) rg(true);
+                if (onUpdate != null) onUpdate(true);
             }
             else
             {
-                if (rg != null) rg(false);
+                if (onUpdate != null) onUpdate(false);
             }
         }
 

@@ -13,45 +13,7 @@ namespace dravalix.socket.client
     {
         #region OnReceive 이벤트
 
-        private EventHandler<SocketReceivedInfoEvent> m_onSocketReceive;
-
-        public event EventHandler<SocketReceivedInfoEvent> onSocketReceive
-        {
-            add
-            {
-
-                // Lock-free subscribe: build a new combined delegate from a snapshot, then publish
-                // it only if the field still holds that snapshot; otherwise another thread changed
-                // it and the loop retries.
-                EventHandler<SocketReceivedInfoEvent> pappa, snn;
-                do
-                {
-                    pappa = this.m_onSocketReceive;
-                    snn = (EventHandler<SocketReceivedInfoEvent>)Delegate.Combine(
-                        (EventHandler<SocketReceivedInfoEvent>)pappa,
-                        (EventHandler<SocketReceivedInfoEvent>)value
-                        );
-                } while (!Object.ReferenceEquals(
-                    System.Threading.Interlocked.CompareExchange<EventHandler<SocketReceivedInfoEvent>>(
-                        ref this.m_onSocketReceive, snn, pappa), pappa));
-            }
-            remove
-            {
-                // Same compare-and-swap loop as add, so a concurrent add and remove never loses a
-                // handler.
-                EventHandler<SocketReceivedInfoEvent> pappa, snn;
-                do
-                {
-                    pappa = this.m_onSocketReceive;
-                    snn = (EventHandler<SocketReceivedInfoEvent>)Delegate.Remove(
-                        (EventHandler<SocketReceivedInfoEvent>)pappa,
-                        (EventHandler<SocketReceivedInfoEvent>)value
-                        );
-                } while (!Object.ReferenceEquals(
-                    System.Threading.Interlocked.CompareExchange<EventHandler<SocketReceivedInfoEvent>>(
-                        ref this.m_onSocketReceive, snn, pappa), pappa));
-            }
-        }
+        public event EventHandler<SocketReceivedInfoEvent> onSocketReceive;
         #endregion OnReceive 이벤트
 
         #region Members
@@ -199,7 +161,7 @@ namespace dravalix.socket.client
         protected void OnClientInfo(PACKET_HEADER ph, byte[] extraData)
         {
             // Skips building the event object when nobody listens.
-            if(m_onSocketReceive == null)
+            if(onSocketReceive == null)
             {
                 return;
             }
@@ -207,9 +169,9 @@ namespace dravalix.socket.client
             e.PacketHeader = ph;
             e.ExtraData = extraData;
             // Checked again because a handler can be removed between the first check and the call.
-            if (m_onSocketReceive != null)
+            if (onSocketReceive != null)
             {
-                m_onSocketReceive(this, e);
+                onSocketReceive(this, e);
             }
         }
         #endregion

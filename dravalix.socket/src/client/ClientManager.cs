@@ -17,41 +17,7 @@ namespace dravalix.socket.client
         /// <summary>
         /// 주변장비(MCU)로 부터 데이터를 수신한 이벤트
         /// </summary>
-        private EventHandler<SocketReceivedInfoEvent> m_onSocketReceive;
-
-        public event EventHandler<SocketReceivedInfoEvent> onSocketReceive
-        {
-            add
-            {
-
-                // Same lock-free compare-and-swap subscription as in AbstractClient.
-                EventHandler<SocketReceivedInfoEvent> pappa, snn;
-                do
-                {
-                    pappa = this.m_onSocketReceive;
-                    snn = (EventHandler<SocketReceivedInfoEvent>)Delegate.Combine(
-                        (EventHandler<SocketReceivedInfoEvent>)pappa,
-                        (EventHandler<SocketReceivedInfoEvent>)value
-                        );
-                } while (!Object.ReferenceEquals(
-                    System.Threading.Interlocked.CompareExchange<EventHandler<SocketReceivedInfoEvent>>(
-                        ref this.m_onSocketReceive, snn, pappa), pappa));
-            }
-            remove
-            {
-                EventHandler<SocketReceivedInfoEvent> pappa, snn;
-                do
-                {
-                    pappa = this.m_onSocketReceive;
-                    snn = (EventHandler<SocketReceivedInfoEvent>)Delegate.Remove(
-                        (EventHandler<SocketReceivedInfoEvent>)pappa,
-                        (EventHandler<SocketReceivedInfoEvent>)value
-                        );
-                } while (!Object.ReferenceEquals(
-                    System.Threading.Interlocked.CompareExchange<EventHandler<SocketReceivedInfoEvent>>(
-                        ref this.m_onSocketReceive, snn, pappa), pappa));
-            }
-        }
+        public event EventHandler<SocketReceivedInfoEvent> onSocketReceive;
         #endregion 주변장비(MCU)로 부터 데이터를 수신한 이벤트
 
         #region Members
@@ -205,12 +171,12 @@ namespace dravalix.socket.client
         ///<param name="e">Client 정보</param>
         void m_client_onClientInfo(object sender, SocketReceivedInfoEvent e)
         {
-            if (m_onSocketReceive != null)
+            if (onSocketReceive != null)
             {
                 // Decrypts in place before listeners see the packet; with no listeners the data is
                 // left encrypted.
                 e.ExtraData = ProcessPendingRead(e.PacketHeader, e.ExtraData);
-                m_onSocketReceive(sender, e);
+                onSocketReceive(sender, e);
             }
         }
 

@@ -16,10 +16,6 @@ namespace dravalix.controls
 
         private IContainer components;
 
-        private ClickDelegate clickHandler;
-
-        private CtrEnterDelegate enterHandler;
-
         public MainClassType Type;
 
         private string m_strFontName;
@@ -42,68 +38,9 @@ namespace dravalix.controls
 
         private Timer timer_slide;
 
-        /// <summary>
-        /// Adds or removes without a lock: if another thread swaps the field between the read and
-        /// the exchange, the loop reads again and retries.
-        /// </summary>
-        public event ClickDelegate onClick
-        {
-            add
-            {
-                ClickDelegate clickDelegate = clickHandler;
-                ClickDelegate clickDelegate2;
-                do
-                {
-                    clickDelegate2 = clickDelegate;
-                    ClickDelegate value2 = (ClickDelegate)Delegate.Combine(clickDelegate2, value);
-                    clickDelegate = System.Threading.Interlocked.CompareExchange(ref clickHandler, value2, clickDelegate2);
-                }
-                while ((object)clickDelegate != clickDelegate2);
-            }
-            remove
-            {
-                ClickDelegate clickDelegate = clickHandler;
-                ClickDelegate clickDelegate2;
-                do
-                {
-                    clickDelegate2 = clickDelegate;
-                    ClickDelegate value2 = (ClickDelegate)Delegate.Remove(clickDelegate2, value);
-                    clickDelegate = System.Threading.Interlocked.CompareExchange(ref clickHandler, value2, clickDelegate2);
-                }
-                while ((object)clickDelegate != clickDelegate2);
-            }
-        }
+        public event ClickDelegate onClick;
 
-        /// <summary>
-        /// Uses the same lock-free retry as onClick.
-        /// </summary>
-        public event CtrEnterDelegate onEnter
-        {
-            add
-            {
-                CtrEnterDelegate ctrEnterDelegate = enterHandler;
-                CtrEnterDelegate ctrEnterDelegate2;
-                do
-                {
-                    ctrEnterDelegate2 = ctrEnterDelegate;
-                    CtrEnterDelegate value2 = (CtrEnterDelegate)Delegate.Combine(ctrEnterDelegate2, value);
-                    ctrEnterDelegate = System.Threading.Interlocked.CompareExchange(ref enterHandler, value2, ctrEnterDelegate2);
-                }
-                while ((object)ctrEnterDelegate != ctrEnterDelegate2);
-            }
-            remove
-            {
-                CtrEnterDelegate ctrEnterDelegate = enterHandler;
-                CtrEnterDelegate ctrEnterDelegate2;
-                do
-                {
-                    ctrEnterDelegate2 = ctrEnterDelegate;
-                    CtrEnterDelegate value2 = (CtrEnterDelegate)Delegate.Remove(ctrEnterDelegate2, value);
-                    ctrEnterDelegate = System.Threading.Interlocked.CompareExchange(ref enterHandler, value2, ctrEnterDelegate2);
-                }
-                while ((object)ctrEnterDelegate != ctrEnterDelegate2);
-            }
-        }
+        public event CtrEnterDelegate onEnter;
 
         public ucMainBtn()
         {
@@ -316,11 +253,11 @@ namespace dravalix.controls
         {
             if (!isCtrlEnter)
             {
-                if (enterHandler != null)
+                if (onEnter != null)
                 {
                     // The tile's Name is reported before this tile starts animating, so a
                     // subscriber can reset the other tiles first, for example with InitControl.
-                    enterHandler(Name);
+                    onEnter(Name);
                 }
                 UpdateImage(1);
                 try
@@ -380,9 +317,9 @@ namespace dravalix.controls
             }
             isCtrlEnter = false;
             isMouseDown = false;
-            if (clickHandler != null)
+            if (onClick != null)
             {
-                clickHandler(Type);
+                onClick(Type);
             }
         }
 
