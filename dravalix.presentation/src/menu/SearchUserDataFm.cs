@@ -106,21 +106,12 @@ namespace dravalix.presentation.view.menu
         }
 
 
-        public new delegate void UpdateDelegate(datamodel.JOB clss, datamodel.JOB type, int uid);
+        public delegate void UpdateDelegate(datamodel.JOB clss, datamodel.JOB type, int uid);
         /// <summary>
         /// Invoked only after a database delete succeeds, with (JOB.JOB_USER or JOB.JOB_VISITOR,
         /// JOB.DELETE, uid).
         /// </summary>
-        private UpdateDelegate mt = null;
-        /// <summary>
-        /// Declared new, so it hides the base event. A handler attached through a BasicStyle3Fm
-        /// reference goes to the base event and is never called from btnDelete_Click.
-        /// </summary>
-        public new event UpdateDelegate onUpdate
-        {
-            add { mt = (UpdateDelegate)System.Delegate.Combine(mt, value); }
-            remove { mt = (UpdateDelegate)System.Delegate.Remove(mt, value); }
-        }
+        public event UpdateDelegate onUpdate;
 
         #endregion Member Enums
 
@@ -1858,9 +1849,9 @@ namespace dravalix.presentation.view.menu
                 {
                     if (DBFunc.DBDeleteEmploye(uid))
                     {
-                        if (mt != null)
+                        if (onUpdate != null)
                         {
-                            mt(JOB.JOB_USER, JOB.DELETE, uid);
+                            onUpdate(JOB.JOB_USER, JOB.DELETE, uid);
                         }
                         // RemoveAt shifts the rows, so the next pass reads CheckedIndices[0]
                         // again.
@@ -1880,9 +1871,9 @@ namespace dravalix.presentation.view.menu
                 {
                     if (DBFunc.DBDeleteVisitor(uid))
                     {
-                        if (mt != null)
+                        if (onUpdate != null)
                         {
-                            mt(JOB.JOB_VISITOR, JOB.DELETE, uid);
+                            onUpdate(JOB.JOB_VISITOR, JOB.DELETE, uid);
                         }
                         lsvData.Items.RemoveAt(index);
                         SystemConfig.UserInfo.Remove(uid);
