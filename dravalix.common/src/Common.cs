@@ -95,7 +95,7 @@ namespace dravalix.common
         /// { 0x0A, 0xBC } and "1234" gives { 0x12, 0x34 }. Characters that are not hex digits count
         /// as 0. Returns the packed length, which is (sLen + 1) / 2.
         /// </summary>
-        public static int StrToHex(byte[] sour, ref byte[] dest, int sLen)
+        public static int StrToHex(byte[] source, ref byte[] dest, int sLen)
         {
             int destIdx = sLen / 2;
             if (sLen % 2 == 1)
@@ -109,12 +109,12 @@ namespace dravalix.common
             for (int i = sLen - 1; i >= 0; i--)
             {
                 byte value;
-                if (sour[i] >= '0' && sour[i] <= '9')
-                    value = (byte)(sour[i] - 48);
-                else if (sour[i] >= 'a' && sour[i] <= 'f')
-                    value = (byte)(sour[i] - 87);
-                else if (sour[i] >= 'A' && sour[i] <= 'F')
-                    value = (byte)(sour[i] - 55);
+                if (source[i] >= '0' && source[i] <= '9')
+                    value = (byte)(source[i] - 48);
+                else if (source[i] >= 'a' && source[i] <= 'f')
+                    value = (byte)(source[i] - 87);
+                else if (source[i] >= 'A' && source[i] <= 'F')
+                    value = (byte)(source[i] - 55);
                 else
                     value = 0;
 
@@ -190,11 +190,11 @@ namespace dravalix.common
         }
 
         /// <summary>
-        /// Reads length ASCII digits as a number in base bas, most significant digit first, so "1A"
+        /// Reads length ASCII digits as a number in base radix, most significant digit first, so "1A"
         /// in base 16 gives 26. A character outside 0-9/A-F/a-f counts as 0, and a digit at or
-        /// above bas is not rejected.
+        /// above radix is not rejected.
         /// </summary>
-        public static int StrToVal(byte[] str, byte length, byte bas)
+        public static int StrToVal(byte[] str, byte length, byte radix)
         {
             int result = 0;
             for (byte i = 0; i < length; i++)
@@ -202,7 +202,7 @@ namespace dravalix.common
                 byte value = CharToByte(str[length - i - 1]);
                 int weight = 1;
                 for (byte j = 0; j < i; j++)
-                    weight *= bas;
+                    weight *= radix;
                 result += value * weight;
             }
             return result;
@@ -488,7 +488,7 @@ namespace dravalix.common
                 textFIR.IsWideChar = userFingers[i].IsWideChar != 0;
                 textFIR.TextFIR = userFingers[i].strTextFIR;
                 UCBioAPI.Type.INPUT_FIR inputFIR = new UCBioAPI.Type.INPUT_FIR();
-                inputFIR.Form = (UCBioAPI.Type.INPUT_FIR_FORM)4;
+                inputFIR.Form = UCBioAPI.Type.INPUT_FIR_FORM.TEXTENCODE;
                 inputFIR.InputFIR.TextFIR = textFIR;
                 UCBioAPI.FastSearch.FP_INFO[] fpInfo;
                 Global.BioAPI_fastSearch.AddFIR(inputFIR, (uint)userFingers[i].ID, out fpInfo);

@@ -129,8 +129,8 @@ namespace dravalix.common
                && SystemConfig.RemoteConfig.General.LogLevel.ToUpper() != "DEBUG")
             { return; }
             // The exception is flattened to text by Common.ExtractExceptionMsg before formatting.
-            string xceptionStr = Common.ExtractExceptionMsg(ex);
-            string s = string.Format("{0} {1} {2}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "[INFO ]", xceptionStr);
+            string exceptionText = Common.ExtractExceptionMsg(ex);
+            string s = string.Format("{0} {1} {2}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "[INFO ]", exceptionText);
             // This goes through Info(string), which checks the level again before writing.
             Info(s);
         }

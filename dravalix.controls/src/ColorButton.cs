@@ -120,12 +120,12 @@ namespace dravalix.controls
 
         private void ColorButton_Paint(object sender, PaintEventArgs e)
         {
-            Brush brush1 = new SolidBrush(Color.FromArgb(143, 143, 143));
-            Brush brush2 = new SolidBrush(Color.FromArgb(201, 201, 201));
+            Brush darkBrush = new SolidBrush(Color.FromArgb(143, 143, 143));
+            Brush lightBrush = new SolidBrush(Color.FromArgb(201, 201, 201));
 
             // Two grey lines along the bottom edge, darker above lighter.
-            e.Graphics.FillRectangle(brush1, new Rectangle(0, Height - 2, Width, Height - 1));
-            e.Graphics.FillRectangle(brush2, new Rectangle(0, Height - 1, Width, Height));
+            e.Graphics.FillRectangle(darkBrush, new Rectangle(0, Height - 2, Width, Height - 1));
+            e.Graphics.FillRectangle(lightBrush, new Rectangle(0, Height - 1, Width, Height));
         }
         #endregion
 

@@ -42,8 +42,8 @@ namespace dravalix.controls
     /// </summary>
     public class RibbonLabel : Control
     {
-        private Color _bkgcolo1 = Color.FromArgb(159, 191, 236);
-        private Color _bkgcolo2 = Color.FromArgb(54, 102, 187);
+        private Color _backColor1 = Color.FromArgb(159, 191, 236);
+        private Color _backColor2 = Color.FromArgb(54, 102, 187);
         private bool _shadow;
         private BackColorSchemeType _bkgColorScheme;
         private TextAlignStyle _taStyle = TextAlignStyle.TAlignLeftMiddle;
@@ -100,13 +100,13 @@ namespace dravalix.controls
         {
             get
             {
-                return _bkgcolo1;
+                return _backColor1;
             }
             set
             {
-                if (_bkgcolo1 != value)
+                if (_backColor1 != value)
                 {
-                    _bkgcolo1 = value;
+                    _backColor1 = value;
                     Invalidate();
                 }
             }
@@ -121,13 +121,13 @@ namespace dravalix.controls
         {
             get
             {
-                return _bkgcolo2;
+                return _backColor2;
             }
             set
             {
-                if (_bkgcolo2 != value)
+                if (_backColor2 != value)
                 {
-                    _bkgcolo2 = value;
+                    _backColor2 = value;
                     Invalidate();
                 }
             }
@@ -212,13 +212,13 @@ namespace dravalix.controls
             SizeF size = e.Graphics.MeasureString(Text, Font);
             // Wide text is cut into lines by an average character width. For a measured width of
             // 300, Text.Length 30 and Width 100: textlength is round(300/30) = 10 pixels,
-            // totalRotation is ceil(300/100) = 3 lines, and charCount is 100/10 = 10. The lines
+            // lineCount is ceil(300/100) = 3 lines, and charCount is 100/10 = 10. The lines
             // then start at characters 0, 10 and 20.
             if (size.Width > Width)
             {
                 int textlength = (int)System.Math.Round((double)(size.Width / Text.Length));
-                int totalRotation = (int)System.Math.Ceiling(size.Width / Width);
-                for (int count = 0; count < totalRotation; count++)
+                int lineCount = (int)System.Math.Ceiling(size.Width / Width);
+                for (int count = 0; count < lineCount; count++)
                 {
                     string output = "";
                     int startIndex = (int)System.Math.Truncate((double)((Width) * count) / textlength);
@@ -233,7 +233,7 @@ namespace dravalix.controls
                     {
                         output = Text.Substring(startIndex, (Text.Length - startIndex));
                     }
-                    e.Graphics.DrawString(output, Font, String_Brush, CalculateTextLocation(totalRotation, count, size.Height));
+                    e.Graphics.DrawString(output, Font, String_Brush, CalculateTextLocation(lineCount, count, size.Height));
                 }
             }
             else
@@ -402,7 +402,7 @@ namespace dravalix.controls
         /// Calculates the points to start drawing the Text on the control.
         /// Points are calculated based on the TextAlign style.
         /// </summary>
-        private PointF CalculateTextLocation(int ntotalRotation, int ni, float nHeight)
+        private PointF CalculateTextLocation(int lineCount, int lineIndex, float lineHeight)
         {
             float x = 0f;
             float y = 0f;
@@ -412,37 +412,37 @@ namespace dravalix.controls
                 case TextAlignStyle.TAlignLeftTop:
                 {
                     x = 2;
-                    y = ni * nHeight;
+                    y = lineIndex * lineHeight;
                     break;
                 }
                 case TextAlignStyle.TAlignLeftBottom:
                 {
                     x = 2;
-                    y = Height - ntotalRotation * nHeight + ni * nHeight;
+                    y = Height - lineCount * lineHeight + lineIndex * lineHeight;
                     break;
                 }
                 case TextAlignStyle.TAlignLeftMiddle:
                 {
                     x = 2;
-                    y = (Height - 10) / 2 - ntotalRotation * nHeight / 2 + ni * nHeight;
+                    y = (Height - 10) / 2 - lineCount * lineHeight / 2 + lineIndex * lineHeight;
                     break;
                 }
                 case TextAlignStyle.TAlignMiddleTop:
                 {
                     x = (Width - 80) / 2;
-                    y = ni * nHeight;
+                    y = lineIndex * lineHeight;
                     break;
                 }
                 case TextAlignStyle.TAlignMiddleMiddle:
                 {
                     x = (Width - 80) / 2;
-                    y = (Height - 10) / 2 - ntotalRotation * nHeight / 2 + ni * nHeight;
+                    y = (Height - 10) / 2 - lineCount * lineHeight / 2 + lineIndex * lineHeight;
                     break;
                 }
                 case TextAlignStyle.TAlignMiddleBottom:
                 {
                     x = (Width - 80) / 2;
-                    y = Height - ntotalRotation * nHeight + ni * nHeight;
+                    y = Height - lineCount * lineHeight + lineIndex * lineHeight;
                     break;
                 }
 

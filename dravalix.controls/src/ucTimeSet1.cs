@@ -22,20 +22,9 @@ namespace dravalix.controls
        
         /// <summary>
         /// Null while nobody is subscribed, so every raise checks it first. Subscribers receive a
-        /// boxed DivType or MyEnum as sender, never the control itself.
+        /// boxed DivType or DigitSlot as sender, never the control itself.
         /// </summary>
-        private EventHandler ch;
-        public event EventHandler TimeValueChanged
-        {
-            add
-            {
-                ch += value;
-            }
-            remove
-            {
-                ch -= value;
-            }
-        }
+        public event EventHandler TimeValueChanged;
 
         /// <summary>
         /// The declaration order matters: Yesterday is the zero value, so an uninitialised field
@@ -49,13 +38,13 @@ namespace dravalix.controls
         /// Records which digit the shared ctmNum menu edits. It is set in the pic_*_Click handlers
         /// before the menu opens.
         /// </summary>
-        enum MyEnum
+        enum DigitSlot
         {
             H1, H2, m1, m2
         }
 
-        private MyEnum m_curNum;
-        private DivType m_class;
+        private DigitSlot m_curNum;
+        private DivType m_day;
 
         /// <summary>
         /// Set-only. It reaches callers that use the ucTimeSet1 type and applies to the marker
@@ -123,19 +112,19 @@ namespace dravalix.controls
         {
             get
             {
-                string strPluse = "",time;
+                string dayMark = "",time;
 
-                if (m_class == DivType.Yesterday)
-                    strPluse = "-";
-                else if (m_class == DivType.Today)
-                    strPluse = " ";
-                else if (m_class == DivType.Tomorrow)
-                    strPluse = "+";
+                if (m_day == DivType.Yesterday)
+                    dayMark = "-";
+                else if (m_day == DivType.Today)
+                    dayMark = " ";
+                else if (m_day == DivType.Tomorrow)
+                    dayMark = "+";
 
                  // The result is always six characters because each field holds one digit.
                  // Example: Tomorrow with 0,7,3,0 gives "+07:30"; Today gives " 07:30", whose
                  // leading space the setter reads back as Today.
-                 time = String.Format("{0}{1}{2}:{3}{4}",strPluse,m_H1, m_H2, m_m1, m_m2);
+                 time = String.Format("{0}{1}{2}:{3}{4}",dayMark,m_H1, m_H2, m_m1, m_m2);
 
                 // A failure here is rethrown as InvalidTimeZoneException, the same type the setter
                 // throws for a wrong length.
@@ -150,7 +139,7 @@ namespace dravalix.controls
             }
             set
             {
-                bool bOk = false;
+                bool changed = false;
 
                 char[] cArray = value.ToCharArray();
 
@@ -159,29 +148,29 @@ namespace dravalix.controls
                 // value.
                 if (cArray[0] == '-')
                 {
-                    if (m_class != DivType.Yesterday)
+                    if (m_day != DivType.Yesterday)
                     {
-                        m_class = DivType.Yesterday;
+                        m_day = DivType.Yesterday;
 
-                        bOk = true;
+                        changed = true;
                     }
                 }
                 else if (cArray[0] == '+')
                 {
-                    if (m_class != DivType.Tomorrow)
+                    if (m_day != DivType.Tomorrow)
                     {
-                        m_class = DivType.Tomorrow;
+                        m_day = DivType.Tomorrow;
 
-                        bOk = true;
+                        changed = true;
                     }
                 }
                 else
                 {
-                    if (m_class != DivType.Today)
+                    if (m_day != DivType.Today)
                     {
-                        m_class = DivType.Today;
+                        m_day = DivType.Today;
 
-                        bOk = true;
+                        changed = true;
                     }
                 }
 
@@ -198,22 +187,22 @@ namespace dravalix.controls
                     SetM1(cArray[3]);
                     SetM2(cArray[4]);
 
-                    // Each digit field is overwritten regardless; bOk only records whether any of
+                    // Each digit field is overwritten regardless; changed only records whether any of
                     // them differed, so an unchanged value raises no event.
                     if (m_H1 != Convert.ToInt32(cArray[0].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_H1 = Convert.ToInt32(cArray[0].ToString());
 
                     if (m_H2 != Convert.ToInt32(cArray[1].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_H2 = Convert.ToInt32(cArray[1].ToString());
 
                     if (m_m1 != Convert.ToInt32(cArray[3].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_m1 = Convert.ToInt32(cArray[3].ToString());
 
                     if (m_m2 != Convert.ToInt32(cArray[4].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_m2 = Convert.ToInt32(cArray[4].ToString());
 
                  
@@ -226,39 +215,39 @@ namespace dravalix.controls
                     SetM2(cArray[5]);
 
                     if (m_H1 != Convert.ToInt32(cArray[1].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_H1 = Convert.ToInt32(cArray[1].ToString());
 
                     if (m_H2 != Convert.ToInt32(cArray[2].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_H2 = Convert.ToInt32(cArray[2].ToString());
 
                     if (m_m1 != Convert.ToInt32(cArray[4].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_m1 = Convert.ToInt32(cArray[4].ToString());
 
                     if (m_m2 != Convert.ToInt32(cArray[5].ToString()))
-                        bOk = true;
+                        changed = true;
                     m_m2 = Convert.ToInt32(cArray[5].ToString());
 
                 }
                 else
                 {
                     // Any other length, including the empty string, ends here (an empty string
-                    // fails earlier on cArray[0]). m_class has already been updated and no event
+                    // fails earlier on cArray[0]). m_day has already been updated and no event
                     // is raised.
                     throw new InvalidTimeZoneException("Wrong time");
                 }
 
 
-                if (ch != null)
+                if (TimeValueChanged != null)
                 {
-                    if (bOk)
+                    if (changed)
                     {
                         // One event per assignment, however many parts changed. The sender is the
                         // boxed marker value. Nothing is raised while no one is subscribed, as in
                         // the constructor's own "00:00" assignment.
-                        ch(m_class, new EventArgs());
+                        TimeValueChanged(m_day, new EventArgs());
                     }
                 }
             }
@@ -297,22 +286,22 @@ namespace dravalix.controls
 
 
         /// <summary>
-        /// m_class is assigned before the raise so handlers reading Time see the new marker. The
+        /// m_day is assigned before the raise so handlers reading Time see the new marker. The
         /// picture is copied from the item, so it is cleared until SetDivContext supplies an image.
         /// </summary>
         private void ctmEve_Click(object sender, EventArgs e)
         {
-            if (m_class != DivType.Yesterday)
+            if (m_day != DivType.Yesterday)
             {
-                m_class = DivType.Yesterday;
+                m_day = DivType.Yesterday;
 
-                if (ch != null)
+                if (TimeValueChanged != null)
                 {
-                    ch(m_class, new EventArgs());
+                    TimeValueChanged(m_day, new EventArgs());
                 }
             }
 
-            m_class = DivType.Yesterday;
+            m_day = DivType.Yesterday;
             this.picDiv.Image = ctmEve.Image;
         }
 
@@ -321,14 +310,14 @@ namespace dravalix.controls
         /// </summary>
         private void ctmDay_Click(object sender, EventArgs e)
         {
-            if (m_class != DivType.Today)
+            if (m_day != DivType.Today)
             {
-                m_class = DivType.Today;
+                m_day = DivType.Today;
 
-                if (ch != null) ch(m_class, new EventArgs());
+                if (TimeValueChanged != null) TimeValueChanged(m_day, new EventArgs());
             }
 
-            m_class = DivType.Today;
+            m_day = DivType.Today;
             this.picDiv.Image = ctmToday.Image;
 
         }
@@ -338,14 +327,14 @@ namespace dravalix.controls
         /// </summary>
         private void ctmNext_Click(object sender, EventArgs e)
         {
-            if (m_class != DivType.Tomorrow)
+            if (m_day != DivType.Tomorrow)
             {
-                m_class = DivType.Tomorrow;
+                m_day = DivType.Tomorrow;
 
-                if (ch != null) ch(m_class, new EventArgs());
+                if (TimeValueChanged != null) TimeValueChanged(m_day, new EventArgs());
             }
 
-            m_class = DivType.Tomorrow;
+            m_day = DivType.Tomorrow;
             this.picDiv.Image = ctmOvernight.Image;
         }
 
@@ -358,39 +347,39 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_0;
                     if (m_H1 != 0)
                     {
                         m_H1 = 0;
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_0;
                     if (m_H2 != 0)
                     {
                         m_H2 = 0;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_0;
                     if (m_m1 != 0)
                     {
                         m_m1 = 0;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_0;
                     if (m_m2 != 0)
                     {
                         m_m2 = 0;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
             }
@@ -404,40 +393,40 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_1;
                     if (m_H1 != 1)
                     {
                         m_H1 = 1;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_1;
                     if (m_H2 != 1)
                     {
                         m_H2 = 1;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_1;
                     if (m_m1 != 1)
                     {
                         m_m1 = 1;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_1;
                     if (m_m2 != 1)
                     {
                         m_m2 = 1;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
             }
@@ -450,39 +439,39 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_2;
                     if (m_H1 != 2)
                     {
                         m_H1 = 2;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_2;
                     if (m_H2 != 2)
                     {
                         m_H2 = 2;
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_2;
                     if (m_m1 != 2)
                     {
                         m_m1 = 2;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_2;
                     if (m_m2 != 2)
                     {
                         m_m2 = 2;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
             }
@@ -495,40 +484,40 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_3;
                     if (m_H1 != 3)
                     {
                         m_H1 = 3;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_3;
                     if (m_H2 != 3)
                     {
                         m_H2 = 3;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_3;
                     if (m_m1 != 3)
                     {
                         m_m1 = 3;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_3;
                     if (m_m2 != 3)
                     {
                         m_m2 = 3;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
 
                     }
                     break;
@@ -542,40 +531,40 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_4;
                     if (m_H1 != 4)
                     {
                         m_H1 = 4;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_4;
                     if (m_H2 != 4)
                     {
                         m_H2 = 4;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_4;
                     if (m_m1 != 4)
                     {
                         m_m1 = 4;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_4;
                     if (m_m2 != 4)
                     {
                         m_m2 = 4;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
 
                     }
                     break;
@@ -589,40 +578,40 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_5;
                     if (m_H1 != 5)
                     {
                         m_H1 = 5;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_5;
                     if (m_H2 != 5)
                     {
                         m_H2 = 5;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_5;
                     if (m_m1 != 5)
                     {
                         m_m1 = 5;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_5;
                     if (m_m2 != 5)
                     {
                         m_m2 = 5;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
 
                     }
                     break;
@@ -636,39 +625,39 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_6;
                     if (m_H1 != 6)
                     {
                         m_H1 = 6;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_6;
                     if (m_H2 != 6)
                     {
                         m_H2 = 6;
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_6;
                     if (m_m1 != 6)
                     {
                         m_m1 = 6;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_6;
                     if (m_m2 != 6)
                     {
                         m_m2 = 6;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
             }
@@ -681,39 +670,39 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_7;
                     if (m_H1 != 7)
                     {
                         m_H1 = 7;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_7;
                     if (m_H2 != 7)
                     {
                         m_H2 = 7;
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_7;
                     if (m_m1 != 7)
                     {
                         m_m1 = 7;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_7;
                     if (m_m2 != 7)
                     {
                         m_m2 = 7;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
             }
@@ -726,39 +715,39 @@ namespace dravalix.controls
         {
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_8;
                     if (m_H1 != 8)
                     {
                         m_H1 = 8;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_8;
                     if (m_H2 != 8)
                     {
                         m_H2 = 8;
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_8;
                     if (m_m1 != 8)
                     {
                         m_m1 = 8;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_8;
                     if (m_m2 != 8)
                     {
                         m_m2 = 8;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
             }
@@ -772,39 +761,39 @@ namespace dravalix.controls
 
             switch (m_curNum)
             {
-                case MyEnum.H1:
+                case DigitSlot.H1:
                     this.pic_H1.Image = dravalix.controls.Resource.num_9;
                     if (m_H1 != 9)
                     {
                         m_H1 = 9;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.H2:
+                case DigitSlot.H2:
                     this.pic_H2.Image = dravalix.controls.Resource.num_9;
                     if (m_H2 != 9)
                     {
                         m_H2 = 9;
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m1:
+                case DigitSlot.m1:
                     this.pic_m1.Image = dravalix.controls.Resource.num_9;
                     if (m_m1 != 9)
                     {
                         m_m1 = 9;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
-                case MyEnum.m2:
+                case DigitSlot.m2:
                     this.pic_m2.Image = dravalix.controls.Resource.num_9;
                     if (m_m2 != 9)
                     {
                         m_m2 = 9;
 
-                        if (ch != null) ch(m_curNum, new EventArgs());
+                        if (TimeValueChanged != null) TimeValueChanged(m_curNum, new EventArgs());
                     }
                     break;
             }
@@ -1022,7 +1011,7 @@ namespace dravalix.controls
 
         private void pic_H1_Click(object sender, EventArgs e)
         {
-            m_curNum = MyEnum.H1;
+            m_curNum = DigitSlot.H1;
 
             // The menu is shared, so the tens-of-hours digit hides 3–9 here and cannot be set
             // above 2 from the menu.
@@ -1040,7 +1029,7 @@ namespace dravalix.controls
 
         private void pic_H2_Click(object sender, EventArgs e)
         {
-            m_curNum = MyEnum.H2;
+            m_curNum = DigitSlot.H2;
 
             // All ten items are restored because the H1 and m1 handlers hide items on the same
             // shared menu.
@@ -1059,7 +1048,7 @@ namespace dravalix.controls
 
         private void pic_m1_Click(object sender, EventArgs e)
         {
-            m_curNum = MyEnum.m1;
+            m_curNum = DigitSlot.m1;
 
             ctm_3.Visible = true;
             ctm_4.Visible = true;
@@ -1074,7 +1063,7 @@ namespace dravalix.controls
 
         private void pic_m2_Click(object sender, EventArgs e)
         {
-            m_curNum = MyEnum.m2;
+            m_curNum = DigitSlot.m2;
 
             // All ten items are restored for the same reason as in pic_H2_Click.
             ctm_0.Visible = true;

@@ -20,13 +20,13 @@ namespace dravalix.loader {
             Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
-            IDravalixLoader _listLoader;
+            IDravalixLoader loader;
             try {
-                _listLoader = new DravalixLoader();
-                _listLoader.Load();
-                _listLoader.Start();
+                loader = new DravalixLoader();
+                loader.Load();
+                loader.Start();
 
-                _listLoader = null;
+                loader = null;
             } catch (Exception ee) {
                 MessageBox.Show(ee.Message);
                 log.Error(Common.ExtractExceptionMsg(ee));

@@ -34,7 +34,7 @@ namespace dravalix.socket
             {
                 // Each permission column is a 4-byte long decoded with BitConverter.ToInt32. The
                 // buffer size must stay 4 to match the len value passed to the fetch.
-                byte[] mgrScrope = new byte[4];
+                byte[] mgrScope = new byte[4];
                 byte[] monitorMgr = new byte[4];
                 byte[] monitor_client = new byte[4];
                 byte[] monitor_terminal = new byte[4];
@@ -113,7 +113,7 @@ namespace dravalix.socket
                     ret_db = SocketManager.UDBClient.dbFetchRead(table, 63, query,
                         "C_Code", client.UDBClient.DefColType.COL_CHAR, code, code.Length, codeLen,
                         "C_Name", client.UDBClient.DefColType.COL_VCHAR, name, name.Length, nameLen,
-                        "L_MgrScope", client.UDBClient.DefColType.COL_LONG, mgrScrope, len, colLen,
+                        "L_MgrScope", client.UDBClient.DefColType.COL_LONG, mgrScope, len, colLen,
                         "L_MntMgr", client.UDBClient.DefColType.COL_LONG, monitorMgr, len, colLen,
                         "L_MntClient", client.UDBClient.DefColType.COL_LONG, monitor_client, len, colLen,
                         "L_MntTerminal", client.UDBClient.DefColType.COL_LONG, monitor_terminal, len, colLen,
@@ -191,75 +191,75 @@ namespace dravalix.socket
                             cn.Code = common.Common.GetString(code, 0, BitConverter.ToInt32(codeLen, 0));
                             cn.Name = common.Common.GetString(name, 0, BitConverter.ToInt32(nameLen, 0));
 
-                            datamodel.AuthorityItem ex = new datamodel.AuthorityItem();
+                            datamodel.AuthorityItem authority = new datamodel.AuthorityItem();
                             // mgrScope keeps the raw integer value, while every other column below
                             // is reduced to a flag.
-                            ex.mgrScope = BitConverter.ToInt32(mgrScrope, 0);
+                            authority.mgrScope = BitConverter.ToInt32(mgrScope, 0);
                             // A flag is true only when the stored value is greater than zero. Zero
                             // and negative values both read as false.
-                            ex.MonitorMgr = BitConverter.ToInt32(monitorMgr, 0) > 0 ? true : false;
-                            ex.Monitor_client = BitConverter.ToInt32(monitor_client, 0) > 0 ? true : false;
-                            ex.Monitor_terminal = BitConverter.ToInt32(monitor_terminal, 0) > 0 ? true : false;
-                            ex.Monitor_authLog = BitConverter.ToInt32(monitor_authlog, 0) > 0 ? true : false;
-                            ex.Monitor_event = BitConverter.ToInt32(monitor_event, 0) > 0 ? true : false;
-                            ex.TerminalMgr = BitConverter.ToInt32(terminalMgr, 0) > 0 ? true : false;
-                            ex.Terminal_add = BitConverter.ToInt32(terminal_add, 0) > 0 ? true : false;
-                            ex.Terminal_mod = BitConverter.ToInt32(terminal_mod, 0) > 0 ? true : false;
-                            ex.Terminal_del = BitConverter.ToInt32(terminal_del, 0) > 0 ? true : false;
-                            ex.Terminal_upgrade = BitConverter.ToInt32(terminal_upgrade, 0) > 0 ? true : false;
-                            ex.Terminal_option = BitConverter.ToInt32(terminal_option, 0) > 0 ? true : false;
-                            ex.Terminal_admin = BitConverter.ToInt32(terminal_admin, 0) > 0 ? true : false;
-                            ex.Terminal_sendfile = BitConverter.ToInt32(terminal_sendfile, 0) > 0 ? true : false;
-                            ex.EmployeeMgr = BitConverter.ToInt32(employeeMgr, 0) > 0 ? true : false;
-                            ex.Emp_add = BitConverter.ToInt32(emp_add, 0) > 0 ? true : false;
-                            ex.Emp_mod = BitConverter.ToInt32(emp_mod, 0) > 0 ? true : false;
-                            ex.Emp_del = BitConverter.ToInt32(emp_del, 0) > 0 ? true : false;
-                            ex.Emp_send = BitConverter.ToInt32(emp_send, 0) > 0 ? true : false;
-                            ex.Emp_terminalMgm = BitConverter.ToInt32(emp_terminalMgm, 0) > 0 ? true : false;
-                            ex.Emp_regAdmin = BitConverter.ToInt32(emp_regAdmin, 0) > 0 ? true : false;
-                            ex.VisitorMgr = BitConverter.ToInt32(visitorMgr, 0) > 0 ? true : false;
-                            ex.Visitor_add = BitConverter.ToInt32(visitor_add, 0) > 0 ? true : false;
-                            ex.Visitor_mod = BitConverter.ToInt32(visitor_mod, 0) > 0 ? true : false;
-                            ex.Visitor_del = BitConverter.ToInt32(visitor_del, 0) > 0 ? true : false;
-                            ex.BlacklistMgr = BitConverter.ToInt32(blacklistMgr, 0) > 0 ? true : false;
-                            ex.Blacklist_change = BitConverter.ToInt32(blacklist_change, 0) > 0 ? true : false;
-                            ex.Blacklist_release = BitConverter.ToInt32(blacklist_release, 0) > 0 ? true : false;
-                            ex.Blacklist_del = BitConverter.ToInt32(blacklist_del, 0) > 0 ? true : false;
-                            ex.Blacklist_mod = BitConverter.ToInt32(blacklist_mod, 0) > 0 ? true : false;
-                            ex.AccessMgr = BitConverter.ToInt32(accessMgr, 0) > 0 ? true : false;
-                            ex.Access_set = BitConverter.ToInt32(access_set, 0) > 0 ? true : false;
-                            ex.MapMgr = BitConverter.ToInt32(mapMgr, 0) > 0 ? true : false;
-                            ex.Map_set = BitConverter.ToInt32(map_set, 0) > 0 ? true : false;
-                            ex.TNAMgr = BitConverter.ToInt32(tnaMgr, 0) > 0 ? true : false;
-                            ex.Tna_set = BitConverter.ToInt32(tna_set, 0) > 0 ? true : false;
-                            ex.Tna_special = BitConverter.ToInt32(tna_special, 0) > 0 ? true : false;
-                            ex.Tna_work = BitConverter.ToInt32(tna_work, 0) > 0 ? true : false;
-                            ex.Tna_outWorkState = BitConverter.ToInt32(tna_outWorkState, 0) > 0 ? true : false;
-                            ex.Tna_outExceptRecord = BitConverter.ToInt32(tna_outExceptRecord, 0) > 0 ? true : false;
-                            ex.Tna_summary = BitConverter.ToInt32(tna_summary, 0) > 0 ? true : false;
-                            ex.Tna_sendResult = BitConverter.ToInt32(tna_sendResult, 0) > 0 ? true : false;
-                            ex.Tna_delData = BitConverter.ToInt32(tna_delData, 0) > 0 ? true : false;
-                            ex.MealMgr = BitConverter.ToInt32(mealMgr, 0) > 0 ? true : false;
-                            ex.Meal_outRecord = BitConverter.ToInt32(meal_outRecord, 0) > 0 ? true : false;
-                            ex.Meal_delData = BitConverter.ToInt32(meal_delData, 0) > 0 ? true : false;
-                            ex.Meal_outDept = BitConverter.ToInt32(meal_outDept, 0) > 0 ? true : false;
-                            ex.Meal_outPerson = BitConverter.ToInt32(meal_outPerson, 0) > 0 ? true : false;
-                            ex.Meal_set = BitConverter.ToInt32(meal_set, 0) > 0 ? true : false;
-                            ex.LogMgr = BitConverter.ToInt32(logMgr, 0) > 0 ? true : false;
-                            ex.Log_outRecord = BitConverter.ToInt32(log_outRecord, 0) > 0 ? true : false;
-                            ex.Log_delRecord = BitConverter.ToInt32(log_delRecord, 0) > 0 ? true : false;
-                            ex.DataBackup = BitConverter.ToInt32(dataBackup, 0) > 0 ? true : false;
-                            ex.SetMgr = BitConverter.ToInt32(setMgr, 0) > 0 ? true : false;
-                            ex.Set_local = BitConverter.ToInt32(set_local, 0) > 0 ? true : false;
-                            ex.Set_server = BitConverter.ToInt32(set_server, 0) > 0 ? true : false;
-                            ex.Set_pwd = BitConverter.ToInt32(set_pwd, 0) > 0 ? true : false;
-                            ex.Set_mail = BitConverter.ToInt32(set_mail, 0) > 0 ? true : false;
-                            ex.Set_work = BitConverter.ToInt32(set_work, 0) > 0 ? true : false;
-                            ex.Set_etc = BitConverter.ToInt32(set_etc, 0) > 0 ? true : false;
-                            ex.RegInfo = BitConverter.ToInt32(regInfo, 0) > 0 ? true : false;
+                            authority.MonitorMgr = BitConverter.ToInt32(monitorMgr, 0) > 0 ? true : false;
+                            authority.Monitor_client = BitConverter.ToInt32(monitor_client, 0) > 0 ? true : false;
+                            authority.Monitor_terminal = BitConverter.ToInt32(monitor_terminal, 0) > 0 ? true : false;
+                            authority.Monitor_authLog = BitConverter.ToInt32(monitor_authlog, 0) > 0 ? true : false;
+                            authority.Monitor_event = BitConverter.ToInt32(monitor_event, 0) > 0 ? true : false;
+                            authority.TerminalMgr = BitConverter.ToInt32(terminalMgr, 0) > 0 ? true : false;
+                            authority.Terminal_add = BitConverter.ToInt32(terminal_add, 0) > 0 ? true : false;
+                            authority.Terminal_mod = BitConverter.ToInt32(terminal_mod, 0) > 0 ? true : false;
+                            authority.Terminal_del = BitConverter.ToInt32(terminal_del, 0) > 0 ? true : false;
+                            authority.Terminal_upgrade = BitConverter.ToInt32(terminal_upgrade, 0) > 0 ? true : false;
+                            authority.Terminal_option = BitConverter.ToInt32(terminal_option, 0) > 0 ? true : false;
+                            authority.Terminal_admin = BitConverter.ToInt32(terminal_admin, 0) > 0 ? true : false;
+                            authority.Terminal_sendfile = BitConverter.ToInt32(terminal_sendfile, 0) > 0 ? true : false;
+                            authority.EmployeeMgr = BitConverter.ToInt32(employeeMgr, 0) > 0 ? true : false;
+                            authority.Emp_add = BitConverter.ToInt32(emp_add, 0) > 0 ? true : false;
+                            authority.Emp_mod = BitConverter.ToInt32(emp_mod, 0) > 0 ? true : false;
+                            authority.Emp_del = BitConverter.ToInt32(emp_del, 0) > 0 ? true : false;
+                            authority.Emp_send = BitConverter.ToInt32(emp_send, 0) > 0 ? true : false;
+                            authority.Emp_terminalMgm = BitConverter.ToInt32(emp_terminalMgm, 0) > 0 ? true : false;
+                            authority.Emp_regAdmin = BitConverter.ToInt32(emp_regAdmin, 0) > 0 ? true : false;
+                            authority.VisitorMgr = BitConverter.ToInt32(visitorMgr, 0) > 0 ? true : false;
+                            authority.Visitor_add = BitConverter.ToInt32(visitor_add, 0) > 0 ? true : false;
+                            authority.Visitor_mod = BitConverter.ToInt32(visitor_mod, 0) > 0 ? true : false;
+                            authority.Visitor_del = BitConverter.ToInt32(visitor_del, 0) > 0 ? true : false;
+                            authority.BlacklistMgr = BitConverter.ToInt32(blacklistMgr, 0) > 0 ? true : false;
+                            authority.Blacklist_change = BitConverter.ToInt32(blacklist_change, 0) > 0 ? true : false;
+                            authority.Blacklist_release = BitConverter.ToInt32(blacklist_release, 0) > 0 ? true : false;
+                            authority.Blacklist_del = BitConverter.ToInt32(blacklist_del, 0) > 0 ? true : false;
+                            authority.Blacklist_mod = BitConverter.ToInt32(blacklist_mod, 0) > 0 ? true : false;
+                            authority.AccessMgr = BitConverter.ToInt32(accessMgr, 0) > 0 ? true : false;
+                            authority.Access_set = BitConverter.ToInt32(access_set, 0) > 0 ? true : false;
+                            authority.MapMgr = BitConverter.ToInt32(mapMgr, 0) > 0 ? true : false;
+                            authority.Map_set = BitConverter.ToInt32(map_set, 0) > 0 ? true : false;
+                            authority.TNAMgr = BitConverter.ToInt32(tnaMgr, 0) > 0 ? true : false;
+                            authority.Tna_set = BitConverter.ToInt32(tna_set, 0) > 0 ? true : false;
+                            authority.Tna_special = BitConverter.ToInt32(tna_special, 0) > 0 ? true : false;
+                            authority.Tna_work = BitConverter.ToInt32(tna_work, 0) > 0 ? true : false;
+                            authority.Tna_outWorkState = BitConverter.ToInt32(tna_outWorkState, 0) > 0 ? true : false;
+                            authority.Tna_outExceptRecord = BitConverter.ToInt32(tna_outExceptRecord, 0) > 0 ? true : false;
+                            authority.Tna_summary = BitConverter.ToInt32(tna_summary, 0) > 0 ? true : false;
+                            authority.Tna_sendResult = BitConverter.ToInt32(tna_sendResult, 0) > 0 ? true : false;
+                            authority.Tna_delData = BitConverter.ToInt32(tna_delData, 0) > 0 ? true : false;
+                            authority.MealMgr = BitConverter.ToInt32(mealMgr, 0) > 0 ? true : false;
+                            authority.Meal_outRecord = BitConverter.ToInt32(meal_outRecord, 0) > 0 ? true : false;
+                            authority.Meal_delData = BitConverter.ToInt32(meal_delData, 0) > 0 ? true : false;
+                            authority.Meal_outDept = BitConverter.ToInt32(meal_outDept, 0) > 0 ? true : false;
+                            authority.Meal_outPerson = BitConverter.ToInt32(meal_outPerson, 0) > 0 ? true : false;
+                            authority.Meal_set = BitConverter.ToInt32(meal_set, 0) > 0 ? true : false;
+                            authority.LogMgr = BitConverter.ToInt32(logMgr, 0) > 0 ? true : false;
+                            authority.Log_outRecord = BitConverter.ToInt32(log_outRecord, 0) > 0 ? true : false;
+                            authority.Log_delRecord = BitConverter.ToInt32(log_delRecord, 0) > 0 ? true : false;
+                            authority.DataBackup = BitConverter.ToInt32(dataBackup, 0) > 0 ? true : false;
+                            authority.SetMgr = BitConverter.ToInt32(setMgr, 0) > 0 ? true : false;
+                            authority.Set_local = BitConverter.ToInt32(set_local, 0) > 0 ? true : false;
+                            authority.Set_server = BitConverter.ToInt32(set_server, 0) > 0 ? true : false;
+                            authority.Set_pwd = BitConverter.ToInt32(set_pwd, 0) > 0 ? true : false;
+                            authority.Set_mail = BitConverter.ToInt32(set_mail, 0) > 0 ? true : false;
+                            authority.Set_work = BitConverter.ToInt32(set_work, 0) > 0 ? true : false;
+                            authority.Set_etc = BitConverter.ToInt32(set_etc, 0) > 0 ? true : false;
+                            authority.RegInfo = BitConverter.ToInt32(regInfo, 0) > 0 ? true : false;
                             // A new AuthorityItem is built per row, so each entry owns its flags
                             // even though the buffers are reused.
-                            cn.ExInfo = ex;
+                            cn.ExInfo = authority;
                             ret.Add(cn);
                         }                    
                     }
@@ -398,7 +398,7 @@ namespace dravalix.socket
                 }
                 // This reads the status left by the last fetch call of whichever branch ran. Only
                 // status 153 is logged, and the list built so far is still returned.
-                if (ret_db == 153)
+                if (ret_db == (byte)client.UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:iAdminRestrict] Fail to get Code Name List.!!!");
                 }

@@ -600,7 +600,7 @@ namespace dravalix.socket
             }
             // Only code 0x99 is logged as a failure; any other nonzero code just ends the loop,
             // and the rows collected so far are still returned.
-            if (err == 0x99)
+            if (err == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iHoliday] Fail to get iHoliday.!!!");
             }

@@ -344,9 +344,9 @@ namespace dravalix.socket
                     nCount++;
                     // The progress callback is optional. It gets the running count and the total
                     // taken before the fetch, and it is called once per row.
-                    if (f != null)
+                    if (ReportProgress != null)
                     {
-                        f("TDS_VISITOR_INFO", nCount, cnt);
+                        ReportProgress("TDS_VISITOR_INFO", nCount, cnt);
                     }
                 }
             }

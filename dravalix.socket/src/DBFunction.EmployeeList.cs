@@ -365,13 +365,13 @@ namespace dravalix.socket
                     // reports the number of records loaded.
                     count++;
                     // Progress is reported once per record, and only when a callback has been set.
-                    if (f != null)
-                        f("TDS_USER_INFO", count, total);
+                    if (ReportProgress != null)
+                        ReportProgress("TDS_USER_INFO", count, total);
                 }
             }
             // Result 153 is the only ending that is logged. Any other nonzero result ends the load
             // without a message.
-            if (recvResult == 153)
+            if (recvResult == (byte)UDBClient.DefRsp.RSP_ERROR)
                 log.Error("[R:tUser] Fail to get User List.!!!");
 
             // The fetch is ended on every path that reaches here, including when the read never

@@ -485,16 +485,16 @@ namespace dravalix.socket
 
                         // The progress callback is optional. It reports rows processed so far
                         // against the total counted at the start.
-                        if (f != null)
+                        if (ReportProgress != null)
 						{
-                            f("TDS_USER_INFO", nStep, nTotal);
+                            ReportProgress("TDS_USER_INFO", nStep, nTotal);
 						}
 					}
 				}
 
 				// A return of 153 is logged as a fetch failure. Other nonzero codes end the page
 				// without a log entry.
-				if (nRet == 153)
+				if (nRet == (byte)UDBClient.DefRsp.RSP_ERROR)
 				{
 					log.Error("[R:tUser] Fail to get User List.!!!");
 				}

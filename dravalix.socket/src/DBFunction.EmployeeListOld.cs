@@ -25,114 +25,114 @@ namespace dravalix.socket
             {
                 emps = new dravalix.datamodel.Employees();
             }
-            byte[] dst = new byte[4];
-            byte[] buffer3 = new byte[65];
-            byte[] buffer4 = new byte[4];
-            byte[] buffer5 = new byte[65];
-            byte[] buffer6 = new byte[4];
-            byte[] buffer7 = new byte[5];
-            byte[] buffer8 = new byte[4];
-            byte[] buffer9 = new byte[4];
-            byte[] buffer10 = new byte[4];
-            byte[] buffer11 = new byte[15];
-            byte[] buffer12 = new byte[4];
-            byte[] buffer13 = new byte[4];
-            byte[] buffer14 = new byte[4];
-            byte[] buffer15 = new byte[17];
-            byte[] buffer16 = new byte[4];
-            byte[] buffer17 = new byte[4];
-            byte[] buffer18 = new byte[4];
-            byte[] buffer19 = new byte[4];
-            byte[] buffer20 = new byte[4];
-            byte[] buffer21 = new byte[4];
-            byte[] buffer22 = new byte[4];
-            byte[] buffer23 = new byte[4];
-            byte[] buffer24 = new byte[4];
-            byte[] buffer25 = new byte[4];
-            byte[] buffer26 = new byte[4];
-            byte[] buffer27 = new byte[20];
-            byte[] buffer28 = new byte[4];
-            byte[] buffer29 = new byte[36];
-            byte[] buffer30 = new byte[4];
-            byte[] buffer31 = new byte[4];
-            byte[] buffer32 = new byte[4];
-            byte[] buffer33 = new byte[4];
-            byte[] buffer34 = new byte[4];
-            byte[] buffer35 = new byte[4];
-            byte[] buffer36 = new byte[4];
-            byte[] buffer37 = new byte[65];
-            byte[] buffer38 = new byte[4];
-            byte[] buffer39 = new byte[4];
-            byte[] buffer40 = new byte[4];
-            byte[] buffer41 = new byte[4];
-            byte[] buffer42 = new byte[4];
-            byte[] buffer43 = new byte[5];
-            byte[] buffer44 = new byte[4];
-            byte[] buffer47 = new byte[4];
-            byte[] buffer48 = new byte[4];
-            byte[] buffer49 = new byte[4];
-            byte[] buffer50 = new byte[4];
-            byte[] buffer51 = new byte[129];
-            byte[] buffer52 = new byte[4];
-            byte[] buffer53 = new byte[129];
-            byte[] buffer54 = new byte[4];
-            byte[] buffer55 = new byte[4];
-            byte[] buffer56 = new byte[4];
-            byte[] buffer57 = new byte[64];
-            byte[] buffer58 = new byte[4];
-            byte[] buffer59 = new byte[4];
-            byte[] buffer61 = new byte[4];
-            byte[] buffer65 = new byte[20001];
-            byte[] buffer66 = new byte[4];
-            byte[] buffer69 = new byte[4];
-            byte[] buffer70 = new byte[4];
-            byte[] buffer71 = new byte[4];
-            byte[] buffer72 = new byte[4];
-            byte[] buffer73 = new byte[80000];
-            byte[] buffer74 = new byte[4];
-            byte[] buffer75 = new byte[80000];
-            byte[] buffer76 = new byte[4];
-            byte[] buffer77 = new byte[9];
-            byte[] buffer78 = new byte[4];
-            byte[] buffer79 = new byte[9];
-            byte[] buffer80 = new byte[4];
-            byte[] buffer81 = new byte[31];
-            byte[] buffer82 = new byte[4];
-            byte[] buffer83 = new byte[31];
-            byte[] buffer84 = new byte[4];
-            byte[] buffer85 = new byte[31];
-            byte[] buffer86 = new byte[4];
-            byte[] buffer87 = new byte[5];
-            byte[] buffer88 = new byte[4];
-            byte[] buffer89 = new byte[5];
-            byte[] buffer90 = new byte[4];
-            byte[] buffer91 = new byte[5];
-            byte[] buffer92 = new byte[4];
-            byte[] buffer93 = new byte[5];
-            byte[] buffer94 = new byte[4];
-            byte[] buffer95 = new byte[256];
-            byte[] buffer96 = new byte[4];
-            byte[] buffer97 = new byte[256];
-            byte[] buffer98 = new byte[4];
-            byte[] buffer99 = new byte[256];
-            byte[] buffer100 = new byte[4];
-            byte[] buffer101 = new byte[256];
-            byte[] buffer102 = new byte[4];
-            byte[] buffer103 = new byte[10];
-            byte[] buffer104 = new byte[4];
-            byte[] buffer105 = new byte[4];
-            byte[] buffer106 = new byte[4];
-            byte[] buffer107 = new byte[4];
-            byte[] buffer108 = new byte[4];
-            byte[] buffer109 = new byte[4];
-            string str = "";
-            string str2 = "";
+            byte[] byL_ID = new byte[4];
+            byte[] byC_Name = new byte[65];
+            byte[] byC_NameLen = new byte[4];
+            byte[] byC_Unique = new byte[65];
+            byte[] byC_UniqueLen = new byte[4];
+            byte[] byC_AccessGroup = new byte[5];
+            byte[] byC_AccessGroupLen = new byte[4];
+            byte[] byL_Type = new byte[4];
+            byte[] byL_TypeLen = new byte[4];
+            byte[] byC_Regdate = new byte[15];
+            byte[] byC_RegdateLen = new byte[4];
+            byte[] byL_OptDateLimit = new byte[4];
+            byte[] byL_OptDateLimitLen = new byte[4];
+            byte[] byC_DateLimit = new byte[17];
+            byte[] byC_DateLimitLen = new byte[4];
+            byte[] byL_VOIPUsed = new byte[4];
+            byte[] byL_VOIPUsedLen = new byte[4];
+            byte[] byL_DoorOpen = new byte[4];
+            byte[] byL_DoorOpenLen = new byte[4];
+            byte[] byL_AutoAnswer = new byte[4];
+            byte[] byL_AutoAnswerLen = new byte[4];
+            byte[] byL_EnableMeta1 = new byte[4];
+            byte[] byL_EnableMeta1Len = new byte[4];
+            byte[] byL_RingCount1 = new byte[4];
+            byte[] byL_RingCount1Len = new byte[4];
+            byte[] byC_LoginID1 = new byte[20];
+            byte[] byC_LoginID1Len = new byte[4];
+            byte[] byC_SipAddr1 = new byte[36];
+            byte[] byC_SipAddr1Len = new byte[4];
+            byte[] byL_Partition = new byte[4];
+            byte[] byL_PartitionLen = new byte[4];
+            byte[] byL_ExceptPassback = new byte[4];
+            byte[] byL_ExceptPassbackLen = new byte[4];
+            byte[] byL_AccessType = new byte[4];
+            byte[] byL_AccessTypeLen = new byte[4];
+            byte[] byC_Password = new byte[65];
+            byte[] byC_PasswordLen = new byte[4];
+            byte[] byL_Identify = new byte[4];
+            byte[] byL_IdentifyLen = new byte[4];
+            byte[] byL_VerifyLevel = new byte[4];
+            byte[] byL_VerifyLevelLen = new byte[4];
+            byte[] byC_PassbackStatus = new byte[5];
+            byte[] byC_PassbackStatusLen = new byte[4];
+            byte[] byL_IsNotice = new byte[4];
+            byte[] byL_IsNoticeLen = new byte[4];
+            byte[] byL_Blacklist = new byte[4];
+            byte[] byL_BlacklistLen = new byte[4];
+            byte[] byC_UserMessage = new byte[129];
+            byte[] byC_UserMessageLen = new byte[4];
+            byte[] byC_Notice = new byte[129];
+            byte[] byC_NoticeLen = new byte[4];
+            byte[] byL_LogonLocked = new byte[4];
+            byte[] byL_LogonLockedLen = new byte[4];
+            byte[] byC_RemotePW = new byte[64];
+            byte[] byC_RemotePWLen = new byte[4];
+            byte[] byL_CardNum = new byte[4];
+            byte[] byL_isWideChar = new byte[4];
+            byte[] byB_textFIR = new byte[20001];
+            byte[] byB_textFIRLen = new byte[4];
+            byte[] byL_IrisIdentify = new byte[4];
+            byte[] byL_IrisIdentifyLen = new byte[4];
+            byte[] byL_FaceIdentify = new byte[4];
+            byte[] byL_FaceIdentifyLen = new byte[4];
+            byte[] byB_Face = new byte[80000];
+            byte[] byB_IrisLen = new byte[4];
+            byte[] byB_Iris = new byte[80000];
+            byte[] byB_FaceLen = new byte[4];
+            byte[] byC_IncludeDate = new byte[9];
+            byte[] byC_IncludeDateLen = new byte[4];
+            byte[] byC_RetiredDate = new byte[9];
+            byte[] byC_RetiredDateLen = new byte[4];
+            byte[] byC_Office = new byte[31];
+            byte[] byC_OfficeLen = new byte[4];
+            byte[] byC_Post = new byte[31];
+            byte[] byC_PostLen = new byte[4];
+            byte[] byC_Staff = new byte[31];
+            byte[] byC_StaffLen = new byte[4];
+            byte[] byC_Authority = new byte[5];
+            byte[] byC_AuthorityLen = new byte[4];
+            byte[] byC_Work = new byte[5];
+            byte[] byC_WorkLen = new byte[4];
+            byte[] byC_Meal = new byte[5];
+            byte[] byC_MealLen = new byte[4];
+            byte[] byC_Money = new byte[5];
+            byte[] byC_MoneyLen = new byte[4];
+            byte[] byC_Remark = new byte[256];
+            byte[] byC_RemarkLen = new byte[4];
+            byte[] byC_Email = new byte[256];
+            byte[] byC_EmailLen = new byte[4];
+            byte[] byC_Address = new byte[256];
+            byte[] byC_AddressLen = new byte[4];
+            byte[] byC_Phone = new byte[256];
+            byte[] byC_PhoneLen = new byte[4];
+            byte[] byB_DuressFinger = new byte[10];
+            byte[] byB_DuressFingerLen = new byte[4];
+            byte[] byL_AuthValue = new byte[4];
+            byte[] byL_AuthValueLen = new byte[4];
+            byte[] byL_RegServer = new byte[4];
+            byte[] byL_RegServerLen = new byte[4];
+            byte[] sharedLen = new byte[4];
+            string where = "";
+            string countWhere = "";
             // mgrScope 2 restricts only by user type. Scope 1 adds an office filter. Any other
             // value filters by both office and post.
             if (SystemConfig.LogonInfo.auth.mgrScope == 2)
             {
-                str = string.Format(" where a.L_Type = {0}", 0);
-                str2 = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID ", 0);
+                where = string.Format(" where a.L_Type = {0}", 0);
+                countWhere = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID ", 0);
             }
             else if (SystemConfig.LogonInfo.auth.mgrScope == 1)
             {
@@ -141,154 +141,154 @@ namespace dravalix.socket
                 string office = (SystemConfig.LogonInfo.cOffice ?? string.Empty).Replace("'", "''");
                 // Rows match if their office equals either the literal "****" or the manager's own
                 // office.
-                str = string.Format(" where a.L_Type = {0} and (b.C_Office = '{1}' or b.C_Office = '{2}') ", 0, "****", office);
-                str2 = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID  and (b.C_Office = '{1}' or b.C_Office = '{2}') ", 0, "****", office);
+                where = string.Format(" where a.L_Type = {0} and (b.C_Office = '{1}' or b.C_Office = '{2}') ", 0, "****", office);
+                countWhere = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID  and (b.C_Office = '{1}' or b.C_Office = '{2}') ", 0, "****", office);
             }
             else
             {
                 string office = (SystemConfig.LogonInfo.cOffice ?? string.Empty).Replace("'", "''");
                 string post = (SystemConfig.LogonInfo.cPost ?? string.Empty).Replace("'", "''");
-                str = string.Format(" where a.L_Type = {0} and (b.C_Office = '{1}' or b.C_Office = '{2}') and (b.C_Post = '{3}' or b.C_Post = '{4}') ", new object[] { 0, "****", office, "****", post });
-                str2 = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID  and (b.C_Office = '{1}' or b.C_Office = '{2}') and (b.C_Post = '{3}' or b.C_Post = '{4}') ", new object[] { 0, "****", office, "****", post });
+                where = string.Format(" where a.L_Type = {0} and (b.C_Office = '{1}' or b.C_Office = '{2}') and (b.C_Post = '{3}' or b.C_Post = '{4}') ", new object[] { 0, "****", office, "****", post });
+                countWhere = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID  and (b.C_Office = '{1}' or b.C_Office = '{2}') and (b.C_Post = '{3}' or b.C_Post = '{4}') ", new object[] { 0, "****", office, "****", post });
             }
             int recordCount = 0;
             // The total comes from an inner join of tUser and tEmploye under the same scope
             // filter. It is used only as the denominator for progress reports.
-            udbClient.dbGetRecordCount("tUser a, tEmploye b", str2, ref recordCount);
+            udbClient.dbGetRecordCount("tUser a, tEmploye b", countWhere, ref recordCount);
             // Ordering by L_ID gives a stable order for the user list.
-            str = str + " order by a.L_ID";
+            where = where + " order by a.L_ID";
             // Each binding is a group of five: column, type, value buffer, buffer size and
             // length/indicator buffer. The 0x33 passed ahead of the list matches the 51 groups.
             // Card rows are grouped per L_UID in a subquery, so cards join as a single count
             // rather than one row per card.
-            byte num2 = udbClient.dbFetchRead("((((tuser a left outer join tEmploye b on a.L_ID=b.L_UID) left outer join iUserFinger c on a.L_ID = c.L_UID) left outer join iUserFace d on a.L_ID=d.L_UID) left outer join iUserIris f on a.L_ID=f.L_UID) left outer join (select  L_UID,count(*) as CardNum from iUserCard Group by L_UID) e on a.L_ID=e.L_UID ", 0x33, str, new object[] {
-                "a.L_ID", UDBClient.DefColType.COL_LONG, dst, dst.Length, buffer109,
-                "a.C_Name", UDBClient.DefColType.COL_VCHAR, buffer3, buffer3.Length, buffer4,
-                "a.C_Unique", UDBClient.DefColType.COL_VCHAR, buffer5, buffer5.Length, buffer6,
-                "a.L_VOIPUsed", UDBClient.DefColType.COL_LONG, buffer17, buffer17.Length, buffer18,
-                "a.L_DoorOpen", UDBClient.DefColType.COL_LONG, buffer19, buffer19.Length, buffer20,
-                "a.L_AutoAnswer", UDBClient.DefColType.COL_LONG, buffer21, buffer21.Length, buffer22,
-                "a.L_EnableMeta1", UDBClient.DefColType.COL_LONG, buffer23, buffer23.Length, buffer24,
-                "a.L_RingCount1", UDBClient.DefColType.COL_LONG, buffer25, buffer25.Length, buffer26,
-                "a.C_LoginID1", UDBClient.DefColType.COL_VCHAR, buffer27, buffer27.Length, buffer28,
-                "a.C_SipAddr1", UDBClient.DefColType.COL_VCHAR, buffer29, buffer29.Length, buffer30,
-                "a.L_Type", UDBClient.DefColType.COL_LONG, buffer9, buffer9.Length, buffer10,
-                "a.C_Regdate", UDBClient.DefColType.COL_CHAR, buffer11, buffer11.Length, buffer12,
-                "a.L_OptDateLimit", UDBClient.DefColType.COL_LONG, buffer13, buffer13.Length, buffer14,
-                "a.C_DateLimit", UDBClient.DefColType.COL_CHAR, buffer15, buffer15.Length, buffer16,
-                "a.L_AccessType", UDBClient.DefColType.COL_LONG, buffer35, buffer35.Length, buffer36,
-                "a.C_Password", UDBClient.DefColType.COL_VCHAR, buffer37, buffer37.Length, buffer38,
-                "a.L_Identify", UDBClient.DefColType.COL_LONG, buffer39, buffer39.Length, buffer40,
-                "a.L_VerifyLevel", UDBClient.DefColType.COL_LONG, buffer41, buffer41.Length, buffer42,
-                "a.C_AccessGroup", UDBClient.DefColType.COL_CHAR, buffer7, buffer7.Length, buffer8,
-                "a.C_PassbackStatus", UDBClient.DefColType.COL_CHAR, buffer43, buffer43.Length, buffer44,
-                "a.L_IsNotice", UDBClient.DefColType.COL_LONG, buffer47, buffer47.Length, buffer48,
-                "a.C_UserMessage", UDBClient.DefColType.COL_VCHAR, buffer51, buffer51.Length, buffer52,
-                "a.L_Blacklist", UDBClient.DefColType.COL_LONG, buffer49, buffer49.Length, buffer50,
-                "a.C_RemotePW", UDBClient.DefColType.COL_VCHAR, buffer57, buffer57.Length, buffer58,
-                "a.L_LogonLocked", UDBClient.DefColType.COL_LONG, buffer55, buffer55.Length, buffer56,
-                "a.C_Notice", UDBClient.DefColType.COL_VCHAR, buffer53, buffer53.Length, buffer54,
-                "a.L_ExceptPassback", UDBClient.DefColType.COL_LONG, buffer33, buffer33.Length, buffer34,
-                "a.L_Partition", UDBClient.DefColType.COL_LONG, buffer31, buffer31.Length, buffer32,
-                "a.L_FaceIdentify", UDBClient.DefColType.COL_LONG, buffer71, buffer71.Length, buffer72,
-                "a.L_IrisIdentify", UDBClient.DefColType.COL_LONG, buffer69, buffer69.Length, buffer70,
-                "a.B_DuressFinger", UDBClient.DefColType.COL_LVBINARY, buffer103, buffer103.Length, buffer104,
-                "a.L_AuthValue", UDBClient.DefColType.COL_LONG, buffer105, buffer105.Length, buffer106,
-                "a.L_RegServer", UDBClient.DefColType.COL_LONG, buffer107, buffer107.Length, buffer108,
-                "b.C_IncludeDate", UDBClient.DefColType.COL_VCHAR, buffer77, buffer77.Length, buffer78,
-                "b.C_RetiredDate", UDBClient.DefColType.COL_VCHAR, buffer79, buffer79.Length, buffer80,
-                "b.C_Office", UDBClient.DefColType.COL_VCHAR, buffer81, buffer81.Length, buffer82,
-                "b.C_Post", UDBClient.DefColType.COL_VCHAR, buffer83, buffer83.Length, buffer84,
-                "b.C_Staff", UDBClient.DefColType.COL_VCHAR, buffer85, buffer85.Length, buffer86,
-                "b.C_Authority", UDBClient.DefColType.COL_CHAR, buffer87, buffer87.Length, buffer88,
-                "b.C_Work", UDBClient.DefColType.COL_CHAR, buffer89, buffer89.Length, buffer90,
-                "b.C_Meal", UDBClient.DefColType.COL_CHAR, buffer91, buffer91.Length, buffer92,
-                "b.C_Money", UDBClient.DefColType.COL_CHAR, buffer93, buffer93.Length, buffer94,
-                "b.C_Phone", UDBClient.DefColType.COL_CHAR, buffer101, buffer101.Length, buffer102,
-                "b.C_Email", UDBClient.DefColType.COL_CHAR, buffer97, buffer97.Length, buffer98,
-                "b.C_Address", UDBClient.DefColType.COL_CHAR, buffer99, buffer99.Length, buffer100,
-                "b.C_Remark", UDBClient.DefColType.COL_CHAR, buffer95, buffer95.Length, buffer96,
-                "c.L_isWideChar", UDBClient.DefColType.COL_LONG, buffer61, buffer61.Length, buffer109,
-                "c.B_textFIR", UDBClient.DefColType.COL_LVBINARY, buffer65, buffer65.Length, buffer66,
-                "d.B_Face", UDBClient.DefColType.COL_LVBINARY, buffer73, buffer73.Length, buffer76,
-                "f.B_Iris", UDBClient.DefColType.COL_LVBINARY, buffer75, buffer75.Length, buffer74,
-                "e.CardNum", UDBClient.DefColType.COL_LONG, buffer59, buffer59.Length, buffer109
+            byte ret = udbClient.dbFetchRead("((((tuser a left outer join tEmploye b on a.L_ID=b.L_UID) left outer join iUserFinger c on a.L_ID = c.L_UID) left outer join iUserFace d on a.L_ID=d.L_UID) left outer join iUserIris f on a.L_ID=f.L_UID) left outer join (select  L_UID,count(*) as CardNum from iUserCard Group by L_UID) e on a.L_ID=e.L_UID ", 0x33, where, new object[] {
+                "a.L_ID", UDBClient.DefColType.COL_LONG, byL_ID, byL_ID.Length, sharedLen,
+                "a.C_Name", UDBClient.DefColType.COL_VCHAR, byC_Name, byC_Name.Length, byC_NameLen,
+                "a.C_Unique", UDBClient.DefColType.COL_VCHAR, byC_Unique, byC_Unique.Length, byC_UniqueLen,
+                "a.L_VOIPUsed", UDBClient.DefColType.COL_LONG, byL_VOIPUsed, byL_VOIPUsed.Length, byL_VOIPUsedLen,
+                "a.L_DoorOpen", UDBClient.DefColType.COL_LONG, byL_DoorOpen, byL_DoorOpen.Length, byL_DoorOpenLen,
+                "a.L_AutoAnswer", UDBClient.DefColType.COL_LONG, byL_AutoAnswer, byL_AutoAnswer.Length, byL_AutoAnswerLen,
+                "a.L_EnableMeta1", UDBClient.DefColType.COL_LONG, byL_EnableMeta1, byL_EnableMeta1.Length, byL_EnableMeta1Len,
+                "a.L_RingCount1", UDBClient.DefColType.COL_LONG, byL_RingCount1, byL_RingCount1.Length, byL_RingCount1Len,
+                "a.C_LoginID1", UDBClient.DefColType.COL_VCHAR, byC_LoginID1, byC_LoginID1.Length, byC_LoginID1Len,
+                "a.C_SipAddr1", UDBClient.DefColType.COL_VCHAR, byC_SipAddr1, byC_SipAddr1.Length, byC_SipAddr1Len,
+                "a.L_Type", UDBClient.DefColType.COL_LONG, byL_Type, byL_Type.Length, byL_TypeLen,
+                "a.C_Regdate", UDBClient.DefColType.COL_CHAR, byC_Regdate, byC_Regdate.Length, byC_RegdateLen,
+                "a.L_OptDateLimit", UDBClient.DefColType.COL_LONG, byL_OptDateLimit, byL_OptDateLimit.Length, byL_OptDateLimitLen,
+                "a.C_DateLimit", UDBClient.DefColType.COL_CHAR, byC_DateLimit, byC_DateLimit.Length, byC_DateLimitLen,
+                "a.L_AccessType", UDBClient.DefColType.COL_LONG, byL_AccessType, byL_AccessType.Length, byL_AccessTypeLen,
+                "a.C_Password", UDBClient.DefColType.COL_VCHAR, byC_Password, byC_Password.Length, byC_PasswordLen,
+                "a.L_Identify", UDBClient.DefColType.COL_LONG, byL_Identify, byL_Identify.Length, byL_IdentifyLen,
+                "a.L_VerifyLevel", UDBClient.DefColType.COL_LONG, byL_VerifyLevel, byL_VerifyLevel.Length, byL_VerifyLevelLen,
+                "a.C_AccessGroup", UDBClient.DefColType.COL_CHAR, byC_AccessGroup, byC_AccessGroup.Length, byC_AccessGroupLen,
+                "a.C_PassbackStatus", UDBClient.DefColType.COL_CHAR, byC_PassbackStatus, byC_PassbackStatus.Length, byC_PassbackStatusLen,
+                "a.L_IsNotice", UDBClient.DefColType.COL_LONG, byL_IsNotice, byL_IsNotice.Length, byL_IsNoticeLen,
+                "a.C_UserMessage", UDBClient.DefColType.COL_VCHAR, byC_UserMessage, byC_UserMessage.Length, byC_UserMessageLen,
+                "a.L_Blacklist", UDBClient.DefColType.COL_LONG, byL_Blacklist, byL_Blacklist.Length, byL_BlacklistLen,
+                "a.C_RemotePW", UDBClient.DefColType.COL_VCHAR, byC_RemotePW, byC_RemotePW.Length, byC_RemotePWLen,
+                "a.L_LogonLocked", UDBClient.DefColType.COL_LONG, byL_LogonLocked, byL_LogonLocked.Length, byL_LogonLockedLen,
+                "a.C_Notice", UDBClient.DefColType.COL_VCHAR, byC_Notice, byC_Notice.Length, byC_NoticeLen,
+                "a.L_ExceptPassback", UDBClient.DefColType.COL_LONG, byL_ExceptPassback, byL_ExceptPassback.Length, byL_ExceptPassbackLen,
+                "a.L_Partition", UDBClient.DefColType.COL_LONG, byL_Partition, byL_Partition.Length, byL_PartitionLen,
+                "a.L_FaceIdentify", UDBClient.DefColType.COL_LONG, byL_FaceIdentify, byL_FaceIdentify.Length, byL_FaceIdentifyLen,
+                "a.L_IrisIdentify", UDBClient.DefColType.COL_LONG, byL_IrisIdentify, byL_IrisIdentify.Length, byL_IrisIdentifyLen,
+                "a.B_DuressFinger", UDBClient.DefColType.COL_LVBINARY, byB_DuressFinger, byB_DuressFinger.Length, byB_DuressFingerLen,
+                "a.L_AuthValue", UDBClient.DefColType.COL_LONG, byL_AuthValue, byL_AuthValue.Length, byL_AuthValueLen,
+                "a.L_RegServer", UDBClient.DefColType.COL_LONG, byL_RegServer, byL_RegServer.Length, byL_RegServerLen,
+                "b.C_IncludeDate", UDBClient.DefColType.COL_VCHAR, byC_IncludeDate, byC_IncludeDate.Length, byC_IncludeDateLen,
+                "b.C_RetiredDate", UDBClient.DefColType.COL_VCHAR, byC_RetiredDate, byC_RetiredDate.Length, byC_RetiredDateLen,
+                "b.C_Office", UDBClient.DefColType.COL_VCHAR, byC_Office, byC_Office.Length, byC_OfficeLen,
+                "b.C_Post", UDBClient.DefColType.COL_VCHAR, byC_Post, byC_Post.Length, byC_PostLen,
+                "b.C_Staff", UDBClient.DefColType.COL_VCHAR, byC_Staff, byC_Staff.Length, byC_StaffLen,
+                "b.C_Authority", UDBClient.DefColType.COL_CHAR, byC_Authority, byC_Authority.Length, byC_AuthorityLen,
+                "b.C_Work", UDBClient.DefColType.COL_CHAR, byC_Work, byC_Work.Length, byC_WorkLen,
+                "b.C_Meal", UDBClient.DefColType.COL_CHAR, byC_Meal, byC_Meal.Length, byC_MealLen,
+                "b.C_Money", UDBClient.DefColType.COL_CHAR, byC_Money, byC_Money.Length, byC_MoneyLen,
+                "b.C_Phone", UDBClient.DefColType.COL_CHAR, byC_Phone, byC_Phone.Length, byC_PhoneLen,
+                "b.C_Email", UDBClient.DefColType.COL_CHAR, byC_Email, byC_Email.Length, byC_EmailLen,
+                "b.C_Address", UDBClient.DefColType.COL_CHAR, byC_Address, byC_Address.Length, byC_AddressLen,
+                "b.C_Remark", UDBClient.DefColType.COL_CHAR, byC_Remark, byC_Remark.Length, byC_RemarkLen,
+                "c.L_isWideChar", UDBClient.DefColType.COL_LONG, byL_isWideChar, byL_isWideChar.Length, sharedLen,
+                "c.B_textFIR", UDBClient.DefColType.COL_LVBINARY, byB_textFIR, byB_textFIR.Length, byB_textFIRLen,
+                "d.B_Face", UDBClient.DefColType.COL_LVBINARY, byB_Face, byB_Face.Length, byB_FaceLen,
+                "f.B_Iris", UDBClient.DefColType.COL_LVBINARY, byB_Iris, byB_Iris.Length, byB_IrisLen,
+                "e.CardNum", UDBClient.DefColType.COL_LONG, byL_CardNum, byL_CardNum.Length, sharedLen
              });
-            int num6 = 0;
+            int count = 0;
             // The loop runs while the fetch status is 0. Any nonzero status from dbFetchGet,
             // whether end of data or an error, ends it.
-            while (num2 == 0)
+            while (ret == 0)
             {
                 // These columns come from outer joins and may be NULL. A NULL does not overwrite
                 // the buffer, so it is zeroed first; otherwise the previous row's value would
                 // carry over. A user with no card rows then reads CardNum as 0.
-                Array.Clear(buffer107, 0, buffer107.Length);
-                Array.Clear(buffer59, 0, buffer59.Length);
-                Array.Clear(buffer103, 0, buffer103.Length);
-                Array.Clear(buffer66, 0, buffer66.Length);
-                Array.Clear(buffer78, 0, buffer78.Length);
-                Array.Clear(buffer80, 0, buffer80.Length);
-                Array.Clear(buffer82, 0, buffer82.Length);
-                Array.Clear(buffer84, 0, buffer84.Length);
-                Array.Clear(buffer86, 0, buffer86.Length);
-                Array.Clear(buffer88, 0, buffer88.Length);
-                Array.Clear(buffer90, 0, buffer90.Length);
-                Array.Clear(buffer92, 0, buffer92.Length);
-                Array.Clear(buffer94, 0, buffer94.Length);
-                Array.Clear(buffer96, 0, buffer96.Length);
-                Array.Clear(buffer98, 0, buffer98.Length);
-                Array.Clear(buffer100, 0, buffer100.Length);
-                Array.Clear(buffer102, 0, buffer102.Length);
-                num2 = udbClient.dbFetchGet();
-                if (num2 == 0)
+                Array.Clear(byL_RegServer, 0, byL_RegServer.Length);
+                Array.Clear(byL_CardNum, 0, byL_CardNum.Length);
+                Array.Clear(byB_DuressFinger, 0, byB_DuressFinger.Length);
+                Array.Clear(byB_textFIRLen, 0, byB_textFIRLen.Length);
+                Array.Clear(byC_IncludeDateLen, 0, byC_IncludeDateLen.Length);
+                Array.Clear(byC_RetiredDateLen, 0, byC_RetiredDateLen.Length);
+                Array.Clear(byC_OfficeLen, 0, byC_OfficeLen.Length);
+                Array.Clear(byC_PostLen, 0, byC_PostLen.Length);
+                Array.Clear(byC_StaffLen, 0, byC_StaffLen.Length);
+                Array.Clear(byC_AuthorityLen, 0, byC_AuthorityLen.Length);
+                Array.Clear(byC_WorkLen, 0, byC_WorkLen.Length);
+                Array.Clear(byC_MealLen, 0, byC_MealLen.Length);
+                Array.Clear(byC_MoneyLen, 0, byC_MoneyLen.Length);
+                Array.Clear(byC_RemarkLen, 0, byC_RemarkLen.Length);
+                Array.Clear(byC_EmailLen, 0, byC_EmailLen.Length);
+                Array.Clear(byC_AddressLen, 0, byC_AddressLen.Length);
+                Array.Clear(byC_PhoneLen, 0, byC_PhoneLen.Length);
+                ret = udbClient.dbFetchGet();
+                if (ret == 0)
                 {
                     User user = new User();
                     // BitConverter reads the 4-byte long columns in machine byte order.
-                    user.ID = BitConverter.ToInt32(dst, 0);
-                    user.Name = Common.GetString(buffer3, 0, BitConverter.ToInt32(buffer4, 0));
-                    user.Unique = Common.GetString(buffer5, 0, BitConverter.ToInt32(buffer6, 0));
-                    user.Type = BitConverter.ToInt32(buffer9, 0);
-                    user.RegDate = Common.GetString(buffer11, 0, BitConverter.ToInt32(buffer12, 0));
-                    user.OptDateLimit = BitConverter.ToInt32(buffer13, 0);
-                    user.DateLimit = Common.GetString(buffer15, 0, BitConverter.ToInt32(buffer16, 0));
-                    user.AccessType = BitConverter.ToInt32(buffer35, 0);
+                    user.ID = BitConverter.ToInt32(byL_ID, 0);
+                    user.Name = Common.GetString(byC_Name, 0, BitConverter.ToInt32(byC_NameLen, 0));
+                    user.Unique = Common.GetString(byC_Unique, 0, BitConverter.ToInt32(byC_UniqueLen, 0));
+                    user.Type = BitConverter.ToInt32(byL_Type, 0);
+                    user.RegDate = Common.GetString(byC_Regdate, 0, BitConverter.ToInt32(byC_RegdateLen, 0));
+                    user.OptDateLimit = BitConverter.ToInt32(byL_OptDateLimit, 0);
+                    user.DateLimit = Common.GetString(byC_DateLimit, 0, BitConverter.ToInt32(byC_DateLimitLen, 0));
+                    user.AccessType = BitConverter.ToInt32(byL_AccessType, 0);
                     // The password and remote password are trimmed because fixed-width storage can
                     // pad them with spaces.
-                    user.Password = Common.GetString(buffer37, 0, BitConverter.ToInt32(buffer38, 0)).Trim();
-                    user.Identify = BitConverter.ToInt32(buffer39, 0);
-                    user.VerifyLevel = BitConverter.ToInt32(buffer41, 0);
-                    user.AccessGroup = Common.GetString(buffer7, 0, BitConverter.ToInt32(buffer8, 0));
+                    user.Password = Common.GetString(byC_Password, 0, BitConverter.ToInt32(byC_PasswordLen, 0)).Trim();
+                    user.Identify = BitConverter.ToInt32(byL_Identify, 0);
+                    user.VerifyLevel = BitConverter.ToInt32(byL_VerifyLevel, 0);
+                    user.AccessGroup = Common.GetString(byC_AccessGroup, 0, BitConverter.ToInt32(byC_AccessGroupLen, 0));
                     
-                    user.PassbackStatus = Common.GetString(buffer43, 0, BitConverter.ToInt32(buffer44, 0));
+                    user.PassbackStatus = Common.GetString(byC_PassbackStatus, 0, BitConverter.ToInt32(byC_PassbackStatusLen, 0));
                                         
-                    user.IsNotice = BitConverter.ToInt32(buffer47, 0);
-                    user.Blacklist = BitConverter.ToInt32(buffer49, 0);
-                    user.UserMessage = Common.GetString(buffer51, 0, BitConverter.ToInt32(buffer52, 0));
-                    user.RemotePW = Common.GetString(buffer57, 0, BitConverter.ToInt32(buffer58, 0)).Trim();
-                    user.LogonLocked = BitConverter.ToInt32(buffer55, 0);
-                    user.Notice = Common.GetString(buffer53, 0, BitConverter.ToInt32(buffer54, 0));
+                    user.IsNotice = BitConverter.ToInt32(byL_IsNotice, 0);
+                    user.Blacklist = BitConverter.ToInt32(byL_Blacklist, 0);
+                    user.UserMessage = Common.GetString(byC_UserMessage, 0, BitConverter.ToInt32(byC_UserMessageLen, 0));
+                    user.RemotePW = Common.GetString(byC_RemotePW, 0, BitConverter.ToInt32(byC_RemotePWLen, 0)).Trim();
+                    user.LogonLocked = BitConverter.ToInt32(byL_LogonLocked, 0);
+                    user.Notice = Common.GetString(byC_Notice, 0, BitConverter.ToInt32(byC_NoticeLen, 0));
                     
-                    user.ExceptPassback = BitConverter.ToInt32(buffer33, 0);
-                    user.Partition = BitConverter.ToInt32(buffer31, 0);
+                    user.ExceptPassback = BitConverter.ToInt32(byL_ExceptPassback, 0);
+                    user.Partition = BitConverter.ToInt32(byL_Partition, 0);
 
-                    user.FaceIdentify = BitConverter.ToInt32(buffer71, 0);
-                    user.IrisIdentify = BitConverter.ToInt32(buffer69, 0);
-                    // The duress data is copied because buffer103 is reused for every row. Storing
+                    user.FaceIdentify = BitConverter.ToInt32(byL_FaceIdentify, 0);
+                    user.IrisIdentify = BitConverter.ToInt32(byL_IrisIdentify, 0);
+                    // The duress data is copied because byB_DuressFinger is reused for every row. Storing
                     // the array itself would leave all users sharing the last row's bytes.
-                    user.DuressFinger = (byte[])buffer103.Clone();
+                    user.DuressFinger = (byte[])byB_DuressFinger.Clone();
 
                     user.UserVoip = new dravalix.datamodel.UserVoipInfo();
 
-                    user.UserVoip.Voipused = BitConverter.ToInt32(buffer17, 0);
-                    user.UserVoip.Dooropen = BitConverter.ToInt32(buffer19, 0);
-                    user.UserVoip.Autoanswer = BitConverter.ToInt32(buffer21, 0);
-                    user.UserVoip.EnableMeta1 = BitConverter.ToInt32(buffer23, 0);
-                    user.UserVoip.Ringcount1 = BitConverter.ToInt32(buffer25, 0);
-                    user.UserVoip.Loginid1 = Common.GetString(buffer27, 0, BitConverter.ToInt32(buffer28, 0));
-                    user.UserVoip.Sipaddr1 = Common.GetString(buffer29, 0, BitConverter.ToInt32(buffer30, 0));
-                    user.AuthValue = BitConverter.ToInt32(buffer105, 0);
-                    user.RegServer = BitConverter.ToInt32(buffer107, 0);
-                    user.CardCount = BitConverter.ToInt32(buffer59, 0);
+                    user.UserVoip.Voipused = BitConverter.ToInt32(byL_VOIPUsed, 0);
+                    user.UserVoip.Dooropen = BitConverter.ToInt32(byL_DoorOpen, 0);
+                    user.UserVoip.Autoanswer = BitConverter.ToInt32(byL_AutoAnswer, 0);
+                    user.UserVoip.EnableMeta1 = BitConverter.ToInt32(byL_EnableMeta1, 0);
+                    user.UserVoip.Ringcount1 = BitConverter.ToInt32(byL_RingCount1, 0);
+                    user.UserVoip.Loginid1 = Common.GetString(byC_LoginID1, 0, BitConverter.ToInt32(byC_LoginID1Len, 0));
+                    user.UserVoip.Sipaddr1 = Common.GetString(byC_SipAddr1, 0, BitConverter.ToInt32(byC_SipAddr1Len, 0));
+                    user.AuthValue = BitConverter.ToInt32(byL_AuthValue, 0);
+                    user.RegServer = BitConverter.ToInt32(byL_RegServer, 0);
+                    user.CardCount = BitConverter.ToInt32(byL_CardNum, 0);
 
                     // When user info is stored encrypted, the name, unique value, password and
                     // remote password are decrypted in place. This happens after all the raw reads
@@ -297,54 +297,54 @@ namespace dravalix.socket
                     {
                         // A 65-byte buffer holds each decrypted result. It is cleared before each
                         // reuse so that a shorter value does not keep the tail of a longer one.
-                        byte[] buffer110 = new byte[65];
-                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(buffer110, user.Name);
-                        user.Name = dravalix.common.Common.GetString(buffer110);
+                        byte[] decrypted = new byte[65];
+                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(decrypted, user.Name);
+                        user.Name = dravalix.common.Common.GetString(decrypted);
                         // NULs are stripped because the decrypted buffer is zero-padded up to its
                         // full length.
                         user.Name = user.Name.Replace("\0", "");
                         
-                        Array.Clear(buffer110, 0, buffer110.Length);
-                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(buffer110, user.Unique);
-                        user.Unique = dravalix.common.Common.GetString(buffer110);
+                        Array.Clear(decrypted, 0, decrypted.Length);
+                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(decrypted, user.Unique);
+                        user.Unique = dravalix.common.Common.GetString(decrypted);
                         user.Unique = user.Unique.Replace("\0", "");
 
-                        Array.Clear(buffer110, 0, buffer110.Length);
-                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(buffer110, user.Password);
-                        user.Password = dravalix.common.Common.GetString(buffer110);
+                        Array.Clear(decrypted, 0, decrypted.Length);
+                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(decrypted, user.Password);
+                        user.Password = dravalix.common.Common.GetString(decrypted);
                         user.Password = user.Password.Replace("\0", "");
 
-                        Array.Clear(buffer110, 0, buffer110.Length);
-                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(buffer110, user.RemotePW);
-                        user.RemotePW = dravalix.common.Common.GetString(buffer110);
+                        Array.Clear(decrypted, 0, decrypted.Length);
+                        dravalix.common.crypto.Seed256.RNativeAPI_DecrytoString(decrypted, user.RemotePW);
+                        user.RemotePW = dravalix.common.Common.GetString(decrypted);
                         user.RemotePW = user.RemotePW.Replace("\0", "");
                     }
 
                     // The employee record shares the user's ID. Its columns come from the left
                     // join on tEmploye, so a user without an employee row gets empty fields.
                     Employee item = new Employee();
-                    item.ID = BitConverter.ToInt32(dst, 0);
-                    item.IncludeDate = Common.GetString(buffer77, 0, BitConverter.ToInt32(buffer78, 0));
-                    item.RetiredDate = Common.GetString(buffer79, 0, BitConverter.ToInt32(buffer80, 0));
-                    item.Office = Common.GetString(buffer81, 0, BitConverter.ToInt32(buffer82, 0));
-                    item.Post = Common.GetString(buffer83, 0, BitConverter.ToInt32(buffer84, 0));
-                    item.Staff = Common.GetString(buffer85, 0, BitConverter.ToInt32(buffer86, 0));
-                    item.Authority = Common.GetString(buffer87, 0, BitConverter.ToInt32(buffer88, 0));
-                    item.Work = Common.GetString(buffer89, 0, BitConverter.ToInt32(buffer90, 0));
-                    item.Meal = Common.GetString(buffer91, 0, BitConverter.ToInt32(buffer92, 0));
-                    item.Money = Common.GetString(buffer93, 0, BitConverter.ToInt32(buffer94, 0));
-                    item.Phone = Common.GetString(buffer101, 0, BitConverter.ToInt32(buffer102, 0));
-                    item.Email = Common.GetString(buffer97, 0, BitConverter.ToInt32(buffer98, 0));
-                    item.Address = Common.GetString(buffer99, 0, BitConverter.ToInt32(buffer100, 0));
-                    item.Remark = Common.GetString(buffer95, 0, BitConverter.ToInt32(buffer96, 0));
+                    item.ID = BitConverter.ToInt32(byL_ID, 0);
+                    item.IncludeDate = Common.GetString(byC_IncludeDate, 0, BitConverter.ToInt32(byC_IncludeDateLen, 0));
+                    item.RetiredDate = Common.GetString(byC_RetiredDate, 0, BitConverter.ToInt32(byC_RetiredDateLen, 0));
+                    item.Office = Common.GetString(byC_Office, 0, BitConverter.ToInt32(byC_OfficeLen, 0));
+                    item.Post = Common.GetString(byC_Post, 0, BitConverter.ToInt32(byC_PostLen, 0));
+                    item.Staff = Common.GetString(byC_Staff, 0, BitConverter.ToInt32(byC_StaffLen, 0));
+                    item.Authority = Common.GetString(byC_Authority, 0, BitConverter.ToInt32(byC_AuthorityLen, 0));
+                    item.Work = Common.GetString(byC_Work, 0, BitConverter.ToInt32(byC_WorkLen, 0));
+                    item.Meal = Common.GetString(byC_Meal, 0, BitConverter.ToInt32(byC_MealLen, 0));
+                    item.Money = Common.GetString(byC_Money, 0, BitConverter.ToInt32(byC_MoneyLen, 0));
+                    item.Phone = Common.GetString(byC_Phone, 0, BitConverter.ToInt32(byC_PhoneLen, 0));
+                    item.Email = Common.GetString(byC_Email, 0, BitConverter.ToInt32(byC_EmailLen, 0));
+                    item.Address = Common.GetString(byC_Address, 0, BitConverter.ToInt32(byC_AddressLen, 0));
+                    item.Remark = Common.GetString(byC_Remark, 0, BitConverter.ToInt32(byC_RemarkLen, 0));
                     user.FingerCount = 0;
 
                     // Fingerprint handling runs only when the text FIR column returned a positive
                     // length. Otherwise FingerCount stays 0 and nothing is added to the
                     // fast-search index.
-                    if (BitConverter.ToInt32(buffer66, 0) > 0)
+                    if (BitConverter.ToInt32(byB_textFIRLen, 0) > 0)
                     {
-                        String text = Common.GetString(buffer65, 0, BitConverter.ToInt32(buffer66, 0));
+                        String text = Common.GetString(byB_textFIR, 0, BitConverter.ToInt32(byB_textFIRLen, 0));
                         UCBioAPI.Type.FIR_TEXTENCODE textFIR = new UCBioAPI.Type.FIR_TEXTENCODE();
 
                         textFIR.IsWideChar = false;
@@ -389,52 +389,52 @@ namespace dravalix.socket
                         }
                         // The FIR buffer is wiped after it is used so that its text does not
                         // linger in memory.
-                        Array.Clear(buffer65, 0, buffer65.Length);
+                        Array.Clear(byB_textFIR, 0, byB_textFIR.Length);
                     }
                     user.FaceCount = 0;
-                    if (BitConverter.ToInt32(buffer76, 0) > 0)
+                    if (BitConverter.ToInt32(byB_FaceLen, 0) > 0)
                     {
                         byte[] faceCount = new byte[4];
 
                         // The face count is taken from bytes 8–11 of the face blob. It is read
                         // with BitConverter, so it uses machine byte order. For example, bytes 03
                         // 00 00 00 at offset 8 give a FaceCount of 3 on little-endian hardware.
-                        Common.memcpy(faceCount, 0, buffer73, 8, 4);
+                        Common.memcpy(faceCount, 0, byB_Face, 8, 4);
                         user.FaceCount = BitConverter.ToInt32(faceCount, 0); ;
                         // The face buffer and its length are cleared so that a following user with
                         // no face row reports FaceCount 0. Without this, that user would repeat
                         // this user's count.
-                        Array.Clear(buffer73, 0, buffer73.Length);
-                        Array.Clear(buffer76, 0, buffer76.Length);
+                        Array.Clear(byB_Face, 0, byB_Face.Length);
+                        Array.Clear(byB_FaceLen, 0, byB_FaceLen.Length);
                     }
                     user.IrisCount = 0;
-                    if (BitConverter.ToInt32(buffer74, 0) > 0)
+                    if (BitConverter.ToInt32(byB_IrisLen, 0) > 0)
                     {
                         byte[] irisCount = new byte[4];
 
                         // The iris count comes from bytes 8–11 of the iris blob, read the same way
                         // as the face count.
-                        Common.memcpy(irisCount, 0, buffer75, 8, 4);
+                        Common.memcpy(irisCount, 0, byB_Iris, 8, 4);
                         user.IrisCount = BitConverter.ToInt32(irisCount, 0); ;
                         // The iris buffer and its length are cleared for the same reason as the
                         // face buffers, so the next row starts empty.
-                        Array.Clear(buffer75, 0, buffer75.Length);
-                        Array.Clear(buffer74, 0, buffer74.Length);
+                        Array.Clear(byB_Iris, 0, byB_Iris.Length);
+                        Array.Clear(byB_IrisLen, 0, byB_IrisLen.Length);
                     }
                     usrs.Add(user);
                     emps.Add(item);
-                    num6++;
+                    count++;
                     // Progress is reported every 100 rows and again when the running total equals
                     // recordCount. With 250 records, for example, reports go out at 100, 200 and
                     // 250.
-                    if (((num6 % 100) == 0) || (num6 == recordCount))
+                    if (((count % 100) == 0) || (count == recordCount))
                     {
-                        this.f("TDS_USER_INFO", num6, recordCount);
+                        this.ReportProgress("TDS_USER_INFO", count, recordCount);
                     }
                 }
             }
             // A status of 0x99 is logged as a failure to read the user list.
-            if (num2 == 0x99)
+            if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 this.log.Error("[R:tUser] Fail to get User List.!!!");
             }

@@ -86,7 +86,7 @@ namespace dravalix.socket
                 }
                 // Only 153 is logged as a failure; every other nonzero result, including the
                 // normal end of rows, returns whatever rows were already collected, possibly none.
-                if (ret == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:tMoney] Fail to get Work Money List.!!!");
                 }
@@ -135,10 +135,10 @@ namespace dravalix.socket
 
             // Single quotes in the code are doubled so the value stays inside its SQL literal; a
             // null code formats as an empty string, so it matches only a row with an empty code.
-            string CW = string.Format("Where C_Code = '{0}' order by C_Code", code == null ? null : code.Replace("'", "''"));
+            string where = string.Format("Where C_Code = '{0}' order by C_Code", code == null ? null : code.Replace("'", "''"));
 
             // A single-row read fills the bound buffers directly, with no cursor to open or close.
-            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.tMoney, 9, CW,
+            byte ret = SocketManager.UDBClient.dbRecordRead(DBTable.tMoney, 9, where,
                                 "C_Code", UDBClient.DefColType.COL_CHAR, C_Code, C_Code.Length, P_C_Code,
                                 "C_Name", UDBClient.DefColType.COL_VCHAR, C_Name, C_Name.Length, P_C_Name,
                                 "L_PayUnit", UDBClient.DefColType.COL_LONG, L_PayUnit, 4, pDataLen,
@@ -234,7 +234,7 @@ namespace dravalix.socket
                 }
                 // Only 153 is logged; other nonzero results end the read quietly and keep the rows
                 // gathered so far.
-                if (ret == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:tMealType] Fail to get Meal Type List.!!!");
                 }
@@ -296,7 +296,7 @@ namespace dravalix.socket
             }
 
 
-            else if (ret == 153)
+            else if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 log.Error("[R:tMealType] Fail to get Meal Type List.!!!");
 
             return null;

@@ -282,7 +282,7 @@ namespace dravalix.socket
                     }
                 }
 
-                if (errno == 153) //DB_NOT_FOUND 
+                if (errno == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("Fail to get Necessitry Field.!!!");
                 }
@@ -357,7 +357,7 @@ namespace dravalix.socket
                             }
                         }
 
-                        if (errno == 153) //DB_NOT_FOUD 
+                        if (errno == (byte)UDBClient.DefRsp.RSP_ERROR)
                         {
                             log.Error("[FR:tConnectServer] Fail to read Connected Server.!!!");
                             result = false;

@@ -42,7 +42,7 @@ namespace dravalix.socket
                 finger.strTextFIR = Common.GetString(B_textFIR, 0, BitConverter.ToInt32(textLen, 0));
                 return finger;
             }
-            else if (ret == 153)
+            else if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:tEmploye] Fail to get Employe Item.!!!");
             }
@@ -56,7 +56,7 @@ namespace dravalix.socket
 
         /// <summary>
         /// Streams every row of the user card table into a UserCards collection and reports
-        /// progress through f after each row. A card number with characters other than ASCII
+        /// progress through ReportProgress after each row. A card number with characters other than ASCII
         /// letters and digits is still added, and it is also logged.
         /// </summary>
         public UserCards GetUserCards(UDBClient udbClient)
@@ -68,7 +68,7 @@ namespace dravalix.socket
             byte[] returnVal = new byte[4];
             int cnt = 0;
             int totCnt = 0;
-            // totCnt is used only as the denominator passed to f. If the count call fails, totCnt
+            // totCnt is used only as the denominator passed to ReportProgress. If the count call fails, totCnt
             // stays 0, and progress is reported against a total of 0.
             udbClient.dbGetRecordCount("iUserCard", "", ref totCnt);
 
@@ -103,9 +103,9 @@ namespace dravalix.socket
                     cs.Add(card);
 
                     cnt++;
-                    if (f != null)
+                    if (ReportProgress != null)
                     {
-                        f("TDS_CARD_INFO", cnt, totCnt);    
+                        ReportProgress("TDS_CARD_INFO", cnt, totCnt);    
                     }
                     if (isRightText == false)
                     {
@@ -121,7 +121,7 @@ namespace dravalix.socket
 
             // 153 is the only return code that is logged. Any other nonzero code, including normal
             // end of data, ends the fetch silently.
-            if (ret == 153)
+            if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserCard] Fail to get User Card List.!!!");
             }
@@ -182,7 +182,7 @@ namespace dravalix.socket
                     }
                 }
 
-                if (ret == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:iUserCard] Fail to get User Card List.!!!");
                 }
@@ -236,7 +236,7 @@ namespace dravalix.socket
                 }
             }
 
-            if (ret == 153)
+            if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserPicture] Fail to get User Picture List.!!!");
             }
@@ -267,7 +267,7 @@ namespace dravalix.socket
                 Common.memcpy(picture.Picture, 0, B_Picture, 0, BitConverter.ToInt32(B_PictureLen, 0));
                 return picture;
             }
-            else if (ret == 153)
+            else if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserPicture] Fail to get User Picture List.!!!");
             }
@@ -312,7 +312,7 @@ namespace dravalix.socket
                 Array.Clear(B_Face, 0, 80001);
             }
 
-            if (ret == 153)
+            if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserFace] Fail to get User Face List.!!!");
             }
@@ -347,7 +347,7 @@ namespace dravalix.socket
                 Common.memcpy(face.Face, 0, B_Face, 0, face.FaceLen);
                 return face;
             }
-            else if (ret == 153)
+            else if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserFace] Fail to get User Face List.!!!");
             }
@@ -390,7 +390,7 @@ namespace dravalix.socket
                 Array.Clear(B_Iris, 0, 80001);
             }
 
-            if (ret == 153)
+            if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserIris] Fail to get User Iris List.!!!");
             }
@@ -422,7 +422,7 @@ namespace dravalix.socket
                 Common.memcpy(iris.Iris, 0, B_Iris, 0, iris.IrisLen);
                 return iris;
             }
-            else if (ret == 153)
+            else if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserIris] Fail to get User Iris List.!!!");
             }
@@ -493,7 +493,7 @@ namespace dravalix.socket
                     }
                 }
 
-                if (ret == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:iUserMobileKey] Fail to get MobileKey List.!!!");
                 }
@@ -558,7 +558,7 @@ namespace dravalix.socket
                 Common.memcpy(mkey.UUID, 0, B_UUID, 0, 16);
                 return mkey;
             }
-            else if (ret == 153)
+            else if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserMobileKey] Fail to get User MobileKey List.!!!");
             }
@@ -634,7 +634,7 @@ namespace dravalix.socket
                     }
                 }
 
-                if (ret == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:tVisitor] Fail to get Visitor List.!!!");
                 }

@@ -283,7 +283,7 @@ namespace dravalix.socket
                 }
             }
             // Code 153 is logged here as well as inside the loop, so it appears twice in the log.
-            if (nRet == 153)
+            if (nRet == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:tUser] Fail to Select user Item.!!!");
             }
@@ -593,7 +593,7 @@ namespace dravalix.socket
                 }
             }
             // Only code 153 is logged; the end of rows and other codes are not.
-            if (nRet == 153)
+            if (nRet == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iUserFinger] Fail to get User Finger List.!!!");
             }

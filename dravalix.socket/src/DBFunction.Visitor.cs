@@ -118,7 +118,7 @@ namespace dravalix.socket
                 condition = string.Format(" where a.L_Type = {0}", 1);
                 // The count query joins tUser and tVisitor with a plain WHERE equality, while the
                 // fetch uses left outer joins. The count serves only as the progress total passed
-                // to f.
+                // to ReportProgress.
                 countCondition = string.Format(" where a.L_Type = {0} and a.L_ID = b.L_UID", 1);
             }
             else if (SystemConfig.LogonInfo.auth.mgrScope == 1)
@@ -279,12 +279,12 @@ namespace dravalix.socket
                 ++fetched;
                 // The progress callback is optional and receives the running row number and the
                 // total from the count query. The running number can exceed the total.
-                if (this.f != null)
-                    this.f("TDS_VISITOR_INFO", fetched, Count);
+                if (this.ReportProgress != null)
+                    this.ReportProgress("TDS_VISITOR_INFO", fetched, Count);
             }
             // Only result 153 is logged. Any other non-zero result ends the loop silently,
             // including the normal end of rows.
-            if (result == 153)
+            if (result == (byte)UDBClient.DefRsp.RSP_ERROR)
                 this.log.Error("[R:tUser] Fail to get User List.!!!");
             // The fetch is closed once the loop ends, whatever result ended it.
             udbClient.dbFetchEnd();
@@ -340,7 +340,7 @@ namespace dravalix.socket
                 visitor.Address = Common.GetString(addressBuf, 0, BitConverter.ToInt32(addressLen, 0));
                 visitor.Remark = Common.GetString(remarkBuf, 0, BitConverter.ToInt32(remarkLen, 0));
             }
-            else if (result == 153)
+            else if (result == (byte)UDBClient.DefRsp.RSP_ERROR)
                 this.log.Error("[R:tVisitor] Fail to get Visitor Item.!!!");
             return visitor;
         }

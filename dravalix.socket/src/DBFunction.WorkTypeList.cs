@@ -372,7 +372,7 @@ namespace dravalix.socket
 				}
 				// Only this return code is logged. Any other code that ends the loop returns
 				// whatever rows were collected so far, with no log entry.
-				if (ret == 153)
+				if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
 				{
 					log.Error("[R:wWorkType] Fail to get Work Type List.!!!");
 				}

@@ -15,7 +15,7 @@ namespace dravalix.socket
 		/// <summary>
 		/// Reports list-load progress to the onUpdateMsg subscribers.
 		/// </summary>
-		private void f(string msg, int cCount, int tCount)
+		private void ReportProgress(string msg, int cCount, int tCount)
 		{
 			if (onUpdateMsg != null)
 				onUpdateMsg(msg, cCount, tCount);

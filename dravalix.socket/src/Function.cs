@@ -367,13 +367,13 @@ namespace dravalix.socket
                     // Counts only the rows that were added. The tag passed to the callback
                     // identifies this load step.
                     sendCount++;
-                    f("TDS_USER_INFO", sendCount, totalCount);
+                    ReportProgress("TDS_USER_INFO", sendCount, totalCount);
                 }
             }
 
             // The fetch result 153 is logged as a failed list read. Any other non-zero result ends
             // the loop silently.
-            if (iRetn == 153)
+            if (iRetn == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:tUser] Fail to get User List.!!!");
             }

@@ -278,7 +278,7 @@ namespace dravalix.socket
 
                 // Only return code 153 is logged. Any other nonzero code ends the read silently,
                 // and the rows gathered so far are returned.
-                if (ret == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:wWorkShift] Fail to get Work Shift List.!!!");
                 }

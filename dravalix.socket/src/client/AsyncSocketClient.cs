@@ -184,10 +184,10 @@ namespace dravalix.socket.client
         {
             if (m_clientSocket != null)
             {
-                System.Net.Sockets.Socket sdx = m_clientSocket;
-                sdx.Shutdown(SocketShutdown.Both);
+                System.Net.Sockets.Socket socket = m_clientSocket;
+                socket.Shutdown(SocketShutdown.Both);
                 // Leaves m_clientSocket set; the socket is closed in OnCloseCallBack.
-                sdx.BeginDisconnect(false, new AsyncCallback(OnCloseCallBack), sdx);
+                socket.BeginDisconnect(false, new AsyncCallback(OnCloseCallBack), socket);
             }
         }
 

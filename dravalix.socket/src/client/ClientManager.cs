@@ -112,7 +112,7 @@ namespace dravalix.socket.client
             // sent.
             DataManager.ByteToStruct(info, ph);
             exinfo = ProcessPendingWrite(ph, exinfo, ref exLen);
-            if (ph.Start == 0x23)
+            if (ph.Start == SocketManager.JALROFEN_START_SEED256)
             {
                 byte[] hdr = DataManager.StructToByte(ph);
                 byte[] newInfo = (byte[])info.Clone();
@@ -191,11 +191,11 @@ namespace dravalix.socket.client
         {
             // 0x21 marks a plain payload and 0x23 an encrypted one; anything else passes through
             // unchanged.
-            if (ph.Start == 0x21)
+            if (ph.Start == SocketManager.START_MARK)
             {
                 return exData;
             }
-            else if (ph.Start == 0x23)
+            else if (ph.Start == SocketManager.JALROFEN_START_SEED256)
             {
                 // Layout is a 4-byte length prefix plus the data, padded to 16-byte blocks.
                 // Example: 20 data bytes give 24, so 2 blocks and 32 bytes.
@@ -239,11 +239,11 @@ namespace dravalix.socket.client
 
         private byte[] ProcessPendingRead(PACKET_HEADER ph, byte[] recvData)
         {
-            if (ph.Start == 0x21)
+            if (ph.Start == SocketManager.START_MARK)
             {
                 return recvData;
             }
-            else if (ph.Start == 0x23)
+            else if (ph.Start == SocketManager.JALROFEN_START_SEED256)
             {
                 DecrypAndSend(ph, recvData);
                 return recvData;
@@ -261,7 +261,7 @@ namespace dravalix.socket.client
             byte[] tempData = new byte[40000];
             if (ph.ExtraDataLen > 0)
             {
-                if (ph.Start == 0x23) 
+                if (ph.Start == SocketManager.JALROFEN_START_SEED256) 
                 {
                     int n = 0;
                     int cnt = ph.ExtraDataLen / 16;
@@ -281,7 +281,7 @@ namespace dravalix.socket.client
                     }
 
                     // Origianl Header가 일을 수 있도록 패치
-                    ph.Start = 0x21;
+                    ph.Start = SocketManager.START_MARK;
                     // Encypted Packet에서 Extra 길이값과 Extra 내용을 Original 헤더 의 Extra Check 파일에 반영
                     Common.memcpy(ref ph.ExtraDataLen, pData, 0);
                     // Guards against a decoded length beyond the received data or the scratch
@@ -302,7 +302,7 @@ namespace dravalix.socket.client
             }
             else
             {
-                ph.Start = 0x21;
+                ph.Start = SocketManager.START_MARK;
             }
 
             

@@ -100,21 +100,21 @@ namespace dravalix.socket.client
         {
             if (m_clientSocket != null)
             {
-                System.Net.Sockets.Socket sdx = m_clientSocket;
+                System.Net.Sockets.Socket socket = m_clientSocket;
                 // Sets the field to null first so IsConnected reports false even when shutdown
                 // throws.
                 m_clientSocket = null;
                 try
                 {
-                    sdx.Shutdown(SocketShutdown.Both);
-                    sdx.Disconnect(false);
+                    socket.Shutdown(SocketShutdown.Both);
+                    socket.Disconnect(false);
                 }
                 catch (SocketException)
                 {
                 }
                 finally
                 {
-                    sdx.Close();
+                    socket.Close();
                 }
             }
         }

@@ -275,19 +275,19 @@ namespace dravalix.socket.client
                     int currPos = 0;
                     int all = 0;
                     int remain = 0;
-                    int realRecvice = 0;
+                    int bytesRead = 0;
 
-                    byte[] buff = new byte[32];
+                    byte[] buff = new byte[SocketManager.PacketHeadSize];
                     int headerRead = 0;
-                    while (headerRead < 32)
+                    while (headerRead < SocketManager.PacketHeadSize)
                     {
-                        realRecvice = m_clientSocket.Receive(buff, headerRead, 32 - headerRead, SocketFlags.None);
-                        if (realRecvice == 0)
+                        bytesRead = m_clientSocket.Receive(buff, headerRead, SocketManager.PacketHeadSize - headerRead, SocketFlags.None);
+                        if (bytesRead == 0)
                         {
                             Close();
                             return;
                         }
-                        headerRead += realRecvice;
+                        headerRead += bytesRead;
                     }
 
                     PACKET_HEADER header = new PACKET_HEADER();
@@ -311,16 +311,16 @@ namespace dravalix.socket.client
                         byte[] chunk = new byte[Math.Min(all, 8192)];
                         while (currPos < all)
                         {
-                            realRecvice = m_clientSocket.Receive(chunk, 0, Math.Min(remain, chunk.Length), SocketFlags.None);
+                            bytesRead = m_clientSocket.Receive(chunk, 0, Math.Min(remain, chunk.Length), SocketFlags.None);
                             // A zero-byte read means the peer has closed the connection. Reading
                             // stops, and whatever has arrived so far is used.
-                            if (realRecvice == 0)
+                            if (bytesRead == 0)
                             {
                                 break;
                             }
-                            received.Write(chunk, 0, realRecvice);
-                            currPos += realRecvice;
-                            remain -= realRecvice;
+                            received.Write(chunk, 0, bytesRead);
+                            currPos += bytesRead;
+                            remain -= bytesRead;
                         }
                         extraData = received.ToArray();
                     }

@@ -641,8 +641,8 @@ namespace dravalix.socket.client
                         querystr += ", ";
                     }
 
-                    string CountryKind = " from " + tName + " " + wq;
-                    querystr += CountryKind;
+                    string fromClause = " from " + tName + " " + wq;
+                    querystr += fromClause;
 
                     _AddParamList(spi, (byte)dravalix.socket.client.UDBClient.DefParamType.PMT_STRING,
                                   Common.GetLength(querystr), querystr);
@@ -792,8 +792,8 @@ namespace dravalix.socket.client
                         querystr += ", ";
                     }
 
-                    string CountryKind = " from " + tName + " " + wq;
-                    querystr += CountryKind;
+                    string fromClause = " from " + tName + " " + wq;
+                    querystr += fromClause;
 
                     _AddParamList(spi, (byte)dravalix.socket.client.UDBClient.DefParamType.PMT_STRING,
                                   Common.GetLength(querystr), querystr);

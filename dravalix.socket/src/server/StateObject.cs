@@ -29,17 +29,17 @@ namespace dravalix.socket.server
         /// <summary>
         /// 构造函数
         /// </summary>
-        public StateObject(Socket _googleSocket)
+        public StateObject(Socket workSocket)
         {
             _bufferSize = 1024;
             _buffer = new byte[_bufferSize];
-            _workSocket = _googleSocket;
+            _workSocket = workSocket;
         }
-        public StateObject(Socket _googleSocket,int iBufferSize)
+        public StateObject(Socket workSocket,int iBufferSize)
         {
             _bufferSize = iBufferSize;
             _buffer = new byte[_bufferSize];
-            _workSocket = _googleSocket;
+            _workSocket = workSocket;
         }
         /// <summary>
         /// 异步数据接收缓冲区
