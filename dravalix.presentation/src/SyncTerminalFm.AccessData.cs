@@ -92,8 +92,8 @@ namespace dravalix.presentation.view
             }
 
                 PACKET_HEADER pHeader = new PACKET_HEADER();
-                pHeader.Start = 0x21;
-                pHeader.Command = 0x42;
+                pHeader.Start = SocketManager.START_MARK;
+                pHeader.Command = (byte)SocketManager.CMD.SEND_ACCESSINFO;
                 pHeader.ClientID = SystemConfig.CID;
                 pHeader.TerminalID = m_TerminalID;
                 pHeader.Param2 = nRecordNo;
@@ -395,8 +395,8 @@ namespace dravalix.presentation.view
             // The time zone set is sent with Param3[1] = 0, and its buffer is passed without an
             // explicit length.
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 0x21;
-            pHeader.Command = 0x42;
+            pHeader.Start = SocketManager.START_MARK;
+            pHeader.Command = (byte)SocketManager.CMD.SEND_ACCESSINFO;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = m_TerminalID;
             pHeader.Param2 = i;
@@ -745,8 +745,8 @@ namespace dravalix.presentation.view
             // Param3[1] = 2 marks the access time set. Its length is record size times the number
             // of records kept.
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 0x21;
-            pHeader.Command = 0x42;
+            pHeader.Start = SocketManager.START_MARK;
+            pHeader.Command = (byte)SocketManager.CMD.SEND_ACCESSINFO;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = m_TerminalID;
             pHeader.Param2 = i;
@@ -867,8 +867,8 @@ namespace dravalix.presentation.view
             // Param3[1] = 3 marks the access group set. Count and length use i after the model
             // cap.
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 0x21;
-            pHeader.Command = 0x42;
+            pHeader.Start = SocketManager.START_MARK;
+            pHeader.Command = (byte)SocketManager.CMD.SEND_ACCESSINFO;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = m_TerminalID;
             pHeader.Param2 = i;

@@ -48,7 +48,7 @@ namespace dravalix.presentation.view
                             // reply (39) that announced face parts is ignored, and so is every
                             // part reply (44) except the one with Param2 0. Parts are numbered
                             // downward, so Param2 0 marks the final part.
-                            if (ph.Command == 39 && ph.Param3[5] != 0 || ph.Command == 44 && ph.Param2 != 0)
+                            if (ph.Command == (byte)SocketManager.CMD.SEND_USER3 && ph.Param3[5] != 0 || ph.Command == (byte)SocketManager.CMD.SEND_USER3_FACE && ph.Param2 != 0)
                                 return;
                             var sus = m_mapTerminalUserDownload[ph.TerminalID];
                             if (sus == null)
@@ -432,8 +432,8 @@ namespace dravalix.presentation.view
                 if (SystemConfig.ServerConfig.Gerneral.defNotAccess == 1 &&
                     Common.GetString(pUserInfo.AccessGroup) == "****")
                 {
-                    ph.Start = (byte) '!';
-                    ph.Command = 39;
+                    ph.Start = SocketManager.START_MARK;
+                    ph.Command = (byte)SocketManager.CMD.SEND_USER3;
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = nTid;
                     ph.Param1 = nUid;
@@ -455,8 +455,8 @@ namespace dravalix.presentation.view
                     !pUserInfo.User_PropertyEx().face && !pUserInfo.User_PropertyEx().iris &&
                     !pUserInfo.User_PropertyEx().mobilekey)
                 {
-                    ph.Start = (byte) '!';
-                    ph.Command = 39;
+                    ph.Start = SocketManager.START_MARK;
+                    ph.Command = (byte)SocketManager.CMD.SEND_USER3;
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = nTid;
                     ph.Param1 = nUid;
@@ -469,8 +469,8 @@ namespace dravalix.presentation.view
                 if (nCheck < 0 || pUserInfo.UserID == 0)
                 {
                     log.Debug("DB error");
-                    ph.Start = (byte) '!';
-                    ph.Command = 39;
+                    ph.Start = SocketManager.START_MARK;
+                    ph.Command = (byte)SocketManager.CMD.SEND_USER3;
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = nTid;
                     ph.ErrorCode = Common.ConvertErrorCode(2003);
@@ -481,8 +481,8 @@ namespace dravalix.presentation.view
                     Client_onSocketReceive(this, new SocketReceivedInfoEvent() {PacketHeader = ph});
                     return;
                 }
-                ph.Start = (byte) '!';
-                ph.Command = 39;
+                ph.Start = SocketManager.START_MARK;
+                ph.Command = (byte)SocketManager.CMD.SEND_USER3;
                 ph.ClientID = SystemConfig.CID;
                 ph.TerminalID = nTid;
                 ph.Param1 = nUid;
@@ -515,7 +515,7 @@ namespace dravalix.presentation.view
                 // complete.
                 for (var i = nTotalSplit; i > 0; i--)
                 {
-                    ph.Command = 44;
+                    ph.Command = (byte)SocketManager.CMD.SEND_USER3_FACE;
                     ph.Param2 = i - 1;
                     // Every part but the last carries exactly nSplitCount bytes, and the last
                     // carries whatever remains. nFinger advances by each part's length, so the

@@ -206,33 +206,33 @@ namespace dravalix.presentation.view
       {
         // Every tile grows by 30 pixels, so each column and row step becomes 154: the panel is
         // 924x552 and access sits at 620 + 150 = 770.
-        int num1 = 30;
-        this.pnlMainBtn.Size = new Size(744 + num1 * 6, 372 + num1 * 6);
-        int num2 = this.Width / 2 - this.pnlMainBtn.Width / 2;
-        int num3 = this.Height / 2 - this.pnlMainBtn.Height / 2;
-        this.pnlMainBtn.Location = new Point(num2, num3);
-        this.m_monitor.Size = new Size(124 + num1, 124 + num1);
-        this.m_terminal.Size = new Size(124 + num1, 124 + num1);
-        this.m_terminal.Location = new Point(124 + num1, 0);
-        this.m_user.Size = new Size(124 + num1, 124 + num1);
-        this.m_user.Location = new Point(248 + num1 * 2, 124 + num1);
-        this.m_visitor.Size = new Size(124 + num1, 124 + num1);
-        this.m_visitor.Location = new Point(372 + num1 * 3, 124 + num1);
-        this.m_blacklist.Size = new Size(124 + num1, 124 + num1);
-        this.m_blacklist.Location = new Point(496 + num1 * 4, 124 + num1);
-        this.m_access.Size = new Size(124 + num1, 124 + num1);
-        this.m_access.Location = new Point(620 + num1 * 5, 124 + num1);
-        this.m_location.Size = new Size(124 + num1, 124 + num1);
-        this.m_location.Location = new Point(0, 248 + num1 * 2);
-        this.m_tna.Size = new Size(124 + num1, 124 + num1);
-        this.m_tna.Location = new Point(248 + num1 * 2, 248 + num1 * 2);
-        this.m_meal.Size = new Size(124 + num1, 124 + num1);
-        this.m_meal.Location = new Point(372 + num1 * 3, 248 + num1 * 2);
-        this.picDravalixText.Size = new Size(496 + num1 * 4, 124 + num1);
-        this.picDravalixText.Location = new Point(248 + num1 * 2, 0);
+        int gap = 30;
+        this.pnlMainBtn.Size = new Size(744 + gap * 6, 372 + gap * 6);
+        int x = this.Width / 2 - this.pnlMainBtn.Width / 2;
+        int y = this.Height / 2 - this.pnlMainBtn.Height / 2;
+        this.pnlMainBtn.Location = new Point(x, y);
+        this.m_monitor.Size = new Size(124 + gap, 124 + gap);
+        this.m_terminal.Size = new Size(124 + gap, 124 + gap);
+        this.m_terminal.Location = new Point(124 + gap, 0);
+        this.m_user.Size = new Size(124 + gap, 124 + gap);
+        this.m_user.Location = new Point(248 + gap * 2, 124 + gap);
+        this.m_visitor.Size = new Size(124 + gap, 124 + gap);
+        this.m_visitor.Location = new Point(372 + gap * 3, 124 + gap);
+        this.m_blacklist.Size = new Size(124 + gap, 124 + gap);
+        this.m_blacklist.Location = new Point(496 + gap * 4, 124 + gap);
+        this.m_access.Size = new Size(124 + gap, 124 + gap);
+        this.m_access.Location = new Point(620 + gap * 5, 124 + gap);
+        this.m_location.Size = new Size(124 + gap, 124 + gap);
+        this.m_location.Location = new Point(0, 248 + gap * 2);
+        this.m_tna.Size = new Size(124 + gap, 124 + gap);
+        this.m_tna.Location = new Point(248 + gap * 2, 248 + gap * 2);
+        this.m_meal.Size = new Size(124 + gap, 124 + gap);
+        this.m_meal.Location = new Point(372 + gap * 3, 248 + gap * 2);
+        this.picDravalixText.Size = new Size(496 + gap * 4, 124 + gap);
+        this.picDravalixText.Location = new Point(248 + gap * 2, 0);
         this.picDravalixText.BackgroundImageLayout = ImageLayout.Center;
-        this.picLog.Size = new Size(248 + num1 * 2, 124 + num1);
-        this.picLog.Location = new Point(0, 124 + num1);
+        this.picLog.Size = new Size(248 + gap * 2, 124 + gap);
+        this.picLog.Location = new Point(0, 124 + gap);
       }
       // The login panel sits one tenth of the width in from the right edge; at width 1920 it is
       // placed at x = 1920 - 192 - 125 = 1603.
@@ -311,8 +311,8 @@ namespace dravalix.presentation.view
         Monitor.Enter(noticeSyncLock);
         try
         {
-          foreach (string str1 in this.m_Msg.Values)
-            str += str1 + Environment.NewLine;
+          foreach (string msg in this.m_Msg.Values)
+            str += msg + Environment.NewLine;
         }
         finally
         {

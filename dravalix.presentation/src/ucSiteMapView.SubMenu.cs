@@ -373,7 +373,7 @@ namespace dravalix.presentation.view
 				}
 				// Backup is attempted only when dbType equals 1. Any other type shows the caution
 				// message and makes no backup call.
-				if( SocketManager.UDBClient.dbType != 1 )
+				if( SocketManager.UDBClient.dbType != (int)dravalix.socket.client.UDBClient.DefDB.DB_ACCESS )
 				{
 					MessageBoxEx.Show( MultiLanguage.GetText(MultiLanUnique.LAN_INTELLIGENT_PTD_DB_SUPPORTS_BACKUP_RESTORE),
 						MultiLanguage.GetText(MultiLanUnique.LAN_CAUTION) );

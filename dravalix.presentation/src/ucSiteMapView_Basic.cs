@@ -751,7 +751,7 @@ namespace dravalix.presentation.view
                 }
 
                 //DB의 동작환경이 로컬인지 확인한다.
-                if (SocketManager.UDBClient.dbType != 1)
+                if (SocketManager.UDBClient.dbType != (int)dravalix.socket.client.UDBClient.DefDB.DB_ACCESS)
                 {
                     MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)14022), MultiLanguage.GetText((MultiLanUnique)1145));
                     return;

@@ -1464,7 +1464,7 @@ namespace dravalix.presentation.view
                     return;
                 }
 
-                if (SocketManager.UDBClient.dbType != 1)
+                if (SocketManager.UDBClient.dbType != (int)dravalix.socket.client.UDBClient.DefDB.DB_ACCESS)
                 {
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.UID_MSG_CLIENT_DB_BACKUP), MultiLanguage.GetText(MultiLanUnique.UID_DATA_BACKUP));
                     return;

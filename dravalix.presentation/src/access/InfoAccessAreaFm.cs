@@ -337,7 +337,7 @@ namespace dravalix.presentation.view.access
 					}
 					else if (aRet == 1)
 						strAccessTime1 = string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.NotUse));
-					else if (aRet == 153)
+					else if (aRet == (byte)UDBClient.DefRsp.RSP_ERROR)
 						MessageBoxEx.Show("[R:cAccessTime] Fail to Get AccessTime");
 
 					switch (i)
@@ -395,7 +395,7 @@ namespace dravalix.presentation.view.access
 
 				SocketManager.UDBClient.dbFetchEnd();
 			}
-			else if (aRet == 153)
+			else if (aRet == (byte)UDBClient.DefRsp.RSP_ERROR)
 				MessageBoxEx.Show("[R:cAccessArea] Fail to Get AccessArea");
 
 			terminalTable.Clear();
@@ -470,7 +470,7 @@ namespace dravalix.presentation.view.access
 			// Whether the code already exists decides between update and insert.
 			byte btRet = SocketManager.UDBClient.dbRecordRead("cAccessArea", 1, strCondition, "C_Code", UDBClient.DefColType.COL_CHAR, bCode, bCode.Length, bCodeLen);
 
-			SocketManager.UDBClient.dbSetTransactMode(0);
+			SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
 			bool btransRet = true;
 			bool bIns = false;
@@ -539,12 +539,12 @@ namespace dravalix.presentation.view.access
 
 			if (btransRet)
 			{
-				SocketManager.UDBClient.dbExecuteTransact(0);
-				SocketManager.UDBClient.dbSetTransactMode(1);
+				SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+				SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
 				// This pause comes after the commit and before listeners, the audit log and the
 				// broadcast are notified. It is 500 ms when dbType is 1, otherwise 100 ms.
-				if (SocketManager.UDBClient.dbType == 1)
+				if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
 					Thread.Sleep(500);
 				else
 					Thread.Sleep(100);
@@ -603,8 +603,8 @@ namespace dravalix.presentation.view.access
 			}
 			else
 			{
-				SocketManager.UDBClient.dbExecuteTransact(1);
-				SocketManager.UDBClient.dbSetTransactMode(1);
+				SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+				SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 			}
 		}
 

@@ -296,7 +296,7 @@ namespace dravalix.presentation.view.access
             // Transaction mode 0 is set before the first write, and every path below returns it to
             // mode 1. The commit path uses dbExecuteTransact(0); the discard path uses
             // dbExecuteTransact(1).
-            SocketManager.UDBClient.dbSetTransactMode(0);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
             bool bSuccess = true;
             bool isInsertAudit = false;
             // This probe decides between update and insert. Any nonzero read result is taken as
@@ -442,11 +442,11 @@ namespace dravalix.presentation.view.access
             // rollback.
             if (bSuccess)
             {
-                SocketManager.UDBClient.dbExecuteTransact(0);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 // Blocks the UI thread for 500 ms when dbType is 1, otherwise for 100 ms, before
                 // anyone is notified.
-                if (SocketManager.UDBClient.dbType == 1)
+                if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
                 {
                     System.Threading.Thread.Sleep(500);
                 }
@@ -503,8 +503,8 @@ namespace dravalix.presentation.view.access
             {
                 // The failure path discards the transaction and restores mode 1 without showing a
                 // message.
-                SocketManager.UDBClient.dbExecuteTransact(1);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             }
             lstAreaTid.Clear();
         }

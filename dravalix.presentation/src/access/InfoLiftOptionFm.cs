@@ -251,14 +251,14 @@ namespace dravalix.presentation.view.access
 			strSql = string.Format("where C_Code = '{0}'", (strAccessGroupCode ?? "").Replace("'", "''"));
 			bool allowSave = true;						
 			byte rtnValue = 0;
-			SocketManager.UDBClient.dbSetTransactMode(0);
+			SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 			// Saving replaces the group's row: any old row is deleted first, then a single new row
 			// is written.
 			rtnValue = SocketManager.UDBClient.dbRecordDelete("cAccessLiftOption", strSql);
 			if (rtnValue != (int)UDBClient.DefRsp.RSP_OK)
 			{
-				SocketManager.UDBClient.dbSetTransactMode(1);
-				SocketManager.UDBClient.dbSetTransactMode(1);
+				SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
+				SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 				allowSave = false;
 			}
 			else
@@ -266,14 +266,14 @@ namespace dravalix.presentation.view.access
 				rtnValue = SocketManager.UDBClient.dbRecordWrite("cAccessLiftOption", 2, "C_Code", UDBClient.DefColType.COL_CHAR, C_Code, C_Code.Length, "B_LiftFloor", UDBClient.DefColType.COL_LVBINARY, b_LiftFloor, b_LiftFloor.Length);
 				if (rtnValue != (int)UDBClient.DefRsp.RSP_OK)
 				{
-					SocketManager.UDBClient.dbSetTransactMode(1);
-					SocketManager.UDBClient.dbSetTransactMode(1);
+					SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
+					SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 					allowSave = false;
 				}
 				else
 				{
-					SocketManager.UDBClient.dbSetTransactMode(0);
-					SocketManager.UDBClient.dbSetTransactMode(1);
+					SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
+					SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 				}
 			}
 

@@ -362,7 +362,7 @@ namespace dravalix.presentation.view.access
                 job = JOB.JOB_ACCESSGROUP;
             }
 
-            SocketManager.UDBClient.dbSetTransactMode(0);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
             bool bSuccess = true;
             foreach (string table in tables)
             {
@@ -376,8 +376,8 @@ namespace dravalix.presentation.view.access
                     string.Format("where C_AccessGroup = '{0}'", code.Replace("'", "''")),
                     "C_AccessGroup", UDBClient.DefColType.COL_CHAR, strDefault, Common.GetLength(strDefault)) == 0;
             }
-            SocketManager.UDBClient.dbExecuteTransact(bSuccess ? (byte)0 : (byte)1);
-            SocketManager.UDBClient.dbSetTransactMode(1);
+            SocketManager.UDBClient.dbExecuteTransact(bSuccess ? (byte)UDBClient.TransacMode.SQL_COMMIT : (byte)UDBClient.TransacMode.SQL_ROLLBACK);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             if (!bSuccess)
             {
                 MessageBoxEx.Show(string.Format("[D:{0}] Fail to delete {1}", tables[0], code));

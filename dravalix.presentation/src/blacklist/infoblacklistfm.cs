@@ -167,7 +167,7 @@ namespace dravalix.presentation.view.blacklist
 
             // Blocks the UI thread before the cache update: 500 ms when dbType is 1, otherwise 100
             // ms.
-            if (SocketManager.UDBClient.dbType == 1)
+            if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
             {
                 System.Threading.Thread.Sleep(500);
             }

@@ -208,9 +208,9 @@ namespace dravalix.presentation.view.employee
 						cbbBranch.Items.Add(Common.GetCodeNameString(codeName));
 					}
 					cbbBranch.SelectedText = Common.GetCodeNameString(SystemConfig.BranchInfo.GetCodeName(SystemConfig.LogonInfo.cOffice));
-					foreach (CodeName codeName2 in SystemConfig.DepartmentInfo.GetCodeNames().ToArray())
+					foreach (CodeName codeName in SystemConfig.DepartmentInfo.GetCodeNames().ToArray())
 					{
-						cbbDept.Items.Add(Common.GetCodeNameString(codeName2));
+						cbbDept.Items.Add(Common.GetCodeNameString(codeName));
 					}
 					cbbDept.SelectedText = Common.GetCodeNameString(SystemConfig.DepartmentInfo.GetCodeName(SystemConfig.LogonInfo.cPost));
 				}
@@ -225,17 +225,17 @@ namespace dravalix.presentation.view.employee
 			if (SystemConfig.LogonInfo.uid != 0)
 			{
 				cbbAuthority.Items.Add(Common.GetCodeNameString(SystemConfig.AuthorityInfo.GetCodeName("****")));
-				foreach (CodeName codeName3 in SystemConfig.AuthorityInfo.GetCodeNames())
+				foreach (CodeName codeName in SystemConfig.AuthorityInfo.GetCodeNames())
 				{
 					// ExInfo of every authority code is expected to be an AuthorityItem. Any other
 					// object makes this cast throw.
-					AuthorityItem authorityItem = (AuthorityItem)codeName3.ExInfo;
+					AuthorityItem authorityItem = (AuthorityItem)codeName.ExInfo;
 					int mgrScope = SystemConfig.LogonInfo.auth.mgrScope;
 					if (mgrScope < authorityItem.mgrScope)
 					{
 						continue;
 					}
-					cbbAuthority.Items.Add(Common.GetCodeNameString(codeName3));
+					cbbAuthority.Items.Add(Common.GetCodeNameString(codeName));
 				}
 			}
 			else
@@ -256,9 +256,9 @@ namespace dravalix.presentation.view.employee
 			}
 			else
 			{
-				foreach (CodeName codeName4 in SystemConfig.WorkTypeInfo.GetCodeNames())
+				foreach (CodeName codeName in SystemConfig.WorkTypeInfo.GetCodeNames())
 				{
-					cbbTna.Items.Add(string.Format("{0} : {1}", codeName4.Code, codeName4.Name));
+					cbbTna.Items.Add(string.Format("{0} : {1}", codeName.Code, codeName.Name));
 				}
 			}
 			// This guarantees a "****" row in the list. When WorkTypeInfo is null that row was
@@ -292,9 +292,9 @@ namespace dravalix.presentation.view.employee
 			}
 			else
 			{
-				foreach (CodeName codeName5 in SystemConfig.WorkMoneyInfo.GetCodeNames())
+				foreach (CodeName codeName in SystemConfig.WorkMoneyInfo.GetCodeNames())
 				{
-					cbbPay.Items.Add(string.Format("{0} : {1}", codeName5.Code, codeName5.Name));
+					cbbPay.Items.Add(string.Format("{0} : {1}", codeName.Code, codeName.Name));
 				}
 			}
 			// The same "****" guarantee as for the shift list, applied to pay codes.
@@ -303,9 +303,9 @@ namespace dravalix.presentation.view.employee
 				cbbPay.Items.Insert(0, string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055L)));
 			}
 			// Location codes are listed as they come, with no "****" row added.
-			foreach (CodeName codeName6 in SystemConfig.AntiPassbackInfo.GetCodeNames())
+			foreach (CodeName codeName in SystemConfig.AntiPassbackInfo.GetCodeNames())
 			{
-				cbbLocation.Items.Add(string.Format("{0} : {1}", codeName6.Code, codeName6.Name));
+				cbbLocation.Items.Add(string.Format("{0} : {1}", codeName.Code, codeName.Name));
 			}
 		}
 
@@ -315,7 +315,7 @@ namespace dravalix.presentation.view.employee
 		/// </summary>
 		private void Client_onClientInfo(object sender, SocketReceivedInfoEvent e)
 		{
-			if (e.PacketHeader.Command == 200)
+			if (e.PacketHeader.Command == (byte)SocketManager.CMD.REQUEST_BLANKID)
 			{
 				// Only packets for this client's CID are acted on, so a number issued to another
 				// workstation never lands in this form's ID box.
@@ -347,7 +347,7 @@ namespace dravalix.presentation.view.employee
 			}
 			else
 			{
-				if (e.PacketHeader.Command == 179)
+				if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_DISCARD)
 				{
 					// A Param2 of zero reopens the mobile key inputs and drops the key record for
 					// Param1. Any other value is shown to the user as the text from
@@ -371,7 +371,7 @@ namespace dravalix.presentation.view.employee
 					SafeCallMethod.SafeInvoke<InfoEmployeeFm, DialogResult>(this, (InfoEmployeeFm I) => MessageBoxEx.Show(strMsg));
 					return;
 				}
-				else if (e.PacketHeader.Command == 187)
+				else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_VALIDATION)
 				{
 					// Only Param2 values 404, 406 and 508 reset the mobile key inputs. Every other
 					// value of command 187 is ignored without a message.

@@ -179,42 +179,42 @@ namespace dravalix.presentation.view.employee
                         if (SystemConfig.ServerConfig.FingerPrint.EnrollUserID != fpInfo.ID)
                         {
                             string msg = string.Format("where L_ID = {0}", fpInfo.ID);
-                            byte[] array2 = new byte[65];
-                            byte[] array3 = new byte[4];
-                            byte[] array4 = new byte[4];
-                            byte[] array5 = new byte[4];
+                            byte[] nameBuf = new byte[65];
+                            byte[] nameLen = new byte[4];
+                            byte[] blacklistBuf = new byte[4];
+                            byte[] blacklistLen = new byte[4];
                             SocketManager.UDBClient.dbRecordRead("tUser", 2, msg, new object[]{
 						"C_Name",
 						UDBClient.DefColType.COL_VCHAR,
-						array2,
-						array2.Length,
-						array3,
+						nameBuf,
+						nameBuf.Length,
+						nameLen,
 						"L_Blacklist",
 						UDBClient.DefColType.COL_LONG,
-						array4,
-						array4.Length,
-						array5
+						blacklistBuf,
+						blacklistBuf.Length,
+						blacklistLen
 					});
                             // The third buffer of each column receives the length actually read,
                             // so the name is cut to that length rather than to 65 bytes.
-                            string text = Common.GetString(array2, 0, BitConverter.ToInt32(array3, 0));
+                            string name = Common.GetString(nameBuf, 0, BitConverter.ToInt32(nameLen, 0));
                             if (SystemConfig.ServerConfig.Gerneral.encryptedUserinfo == 1)
                             {
-                                byte[] array6 = new byte[65];
-                                Seed256.RNativeAPI_DecrytoString(array6, text);
-                                text = Common.GetString(array6);
+                                byte[] decrypted = new byte[65];
+                                Seed256.RNativeAPI_DecrytoString(decrypted, name);
+                                name = Common.GetString(decrypted);
                                 // Decryption leaves NUL padding in the 65-byte buffer; it is
                                 // stripped before the name goes into the message.
-                                text = text.Replace("\0", "");
+                                name = name.Replace("\0", "");
                             }
-                            int num2 = BitConverter.ToInt32(array4, 0);
+                            int blacklisted = BitConverter.ToInt32(blacklistBuf, 0);
                             // The blacklist check comes first, so a blacklisted match is refused
                             // even when the same finger may be registered twice.
-                            if (SystemConfig.ServerConfig.Gerneral.blacklist != 0 && num2 == 1)
+                            if (SystemConfig.ServerConfig.Gerneral.blacklist != 0 && blacklisted == 1)
                             {
                                 // The ID is zero-padded to uidCipher digits, e.g. ID 42 with a
                                 // width of 8 shows as "00000042".
-                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_BLOCKED), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), text, Common.GetFingerName(fpInfo.FingerID));
+                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_BLOCKED), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), name, Common.GetFingerName(fpInfo.FingerID));
                                 msg = "\n" + msg;
                                 msg = MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_NO_REGIST) + msg;
                                 MessageBoxEx.Show(msg);
@@ -222,7 +222,7 @@ namespace dravalix.presentation.view.employee
                             }
                             else if (SystemConfig.ServerConfig.FingerPrint.regSameFp == 0)
                             {
-                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_ALREADY_REGIST), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), text, Common.GetFingerName(fpInfo.FingerID));
+                                msg = string.Format(MultiLanguage.GetText(MultiLanUnique.TEXT_MSG_ALREADY_REGIST), fpInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), name, Common.GetFingerName(fpInfo.FingerID));
                                 msg = "\n" + msg;
                                 msg = MultiLanguage.GetText(MultiLanUnique.TEXT_NO_REGIST) + msg;
                                 MessageBoxEx.Show(msg);
@@ -603,8 +603,8 @@ namespace dravalix.presentation.view.employee
                     Common.HexToStr(array, this.d_uuid, 16);
                     str = Common.GetString(array, 0, array.Length);
                     PACKET_HEADER header = new PACKET_HEADER();
-                    header.Start = 33;
-                    header.Command = 179;
+                    header.Start = SocketManager.START_MARK;
+                    header.Command = (byte)SocketManager.CMD.MOBILEKEY_DISCARD;
                     header.ClientID = SystemConfig.CID;
                     header.TerminalID = 0;
                     header.Param1 = this.UserID;
@@ -628,31 +628,31 @@ namespace dravalix.presentation.view.employee
         }
         private void RemoveMobileKeyInfo(int uid)
         {
-            byte[] bytes = new byte[5];
-            byte[] array = new byte[4];
-            byte[] bytes2 = new byte[5];
-            byte[] array2 = new byte[4];
-            string text = "";
-            text += string.Format("where u.L_ID = e.L_UID and u.L_ID = {0}", uid);
+            byte[] accessGroupBuf = new byte[5];
+            byte[] accessGroupLen = new byte[4];
+            byte[] officeBuf = new byte[5];
+            byte[] officeLen = new byte[4];
+            string where = "";
+            where += string.Format("where u.L_ID = e.L_UID and u.L_ID = {0}", uid);
             // Access group and office are read before the delete because the auto-download entry
             // needs them. If this read fails, nothing is deleted.
-            byte b = SocketManager.UDBClient.dbRecordRead("tUser u, tEmploye e", 2, text, new object[]{
+            byte ret = SocketManager.UDBClient.dbRecordRead("tUser u, tEmploye e", 2, where, new object[]{
 				"u.C_AccessGroup",
 				UDBClient.DefColType.COL_CHAR,
-				bytes,
-				bytes.Length,
-				array,
+				accessGroupBuf,
+				accessGroupBuf.Length,
+				accessGroupLen,
 				"e.C_Office",
 				UDBClient.DefColType.COL_VCHAR,
-				bytes2,
-				bytes2.Length,
-				array2
+				officeBuf,
+				officeBuf.Length,
+				officeLen
 			});
-            if (b == 0)
+            if (ret == 0)
             {
-                text = string.Format("where L_UID = {0}", uid);
-                b = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", text);
-                if (b == 0)
+                where = string.Format("where L_UID = {0}", uid);
+                ret = SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", where);
+                if (ret == 0)
                 {
                     CHANGED_USERDATA_PROPERTY_1 changedProperty = default(CHANGED_USERDATA_PROPERTY_1);
                     changedProperty.finger = this.m_ChangedFinger;
@@ -664,8 +664,8 @@ namespace dravalix.presentation.view.employee
                     this.m_ChangedRFID = false;
                     string sAccessGroup = "";
                     string sOffice = "";
-                    sAccessGroup = Common.GetString(bytes, 0, BitConverter.ToInt32(array, 0));
-                    sOffice = Common.GetString(bytes2, 0, BitConverter.ToInt32(array2, 0));
+                    sAccessGroup = Common.GetString(accessGroupBuf, 0, BitConverter.ToInt32(accessGroupLen, 0));
+                    sOffice = Common.GetString(officeBuf, 0, BitConverter.ToInt32(officeLen, 0));
                     this.m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.JOB_DELETE_MOBILEKEY, uid, sAccessGroup, sOffice);
                     this.chkimmediatelyIssue.Checked = false;
                     this.chkimmediatelyIssue.Enabled = true;
@@ -686,8 +686,8 @@ namespace dravalix.presentation.view.employee
             if (this.d_keyno.Length > 0)
             {
                 PACKET_HEADER header = new PACKET_HEADER();
-                header.Start = 33;
-                header.Command = 187;
+                header.Start = SocketManager.START_MARK;
+                header.Command = (byte)SocketManager.CMD.MOBILEKEY_VALIDATION;
                 header.ClientID = SystemConfig.CID;
                 header.TerminalID = 0;
                 header.Param1 = this.UserID;

@@ -26,7 +26,7 @@ namespace dravalix.presentation.view.employee
         private void RequestBlankID()
         {
             PACKET_HEADER packet = new PACKET_HEADER();
-            packet.Start = 0x21;
+            packet.Start = SocketManager.START_MARK;
             packet.Command = (byte)SocketManager.CMD.REQUEST_BLANKID;
             packet.ClientID = SystemConfig.CID;
             packet.Param1 = 0;

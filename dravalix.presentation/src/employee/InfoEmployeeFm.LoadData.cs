@@ -544,7 +544,7 @@ namespace dravalix.presentation.view.employee
                             lstUseAG.Add(codeName);
                         }
                     }
-                    if (153 == result)
+                    if ((byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR == result)
                     {
                         MessageBoxEx.Show("[FR:iAdminRestrict] Fail to Refresh Employe.!!!");
                     }

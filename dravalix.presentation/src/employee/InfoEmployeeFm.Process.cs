@@ -251,7 +251,7 @@ namespace dravalix.presentation.view.employee
                     "L_TemplateCount", UDBClient.DefColType.COL_LONG, TemplateCount, 4, TemplateCountLen, 
                 });
             // Only 0x99 aborts. Any other read code goes on with whatever the buffers hold.
-            if (rtn == 0x99)
+            if (rtn == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 MessageBoxEx.Show("[R:iFpCardLayout] Fail to Get CardInfo");
                 return false;
@@ -344,7 +344,7 @@ namespace dravalix.presentation.view.employee
 
             // 1 is taken to mean no EMPLOYEE_EXTENSION row exists for this ID, and 0 that it does.
             // Any other code is only logged.
-            if (rtnc == 1)  // alrady deleted
+            if (rtnc == (byte)UDBClient.DefRsp.RSP_NODATA)  // alrady deleted
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.AlreadyDeleted));
                 return;
@@ -371,7 +371,7 @@ namespace dravalix.presentation.view.employee
 
                 try
                 {
-                    rtnc = SocketManager.UDBClient.dbSetTransactMode(0);       // Set Transaction Off
+                    rtnc = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);       // Set Transaction Off
                     if (rtnc != 0)
                     {
                         log.Error("[SetTransact Off] Fail to Change Blacklist");
@@ -411,7 +411,7 @@ namespace dravalix.presentation.view.employee
                             // Only 0x99 counts as failure here, so an employee with no terminal
                             // admin row still commits.
                             rtnc = SocketManager.UDBClient.dbRecordDelete("iTerminalAdmin", strWhere);
-                            if (rtnc == 0x99)
+                            if (rtnc == (byte)UDBClient.DefRsp.RSP_ERROR)
                             {
                                 strErr = "[W:iTerminalAdmin] Fail to Change Blacklist.";
                                 bOkDBProc = false;
@@ -421,16 +421,16 @@ namespace dravalix.presentation.view.employee
 
                     if (bOkDBProc)
                     {
-                        rtnc = SocketManager.UDBClient.dbExecuteTransact(0);      // Commit
+                        rtnc = SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);      // Commit
                         if (rtnc != 0)
                         {
-                            SocketManager.UDBClient.dbExecuteTransact(1);     // Rollback
-                            SocketManager.UDBClient.dbSetTransactMode(1);     // Set Transaction On
+                            SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);     // Rollback
+                            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);     // Set Transaction On
                             MessageBoxEx.Show("[Commit] Fail to Change Blacklist");
                             return;
                         }
 
-                        rtnc = SocketManager.UDBClient.dbSetTransactMode(1);       // Set Transaction On
+                        rtnc = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);       // Set Transaction On
                         if (rtnc != 0)
                         {
                             MessageBoxEx.Show("[SetTransact On] Fail to Change Blacklist");
@@ -441,7 +441,7 @@ namespace dravalix.presentation.view.employee
                         // uidCipher 8 becomes "00000042".
                         m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_INFOMATION, LOG.PROC_BLACKLIST, txtID.Text.PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "");
 
-                        if (SocketManager.UDBClient.dbType == 1) System.Threading.Thread.Sleep(500);
+                        if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS) System.Threading.Thread.Sleep(500);
                         else System.Threading.Thread.Sleep(100);
 
                         SystemConfig.UserInfo.Update(user);
@@ -458,9 +458,9 @@ namespace dravalix.presentation.view.employee
                     }
                     else
                     {
-                        rtnc = SocketManager.UDBClient.dbExecuteTransact(1);     // Rollback
+                        rtnc = SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);     // Rollback
 
-                        rtnc = SocketManager.UDBClient.dbSetTransactMode(1);     // Set Transaction On
+                        rtnc = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);     // Set Transaction On
                         if (rtnc != 0)
                         {
                             MessageBoxEx.Show("[SetTransact On] Fail to Change Blacklist");
@@ -476,9 +476,9 @@ namespace dravalix.presentation.view.employee
                     // Any exception from the updates above ends here, including one from a null
                     // user or emp returned by the cache lookups. It rolls back and restores
                     // transaction mode before logging.
-                    rtnc = SocketManager.UDBClient.dbExecuteTransact(1);     // Rollback
+                    rtnc = SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);     // Rollback
 
-                    rtnc = SocketManager.UDBClient.dbSetTransactMode(1);     // Set Transaction On
+                    rtnc = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);     // Set Transaction On
                     if (rtnc != 0)
                     {
                         MessageBoxEx.Show("[SetTransact On] Fail to Change Blacklist");

@@ -146,7 +146,7 @@ namespace dravalix.presentation.view.employee
                     // Mode 0 opens the transaction that covers every write below. Each exit path
                     // calls dbExecuteTransact and then restores mode 1, so a later call is never
                     // left inside an open transaction.
-                    SocketManager.UDBClient.dbSetTransactMode(0);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
                     // The column count (38) must equal the number of name/type/value/length groups
                     // that follow. Each inline assignment also fills m_user, which is the object
                     // added to the cached user list after commit.
@@ -375,7 +375,7 @@ namespace dravalix.presentation.view.employee
                     // dbExecuteTransact(0) commits and the failure paths pass 1 to roll back.
                     // Mode 1 must be restored after either one. A failed commit takes the
                     // failure path.
-                    if (success && SocketManager.UDBClient.dbExecuteTransact(0) != 0)
+                    if (success && SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT) != 0)
                     {
                         success = false;
                         strMsg = "[Commit] Fail to Regist Employe";
@@ -384,7 +384,7 @@ namespace dravalix.presentation.view.employee
                     {
                         // The history and audit writes below run after the commit, so a failure
                         // there cannot undo the registration.
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         int method = 0;
                         SaveHistoyUser(SystemConfig.LogonInfo.sName, method);
@@ -393,7 +393,7 @@ namespace dravalix.presentation.view.employee
                         // Pauses so that server-side triggers fired by the commit can finish
                         // before clients are notified. The wait is 500 ms when dbType is 1 and 100
                         // ms otherwise.
-                        if (SocketManager.UDBClient.dbType == 1)
+                        if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
                             Thread.Sleep(500);  //트리거 실행 대기
                         else
                             Thread.Sleep(100);  //트리거 실행 대기
@@ -430,8 +430,8 @@ namespace dravalix.presentation.view.employee
                     {
                         // Rolls back every write made since mode 0 was set, then shows the message
                         // naming the first table that failed.
-                        SocketManager.UDBClient.dbExecuteTransact(1);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         log.Error(strMsg);
                         MessageBoxEx.Show(strMsg);
@@ -442,8 +442,8 @@ namespace dravalix.presentation.view.employee
                     // An exception at any point also rolls back and restores the mode, then
                     // returns false.
                     success = false;
-                    SocketManager.UDBClient.dbExecuteTransact(1);
-                    SocketManager.UDBClient.dbSetTransactMode(1);
+                    SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                     StackTrace st = new StackTrace();
                     this.log.Error("[R:tUser] Fail to Regist Employe", e, st);

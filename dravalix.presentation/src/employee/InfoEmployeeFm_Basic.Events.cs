@@ -636,8 +636,8 @@ namespace dravalix.presentation.view.employee
                     PACKET_HEADER pHeader = new PACKET_HEADER();
                     // Discard-key request: command 0xB3, Param1 carries the user ID, and the error
                     // code field is ASCII "0000".
-                    pHeader.Start = 0x21;
-                    pHeader.Command = 0xB3;
+                    pHeader.Start = SocketManager.START_MARK;
+                    pHeader.Command = (byte)SocketManager.CMD.MOBILEKEY_DISCARD;
                     pHeader.ClientID = SystemConfig.CID;
                     pHeader.TerminalID = 0;
                     pHeader.Param1 = UserID;
@@ -721,8 +721,8 @@ namespace dravalix.presentation.view.employee
             if (d_keyno.Length > 0)
             {
                 PACKET_HEADER pHeader = new PACKET_HEADER();
-                pHeader.Start = 0x21;
-                pHeader.Command = 0xBB;
+                pHeader.Start = SocketManager.START_MARK;
+                pHeader.Command = (byte)SocketManager.CMD.MOBILEKEY_VALIDATION;
                 pHeader.ClientID = SystemConfig.CID;
                 pHeader.TerminalID = 0;
                 pHeader.Param1 = UserID;

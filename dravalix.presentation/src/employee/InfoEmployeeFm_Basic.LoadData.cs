@@ -201,7 +201,7 @@ namespace dravalix.presentation.view.employee
         {
             // Command 200 carries the next free employee ID, 179 and 187 carry mobile-key removal
             // results.
-            if (e.PacketHeader.Command == 200)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.REQUEST_BLANKID)
             {
                 // Replies meant for other clients on the shared socket are ignored, so only this
                 // client's request fills the ID.
@@ -229,7 +229,7 @@ namespace dravalix.presentation.view.employee
                     });
                 }
             }
-            else if (e.PacketHeader.Command == 179)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_DISCARD)
             {
                 // A zero result means the mobile key was removed; the fields become editable again
                 // and the key entry is dropped for the key in Param1.
@@ -251,7 +251,7 @@ namespace dravalix.presentation.view.employee
                     SafeCallMethod.SafeInvoke(this, I => MessageBoxEx.Show(strMsg));
                 }
             }
-            else if (e.PacketHeader.Command == 187)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_VALIDATION)
             {
                 // Success and these processing and execute codes are all handled as a completed
                 // removal; any other code is ignored without a message.

@@ -192,7 +192,7 @@ namespace dravalix.presentation.view.employee
                     // Mode 0 opens the transaction. From here on, every exit must roll back or
                     // commit and then call dbSetTransactMode(1) so later calls are not left inside
                     // this transaction.
-                    byte dbres = SocketManager.UDBClient.dbSetTransactMode(0);
+                    byte dbres = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
                     if (dbres != (byte)RES_DATABASE.E_OK)
                     {
                         MessageBoxEx.Show("[SetTransact] Fail to Modify Employe");
@@ -564,7 +564,7 @@ namespace dravalix.presentation.view.employee
                         "L_NowIssue", UDBClient.DefColType.COL_LONG, d_imkeyissue, sizeof(int)
                         );
 
-                        if (dbres == 153)
+                        if (dbres == (byte)UDBClient.DefRsp.RSP_ERROR)
                         {
                             err = "[W:iUserMobileKey] Fail to Regist Employe";
                             ret = false;
@@ -577,7 +577,7 @@ namespace dravalix.presentation.view.employee
                     {
                         tmpStr = string.Format("where L_UID = {0}", UID);
                         dbres = SocketManager.UDBClient.dbRecordDelete("iTerminalAdmin", tmpStr);
-                        if (dbres == 153)
+                        if (dbres == (byte)UDBClient.DefRsp.RSP_ERROR)
                         {
                             err = "[W:iTerminalAdmin] Fail to Regist Employe";
                             ret = false;
@@ -626,13 +626,13 @@ namespace dravalix.presentation.view.employee
                         dbres = SocketManager.UDBClient.dbExecuteTransact((byte)RES_DATABASE.E_OK);
                         if (dbres != (byte)RES_DATABASE.E_OK)
                         {
-                            SocketManager.UDBClient.dbExecuteTransact(1);
-                            SocketManager.UDBClient.dbSetTransactMode(1);
+                            SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                             log.Error("[Commit] Fail to Modify Employe");
                             MessageBoxEx.Show("[Commit] Fail to Modify Employe");
                             return false;
                         }
-                        dbres = SocketManager.UDBClient.dbSetTransactMode(1);
+                        dbres = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         if (dbres != (byte)RES_DATABASE.E_OK)
                         {
                             MessageBoxEx.Show("[SetTransact On] Fail to Modify Employe");
@@ -645,7 +645,7 @@ namespace dravalix.presentation.view.employee
 
                         // The wait is longer when dbType is 1, giving the committed data time
                         // before other clients are told to reload.
-                        if (SocketManager.UDBClient.dbType == 1)
+                        if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
                         {
                             // Mssql Delay
                             Thread.Sleep(500);
@@ -687,10 +687,10 @@ namespace dravalix.presentation.view.employee
                     else
                     {
                         // Transaction Rollback
-                        SocketManager.UDBClient.dbExecuteTransact(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
                         // Roll back, then restore transaction mode. The failure text is logged and
                         // shown.
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         log.Error(err);
                         MessageBoxEx.Show(err);
@@ -700,8 +700,8 @@ namespace dravalix.presentation.view.employee
                 {
                     // Any exception inside the transaction rolls it back and turns transaction
                     // mode back on before reporting.
-                    SocketManager.UDBClient.dbExecuteTransact(1);
-                    SocketManager.UDBClient.dbSetTransactMode(1);
+                    SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                     log.Error("[R:tUser] Fail to Modify Employe", e, new System.Diagnostics.StackTrace());
 

@@ -75,7 +75,7 @@ namespace dravalix.presentation.view.employee
                     // Mode 0 opens a transaction. Every path past this point must cancel or commit
                     // and then switch back to mode 1. This early return happens before any write,
                     // so there is nothing to undo.
-                    ret = SocketManager.UDBClient.dbSetTransactMode(0);
+                    ret = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
                     if(ret != 0)
                     {
                         log.Error("[SetTransact Off] Fail to Change Blacklist");
@@ -126,7 +126,7 @@ namespace dravalix.presentation.view.employee
                         // The commit result is overwritten. Only the switch back to mode 1 is
                         // checked.
                         ret = SocketManager.UDBClient.dbExecuteTransact((int)datamodel.DBTransactMode.Commit);
-                        ret = SocketManager.UDBClient.dbSetTransactMode(1);
+                        ret = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         if (ret != 0)
                         {
@@ -167,7 +167,7 @@ namespace dravalix.presentation.view.employee
                         // Rolls back every update made since mode 0, then restores mode 1 before
                         // the message is shown.
                         ret = SocketManager.UDBClient.dbExecuteTransact((int)datamodel.DBTransactMode.Cancel);
-                        ret = SocketManager.UDBClient.dbSetTransactMode(1);
+                        ret = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         if (ret != 0)
                         {
@@ -183,7 +183,7 @@ namespace dravalix.presentation.view.employee
                     // Any exception after mode 0 rolls back and restores mode 1. The form stays
                     // open.
                     ret = SocketManager.UDBClient.dbExecuteTransact((int)datamodel.DBTransactMode.Cancel);
-                    ret = SocketManager.UDBClient.dbSetTransactMode(1);
+                    ret = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                     if (ret != 0)
                     {
@@ -361,7 +361,7 @@ namespace dravalix.presentation.view.employee
 
                     // From here to commit, every write belongs to one transaction. The first
                     // failure rolls all of them back.
-                    SocketManager.UDBClient.dbSetTransactMode(0);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
                     //tUser
                     result = SocketManager.UDBClient.dbRecordWrite("tUser", 37, new object[] {  "L_ID", UDBClient.DefColType.COL_LONG, UID, longSize, 
@@ -595,7 +595,7 @@ namespace dravalix.presentation.view.employee
                     {
                         // Commit and mode-restore results are not checked on this path.
                         SocketManager.UDBClient.dbExecuteTransact((int)datamodel.DBTransactMode.Commit);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
 
                         //operation log
@@ -643,7 +643,7 @@ namespace dravalix.presentation.view.employee
                         // Rolls back every write since mode 0. The message from the failing step
                         // is then logged and shown.
                         SocketManager.UDBClient.dbExecuteTransact((int)datamodel.DBTransactMode.Cancel);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         log.Error(ExceptionMsg);
                         
@@ -654,7 +654,7 @@ namespace dravalix.presentation.view.employee
                 {
                     // Rolls back and restores mode 1 before the exception is logged.
                     SocketManager.UDBClient.dbExecuteTransact((int)datamodel.DBTransactMode.Cancel);
-                    SocketManager.UDBClient.dbSetTransactMode(1);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                     StackTrace st = new StackTrace();
 

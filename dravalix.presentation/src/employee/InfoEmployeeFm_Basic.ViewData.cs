@@ -357,7 +357,7 @@ namespace dravalix.presentation.view.employee
                             lstUseAG.Add(cn);
                         }
                     }
-                    if (ret == 153)
+                    if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         MessageBoxEx.Show("[FR:iAdminRestrict] Fail to Refresh Employe.!!!");
                     }

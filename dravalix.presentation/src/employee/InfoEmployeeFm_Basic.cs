@@ -15,18 +15,9 @@ namespace dravalix.presentation.view.employee
         public delegate void UpdateDelegate(int workType, int nUID);
 
         /// <summary>
-        /// The event's handlers are kept in this delegate, which stays null until someone
-        /// subscribes.
-        /// </summary>
-        private UpdateDelegate hp;
-        /// <summary>
         /// The handlers receive the work type and the person's UID.
         /// </summary>
-        public event UpdateDelegate onUpdate
-        {
-            add { hp += value; }
-            remove { hp -= value; }
-        }
+        public event UpdateDelegate onUpdate;
 
         private LogManager log = new LogManager(LogType.Manager);
         private DBFunction m_dbFunc = new DBFunction();

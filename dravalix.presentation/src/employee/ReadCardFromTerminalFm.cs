@@ -37,7 +37,7 @@ namespace dravalix.presentation.view.employee
         {
             foreach (Terminal terminal in SystemConfig.TerminalInfo.GetTerminals())
             {
-                if (terminal.Type != 2)
+                if (terminal.Type != (int)TerminalType.MCP040)
                 {
                     // With tidCipher 4, ID 7 becomes "0007 : Name".
                     // cbbTerminal_SelectedIndexChanged reads the ID back from this text.
@@ -105,8 +105,8 @@ namespace dravalix.presentation.view.employee
 
             PACKET_HEADER ndata = new PACKET_HEADER();
 
-            ndata.Start = 0x21;
-            ndata.Command = 0x07;
+            ndata.Start = SocketManager.START_MARK;
+            ndata.Command = (byte)SocketManager.CMD.REQUEST_CARDNUMBER;
             ndata.ClientID = SystemConfig.CID;
             ndata.TerminalID = m_TerminalID;
             ndata.Param1 = 0x02;//1:카드없는 경우 복구 모드, 2: 정상 모드
@@ -146,7 +146,7 @@ namespace dravalix.presentation.view.employee
         {
             // Only replies with command 0x07, the one the Read request sends, are taken. Each
             // reply adds one card and re-enables Read.
-            if (e.PacketHeader.Command == 0x07)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.REQUEST_CARDNUMBER)
             {
                 string strCardNo = Common.GetString(e.ExtraData);
                 // List box updates go through SafeInvoke so they run on the form's thread.

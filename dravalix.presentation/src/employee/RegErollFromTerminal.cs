@@ -184,7 +184,7 @@ namespace dravalix.presentation.view.employee
             {
                 //출입문은 지문등록이 안됨.
                 //단말기가 접속이 되어있어야 지문등록이 됨.
-                if (terminal.Type == 2 || terminal.Status <= 0)
+                if (terminal.Type == (int)TerminalType.MCP040 || terminal.Status <= 0)
                 {
                     continue;
                 }
@@ -449,7 +449,7 @@ namespace dravalix.presentation.view.employee
         private void GetLiveImageExFromTerminal()
         {
             PACKET_HEADER requestFromTerminal = new PACKET_HEADER();
-            requestFromTerminal.Start = 0x21;
+            requestFromTerminal.Start = SocketManager.START_MARK;
             requestFromTerminal.Command = (byte)SocketManager.CMD.RECEIVE_FP_IMAGE1;
             requestFromTerminal.ClientID = SystemConfig.CID;
             requestFromTerminal.TerminalID = m_TerminalID;
@@ -1118,7 +1118,7 @@ namespace dravalix.presentation.view.employee
         private void SendBeep(byte bBeep)
         {
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 0x21;
+            ph.Start = SocketManager.START_MARK;
             ph.Command = (byte)SocketManager.CMD.SET_BUZZER;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = 0;

@@ -459,7 +459,7 @@ namespace dravalix.presentation.view.employee
 			timer_sync.Stop();
 
 			PACKET_HEADER packetHeader = new PACKET_HEADER();
-			packetHeader.Start = 33; //!
+			packetHeader.Start = SocketManager.START_MARK; //!
 			packetHeader.Command = Command.CMD_GET_FINGER_IMAGE;
 			packetHeader.ClientID = SystemConfig.CID;
 			packetHeader.TerminalID = nTid;

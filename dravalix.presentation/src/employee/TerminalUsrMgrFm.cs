@@ -298,8 +298,8 @@ namespace dravalix.presentation.view.employee
 
             PACKET_HEADER packet_header = new PACKET_HEADER();
 
-            packet_header.Start = 0x21;
-            packet_header.Command = 0x27;
+            packet_header.Start = SocketManager.START_MARK;
+            packet_header.Command = (byte)SocketManager.CMD.SEND_USER3;
             packet_header.ClientID = SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
             packet_header.Param3[0] = m_CmdFlag;
@@ -451,7 +451,7 @@ namespace dravalix.presentation.view.employee
                 byte[] exData = null;
 
                 if (e.ExtraData != null) exData = (byte[])e.ExtraData.Clone();
-                if (packet_header.Command == 0x2C)
+                if (packet_header.Command == (byte)SocketManager.CMD.SEND_USER3_FACE)
                 {
                     SafeCallMethod.SafeInvoke(this, delegate(TerminalUsrMgrFm item)
                     {
@@ -467,7 +467,7 @@ namespace dravalix.presentation.view.employee
                     }
                                               );
                 }
-                else if (packet_header.Command == 0x27)
+                else if (packet_header.Command == (byte)SocketManager.CMD.SEND_USER3)
                 {
                     SafeCallMethod.SafeInvoke(this, delegate(TerminalUsrMgrFm item)
                     {
@@ -514,7 +514,7 @@ namespace dravalix.presentation.view.employee
                             break;
                     }
                 }
-                else if (packet_header.Command == 0x1E)//Duplicate Face Check Result
+                else if (packet_header.Command == (byte)SocketManager.CMD.REQUEST_DUPLICATE_FACE)//Duplicate Face Check Result
                 {
                     if (packet_header.Param2 > 0)
                     {
@@ -585,7 +585,7 @@ namespace dravalix.presentation.view.employee
                 try
                 {
                     bool bTransact = false;
-                    SocketManager.UDBClient.dbSetTransactMode(0);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
                     if (AddUserInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
                         if (AddEmployeInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
@@ -596,10 +596,10 @@ namespace dravalix.presentation.view.employee
                                 {
                                     if (AddFaceInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK &&
                                        AddIrisInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK &&
-                                       SocketManager.UDBClient.dbExecuteTransact(0) == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
+                                       SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_COMMIT) == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                     {
                                         bTransact = true;
-                                        SocketManager.UDBClient.dbSetTransactMode(1);
+                                        SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                                         ACCESS_FLAG aFlag = m_UserInfo.Access_Flag();
                                         if (this.onUpdate != null)
@@ -674,15 +674,15 @@ namespace dravalix.presentation.view.employee
 
                     if (!bTransact)
                     {
-                        SocketManager.UDBClient.dbExecuteTransact(1);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = str;
                     }
                 }
                 catch (Exception ee)
                 {
-                    SocketManager.UDBClient.dbExecuteTransact(1);
-                    SocketManager.UDBClient.dbSetTransactMode(1);
+                    SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = ee.ToString();
                 }
 
@@ -756,8 +756,8 @@ namespace dravalix.presentation.view.employee
                 {
                     bh = new PACKET_HEADER();
 
-                    bh.Start = 0x21;
-                    bh.Command = 0x27;
+                    bh.Start = SocketManager.START_MARK;
+                    bh.Command = (byte)SocketManager.CMD.SEND_USER3;
                     bh.ClientID = SystemConfig.CID;
                     bh.TerminalID = m_TerminalID;
                     bh.Param1 = m_upbase;
@@ -838,8 +838,8 @@ namespace dravalix.presentation.view.employee
                     {
                         bh = new PACKET_HEADER();
 
-                        bh.Start = 0x21;
-                        bh.Command = 0x27;
+                        bh.Start = SocketManager.START_MARK;
+                        bh.Command = (byte)SocketManager.CMD.SEND_USER3;
                         bh.ClientID = SystemConfig.CID;
                         bh.TerminalID = m_TerminalID;
                         bh.Param1 = m_upbase;
@@ -947,7 +947,7 @@ namespace dravalix.presentation.view.employee
                             string errorStr = "";
                             try
                             {
-                                SocketManager.UDBClient.dbSetTransactMode(0);
+                                SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
                                 if (AddUserInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                                 {
                                     if (AddEmployeInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
@@ -960,8 +960,8 @@ namespace dravalix.presentation.view.employee
                                                     (AddIrisInfo() == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK))
                                                 {
                                                     r = true;
-                                                    SocketManager.UDBClient.dbSetTransactMode(0);
-                                                    SocketManager.UDBClient.dbSetTransactMode(1);
+                                                    SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
+                                                    SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                                                     ACCESS_FLAG aFlag = m_UserInfo.Access_Flag();
                                                     if (this.onUpdate != null)
@@ -1032,15 +1032,15 @@ namespace dravalix.presentation.view.employee
 
                                 if (!r)
                                 {
-                                    SocketManager.UDBClient.dbSetTransactMode(1);
-                                    SocketManager.UDBClient.dbSetTransactMode(1);
+                                    SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
+                                    SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                                     lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = errorStr;
                                 }
                             }
                             catch (Exception ee)
                             {
-                                SocketManager.UDBClient.dbSetTransactMode(1);
-                                SocketManager.UDBClient.dbSetTransactMode(1);
+                                SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
+                                SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                                 lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = ee.ToString();
                             }
 
@@ -1093,8 +1093,8 @@ namespace dravalix.presentation.view.employee
 
             PACKET_HEADER packet_header = new PACKET_HEADER();
 
-            packet_header.Start = 0x21;
-            packet_header.Command = 0x27;
+            packet_header.Start = SocketManager.START_MARK;
+            packet_header.Command = (byte)SocketManager.CMD.SEND_USER3;
             packet_header.ClientID = SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
             packet_header.Param1 = m_UserID;
@@ -1140,8 +1140,8 @@ namespace dravalix.presentation.view.employee
 
             EnableButton(false);
             PACKET_HEADER packet_header = new PACKET_HEADER();
-            packet_header.Start = 0x21;
-            packet_header.Command = 0x27;
+            packet_header.Start = SocketManager.START_MARK;
+            packet_header.Command = (byte)SocketManager.CMD.SEND_USER3;
             packet_header.ClientID = SystemConfig.CID;
             packet_header.TerminalID = m_TerminalID;
             packet_header.Param1 = m_UserID;
@@ -2319,8 +2319,8 @@ namespace dravalix.presentation.view.employee
             timer_event.Stop();
             PACKET_HEADER bh = new PACKET_HEADER();
 
-            bh.Start = 0x21;
-            bh.Command = 0x27;
+            bh.Start = SocketManager.START_MARK;
+            bh.Command = (byte)SocketManager.CMD.SEND_USER3;
             bh.ClientID = SystemConfig.CID;
             bh.TerminalID = m_TerminalID;
             bh.Param3[0] = m_CmdFlag;

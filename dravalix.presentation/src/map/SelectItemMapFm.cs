@@ -84,9 +84,9 @@ namespace dravalix.presentation.view.map
 
                     // Only a return of 1 lists the image, and only if it is not already on this
                     // map; 153 is logged, and any other value skips the image without a log entry.
-                    byte success = SocketManager.UDBClient.dbRecordRead("iMapDrawing", 1, _szQuery, "C_MapCode", UDBClient.DefColType.COL_CHAR, pcMapCode, pcMapCode.Length, pnLength);
+                    byte status = SocketManager.UDBClient.dbRecordRead("iMapDrawing", 1, _szQuery, "C_MapCode", UDBClient.DefColType.COL_CHAR, pcMapCode, pcMapCode.Length, pnLength);
 
-                    if (success == 1 && !MapImages.Contains(image.Code))
+                    if (status == (byte)UDBClient.DefRsp.RSP_NODATA && !MapImages.Contains(image.Code))
                     {
                         ListViewItem item = new ListViewItem(image.Code);
                         item.Name = image.Code;
@@ -95,7 +95,7 @@ namespace dravalix.presentation.view.map
                         this.lsvMapItem.Items.Add(item);
                     }
 
-                    if (success == 153)
+                    if (status == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         log.Error("[FR:tTerminal] Fail to Terminal Info");
                     }
@@ -131,10 +131,10 @@ namespace dravalix.presentation.view.map
                 // stay eligible. A null MapCode becomes an empty literal.
                 string _szQuery = $"where (L_ID) not in (select L_TID from iMapTerminal where C_MapCode <> '{MapCode?.Replace("'", "''")}')";
 
-                byte success;
+                byte status;
                 try
                 {
-                    success = SocketManager.UDBClient.dbFetchRead("tTerminal", 5, _szQuery,
+                    status = SocketManager.UDBClient.dbFetchRead("tTerminal", 5, _szQuery,
                         "L_ID", UDBClient.DefColType.COL_LONG, pnTID, pnTID.Length, pnTIDLen,
                         "C_Name", UDBClient.DefColType.COL_VCHAR, pszName, pszName.Length, pszNameLen,
                         "L_FnWork", UDBClient.DefColType.COL_LONG, pnWork, pnWork.Length, pnWorkLen,
@@ -143,11 +143,11 @@ namespace dravalix.presentation.view.map
                                         
                     // A 0 from the fetch start or from dbFetchGet means a row was copied into the
                     // buffers; any other value ends the loop.
-                    while (success == 0)
+                    while (status == 0)
                     {
-                        success = SocketManager.UDBClient.dbFetchGet();
+                        status = SocketManager.UDBClient.dbFetchGet();
 
-                        if (success == 0)
+                        if (status == 0)
                         {
                             // The same buffers are refilled on each fetch, so every field must be
                             // decoded before the next dbFetchGet.
@@ -196,7 +196,7 @@ namespace dravalix.presentation.view.map
                         }
                     }
 
-                    if (success == 153)
+                    if (status == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         log.Error("[FR:tTerminal] Fail to Terminal Info");
                     }
@@ -205,7 +205,7 @@ namespace dravalix.presentation.view.map
                 {
                     // Ends the fetch even if reading throws; the returned value is not used
                     // afterwards.
-                    success = SocketManager.UDBClient.dbFetchEnd();
+                    status = SocketManager.UDBClient.dbFetchEnd();
                 }
             }
             foreach (string terminalId in DelCode)

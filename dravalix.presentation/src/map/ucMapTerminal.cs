@@ -211,7 +211,7 @@ namespace dravalix.presentation.view.map
             this.BackgroundImage = backImage;
 
             // Type 2 terminals get four per-ACU control menus in place of the single control menu.
-            if (t.Type == 2)
+            if (t.Type == (int)TerminalType.MCP040)
             {
                 ctmControl.Visible = false;
                 ctmControlACU1.Visible = true;

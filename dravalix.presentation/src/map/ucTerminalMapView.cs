@@ -370,7 +370,7 @@ namespace dravalix.presentation.view.map
                     }
                 }
 
-                if (ret == 153)
+                if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                 {
                     udb_log.Error("[FR:iMapDrawing] Fail to get Map Item Info(Drawing).!!!");
                 }
@@ -444,7 +444,7 @@ namespace dravalix.presentation.view.map
                             }
                         }
 
-                        if (ret == 153)
+                        if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                         {
                             udb_log.Error("[FR:iMapDrawing] Fail to get Map Item Info(Drawing).!!!");
                         }
@@ -508,7 +508,7 @@ namespace dravalix.presentation.view.map
                 }
 
                 // 단말기위치 데이터 읽기
-                if (ret == 153)
+                if (ret == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                     udb_log.Error("[FR:iMapTerminal] Fail to get Map Item Info(Terminal).!!!");
             }
             finally

@@ -363,7 +363,7 @@ namespace dravalix.presentation.view.meal
                     // Both deletes run after transaction mode 0 is set. bValid is true only when
                     // both succeed, and the tMealInfo delete is not attempted if the first one
                     // fails.
-                    SocketManager.UDBClient.dbSetTransactMode(0);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
                     strQuery = string.Format(" DELETE FROM iMeal WHERE C_Code = '{0}' ", this.txtCode.Text.Replace("'", "''"));
                     if (SocketManager.UDBClient.dbExecuteQuery(strQuery) == 0)
                     {
@@ -378,16 +378,16 @@ namespace dravalix.presentation.view.meal
                         // dbExecuteTransact gets 0 when both deletes succeeded and 1 otherwise.
                         // Mode 1 is restored on both paths before anything else queries, and only
                         // success writes an audit entry.
-                        SocketManager.UDBClient.dbExecuteTransact(0);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         DBFunction cls2 = new DBFunction();
                         cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_INSERT, this.txtCode.Text, "");
                         MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x1932L));
                     }
                     else
                     {
-                        SocketManager.UDBClient.dbExecuteTransact(1);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2abbL));
                     }
                     this.RefreshData();

@@ -50,7 +50,7 @@ namespace dravalix.presentation.view.menu
         private void GetServiceStatus(int OnlyStatus)
         {
             PACKET_HEADER header = new PACKET_HEADER();
-            header.Start = 0x21;
+            header.Start = SocketManager.START_MARK;
             header.Command = (byte)SocketManager.CMD.SERVICE_CONTROL;
             header.ClientID = SystemConfig.CID;
             header.Param3[0] = 0;
@@ -153,7 +153,7 @@ namespace dravalix.presentation.view.menu
 
             PACKET_HEADER header = new PACKET_HEADER();
 
-            header.Start = 0x21;
+            header.Start = SocketManager.START_MARK;
             header.Command = (byte)SocketManager.CMD.SERVICE_CONTROL;
             header.ClientID = SystemConfig.CID;
             header.Param3[0] = 1;

@@ -371,7 +371,7 @@ namespace dravalix.presentation.view.menu
 
                     // Only this code marks the export as failed. Any other code that ends the loop
                     // is taken as the end of the rows, and the file is kept.
-                    if (ErrorCode == 153)
+                    if (ErrorCode == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         this.log.Error("[FR:tEnter] Fail to read Access_LOG");
                         result = false;

@@ -110,7 +110,7 @@ namespace dravalix.presentation.view.menu
 		private void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
 		{
 			dravalix.datamodel.PACKET_HEADER header = e.PacketHeader;
-			if (header.Command == 214)
+			if (header.Command == (byte)SocketManager.CMD.SEND_USBACCESSLOG)
 			{
 				// The timer is stopped first so the timeout cannot fire for a request that has
 				// already been answered.
@@ -502,8 +502,8 @@ namespace dravalix.presentation.view.menu
 			logInfo = (dravalix.datamodel.Usb_log_info)lsvLog.Items[m_ProcessingIndex].Tag;
 			int dataLength = Marshal.SizeOf(logInfo.LogData) + logInfo.PictureDataLength;
 			dravalix.datamodel.PACKET_HEADER header = new dravalix.datamodel.PACKET_HEADER();
-			header.Start = 33;
-			header.Command = 214;
+			header.Start = SocketManager.START_MARK;
+			header.Command = (byte)SocketManager.CMD.SEND_USBACCESSLOG;
 			header.ClientID = dravalix.datamodel.SystemConfig.CID;
 			header.TerminalID = m_TerminalID;
 			header.Param1 = 0;
@@ -533,8 +533,8 @@ namespace dravalix.presentation.view.menu
 			// On timeout a command-214 header is sent with error code "1010" and no body.
 			timer_event.Stop();
 			dravalix.datamodel.PACKET_HEADER header = new dravalix.datamodel.PACKET_HEADER();
-			header.Start = 33;
-			header.Command = 214;
+			header.Start = SocketManager.START_MARK;
+			header.Command = (byte)SocketManager.CMD.SEND_USBACCESSLOG;
 			header.ClientID = dravalix.datamodel.SystemConfig.CID;
 			header.ErrorCode = Common.GetBytes("1010");
 			header.ExtraDataLen = 0;

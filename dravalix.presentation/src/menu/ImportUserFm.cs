@@ -725,7 +725,7 @@ namespace dravalix.presentation.view.menu
                 // Every write from here to the end of the row runs in transaction mode. The
                 // success branch commits with dbExecuteTransact(0); the failure branch discards
                 // with dbExecuteTransact(1).
-                dravalix.socket.SocketManager.UDBClient.dbSetTransactMode(0); // 트랜잭션 걸기(타 서버 및 모터링에 등록정보가 보내져 문제점 발생)
+                dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF); // 트랜잭션 걸기(타 서버 및 모터링에 등록정보가 보내져 문제점 발생)
 
                 if (dravalix.socket.SocketManager.UDBClient.dbRecordWrite("tUser", 19,
                     "L_ID", UDBClient.DefColType.COL_LONG, uid, 4,
@@ -802,7 +802,7 @@ namespace dravalix.presentation.view.menu
                                     "L_UID", UDBClient.DefColType.COL_LONG, uid, 4
                                     );
                             }
-                            if (nResult == 153)
+                            if (nResult == (byte)UDBClient.DefRsp.RSP_ERROR)
                             {
                                 this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0006_0026); //Database Error
                                 flagError = false;
@@ -939,8 +939,8 @@ namespace dravalix.presentation.view.menu
 
                 if (flagError == true)
                 {
-                    dravalix.socket.SocketManager.UDBClient.dbExecuteTransact(0);
-                    dravalix.socket.SocketManager.UDBClient.dbSetTransactMode(1); // 트랜잭션 끊기
+                    dravalix.socket.SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                    dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON); // 트랜잭션 끊기
                     this.lsvUser.Items[i].SubItems[this.m_selectedField.Count + 1].Text = dravalix.common.MultiLanguage.GetText(MultiLanUnique.IDS_0031_0032);///*정상*/
                     // Unchecking a saved row makes a second Save skip it. Failed or skipped rows
                     // stay checked and are tried again.
@@ -950,7 +950,7 @@ namespace dravalix.presentation.view.menu
                     // 15 with uidCipher 4 gives "0015".
                     m_dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, datamodel.LOG.SECTION_EMPLOYEE, datamodel.LOG.DETAIL_IMPORTUSER_FILE, datamodel.LOG.PROC_INSERT, uid.ToString().PadLeft(dravalix.datamodel.SystemConfig.ServerConfig.uidCipher, '0'),"");
 
-                    if (dravalix.socket.SocketManager.UDBClient.dbType == 1)
+                    if (dravalix.socket.SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
                     {
                         System.Threading.Thread.Sleep(500);
                     }
@@ -984,8 +984,8 @@ namespace dravalix.presentation.view.menu
                 }
                 else
                 {
-                    dravalix.socket.SocketManager.UDBClient.dbExecuteTransact(1);
-                    dravalix.socket.SocketManager.UDBClient.dbSetTransactMode(1); // 트랜잭션 끊기
+                    dravalix.socket.SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                    dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON); // 트랜잭션 끊기
                 }
                 this.lsvUser.Items[i].EnsureVisible();    // 저장되는 항목 보이게 하기.
                 // Lets the list repaint each status cell during the loop. Other UI events can also

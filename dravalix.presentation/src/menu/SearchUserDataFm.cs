@@ -1058,7 +1058,7 @@ namespace dravalix.presentation.view.menu
                         WaitDialog.Message(Global.strProcessing, count2, count);
                     }
                 }
-                if (res == 153)
+                if (res == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:tUser,tEmploye] Fail to get Employe List.!!!");
                 }
@@ -1111,7 +1111,7 @@ namespace dravalix.presentation.view.menu
                     {
                         fpData = Common.GetString(fp, 0, BitConverter.ToInt32(fp_psz, 0));
                     }
-                    else if (res == 153)
+                    else if (res == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                     {
                         log.Error("[R:iUserFinger] Fail to get FP Data.!!!");
                     }
@@ -1146,7 +1146,7 @@ namespace dravalix.presentation.view.menu
                                 }
                             }
                         }
-                        if (res == 153)
+                        if (res == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                         {
                             log.Error("[FR:iUserCard] Fail to get Card Data.!!!");
                         }
@@ -2254,8 +2254,8 @@ namespace dravalix.presentation.view.menu
             m_TerminalID = Convert.ToInt32(Common.GetCode(cbbCode.Text));
 
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 33;
-            ph.Command = 39;
+            ph.Start = SocketManager.START_MARK;
+            ph.Command = (byte)SocketManager.CMD.SEND_USER3;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_TerminalID;
             ph.Param3[0] = 3;
@@ -2286,10 +2286,10 @@ namespace dravalix.presentation.view.menu
                     exData = (byte[])e.ExtraData.Clone();
 
                 // 응답 Command가 여러개인 경우(like CMD_UG), 개별 처리하기 위해 param3의 값을 switch~case 문으로 체크하도록 작성.
-                if (ph.Command == 44) // Terminal이 offline 상태에서 요청이 왔을 때
+                if (ph.Command == (byte)SocketManager.CMD.SEND_USER3_FACE) // Terminal이 offline 상태에서 요청이 왔을 때
                 {
                 }
-                else if (ph.Command == 39)
+                else if (ph.Command == (byte)SocketManager.CMD.SEND_USER3)
                 {
                     // Any command-39 reply cancels the pending timeout, whatever its Param3.
                     SafeCallMethod.SafeInvoke(this, new Action<SearchUserDataFm>(l => { this.timer_event.Stop(); }));
@@ -2326,8 +2326,8 @@ namespace dravalix.presentation.view.menu
                 if (m_upcount > m_upbase)
                 {
                     ph = new PACKET_HEADER();
-                    ph.Start = 33;
-                    ph.Command = 39;
+                    ph.Start = SocketManager.START_MARK;
+                    ph.Command = (byte)SocketManager.CMD.SEND_USER3;
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = m_TerminalID;
                     // Pages for 25 users: (Param1 0, Param2 10), then (10, 10), then (20, 5).
@@ -2422,8 +2422,8 @@ namespace dravalix.presentation.view.menu
                     if (m_upcount > m_upbase)
                     {
                         ph = new PACKET_HEADER();
-                        ph.Start = 33;
-                        ph.Command = 39;
+                        ph.Start = SocketManager.START_MARK;
+                        ph.Command = (byte)SocketManager.CMD.SEND_USER3;
                         ph.ClientID = SystemConfig.CID;
                         ph.TerminalID = m_TerminalID;
                         ph.Param1 = m_upbase;
@@ -2473,8 +2473,8 @@ namespace dravalix.presentation.view.menu
             timer_event.Stop();
 
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 33;
-            ph.Command = 39;
+            ph.Start = SocketManager.START_MARK;
+            ph.Command = (byte)SocketManager.CMD.SEND_USER3;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_TerminalID;
             ph.Param3[0] = 3;

@@ -145,7 +145,7 @@ namespace dravalix.presentation.view.menu
                 templateType = BitConverter.ToInt32(c4, 0);
                 templateCount = BitConverter.ToInt32(c5, 0);
             }
-            else if (ret == 153)
+            else if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[R:iFpCardLayout] Fail to Get FpCard");
                 this.Close();
@@ -342,7 +342,7 @@ namespace dravalix.presentation.view.menu
             bool bSet = true;
             // From here every path ends in dbExecuteTransact and dbSetTransactMode(1). No
             // validation may return between this call and the end of the method.
-            SocketManager.UDBClient.dbSetTransactMode(0);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             // Old rows are deleted first so the saved layout replaces the previous one rather than
             // adding to it. A failed delete clears bSet, which skips the row loop.
@@ -469,8 +469,8 @@ namespace dravalix.presentation.view.menu
             // transaction mode 1.
             if (bSet)
             {
-                SocketManager.UDBClient.dbExecuteTransact(0);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 DBFunction dbF = new DBFunction();
                 dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_MODIFY, "Standard Card", "");
@@ -478,8 +478,8 @@ namespace dravalix.presentation.view.menu
             }
             else
             {
-                SocketManager.UDBClient.dbExecuteTransact(1);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6895));
             }     
         }
@@ -495,7 +495,7 @@ namespace dravalix.presentation.view.menu
             }
 
             bool bSet = true;
-            SocketManager.UDBClient.dbSetTransactMode(0);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             byte ret = SocketManager.UDBClient.dbRecordDelete("iCardInfo", "");
             if (ret != 0)
@@ -574,8 +574,8 @@ namespace dravalix.presentation.view.menu
             }
             if (bSet)
             {
-                SocketManager.UDBClient.dbExecuteTransact(0);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 DBFunction dbF = new DBFunction();
                 dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_MODIFY, "FP Card", "");
@@ -583,8 +583,8 @@ namespace dravalix.presentation.view.menu
             }
             else
             {
-                SocketManager.UDBClient.dbExecuteTransact(1);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6895));
             }
         }
@@ -662,7 +662,7 @@ namespace dravalix.presentation.view.menu
                         txtDT_CardDataSize.Text = (Convert.ToInt32(txtDT_CardDataSize.Text) + nLength).ToString();
                     }
                 }
-                if (API_ret == 153)
+                if (API_ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:iFpCardSector] Fail to get FpCardSector.!!!");
                     ret = false;
@@ -1016,7 +1016,7 @@ namespace dravalix.presentation.view.menu
                         txtFP_SectorCount.Text = (Convert.ToInt32(txtFP_SectorCount.Text) + 1).ToString();
                     }
                 }
-                if (API_ret == 153)
+                if (API_ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:iFpCardSector] Fail to get FpCardSector.!!!");
                     ret = false;

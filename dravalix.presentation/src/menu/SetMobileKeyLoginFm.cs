@@ -51,7 +51,7 @@ namespace dravalix.presentation.view.menu
         {
             PACKET_HEADER packet = new PACKET_HEADER();
 
-            packet.Start = 33;
+            packet.Start = SocketManager.START_MARK;
             packet.Command = (byte)SocketManager.CMD.MOBILEKEY_ADMIN_LOGIN_INFO; //188
             packet.ClientID = SystemConfig.CID;
             packet.TerminalID = 0;
@@ -87,8 +87,8 @@ namespace dravalix.presentation.view.menu
             // data 
             PACKET_HEADER packet = new PACKET_HEADER();
 
-            packet.Start = 33;
-            packet.Command = 177;
+            packet.Start = SocketManager.START_MARK;
+            packet.Command = (byte)SocketManager.CMD.SET_MOBILEKEY;
             packet.ClientID = SystemConfig.CID;
             packet.TerminalID = 0;
             packet.Param1 = 0;
@@ -107,8 +107,8 @@ namespace dravalix.presentation.view.menu
         {
             PACKET_HEADER packet = new PACKET_HEADER();
 
-            packet.Start = 33;
-            packet.Command = 177;
+            packet.Start = SocketManager.START_MARK;
+            packet.Command = (byte)SocketManager.CMD.SET_MOBILEKEY;
             packet.ClientID = SystemConfig.CID;
             packet.TerminalID = 0;
             packet.Param1 = 0;
@@ -167,7 +167,7 @@ namespace dravalix.presentation.view.menu
                     SetLoginInfo(e);
                 });
             }
-            else if(e.PacketHeader.Command == 177) // recv from Server
+            else if(e.PacketHeader.Command == (byte)SocketManager.CMD.SET_MOBILEKEY) // recv from Server
             {
                 switch(e.PacketHeader.Param3[0])
                 {

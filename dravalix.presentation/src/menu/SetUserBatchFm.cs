@@ -458,7 +458,7 @@ namespace dravalix.presentation.view.menu
                     }
                 }
 
-                if (result == 153)
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:tUser,tEmploye] Fail to get Employe List.!!!");
                     return;
@@ -686,7 +686,7 @@ namespace dravalix.presentation.view.menu
             byte result = SocketManager.UDBClient.dbRecordUpdate("tUser", 1, strFilter,
                 "C_AccessGroup", UDBClient.DefColType.COL_CHAR, accCode, Common.GetLength(accCode));
 
-            if (result == 153) return false;
+            if (result == (byte)UDBClient.DefRsp.RSP_ERROR) return false;
 
             DBFunction dbFunc = new DBFunction();
             dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_ACCESSGROUP_CHANGE, LOG.PROC_MODIFY,
@@ -717,7 +717,7 @@ namespace dravalix.presentation.view.menu
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
                "C_Work", UDBClient.DefColType.COL_CHAR, sCode, Common.GetLength(sCode));
-                if (result == 153) return false;
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
@@ -748,7 +748,7 @@ namespace dravalix.presentation.view.menu
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
                 "C_Meal", UDBClient.DefColType.COL_CHAR, sCode, Common.GetLength(sCode));
-                if (result == 153) return false;
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
@@ -778,7 +778,7 @@ namespace dravalix.presentation.view.menu
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
                "C_Office", UDBClient.DefColType.COL_VCHAR, sCode, Common.GetLength(sCode));
-                if (result == 153) return false;
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
@@ -808,7 +808,7 @@ namespace dravalix.presentation.view.menu
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
                "C_Post", UDBClient.DefColType.COL_VCHAR, sCode, Common.GetLength(sCode));
-                if (result == 153) return false;
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
@@ -838,7 +838,7 @@ namespace dravalix.presentation.view.menu
             {
                 result = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, strFilter,
                "C_Staff", UDBClient.DefColType.COL_VCHAR, sCode, Common.GetLength(sCode));
-                if (result == 153) return false;
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR) return false;
             }
 
             DBFunction dbFunc = new DBFunction();
@@ -919,7 +919,7 @@ namespace dravalix.presentation.view.menu
                                 // Pauses after every checked row, 50 ms when dbType is 1 and 10 ms
                                 // otherwise. For 200 checked rows that adds at least 10 s or 2 s
                                 // to the run.
-                                if (SocketManager.UDBClient.dbType == 1)
+                                if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
                                 {
                                     System.Threading.Thread.Sleep(50);
                                 }

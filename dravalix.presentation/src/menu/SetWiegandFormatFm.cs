@@ -101,7 +101,7 @@ namespace dravalix.presentation.view.menu
             grbOut.Enabled = false;
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 33;
+            pHeader.Start = SocketManager.START_MARK;
             pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = tid;            
@@ -141,7 +141,7 @@ namespace dravalix.presentation.view.menu
             lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.MSG_EXCUTING);
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 33;
+            pHeader.Start = SocketManager.START_MARK;
             pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = 0;  //Terminal ID는 Sync시 설정
@@ -191,7 +191,7 @@ namespace dravalix.presentation.view.menu
             grbOut.Enabled = false;
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 33;
+            pHeader.Start = SocketManager.START_MARK;
             pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.TerminalID = tid;
@@ -226,7 +226,7 @@ namespace dravalix.presentation.view.menu
             lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.MSG_EXCUTING);
 
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 33; pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
+            pHeader.Start = SocketManager.START_MARK; pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID; pHeader.TerminalID = 0;  //Terminal ID는 Sync시 설정
             pHeader.Param3[0] = 1;  //Param2 : 읽기/쓰기 구분 (0 : 읽기, 1 : 쓰기
             pHeader.Param3[1] = (int)SocketManager.FileKind.FILE_KIND_WIEGAND_IN;  //Param3 : 파일타입

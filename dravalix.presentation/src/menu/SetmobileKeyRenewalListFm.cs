@@ -97,13 +97,13 @@ namespace dravalix.presentation.view.menu
         {
             // Handles 181 list rows plus the 182, 183 and 186 replies to the commands this form
             // sends. Other commands are ignored.
-            if(e.PacketHeader.Command == 181)
+            if(e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_AUTORENEW_LIST)
                 this.SafeInvoke(s => AutoRenewList(e));
-            else if (e.PacketHeader.Command == 182)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_AUTORENEW_SET)
                 this.SafeInvoke(s => SetAutoRenew(e));
-            else if (e.PacketHeader.Command == 183)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_MANUAL_RENEWAL)
                 this.SafeInvoke(s => ManualRenewal(e));
-            else if (e.PacketHeader.Command == 186)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.MOBILEKEY_MANUAL_SYNC)
                 this.SafeInvoke(s => ManualSync(e));
         }
         /// <summary>
@@ -235,8 +235,8 @@ namespace dravalix.presentation.view.menu
             Common.memcpy(sSendInfo.phone, 0, Common.GetBytes(txtTel.Text), 0, Common.GetLength(txtTel.Text));
 
             PACKET_HEADER sSendHd = new PACKET_HEADER();
-            sSendHd.Start = 0x21;
-            sSendHd.Command = 180;
+            sSendHd.Start = SocketManager.START_MARK;
+            sSendHd.Command = (byte)SocketManager.CMD.MOBILEKEY_AUTORENEW_SEARCH;
             sSendHd.ClientID = SystemConfig.CID;
             sSendHd.TerminalID = 0;
             sSendHd.Param1 = 0;
@@ -323,8 +323,8 @@ namespace dravalix.presentation.view.menu
                     Common.memcpy(sSendInfo.evaliddt, 0, Common.GetBytes($"{renewalEnd}2359"), 0, sSendInfo.evaliddt.Length > Common.GetLength($"{renewalEnd}2359") ? Common.GetLength($"{renewalEnd}2359") : sSendInfo.evaliddt.Length);
 
                     PACKET_HEADER sSendHd = new PACKET_HEADER();
-                    sSendHd.Start = 0x21;
-                    sSendHd.Command = 183;
+                    sSendHd.Start = SocketManager.START_MARK;
+                    sSendHd.Command = (byte)SocketManager.CMD.MOBILEKEY_MANUAL_RENEWAL;
                     nSelectIndex = this.lsvRenewal.CheckedItems[n].Index;
                     sSendHd.ClientID = SystemConfig.CID;
                     sSendHd.TerminalID = 0;
@@ -351,8 +351,8 @@ namespace dravalix.presentation.view.menu
                 Common.memcpy(sSendBody.autorenew, 0, Common.GetBytes(autorenew), 0, sSendBody.autorenew.Length > Common.GetLength(autorenew) ? Common.GetLength(autorenew) : sSendBody.autorenew.Length);
 
                 PACKET_HEADER sSendHd = new PACKET_HEADER();
-                sSendHd.Start = 0x21;
-                sSendHd.Command = 182;
+                sSendHd.Start = SocketManager.START_MARK;
+                sSendHd.Command = (byte)SocketManager.CMD.MOBILEKEY_AUTORENEW_SET;
                 sSendHd.ClientID = SystemConfig.CID;
                 sSendHd.TerminalID = 0;
                 sSendHd.Param1 = chkCount;
@@ -513,8 +513,8 @@ namespace dravalix.presentation.view.menu
             string strAuthKey = this.lsvRenewal.Items[nIdx].SubItems[9].Text;
 
             PACKET_HEADER sSendHd = new PACKET_HEADER();
-            sSendHd.Start = 0x21;
-            sSendHd.Command = 186;
+            sSendHd.Start = SocketManager.START_MARK;
+            sSendHd.Command = (byte)SocketManager.CMD.MOBILEKEY_MANUAL_SYNC;
             sSendHd.ClientID = SystemConfig.CID;
             sSendHd.TerminalID = 0;
             sSendHd.Param1 = Convert.ToInt32(strKeyNo);

@@ -154,7 +154,7 @@ namespace dravalix.presentation.view.menu
 
             PACKET_HEADER ph = new PACKET_HEADER();
 
-            ph.Start = 33;
+            ph.Start = SocketManager.START_MARK;
             ph.Command = (byte)SocketManager.CMD.SET_MOBILEKEY;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = 0;
@@ -611,7 +611,7 @@ namespace dravalix.presentation.view.menu
             PACKET_HEADER ph = new PACKET_HEADER();
 
 
-            ph.Start = 33;
+            ph.Start = SocketManager.START_MARK;
             ph.Command = (byte)SocketManager.CMD.MOBILEKEY_STATUS;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = 0;

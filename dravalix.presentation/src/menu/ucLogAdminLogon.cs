@@ -193,7 +193,7 @@ namespace dravalix.presentation.view.menu
                     }
                 }
 
-                if (status == 153)
+                if (status == (byte)UDBClient.DefRsp.RSP_ERROR)
                     MessageBoxEx.Show("[FR:tClientLog] Fail to get Log");
             }
             finally

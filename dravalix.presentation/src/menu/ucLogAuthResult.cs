@@ -951,7 +951,7 @@ namespace dravalix.presentation.view.menu
                         WaitDialog.Message(Global.strProcessing, nIdx, nCount);
                     }
                 }
-                if (result == 0x99)
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:tEnter] Fail to get Result.!!!");
                 }
@@ -1555,7 +1555,7 @@ namespace dravalix.presentation.view.menu
             }
 
             PACKET_HEADER head = new PACKET_HEADER();
-            head.Start = 0x21;
+            head.Start = SocketManager.START_MARK;
             head.Command = (byte)SocketManager.CMD.REQUEST_PICTURE;
             head.ClientID = SystemConfig.CID;
             head.Param3[0] = 1;

@@ -339,7 +339,7 @@ namespace dravalix.presentation.view.menu
             }
             // Only status 153 gets a message. Any other status that is not OK ends the loop
             // silently with whatever rows were already added.
-            if (bRet == 153)
+            if (bRet == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR)
                 MessageBoxEx.Show("[DRAVALIX_TEMP FR:tEnter] Fail to get dravalix_temp record");
 
             bRet = udb.dbFetchEnd();

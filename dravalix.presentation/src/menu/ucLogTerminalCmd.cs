@@ -281,7 +281,7 @@ namespace dravalix.presentation.view.menu
                     }
                 }
 
-                if (ret == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     MessageBoxEx.Show("[FR:tCommandDown] Fail to get command.!!!");
                 }

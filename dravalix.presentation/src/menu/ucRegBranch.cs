@@ -196,7 +196,7 @@ namespace dravalix.presentation.view.menu {
 
 			// From here, every path must reach dbExecuteTransact and dbSetTransactMode(1). Both
 			// the success and failure branches do.
-			res = SocketManager.UDBClient.dbSetTransactMode( 0 );
+			res = SocketManager.UDBClient.dbSetTransactMode( (byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF );
 
 			// Terminals, employees and visitors are moved to "****" before the cOffice row is
 			// deleted, so none still refer to the removed code. Each step runs only if the
@@ -231,8 +231,8 @@ namespace dravalix.presentation.view.menu {
 			if( result ) {
 				// The success path passes 0 to dbExecuteTransact and the failure path passes 1.
 				// Both set the mode back to 1.
-				res = SocketManager.UDBClient.dbExecuteTransact( 0 );
-				res = SocketManager.UDBClient.dbSetTransactMode( 1 );
+				res = SocketManager.UDBClient.dbExecuteTransact( (byte)UDBClient.TransacMode.SQL_COMMIT );
+				res = SocketManager.UDBClient.dbSetTransactMode( (byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
 
 				System.Threading.Thread.Sleep( 100 );
 
@@ -253,8 +253,8 @@ namespace dravalix.presentation.view.menu {
 				this.txtCode.Text = "";
 				this.txtName.Text = "";
 			} else {
-				res = SocketManager.UDBClient.dbExecuteTransact( 1 );
-				res = SocketManager.UDBClient.dbSetTransactMode( 1 );
+				res = SocketManager.UDBClient.dbExecuteTransact( (byte)UDBClient.TransacMode.SQL_ROLLBACK );
+				res = SocketManager.UDBClient.dbSetTransactMode( (byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON );
 
 				MessageBoxEx.Show( error );
 			}

@@ -17,13 +17,7 @@ namespace dravalix.presentation.view.menu
         /// Subscribers get the job, the type and the affected code after a successful change.
         /// </summary>
         public delegate void UpdateDelegate(JOB clss, JOB type, string code);
-        private UpdateDelegate ls = null;
-
-        public event UpdateDelegate onUpdate
-        {
-            add { ls += value; }
-            remove { ls -= value; }
-        }
+        public event UpdateDelegate onUpdate;
 
         public ucRegPosition()
         {
@@ -118,7 +112,7 @@ namespace dravalix.presentation.view.menu
 					                       "" );													//키2
                 // Local subscribers are told first, then other connected clients through the
                 // broadcast.
-                ls( JOB.JOB_POST, JOB.ADD, txtCode.Text );
+                onUpdate( JOB.JOB_POST, JOB.ADD, txtCode.Text );
                 SocketFunction sf = new SocketFunction();
                 sf.BroadcastClientModify(JOB.JOB_POST,
                 JOB.ADD,
@@ -187,7 +181,7 @@ namespace dravalix.presentation.view.menu
 				                           LOG.PROC_MODIFY,									    // 갱신
 					                       this.txtCode.Text,										// 키	
 					                       "" );													//키2
-                ls( JOB.JOB_POST, JOB.MODIFY, txtCode.Text );
+                onUpdate( JOB.JOB_POST, JOB.MODIFY, txtCode.Text );
                 SocketFunction sf = new SocketFunction();
                 sf.BroadcastClientModify(JOB.JOB_POST,
                 JOB.MODIFY,
@@ -274,7 +268,7 @@ namespace dravalix.presentation.view.menu
 
                 // Client Update
 
-                ls(JOB.JOB_POST, JOB.MODIFY, this.txtCode.Text );
+                onUpdate(JOB.JOB_POST, JOB.MODIFY, this.txtCode.Text );
                 SocketFunction sf = new SocketFunction();
 
                 sf.BroadcastClientModify(JOB.JOB_POST,

@@ -1121,8 +1121,8 @@ namespace dravalix.presentation.view.monitor
                 Info.UserID = -1;
 
             PACKET_HEADER lpHeader = new PACKET_HEADER();
-            lpHeader.Start = (byte)'!';
-            lpHeader.Command = 213; //MMP_COMMAND_CODE_REQ_USER_PICTURE_EX
+            lpHeader.Start = SocketManager.START_MARK;
+            lpHeader.Command = (byte)SocketManager.CMD.REQUEST_PICTURE; //MMP_COMMAND_CODE_REQ_USER_PICTURE_EX
             lpHeader.ClientID = SystemConfig.CID;
             lpHeader.Param3[0] = 1;
             // ExtraDataLen is the marshalled size of PICTURE_INFO. It also bounds the extra
@@ -1224,7 +1224,7 @@ namespace dravalix.presentation.view.monitor
 					(SystemConfig.LogonInfo.cPost ?? "").Replace("'", "''"));
 			}
 
-			if (SocketManager.UDBClient.dbType==3)
+			if (SocketManager.UDBClient.dbType==(int)UDBClient.DefDB.DB_ORACLE)
 			{
 				// Type 3 caps rows with rownum, which keeps one row fewer than the setting, e.g.
 				// 49 for 50, and applies no ordering.
@@ -1233,7 +1233,7 @@ namespace dravalix.presentation.view.monitor
 				else
 					strWhere += String.Format("where rownum < {0}", SystemConfig.RemoteConfig.General.InitMonitorLstViewCnt);
 			}
-			else if (SocketManager.UDBClient.dbType==1 || SocketManager.UDBClient.dbType==2)
+			else if (SocketManager.UDBClient.dbType==(int)UDBClient.DefDB.DB_ACCESS || SocketManager.UDBClient.dbType==(int)UDBClient.DefDB.DB_MSSQL)
 			{
 				// Types 1 and 2 cap rows with "top N" in the first column name and sort newest
 				// first, so AddItem appends rows from newest down.
@@ -1244,7 +1244,7 @@ namespace dravalix.presentation.view.monitor
 			byte nRet;
 			try
 			{
-				if (SocketManager.UDBClient.dbType == 3)
+				if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ORACLE)
 				{
 					// 19 is the number of column groups that follow. Each group is name, type,
 					// buffer, buffer size and length buffer, and the count must change with them.
@@ -1271,7 +1271,7 @@ namespace dravalix.presentation.view.monitor
 						"tUser.C_AccessGroup", UDBClient.DefColType.COL_CHAR, aryAccessGroup, aryAccessGroup.Length, accesslen
 						);
 				}
-				else if (SocketManager.UDBClient.dbType==1 || SocketManager.UDBClient.dbType==2)
+				else if (SocketManager.UDBClient.dbType==(int)UDBClient.DefDB.DB_ACCESS || SocketManager.UDBClient.dbType==(int)UDBClient.DefDB.DB_MSSQL)
 				{
 					nRet = SocketManager.UDBClient.dbFetchRead("tEnter left outer join tUser on tEnter.L_UID=tUser.L_ID", 19, strWhere, 
 						String.Format("distinct top {0} tEnter.C_Date", SystemConfig.RemoteConfig.General.InitMonitorLstViewCnt), UDBClient.DefColType.COL_CHAR, aryCheckDate, aryCheckDate.Length, checkDateLen,
@@ -1810,7 +1810,7 @@ namespace dravalix.presentation.view.monitor
 				}
 
 				// Only a final code of 153 is logged; other non-zero codes end the loop silently.
-				if (nRet == 153) 
+				if (nRet == (byte)UDBClient.DefRsp.RSP_ERROR) 
 					log.Error("[R:iUserCard] Fail to get User Card List.!!!");
 			}
 			finally

@@ -173,7 +173,7 @@ namespace dravalix.presentation.view.setting
                 str = this.cbbUpdateTerm.Text.Replace("min", "");
                 config.UpdateTerm = Convert.ToInt32(string.IsNullOrEmpty(str) ? "0" : str);
             }
-            header.Start = 33;
+            header.Start = SocketManager.START_MARK;
             header.Command = (byte)SocketManager.CMD.DDNS_CONFIG;
             header.Param3[0] = 1;
             // ExtraDataLen has to be set before the header checksum, because that checksum is
@@ -300,7 +300,7 @@ namespace dravalix.presentation.view.setting
         {
             timer1.Stop();
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 33;
+            ph.Start = SocketManager.START_MARK;
             ph.Command = (byte)SocketManager.CMD.DDNS_CONFIG;
             ph.ClientID = 0x00;
             ph.TerminalID = 0x00;

@@ -287,7 +287,7 @@ namespace dravalix.presentation.view.setting
             string strQuery = "delete from iNecessityField where L_Type = 0";
             byte bResult = SocketManager.UDBClient.dbExecuteQuery(strQuery);
             // Only a result of 153 is treated as failure; any other byte is taken as success.
-            if (bResult == 153)
+            if (bResult == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 MessageBoxEx.Show("Fail to delete Necessitry Field.!!!");
                 return;
@@ -310,7 +310,7 @@ namespace dravalix.presentation.view.setting
                     bResult = SocketManager.UDBClient.dbRecordWrite("iNecessityField", 2, objValues);
                     // A failed write shows a message and the loop continues with the next index;
                     // the completion message below is shown either way.
-                    if (bResult == 153)
+                    if (bResult == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         MessageBoxEx.Show("Fail to save Necessitry Field.!!!");
                     }
@@ -360,7 +360,7 @@ namespace dravalix.presentation.view.setting
             // position.
             string strQuery = "delete from iNecessityField where L_Type = 1";
             byte bResult = SocketManager.UDBClient.dbExecuteQuery(strQuery);
-            if (bResult == 153)
+            if (bResult == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 MessageBoxEx.Show("Fail to delete Necessitry Field.!!!");
                 return;
@@ -377,7 +377,7 @@ namespace dravalix.presentation.view.setting
                     };
 
                     bResult = SocketManager.UDBClient.dbRecordWrite("iNecessityField", 2, objValues);
-                    if (bResult == 153)
+                    if (bResult == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         MessageBoxEx.Show("Fail to save Necessitry Field.!!!");
                     }
@@ -426,7 +426,7 @@ namespace dravalix.presentation.view.setting
             // position.
             string strQuery = "delete from iNecessityField where L_Type = 2";
             byte bResult = SocketManager.UDBClient.dbExecuteQuery(strQuery);
-            if (bResult == 153)
+            if (bResult == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 MessageBoxEx.Show("Fail to delete Necessitry Field.!!!");
                 return;
@@ -443,7 +443,7 @@ namespace dravalix.presentation.view.setting
                     };
 
                     bResult = SocketManager.UDBClient.dbRecordWrite("iNecessityField", 2, objValues);
-                    if (bResult == 153)
+                    if (bResult == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         MessageBoxEx.Show("Fail to save Necessitry Field.!!!");
                     }

@@ -151,7 +151,7 @@ namespace dravalix.presentation.view.terminal
         /// </summary>
         private void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
-            if (e.PacketHeader.Command == 32)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.SEND_FW)
             {
                 // Any reply for this command stops the timeout. It is restarted only after the
                 // next packet is sent, so each step gets its own 20-second window.
@@ -161,9 +161,9 @@ namespace dravalix.presentation.view.terminal
                 byte[] buffer = new byte[0xffdf];
                 int count = 0;
                 int offset = 0;
-                int num3 = 0;
+                int terminalType = 0;
                 Terminal terminal = SystemConfig.TerminalInfo.GetTerminal(this.m_TerminalID);
-                num3 = terminal.Type;
+                terminalType = terminal.Type;
                 // A reply counts as success only when the first error-code byte equals this
                 // marker. Anything else, including the synthetic timeout header, goes to the
                 // failure branch below.
@@ -173,7 +173,7 @@ namespace dravalix.presentation.view.terminal
                     // the data phase.
                     if (e.PacketHeader.Param3[0] == 1)
                     {
-                        if (num3 == 0)
+                        if (terminalType == (int)TerminalType.NORMAL)
                         {
                             // The reply to the start request always begins the transfer at chunk
                             // 0.
@@ -251,7 +251,7 @@ namespace dravalix.presentation.view.terminal
                             });
                             return;
                         }
-                        if (num3 == 0)
+                        if (terminalType == (int)TerminalType.NORMAL)
                         {
                             // The terminal names the chunk it wants in Param2, and the offset is
                             // index times chunk size. Seeking there lets the terminal re-request
@@ -342,13 +342,13 @@ namespace dravalix.presentation.view.terminal
                             // This builds the same start request as SendFirmwareData, reusing the
                             // received header. Param1 is the chunk count, Param2 the file size and
                             // Param3[0] is 1.
-                            ph.Start = 0x21;
-                            ph.Command = 32;
+                            ph.Start = SocketManager.START_MARK;
+                            ph.Command = (byte)SocketManager.CMD.SEND_FW;
                             ph.ClientID = SystemConfig.CID;
                             ph.TerminalID = this.m_TerminalID;
                             Terminal next = SystemConfig.TerminalInfo.GetTerminal(this.m_TerminalID);
-                            int unit = (next.Type == 0) ? 0x8000 : 0x400;
-                            this.m_ResizePacket = (this.m_FileSize > ((next.Type == 0) ? 0x40000000 : 0x100000)) ? 4 : 1;
+                            int unit = (next.Type == (int)TerminalType.NORMAL) ? 0x8000 : 0x400;
+                            this.m_ResizePacket = (this.m_FileSize > ((next.Type == (int)TerminalType.NORMAL) ? 0x40000000 : 0x100000)) ? 4 : 1;
                             this.m_ProcessCount = (this.m_FileSize / (unit * this.m_ResizePacket)) + (((this.m_FileSize % (unit * this.m_ResizePacket)) == 0) ? 0 : 1);
                             ph.Param1 = this.m_ProcessCount;
                             ph.Param2 = this.m_FileSize;
@@ -403,7 +403,7 @@ namespace dravalix.presentation.view.terminal
                 Terminal terminal = SystemConfig.TerminalInfo.GetTerminal(this.m_TerminalID);
                 // Terminal type 0 is sent in 32 KiB units and other types in 1 KiB units. Large
                 // files use a multiplier of 4: over 1 GiB for type 0, over 1 MiB otherwise.
-                if (terminal.Type == 0)
+                if (terminal.Type == (int)TerminalType.NORMAL)
                 {
                     if (this.m_FileSize > 0x40000000)
                     {
@@ -448,8 +448,8 @@ namespace dravalix.presentation.view.terminal
                     }
                 }
                 PACKET_HEADER structure = new PACKET_HEADER();
-                structure.Start = 0x21;
-                structure.Command = 32;
+                structure.Start = SocketManager.START_MARK;
+                structure.Command = (byte)SocketManager.CMD.SEND_FW;
                 structure.ClientID = SystemConfig.CID;
                 structure.TerminalID = this.m_TerminalID;
                 structure.Param1 = this.m_ProcessCount;
@@ -476,8 +476,8 @@ namespace dravalix.presentation.view.terminal
             this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText((MultiLanUnique) 0xa28L);
             this.lsvTerminal.Items[this.m_TerminalCheckedIndex].BackColor = Color.OrangeRed;
             PACKET_HEADER structure = new PACKET_HEADER {
-                Start = 0x21,
-                Command = 32,
+                Start = SocketManager.START_MARK,
+                Command = (byte)SocketManager.CMD.SEND_FW,
                 ClientID = SystemConfig.CID,
                 TerminalID = this.m_TerminalID
             };

@@ -214,7 +214,7 @@ namespace dravalix.presentation.view.terminal
         {
             // Command 200 with Param1 1 is the reply to RequestBlankID. Replies addressed to other
             // client IDs are ignored, and so are replies that arrive in modify mode.
-            if (e.PacketHeader.Command == 200)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.REQUEST_BLANKID)
             {
                 if (e.PacketHeader.ClientID != SystemConfig.CID)
                 {
@@ -512,32 +512,32 @@ namespace dravalix.presentation.view.terminal
         {
             lsvSelect.Items.Clear();
 
-            byte TID;
-            byte[] authTID = new byte[4];
-            byte[] authUID = new byte[4];
+            byte ret;
+            byte[] uidBuf = new byte[4];
+            byte[] uidLen = new byte[4];
 
             string sqlQuery = String.Format("where L_TID = {0}", this.TID);
-            int C_UC;
+            int uid;
             string Code;
 
             try
             {
                 // dbFetchRead and each dbFetchGet return 0 while a row is available. The loop
                 // reads rows until a non-zero return, and only 153 is logged as a failure. The
-                // L_UID value lands in authTID.
-                TID = SocketManager.UDBClient.dbFetchRead("iTerminalAdmin", 1, sqlQuery, new object[] {
-		                "L_UID", UDBClient.DefColType.COL_LONG,authTID, authTID.Length,
-		                authUID,
+                // L_UID value lands in uidBuf.
+                ret = SocketManager.UDBClient.dbFetchRead("iTerminalAdmin", 1, sqlQuery, new object[] {
+		                "L_UID", UDBClient.DefColType.COL_LONG,uidBuf, uidBuf.Length,
+		                uidLen,
                         });
 
-                while (TID == 0)
+                while (ret == 0)
                 {
-                    TID = SocketManager.UDBClient.dbFetchGet();
-                    if (TID == 0)
+                    ret = SocketManager.UDBClient.dbFetchGet();
+                    if (ret == 0)
                     {
-                        int nuid = BitConverter.ToInt32(authTID, 0);
-                        C_UC = nuid;
-                        Code = C_UC.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0');
+                        int nuid = BitConverter.ToInt32(uidBuf, 0);
+                        uid = nuid;
+                        Code = uid.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0');
                         // FindItemWithText returns the first item whose text starts with the given
                         // string. It acts as an exact match here only because both lists pad IDs
                         // to the same uidCipher width. For example, uidCipher 8 and L_UID 1234
@@ -562,7 +562,7 @@ namespace dravalix.presentation.view.terminal
                     }
                 }
 
-                if (TID == 153)
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:iTerminalAdmin] Fail to get Terminal Admin.!!!");
                 }
@@ -578,8 +578,8 @@ namespace dravalix.presentation.view.terminal
         private void RequestBlankID()
         {
             PACKET_HEADER header = new PACKET_HEADER();
-            header.Start = 33;
-            header.Command = 200;
+            header.Start = SocketManager.START_MARK;
+            header.Command = (byte)SocketManager.CMD.REQUEST_BLANKID;
             header.ClientID = SystemConfig.CID;
             header.Param1 = 1;      // 1:terminal
             header.Param2 = 0;      // sequence No
@@ -699,7 +699,7 @@ namespace dravalix.presentation.view.terminal
             GetDataFromView();
 
             // A new terminal is always written with L_Status 0.
-            int flag = 0;
+            int status = 0;
             Terminal newTerminal = new Terminal();
             // The count passed here must equal the number of column groups: 21 in this call. Each
             // group is a column name, a type, a value and a byte length, with 4 for Int and
@@ -725,7 +725,7 @@ namespace dravalix.presentation.view.terminal
 				"L_tzIndex",	UDBClient.DefColType.COL_LONG,	 newTerminal.tzIndex = d_tzIndex,4,
 				"C_tzKeyName",	UDBClient.DefColType.COL_VCHAR,	 newTerminal.tzKeyName = d_tzKeyName,
                                                                 Common.GetLength(d_tzKeyName),
-				"L_Status",		UDBClient.DefColType.COL_LONG,	 newTerminal.Status = flag,4,
+				"L_Status",		UDBClient.DefColType.COL_LONG,	 newTerminal.Status = status,4,
 				"L_SoftPassback",UDBClient.DefColType.COL_LONG,       newTerminal.SoftPassback = d_softPassback,4,
                 "L_Type",        UDBClient.DefColType.COL_LONG,       newTerminal.Type = d_TerminalType,4,
 			});
@@ -767,7 +767,7 @@ namespace dravalix.presentation.view.terminal
             {
                 // This blocks the UI thread for 500 ms when dbType is 1 and 100 ms otherwise,
                 // before the admin rows are written.
-                if (SocketManager.UDBClient.dbType == 1)
+                if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
                 {
                     System.Threading.Thread.Sleep(500);
                 }
@@ -910,7 +910,7 @@ namespace dravalix.presentation.view.terminal
 
                 if (err == 0)
                 {
-                    if (SocketManager.UDBClient.dbType == 1)
+                    if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
                     {
                         System.Threading.Thread.Sleep(500);
                     }
@@ -1034,7 +1034,7 @@ namespace dravalix.presentation.view.terminal
                 sqlQuery = String.Format("where L_TID = {0} and L_UID = {1}", tran_tid, tmp_uid);
                 err = SocketManager.UDBClient.dbRecordDelete("iTerminalAdmin", sqlQuery);
                 // Only a return of 153 stops the loop. Any other non-zero return is passed over.
-                if (err == 153)
+                if (err == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[D:iTerminalAdmin] Fail to delete admin.!!!");
                     return false;
@@ -1055,7 +1055,7 @@ namespace dravalix.presentation.view.terminal
 					L_UID_Buf
 				});
 
-                if (err == 153)
+                if (err == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:iTerminalAdmin] Fail to get Terminal admin.!!!");
                     return false;
@@ -1067,7 +1067,7 @@ namespace dravalix.presentation.view.terminal
 						"L_TID",UDBClient.DefColType.COL_LONG,tran_tid,4,
 						"L_UID",UDBClient.DefColType.COL_LONG,tmp_uid,4
 					});
-                    if (err == 153)
+                    if (err == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
                         log.Error("[W:iTerminalAdmin] Fail to write Terminal admin.!!!");
                         return false;

@@ -511,7 +511,7 @@ namespace dravalix.presentation.view.terminal
                 */
 
                 PACKET_HEADER _SendPacket = new PACKET_HEADER();
-                _SendPacket.Start = 33;
+                _SendPacket.Start = SocketManager.START_MARK;
                 _SendPacket.Command = Constant.REQ_SET_USER_FILE;
                 _SendPacket.ClientID = SystemConfig.CID;
                 _SendPacket.TerminalID = m_TerminalID;
@@ -811,7 +811,7 @@ namespace dravalix.presentation.view.terminal
             // The new row is marked as processing before its packet goes out.
             lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = Global.strProcessing;
             PACKET_HEADER _SendPacket = new PACKET_HEADER();
-            _SendPacket.Start = 33;
+            _SendPacket.Start = SocketManager.START_MARK;
             _SendPacket.Command = Constant.REQ_SET_USER_FILE;
             _SendPacket.ClientID = SystemConfig.CID;
             _SendPacket.TerminalID = m_TerminalID;

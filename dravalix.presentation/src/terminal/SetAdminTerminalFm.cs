@@ -229,7 +229,7 @@ namespace dravalix.presentation.view.terminal
                     }
                 }
 
-                if (result == 153)
+                if (result == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:iTerminal] Fail to get selected List.!!!");
                 }
@@ -289,7 +289,7 @@ namespace dravalix.presentation.view.terminal
 
             // This blocks the UI thread before the download entry is queued, for longer when
             // dbType is 1.
-            if (SocketManager.UDBClient.dbType == 1)
+            if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
             {
                 Thread.Sleep(500);
             }

@@ -199,7 +199,7 @@ namespace dravalix.presentation.view.terminal
 			{
 				foreach (Terminal terminal in SystemConfig.TerminalInfo.GetTerminals())
 				{
-					if (terminal.Type == 2 && (terminal.Office == "****" || terminal.Office == SystemConfig.LogonInfo.cOffice))
+					if (terminal.Type == (int)TerminalType.MCP040 && (terminal.Office == "****" || terminal.Office == SystemConfig.LogonInfo.cOffice))
 					{
 						cbbTerminal.Items.Add($"{terminal.ID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')} : {terminal.Name}");
 					}
@@ -207,15 +207,14 @@ namespace dravalix.presentation.view.terminal
 			}
 			else
 			{
-				foreach (Terminal terminal2 in SystemConfig.TerminalInfo.GetTerminals())
+				foreach (Terminal terminal in SystemConfig.TerminalInfo.GetTerminals())
 				{
-					if (terminal2.Type == 2)
+					if (terminal.Type == (int)TerminalType.MCP040)
 					{
-						cbbTerminal.Items.Add($"{terminal2.ID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')} : {terminal2.Name}");
+						cbbTerminal.Items.Add($"{terminal.ID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')} : {terminal.Name}");
 					}
 				}
 			}
-			_ = cbbTerminal.Items.Count;
 			m_reader.InitData();
 			m_partition.InitData();
 			m_zone.InitData();
@@ -304,17 +303,17 @@ namespace dravalix.presentation.view.terminal
 			}
 			lblMsg.Text = MultiLanguage.GetText(6760L);
 			ChangeControlStatus(status: false);
-			PACKET_HEADER pACKET_HEADER = new PACKET_HEADER
+			PACKET_HEADER ph = new PACKET_HEADER
 			{
-				Start = 33,
+				Start = SocketManager.START_MARK,
 				Command = (byte)(m_cmdType = SocketManager.CMD.SET_MCP040),
 				ClientID = SystemConfig.CID,
 				TerminalID = m_TerminalID
 			};
 			// Param3[0] is 0 for a read and 1 for a write. The reply handlers branch on the echoed
 			// value.
-			pACKET_HEADER.Param3[0] = (m_cmdPara = 0);
-			pACKET_HEADER.Param3[1] = 1;
+			ph.Param3[0] = (m_cmdPara = 0);
+			ph.Param3[1] = 1;
 			// Tabs 7 and 8 share the extended config command and differ only in Param3[7]. It
 			// carries the reader whose schedule is wanted; holidays always use 0. Tab 9 uses the
 			// siren command. All other tabs keep the option command.
@@ -322,39 +321,39 @@ namespace dravalix.presentation.view.terminal
 			{
 			case 7:
 			{
-				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
+				ph.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
 				Terminal_Config_Flag tcf = default(Terminal_Config_Flag);
 				tcf.sc = 1;
 				m_tcFlag.SetTerminalConfigFlag(tcf);
-				pACKET_HEADER.Param3[3] = m_tcFlag.TCF;
-				pACKET_HEADER.Param3[2] = 1;
+				ph.Param3[3] = m_tcFlag.TCF;
+				ph.Param3[2] = 1;
 				m_tcFlag.SetTerminalConfigFlag(default(Terminal_Config_Flag_Ex1));
-				pACKET_HEADER.Param3[4] = m_tcFlag.TCF_Ex1;
-				pACKET_HEADER.Param3[7] = (byte)m_lock.m_readerIndex;
+				ph.Param3[4] = m_tcFlag.TCF_Ex1;
+				ph.Param3[7] = (byte)m_lock.m_readerIndex;
 				break;
 			}
 			case 8:
 			{
-				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
+				ph.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
 				Terminal_Config_Flag tcf = default(Terminal_Config_Flag);
 				tcf.sc = 1;
 				m_tcFlag.SetTerminalConfigFlag(tcf);
-				pACKET_HEADER.Param3[3] = m_tcFlag.TCF;
-				pACKET_HEADER.Param3[2] = 1;
+				ph.Param3[3] = m_tcFlag.TCF;
+				ph.Param3[2] = 1;
 				m_tcFlag.SetTerminalConfigFlag(default(Terminal_Config_Flag_Ex1));
-				pACKET_HEADER.Param3[4] = m_tcFlag.TCF_Ex1;
-				pACKET_HEADER.Param3[7] = 0;
+				ph.Param3[4] = m_tcFlag.TCF_Ex1;
+				ph.Param3[7] = 0;
 				break;
 			}
 			case 9:
-				pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_SIREN);
+				ph.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_SIREN);
 				break;
 			}
 			// The header checksum is taken before ExtraCheckSum is assigned. Every send in this
 			// form uses that order.
-			pACKET_HEADER.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pACKET_HEADER));
-			pACKET_HEADER.ExtraCheckSum = 0;
-			SocketManager.Client.SendMessage(DataManager.StructToByte(pACKET_HEADER), false);
+			ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
+			ph.ExtraCheckSum = 0;
+			SocketManager.Client.SendMessage(DataManager.StructToByte(ph), false);
 			ChangeChildControlStatus(status: false);
 			timer_event.Start();
 		}
@@ -367,24 +366,24 @@ namespace dravalix.presentation.view.terminal
 			{
 				// Count times the record size must stay within 65535 to fit the ushort
 				// ExtraDataLen.
-				int num = m_alarm.AlarmList.Count;
-				PACKET_HEADER pACKET_HEADER = new PACKET_HEADER
+				int alarmCount = m_alarm.AlarmList.Count;
+				PACKET_HEADER ph = new PACKET_HEADER
 				{
-					Start = 33,
+					Start = SocketManager.START_MARK,
 					Command = (byte)(m_cmdType = SocketManager.CMD.SEND_SIREN),
 					ClientID = SystemConfig.CID,
 					TerminalID = m_TerminalID,
-					Param2 = num,
+					Param2 = alarmCount,
 					Param3 = 
 					{
 						[0] = 1
 					},
-					ExtraDataLen = (ushort)(num * Marshal.SizeOf((object)new Alarm_Config()))
+					ExtraDataLen = (ushort)(alarmCount * Marshal.SizeOf((object)new Alarm_Config()))
 				};
-				pACKET_HEADER.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pACKET_HEADER));
+				ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
 				byte[] extraData = SetSirenOption();
-				pACKET_HEADER.ExtraCheckSum = DataManager.GetExtraCheckSum(extraData, pACKET_HEADER.ExtraDataLen);
-				SocketManager.Client.SendMessage(DataManager.StructToByte(pACKET_HEADER), extraData, false);
+				ph.ExtraCheckSum = DataManager.GetExtraCheckSum(extraData, ph.ExtraDataLen);
+				SocketManager.Client.SendMessage(DataManager.StructToByte(ph), extraData, false);
 				timer_event.Start();
 			}
 			else
@@ -405,49 +404,49 @@ namespace dravalix.presentation.view.terminal
 					// Both the current reader's schedule and the holiday buffer go into sx. A
 					// write from either tab therefore also sends whatever the other one holds.
 					SetExpandOption(tx, sx);
-					PACKET_HEADER pACKET_HEADER2 = new PACKET_HEADER
+					PACKET_HEADER ph = new PACKET_HEADER
 					{
-						Start = 33,
+						Start = SocketManager.START_MARK,
 						Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX),
 						ClientID = SystemConfig.CID,
 						TerminalID = m_TerminalID
 					};
-					pACKET_HEADER2.Param3[0] = (m_cmdPara = 1);
-					pACKET_HEADER2.Param3[2] = 1;
-					pACKET_HEADER2.Param3[7] = (byte)m_lock.m_readerIndex;
+					ph.Param3[0] = (m_cmdPara = 1);
+					ph.Param3[2] = 1;
+					ph.Param3[7] = (byte)m_lock.m_readerIndex;
 					Terminal_Config_Flag tcf = default(Terminal_Config_Flag);
 					tcf.sc = 1;
-					pACKET_HEADER2.Param3[3] = PrimitiveConversion.ToByte(tcf);
-					pACKET_HEADER2.Param3[4] = 0;
-					pACKET_HEADER2.ExtraDataLen = (ushort)(sizeOfTx + sizeOfData + sizeOfTc1 + sizeOfSc);
-					pACKET_HEADER2.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pACKET_HEADER2));
-					pACKET_HEADER2.ExtraCheckSum = 0;
+					ph.Param3[3] = PrimitiveConversion.ToByte(tcf);
+					ph.Param3[4] = 0;
+					ph.ExtraDataLen = (ushort)(sizeOfTx + sizeOfData + sizeOfTc1 + sizeOfSc);
+					ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
+					ph.ExtraCheckSum = 0;
 					// The extra checksum is the sum of the four per-block checksums.
-					pACKET_HEADER2.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(tx));
-					pACKET_HEADER2.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(data));
-					pACKET_HEADER2.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(tc));
-					pACKET_HEADER2.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(sx));
+					ph.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(tx));
+					ph.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(data));
+					ph.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(tc));
+					ph.ExtraCheckSum += DataManager.GetExtraCheckSum(DataManager.StructToByte(sx));
 					// Only the first ExtraDataLen bytes of this buffer are sent. The total must
 					// fit the ushort length anyway.
 					byte[] array = new byte[65535];
-					int num2 = 0;
-					Common.memcpy(array, num2, DataManager.StructToByte(tx), 0, sizeOfTx);
-					num2 += sizeOfTx;
-					Common.memcpy(array, num2, DataManager.StructToByte(data), 0, sizeOfData);
-					num2 += sizeOfData;
-					Common.memcpy(array, num2, DataManager.StructToByte(tc), 0, sizeOfTc1);
-					num2 += sizeOfTc1;
-					Common.memcpy(array, num2, DataManager.StructToByte(sx), 0, sizeOfSc);
-					num2 += sizeOfSc;
-					SocketManager.Client.SendMessage(DataManager.StructToByte(pACKET_HEADER2), array, sizeOfTc1 + sizeOfTx + sizeOfData + sizeOfSc, false);
+					int offset = 0;
+					Common.memcpy(array, offset, DataManager.StructToByte(tx), 0, sizeOfTx);
+					offset += sizeOfTx;
+					Common.memcpy(array, offset, DataManager.StructToByte(data), 0, sizeOfData);
+					offset += sizeOfData;
+					Common.memcpy(array, offset, DataManager.StructToByte(tc), 0, sizeOfTc1);
+					offset += sizeOfTc1;
+					Common.memcpy(array, offset, DataManager.StructToByte(sx), 0, sizeOfSc);
+					offset += sizeOfSc;
+					SocketManager.Client.SendMessage(DataManager.StructToByte(ph), array, sizeOfTc1 + sizeOfTx + sizeOfData + sizeOfSc, false);
 					timer_event.Start();
 				}
 				else
 				{
-					MCP040_OPTION_FLAG mCP040_OPTION_FLAG = new MCP040_OPTION_FLAG();
+					MCP040_OPTION_FLAG optionFlag = new MCP040_OPTION_FLAG();
 					if (customTabControl1.SelectedIndex == 0)
 					{
-						mCP040_OPTION_FLAG.Console = true;
+						optionFlag.Console = true;
 						m_appConfig.reader = m_reader.m_reader;
 						// All anti-passback rows for this terminal are deleted and then rewritten,
 						// one per reader index 0-11. This needs at least 12 reader entries. It
@@ -459,63 +458,63 @@ namespace dravalix.presentation.view.terminal
 						{
 							byte[] entry = new byte[4];
 							byte[] exit = new byte[4];
-							string empty = string.Empty;
-							string empty2 = string.Empty;
+							string lockoutTime = string.Empty;
+							string remark = string.Empty;
 							Common.memcpy(entry, 0, m_appConfig.reader[j].pb.entry, 0, 4);
 							Common.memcpy(exit, 0, m_appConfig.reader[j].pb.exit, 0, 4);
 							// Lockout time is stored as HHMMSS, two digits each. For example, 1 h
 							// 5 min 0 s gives "010500".
-							empty = $"{m_appConfig.reader[j].pb.time_hour:d2}{m_appConfig.reader[j].pb.time_min:d2}{m_appConfig.reader[j].pb.time_sec:d2}";
+							lockoutTime = $"{m_appConfig.reader[j].pb.time_hour:d2}{m_appConfig.reader[j].pb.time_min:d2}{m_appConfig.reader[j].pb.time_sec:d2}";
 							int type = m_appConfig.reader[j].pb.type;
-							SocketManager.UDBClient.dbRecordWrite("iPassback", 7, "L_TID", UDBClient.DefColType.COL_LONG, m_TerminalID, 4, "L_RID", UDBClient.DefColType.COL_LONG, j, 4, "C_AreaIn", UDBClient.DefColType.COL_CHAR, entry, 4, "C_AreaOut", UDBClient.DefColType.COL_CHAR, exit, 4, "L_Type", UDBClient.DefColType.COL_LONG, type, 4, "C_LockoutTime", UDBClient.DefColType.COL_VCHAR, empty, Common.GetLength(empty), "C_Remark", UDBClient.DefColType.COL_CHAR, empty2, Common.GetLength(empty2));
+							SocketManager.UDBClient.dbRecordWrite("iPassback", 7, "L_TID", UDBClient.DefColType.COL_LONG, m_TerminalID, 4, "L_RID", UDBClient.DefColType.COL_LONG, j, 4, "C_AreaIn", UDBClient.DefColType.COL_CHAR, entry, 4, "C_AreaOut", UDBClient.DefColType.COL_CHAR, exit, 4, "L_Type", UDBClient.DefColType.COL_LONG, type, 4, "C_LockoutTime", UDBClient.DefColType.COL_VCHAR, lockoutTime, Common.GetLength(lockoutTime), "C_Remark", UDBClient.DefColType.COL_CHAR, remark, Common.GetLength(remark));
 						}
 					}
 					else if (customTabControl1.SelectedIndex == 1)
 					{
-						mCP040_OPTION_FLAG.Partition = true;
+						optionFlag.Partition = true;
 						m_appConfig.part = m_partition.m_partition;
 					}
 					else if (customTabControl1.SelectedIndex == 2)
 					{
-						mCP040_OPTION_FLAG.Zone = true;
+						optionFlag.Zone = true;
 						m_appConfig.zone = m_zone.m_zone;
 					}
 					else if (customTabControl1.SelectedIndex == 3)
 					{
-						mCP040_OPTION_FLAG.PgmOutput = true;
-						mCP040_OPTION_FLAG.PgmInput = true;
+						optionFlag.PgmOutput = true;
+						optionFlag.PgmInput = true;
 						m_appConfig.pgm = m_inout.m_pgmOutputs;
 						m_appConfig.inputs = m_inout.m_pgmInputs;
 					}
 					else if (customTabControl1.SelectedIndex == 4)
 					{
-						mCP040_OPTION_FLAG.Door = true;
+						optionFlag.Door = true;
 						m_appConfig.door = m_lockSetting.m_door;
 					}
 					else if (customTabControl1.SelectedIndex == 5)
 					{
-						mCP040_OPTION_FLAG.Network = true;
+						optionFlag.Network = true;
 						m_appConfig.netSettings = m_network.GetValue();
 					}
 					else if (customTabControl1.SelectedIndex == 6)
 					{
-						mCP040_OPTION_FLAG.System = true;
+						optionFlag.System = true;
 						m_appConfig.sysOpt = m_system.GetValue();
 					}
-					PACKET_HEADER pACKET_HEADER3 = new PACKET_HEADER
+					PACKET_HEADER ph = new PACKET_HEADER
 					{
-						Start = 33,
+						Start = SocketManager.START_MARK,
 						Command = (byte)(m_cmdType = SocketManager.CMD.SET_MCP040),
 						ClientID = SystemConfig.CID,
 						TerminalID = m_TerminalID
 					};
-					pACKET_HEADER3.Param3[0] = (m_cmdPara = 1);
+					ph.Param3[0] = (m_cmdPara = 1);
 					// The flag tells the panel which section of the full block to apply.
-					pACKET_HEADER3.Param2 = mCP040_OPTION_FLAG.GetValue();
-					pACKET_HEADER3.ExtraDataLen = (ushort)Marshal.SizeOf((object)m_appConfig);
-					pACKET_HEADER3.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pACKET_HEADER3));
-					pACKET_HEADER3.ExtraCheckSum = DataManager.GetExtraCheckSum(DataManager.StructToByte(m_appConfig));
-					SocketManager.Client.SendMessage(DataManager.StructToByte(pACKET_HEADER3), DataManager.StructToByte(m_appConfig), false);
+					ph.Param2 = optionFlag.GetValue();
+					ph.ExtraDataLen = (ushort)Marshal.SizeOf((object)m_appConfig);
+					ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
+					ph.ExtraCheckSum = DataManager.GetExtraCheckSum(DataManager.StructToByte(m_appConfig));
+					SocketManager.Client.SendMessage(DataManager.StructToByte(ph), DataManager.StructToByte(m_appConfig), false);
 					timer_event.Start();
 				}
 			}
@@ -604,27 +603,27 @@ namespace dravalix.presentation.view.terminal
 				if (ph.ErrorCode[0] == 48)
 				{
 					lblMsg.Text = MultiLanguage.GetText(6430L);
-					int num = Marshal.SizeOf((object)new Terminal_Config_Ex1());
-					int num2 = Marshal.SizeOf((object)new Terminal_Config_Ex2());
-					int num3 = Marshal.SizeOf((object)new Terminal_Config());
+					int sizeOfEx1 = Marshal.SizeOf((object)new Terminal_Config_Ex1());
+					int sizeOfEx2 = Marshal.SizeOf((object)new Terminal_Config_Ex2());
+					int sizeOfConfig = Marshal.SizeOf((object)new Terminal_Config());
 					Marshal.SizeOf((object)new Schedule_Config());
-					int num4 = Marshal.SizeOf((object)new Schedule_Config_Ex());
-					Terminal_Config_Ex1 data = new Terminal_Config_Ex1();
-					Terminal_Config_Ex2 data2 = new Terminal_Config_Ex2();
-					Terminal_Config data3 = new Terminal_Config();
+					int sizeOfScheduleEx = Marshal.SizeOf((object)new Schedule_Config_Ex());
+					Terminal_Config_Ex1 ex1 = new Terminal_Config_Ex1();
+					Terminal_Config_Ex2 ex2 = new Terminal_Config_Ex2();
+					Terminal_Config config = new Terminal_Config();
 					Schedule_Config data4 = new Schedule_Config();
 					Schedule_Config_Ex sc= new Schedule_Config_Ex();
-					byte[] array = new byte[num];
-					Common.memcpy(array, 0, extraData, 0, num);
-					DataManager.ByteToStruct(array, data);
-					array = new byte[num2];
-					Common.memcpy(array, 0, extraData, num, num2);
-					DataManager.ByteToStruct(array, data2);
-					array = new byte[num3];
-					Common.memcpy(array, 0, extraData, num + num2, num3);
-					DataManager.ByteToStruct(array, data3);
-					array = new byte[num4];
-					Common.memcpy(array, 0, extraData, num + num2 + num3, num4);
+					byte[] array = new byte[sizeOfEx1];
+					Common.memcpy(array, 0, extraData, 0, sizeOfEx1);
+					DataManager.ByteToStruct(array, ex1);
+					array = new byte[sizeOfEx2];
+					Common.memcpy(array, 0, extraData, sizeOfEx1, sizeOfEx2);
+					DataManager.ByteToStruct(array, ex2);
+					array = new byte[sizeOfConfig];
+					Common.memcpy(array, 0, extraData, sizeOfEx1 + sizeOfEx2, sizeOfConfig);
+					DataManager.ByteToStruct(array, config);
+					array = new byte[sizeOfScheduleEx];
+					Common.memcpy(array, 0, extraData, sizeOfEx1 + sizeOfEx2 + sizeOfConfig, sizeOfScheduleEx);
 					DataManager.ByteToStruct(array, sc);
 					// Param3[7] in the reply picks the schedule slot. GetAllLockConfig relies on
 					// this to fill slots 0-3 from separate replies.
@@ -649,8 +648,8 @@ namespace dravalix.presentation.view.terminal
 				}
 				else
 				{
-					int num5 = BitConverter.ToInt32(ph.ErrorCode, 0);
-					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), num5);
+					int errorCode = BitConverter.ToInt32(ph.ErrorCode, 0);
+					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), errorCode);
 				}
 			}
 		}
@@ -725,25 +724,25 @@ namespace dravalix.presentation.view.terminal
 				// stops the timer.
 				for (int i = 0; i < 4; i++)
 				{
-					PACKET_HEADER pACKET_HEADER = new PACKET_HEADER
+					PACKET_HEADER ph = new PACKET_HEADER
 					{
-						Start = 33,
-						Command = 117,
+						Start = SocketManager.START_MARK,
+						Command = (byte)SocketManager.CMD.SET_MCP040,
 						ClientID = SystemConfig.CID,
 						TerminalID = m_TerminalID
 					};
-					pACKET_HEADER.Param3[0] = (m_cmdPara = 0);
-					pACKET_HEADER.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
+					ph.Param3[0] = (m_cmdPara = 0);
+					ph.Command = (byte)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
 					Terminal_Config_Flag tcf = default(Terminal_Config_Flag);
 					tcf.sc = 1;
 					m_tcFlag.SetTerminalConfigFlag(tcf);
-					pACKET_HEADER.Param3[3] = m_tcFlag.TCF;
-					pACKET_HEADER.Param3[2] = 1;
+					ph.Param3[3] = m_tcFlag.TCF;
+					ph.Param3[2] = 1;
 					m_tcFlag.SetTerminalConfigFlag(default(Terminal_Config_Flag_Ex1));
-					pACKET_HEADER.Param3[4] = m_tcFlag.TCF_Ex1;
-					pACKET_HEADER.Param3[7] = (byte)i;
-					pACKET_HEADER.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pACKET_HEADER));
-					SocketManager.Client.SendMessage(DataManager.StructToByte(pACKET_HEADER), false);
+					ph.Param3[4] = m_tcFlag.TCF_Ex1;
+					ph.Param3[7] = (byte)i;
+					ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
+					SocketManager.Client.SendMessage(DataManager.StructToByte(ph), false);
 				}
 			}
 			ChangeControlStatus(status: false);
@@ -815,9 +814,9 @@ namespace dravalix.presentation.view.terminal
 		private void timer_event_Tick(object sender, EventArgs e)
 		{
 			timer_event.Stop();
-			PACKET_HEADER pACKET_HEADER = new PACKET_HEADER
+			PACKET_HEADER ph = new PACKET_HEADER
 			{
-				Start = 33,
+				Start = SocketManager.START_MARK,
 				Command = (byte)m_cmdType,
 				ClientID = SystemConfig.CID,
 				TerminalID = m_TerminalID,
@@ -828,10 +827,10 @@ namespace dravalix.presentation.view.terminal
 				ErrorCode = Common.GetBytes("1010"),
 				ExtraDataLen = 0
 			};
-			pACKET_HEADER.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(pACKET_HEADER));
-			pACKET_HEADER.ExtraCheckSum = 0;
+			ph.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(ph));
+			ph.ExtraCheckSum = 0;
 			SocketReceivedInfoEvent socketReceivedInfoEvent = new SocketReceivedInfoEvent();
-			socketReceivedInfoEvent.PacketHeader = pACKET_HEADER;
+			socketReceivedInfoEvent.PacketHeader = ph;
 			SocketReceivedInfoEvent e2 = socketReceivedInfoEvent;
 			Client_onSocketReceive(this, e2);
 			ChangeControlStatus(status: true);

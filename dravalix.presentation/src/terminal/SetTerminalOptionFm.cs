@@ -207,7 +207,7 @@ namespace dravalix.presentation.view.terminal
             {
                 foreach (Terminal terminal in SystemConfig.TerminalInfo.GetTerminals())
                 {
-                    if (terminal.Type != 0x02 && (terminal.Office == "****" || terminal.Office == SystemConfig.LogonInfo.cOffice))
+                    if (terminal.Type != (int)TerminalType.MCP040 && (terminal.Office == "****" || terminal.Office == SystemConfig.LogonInfo.cOffice))
                     {
                         // The ID is left-padded to tidCipher digits so it fills exactly the first
                         // tidCipher characters; the Load lookup and
@@ -222,7 +222,7 @@ namespace dravalix.presentation.view.terminal
             {
                 foreach (Terminal terminal in SystemConfig.TerminalInfo.GetTerminals())
                 {
-                    if (terminal.Type != 0x02)
+                    if (terminal.Type != (int)TerminalType.MCP040)
                     {
                         cbbTerminal.Items.Add(String.Format("{0} : {1}", terminal.ID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), terminal.Name));
                     }
@@ -552,7 +552,7 @@ namespace dravalix.presentation.view.terminal
                 return;
 
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 0x21;
+            ph.Start = SocketManager.START_MARK;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_TerminalID;
 
@@ -1004,7 +1004,7 @@ namespace dravalix.presentation.view.terminal
         {
             timer_event.Stop();
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 0x21;
+            ph.Start = SocketManager.START_MARK;
             ph.Command = (byte)(int)m_cmdType;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_TerminalID;
@@ -1101,7 +1101,7 @@ namespace dravalix.presentation.view.terminal
             btnOtherSet.Enabled = true;
 
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 0x21;
+            ph.Start = SocketManager.START_MARK;
             ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_TerminalID; ;
@@ -1147,7 +1147,7 @@ namespace dravalix.presentation.view.terminal
                 case 5:
                     // Meal and VoIP rebuild the header, dropping the Param3[1] set above.
                     ph = new PACKET_HEADER();
-                    ph.Start = 0x21;
+                    ph.Start = SocketManager.START_MARK;
                     ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_MEALCONFIG);
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = m_TerminalID; ;
@@ -1157,7 +1157,7 @@ namespace dravalix.presentation.view.terminal
                 case 6:
                     btnOtherSet.Enabled = false;
                     ph = new PACKET_HEADER();
-                    ph.Start = 0x21;
+                    ph.Start = SocketManager.START_MARK;
                     ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.VOIP_CONFIGURATION);
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = m_TerminalID; ;
@@ -1196,7 +1196,7 @@ namespace dravalix.presentation.view.terminal
                     int count = m_alarm.AlarmList.Count;
 
                     PACKET_HEADER ph_alarm = new PACKET_HEADER();
-                    ph_alarm.Start = 0x21;
+                    ph_alarm.Start = SocketManager.START_MARK;
                     ph_alarm.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_SIREN);
                     ph_alarm.ClientID = SystemConfig.CID;
                     ph_alarm.TerminalID = m_TerminalID;
@@ -1218,7 +1218,7 @@ namespace dravalix.presentation.view.terminal
                     break;
                 case 5:
                     PACKET_HEADER ph_meal = new PACKET_HEADER();
-                    ph_meal.Start = 0x21;
+                    ph_meal.Start = SocketManager.START_MARK;
                     ph_meal.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_MEALCONFIG);
                     ph_meal.ClientID = SystemConfig.CID;
                     ph_meal.TerminalID = m_TerminalID;
@@ -1282,8 +1282,8 @@ namespace dravalix.presentation.view.terminal
                     break;
                 case 6:
                     PACKET_HEADER ph_voip = new PACKET_HEADER();
-                    ph_voip.Start = 0x21;
-                    ph_voip.Command = 36;
+                    ph_voip.Start = SocketManager.START_MARK;
+                    ph_voip.Command = (byte)SocketManager.CMD.VOIP_CONFIGURATION;
                     ph_voip.ClientID = SystemConfig.CID;
                     ph_voip.TerminalID = m_TerminalID;
 
@@ -1322,7 +1322,7 @@ namespace dravalix.presentation.view.terminal
                     SetExpandOption(tx, tx2, sx);
 
                     PACKET_HEADER ph = new PACKET_HEADER();
-                    ph.Start = 0x21;
+                    ph.Start = SocketManager.START_MARK;
                     ph.Command = (byte)(int)(m_cmdType = SocketManager.CMD.SEND_CONFIG_EX);
                     ph.ClientID = SystemConfig.CID;
                     ph.TerminalID = m_TerminalID;

@@ -205,7 +205,7 @@ namespace dravalix.presentation.view.terminal
             PACKET_HEADER ph = e.PacketHeader;
             // Command 33 carries the version text in ExtraData. Only rows already in the list are
             // updated; reports for terminals not shown are ignored.
-            if (e.PacketHeader.Command == 33)
+            if (e.PacketHeader.Command == (byte)SocketManager.CMD.REQUEST_FWVERSION)
             {
                 int nItem = -1;
                 // nItem is read right after this call, so the lookup must have finished by the
@@ -223,7 +223,7 @@ namespace dravalix.presentation.view.terminal
                     SystemConfig.TerminalInfo.Update(t);
                 }
             }
-            else if (e.PacketHeader.Command == 1)
+            else if (e.PacketHeader.Command == (byte)SocketManager.CMD.NOTIFY_LOGON)
             {
                 Terminal t = SystemConfig.TerminalInfo.GetTerminal(e.PacketHeader.TerminalID);
                 SafeCallMethod.SafeInvoke(this, (l) => this.ModifyTerminalToList(t));
@@ -335,11 +335,11 @@ namespace dravalix.presentation.view.terminal
 
             if (m_colLst.Visible("TDC_TYPE"))
             {
-                if (t.Type == 0)
+                if (t.Type == (int)TerminalType.NORMAL)
                     strValue = MultiLanguage.GetText(MultiLanUnique.dravalix_terminal);
-                else if (t.Type == 2)
+                else if (t.Type == (int)TerminalType.MCP040)
                     strValue = MultiLanguage.GetText(MultiLanUnique.dravalix_terminal_category_unimcp200);
-                else if (t.Type == 3)
+                else if (t.Type == (int)TerminalType.DUMMY)
                     strValue = MultiLanguage.GetText(MultiLanUnique.dravalix_terminal_category_facetouch);
                 ltvItem.SubItems.Add(strValue);
             }
@@ -569,11 +569,11 @@ namespace dravalix.presentation.view.terminal
                     }
                     if (m_colLst.Visible("TDC_TYPE"))
                     {
-                        if (t.Type == 0)
+                        if (t.Type == (int)TerminalType.NORMAL)
                             strValue = MultiLanguage.GetText(MultiLanUnique.dravalix_terminal);
-                        else if (t.Type == 2)
+                        else if (t.Type == (int)TerminalType.MCP040)
                             strValue = MultiLanguage.GetText(MultiLanUnique.dravalix_terminal_category_unimcp200);
-                        else if (t.Type == 3)
+                        else if (t.Type == (int)TerminalType.DUMMY)
                             strValue = MultiLanguage.GetText(MultiLanUnique.dravalix_terminal_category_facetouch);
                         lsvTerminal.Items[i].SubItems[index++].Text = strValue;
                     }

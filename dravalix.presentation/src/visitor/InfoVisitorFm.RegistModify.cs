@@ -101,7 +101,7 @@ namespace dravalix.presentation.view.visitor
                     // until dbExecuteTransact runs. Each exit after this point has to either
                     // commit with 0 or roll back with 1, and then restore mode 1. If it doesn't,
                     // the connection stays in manual-transaction mode for later calls.
-                    flag = SocketManager.UDBClient.dbSetTransactMode(0);
+                    flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
                     if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
@@ -254,9 +254,9 @@ namespace dravalix.presentation.view.visitor
                     {
                         // The commit (0) comes before mode 1 is restored. The audit log, cache
                         // update and broadcast only happen once the rows are committed.
-                        SocketManager.UDBClient.dbExecuteTransact(0);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_COMMIT);
 
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         m_dbFunc.DBSaveAuditServerLog(
                             SystemConfig.LogonInfo.uid,
@@ -295,8 +295,8 @@ namespace dravalix.presentation.view.visitor
                     {
                         // Rollback (1) and then restore auto mode. The order mirrors the success
                         // branch, so the connection ends in the same mode on both paths.
-                        flag = SocketManager.UDBClient.dbExecuteTransact(1);
-                        flag = SocketManager.UDBClient.dbSetTransactMode(1);
+                        flag = SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
+                        flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         log.Error(errorMSg);
                         MessageBoxEx.Show(errorMSg);
                     }
@@ -305,8 +305,8 @@ namespace dravalix.presentation.view.visitor
                 {
                     // Any exception thrown after transaction mode was switched off lands here. It
                     // is rolled back the same way as a failed write.
-                    flag = SocketManager.UDBClient.dbExecuteTransact(1);
-                    flag = SocketManager.UDBClient.dbSetTransactMode(1);
+                    flag = SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
+                    flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     log.Error("[R:tVisitor] Fail to Regist Visitor", e, new System.Diagnostics.StackTrace());
                     MessageBoxEx.Show("[R:tVisitor] Fail to Regist Visitor");
                 }
@@ -419,7 +419,7 @@ namespace dravalix.presentation.view.visitor
                     // Transaction mode is switched off, so the updates below stay pending. As in
                     // Regist, every path after this must commit or roll back and then restore mode
                     // 1.
-                    flag = SocketManager.UDBClient.dbSetTransactMode(0);
+                    flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
                     if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
                     {
@@ -629,8 +629,8 @@ namespace dravalix.presentation.view.visitor
 
                         // Commit, then restore auto mode. The caches and broadcast below run only
                         // on this path.
-                        flag = SocketManager.UDBClient.dbExecuteTransact(0);
-                        flag = SocketManager.UDBClient.dbSetTransactMode(1);
+                        flag = SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_COMMIT);
+                        flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                         if (SocketManager.UDBClient.dbType == (Int32)UDBClient.DefDB.DB_ACCESS)
                             Thread.Sleep(500);
@@ -655,16 +655,16 @@ namespace dravalix.presentation.view.visitor
                     {
                         // Any failed step rolls back the whole edit, including the cards already
                         // deleted and rewritten.
-                        flag = SocketManager.UDBClient.dbExecuteTransact(1);
-                        flag = SocketManager.UDBClient.dbSetTransactMode(1);
+                        flag = SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
+                        flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         log.Error(strError);
                         MessageBoxEx.Show(strError);
                     }
                 }
                 catch (Exception e)
                 {
-                    flag = SocketManager.UDBClient.dbExecuteTransact(1);
-                    flag = SocketManager.UDBClient.dbSetTransactMode(1);
+                    flag = SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
+                    flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     log.Error("[R:tVisitor] Fail to Modify Visitor", e, new System.Diagnostics.StackTrace());
                     MessageBoxEx.Show("[R:tVisitor] Fail to Modify Visitor");
                 }

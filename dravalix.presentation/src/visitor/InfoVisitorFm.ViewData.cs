@@ -80,8 +80,8 @@ namespace dravalix.presentation.view.visitor
             // Command 200 with Param1 = 2 requests a blank ID. The header checksum is computed
             // over the packet before ExtraCheckSum is set, so ExtraCheckSum stays 0 in what gets
             // summed.
-            packet.Start = 0x21;
-            packet.Command = 200;
+            packet.Start = SocketManager.START_MARK;
+            packet.Command = (byte)SocketManager.CMD.REQUEST_BLANKID;
             packet.ClientID = SystemConfig.CID;
             packet.Param1 = 2;
             packet.Param2 = 0;
@@ -665,7 +665,7 @@ namespace dravalix.presentation.view.visitor
                     // reported per attempt.
                     return false;
                 }
-                else if (conOpt == 153)
+                else if (conOpt == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[R:tUser,iUserCard] Fail to check duplicate card of Visitor");
                     return false;

@@ -960,17 +960,17 @@ namespace dravalix.presentation.view.visitor
         {
             if (this.GetListItemWithID(uid) < 0)
             {
-                DBFunction function = new DBFunction();
+                DBFunction dbFunction = new DBFunction();
                 dravalix.datamodel.User user = SystemConfig.UserInfo.GetUser(uid);
                 if (user == null)
                 {
-                    user = function.GetUser(uid);
+                    user = dbFunction.GetUser(uid);
                     SystemConfig.UserInfo.Add(user);
                 }
                 Visitor visitor = SystemConfig.VisitorInfo.GetVisitor(uid);
                 if (visitor == null)
                 {
-                    visitor = function.GetVisitor(uid);
+                    visitor = dbFunction.GetVisitor(uid);
                     SystemConfig.VisitorInfo.Add(visitor);
                 }
                 // Name holds the unpadded ID, which IndexOfKey uses in the find handlers. Cell 1
@@ -1021,12 +1021,12 @@ namespace dravalix.presentation.view.visitor
                 {
                     item.SubItems.Add(visitor.Goal);
                 }
-                int num = 0;
-                int num2 = 0;
+                int fingerCount = 0;
+                int cardCount = 0;
                 // Cards are counted even when their column is hidden, because the colour rule
                 // below needs the number.
-                num2 = function.GetUserCard(user.ID).Count;
-                UserFinger finger = function.GetUserFinger(uid);
+                cardCount = dbFunction.GetUserCard(user.ID).Count;
+                UserFinger finger = dbFunction.GetUserFinger(uid);
                 if (this.m_colLst.Visible("TDS_FINGERPRINT_COUNT"))
                 {
                     if ((finger == null) || string.IsNullOrEmpty(finger.strTextFIR))
@@ -1047,10 +1047,10 @@ namespace dravalix.presentation.view.visitor
                         };
                         p.InputFIR.TextFIR = fir_textencode;
                         UCBioAPI.Export.EXPORT_DATA export = new UCBioAPI.Export.EXPORT_DATA();
-                        UCBioAPI.Export export2 = new UCBioAPI.Export(Global.ucBioAPI);
-                        export2.FIRToTemplate(p, out export, UCBioAPI.Type.TEMPLATE_TYPE.SIZE400);
-                        num = export.FingerNum;
-                        item.SubItems.Add(num.ToString());
+                        UCBioAPI.Export exporter = new UCBioAPI.Export(Global.ucBioAPI);
+                        exporter.FIRToTemplate(p, out export, UCBioAPI.Type.TEMPLATE_TYPE.SIZE400);
+                        fingerCount = export.FingerNum;
+                        item.SubItems.Add(fingerCount.ToString());
                         if (SystemConfig.ServerConfig.FingerPrint.InitFastSearch)
                         {
                             UCBioAPI.FastSearch.FP_INFO[] fp_infoArray;
@@ -1060,11 +1060,11 @@ namespace dravalix.presentation.view.visitor
                 }
                 if (this.m_colLst.Visible("TDS_CARD_COUNT"))
                 {
-                    item.SubItems.Add(num2.ToString());
+                    item.SubItems.Add(cardCount.ToString());
                 }
-                // num stays 0 when the fingerprint column is hidden, so then only cards decide the
+                // fingerCount stays 0 when the fingerprint column is hidden, so then only cards decide the
                 // colour.
-                if ((num == 0) && (num2 == 0))
+                if ((fingerCount == 0) && (cardCount == 0))
                 {
                     item.ForeColor = Common.GetColor(SystemConfig.RemoteConfig.General.NoAuthUserListColor);
                 }
@@ -1104,8 +1104,8 @@ namespace dravalix.presentation.view.visitor
             UserFinger finger = null;
             if (isFPAndFAUp)
             {
-                DBFunction function = new DBFunction();
-                finger = function.GetUserFinger(id);
+                DBFunction dbFunction = new DBFunction();
+                finger = dbFunction.GetUserFinger(id);
             }
             // Cells follow the same fixed order as in InsertViewItemWithID and SetListData. Cell 0
             // is blank, cell 1 holds the padded ID, and then there is one cell for each visible
@@ -1156,10 +1156,10 @@ namespace dravalix.presentation.view.visitor
                 {
                     this.lsvVisitor.Items[listItemWithID].SubItems[index++].Text = visitor.Goal;
                 }
-                int num2 = 0;
+                int fingerCount = 0;
                 int numFromUser = 0;
-                DBFunction function2 = new DBFunction();
-                numFromUser = function2.GetUserCard(user.ID).Count;
+                DBFunction dbFunction = new DBFunction();
+                numFromUser = dbFunction.GetUserCard(user.ID).Count;
                 if (this.m_colLst.Visible("TDS_FINGERPRINT_COUNT") && isFPAndFAUp)
                 {
                     if ((finger == null) || string.IsNullOrEmpty(finger.strTextFIR))
@@ -1183,10 +1183,10 @@ namespace dravalix.presentation.view.visitor
                         };
                         p.InputFIR.TextFIR = fir_textencode;
                         UCBioAPI.Export.EXPORT_DATA export = new UCBioAPI.Export.EXPORT_DATA();
-                        UCBioAPI.Export export2 = new UCBioAPI.Export(Global.ucBioAPI);
-                        export2.FIRToTemplate(p, out export, UCBioAPI.Type.TEMPLATE_TYPE.SIZE400);
-                        num2 = export.FingerNum;
-                        this.lsvVisitor.Items[listItemWithID].SubItems[index++].Text = num2.ToString();
+                        UCBioAPI.Export exporter = new UCBioAPI.Export(Global.ucBioAPI);
+                        exporter.FIRToTemplate(p, out export, UCBioAPI.Type.TEMPLATE_TYPE.SIZE400);
+                        fingerCount = export.FingerNum;
+                        this.lsvVisitor.Items[listItemWithID].SubItems[index++].Text = fingerCount.ToString();
                         if (SystemConfig.ServerConfig.FingerPrint.InitFastSearch)
                         {
                             UCBioAPI.FastSearch.FP_INFO[] fp_infoArray;
@@ -1207,10 +1207,10 @@ namespace dravalix.presentation.view.visitor
                 {
                     this.lsvVisitor.Items[listItemWithID].SubItems[index++].Text = numFromUser.ToString();
                 }
-                // num2 stays 0 when fingerprints were not re-read or the column is hidden, so the
+                // fingerCount stays 0 when fingerprints were not re-read or the column is hidden, so the
                 // colour then rests on the card count alone. The else branch resets a row that has
                 // gained a credential.
-                if ((num2 == 0) && (numFromUser == 0))
+                if ((fingerCount == 0) && (numFromUser == 0))
                 {
                     this.lsvVisitor.Items[listItemWithID].ForeColor = Common.GetColor(SystemConfig.RemoteConfig.General.NoAuthUserListColor);
                 }
@@ -1335,7 +1335,7 @@ namespace dravalix.presentation.view.visitor
                 }
                 int nCount = users.Count<User>();
                 System.Collections.Generic.List<User> list = users;
-                DBFunction function = new DBFunction();
+                DBFunction dbFunction = new DBFunction();
                 List<ListViewItem> lviList = new List<ListViewItem>();
                 for (int i = 0; i < nCount; i++)
                 {
@@ -1408,7 +1408,7 @@ namespace dravalix.presentation.view.visitor
                         // Cards are counted with one database query per row, while the fingerprint
                         // count comes from the cached user.
                         int numFromUser = 0;
-                        numFromUser = function.GetUserCard(list[i].ID).Count;
+                        numFromUser = dbFunction.GetUserCard(list[i].ID).Count;
                         if (this.m_colLst.Visible("TDS_FINGERPRINT_COUNT"))
                         {
                             item.SubItems.Add(list[i].FingerCount.ToString());
@@ -1460,8 +1460,8 @@ namespace dravalix.presentation.view.visitor
                 {
                     src[i] = up.Picture[i + 4];
                 }
-                int num2 = BitConverter.ToInt32(src, 0);
-                byte[] buffer2 = new byte[num2];
+                int pictureLen = BitConverter.ToInt32(src, 0);
+                byte[] buffer2 = new byte[pictureLen];
                 for (int j = 0; j < buffer2.Length; j++)
                 {
                     buffer2[j] = up.Picture[j + 8];

@@ -485,7 +485,7 @@ namespace dravalix.presentation.view.work
             }
             // 153 is the only code that raises a message. Any other nonzero code ends the loop
             // without one.
-            if (reqCode == 153)
+            if (reqCode == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 MessageBoxEx.Show("[FR:wWorkResult] Fail to get Work_Result.!!!");
             }
@@ -2062,7 +2062,7 @@ namespace dravalix.presentation.view.work
                     }
                 }
             }
-            else if (reqCode == 153)
+            else if (reqCode == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 MessageBoxEx.Show("[R:wWorkResult] Fail to get Work_Result for process.!!!");
                 

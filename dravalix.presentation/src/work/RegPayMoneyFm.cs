@@ -86,7 +86,7 @@ namespace dravalix.presentation.view.work
                     // Both writes below are issued after dbSetTransactMode(0) and settled together
                     // by dbExecuteTransact. Mode 1 is set again on both paths, so neither branch
                     // may return before that.
-                    SocketManager.UDBClient.dbSetTransactMode(0);
+                    SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
                     // Single quotes are doubled for the SQL literal, so a code such as A'B is sent
                     // as 'A''B'.
                     string strCondi = string.Format("where C_Money = '{0}'", this.txtCode.Text.Replace("'", "''"));
@@ -110,23 +110,23 @@ namespace dravalix.presentation.view.work
                     // log and broadcast change only on that path.
                     if (flag)
                     {
-                        SocketManager.UDBClient.dbExecuteTransact(0);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         this.lsvData.Items.RemoveAt(itemIndex);
                         // Delete works on the typed code, not on the selected row. itemIndex was
                         // looked up from the same text.
                         SystemConfig.WorkMoneyInfo.Remove(this.txtCode.Text);
-                        DBFunction function = new DBFunction();
+                        DBFunction dbFunction = new DBFunction();
                         // The audit entry and the broadcast are sent only after the commit, so
                         // other clients never hear of a change that was rolled back.
-                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_DELETE, this.txtCode.Text, "");
-                        SocketFunction function2 = new SocketFunction();
-                        function2.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.DELETE, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+                        dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_DELETE, this.txtCode.Text, "");
+                        SocketFunction socketFunction = new SocketFunction();
+                        socketFunction.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.DELETE, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
                     }
                     else
                     {
-                        SocketManager.UDBClient.dbExecuteTransact(1);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     }
                 }
             }
@@ -165,10 +165,10 @@ namespace dravalix.presentation.view.work
                             // The cache entry is replaced by a new CodeName that carries the
                             // freshly built mi.
                             SystemConfig.WorkMoneyInfo.Update(o);
-                            DBFunction function = new DBFunction();
-                            function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_MODIFY, this.txtCode.Text, "");
-                            SocketFunction function2 = new SocketFunction();
-                            function2.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.MODIFY, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+                            DBFunction dbFunction = new DBFunction();
+                            dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_MODIFY, this.txtCode.Text, "");
+                            SocketFunction socketFunction = new SocketFunction();
+                            socketFunction.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.MODIFY, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
                         }
                         else
                         {
@@ -206,10 +206,10 @@ namespace dravalix.presentation.view.work
                         o.Name = this.txtName.Text;
                         o.ExInfo = this.mi;
                         SystemConfig.WorkMoneyInfo.Add(o);
-                        DBFunction function = new DBFunction();
-                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_INSERT, this.txtCode.Text, "");
-                        SocketFunction function2 = new SocketFunction();
-                        function2.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.ADD, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+                        DBFunction dbFunction = new DBFunction();
+                        dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_RATEOFPAY, LOG.PROC_INSERT, this.txtCode.Text, "");
+                        SocketFunction socketFunction = new SocketFunction();
+                        socketFunction.BroadcastClientModify(JOB.JOB_TNAPAYMENT, JOB.ADD, this.txtCode.Text, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
                     }
                     else
                     {
@@ -727,62 +727,62 @@ namespace dravalix.presentation.view.work
         {
             if (this.lsvData.SelectedItems.Count >= 1)
             {
-                string text = this.lsvData.SelectedItems[0].SubItems[0].Text;
-                string str2 = this.lsvData.SelectedItems[0].SubItems[1].Text;
+                string code = this.lsvData.SelectedItems[0].SubItems[0].Text;
+                string name = this.lsvData.SelectedItems[0].SubItems[1].Text;
                 // Each column takes five entries: name, type, value buffer, its size, and one more
-                // 4-byte buffer. Only the value buffers (buffer, buffer11 to buffer15, buffer17)
+                // 4-byte buffer. Only the value buffers (payUnitBuf, wt1MoneyBuf to wt6MoneyBuf)
                 // are decoded below.
-                byte[] buffer = new byte[4];
-                byte[] rWT1 = new byte[4];
-                byte[] buffer11 = new byte[8];
-                byte[] buffer4 = new byte[4];
-                byte[] buffer12 = new byte[8];
-                byte[] buffer6 = new byte[4];
-                byte[] buffer13 = new byte[8];
-                byte[] buffer8 = new byte[4];
-                byte[] buffer14 = new byte[8];
-                byte[] buffer10 = new byte[4];
-                byte[] buffer15 = new byte[8];
-                byte[] buffer16 = new byte[4];
-                byte[] buffer17 = new byte[8];
-                byte[] buffer18 = new byte[4];
-                string strCondi = string.Format("where c_code = '{0}'", text.Replace("'", "''"));
-                byte res = SocketManager.UDBClient.dbRecordRead("tMoney", 7, strCondi, new object[] { "L_PayUnit", UDBClient.DefColType.COL_LONG, buffer, buffer.Length, rWT1, "D_WT1Money", UDBClient.DefColType.COL_DOUBLE, buffer11, 8, buffer4, "D_WT2Money", UDBClient.DefColType.COL_DOUBLE, buffer12, 8, buffer6, "D_WT3Money", UDBClient.DefColType.COL_DOUBLE, buffer13, 8, buffer8, "D_WT4Money", UDBClient.DefColType.COL_DOUBLE, buffer14, 8, buffer10, "D_WT5Money", UDBClient.DefColType.COL_DOUBLE, buffer15, 8, buffer16, "D_WT6Money", UDBClient.DefColType.COL_DOUBLE, buffer17, 8, buffer18 });
+                byte[] payUnitBuf = new byte[4];
+                byte[] payUnitLen = new byte[4];
+                byte[] wt1MoneyBuf = new byte[8];
+                byte[] wt1MoneyLen = new byte[4];
+                byte[] wt2MoneyBuf = new byte[8];
+                byte[] wt2MoneyLen = new byte[4];
+                byte[] wt3MoneyBuf = new byte[8];
+                byte[] wt3MoneyLen = new byte[4];
+                byte[] wt4MoneyBuf = new byte[8];
+                byte[] wt4MoneyLen = new byte[4];
+                byte[] wt5MoneyBuf = new byte[8];
+                byte[] wt5MoneyLen = new byte[4];
+                byte[] wt6MoneyBuf = new byte[8];
+                byte[] wt6MoneyLen = new byte[4];
+                string strCondi = string.Format("where c_code = '{0}'", code.Replace("'", "''"));
+                byte res = SocketManager.UDBClient.dbRecordRead("tMoney", 7, strCondi, new object[] { "L_PayUnit", UDBClient.DefColType.COL_LONG, payUnitBuf, payUnitBuf.Length, payUnitLen, "D_WT1Money", UDBClient.DefColType.COL_DOUBLE, wt1MoneyBuf, 8, wt1MoneyLen, "D_WT2Money", UDBClient.DefColType.COL_DOUBLE, wt2MoneyBuf, 8, wt2MoneyLen, "D_WT3Money", UDBClient.DefColType.COL_DOUBLE, wt3MoneyBuf, 8, wt3MoneyLen, "D_WT4Money", UDBClient.DefColType.COL_DOUBLE, wt4MoneyBuf, 8, wt4MoneyLen, "D_WT5Money", UDBClient.DefColType.COL_DOUBLE, wt5MoneyBuf, 8, wt5MoneyLen, "D_WT6Money", UDBClient.DefColType.COL_DOUBLE, wt6MoneyBuf, 8, wt6MoneyLen });
                 if (res == 0)
                 {
-                    int num2 = BitConverter.ToInt32(buffer, 0);
+                    int payUnit = BitConverter.ToInt32(payUnitBuf, 0);
                     // A stored value outside 0 to 4 leaves the radio button that was already
                     // checked.
-                    if (num2 == 0)
+                    if (payUnit == 0)
                     {
                         this.rdbPayUnit0.Checked = true;
                     }
-                    else if (num2 == 1)
+                    else if (payUnit == 1)
                     {
                         this.rdbPayUnit1.Checked = true;
                     }
-                    else if (num2 == 2)
+                    else if (payUnit == 2)
                     {
                         this.rdbPayUnit2.Checked = true;
                     }
-                    else if (num2 == 3)
+                    else if (payUnit == 3)
                     {
                         this.rdbPayUnit3.Checked = true;
                     }
-                    else if (num2 == 4)
+                    else if (payUnit == 4)
                     {
                         this.rdbPayUnit4.Checked = true;
                     }
                     // The boxes are filled only after a successful read. txtCode is overwritten
                     // here, so a following Modify or Delete targets the selected item.
-                    this.txtCode.Text = text;
-                    this.txtName.Text = str2;
-                    this.txtMoney1.Text = BitConverter.ToDouble(buffer11, 0).ToString();
-                    this.txtMoney2.Text = BitConverter.ToDouble(buffer12, 0).ToString();
-                    this.txtMoney3.Text = BitConverter.ToDouble(buffer13, 0).ToString();
-                    this.txtMoney4.Text = BitConverter.ToDouble(buffer14, 0).ToString();
-                    this.txtMoney5.Text = BitConverter.ToDouble(buffer15, 0).ToString();
-                    this.txtMoney6.Text = BitConverter.ToDouble(buffer17, 0).ToString();
+                    this.txtCode.Text = code;
+                    this.txtName.Text = name;
+                    this.txtMoney1.Text = BitConverter.ToDouble(wt1MoneyBuf, 0).ToString();
+                    this.txtMoney2.Text = BitConverter.ToDouble(wt2MoneyBuf, 0).ToString();
+                    this.txtMoney3.Text = BitConverter.ToDouble(wt3MoneyBuf, 0).ToString();
+                    this.txtMoney4.Text = BitConverter.ToDouble(wt4MoneyBuf, 0).ToString();
+                    this.txtMoney5.Text = BitConverter.ToDouble(wt5MoneyBuf, 0).ToString();
+                    this.txtMoney6.Text = BitConverter.ToDouble(wt6MoneyBuf, 0).ToString();
                 }
                 else
                 {
@@ -790,8 +790,8 @@ namespace dravalix.presentation.view.work
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.cComm_NotFoundDelData));
                     // A failed read is treated as the item no longer existing, and it is dropped
                     // from the cache and the list.
-                    SystemConfig.WorkMoneyInfo.Remove(text);
-                    int index = this.GetItemIndex(text);
+                    SystemConfig.WorkMoneyInfo.Remove(code);
+                    int index = this.GetItemIndex(code);
                     this.lsvData.Items.RemoveAt(index);
                 }
             }

@@ -1010,7 +1010,7 @@ namespace dravalix.presentation.view.work
             // Mode 0 is set before the two writes, and mode 1 is restored in both branches, so the
             // tWorkType update and the wWorkShift delete are grouped. The branch chosen by result
             // decides which argument dbExecuteTransact gets.
-            byte returnValue = SocketManager.UDBClient.dbSetTransactMode(0);
+            byte returnValue = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             //휴일 형태 코드를 사용하는 테이블
             string value;
@@ -1039,8 +1039,8 @@ namespace dravalix.presentation.view.work
 
             if ( result )
             {
-                SocketManager.UDBClient.dbExecuteTransact(0);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 // index was taken before the confirmation. Nothing has touched the list since, so
                 // it still points at the same row.
@@ -1059,8 +1059,8 @@ namespace dravalix.presentation.view.work
             else
             {
                 // On failure the list, cache and other clients are left unchanged.
-                SocketManager.UDBClient.dbExecuteTransact(1);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             }
         }
         private void btnClose_Click(object sender, System.EventArgs e)

@@ -135,8 +135,8 @@ namespace dravalix.presentation.view.work
         {
             this.lsvSchedule.Items.Clear();
             DateTime time = this.dtpBasicDay.Value;
-            int num = 0;
-            while (num < (this.cbbSpinCount.SelectedIndex + 1))
+            int day = 0;
+            while (day < (this.cbbSpinCount.SelectedIndex + 1))
             {
                 ListViewItem item = new ListViewItem(time.ToString("yyyy-MM-dd"));
                 WorkUtil util = new WorkUtil();
@@ -148,7 +148,7 @@ namespace dravalix.presentation.view.work
                 item.SubItems.Add("");
                 this.lsvSchedule.Items.Add(item);
                 time = time.AddDays(1.0);
-                num++;
+                day++;
             }
         }
 
@@ -826,9 +826,9 @@ namespace dravalix.presentation.view.work
                     this.lsvData.Items.RemoveAt(itemIndex);
                     return;
                 }
-                DBFunction function = new DBFunction();
+                DBFunction dbFunction = new DBFunction();
                 // Data is reloaded from the database rather than taken from the cached entry.
-                workType = function.GetWorkType(code);
+                workType = dbFunction.GetWorkType(code);
                 this.txtCode.Text = code;
                 this.txtName.Text = workType.Name;
                 // The form edits the ExInfo object returned by GetWorkType. It must be a WorkData.
@@ -868,14 +868,14 @@ namespace dravalix.presentation.view.work
                 }
                 else if (MessageBoxEx.Show(MultiLanguage.GetText(0x18ceL), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
                 {
-                    bool flag = true;
+                    bool ok = true;
                     // Both outcome paths below end with dbSetTransactMode(1). dbExecuteTransact(0)
                     // runs only when every step succeeded, and dbExecuteTransact(1) runs
                     // otherwise.
-                    byte num = SocketManager.UDBClient.dbSetTransactMode(0);
-                    List<int> list = new List<int>();
-                    byte[] buffer = new byte[4];
-                    byte[] buffer2 = new byte[4];
+                    byte ret = SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
+                    List<int> uids = new List<int>();
+                    byte[] uidBuf = new byte[4];
+                    byte[] uidLen = new byte[4];
                     // Single quotes are doubled because the code is embedded in a quoted literal
                     // in the where clauses.
                     string safeCode = this.txtCode.Text.Replace("'", "''");
@@ -883,25 +883,25 @@ namespace dravalix.presentation.view.work
                     // The employee UIDs must be collected before the update below. After C_Work is
                     // rewritten to "****", no row matches this filter any more, and the cache
                     // refresh and broadcasts after commit would miss those employees.
-                    num = SocketManager.UDBClient.dbFetchRead("tEmploye", 1, wh, new object[] { "L_UID", UDBClient.DefColType.COL_LONG, buffer, buffer.Length, buffer2 });
-                    while (num == 0)
+                    ret = SocketManager.UDBClient.dbFetchRead("tEmploye", 1, wh, new object[] { "L_UID", UDBClient.DefColType.COL_LONG, uidBuf, uidBuf.Length, uidLen });
+                    while (ret == 0)
                     {
-                        num = SocketManager.UDBClient.dbFetchGet();
-                        if (num == 0)
+                        ret = SocketManager.UDBClient.dbFetchGet();
+                        if (ret == 0)
                         {
-                            int item = BitConverter.ToInt32(buffer, 0);
-                            list.Add(item);
+                            int item = BitConverter.ToInt32(uidBuf, 0);
+                            uids.Add(item);
                         }
                         // Status 0x99 marks the delete as failed and sends it down the failure
                         // path at the end. Any other non-zero status just ends the loop.
-                        if (num == 0x99)
+                        if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                         {
-                            flag = false;
+                            ok = false;
                         }
                     }
-                    if (num == 0x99)
+                    if (ret == (byte)UDBClient.DefRsp.RSP_ERROR)
                     {
-                        flag = false;
+                        ok = false;
                     }
                     SocketManager.UDBClient.dbFetchEnd();
                     string text = "****";
@@ -909,41 +909,41 @@ namespace dravalix.presentation.view.work
                     wh = string.Format("where C_Work = '{0}'", safeCode);
                     // Employees still pointing at this work type are moved to "****" before the
                     // work type row itself is deleted.
-                    num = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, wh, new object[] { "C_Work", UDBClient.DefColType.COL_CHAR, text, length });
-                    if (num != 0)
+                    ret = SocketManager.UDBClient.dbRecordUpdate("tEmploye", 1, wh, new object[] { "C_Work", UDBClient.DefColType.COL_CHAR, text, length });
+                    if (ret != 0)
                     {
                         this.log.Error("[U:tEmploye] Fail to Delete Work Type Code");
-                        flag = false;
+                        ok = false;
                     }
                     wh = string.Format("where C_Code = '{0}'", safeCode);
-                    num = SocketManager.UDBClient.dbRecordDelete("tWorkType", wh);
-                    if (num != 0)
+                    ret = SocketManager.UDBClient.dbRecordDelete("tWorkType", wh);
+                    if (ret != 0)
                     {
                         this.log.Error("[D:tWorkType] Fail to Delete Work Type Code");
-                        flag = false;
+                        ok = false;
                     }
-                    if (flag)
+                    if (ok)
                     {
-                        SocketManager.UDBClient.dbExecuteTransact(0);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         // The list view, cache, audit log and broadcasts change only on the
                         // success path, so a failed delete leaves the screen and the other clients
                         // unchanged.
                         this.lsvData.Items.RemoveAt(itemIndex);
                         SystemConfig.WorkTypeInfo.Remove(this.txtCode.Text);
-                        DBFunction function = new DBFunction();
-                        function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_DELETE, this.txtCode.Text, "");
-                        SocketFunction function2 = new SocketFunction();
-                        function2.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.DELETE, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
-                        foreach (int num4 in list)
+                        DBFunction dbFunction = new DBFunction();
+                        dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_DELETE, this.txtCode.Text, "");
+                        SocketFunction socketFunction = new SocketFunction();
+                        socketFunction.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.DELETE, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                        foreach (int uid in uids)
                         {
                             // The cache receives the same "****" value that was written to
                             // tEmploye for each affected employee.
-                            SystemConfig.EmployeeInfo.Update(num4, 5, "****");
-                            function2.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, num4, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                            SystemConfig.EmployeeInfo.Update(uid, 5, "****");
+                            socketFunction.BroadcastClientModify(JOB.JOB_USER, JOB.MODIFY, uid, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
                             if (this.onUpdate != null)
                             {
-                                this.onUpdate(JOB.MODIFY, num4);
+                                this.onUpdate(JOB.MODIFY, uid);
                             }
                             // This pause blocks the UI thread for 50 ms per affected employee. For
                             // example, 40 employees keep the form unresponsive for about 2
@@ -953,8 +953,8 @@ namespace dravalix.presentation.view.work
                     }
                     else
                     {
-                        SocketManager.UDBClient.dbExecuteTransact(1);
-                        SocketManager.UDBClient.dbSetTransactMode(1);
+                        SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                        SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     }
                 }
             }
@@ -1112,36 +1112,36 @@ namespace dravalix.presentation.view.work
             // The fixed byte lengths are 4 for HoliCode, 2 for HoliShift, 8 for BasicDay as
             // yyyyMMdd, and 4 for each integer. They must stay in step with Remove(4), Remove(2)
             // and the "yyyyMMdd" format used in GetWorkTypeValue.
-            int num2 = 4;
-            int num3 = 2;
-            int num4 = 8;
-            int num5 = 4;
+            int holiCodeLen = 4;
+            int holiShiftLen = 2;
+            int basicDayLen = 8;
+            int longLen = 4;
             // The second argument equals the number of four-element column entries in the array
             // (name, type, value, length). The count is 7 header columns plus 6 × (8 WT + 7 ST) =
             // 97 = 0x61. Adding or removing a column means changing this count.
-            byte num6 = SocketManager.UDBClient.dbRecordWrite("tWorkType", 0x61, new object[] { 
-                "C_Code", UDBClient.DefColType.COL_CHAR, this.txtCode.Text, Common.GetLength(this.txtCode.Text), "C_Name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text), "C_BasicDay", UDBClient.DefColType.COL_CHAR, data.BasicDay, num4, "L_SpinCount", UDBClient.DefColType.COL_LONG, data.SpinCount, num5, "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, data.ShiftCode, length, 
-                "C_HoliCode", UDBClient.DefColType.COL_CHAR, data.HoliCode, num2, "C_HoliShift", UDBClient.DefColType.COL_CHAR, data.HoliShift, num3, "L_WT1Unit", UDBClient.DefColType.COL_LONG, data.WT1.Unit, num5, "L_WT1AddTime", UDBClient.DefColType.COL_LONG, data.WT1.AddTime, num5, "L_WT1AddCondi", UDBClient.DefColType.COL_LONG, data.WT1.AddCondi, num5, 
-                "L_WT1DelTime", UDBClient.DefColType.COL_LONG, data.WT1.DelTime, num5, "L_WT1DelCondi", UDBClient.DefColType.COL_LONG, data.WT1.DelCondi, num5, "L_WT1Min", UDBClient.DefColType.COL_LONG, data.WT1.Min, num5, "L_WT1Max", UDBClient.DefColType.COL_LONG, data.WT1.Max, num5, "L_WT1Rate", UDBClient.DefColType.COL_LONG, data.WT1.Rate, num5, 
-                "L_ST1AddTime", UDBClient.DefColType.COL_LONG, data.ST1.AddTime, num5, "L_ST1AddCondi", UDBClient.DefColType.COL_LONG, data.ST1.AddCondi, num5, "L_ST1DelTime", UDBClient.DefColType.COL_LONG, data.ST1.DelTime, num5, "L_ST1DelCondi", UDBClient.DefColType.COL_LONG, data.ST1.DelCondi, num5, "L_ST1Min", UDBClient.DefColType.COL_LONG, data.ST1.Min, num5, 
-                "L_ST1Max", UDBClient.DefColType.COL_LONG, data.ST1.Max, num5, "L_ST1Trans", UDBClient.DefColType.COL_LONG, data.ST1.Trans, num5, "L_WT2Unit", UDBClient.DefColType.COL_LONG, data.WT2.Unit, num5, "L_WT2AddTime", UDBClient.DefColType.COL_LONG, data.WT2.AddTime, num5, "L_WT2AddCondi", UDBClient.DefColType.COL_LONG, data.WT2.AddCondi, num5, 
-                "L_WT2DelTime", UDBClient.DefColType.COL_LONG, data.WT2.DelTime, num5, "L_WT2DelCondi", UDBClient.DefColType.COL_LONG, data.WT2.DelCondi, num5, "L_WT2Min", UDBClient.DefColType.COL_LONG, data.WT2.Min, num5, "L_WT2Max", UDBClient.DefColType.COL_LONG, data.WT2.Max, num5, "L_WT2Rate", UDBClient.DefColType.COL_LONG, data.WT2.Rate, num5, 
-                "L_ST2AddTime", UDBClient.DefColType.COL_LONG, data.ST2.AddTime, num5, "L_ST2AddCondi", UDBClient.DefColType.COL_LONG, data.ST2.AddCondi, num5, "L_ST2DelTime", UDBClient.DefColType.COL_LONG, data.ST2.DelTime, num5, "L_ST2DelCondi", UDBClient.DefColType.COL_LONG, data.ST2.DelCondi, num5, "L_ST2Min", UDBClient.DefColType.COL_LONG, data.ST2.Min, num5, 
-                "L_ST2Max", UDBClient.DefColType.COL_LONG, data.ST2.Max, num5, "L_ST2Trans", UDBClient.DefColType.COL_LONG, data.ST2.Trans, num5, "L_WT3Unit", UDBClient.DefColType.COL_LONG, data.WT3.Unit, num5, "L_WT3AddTime", UDBClient.DefColType.COL_LONG, data.WT3.AddTime, num5, "L_WT3AddCondi", UDBClient.DefColType.COL_LONG, data.WT3.AddCondi, num5, 
-                "L_WT3DelTime", UDBClient.DefColType.COL_LONG, data.WT3.DelTime, num5, "L_WT3DelCondi", UDBClient.DefColType.COL_LONG, data.WT3.DelCondi, num5, "L_WT3Min", UDBClient.DefColType.COL_LONG, data.WT3.Min, num5, "L_WT3Max", UDBClient.DefColType.COL_LONG, data.WT3.Max, num5, "L_WT3Rate", UDBClient.DefColType.COL_LONG, data.WT3.Rate, num5, 
-                "L_ST3AddTime", UDBClient.DefColType.COL_LONG, data.ST3.AddTime, num5, "L_ST3AddCondi", UDBClient.DefColType.COL_LONG, data.ST3.AddCondi, num5, "L_ST3DelTime", UDBClient.DefColType.COL_LONG, data.ST3.DelTime, num5, "L_ST3DelCondi", UDBClient.DefColType.COL_LONG, data.ST3.DelCondi, num5, "L_ST3Min", UDBClient.DefColType.COL_LONG, data.ST3.Min, num5, 
-                "L_ST3Max", UDBClient.DefColType.COL_LONG, data.ST3.Max, num5, "L_ST3Trans", UDBClient.DefColType.COL_LONG, data.ST3.Trans, num5, "L_WT4Unit", UDBClient.DefColType.COL_LONG, data.WT4.Unit, num5, "L_WT4AddTime", UDBClient.DefColType.COL_LONG, data.WT4.AddTime, num5, "L_WT4AddCondi", UDBClient.DefColType.COL_LONG, data.WT4.AddCondi, num5, 
-                "L_WT4DelTime", UDBClient.DefColType.COL_LONG, data.WT4.DelTime, num5, "L_WT4DelCondi", UDBClient.DefColType.COL_LONG, data.WT4.DelCondi, num5, "L_WT4Min", UDBClient.DefColType.COL_LONG, data.WT4.Min, num5, "L_WT4Max", UDBClient.DefColType.COL_LONG, data.WT4.Max, num5, "L_WT4Rate", UDBClient.DefColType.COL_LONG, data.WT4.Rate, num5, 
-                "L_ST4AddTime", UDBClient.DefColType.COL_LONG, data.ST4.AddTime, num5, "L_ST4AddCondi", UDBClient.DefColType.COL_LONG, data.ST4.AddCondi, num5, "L_ST4DelTime", UDBClient.DefColType.COL_LONG, data.ST4.DelTime, num5, "L_ST4DelCondi", UDBClient.DefColType.COL_LONG, data.ST4.DelCondi, num5, "L_ST4Min", UDBClient.DefColType.COL_LONG, data.ST4.Min, num5, 
-                "L_ST4Max", UDBClient.DefColType.COL_LONG, data.ST4.Max, num5, "L_ST4Trans", UDBClient.DefColType.COL_LONG, data.ST4.Trans, num5, "L_WT5Unit", UDBClient.DefColType.COL_LONG, data.WT5.Unit, num5, "L_WT5AddTime", UDBClient.DefColType.COL_LONG, data.WT5.AddTime, num5, "L_WT5AddCondi", UDBClient.DefColType.COL_LONG, data.WT5.AddCondi, num5, 
-                "L_WT5DelTime", UDBClient.DefColType.COL_LONG, data.WT5.DelTime, num5, "L_WT5DelCondi", UDBClient.DefColType.COL_LONG, data.WT5.DelCondi, num5, "L_WT5Min", UDBClient.DefColType.COL_LONG, data.WT5.Min, num5, "L_WT5Max", UDBClient.DefColType.COL_LONG, data.WT5.Max, num5, "L_WT5Rate", UDBClient.DefColType.COL_LONG, data.WT5.Rate, num5, 
-                "L_ST5AddTime", UDBClient.DefColType.COL_LONG, data.ST5.AddTime, num5, "L_ST5AddCondi", UDBClient.DefColType.COL_LONG, data.ST5.AddCondi, num5, "L_ST5DelTime", UDBClient.DefColType.COL_LONG, data.ST5.DelTime, num5, "L_ST5DelCondi", UDBClient.DefColType.COL_LONG, data.ST5.DelCondi, num5, "L_ST5Min", UDBClient.DefColType.COL_LONG, data.ST5.Min, num5, 
-                "L_ST5Max", UDBClient.DefColType.COL_LONG, data.ST5.Max, num5, "L_ST5Trans", UDBClient.DefColType.COL_LONG, data.ST5.Trans, num5, "L_WT6Unit", UDBClient.DefColType.COL_LONG, data.WT6.Unit, num5, "L_WT6AddTime", UDBClient.DefColType.COL_LONG, data.WT6.AddTime, num5, "L_WT6AddCondi", UDBClient.DefColType.COL_LONG, data.WT6.AddCondi, num5, 
-                "L_WT6DelTime", UDBClient.DefColType.COL_LONG, data.WT6.DelTime, num5, "L_WT6DelCondi", UDBClient.DefColType.COL_LONG, data.WT6.DelCondi, num5, "L_WT6Min", UDBClient.DefColType.COL_LONG, data.WT6.Min, num5, "L_WT6Max", UDBClient.DefColType.COL_LONG, data.WT6.Max, num5, "L_WT6Rate", UDBClient.DefColType.COL_LONG, data.WT6.Rate, num5, 
-                "L_ST6AddTime", UDBClient.DefColType.COL_LONG, data.ST6.AddTime, num5, "L_ST6AddCondi", UDBClient.DefColType.COL_LONG, data.ST6.AddCondi, num5, "L_ST6DelTime", UDBClient.DefColType.COL_LONG, data.ST6.DelTime, num5, "L_ST6DelCondi", UDBClient.DefColType.COL_LONG, data.ST6.DelCondi, num5, "L_ST6Min", UDBClient.DefColType.COL_LONG, data.ST6.Min, num5, 
-                "L_ST6Max", UDBClient.DefColType.COL_LONG, data.ST6.Max, num5, "L_ST6Trans", UDBClient.DefColType.COL_LONG, data.ST6.Trans, num5
+            byte ret = SocketManager.UDBClient.dbRecordWrite("tWorkType", 0x61, new object[] { 
+                "C_Code", UDBClient.DefColType.COL_CHAR, this.txtCode.Text, Common.GetLength(this.txtCode.Text), "C_Name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text), "C_BasicDay", UDBClient.DefColType.COL_CHAR, data.BasicDay, basicDayLen, "L_SpinCount", UDBClient.DefColType.COL_LONG, data.SpinCount, longLen, "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, data.ShiftCode, length, 
+                "C_HoliCode", UDBClient.DefColType.COL_CHAR, data.HoliCode, holiCodeLen, "C_HoliShift", UDBClient.DefColType.COL_CHAR, data.HoliShift, holiShiftLen, "L_WT1Unit", UDBClient.DefColType.COL_LONG, data.WT1.Unit, longLen, "L_WT1AddTime", UDBClient.DefColType.COL_LONG, data.WT1.AddTime, longLen, "L_WT1AddCondi", UDBClient.DefColType.COL_LONG, data.WT1.AddCondi, longLen, 
+                "L_WT1DelTime", UDBClient.DefColType.COL_LONG, data.WT1.DelTime, longLen, "L_WT1DelCondi", UDBClient.DefColType.COL_LONG, data.WT1.DelCondi, longLen, "L_WT1Min", UDBClient.DefColType.COL_LONG, data.WT1.Min, longLen, "L_WT1Max", UDBClient.DefColType.COL_LONG, data.WT1.Max, longLen, "L_WT1Rate", UDBClient.DefColType.COL_LONG, data.WT1.Rate, longLen, 
+                "L_ST1AddTime", UDBClient.DefColType.COL_LONG, data.ST1.AddTime, longLen, "L_ST1AddCondi", UDBClient.DefColType.COL_LONG, data.ST1.AddCondi, longLen, "L_ST1DelTime", UDBClient.DefColType.COL_LONG, data.ST1.DelTime, longLen, "L_ST1DelCondi", UDBClient.DefColType.COL_LONG, data.ST1.DelCondi, longLen, "L_ST1Min", UDBClient.DefColType.COL_LONG, data.ST1.Min, longLen, 
+                "L_ST1Max", UDBClient.DefColType.COL_LONG, data.ST1.Max, longLen, "L_ST1Trans", UDBClient.DefColType.COL_LONG, data.ST1.Trans, longLen, "L_WT2Unit", UDBClient.DefColType.COL_LONG, data.WT2.Unit, longLen, "L_WT2AddTime", UDBClient.DefColType.COL_LONG, data.WT2.AddTime, longLen, "L_WT2AddCondi", UDBClient.DefColType.COL_LONG, data.WT2.AddCondi, longLen, 
+                "L_WT2DelTime", UDBClient.DefColType.COL_LONG, data.WT2.DelTime, longLen, "L_WT2DelCondi", UDBClient.DefColType.COL_LONG, data.WT2.DelCondi, longLen, "L_WT2Min", UDBClient.DefColType.COL_LONG, data.WT2.Min, longLen, "L_WT2Max", UDBClient.DefColType.COL_LONG, data.WT2.Max, longLen, "L_WT2Rate", UDBClient.DefColType.COL_LONG, data.WT2.Rate, longLen, 
+                "L_ST2AddTime", UDBClient.DefColType.COL_LONG, data.ST2.AddTime, longLen, "L_ST2AddCondi", UDBClient.DefColType.COL_LONG, data.ST2.AddCondi, longLen, "L_ST2DelTime", UDBClient.DefColType.COL_LONG, data.ST2.DelTime, longLen, "L_ST2DelCondi", UDBClient.DefColType.COL_LONG, data.ST2.DelCondi, longLen, "L_ST2Min", UDBClient.DefColType.COL_LONG, data.ST2.Min, longLen, 
+                "L_ST2Max", UDBClient.DefColType.COL_LONG, data.ST2.Max, longLen, "L_ST2Trans", UDBClient.DefColType.COL_LONG, data.ST2.Trans, longLen, "L_WT3Unit", UDBClient.DefColType.COL_LONG, data.WT3.Unit, longLen, "L_WT3AddTime", UDBClient.DefColType.COL_LONG, data.WT3.AddTime, longLen, "L_WT3AddCondi", UDBClient.DefColType.COL_LONG, data.WT3.AddCondi, longLen, 
+                "L_WT3DelTime", UDBClient.DefColType.COL_LONG, data.WT3.DelTime, longLen, "L_WT3DelCondi", UDBClient.DefColType.COL_LONG, data.WT3.DelCondi, longLen, "L_WT3Min", UDBClient.DefColType.COL_LONG, data.WT3.Min, longLen, "L_WT3Max", UDBClient.DefColType.COL_LONG, data.WT3.Max, longLen, "L_WT3Rate", UDBClient.DefColType.COL_LONG, data.WT3.Rate, longLen, 
+                "L_ST3AddTime", UDBClient.DefColType.COL_LONG, data.ST3.AddTime, longLen, "L_ST3AddCondi", UDBClient.DefColType.COL_LONG, data.ST3.AddCondi, longLen, "L_ST3DelTime", UDBClient.DefColType.COL_LONG, data.ST3.DelTime, longLen, "L_ST3DelCondi", UDBClient.DefColType.COL_LONG, data.ST3.DelCondi, longLen, "L_ST3Min", UDBClient.DefColType.COL_LONG, data.ST3.Min, longLen, 
+                "L_ST3Max", UDBClient.DefColType.COL_LONG, data.ST3.Max, longLen, "L_ST3Trans", UDBClient.DefColType.COL_LONG, data.ST3.Trans, longLen, "L_WT4Unit", UDBClient.DefColType.COL_LONG, data.WT4.Unit, longLen, "L_WT4AddTime", UDBClient.DefColType.COL_LONG, data.WT4.AddTime, longLen, "L_WT4AddCondi", UDBClient.DefColType.COL_LONG, data.WT4.AddCondi, longLen, 
+                "L_WT4DelTime", UDBClient.DefColType.COL_LONG, data.WT4.DelTime, longLen, "L_WT4DelCondi", UDBClient.DefColType.COL_LONG, data.WT4.DelCondi, longLen, "L_WT4Min", UDBClient.DefColType.COL_LONG, data.WT4.Min, longLen, "L_WT4Max", UDBClient.DefColType.COL_LONG, data.WT4.Max, longLen, "L_WT4Rate", UDBClient.DefColType.COL_LONG, data.WT4.Rate, longLen, 
+                "L_ST4AddTime", UDBClient.DefColType.COL_LONG, data.ST4.AddTime, longLen, "L_ST4AddCondi", UDBClient.DefColType.COL_LONG, data.ST4.AddCondi, longLen, "L_ST4DelTime", UDBClient.DefColType.COL_LONG, data.ST4.DelTime, longLen, "L_ST4DelCondi", UDBClient.DefColType.COL_LONG, data.ST4.DelCondi, longLen, "L_ST4Min", UDBClient.DefColType.COL_LONG, data.ST4.Min, longLen, 
+                "L_ST4Max", UDBClient.DefColType.COL_LONG, data.ST4.Max, longLen, "L_ST4Trans", UDBClient.DefColType.COL_LONG, data.ST4.Trans, longLen, "L_WT5Unit", UDBClient.DefColType.COL_LONG, data.WT5.Unit, longLen, "L_WT5AddTime", UDBClient.DefColType.COL_LONG, data.WT5.AddTime, longLen, "L_WT5AddCondi", UDBClient.DefColType.COL_LONG, data.WT5.AddCondi, longLen, 
+                "L_WT5DelTime", UDBClient.DefColType.COL_LONG, data.WT5.DelTime, longLen, "L_WT5DelCondi", UDBClient.DefColType.COL_LONG, data.WT5.DelCondi, longLen, "L_WT5Min", UDBClient.DefColType.COL_LONG, data.WT5.Min, longLen, "L_WT5Max", UDBClient.DefColType.COL_LONG, data.WT5.Max, longLen, "L_WT5Rate", UDBClient.DefColType.COL_LONG, data.WT5.Rate, longLen, 
+                "L_ST5AddTime", UDBClient.DefColType.COL_LONG, data.ST5.AddTime, longLen, "L_ST5AddCondi", UDBClient.DefColType.COL_LONG, data.ST5.AddCondi, longLen, "L_ST5DelTime", UDBClient.DefColType.COL_LONG, data.ST5.DelTime, longLen, "L_ST5DelCondi", UDBClient.DefColType.COL_LONG, data.ST5.DelCondi, longLen, "L_ST5Min", UDBClient.DefColType.COL_LONG, data.ST5.Min, longLen, 
+                "L_ST5Max", UDBClient.DefColType.COL_LONG, data.ST5.Max, longLen, "L_ST5Trans", UDBClient.DefColType.COL_LONG, data.ST5.Trans, longLen, "L_WT6Unit", UDBClient.DefColType.COL_LONG, data.WT6.Unit, longLen, "L_WT6AddTime", UDBClient.DefColType.COL_LONG, data.WT6.AddTime, longLen, "L_WT6AddCondi", UDBClient.DefColType.COL_LONG, data.WT6.AddCondi, longLen, 
+                "L_WT6DelTime", UDBClient.DefColType.COL_LONG, data.WT6.DelTime, longLen, "L_WT6DelCondi", UDBClient.DefColType.COL_LONG, data.WT6.DelCondi, longLen, "L_WT6Min", UDBClient.DefColType.COL_LONG, data.WT6.Min, longLen, "L_WT6Max", UDBClient.DefColType.COL_LONG, data.WT6.Max, longLen, "L_WT6Rate", UDBClient.DefColType.COL_LONG, data.WT6.Rate, longLen, 
+                "L_ST6AddTime", UDBClient.DefColType.COL_LONG, data.ST6.AddTime, longLen, "L_ST6AddCondi", UDBClient.DefColType.COL_LONG, data.ST6.AddCondi, longLen, "L_ST6DelTime", UDBClient.DefColType.COL_LONG, data.ST6.DelTime, longLen, "L_ST6DelCondi", UDBClient.DefColType.COL_LONG, data.ST6.DelCondi, longLen, "L_ST6Min", UDBClient.DefColType.COL_LONG, data.ST6.Min, longLen, 
+                "L_ST6Max", UDBClient.DefColType.COL_LONG, data.ST6.Max, longLen, "L_ST6Trans", UDBClient.DefColType.COL_LONG, data.ST6.Trans, longLen
              });
-            if (num6 == 0)
+            if (ret == 0)
             {
                 dravalix.datamodel.CodeName cn = new dravalix.datamodel.CodeName();
                 cn.Code = this.txtCode.Text;
@@ -1151,10 +1151,10 @@ namespace dravalix.presentation.view.work
                 ListViewItem item = new ListViewItem(this.txtCode.Text);
                 item.SubItems.Add(this.txtName.Text);
                 this.lsvData.Items.Add(item);
-                DBFunction function = new DBFunction();
-                function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_INSERT, this.txtCode.Text, "");
-                SocketFunction function2 = new SocketFunction();
-                function2.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.ADD, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                DBFunction dbFunction = new DBFunction();
+                dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_INSERT, this.txtCode.Text, "");
+                SocketFunction socketFunction = new SocketFunction();
+                socketFunction.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.ADD, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
                 // After a successful registration the form resets to a blank new record.
                 this.RefreshData("");
                 MessageBoxEx.Show(MultiLanguage.GetText(0x1928L), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1184,35 +1184,35 @@ namespace dravalix.presentation.view.work
                 return;
             }
             int length = data.ShiftCode.Length;
-            int num2 = 4;
-            int num3 = 2;
-            int num4 = 8;
-            int num5 = 4;
+            int holiCodeLen = 4;
+            int holiShiftLen = 2;
+            int basicDayLen = 8;
+            int longLen = 4;
             string wh = string.Format("where c_code = '{0}'", this.txtCode.Text.Replace("'", "''"));
             // The update omits C_Code, so it carries 96 = 0x60 entries, one fewer than the insert.
-            byte num6 = SocketManager.UDBClient.dbRecordUpdate("tWorkType", 0x60, wh, new object[] { 
-                "C_Name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text), "C_BasicDay", UDBClient.DefColType.COL_CHAR, data.BasicDay, num4, "L_SpinCount", UDBClient.DefColType.COL_LONG, data.SpinCount, num5, "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, data.ShiftCode, length, "C_HoliCode", UDBClient.DefColType.COL_CHAR, data.HoliCode, num2, 
-                "C_HoliShift", UDBClient.DefColType.COL_CHAR, data.HoliShift, num3, "L_WT1Unit", UDBClient.DefColType.COL_LONG, data.WT1.Unit, num5, "L_WT1AddTime", UDBClient.DefColType.COL_LONG, data.WT1.AddTime, num5, "L_WT1AddCondi", UDBClient.DefColType.COL_LONG, data.WT1.AddCondi, num5, "L_WT1DelTime", UDBClient.DefColType.COL_LONG, data.WT1.DelTime, num5, 
-                "L_WT1DelCondi", UDBClient.DefColType.COL_LONG, data.WT1.DelCondi, num5, "L_WT1Min", UDBClient.DefColType.COL_LONG, data.WT1.Min, num5, "L_WT1Max", UDBClient.DefColType.COL_LONG, data.WT1.Max, num5, "L_WT1Rate", UDBClient.DefColType.COL_LONG, data.WT1.Rate, num5, "L_ST1AddTime", UDBClient.DefColType.COL_LONG, data.ST1.AddTime, num5, 
-                "L_ST1AddCondi", UDBClient.DefColType.COL_LONG, data.ST1.AddCondi, num5, "L_ST1DelTime", UDBClient.DefColType.COL_LONG, data.ST1.DelTime, num5, "L_ST1DelCondi", UDBClient.DefColType.COL_LONG, data.ST1.DelCondi, num5, "L_ST1Min", UDBClient.DefColType.COL_LONG, data.ST1.Min, num5, "L_ST1Max", UDBClient.DefColType.COL_LONG, data.ST1.Max, num5, 
-                "L_ST1Trans", UDBClient.DefColType.COL_LONG, data.ST1.Trans, num5, "L_WT2Unit", UDBClient.DefColType.COL_LONG, data.WT2.Unit, num5, "L_WT2AddTime", UDBClient.DefColType.COL_LONG, data.WT2.AddTime, num5, "L_WT2AddCondi", UDBClient.DefColType.COL_LONG, data.WT2.AddCondi, num5, "L_WT2DelTime", UDBClient.DefColType.COL_LONG, data.WT2.DelTime, num5, 
-                "L_WT2DelCondi", UDBClient.DefColType.COL_LONG, data.WT2.DelCondi, num5, "L_WT2Min", UDBClient.DefColType.COL_LONG, data.WT2.Min, num5, "L_WT2Max", UDBClient.DefColType.COL_LONG, data.WT2.Max, num5, "L_WT2Rate", UDBClient.DefColType.COL_LONG, data.WT2.Rate, num5, "L_ST2AddTime", UDBClient.DefColType.COL_LONG, data.ST2.AddTime, num5, 
-                "L_ST2AddCondi", UDBClient.DefColType.COL_LONG, data.ST2.AddCondi, num5, "L_ST2DelTime", UDBClient.DefColType.COL_LONG, data.ST2.DelTime, num5, "L_ST2DelCondi", UDBClient.DefColType.COL_LONG, data.ST2.DelCondi, num5, "L_ST2Min", UDBClient.DefColType.COL_LONG, data.ST2.Min, num5, "L_ST2Max", UDBClient.DefColType.COL_LONG, data.ST2.Max, num5, 
-                "L_ST2Trans", UDBClient.DefColType.COL_LONG, data.ST2.Trans, num5, "L_WT3Unit", UDBClient.DefColType.COL_LONG, data.WT3.Unit, num5, "L_WT3AddTime", UDBClient.DefColType.COL_LONG, data.WT3.AddTime, num5, "L_WT3AddCondi", UDBClient.DefColType.COL_LONG, data.WT3.AddCondi, num5, "L_WT3DelTime", UDBClient.DefColType.COL_LONG, data.WT3.DelTime, num5, 
-                "L_WT3DelCondi", UDBClient.DefColType.COL_LONG, data.WT3.DelCondi, num5, "L_WT3Min", UDBClient.DefColType.COL_LONG, data.WT3.Min, num5, "L_WT3Max", UDBClient.DefColType.COL_LONG, data.WT3.Max, num5, "L_WT3Rate", UDBClient.DefColType.COL_LONG, data.WT3.Rate, num5, "L_ST3AddTime", UDBClient.DefColType.COL_LONG, data.ST3.AddTime, num5, 
-                "L_ST3AddCondi", UDBClient.DefColType.COL_LONG, data.ST3.AddCondi, num5, "L_ST3DelTime", UDBClient.DefColType.COL_LONG, data.ST3.DelTime, num5, "L_ST3DelCondi", UDBClient.DefColType.COL_LONG, data.ST3.DelCondi, num5, "L_ST3Min", UDBClient.DefColType.COL_LONG, data.ST3.Min, num5, "L_ST3Max", UDBClient.DefColType.COL_LONG, data.ST3.Max, num5, 
-                "L_ST3Trans", UDBClient.DefColType.COL_LONG, data.ST3.Trans, num5, "L_WT4Unit", UDBClient.DefColType.COL_LONG, data.WT4.Unit, num5, "L_WT4AddTime", UDBClient.DefColType.COL_LONG, data.WT4.AddTime, num5, "L_WT4AddCondi", UDBClient.DefColType.COL_LONG, data.WT4.AddCondi, num5, "L_WT4DelTime", UDBClient.DefColType.COL_LONG, data.WT4.DelTime, num5, 
-                "L_WT4DelCondi", UDBClient.DefColType.COL_LONG, data.WT4.DelCondi, num5, "L_WT4Min", UDBClient.DefColType.COL_LONG, data.WT4.Min, num5, "L_WT4Max", UDBClient.DefColType.COL_LONG, data.WT4.Max, num5, "L_WT4Rate", UDBClient.DefColType.COL_LONG, data.WT4.Rate, num5, "L_ST4AddTime", UDBClient.DefColType.COL_LONG, data.ST4.AddTime, num5, 
-                "L_ST4AddCondi", UDBClient.DefColType.COL_LONG, data.ST4.AddCondi, num5, "L_ST4DelTime", UDBClient.DefColType.COL_LONG, data.ST4.DelTime, num5, "L_ST4DelCondi", UDBClient.DefColType.COL_LONG, data.ST4.DelCondi, num5, "L_ST4Min", UDBClient.DefColType.COL_LONG, data.ST4.Min, num5, "L_ST4Max", UDBClient.DefColType.COL_LONG, data.ST4.Max, num5, 
-                "L_ST4Trans", UDBClient.DefColType.COL_LONG, data.ST4.Trans, num5, "L_WT5Unit", UDBClient.DefColType.COL_LONG, data.WT5.Unit, num5, "L_WT5AddTime", UDBClient.DefColType.COL_LONG, data.WT5.AddTime, num5, "L_WT5AddCondi", UDBClient.DefColType.COL_LONG, data.WT5.AddCondi, num5, "L_WT5DelTime", UDBClient.DefColType.COL_LONG, data.WT5.DelTime, num5, 
-                "L_WT5DelCondi", UDBClient.DefColType.COL_LONG, data.WT5.DelCondi, num5, "L_WT5Min", UDBClient.DefColType.COL_LONG, data.WT5.Min, num5, "L_WT5Max", UDBClient.DefColType.COL_LONG, data.WT5.Max, num5, "L_WT5Rate", UDBClient.DefColType.COL_LONG, data.WT5.Rate, num5, "L_ST5AddTime", UDBClient.DefColType.COL_LONG, data.ST5.AddTime, num5, 
-                "L_ST5AddCondi", UDBClient.DefColType.COL_LONG, data.ST5.AddCondi, num5, "L_ST5DelTime", UDBClient.DefColType.COL_LONG, data.ST5.DelTime, num5, "L_ST5DelCondi", UDBClient.DefColType.COL_LONG, data.ST5.DelCondi, num5, "L_ST5Min", UDBClient.DefColType.COL_LONG, data.ST5.Min, num5, "L_ST5Max", UDBClient.DefColType.COL_LONG, data.ST5.Max, num5, 
-                "L_ST5Trans", UDBClient.DefColType.COL_LONG, data.ST5.Trans, num5, "L_WT6Unit", UDBClient.DefColType.COL_LONG, data.WT6.Unit, num5, "L_WT6AddTime", UDBClient.DefColType.COL_LONG, data.WT6.AddTime, num5, "L_WT6AddCondi", UDBClient.DefColType.COL_LONG, data.WT6.AddCondi, num5, "L_WT6DelTime", UDBClient.DefColType.COL_LONG, data.WT6.DelTime, num5, 
-                "L_WT6DelCondi", UDBClient.DefColType.COL_LONG, data.WT6.DelCondi, num5, "L_WT6Min", UDBClient.DefColType.COL_LONG, data.WT6.Min, num5, "L_WT6Max", UDBClient.DefColType.COL_LONG, data.WT6.Max, num5, "L_WT6Rate", UDBClient.DefColType.COL_LONG, data.WT6.Rate, num5, "L_ST6AddTime", UDBClient.DefColType.COL_LONG, data.ST6.AddTime, num5, 
-                "L_ST6AddCondi", UDBClient.DefColType.COL_LONG, data.ST6.AddCondi, num5, "L_ST6DelTime", UDBClient.DefColType.COL_LONG, data.ST6.DelTime, num5, "L_ST6DelCondi", UDBClient.DefColType.COL_LONG, data.ST6.DelCondi, num5, "L_ST6Min", UDBClient.DefColType.COL_LONG, data.ST6.Min, num5, "L_ST6Max", UDBClient.DefColType.COL_LONG, data.ST6.Max, num5, 
-                "L_ST6Trans", UDBClient.DefColType.COL_LONG, data.ST6.Trans, num5
+            byte ret = SocketManager.UDBClient.dbRecordUpdate("tWorkType", 0x60, wh, new object[] { 
+                "C_Name", UDBClient.DefColType.COL_VCHAR, this.txtName.Text, Common.GetLength(this.txtName.Text), "C_BasicDay", UDBClient.DefColType.COL_CHAR, data.BasicDay, basicDayLen, "L_SpinCount", UDBClient.DefColType.COL_LONG, data.SpinCount, longLen, "C_ShiftCode", UDBClient.DefColType.COL_VCHAR, data.ShiftCode, length, "C_HoliCode", UDBClient.DefColType.COL_CHAR, data.HoliCode, holiCodeLen, 
+                "C_HoliShift", UDBClient.DefColType.COL_CHAR, data.HoliShift, holiShiftLen, "L_WT1Unit", UDBClient.DefColType.COL_LONG, data.WT1.Unit, longLen, "L_WT1AddTime", UDBClient.DefColType.COL_LONG, data.WT1.AddTime, longLen, "L_WT1AddCondi", UDBClient.DefColType.COL_LONG, data.WT1.AddCondi, longLen, "L_WT1DelTime", UDBClient.DefColType.COL_LONG, data.WT1.DelTime, longLen, 
+                "L_WT1DelCondi", UDBClient.DefColType.COL_LONG, data.WT1.DelCondi, longLen, "L_WT1Min", UDBClient.DefColType.COL_LONG, data.WT1.Min, longLen, "L_WT1Max", UDBClient.DefColType.COL_LONG, data.WT1.Max, longLen, "L_WT1Rate", UDBClient.DefColType.COL_LONG, data.WT1.Rate, longLen, "L_ST1AddTime", UDBClient.DefColType.COL_LONG, data.ST1.AddTime, longLen, 
+                "L_ST1AddCondi", UDBClient.DefColType.COL_LONG, data.ST1.AddCondi, longLen, "L_ST1DelTime", UDBClient.DefColType.COL_LONG, data.ST1.DelTime, longLen, "L_ST1DelCondi", UDBClient.DefColType.COL_LONG, data.ST1.DelCondi, longLen, "L_ST1Min", UDBClient.DefColType.COL_LONG, data.ST1.Min, longLen, "L_ST1Max", UDBClient.DefColType.COL_LONG, data.ST1.Max, longLen, 
+                "L_ST1Trans", UDBClient.DefColType.COL_LONG, data.ST1.Trans, longLen, "L_WT2Unit", UDBClient.DefColType.COL_LONG, data.WT2.Unit, longLen, "L_WT2AddTime", UDBClient.DefColType.COL_LONG, data.WT2.AddTime, longLen, "L_WT2AddCondi", UDBClient.DefColType.COL_LONG, data.WT2.AddCondi, longLen, "L_WT2DelTime", UDBClient.DefColType.COL_LONG, data.WT2.DelTime, longLen, 
+                "L_WT2DelCondi", UDBClient.DefColType.COL_LONG, data.WT2.DelCondi, longLen, "L_WT2Min", UDBClient.DefColType.COL_LONG, data.WT2.Min, longLen, "L_WT2Max", UDBClient.DefColType.COL_LONG, data.WT2.Max, longLen, "L_WT2Rate", UDBClient.DefColType.COL_LONG, data.WT2.Rate, longLen, "L_ST2AddTime", UDBClient.DefColType.COL_LONG, data.ST2.AddTime, longLen, 
+                "L_ST2AddCondi", UDBClient.DefColType.COL_LONG, data.ST2.AddCondi, longLen, "L_ST2DelTime", UDBClient.DefColType.COL_LONG, data.ST2.DelTime, longLen, "L_ST2DelCondi", UDBClient.DefColType.COL_LONG, data.ST2.DelCondi, longLen, "L_ST2Min", UDBClient.DefColType.COL_LONG, data.ST2.Min, longLen, "L_ST2Max", UDBClient.DefColType.COL_LONG, data.ST2.Max, longLen, 
+                "L_ST2Trans", UDBClient.DefColType.COL_LONG, data.ST2.Trans, longLen, "L_WT3Unit", UDBClient.DefColType.COL_LONG, data.WT3.Unit, longLen, "L_WT3AddTime", UDBClient.DefColType.COL_LONG, data.WT3.AddTime, longLen, "L_WT3AddCondi", UDBClient.DefColType.COL_LONG, data.WT3.AddCondi, longLen, "L_WT3DelTime", UDBClient.DefColType.COL_LONG, data.WT3.DelTime, longLen, 
+                "L_WT3DelCondi", UDBClient.DefColType.COL_LONG, data.WT3.DelCondi, longLen, "L_WT3Min", UDBClient.DefColType.COL_LONG, data.WT3.Min, longLen, "L_WT3Max", UDBClient.DefColType.COL_LONG, data.WT3.Max, longLen, "L_WT3Rate", UDBClient.DefColType.COL_LONG, data.WT3.Rate, longLen, "L_ST3AddTime", UDBClient.DefColType.COL_LONG, data.ST3.AddTime, longLen, 
+                "L_ST3AddCondi", UDBClient.DefColType.COL_LONG, data.ST3.AddCondi, longLen, "L_ST3DelTime", UDBClient.DefColType.COL_LONG, data.ST3.DelTime, longLen, "L_ST3DelCondi", UDBClient.DefColType.COL_LONG, data.ST3.DelCondi, longLen, "L_ST3Min", UDBClient.DefColType.COL_LONG, data.ST3.Min, longLen, "L_ST3Max", UDBClient.DefColType.COL_LONG, data.ST3.Max, longLen, 
+                "L_ST3Trans", UDBClient.DefColType.COL_LONG, data.ST3.Trans, longLen, "L_WT4Unit", UDBClient.DefColType.COL_LONG, data.WT4.Unit, longLen, "L_WT4AddTime", UDBClient.DefColType.COL_LONG, data.WT4.AddTime, longLen, "L_WT4AddCondi", UDBClient.DefColType.COL_LONG, data.WT4.AddCondi, longLen, "L_WT4DelTime", UDBClient.DefColType.COL_LONG, data.WT4.DelTime, longLen, 
+                "L_WT4DelCondi", UDBClient.DefColType.COL_LONG, data.WT4.DelCondi, longLen, "L_WT4Min", UDBClient.DefColType.COL_LONG, data.WT4.Min, longLen, "L_WT4Max", UDBClient.DefColType.COL_LONG, data.WT4.Max, longLen, "L_WT4Rate", UDBClient.DefColType.COL_LONG, data.WT4.Rate, longLen, "L_ST4AddTime", UDBClient.DefColType.COL_LONG, data.ST4.AddTime, longLen, 
+                "L_ST4AddCondi", UDBClient.DefColType.COL_LONG, data.ST4.AddCondi, longLen, "L_ST4DelTime", UDBClient.DefColType.COL_LONG, data.ST4.DelTime, longLen, "L_ST4DelCondi", UDBClient.DefColType.COL_LONG, data.ST4.DelCondi, longLen, "L_ST4Min", UDBClient.DefColType.COL_LONG, data.ST4.Min, longLen, "L_ST4Max", UDBClient.DefColType.COL_LONG, data.ST4.Max, longLen, 
+                "L_ST4Trans", UDBClient.DefColType.COL_LONG, data.ST4.Trans, longLen, "L_WT5Unit", UDBClient.DefColType.COL_LONG, data.WT5.Unit, longLen, "L_WT5AddTime", UDBClient.DefColType.COL_LONG, data.WT5.AddTime, longLen, "L_WT5AddCondi", UDBClient.DefColType.COL_LONG, data.WT5.AddCondi, longLen, "L_WT5DelTime", UDBClient.DefColType.COL_LONG, data.WT5.DelTime, longLen, 
+                "L_WT5DelCondi", UDBClient.DefColType.COL_LONG, data.WT5.DelCondi, longLen, "L_WT5Min", UDBClient.DefColType.COL_LONG, data.WT5.Min, longLen, "L_WT5Max", UDBClient.DefColType.COL_LONG, data.WT5.Max, longLen, "L_WT5Rate", UDBClient.DefColType.COL_LONG, data.WT5.Rate, longLen, "L_ST5AddTime", UDBClient.DefColType.COL_LONG, data.ST5.AddTime, longLen, 
+                "L_ST5AddCondi", UDBClient.DefColType.COL_LONG, data.ST5.AddCondi, longLen, "L_ST5DelTime", UDBClient.DefColType.COL_LONG, data.ST5.DelTime, longLen, "L_ST5DelCondi", UDBClient.DefColType.COL_LONG, data.ST5.DelCondi, longLen, "L_ST5Min", UDBClient.DefColType.COL_LONG, data.ST5.Min, longLen, "L_ST5Max", UDBClient.DefColType.COL_LONG, data.ST5.Max, longLen, 
+                "L_ST5Trans", UDBClient.DefColType.COL_LONG, data.ST5.Trans, longLen, "L_WT6Unit", UDBClient.DefColType.COL_LONG, data.WT6.Unit, longLen, "L_WT6AddTime", UDBClient.DefColType.COL_LONG, data.WT6.AddTime, longLen, "L_WT6AddCondi", UDBClient.DefColType.COL_LONG, data.WT6.AddCondi, longLen, "L_WT6DelTime", UDBClient.DefColType.COL_LONG, data.WT6.DelTime, longLen, 
+                "L_WT6DelCondi", UDBClient.DefColType.COL_LONG, data.WT6.DelCondi, longLen, "L_WT6Min", UDBClient.DefColType.COL_LONG, data.WT6.Min, longLen, "L_WT6Max", UDBClient.DefColType.COL_LONG, data.WT6.Max, longLen, "L_WT6Rate", UDBClient.DefColType.COL_LONG, data.WT6.Rate, longLen, "L_ST6AddTime", UDBClient.DefColType.COL_LONG, data.ST6.AddTime, longLen, 
+                "L_ST6AddCondi", UDBClient.DefColType.COL_LONG, data.ST6.AddCondi, longLen, "L_ST6DelTime", UDBClient.DefColType.COL_LONG, data.ST6.DelTime, longLen, "L_ST6DelCondi", UDBClient.DefColType.COL_LONG, data.ST6.DelCondi, longLen, "L_ST6Min", UDBClient.DefColType.COL_LONG, data.ST6.Min, longLen, "L_ST6Max", UDBClient.DefColType.COL_LONG, data.ST6.Max, longLen, 
+                "L_ST6Trans", UDBClient.DefColType.COL_LONG, data.ST6.Trans, longLen
              });
-            if (num6 == 0)
+            if (ret == 0)
             {
                 dravalix.datamodel.CodeName cn = new dravalix.datamodel.CodeName();
                 cn.Code = this.txtCode.Text;
@@ -1221,10 +1221,10 @@ namespace dravalix.presentation.view.work
                 SystemConfig.WorkTypeInfo.Update(cn);
                 // Only the name column changes, because the code is the row's key.
                 this.lsvData.Items[itemIndex].SubItems[1].Text = this.txtName.Text;
-                DBFunction function = new DBFunction();
-                function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_MODIFY, this.txtCode.Text, "");
-                SocketFunction function2 = new SocketFunction();
-                function2.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.MODIFY, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
+                DBFunction dbFunction = new DBFunction();
+                dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_MODIFY, this.txtCode.Text, "");
+                SocketFunction socketFunction = new SocketFunction();
+                socketFunction.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.MODIFY, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
                 MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
             }
             else
@@ -1249,9 +1249,9 @@ namespace dravalix.presentation.view.work
             // WD.ShiftCode holds one two-character shift code per day of the cycle, so day n reads
             // characters 2n and 2n+1. For example, with ShiftCode "010203" and a three-day cycle,
             // the days get "01", "02" and "03".
-            long num = (this.WD.ShiftCode == null) ? 0L : WD.ShiftCode.Length;
-            int num2 = 0;
-            while (num2 < (this.cbbSpinCount.SelectedIndex + 1))
+            long shiftCodeLen = (this.WD.ShiftCode == null) ? 0L : WD.ShiftCode.Length;
+            int day = 0;
+            while (day < (this.cbbSpinCount.SelectedIndex + 1))
             {
                 string text;
                 ListViewItem item = new ListViewItem(time.ToString("yyyy-MM-dd"));
@@ -1261,13 +1261,13 @@ namespace dravalix.presentation.view.work
                 // A day whose two-character slot starts at or past the end of ShiftCode gets the
                 // "**" placeholder. A stored code shorter than the cycle therefore leaves the
                 // later days unassigned. The slicing assumes ShiftCode has an even length.
-                if ((num2 * 2L) >= num)
+                if ((day * 2L) >= shiftCodeLen)
                 {
                     text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(0x2842L));
                 }
                 else
                 {
-                    string codeName = this.WD.ShiftCode.Substring(num2 * 2, 2);
+                    string codeName = this.WD.ShiftCode.Substring(day * 2, 2);
                     text = Common.GetCodeNameString(SystemConfig.WorkShiftInfo.GetCodeName(codeName));
                     // A stored shift code that is no longer in WorkShiftInfo also shows as the
                     // placeholder. Saving again is then rejected by GetWorkTypeValue until a shift
@@ -1281,7 +1281,7 @@ namespace dravalix.presentation.view.work
                 item.SubItems.Add("");
                 this.lsvSchedule.Items.Add(item);
                 time = time.AddDays(1.0);
-                num2++;
+                day++;
             }
         }
 

@@ -630,7 +630,7 @@ namespace dravalix.presentation.view.work
             }
 
             ///-- 에러가 발생하는 경우
-            if (rc == 153)
+            if (rc == (byte)UDBClient.DefRsp.RSP_ERROR)
             {
                 log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
             }

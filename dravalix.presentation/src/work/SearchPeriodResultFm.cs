@@ -1014,7 +1014,7 @@ namespace dravalix.presentation.view.work
                     }
                 }
                 // Any other nonzero ack also ends the loop, but only 153 is logged.
-                if (ack == 153)
+                if (ack == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     // Error
                     log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");

@@ -755,7 +755,7 @@ namespace dravalix.presentation.view.work
                 }
                 // Status 153 alone is logged. Any other status other than OK ends the loop without
                 // a log entry.
-                if (nResVal == 153)
+                if (nResVal == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
                 }

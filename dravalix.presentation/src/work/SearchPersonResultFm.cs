@@ -816,7 +816,7 @@ namespace dravalix.presentation.view.work {
 				} // while
 				// Only result 153 is logged. Any other nonzero result ends the fetch with no log
 				// entry.
-				if (fResult == 153) {
+				if (fResult == (byte)UDBClient.DefRsp.RSP_ERROR) {
 					log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
 				}
 			} finally {

@@ -790,7 +790,7 @@ namespace dravalix.presentation.view.work
                         }
                     }
                 }
-                if (res == 153)
+                if (res == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
                 }

@@ -101,8 +101,8 @@ namespace dravalix.presentation.view.work
       // The receive handler is attached before the request goes out, so the reply cannot arrive
       // unheard. The reply comes later through Client_onSocketReceive, not within this method.
       dravalix.datamodel.PACKET_HEADER deviceStatusCheckPacket = new dravalix.datamodel.PACKET_HEADER();
-      deviceStatusCheckPacket.Start = 33;
-      deviceStatusCheckPacket.Command = 0xCE;
+      deviceStatusCheckPacket.Start = dravalix.socket.SocketManager.START_MARK;
+      deviceStatusCheckPacket.Command = (byte)dravalix.socket.SocketManager.CMD.DATABASE_CONFIG;
       deviceStatusCheckPacket.ClientID = dravalix.datamodel.SystemConfig.CID;   
       deviceStatusCheckPacket.Param3[0] = 0x00;
       deviceStatusCheckPacket.Param3[1] = 0x04;
@@ -118,7 +118,7 @@ namespace dravalix.presentation.view.work
       // Only the reply to the request sent in TransWorkResultFm_Load is taken. Command and both
       // Param3 bytes must match the values set there, so changing one side means changing the
       // other. Every other packet on the shared client passes through untouched.
-      if (e.PacketHeader.Command == 0xCE
+      if (e.PacketHeader.Command == (byte)dravalix.socket.SocketManager.CMD.DATABASE_CONFIG
         && e.PacketHeader.Param3[0] == 0x00
         && e.PacketHeader.Param3[1] == 0x04)
       {
@@ -753,7 +753,7 @@ namespace dravalix.presentation.view.work
             }
           }
         }
-        else if( bState == 153 )
+        else if( bState == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR )
         {
           dravalix.common.MessageBoxEx.Show("[FR:wWorkSummary] Fail to get Work_Summary.!!!");
           bSuccess = false;
@@ -918,7 +918,7 @@ namespace dravalix.presentation.view.work
             }
           }
         }
-        else if( bState == 153 )
+        else if( bState == (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_ERROR )
         {
           dravalix.common.MessageBoxEx.Show("[FR:wExceptRecord] Fail to get Except_Record.!!!");
           bSuccess = false;

@@ -659,7 +659,7 @@ namespace dravalix.presentation.view.work
                     }
                 }
                 // Only 153 is logged, and any other non-zero result ends the loop silently.
-                if (nRet == 153)
+                if (nRet == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
                 }

@@ -652,7 +652,7 @@ namespace dravalix.presentation.view.work
 					}
 				}
 
-				if (fetch == 153)
+				if (fetch == (byte)UDBClient.DefRsp.RSP_ERROR)
 				{
 					this.log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
 				}

@@ -709,7 +709,7 @@ namespace dravalix.presentation.view.work
                 }
                 // Code 153 is logged as a failed read. Any other non-zero code ends the list
                 // without a log entry.
-                if (nGetData == 153)
+                if (nGetData == (byte)UDBClient.DefRsp.RSP_ERROR)
                 {
                     log.Error("[FR:wWorkResult] Fail to get Period Result.!!!");
                 }

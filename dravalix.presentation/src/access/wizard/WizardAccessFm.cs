@@ -170,14 +170,14 @@ namespace dravalix.presentation.view.access.wizard
                // At least one terminal must be checked before leaving the first page.
                if (this.m_accTerminal.lsvTerminal.CheckedItems.Count < 1)
                {
-                  int num1 = (int) MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 13969L), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                  MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 13969L), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                   return;
                }
                break;
             case WizardAccessFm.SelectedPageIndex.SetAccGroup:
                if (string.IsNullOrEmpty(this.m_accGroupName.txtAccName.Text))
                {
-                  int num2 = (int) MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 13970L), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                  MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 13970L), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                   return;
                }
                if (string.IsNullOrEmpty(this.m_accGroupName.txtAccTime.Text) || !this.m_accGroupName.txtAccTime.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccArea.Text) || !this.m_accGroupName.txtAccArea.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccGroup.Text) || !this.m_accGroupName.txtAccGroup.Text.Contains("-"))
@@ -362,12 +362,10 @@ namespace dravalix.presentation.view.access.wizard
 
       private bool RegAccessTime(string code, string name, AccTime accTime)
       {
-         byte[] numArray1 = new byte[5];
-         byte[] numArray2 = new byte[4];
+         byte[] codeBuf = new byte[5];
+         byte[] codeLen = new byte[4];
          int num1 = 1;
          string premarkS = "";
-         string str1 = code;
-         string str2 = name;
          string sun = accTime.Sun;
          string mon = accTime.Mon;
          string tue = accTime.Tue;
@@ -377,36 +375,36 @@ namespace dravalix.presentation.view.access.wizard
          string sat = accTime.Sat;
          string hol = accTime.Hol;
          string holGroup = accTime.HolGroup;
-         string recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(str1));
+         string recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(code));
          // The read is used only for its status. The 5-byte buffer and the trailing 4-byte array
          // are not looked at afterwards.
-         byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessTime", 1, recordFilter, new object[5]
+         byte readResult = SocketManager.UDBClient.dbRecordRead("cAccessTime", 1, recordFilter, new object[5]
          {
             "C_Code",
              UDBClient.DefColType.COL_CHAR,
-             numArray1,
-             numArray1.Length,
-             numArray2
+             codeBuf,
+             codeBuf.Length,
+             codeLen
          });
          // A non-zero read result is taken to mean no row with this code exists, so a new row is
-         // written. Zero means the row exists and is updated. useSocket therefore marks an insert,
+         // written. Zero means the row exists and is updated. isNew therefore marks an insert,
          // and the audit log below records it as a create.
-         bool useSocket = num2 != 0;
-         byte num3;
+         bool isNew = readResult != 0;
+         byte writeResult;
          // The short argument is the column count and must equal the array length divided by four,
          // since each column takes a name, a type, a value and a length. Here that is 13 × 4 = 52,
          // and 12 × 4 = 48 for the update below, which has no C_Code. Adding a column means
          // changing both numbers.
-         num3 = num2 != 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessTime", 13, new object[52]
+         writeResult = readResult != 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessTime", 13, new object[52]
          {
             "C_Code",
              UDBClient.DefColType.COL_CHAR,
-             str1,
-             Common.GetLength( str1),
+             code,
+             Common.GetLength( code),
             "C_Name",
              UDBClient.DefColType.COL_VCHAR,
-             str2,
-             Common.GetLength( str2),
+             name,
+             Common.GetLength( name),
             "L_Flag",
              UDBClient.DefColType.COL_LONG,
              num1,
@@ -455,8 +453,8 @@ namespace dravalix.presentation.view.access.wizard
          {
             "C_Name",
              UDBClient.DefColType.COL_VCHAR,
-             str2,
-             Common.GetLength( str2),
+             name,
+             Common.GetLength( name),
             "L_Flag",
              UDBClient.DefColType.COL_LONG,
              num1,
@@ -502,17 +500,17 @@ namespace dravalix.presentation.view.access.wizard
              premarkS,
              Common.GetLength( premarkS)
          });
-         if (num3 == 0)
+         if (writeResult == 0)
          {
             // Raised only after the write succeeded, and before the audit log and the broadcast.
             if (this.onAccessTimeUpdate != null)
-               this.onAccessTimeUpdate(str1, str2);
+               this.onAccessTimeUpdate(code, name);
             DBFunction dbFunction = new DBFunction();
-            if (useSocket)
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_INSERT, str1, "");
+            if (isNew)
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_INSERT, code, "");
             else
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_MODIFY, str1, "");
-            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSTIME, LOG.PROC_MODIFY, code, "");
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, code, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             return true;
          }
          return false;
@@ -526,65 +524,63 @@ namespace dravalix.presentation.view.access.wizard
       {
          string premarkS = "";
          string recordFilter = "";
-         byte[] numArray1 = new byte[5];
+         byte[] codeBuf = new byte[5];
          int num1 = 1;
-         byte[] numArray2 = new byte[4];
-         string str1 = code;
-         string str2 = name;
+         byte[] codeLen = new byte[4];
          // Falls back to the area code when no time code text is given. Only the first time slot
          // comes from the wizard; slots two to four get the fixed "****" value.
-         string code1 = Common.GetCode(string.IsNullOrEmpty(accTime) ? code : accTime);
-         string str3 = "****";
-         string str4 = "****";
-         string str5 = "****";
+         string timeCode1 = Common.GetCode(string.IsNullOrEmpty(accTime) ? code : accTime);
+         string timeCode2 = "****";
+         string timeCode3 = "****";
+         string timeCode4 = "****";
          // From here on, every exit must end with dbSetTransactMode(1), as both return paths below
          // do. A new early return would leave the client in mode 0.
-         SocketManager.UDBClient.dbSetTransactMode(0);
-         bool flag = true;
-         bool useSocket = false;
-         recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(str1));
-         byte num2 = SocketManager.UDBClient.dbRecordRead("cAccessArea", 1, recordFilter, new object[5]
+         SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
+         bool ok = true;
+         bool isNew = false;
+         recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(code));
+         byte readResult = SocketManager.UDBClient.dbRecordRead("cAccessArea", 1, recordFilter, new object[5]
          {
             "C_Code",
              UDBClient.DefColType.COL_CHAR,
-             numArray1,
-             numArray1.Length,
-             numArray2
+             codeBuf,
+             codeBuf.Length,
+             codeLen
          });
-         useSocket = num2 != 0;
-         byte num3;
+         isNew = readResult != 0;
+         byte writeResult;
          // Same column rule: 8 × 4 = 32 on insert and 7 × 4 = 28 on update. C_Name is sent as
          // unWCHAR here, while cAccessTime sends it as unCHAR.
-         num3 = num2 != 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessArea", 8, new object[32]
+         writeResult = readResult != 0 ? SocketManager.UDBClient.dbRecordWrite("cAccessArea", 8, new object[32]
          {
             "C_Code",
              UDBClient.DefColType.COL_CHAR,
-             str1,
-             Common.GetLength( str1),
+             code,
+             Common.GetLength( code),
             "C_Name",
              UDBClient.DefColType.COL_VCHAR,
-             str2,
-             Common.GetLength( str2),
+             name,
+             Common.GetLength( name),
             "L_Flag",
              UDBClient.DefColType.COL_LONG,
              num1,
              4,
             "C_AccessTime",
              UDBClient.DefColType.COL_VCHAR,
-             code1,
-             Common.GetLength( code1),
+             timeCode1,
+             Common.GetLength( timeCode1),
             "C_AccessTime2",
              UDBClient.DefColType.COL_VCHAR,
-             str3,
-             Common.GetLength( str3),
+             timeCode2,
+             Common.GetLength( timeCode2),
             "C_AccessTime3",
              UDBClient.DefColType.COL_VCHAR,
-             str4,
-             Common.GetLength( str4),
+             timeCode3,
+             Common.GetLength( timeCode3),
             "C_AccessTime4",
              UDBClient.DefColType.COL_VCHAR,
-             str5,
-             Common.GetLength( str5),
+             timeCode4,
+             Common.GetLength( timeCode4),
             "C_Remark",
              UDBClient.DefColType.COL_CHAR,
              premarkS,
@@ -593,73 +589,73 @@ namespace dravalix.presentation.view.access.wizard
          {
             "C_Name",
              UDBClient.DefColType.COL_VCHAR,
-             str2,
-             Common.GetLength( str2),
+             name,
+             Common.GetLength( name),
             "L_Flag",
              UDBClient.DefColType.COL_LONG,
              num1,
              4,
             "C_AccessTime",
              UDBClient.DefColType.COL_VCHAR,
-             code1,
-             Common.GetLength( code1),
+             timeCode1,
+             Common.GetLength( timeCode1),
             "C_AccessTime2",
              UDBClient.DefColType.COL_VCHAR,
-             str3,
-             Common.GetLength( str3),
+             timeCode2,
+             Common.GetLength( timeCode2),
             "C_AccessTime3",
              UDBClient.DefColType.COL_VCHAR,
-             str4,
-             Common.GetLength( str4),
+             timeCode3,
+             Common.GetLength( timeCode3),
             "C_AccessTime4",
              UDBClient.DefColType.COL_VCHAR,
-             str5,
-             Common.GetLength( str5),
+             timeCode4,
+             Common.GetLength( timeCode4),
             "C_Remark",
              UDBClient.DefColType.COL_CHAR,
              premarkS,
              Common.GetLength( premarkS)
          });
-         if (num3 != 0)
-            flag = false;
+         if (writeResult != 0)
+            ok = false;
          else
          {
             // The terminal rows for this code are deleted and then rewritten, so the saved set
             // replaces the earlier one instead of adding to it.
             if (SocketManager.UDBClient.dbRecordDelete("iAccessArea", recordFilter) != 0)
-               flag = false;
+               ok = false;
             // This writes one iAccessArea row per terminal. The first failed write stops the loop
             // and sends the method down the mode-1 path below. An empty list writes no rows and
             // still counts as success.
             foreach (Terminal terminal in ts.GetTerminals())
             {
-               num3 = SocketManager.UDBClient.dbRecordWrite("iAccessArea", 2, new object[8]
+               writeResult = SocketManager.UDBClient.dbRecordWrite("iAccessArea", 2, new object[8]
                {
                   "C_Code",
                    UDBClient.DefColType.COL_CHAR,
-                   str1,
-                   Common.GetLength( str1),
+                   code,
+                   Common.GetLength( code),
                   "L_Tid",
                    UDBClient.DefColType.COL_LONG,
                    terminal.ID,
                    4
                });
-               if (num3 != 0)
+               if (writeResult != 0)
                {
-                  flag = false;
+                  ok = false;
                   break;
                }
             }
          }
-         if (flag)
+         if (ok)
          {
-            SocketManager.UDBClient.dbExecuteTransact(0);
-            SocketManager.UDBClient.dbSetTransactMode(1);
+            SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
             string[] data;
             // The pause runs on the UI thread, so the form does not respond during it.
             // RegAccessGroup pauses the same way, so each saved group costs 1 s when dbType is 1
             // and 0.2 s otherwise. For example, three groups at dbType 1 take 3 s.
-            if (SocketManager.UDBClient.dbType == 1)
+            if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
             {
                Thread.Sleep(500);
             }
@@ -668,59 +664,57 @@ namespace dravalix.presentation.view.access.wizard
                Thread.Sleep(100);
             }
             DBFunction dbFunction = new DBFunction();
-            if (useSocket)
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSAREA, LOG.PROC_INSERT, str1, "");
+            if (isNew)
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSAREA, LOG.PROC_INSERT, code, "");
             else
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSAREA, LOG.PROC_MODIFY, str1, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSAREA, LOG.PROC_MODIFY, code, "");
             if (this.onAccesAreaUpdate != null)
             {
                // accTime must be non-null here, unlike the GetCode call above, which accepts empty
                // text. For example, "0001 - Office" gives the remark "0001 : Office", and any
                // "0000" code gives "0000 : Default".
                data = accTime.Split('-');
-               this.onAccesAreaUpdate(str1, str2, string.Format("{0} : {1}", data[0].Trim(), data[0].Trim() == "0000" ? "Default" : data[1].Trim()));
+               this.onAccesAreaUpdate(code, name, string.Format("{0} : {1}", data[0].Trim(), data[0].Trim() == "0000" ? "Default" : data[1].Trim()));
             }
-            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, str1, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, code, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             return true;
          }
-         SocketManager.UDBClient.dbExecuteTransact(1);
-         SocketManager.UDBClient.dbSetTransactMode(1);
+         SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+         SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
          return false;
       }
 
       private bool RegAccessGroup(string code, string name)
       {
          string recordFilter = string.Format("where C_Code = '{0}'", EscapeFilterValue(code));
-         byte[] numArray1 = new byte[5];
-         byte[] numArray2 = new byte[4];
+         byte[] codeBuf = new byte[5];
+         byte[] codeLen = new byte[4];
          int num1 = 0;
          int num2 = 4;
          string premarkS = "";
-         string str3 = code;
-         string str4 = name;
-         SocketManager.UDBClient.dbSetTransactMode(0);
-         bool flag = true;
-         bool useSocket;
-         byte num3 = SocketManager.UDBClient.dbRecordRead("cAccessGroup", 1, recordFilter, new object[5]
+         SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
+         bool ok = true;
+         bool isNew;
+         byte readResult = SocketManager.UDBClient.dbRecordRead("cAccessGroup", 1, recordFilter, new object[5]
          {
             "C_Code",
              UDBClient.DefColType.COL_CHAR,
-             numArray1,
-             numArray1.Length,
-             numArray2
+             codeBuf,
+             codeBuf.Length,
+             codeLen
          });
-         byte num4;
+         byte writeResult;
          // This follows the same rule as the other two methods with the branches swapped. Zero
-         // means the row exists and is updated; anything else inserts and sets useSocket.
-         if (num3 == 0)
+         // means the row exists and is updated; anything else inserts and sets isNew.
+         if (readResult == 0)
          {
-            useSocket = false;
-            num4 = SocketManager.UDBClient.dbRecordUpdate("cAccessGroup", 3, recordFilter, new object[12]
+            isNew = false;
+            writeResult = SocketManager.UDBClient.dbRecordUpdate("cAccessGroup", 3, recordFilter, new object[12]
             {
                "C_Name",
                 UDBClient.DefColType.COL_VCHAR,
-                str4,
-                Common.GetLength( str4),
+                name,
+                Common.GetLength( name),
                "L_Flag",
                 UDBClient.DefColType.COL_LONG,
                 num1,
@@ -733,18 +727,18 @@ namespace dravalix.presentation.view.access.wizard
          }
          else
          {
-            useSocket = true;
+            isNew = true;
             // The column count is 4 × 4 = 16 here; the update above has 3 × 4 = 12.
-            num4 = SocketManager.UDBClient.dbRecordWrite("cAccessGroup", 4, new object[16]
+            writeResult = SocketManager.UDBClient.dbRecordWrite("cAccessGroup", 4, new object[16]
             {
                "C_Code",
                 UDBClient.DefColType.COL_CHAR,
-                str3,
-                Common.GetLength( str3),
+                code,
+                Common.GetLength( code),
                "C_Name",
                 UDBClient.DefColType.COL_VCHAR,
-                str4,
-                Common.GetLength( str4),
+                name,
+                Common.GetLength( name),
                "L_Flag",
                 UDBClient.DefColType.COL_LONG,
                 num1,
@@ -755,12 +749,12 @@ namespace dravalix.presentation.view.access.wizard
                 Common.GetLength( premarkS)
             });
          }
-         if (num4 != 0)
-            flag = false;
-         if (num4 == 0)
+         if (writeResult != 0)
+            ok = false;
+         if (writeResult == 0)
          {
             if (SocketManager.UDBClient.dbRecordDelete("iAccessGroup", recordFilter) != 0)
-               flag = false;
+               ok = false;
             int num5 = 1;
             // The group is linked with L_Type 1 and its own code as C_AccessCode. Earlier link
             // rows for this code were deleted just above, so on success only this row remains.
@@ -768,24 +762,24 @@ namespace dravalix.presentation.view.access.wizard
             {
                "C_Code",
                 UDBClient.DefColType.COL_CHAR,
-                str3,
-                Common.GetLength( str3),
+                code,
+                Common.GetLength( code),
                "L_Type",
                 UDBClient.DefColType.COL_LONG,
                 num5,
                 num2,
                "C_AccessCode",
                 UDBClient.DefColType.COL_VCHAR,
-                str3,
-                Common.GetLength( str3)
+                code,
+                Common.GetLength( code)
             }) != 0)
-               flag = false;
+               ok = false;
          }
-         if (flag)
+         if (ok)
          {
-            SocketManager.UDBClient.dbExecuteTransact(0);
-            SocketManager.UDBClient.dbSetTransactMode(1);
-            if (SocketManager.UDBClient.dbType == 1)
+            SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
+            if (SocketManager.UDBClient.dbType == (int)UDBClient.DefDB.DB_ACCESS)
             {
                Thread.Sleep(500);
             }
@@ -794,28 +788,28 @@ namespace dravalix.presentation.view.access.wizard
                Thread.Sleep(100);
             }
             if (this.onAccessGroupUpdate != null)
-               this.onAccessGroupUpdate(str3, str4, string.Format("{0},", str3));
-            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, str3, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
+               this.onAccessGroupUpdate(code, name, string.Format("{0},", code));
+            new SocketFunction().BroadcastClientModify(JOB.JOB_ACCESSGROUP, JOB.ADD, code, new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2());
             CodeName codeName = new CodeName();
-            codeName.Code = str3;
-            codeName.Name = str4;
+            codeName.Code = code;
+            codeName.Name = name;
             DBFunction dbFunction = new DBFunction();
-            if (useSocket)
+            if (isNew)
             {
                // A new group is added to SystemConfig.AccessInfo and an existing one is updated,
                // matching the create or update audit entry.
                SystemConfig.AccessInfo.Add(codeName);
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_INSERT, str3, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_INSERT, code, "");
             }
             else
             {
                SystemConfig.AccessInfo.Update(codeName);
-               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_MODIFY, str3, "");
+               dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_ACCESS, LOG.DETAIL_ACCESSGROUP, LOG.PROC_MODIFY, code, "");
             }
             return true;
          }
-         SocketManager.UDBClient.dbExecuteTransact(1);
-         SocketManager.UDBClient.dbSetTransactMode(1);
+         SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+         SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
          return false;
       }
 

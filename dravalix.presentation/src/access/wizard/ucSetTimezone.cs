@@ -134,13 +134,13 @@ namespace dravalix.presentation.view.access.wizard
                 string query = "INSERT Into cTimezone (C_Code, C_Name, L_Flag, C_Remark) VALUES ('0000', 'Default', 1, '000000000000000000000000')";
                 ret = SocketManager.UDBClient.dbExecuteQuery(query);
                 // A result of 153 stops here, so neither the range row nor the list item is added.
-                if (ret == 153) return;
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR) return;
 
                 // The range is HHMMHHMM, as parsed in lsvTimezone_SelectedIndexChanged: "00002400"
                 // is 00:00 to 24:00.
                 query = "INSERT Into iTimezone (C_Code, C_Timezone) VALUES ('0000', '00002400')";
                 ret = SocketManager.UDBClient.dbExecuteQuery(query);
-                if (ret == 153) return;
+                if (ret == (byte)UDBClient.DefRsp.RSP_ERROR) return;
 
                 ListViewItem ltm = new ListViewItem("0000");
                 ltm.Name = "0000";

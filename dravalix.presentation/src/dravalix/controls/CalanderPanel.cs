@@ -130,37 +130,37 @@ namespace dravalix.controls
             clearDay();
 
             this.Start = new DateTime(DT.Year, DT.Month, 1);
-            int num = DateTime.DaysInMonth(DT.Year, DT.Month);
+            int daysInMonth = DateTime.DaysInMonth(DT.Year, DT.Month);
             // Sunday = 0, so when day 1 is a Wednesday (3), day j goes to cell j + 2.
-            int num2 = (int)this.Start.DayOfWeek;
+            int firstDayOffset = (int)this.Start.DayOfWeek;
 
             DateTime dt;
-            for (int j = 1; j <= num; j++)
+            for (int j = 1; j <= daysInMonth; j++)
             {
                 dt = DateTime.Parse(DT.Year + "-" + DT.Month + "-" + string.Format("{0:00}", j));
                 if (m_type == MainClassType.TimeAndAttendance)
                 {
-                    m_workCtrList[j + num2 - 1].Enabled = true;
-                    m_workCtrList[j + num2 - 1].lblDay.Visible = true;
-                    m_workCtrList[j + num2 - 1].lblAttend.Visible = true;
-                    m_workCtrList[j + num2 - 1].lblInResult.Visible = true;
-                    m_workCtrList[j + num2 - 1].lblAbsent.Visible = true;
-                    m_workCtrList[j + num2 - 1].lblOutResult.Visible = true;
-                    m_workCtrList[j + num2 - 1].lblLate.Visible = true;
-                    m_workCtrList[j + num2 - 1].lblRemaindResult.Visible = true;
+                    m_workCtrList[j + firstDayOffset - 1].Enabled = true;
+                    m_workCtrList[j + firstDayOffset - 1].lblDay.Visible = true;
+                    m_workCtrList[j + firstDayOffset - 1].lblAttend.Visible = true;
+                    m_workCtrList[j + firstDayOffset - 1].lblInResult.Visible = true;
+                    m_workCtrList[j + firstDayOffset - 1].lblAbsent.Visible = true;
+                    m_workCtrList[j + firstDayOffset - 1].lblOutResult.Visible = true;
+                    m_workCtrList[j + firstDayOffset - 1].lblLate.Visible = true;
+                    m_workCtrList[j + firstDayOffset - 1].lblRemaindResult.Visible = true;
 
-                    m_workCtrList[j + num2 - 1].lblDay.Text = string.Format("{0:00}", j);
+                    m_workCtrList[j + firstDayOffset - 1].lblDay.Text = string.Format("{0:00}", j);
 
                     // ForeColor is set only for Sundays and Saturdays and is never reset, so a
                     // cell that held a weekend day keeps that color in a later month. This only
                     // happens if the column count is not seven.
                     if (dt.DayOfWeek == 0)
                     {
-                        m_workCtrList[j + num2 - 1].lblDay.ForeColor = Color.Red;
+                        m_workCtrList[j + firstDayOffset - 1].lblDay.ForeColor = Color.Red;
                     }
                     else if (dt.DayOfWeek == DayOfWeek.Saturday)
                     {
-                        m_workCtrList[j + num2 - 1].lblDay.ForeColor = Color.FromArgb(239, 163, 163);
+                        m_workCtrList[j + firstDayOffset - 1].lblDay.ForeColor = Color.FromArgb(239, 163, 163);
                     }
                     DateTime dtIndate = new DateTime(DT.Year, DT.Month, j);
                     int nAttendanceCnt = 0;
@@ -170,28 +170,28 @@ namespace dravalix.controls
                     // The return value is ignored; if the query fails the cell shows zero counts.
                     GetWorkCount(dtIndate, ref nAttendanceCnt, ref nAbsentCnt, ref nLateCnt);
 
-                    m_workCtrList[j + num2 - 1].SetCount(dtIndate, nAttendanceCnt, nAbsentCnt, nLateCnt, "");
+                    m_workCtrList[j + firstDayOffset - 1].SetCount(dtIndate, nAttendanceCnt, nAbsentCnt, nLateCnt, "");
                 }
                 else if (m_type == MainClassType.Meal)
                 {
-                    m_mealCtrList[j + num2 - 1].Enabled = true;
-                    m_mealCtrList[j + num2 - 1].lblDay.Visible = true;
-                    m_mealCtrList[j + num2 - 1].lblBreakfast.Visible = true;
-                    m_mealCtrList[j + num2 - 1].lblInResult.Visible = true;
-                    m_mealCtrList[j + num2 - 1].lblLunch.Visible = true;
-                    m_mealCtrList[j + num2 - 1].lblOutResult.Visible = true;
-                    m_mealCtrList[j + num2 - 1].lblDinner.Visible = true;
-                    m_mealCtrList[j + num2 - 1].lblRemaindResult.Visible = true;
+                    m_mealCtrList[j + firstDayOffset - 1].Enabled = true;
+                    m_mealCtrList[j + firstDayOffset - 1].lblDay.Visible = true;
+                    m_mealCtrList[j + firstDayOffset - 1].lblBreakfast.Visible = true;
+                    m_mealCtrList[j + firstDayOffset - 1].lblInResult.Visible = true;
+                    m_mealCtrList[j + firstDayOffset - 1].lblLunch.Visible = true;
+                    m_mealCtrList[j + firstDayOffset - 1].lblOutResult.Visible = true;
+                    m_mealCtrList[j + firstDayOffset - 1].lblDinner.Visible = true;
+                    m_mealCtrList[j + firstDayOffset - 1].lblRemaindResult.Visible = true;
 
-                    m_mealCtrList[j + num2 - 1].lblDay.Text = string.Format("{0:00}", j);
+                    m_mealCtrList[j + firstDayOffset - 1].lblDay.Text = string.Format("{0:00}", j);
 
                     if (dt.DayOfWeek == 0)
                     {
-                        m_mealCtrList[j + num2 - 1].lblDay.ForeColor = Color.Red;
+                        m_mealCtrList[j + firstDayOffset - 1].lblDay.ForeColor = Color.Red;
                     }
                     else if (dt.DayOfWeek == DayOfWeek.Saturday)
                     {
-                        m_mealCtrList[j + num2 - 1].lblDay.ForeColor = Color.FromArgb(239, 163, 163);
+                        m_mealCtrList[j + firstDayOffset - 1].lblDay.ForeColor = Color.FromArgb(239, 163, 163);
                     }
                     DateTime dtIndate = new DateTime(DT.Year, DT.Month, j);
                     int nBreakfastCnt = 0;
@@ -202,7 +202,7 @@ namespace dravalix.controls
                     GetMealCount(dtIndate, ref nBreakfastCnt, ref nLunchCnt, ref nDinnerCnt, ref nEtcCnt);
 
                     // nEtcCnt is gathered but not passed to the cell.
-                    m_mealCtrList[j + num2 - 1].SetCount(dtIndate, nBreakfastCnt, nLunchCnt, nDinnerCnt, "");
+                    m_mealCtrList[j + firstDayOffset - 1].SetCount(dtIndate, nBreakfastCnt, nLunchCnt, nDinnerCnt, "");
                 }
             }
         }

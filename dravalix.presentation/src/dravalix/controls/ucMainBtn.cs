@@ -339,30 +339,30 @@ namespace dravalix.controls
         /// </summary>
         private void Moving()
         {
-            float num = 9f;
-            int num2 = 0;
-            int num3 = lblText.Location.Y + lblText.Size.Height / 2 - Size.Height / 2;
-            while (num2 < num3)
+            float fontSize = 9f;
+            int moved = 0;
+            int distance = lblText.Location.Y + lblText.Size.Height / 2 - Size.Height / 2;
+            while (moved < distance)
             {
-                int num4 = num2 / 3;
-                if (num4 < 1)
+                int step = moved / 3;
+                if (step < 1)
                 {
-                    num4 = 1;
+                    step = 1;
                 }
-                else if (num2 + num4 > num3)
+                else if (moved + step > distance)
                 {
-                    num4 = num3 - num2;
+                    step = distance - moved;
                 }
                 // location is declared inside the loop, so each SafeInvoke lambda captures its own
                 // copy of the position.
                 Point location = lblText.Location;
-                location.Y -= num4;
+                location.Y -= step;
                 SafeCallMethod.SafeInvoke(this, (ucMainBtn l) => lblText.Location = location);
-                if (num < 11f)
+                if (fontSize < 11f)
                 {
-                    num += 0.1f;
+                    fontSize += 0.1f;
                 }
-                num2 += num4;
+                moved += step;
                 System.Threading.Thread.Sleep(1);
             }
         }
@@ -375,12 +375,10 @@ namespace dravalix.controls
         {
             int x = MousePosition.X;
             int y = MousePosition.Y;
-            _ = Location.X;
-            _ = Location.Y;
             Point point = PointToScreen(default(Point));
-            int num = point.X + Size.Width;
-            int num2 = point.Y + Size.Height;
-            if (x > point.X && x < num && y > point.Y && y < num2)
+            int right = point.X + Size.Width;
+            int bottom = point.Y + Size.Height;
+            if (x > point.X && x < right && y > point.Y && y < bottom)
             {
                 return true;
             }
@@ -395,23 +393,23 @@ namespace dravalix.controls
         /// </summary>
         private void timer_slide_Tick(object sender, EventArgs e)
         {
-            int num = m_nMoving / 2;
-            if (num < 1)
+            int step = m_nMoving / 2;
+            if (step < 1)
             {
-                num = 1;
+                step = 1;
             }
-            else if (m_nMoving + num > m_nHeight)
+            else if (m_nMoving + step > m_nHeight)
             {
-                num = m_nHeight - m_nMoving;
+                step = m_nHeight - m_nMoving;
             }
             Point location = lblText.Location;
-            location.Y -= num;
+            location.Y -= step;
             lblText.Location = location;
             if (m_fontSize < 11f)
             {
                 m_fontSize += 0.1f;
             }
-            m_nMoving += num;
+            m_nMoving += step;
             // Once the caption has arrived, a second line is added with the category's count.
             // BIO_MONITOR and unknown types keep only the caption.
             if (m_nMoving >= m_nHeight)
@@ -435,42 +433,42 @@ namespace dravalix.controls
                         {
                             // These four categories show Count - 1, floored at 0, so an empty
                             // collection shows 0 rather than -1.
-                            int num2 = SystemConfig.AccessInfo.Count - 1;
-                            if (num2 < 0)
+                            int count = SystemConfig.AccessInfo.Count - 1;
+                            if (count < 0)
                             {
-                                num2 = 0;
+                                count = 0;
                             }
-                            lblText.Text = m_text + Environment.NewLine + num2;
+                            lblText.Text = m_text + Environment.NewLine + count;
                             break;
                         }
                     case MainClassType.Location:
                         {
-                            int num3 = SystemConfig.MapImgs.Count - 1;
-                            if (num3 < 0)
+                            int count = SystemConfig.MapImgs.Count - 1;
+                            if (count < 0)
                             {
-                                num3 = 0;
+                                count = 0;
                             }
-                            lblText.Text = m_text + Environment.NewLine + num3;
+                            lblText.Text = m_text + Environment.NewLine + count;
                             break;
                         }
                     case MainClassType.TimeAndAttendance:
                         {
-                            int num4 = SystemConfig.WorkTypeInfo.Count - 1;
-                            if (num4 < 0)
+                            int count = SystemConfig.WorkTypeInfo.Count - 1;
+                            if (count < 0)
                             {
-                                num4 = 0;
+                                count = 0;
                             }
-                            lblText.Text = m_text + Environment.NewLine + num4;
+                            lblText.Text = m_text + Environment.NewLine + count;
                             break;
                         }
                     case MainClassType.Meal:
                         {
-                            int num5 = SystemConfig.MealTypeInfo.Count - 1;
-                            if (num5 < 0)
+                            int count = SystemConfig.MealTypeInfo.Count - 1;
+                            if (count < 0)
                             {
-                                num5 = 0;
+                                count = 0;
                             }
-                            lblText.Text = m_text + Environment.NewLine + num5;
+                            lblText.Text = m_text + Environment.NewLine + count;
                             break;
                         }
                 }

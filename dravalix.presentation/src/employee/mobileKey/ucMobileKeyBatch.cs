@@ -367,7 +367,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         private void SendImkeyNowIssue(SendMobileKeyInfo sendMKUserInfo, int nRow)
         {
             PACKET_HEADER header = new PACKET_HEADER();
-            header.Start = 0x21;
+            header.Start = SocketManager.START_MARK;
             header.Command = (byte)SocketManager.CMD.MOBILEKEY_NOWISSUE;
             header.ClientID = SystemConfig.CID;
             header.TerminalID = 0;
@@ -386,7 +386,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         private void SendManualRenewal(MobileKeyManualUpdate mkey_manual_update, int nRow)
         {
             PACKET_HEADER header = new PACKET_HEADER();
-            header.Start = 0x21;
+            header.Start = SocketManager.START_MARK;
             header.Command = (byte)SocketManager.CMD.MOBILEKEY_MANUAL_RENEWAL;
             header.ClientID = SystemConfig.CID;
             header.TerminalID = 0;

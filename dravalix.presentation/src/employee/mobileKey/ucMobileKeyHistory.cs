@@ -243,7 +243,7 @@ namespace dravalix.presentation.view.employee.mobileKey
             m_userPhone = lsvLog.Items[nIdx].SubItems[(int)IDX_MKEY.LOG_PHONE].Text;
          
             PACKET_HEADER cmd = new PACKET_HEADER();
-            cmd.Start = 33;
+            cmd.Start = SocketManager.START_MARK;
             cmd.Command = (byte)SocketManager.CMD.MOBILEKEY_ISSUE_LOG;
             cmd.ClientID = SystemConfig.CID;
             cmd.TerminalID = 0;

@@ -353,7 +353,7 @@ namespace dravalix.presentation.view.meal.wizard
             // Every path after this point reaches one of the dbExecuteTransact calls and sets the
             // mode back to 1. A return added between here and there would leave the client in mode
             // 0.
-            SocketManager.UDBClient.dbSetTransactMode(0);
+            SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             query = string.Format(" DELETE FROM iMeal WHERE C_Code = '{0}' ", txtCode.Text.Replace("'", "''"));
             byte ret = SocketManager.UDBClient.dbExecuteQuery(query);
@@ -372,15 +372,15 @@ namespace dravalix.presentation.view.meal.wizard
 
             if (success)
             {
-                SocketManager.UDBClient.dbExecuteTransact(0);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_COMMIT);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.tid_6450), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                SocketManager.UDBClient.dbExecuteTransact(1);
-                SocketManager.UDBClient.dbSetTransactMode(1);
+                SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.tid_10939), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

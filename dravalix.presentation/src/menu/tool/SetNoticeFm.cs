@@ -234,8 +234,8 @@ namespace dravalix.presentation.view.menu.tool
             m_nTerminalID = Int32.Parse(lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[1].Text);
 
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 33;
-            ph.Command = 84;
+            ph.Start = SocketManager.START_MARK;
+            ph.Command = (byte)SocketManager.CMD.SEND_ALL_NOTICE;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_nTerminalID;
             // m_Operation is 0 to set the notice and 1 to clear it.
@@ -268,8 +268,8 @@ namespace dravalix.presentation.view.menu.tool
         {
             timer_sync.Stop();
             PACKET_HEADER ph = new PACKET_HEADER();
-            ph.Start = 33;
-            ph.Command = 84;
+            ph.Start = SocketManager.START_MARK;
+            ph.Command = (byte)SocketManager.CMD.SEND_ALL_NOTICE;
             ph.ClientID = SystemConfig.CID;
             ph.TerminalID = m_nTerminalID;
             ph.ErrorCode = Common.ConvertErrorCode(1010);
@@ -281,7 +281,7 @@ namespace dravalix.presentation.view.menu.tool
         void Client_onSocketReceive(object sender, SocketReceivedInfoEvent e)
         {
             PACKET_HEADER ph = e.PacketHeader;
-            if (ph.Command == 84)
+            if (ph.Command == (byte)SocketManager.CMD.SEND_ALL_NOTICE)
             {
                 SafeCallMethod.SafeInvoke(this, (l) =>
                     {

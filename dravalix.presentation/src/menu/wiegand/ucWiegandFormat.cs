@@ -221,7 +221,7 @@ namespace dravalix.presentation.view.menu.wiegand
         {
             byte[] bFile = ToBytes();
             PACKET_HEADER pHeader = new PACKET_HEADER();
-            pHeader.Start = 33;
+            pHeader.Start = SocketManager.START_MARK;
             pHeader.Command = (byte)SocketManager.CMD.WIEGAND_FORMAT;
             pHeader.ClientID = SystemConfig.CID;
             pHeader.Param3[0] = 1;
