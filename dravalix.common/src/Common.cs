@@ -303,7 +303,7 @@ namespace dravalix.common
         {
             if (cn != null && !string.IsNullOrEmpty(cn.Code) && cn.Code != "****")
                 return string.Format("{0} : {1}", cn.Code, cn.Name);
-            return string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055));
+            return string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE));
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace dravalix.common
         /// </summary>
         public static string GetCodeNameString(CodeNames destList, string code)
         {
-            string result = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055));
+            string result = string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE));
             foreach (CodeName cn in destList.GetCodeNames())
             {
                 if (cn.Code == code)
@@ -622,18 +622,18 @@ namespace dravalix.common
         {
             switch (nMonth)
             {
-                case 1: return MultiLanguage.GetText((MultiLanUnique)13873);
-                case 2: return MultiLanguage.GetText((MultiLanUnique)13874);
-                case 3: return MultiLanguage.GetText((MultiLanUnique)13875);
-                case 4: return MultiLanguage.GetText((MultiLanUnique)13876);
-                case 5: return MultiLanguage.GetText((MultiLanUnique)13877);
-                case 6: return MultiLanguage.GetText((MultiLanUnique)13878);
-                case 7: return MultiLanguage.GetText((MultiLanUnique)13879);
-                case 8: return MultiLanguage.GetText((MultiLanUnique)13880);
-                case 9: return MultiLanguage.GetText((MultiLanUnique)13881);
-                case 10: return MultiLanguage.GetText((MultiLanUnique)13882);
-                case 11: return MultiLanguage.GetText((MultiLanUnique)13883);
-                case 12: return MultiLanguage.GetText((MultiLanUnique)13884);
+                case 1: return MultiLanguage.GetText(MultiLanUnique.TDS_JANUARY);
+                case 2: return MultiLanguage.GetText(MultiLanUnique.TDS_FEBRUARY);
+                case 3: return MultiLanguage.GetText(MultiLanUnique.TDS_MARCH);
+                case 4: return MultiLanguage.GetText(MultiLanUnique.TDS_APRIL);
+                case 5: return MultiLanguage.GetText(MultiLanUnique.TDS_MAY);
+                case 6: return MultiLanguage.GetText(MultiLanUnique.TDS_JUNE);
+                case 7: return MultiLanguage.GetText(MultiLanUnique.TDS_JULY);
+                case 8: return MultiLanguage.GetText(MultiLanUnique.TDS_AUGUST);
+                case 9: return MultiLanguage.GetText(MultiLanUnique.TDS_SEPTEMBER);
+                case 10: return MultiLanguage.GetText(MultiLanUnique.TDS_OCTOBER);
+                case 11: return MultiLanguage.GetText(MultiLanUnique.TDS_NOVEMBER);
+                case 12: return MultiLanguage.GetText(MultiLanUnique.TDS_DECEMBER);
                 default: return "";
             }
         }
@@ -643,18 +643,18 @@ namespace dravalix.common
         /// </summary>
         public static int GetMonthInt(string strMonth)
         {
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13873)) return 1;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13874)) return 2;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13875)) return 3;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13876)) return 4;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13877)) return 5;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13878)) return 6;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13879)) return 7;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13880)) return 8;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13881)) return 9;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13882)) return 10;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13883)) return 11;
-            if (strMonth == MultiLanguage.GetText((MultiLanUnique)13884)) return 12;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_JANUARY)) return 1;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_FEBRUARY)) return 2;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_MARCH)) return 3;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_APRIL)) return 4;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_MAY)) return 5;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_JUNE)) return 6;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_JULY)) return 7;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_AUGUST)) return 8;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_SEPTEMBER)) return 9;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_OCTOBER)) return 10;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_NOVEMBER)) return 11;
+            if (strMonth == MultiLanguage.GetText(MultiLanUnique.TDS_DECEMBER)) return 12;
             return 0;
         }
         #endregion
@@ -839,34 +839,34 @@ namespace dravalix.common
             switch (fingerID)
             {
                 case 1:
-                    name = MultiLanguage.GetText((MultiLanUnique)4865);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_1);
                     break;
                 case 2:
-                    name = MultiLanguage.GetText((MultiLanUnique)4870);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_2);
                     break;
                 case 3:
-                    name = MultiLanguage.GetText((MultiLanUnique)4875);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_3);
                     break;
                 case 4:
-                    name = MultiLanguage.GetText((MultiLanUnique)4880);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_4);
                     break;
                 case 5:
-                    name = MultiLanguage.GetText((MultiLanUnique)4885);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_5);
                     break;
                 case 6:
-                    name = MultiLanguage.GetText((MultiLanUnique)4890);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_6);
                     break;
                 case 7:
-                    name = MultiLanguage.GetText((MultiLanUnique)4895);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_7);
                     break;
                 case 8:
-                    name = MultiLanguage.GetText((MultiLanUnique)4900);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_8);
                     break;
                 case 9:
-                    name = MultiLanguage.GetText((MultiLanUnique)4905);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_9);
                     break;
                 default:
-                    name = MultiLanguage.GetText((MultiLanUnique)4910);
+                    name = MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_10);
                     break;
             }
             return name;
@@ -877,15 +877,15 @@ namespace dravalix.common
         /// </summary>
         public static int GetFingerIndex(string fingerString)
         {
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4865)) return 1;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4870)) return 2;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4875)) return 3;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4880)) return 4;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4885)) return 5;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4890)) return 6;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4895)) return 7;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4900)) return 8;
-            if (fingerString == MultiLanguage.GetText((MultiLanUnique)4905)) return 9;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_1)) return 1;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_2)) return 2;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_3)) return 3;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_4)) return 4;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_5)) return 5;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_6)) return 6;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_7)) return 7;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_8)) return 8;
+            if (fingerString == MultiLanguage.GetText(MultiLanUnique.TDS_FINGER_9)) return 9;
             return 0;
         }
         #endregion
@@ -1258,58 +1258,58 @@ namespace dravalix.common
             switch (Result)
             {
                 case 0:
-                    text = MultiLanguage.GetText((MultiLanUnique)2595);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
                     break;
                 case 1:
-                    text = MultiLanguage.GetText((MultiLanUnique)2605);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_INVALID_USER);
                     break;
                 case 2:
-                    text = MultiLanguage.GetText((MultiLanUnique)2610);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_MATCHING_FAILED);
                     break;
                 case 3:
-                    text = MultiLanguage.GetText((MultiLanUnique)2615);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_NO_PERMISSION);
                     break;
                 case 4:
-                    text = MultiLanguage.GetText((MultiLanUnique)2620);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_CAPTURE_FAILED);
                     break;
                 case 5:
-                    text = MultiLanguage.GetText((MultiLanUnique)2625);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_DUPLICATE);
                     break;
                 case 6:
-                    text = MultiLanguage.GetText((MultiLanUnique)2630);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_BAD_PASSBACK);
                     break;
                 case 9:
-                    text = MultiLanguage.GetText((MultiLanUnique)2635);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FACE_DETECTION);
                     break;
                 case 10:
-                    text = MultiLanguage.GetText((MultiLanUnique)10858);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_ATTEMPT);
                     break;
                 case 11:
-                    text = MultiLanguage.GetText((MultiLanUnique)10940);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_MEALPAY);
                     break;
                 case 13:
-                    text = MultiLanguage.GetText((MultiLanUnique)10942);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOT_EXISTS_MEALCODE);
                     break;
                 case 14:
-                    text = MultiLanguage.GetText((MultiLanUnique)10943);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_PERIOD);
                     break;
                 case 15:
-                    text = MultiLanguage.GetText((MultiLanUnique)10944);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_MEAL_LIMIT);
                     break;
                 case 16:
-                    text = MultiLanguage.GetText((MultiLanUnique)10945);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_DAY_LIMIT);
                     break;
                 case 17:
-                    text = MultiLanguage.GetText((MultiLanUnique)10946);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_MONTH_LIMIT);
                     break;
                 case 32:
-                    text = MultiLanguage.GetText((MultiLanUnique)2631);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_SOFT_PASSBACK_SUCCESS);
                     break;
                 case 33:
-                    text = MultiLanguage.GetText((MultiLanUnique)14017);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_DURESS);
                     break;
                 default:
-                    text = MultiLanguage.GetText((MultiLanUnique)2600);
+                    text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL);
                     break;
             }
             return text;
@@ -1323,55 +1323,55 @@ namespace dravalix.common
         {
             switch (err)
             {
-                case 0: return MultiLanguage.GetText((MultiLanUnique)2595);
+                case 0: return MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
                 case 1:
                 case 2:
-                case 3: return MultiLanguage.GetText((MultiLanUnique)14119);
+                case 3: return MultiLanguage.GetText(MultiLanUnique.TDS_MOBILEKEY_NOT_ADMIN_LOGON);
                 case 4:
                 case 5:
-                case 6: return MultiLanguage.GetText((MultiLanUnique)14127);
-                case 10: return MultiLanguage.GetText((MultiLanUnique)14030);
-                case 20: return MultiLanguage.GetText((MultiLanUnique)14031);
-                case 30: return MultiLanguage.GetText((MultiLanUnique)14032);
-                case 101: return MultiLanguage.GetText((MultiLanUnique)14033);
-                case 102: return MultiLanguage.GetText((MultiLanUnique)14034);
-                case 103: return MultiLanguage.GetText((MultiLanUnique)14035);
-                case 201: return MultiLanguage.GetText((MultiLanUnique)14036);
-                case 202: return MultiLanguage.GetText((MultiLanUnique)14037);
-                case 203: return MultiLanguage.GetText((MultiLanUnique)14038);
-                case 204: return MultiLanguage.GetText((MultiLanUnique)14033);
-                case 205: return MultiLanguage.GetText((MultiLanUnique)14039);
-                case 206: return MultiLanguage.GetText((MultiLanUnique)14040);
-                case 207: return MultiLanguage.GetText((MultiLanUnique)14041);
-                case 208: return MultiLanguage.GetText((MultiLanUnique)14042);
-                case 209: return MultiLanguage.GetText((MultiLanUnique)14043);
-                case 210: return MultiLanguage.GetText((MultiLanUnique)14044);
-                case 211: return MultiLanguage.GetText((MultiLanUnique)14045);
-                case 301: return MultiLanguage.GetText((MultiLanUnique)14046);
-                case 302: return MultiLanguage.GetText((MultiLanUnique)14047);
-                case 303: return MultiLanguage.GetText((MultiLanUnique)14048);
-                case 304: return MultiLanguage.GetText((MultiLanUnique)14049);
-                case 401: return MultiLanguage.GetText((MultiLanUnique)14050);
-                case 402: return MultiLanguage.GetText((MultiLanUnique)14051);
-                case 403: return MultiLanguage.GetText((MultiLanUnique)14052);
-                case 404: return MultiLanguage.GetText((MultiLanUnique)14053);
-                case 405: return MultiLanguage.GetText((MultiLanUnique)14054);
-                case 406: return MultiLanguage.GetText((MultiLanUnique)14055);
-                case 407: return MultiLanguage.GetText((MultiLanUnique)14056);
-                case 408: return MultiLanguage.GetText((MultiLanUnique)14057);
-                case 409: return MultiLanguage.GetText((MultiLanUnique)14058);
-                case 410: return MultiLanguage.GetText((MultiLanUnique)14059);
-                case 411: return MultiLanguage.GetText((MultiLanUnique)14060);
-                case 501: return MultiLanguage.GetText((MultiLanUnique)14061);
-                case 502: return MultiLanguage.GetText((MultiLanUnique)14062);
-                case 503: return MultiLanguage.GetText((MultiLanUnique)14063);
-                case 504: return MultiLanguage.GetText((MultiLanUnique)14064);
-                case 505: return MultiLanguage.GetText((MultiLanUnique)14065);
-                case 506: return MultiLanguage.GetText((MultiLanUnique)14066);
-                case 507: return MultiLanguage.GetText((MultiLanUnique)14067);
-                case 508: return MultiLanguage.GetText((MultiLanUnique)14068);
-                case 599: return MultiLanguage.GetText((MultiLanUnique)14069);
-                default: return MultiLanguage.GetText((MultiLanUnique)14070);
+                case 6: return MultiLanguage.GetText(MultiLanUnique.TDS_MOBILEKEY_REQ_FAILED);
+                case 10: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG010);
+                case 20: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG020);
+                case 30: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG030);
+                case 101: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG101);
+                case 102: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG102);
+                case 103: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG103);
+                case 201: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG201);
+                case 202: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG202);
+                case 203: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG203);
+                case 204: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG101);
+                case 205: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG205);
+                case 206: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG206);
+                case 207: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG207);
+                case 208: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG208);
+                case 209: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG209);
+                case 210: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG210);
+                case 211: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG211);
+                case 301: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG301);
+                case 302: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG302);
+                case 303: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG303);
+                case 304: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG304);
+                case 401: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG401);
+                case 402: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG402);
+                case 403: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG403);
+                case 404: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG404);
+                case 405: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG405);
+                case 406: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG406);
+                case 407: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG407);
+                case 408: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG408);
+                case 409: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG409);
+                case 410: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG410);
+                case 411: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG411);
+                case 501: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG501);
+                case 502: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG502);
+                case 503: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG503);
+                case 504: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG504);
+                case 505: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG505);
+                case 506: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG506);
+                case 507: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG507);
+                case 508: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG508);
+                case 599: return MultiLanguage.GetText(MultiLanUnique.TDS_IMKEY_MSG509);
+                default: return MultiLanguage.GetText(MultiLanUnique.TDS_OTHER_ERROR);
             }
         }
         #endregion

@@ -212,16 +212,16 @@ namespace dravalix.presentation.view
             switch (m_SendType)
             {
                 case CMD.SEND_ACCESSINFO:
-                    Text = MultiLanguage.GetText((MultiLanUnique)5655);   //Time Zone
-                    btnProcess.Text = MultiLanguage.GetText((MultiLanUnique)5230);
-                    this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13660);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_ACCESSINFOSEND);   //Time Zone
+                    btnProcess.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEND);
+                    this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_ACCESS_SENDTERMINAL);
                     break;
 
                 case CMD.SEND_CONFIG_EX:
                 case CMD.SEND_MEALCONFIG:
                 case CMD.SEND_SIREN:
                 case CMD.SEND_ALL_NOTICE:
-                    Text = MultiLanguage.GetText((MultiLanUnique)3005);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_TERMINAL);
                     break;
 
                 case CMD.SEND_USER3:
@@ -229,12 +229,12 @@ namespace dravalix.presentation.view
                     // applied when Text is still empty, which the constructor ensures.
                     if (Text == "")
                     {
-                        Text = MultiLanguage.GetText((MultiLanUnique)13531);
-                        BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13638);
+                        Text = MultiLanguage.GetText(MultiLanUnique.TDT_USERDOWNLOAD);
+                        BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_EMPLOYEE_SENDTERMINAL);
                     }
                     else
                     {
-                        BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13650);
+                        BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_BLACKLIST_DOWNLOAD);
                     }
 
                     // The number of users to send is fixed here from m_SelectList, so the caller
@@ -249,52 +249,52 @@ namespace dravalix.presentation.view
                     dtpStart.Visible = true;
                     dtpEnd.Visible = true;
                     lblFromTo.Visible = true;
-                    chkReAllReceive.Text = MultiLanguage.GetText((MultiLanUnique)3040);
-                    Text = MultiLanguage.GetText((MultiLanUnique)5660);
-                    btnProcess.Text = MultiLanguage.GetText((MultiLanUnique)5235);
-                    this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13840);
+                    chkReAllReceive.Text = MultiLanguage.GetText(MultiLanUnique.TDS_UPLOAD_ALLLOG);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_ACCESSLOGUPLOAD);
+                    btnProcess.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RECEIVE);
+                    this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_LOG_UPLOAD);
                     break;
 
                 case CMD.NOTIFY_AUDITLOG:
                     chkReAllReceive.Visible = true;
-                    chkReAllReceive.Text = MultiLanguage.GetText((MultiLanUnique)3040);
-                    Text = MultiLanguage.GetText((MultiLanUnique)5665);
-                    btnProcess.Text = MultiLanguage.GetText((MultiLanUnique)5235);
+                    chkReAllReceive.Text = MultiLanguage.GetText(MultiLanUnique.TDS_UPLOAD_ALLLOG);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_AUDITLOGUPLOAD);
+                    btnProcess.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RECEIVE);
                     break;
 
                 case CMD.WIEGAND_FORMAT:
-                    Text = MultiLanguage.GetText((MultiLanUnique)9042);   //WIEGAND CONFIG
-                    this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13852);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_WIEGAND_OUT);   //WIEGAND CONFIG
+                    this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_WIEGAND);
                     break;
 
                 case CMD.SEND_CARDLAYOUT:
-                    Text = MultiLanguage.GetText((MultiLanUnique)5650);
-                    this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13855);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_CARDLAYOUTSEND);
+                    this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_CARDLAYOUT);
                     break;
 
                 case CMD.SEND_GROUPSHIFT:
-                    Text = MultiLanguage.GetText((MultiLanUnique)9540);   //Access Shift Schedule
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_GROUP_SHIFT_SETTINGS);   //Access Shift Schedule
                     break;
 
                 case CMD.TERMINAL_LOCK_CONTROL:
-                    Text = MultiLanguage.GetText((MultiLanUnique)11029);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_TERMINAL_SHUTDOWN);
                     if (m_procType == 1)
-                        BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13860);
+                        BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_TERMINALLOCK);
                     else if (m_procType == 0)
-                        BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13861);
+                        BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_TERMINALUNLOCK);
                     break;
 
                 case CMD.SEND_OPENDOOR:
-                    Text = MultiLanguage.GetText((MultiLanUnique)13575);
-                    this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13870);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDT_DOORCONTROL);
+                    this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_DOORCONTROL);
                     break;
 
                 case CMD.SET_EMERGENCY:
-                    Text = MultiLanguage.GetText((MultiLanUnique)10520);
-                    this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13859);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_EMERGENCY_REALSE);
+                    this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_SETEMERGENCY);
                     break;
                 case CMD.SEND_WIFI_CONFIG:
-                    Text = MultiLanguage.GetText((MultiLanUnique)9005);
+                    Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEND_WORKING_TIME);
                     break;
             }
         }
@@ -303,22 +303,22 @@ namespace dravalix.presentation.view
         public override void InitControlText()
         {
             base.InitControlText();
-            lblFind.Text = MultiLanguage.GetText((MultiLanUnique)1763);
-            grbTerminal.Text = MultiLanguage.GetText((MultiLanUnique)8205);
-            chkReAllReceive.Text = MultiLanguage.GetText((MultiLanUnique)7475);
-            txtFind.WaterMarkContensText = MultiLanguage.GetText((MultiLanUnique)6900);
-            btnProcess.Text = MultiLanguage.GetText((MultiLanUnique)5230);
-            btnClose.Text = MultiLanguage.GetText((MultiLanUnique)150);
-            btnFind.Text = MultiLanguage.GetText((MultiLanUnique)1763);
-            btnReTry.Text = MultiLanguage.GetText((MultiLanUnique)11071);
-            chkSetPeriod.Text = MultiLanguage.GetText((MultiLanUnique)10892);
-            chkPicture.Text = MultiLanguage.GetText((MultiLanUnique)11018);
+            lblFind.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FIND);
+            grbTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SELECT_TERMINAL);
+            chkReAllReceive.Text = MultiLanguage.GetText(MultiLanUnique.TDC_CHK_LOGTYPE);
+            txtFind.WaterMarkContensText = MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ID_OR_NAME);
+            btnProcess.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEND);
+            btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
+            btnFind.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FIND);
+            btnReTry.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RETRY);
+            chkSetPeriod.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PERIOD);
+            chkPicture.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ATTACH_PICTURE);
 
 
-            column_check.Text = MultiLanguage.GetText((MultiLanUnique)4555);
-            column_id.Text = MultiLanguage.GetText((MultiLanUnique)1320);
-            column_name.Text = MultiLanguage.GetText((MultiLanUnique)1330);
-            column_result.Text = MultiLanguage.GetText((MultiLanUnique)4295);
+            column_check.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MARK_ALLCANCEL);
+            column_id.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ID);
+            column_name.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME);
+            column_result.Text = MultiLanguage.GetText(MultiLanUnique.TDS_STATUS);
         }
 
         public override void InitFont()
@@ -346,7 +346,7 @@ namespace dravalix.presentation.view
 
             if (lsvTerminal.CheckedItems.Count <= 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5915)); //Select a terminal to process.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT)); //Select a terminal to process.
                 btnProcess.Enabled = true;
                 return;
             }
@@ -388,7 +388,7 @@ namespace dravalix.presentation.view
                             // 시간지정 - 시작시간>가야공시간 체크
                             if (dtpStart.Value > dtpEnd.Value)
                             {
-                                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)10352));
+                                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ERR_PERIOD));
                                 dtpStart.Focus();
                                 return;
                             }
@@ -609,7 +609,7 @@ namespace dravalix.presentation.view
             }
             if (!bFind)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)13389));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_NONE_SEARCH_RESULT));
             }
             // m_nFindIdx is set to zero after the search, so each new search starts again from the
             // first row.

@@ -40,78 +40,78 @@ namespace dravalix.presentation.view
         /// </summary>
         public void InitControlText()
         {
-            lblTitle.Text = MultiLanguage.GetText((MultiLanUnique)13579);
+            lblTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDM_MENUTREE);
 
-            btnMonitor.Text = MultiLanguage.GetText((MultiLanUnique)13504);
-            btnTerminal.Text = MultiLanguage.GetText((MultiLanUnique)13505);
-            btnTerminal_add.Text = MultiLanguage.GetText((MultiLanUnique)2990);
-            btnTerminal_del.Text = MultiLanguage.GetText((MultiLanUnique)3000);
-            btnTerminal_sendFirm.Text = MultiLanguage.GetText((MultiLanUnique)3010);
-            btnTerminal_setOption.Text = MultiLanguage.GetText((MultiLanUnique)3005);
-            btnTerminal_setAdmin.Text = MultiLanguage.GetText((MultiLanUnique)3015);
-            btnTerminal_sendFile.Text = MultiLanguage.GetText((MultiLanUnique)10825);
+            btnMonitor.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MONITOR);
+            btnTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL);
+            btnTerminal_add.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADD_TERMINAL);
+            btnTerminal_del.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_TERMINAL);
+            btnTerminal_sendFirm.Text = MultiLanguage.GetText(MultiLanUnique.TDS_UPGRADE_FIRMWARE);
+            btnTerminal_setOption.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_TERMINAL);
+            btnTerminal_setAdmin.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_ADMIN);
+            btnTerminal_sendFile.Text = MultiLanguage.GetText(MultiLanUnique.TDC_USERFILE_DOWNLOAD);
 
-            btnEmployee.Text = MultiLanguage.GetText((MultiLanUnique)13506);
-            btnEmp_add.Text = MultiLanguage.GetText((MultiLanUnique)2991);
-            btnEmp_del.Text = MultiLanguage.GetText((MultiLanUnique)3001);
-            btnEmp_sendTerminal.Text = MultiLanguage.GetText((MultiLanUnique)3020);
-            btnEmp_userMngr.Text = MultiLanguage.GetText((MultiLanUnique)3025);
-            btnEmp_mobileIssueKey.Text = MultiLanguage.GetText((MultiLanUnique)13486);
+            btnEmployee.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_USER);
+            btnEmp_add.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADD_USER);
+            btnEmp_del.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_USER);
+            btnEmp_sendTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL);
+            btnEmp_userMngr.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL_USER_MGR);
+            btnEmp_mobileIssueKey.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MKEY_MANAGEMENT);
             // Ids shared by several entries, such as this one and 3020 and 13910, give those
             // entries identical captions on screen.
-            btnEmp_searchType.Text = MultiLanguage.GetText((MultiLanUnique)11014);
+            btnEmp_searchType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_EMPLOYE);
 
-            btnVisitor.Text = MultiLanguage.GetText((MultiLanUnique)13507);
-            btnVisit_add.Text = MultiLanguage.GetText((MultiLanUnique)2992);
-            btnVisit_del.Text = MultiLanguage.GetText((MultiLanUnique)3002);
-            btnVisit_searchType.Text = MultiLanguage.GetText((MultiLanUnique)11014);
+            btnVisitor.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_VISITOR);
+            btnVisit_add.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADD_VISITOR);
+            btnVisit_del.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_VISITOR);
+            btnVisit_searchType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_EMPLOYE);
 
-            btnBlacklist.Text = MultiLanguage.GetText((MultiLanUnique)10852);
-            btnBlacklist_del.Text = MultiLanguage.GetText((MultiLanUnique)10856);
-            btnBlacklist_download.Text = MultiLanguage.GetText((MultiLanUnique)11021);
+            btnBlacklist.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_BLACKLIST);
+            btnBlacklist_del.Text = MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DELETE);
+            btnBlacklist_download.Text = MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DOWNLOAD);
 
-            btnAccess.Text = MultiLanguage.GetText((MultiLanUnique)13508);
-            btnAccess_addTimeZone.Text = MultiLanguage.GetText((MultiLanUnique)3045);
-            btnAccess_addAccessTime.Text = MultiLanguage.GetText((MultiLanUnique)3050);
-            btnAccess_addArea.Text = MultiLanguage.GetText((MultiLanUnique)3055);
-            btnAccess_addGroup.Text = MultiLanguage.GetText((MultiLanUnique)3060);
-            btnAccess_sendTerminal.Text = MultiLanguage.GetText((MultiLanUnique)3020);
+            btnAccess.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_ACCESS);
+            btnAccess_addTimeZone.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_TIMEZONE);
+            btnAccess_addAccessTime.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSTIME);
+            btnAccess_addArea.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSAREA);
+            btnAccess_addGroup.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSGROUP);
+            btnAccess_sendTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL);
             // The four wizard entries all get the same caption. Only the search list tells them
             // apart, by prefixing the section title.
-            btnAccess_wizard.Text = MultiLanguage.GetText((MultiLanUnique)13910);
+            btnAccess_wizard.Text = MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD);
 
-            btnMap.Text = MultiLanguage.GetText((MultiLanUnique)13509);
-            btnMap_wizard.Text = MultiLanguage.GetText((MultiLanUnique)13910);
-            btnMap_setTerminalLoc.Text = MultiLanguage.GetText((MultiLanUnique)8201);
-            btnMap_setMapLoc.Text = MultiLanguage.GetText((MultiLanUnique)8202);
+            btnMap.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_LOCATION);
+            btnMap_wizard.Text = MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD);
+            btnMap_setTerminalLoc.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETTERMINAL);
+            btnMap_setMapLoc.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETDRAWING);
 
-            btnTNA.Text = MultiLanguage.GetText((MultiLanUnique)13510);
-            btnTNA_specialShift.Text = MultiLanguage.GetText((MultiLanUnique)10021);
-            btnTNA_workState.Text = MultiLanguage.GetText((MultiLanUnique)10025);
-            btnTNA_exceptResult.Text = MultiLanguage.GetText((MultiLanUnique)10026);
-            btnTNA_SendResult.Text = MultiLanguage.GetText((MultiLanUnique)10501);
-            btnTNA_ProcEmpWork.Text = MultiLanguage.GetText((MultiLanUnique)10022);
-            btnTNA_ModWorkResult.Text = MultiLanguage.GetText((MultiLanUnique)10023);
-            btnTNA_SearchPeriodResult.Text = MultiLanguage.GetText((MultiLanUnique)11037);
-            btnTNA_SearchPersonResult.Text = MultiLanguage.GetText((MultiLanUnique)11038);
-            btnTNA_ProcWorkSummary.Text = MultiLanguage.GetText((MultiLanUnique)10027);
-            btnTNA_ModWorkSummary.Text = MultiLanguage.GetText((MultiLanUnique)10028);
-            btnTNA_SearchPeriodSummary.Text = MultiLanguage.GetText((MultiLanUnique)11039);
-            btnTNA_SearchPersonSummary.Text = MultiLanguage.GetText((MultiLanUnique)11040);
-            btnTNA_Wizard.Text = MultiLanguage.GetText((MultiLanUnique)13910);
-            btnTNA_RegWorkShift.Text = MultiLanguage.GetText((MultiLanUnique)10011);
-            btnTNA_RegWorkType.Text = MultiLanguage.GetText((MultiLanUnique)10012);
-            btnTNA_SetEmployeeWork.Text = MultiLanguage.GetText((MultiLanUnique)10013);
-            btnTNA_RegPayMoney.Text = MultiLanguage.GetText((MultiLanUnique)10081);
+            btnTNA.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TNA);
+            btnTNA_specialShift.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_SPECIAL_SHIFT);
+            btnTNA_workState.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_WORK_STATE);
+            btnTNA_exceptResult.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_EXCEPT_RECORD);
+            btnTNA_SendResult.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TRANS_WORK_RESULT);
+            btnTNA_ProcEmpWork.Text = MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_PROCESS);
+            btnTNA_ModWorkResult.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_RESULT);
+            btnTNA_SearchPeriodResult.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_RESULT);
+            btnTNA_SearchPersonResult.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_RESULT);
+            btnTNA_ProcWorkSummary.Text = MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_SUMMARY);
+            btnTNA_ModWorkSummary.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_SUMMARY);
+            btnTNA_SearchPeriodSummary.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_SUMMARY);
+            btnTNA_SearchPersonSummary.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_SUMMARY);
+            btnTNA_Wizard.Text = MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD);
+            btnTNA_RegWorkShift.Text = MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_SHIFT);
+            btnTNA_RegWorkType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_TYPE);
+            btnTNA_SetEmployeeWork.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_EMPLOYE_WORK);
+            btnTNA_RegPayMoney.Text = MultiLanguage.GetText(MultiLanUnique.TDS_REG_PAYMONEY);
 
-            btnMeal.Text = MultiLanguage.GetText((MultiLanUnique)13511);
-            btnMeal_searchHistory.Text = MultiLanguage.GetText((MultiLanUnique)10886);
-            btnMeal_searchDept.Text = MultiLanguage.GetText((MultiLanUnique)10912);
-            btnMeal_searchPerson.Text = MultiLanguage.GetText((MultiLanUnique)11054);
-            btnMeal_wizard.Text = MultiLanguage.GetText((MultiLanUnique)13910);
-            btnMeal_setCode.Text = MultiLanguage.GetText((MultiLanUnique)10931);
-            btnMeal_regMealsCode.Text = MultiLanguage.GetText((MultiLanUnique)10932);
-            btnMeal_mealPay.Text = MultiLanguage.GetText((MultiLanUnique)10898);
+            btnMeal.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MEAL);
+            btnMeal_searchHistory.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_HISTORY);
+            btnMeal_searchDept.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_POST);
+            btnMeal_searchPerson.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_PERSON);
+            btnMeal_wizard.Text = MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD);
+            btnMeal_setCode.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_CODE);
+            btnMeal_regMealsCode.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_MEALCODE);
+            btnMeal_mealPay.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_MEALPAY);
         }
 
         /// <summary>
@@ -139,114 +139,114 @@ namespace dravalix.presentation.view
             m_searchControlList = new List<string>();
             // Each text added here becomes one clickable search label. To be reachable from
             // search, it must match one of the comparisons in lblFind_Click or SubMenu.
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13504));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13505));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)2990));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3000));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3010));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3005));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3015));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10825));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MONITOR));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_ADD_TERMINAL));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_TERMINAL));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_UPGRADE_FIRMWARE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_TERMINAL));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_ADMIN));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_USERFILE_DOWNLOAD));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13506));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)2991));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3001));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3020));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3025));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13486));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11014));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_USER));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_ADD_USER));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_USER));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL_USER_MGR));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MKEY_MANAGEMENT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_EMPLOYE));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13507));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)2992));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3002));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11015));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_VISITOR));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_ADD_VISITOR));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_VISITOR));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_VISITOR));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10852));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10856));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11021));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_BLACKLIST));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DELETE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DOWNLOAD));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13508));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3045));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3050));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3055));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3060));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)3020));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_ACCESS));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_TIMEZONE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSTIME));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSAREA));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSGROUP));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL));
             // Wizard entries are stored as section title plus wizard text. This keeps the access,
             // map, attendance and canteen wizards distinct in the search list, and lblFind_Click
             // compares against the same concatenations.
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13508) + MultiLanguage.GetText((MultiLanUnique)13910));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_ACCESS) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13509));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13509) + MultiLanguage.GetText((MultiLanUnique)13910));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)8201));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)8202));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_LOCATION));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_LOCATION) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETTERMINAL));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETDRAWING));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13510));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10021));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10025));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10026));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10501));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10022));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10023));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11037));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11038));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10027));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10028));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11039));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11040));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13510) + MultiLanguage.GetText((MultiLanUnique)13910));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10011));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10012));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10013));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10081));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TNA));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SET_SPECIAL_SHIFT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_WORK_STATE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_EXCEPT_RECORD));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_TRANS_WORK_RESULT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_PROCESS));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_RESULT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_RESULT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_RESULT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_SUMMARY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_SUMMARY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_SUMMARY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_SUMMARY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TNA) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_SHIFT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_TYPE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SET_EMPLOYE_WORK));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_REG_PAYMONEY));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13511));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10886));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10912));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)11054));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13511) + MultiLanguage.GetText((MultiLanUnique)13910));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10931));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10932));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)10898));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MEAL));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_HISTORY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_POST));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_PERSON));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MEAL) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_CODE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_MEALCODE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDS_SET_MEALPAY));
 
             // These entries have no menu entry on this control. A click on them falls through
             // lblFind_Click into SubMenu, which compares against the enum-named texts.
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13589));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13590));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13591));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13592));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13594));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13595));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13596));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13597));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13598));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13599));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13601));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13602));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13603));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13604));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13605));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13606));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13607));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13609));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13610));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13611));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13612));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13613));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13614));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13615));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13616));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13617));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13618));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_CHANGE_MASTERPWD));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_DB_BACKUP));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SERVICE_MANAGER));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_LOG_MNG));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_CREATE_LOG));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_MERGE_LOG));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SEARCH_DATA));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_IMPORT_USER));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_IMPORT_LOG));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_INOUT_BOARD));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_RESET_EMGCY_STATUS));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_LOCKDOWN));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_RELEASE_LOCKDOWN));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_DOOROPEN));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_DOORUNLOCK));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_DOORLOCK));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SEND_NOTICE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_MNG_COMPANY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_MNG_HOLIDAY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_MNG_AUTHORITY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_MNG_ANTIPASSBACK));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_MNG_USERBATCH));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_REG_WORKTIME));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_REG_ATTENDANCE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_ATTENDANCE));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_REG_RATEOFPAY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_ENVIRENMENT));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13619));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_WIEGANDIN));
 
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13621));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13625));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13622));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13623));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13624));
-            m_searchControlList.Add(MultiLanguage.GetText((MultiLanUnique)13626));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_CARDLAYOUT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_MOBILEKEY));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_ISSUE_CARD));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_ACCESSGROUP_SHIFT));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_SET_DVR));
+            m_searchControlList.Add(MultiLanguage.GetText(MultiLanUnique.TDM_INFO));
             
 
             // Clearing first lets InitData run again, for instance after a language change,
@@ -414,299 +414,299 @@ namespace dravalix.presentation.view
             }
 
             //모니터링
-            if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13504))
+            if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MONITOR))
             {
                 // Permission checks are not repeated here. They live in the handlers wired to each
                 // menu entry, so a search hit is refused exactly as a click on the entry would be.
                 btnMonitor.PerformClick();
             }
             //단말기 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13505))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL))
             {
                 btnTerminal.PerformClick();
             }
             //단말기 추가
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)2990))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_TERMINAL))
             {
                 btnTerminal_add.PerformClick();
             }
             //단말기 삭제 
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3000))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_TERMINAL))
             {
                 btnTerminal_del.PerformClick();
             }
             //펌 웨어 전송
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3010))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_UPGRADE_FIRMWARE))
             {
                 btnTerminal_sendFirm.PerformClick();
             }
             //단말기 옵션 설정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3005))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_TERMINAL))
             {
                 btnTerminal_setOption.PerformClick();
             }
             //단말기 관리자 지정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3015))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SETUP_ADMIN))
             {
                 btnTerminal_setAdmin.PerformClick();
             }
             //사용자 파일 전송
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10825))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_USERFILE_DOWNLOAD))
             {
                 btnTerminal_sendFile.PerformClick();
             }
             //사원 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13506))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_USER))
             {
                 btnEmployee.PerformClick();
             }
             //사원추가
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)2991))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_USER))
             {
                 btnEmp_add.PerformClick();
             }
             //사원삭제
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3001))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_USER))
             {
                 btnEmp_del.PerformClick();
             }
             //단말기 전송
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3020))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL))
             {
                 btnEmp_sendTerminal.PerformClick();
             }
             //단말기 사용자 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3025))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL_USER_MGR))
             {
                 btnEmp_userMngr.PerformClick();
             }
             //모바일키 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13486))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MKEY_MANAGEMENT))
             {
                 btnEmp_mobileIssueKey.PerformClick();
             }
             //사용자 인증수단 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11014))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_EMPLOYE))
             {
                 btnEmp_searchType.PerformClick();
             }
             //방문객 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13507))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_VISITOR))
             {
                 btnVisitor.PerformClick();
             }
             //방문객 추가
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)2992))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_VISITOR))
             {
                 btnVisit_add.PerformClick();
             }
             //방문객 삭제
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3002))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_VISITOR))
             {
                 btnVisit_del.PerformClick();
             }
             //방문객 인증수단 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11015))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEARCH_METHOD_VISITOR))
             {
                 btnVisit_searchType.PerformClick();
             }
             //블랙리스트 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10852))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_BLACKLIST))
             {
                 btnBlacklist.PerformClick();
             }
             //블랙리스트 삭제
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10856))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DELETE))
             {
                 btnBlacklist_del.PerformClick();
             }
             //블랙리스트 다운로드
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11021))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_BLACKLIST_DOWNLOAD))
             {
                 btnBlacklist_download.PerformClick();
             }
             //출입통제 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13508))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_ACCESS))
             {
                 btnAccess.PerformClick();
             }
             //타임존 추가
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3045))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_TIMEZONE))
             {
                 btnAccess_addTimeZone.PerformClick();
             }
             //출입시간 추가
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3050))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSTIME))
             {
                 btnAccess_addAccessTime.PerformClick();
             }
             //출입구역 추가
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3055))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSAREA))
             {
                 btnAccess_addArea.PerformClick();
             }
             //출입그룹 추가
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3060))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_ADD_AC_ACCESSGROUP))
             {
                 btnAccess_addGroup.PerformClick();
             }
             //출입통제 단말기전송
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)3020))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL))
             {
                 btnAccess_sendTerminal.PerformClick();
             }
             //출입통제 설정마법사
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13508)+MultiLanguage.GetText((MultiLanUnique)13910))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_ACCESS)+MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD))
             {
                 btnAccess_wizard.PerformClick();
             }
             //위치 형상화
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13509))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_LOCATION))
             {
                 btnMap.PerformClick();
             }
             //설정 마법사
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13509) + MultiLanguage.GetText((MultiLanUnique)13910))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_LOCATION) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD))
             {
                 btnMap_wizard.PerformClick();
             }
             //단말기 위치 설정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)8201))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETTERMINAL))
             {
                 btnMap_setTerminalLoc.PerformClick();
             }
             //도면 위치 설정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)8202))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TITLE_MAPSETDRAWING))
             {
                 btnMap_setMapLoc.PerformClick();
             }
             //근태 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13510))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TNA))
             {
                 btnTNA.PerformClick();
             }
             //특별 근무 지정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10021))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_SPECIAL_SHIFT))
             {
                 btnTNA_specialShift.PerformClick();
             }
             //근무 현황 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10025))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_WORK_STATE))
             {
                 btnTNA_workState.PerformClick();
             }
             //제외 기록 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10026))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_EXCEPT_RECORD))
             {
                 btnTNA_exceptResult.PerformClick();
             }
             //근태 결과 전송
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10501))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_TRANS_WORK_RESULT))
             {
                 btnTNA_SendResult.PerformClick();
             }
             //사원 근태 처리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10022))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_PROCESS))
             {
                 btnTNA_ProcEmpWork.PerformClick();
             }
             //근태 결과 수정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10023))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_RESULT))
             {
                 btnTNA_ModWorkResult.PerformClick();
             }
             //기간별 근태 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11037))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_RESULT))
             {
                 btnTNA_SearchPeriodResult.PerformClick();
             }
             //개인별 근태 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11038))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_RESULT))
             {
                 btnTNA_SearchPersonResult.PerformClick();
             }
             //근태 집계 처리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10027))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_EXEC_WORK_SUMMARY))
             {
                 btnTNA_ProcWorkSummary.PerformClick();
             }
             //근태 집계 수정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10028))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MODIFY_WORK_SUMMARY))
             {
                 btnTNA_ModWorkSummary.PerformClick();
             }
             //기간별 집계 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11039))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERIOD_SUMMARY))
             {
                 btnTNA_SearchPeriodSummary.PerformClick();
             }
             //개인별 집계 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11040))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_PERSON_SUMMARY))
             {
                 btnTNA_SearchPersonSummary.PerformClick();
             }
             //근태관리 설정마법사
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13510) + MultiLanguage.GetText((MultiLanUnique)13910))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TNA) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD))
             {
                 btnTNA_Wizard.PerformClick();
             }
             //근태 시간 등록
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10011))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_SHIFT))
             {
                 btnTNA_RegWorkShift.PerformClick();
             }
             //근태 형태 등록
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10012))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_WORK_TYPE))
             {
                 btnTNA_RegWorkType.PerformClick();
             }
             //사원 근태 지정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10013))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_EMPLOYE_WORK))
             {
                 btnTNA_SetEmployeeWork.PerformClick();
             }
             //근태 지급액 지정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10081))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_REG_PAYMONEY))
             {
                 btnTNA_RegPayMoney.PerformClick();
             }
             //식수 관리
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13511))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MEAL))
             {
                 btnMeal.PerformClick();
             }
             //식수 기록 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10886))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_HISTORY))
             {
                 btnMeal_searchHistory.PerformClick();
             }
             //부서별 식수 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10912))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_POST))
             {
                 btnMeal_searchDept.PerformClick();
             }
             //개인별 식수 조회
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)11054))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_OUTPUT_MEAL_PERSON))
             {
                 btnMeal_searchPerson.PerformClick();
             }
             //식수 설정마법사
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)13511) + MultiLanguage.GetText((MultiLanUnique)13910))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MEAL) + MultiLanguage.GetText(MultiLanUnique.TDC_WIZARD))
             {
                 btnMeal_wizard.PerformClick();
             }
             //끼니 코드
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10931))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_CODE))
             {
                 btnMeal_setCode.PerformClick();
             }
             //식수 코드
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10932))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_ADD_MEALCODE))
             {
                 btnMeal_regMealsCode.PerformClick();
             }
             //식단가 설정
-            else if (lbl.Text == MultiLanguage.GetText((MultiLanUnique)10898))
+            else if (lbl.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SET_MEALPAY))
             {
                 btnMeal_mealPay.PerformClick();
             }
@@ -733,7 +733,7 @@ namespace dravalix.presentation.view
                 // restore and the other configuration view further down.
                 if (SystemConfig.LogonInfo.uid != 0)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                     return;
                 }
 
@@ -746,14 +746,14 @@ namespace dravalix.presentation.view
                 // Both refusals use the same message title.
                 if (SystemConfig.LogonInfo.auth.DataBackup == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1145));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_DATA_BACKUP));
                     return;
                 }
 
                 //DB의 동작환경이 로컬인지 확인한다.
                 if (SocketManager.UDBClient.dbType != (int)dravalix.socket.client.UDBClient.DefDB.DB_ACCESS)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)14022), MultiLanguage.GetText((MultiLanUnique)1145));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ONLYMDBBACKUP), MultiLanguage.GetText(MultiLanUnique.TDS_DATA_BACKUP));
                     return;
                 }
 
@@ -771,7 +771,7 @@ namespace dravalix.presentation.view
                 }
                 else
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)2600));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));
                 }
             }
             //DB 복원
@@ -779,7 +779,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.uid != 0)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                     return;
                 }
 
@@ -792,7 +792,7 @@ namespace dravalix.presentation.view
                 // for each.
                 if (SystemConfig.LogonInfo.auth.LogMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13592));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDM_LOG_MNG));
                     return;
                 }
 
@@ -803,7 +803,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.LogMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13592));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDM_LOG_MNG));
                     return;
                 }
 
@@ -814,7 +814,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.LogMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13592));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDM_LOG_MNG));
                     return;
                 }
 
@@ -825,7 +825,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.LogMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13592));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDM_LOG_MNG));
                     return;
                 }
 
@@ -838,7 +838,7 @@ namespace dravalix.presentation.view
                 // third-party entries all share the RegInfo right.
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -849,7 +849,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -860,7 +860,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.LogMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13599));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDM_INOUT_BOARD));
                     return;
                 }
 
@@ -873,7 +873,7 @@ namespace dravalix.presentation.view
                 // terminal section itself.
                 if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13600));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDM_SEARCH_TERMINAL_DATA));
                     return;
                 }
 
@@ -886,7 +886,7 @@ namespace dravalix.presentation.view
                 // refused.
                 if (SystemConfig.LogonInfo.auth.mgrScope != 2)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)2210));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_MANAGEMENT_SCOPE));
                     return;
                 }
 
@@ -897,7 +897,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13505));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL));
                     return;
                 }
 
@@ -908,7 +908,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13505));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL));
                     return;
                 }
 
@@ -919,7 +919,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13505));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL));
                     return;
                 }
 
@@ -930,7 +930,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13505));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL));
                     return;
                 }
 
@@ -941,7 +941,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13505));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL));
                     return;
                 }
 
@@ -952,7 +952,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)13505));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_TERMINAL));
                     return;
                 }
 
@@ -964,7 +964,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -975,7 +975,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -986,7 +986,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.uid != 0)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                     return;
                 }
 
@@ -997,7 +997,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1008,7 +1008,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1019,7 +1019,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1030,7 +1030,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1041,7 +1041,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1052,7 +1052,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1063,7 +1063,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1074,7 +1074,7 @@ namespace dravalix.presentation.view
             {
                 if (SystemConfig.LogonInfo.auth.RegInfo == false)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900), MultiLanguage.GetText((MultiLanUnique)1140));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_INFO_MANAGEMENT));
                     return;
                 }
 
@@ -1098,7 +1098,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.MonitorMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1109,7 +1109,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1124,7 +1124,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Terminal_add == false || SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1135,7 +1135,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Terminal_del == false || SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1146,7 +1146,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Terminal_upgrade == false || SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1157,7 +1157,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Terminal_option == false || SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1168,7 +1168,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Terminal_admin == false || SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1179,7 +1179,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Terminal_sendfile == false || SystemConfig.LogonInfo.auth.TerminalMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1190,7 +1190,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.EmployeeMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));                
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));                
                 return;
             }
 
@@ -1201,7 +1201,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Emp_add == false || SystemConfig.LogonInfo.auth.EmployeeMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1212,7 +1212,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Emp_del == false || SystemConfig.LogonInfo.auth.EmployeeMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1223,7 +1223,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Emp_send == false || SystemConfig.LogonInfo.auth.EmployeeMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1234,7 +1234,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Emp_terminalMgm == false || SystemConfig.LogonInfo.auth.EmployeeMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1259,7 +1259,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.VisitorMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1270,7 +1270,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Visitor_add == false || SystemConfig.LogonInfo.auth.VisitorMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1281,7 +1281,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Visitor_del == false || SystemConfig.LogonInfo.auth.VisitorMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1297,7 +1297,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.BlacklistMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1308,7 +1308,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Blacklist_del == false || SystemConfig.LogonInfo.auth.BlacklistMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1322,7 +1322,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.BlacklistMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1333,7 +1333,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1344,7 +1344,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Access_set == false || SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1355,7 +1355,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Access_set == false || SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1366,7 +1366,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Access_set == false || SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1377,7 +1377,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Access_set == false || SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1388,7 +1388,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Access_set == false || SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1399,7 +1399,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Access_set == false || SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1410,7 +1410,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Access_set == false || SystemConfig.LogonInfo.auth.AccessMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1425,7 +1425,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.MapMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1446,7 +1446,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.None);
@@ -1456,7 +1456,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_special == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1467,7 +1467,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_work == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ProcEmpWork);
@@ -1477,7 +1477,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_work == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ModWorkResult);
@@ -1487,7 +1487,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_work == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPeriodResult);
@@ -1497,7 +1497,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_work == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPersonResult);
@@ -1507,7 +1507,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_outWorkState == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.WorkState);
@@ -1517,7 +1517,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_outExceptRecord == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ExceptResult);
@@ -1527,7 +1527,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_summary == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ProcWorkSummary);
@@ -1537,7 +1537,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_summary == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.ModWorkSummary);
@@ -1547,7 +1547,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_summary == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPeriodSummary);
@@ -1557,7 +1557,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_summary == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.SearchPersonSummary);
@@ -1567,7 +1567,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_sendResult == false || SystemConfig.LogonInfo.auth.TNAMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1582,7 +1582,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_set == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
             MainControl.ChangeView(MainClassType.TimeAndAttendance, SubClassType.WizardWork);            
@@ -1592,7 +1592,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_set == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1603,7 +1603,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_set == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1614,7 +1614,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_set == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1625,7 +1625,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Tna_set == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1636,7 +1636,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1647,7 +1647,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Meal_outRecord == false || SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1658,7 +1658,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Meal_outDept == false || SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1669,7 +1669,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Meal_outPerson == false || SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1680,7 +1680,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Meal_set == false || SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1691,7 +1691,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Meal_set == false || SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1702,7 +1702,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Meal_set == false || SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 
@@ -1713,7 +1713,7 @@ namespace dravalix.presentation.view
         {
             if (SystemConfig.LogonInfo.auth.Meal_set == false || SystemConfig.LogonInfo.auth.MealMgr == false)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return;
             }
 

@@ -19,107 +19,107 @@ namespace dravalix.presentation.view.employee
 		public override void InitControlText()
 		{
 			base.InitControlText();
-			lblBasicinfo.Text = MultiLanguage.GetText((MultiLanUnique)2140L);
-            lblID.Text = MultiLanguage.GetText((MultiLanUnique)1320L);
-			lblName.Text = MultiLanguage.GetText((MultiLanUnique)1330L);
-			lblUnique.Text = MultiLanguage.GetText((MultiLanUnique)1335L);
-			lblBranch.Text = MultiLanguage.GetText((MultiLanUnique)1345L);
-			lblDept.Text = MultiLanguage.GetText((MultiLanUnique)1350L);
-			lblPosition.Text = MultiLanguage.GetText((MultiLanUnique)1355L);
-			lblAuthority.Text = MultiLanguage.GetText((MultiLanUnique)1360L);
-			lblTna.Text = MultiLanguage.GetText((MultiLanUnique)1365L);
-			lblMeal.Text = MultiLanguage.GetText((MultiLanUnique)1370L);
-			lblPay.Text = MultiLanguage.GetText((MultiLanUnique)1375L);
-            lblRegDate.Text = MultiLanguage.GetText((MultiLanUnique)1530L);
-            lblTel.Text = MultiLanguage.GetText((MultiLanUnique)1395L);
-            lblEmail.Text = MultiLanguage.GetText((MultiLanUnique)1405L);
-            lblAddress.Text = MultiLanguage.GetText((MultiLanUnique)1400L);
-            lblEtc.Text = MultiLanguage.GetText((MultiLanUnique)1410L);
-            lblAccGroup.Text = MultiLanguage.GetText((MultiLanUnique)7335L);
-			lblLocation.Text = MultiLanguage.GetText((MultiLanUnique)1525L);
-			chkNotice.Text = MultiLanguage.GetText((MultiLanUnique)8270L);
-			lblUserMsg.Text = MultiLanguage.GetText((MultiLanUnique)10850L);
-			lblPeriodLimit.Text = MultiLanguage.GetText((MultiLanUnique)2160L);
-			chkExceptPassback.Text = MultiLanguage.GetText((MultiLanUnique)11017L);
-			lblAcuPartition.Text = MultiLanguage.GetText((MultiLanUnique)13362L);
-			btnVoip.Text = MultiLanguage.GetText((MultiLanUnique)13201L);
-			expando_exinfo.Text = MultiLanguage.GetText((MultiLanUnique)13952L);
-			expando_restrict.Text = MultiLanguage.GetText((MultiLanUnique)13953L);
-			expando_remotePwd.Text = MultiLanguage.GetText((MultiLanUnique)10952L);
-			expando_etc.Text = MultiLanguage.GetText((MultiLanUnique)13954L);
-            grbPicture.Text = MultiLanguage.GetText((MultiLanUnique)2185L);
-            btnCapturePicture.Text = MultiLanguage.GetText((MultiLanUnique)9038L);
-			btnAddPicture.Text = MultiLanguage.GetText((MultiLanUnique)125L);
-            btnDeletePicture.Text = MultiLanguage.GetText((MultiLanUnique)145L);
-            lblAuthType.Text = MultiLanguage.GetText((MultiLanUnique)2165L);
-			lblAuthCombination.Text = MultiLanguage.GetText((MultiLanUnique)13440L);
-			chkFP.Text = MultiLanguage.GetText((MultiLanUnique)13443L);
-			chkFPCard.Text = MultiLanguage.GetText((MultiLanUnique)2515L);
-			chkPw.Text = MultiLanguage.GetText((MultiLanUnique)1377L);
-			chkCard.Text = MultiLanguage.GetText((MultiLanUnique)2520L);
-			chkFace.Text = MultiLanguage.GetText((MultiLanUnique)13442L);
-			chkMobileKey.Text = MultiLanguage.GetText((MultiLanUnique)13441L);
-			chkIris.Text = MultiLanguage.GetText((MultiLanUnique)13958L);
-			expando_finger.Text = MultiLanguage.GetText((MultiLanUnique)2170L);
-			lblRegLevel.Text = MultiLanguage.GetText((MultiLanUnique)1420L);
-			lblAuthenLevel.Text = MultiLanguage.GetText((MultiLanUnique)1425L);
-			chkIdentify.Text = MultiLanguage.GetText((MultiLanUnique)2505L);
-            btnEnroll.Text = MultiLanguage.GetText((MultiLanUnique)175L);
-			btnDeleteFinger.Text = MultiLanguage.GetText((MultiLanUnique)145L);
-            btnDuress.Text = MultiLanguage.GetText((MultiLanUnique)13378L);
-			btnEnrollFromTerminal.Text = MultiLanguage.GetText((MultiLanUnique)14145L);
-			expando_pwd.Text = MultiLanguage.GetText((MultiLanUnique)2175L);
-			grbTerminalPwd.Text = MultiLanguage.GetText((MultiLanUnique)10951L);
-			lblTInputPwd.Text = MultiLanguage.GetText((MultiLanUnique)1385L);
-			lblTConfirmPwd.Text = MultiLanguage.GetText((MultiLanUnique)1390L);
-			lblRInputPwd.Text = MultiLanguage.GetText((MultiLanUnique)1385L);
-			lblRConfirmPwd.Text = MultiLanguage.GetText((MultiLanUnique)1390L);
-			chkLoginLock.Text = MultiLanguage.GetText((MultiLanUnique)10953L);
-			btnInitRemotePwd.Text = MultiLanguage.GetText((MultiLanUnique)2905L);
-			expando_card.Text = MultiLanguage.GetText((MultiLanUnique)1655L);
-            btnReadCard.Text = MultiLanguage.GetText((MultiLanUnique)1415L);
-			btnAddCard.Text = MultiLanguage.GetText((MultiLanUnique)125L);
-			btnDeleteCard.Text = MultiLanguage.GetText((MultiLanUnique)145L);
-			btnReadCardFromT.Text = MultiLanguage.GetText((MultiLanUnique)9045L);
-			expando_face.Text = MultiLanguage.GetText((MultiLanUnique)13375L);
-			chkFaceIndentify.Text = MultiLanguage.GetText((MultiLanUnique)13358L);
-            btnRegFace.Text = MultiLanguage.GetText((MultiLanUnique)135L);
-            btnAddFace.Text = MultiLanguage.GetText((MultiLanUnique)125L);
-            btnDeleteFace.Text = MultiLanguage.GetText((MultiLanUnique)3065L);
-			expando_iris.Text = MultiLanguage.GetText((MultiLanUnique)13960L);
-			chkIrisIndentify.Text = MultiLanguage.GetText((MultiLanUnique)13962L);
-            btnRegIris.Text = MultiLanguage.GetText((MultiLanUnique)135L);
-            btnDeleteIris.Text = MultiLanguage.GetText((MultiLanUnique)3065L);
-			btnAdminRestrict.Text = MultiLanguage.GetText((MultiLanUnique)13381L);
+			lblBasicinfo.Text = MultiLanguage.GetText(MultiLanUnique.TDS_BASIC_INFO);
+            lblID.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ID);
+			lblName.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME);
+			lblUnique.Text = MultiLanguage.GetText(MultiLanUnique.TDS_UNIQUEID);
+			lblBranch.Text = MultiLanguage.GetText(MultiLanUnique.TDS_BRANCH);
+			lblDept.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DEPARTMENT);
+			lblPosition.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TITLE);
+			lblAuthority.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTHORITY);
+			lblTna.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CODE_TA);
+			lblMeal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CODE_MEAL);
+			lblPay.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CODE_PAYROLL);
+            lblRegDate.Text = MultiLanguage.GetText(MultiLanUnique.TDS_REGDATE);
+            lblTel.Text = MultiLanguage.GetText(MultiLanUnique.TDS_PHONE);
+            lblEmail.Text = MultiLanguage.GetText(MultiLanUnique.TDS_EMAIL);
+            lblAddress.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ADDRESS);
+            lblEtc.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OTHER);
+            lblAccGroup.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ACCESSGROUP);
+			lblLocation.Text = MultiLanguage.GetText(MultiLanUnique.TDS_LOCATION);
+			chkNotice.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MESSAGE);
+			lblUserMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDC_USER_MESSAGE);
+			lblPeriodLimit.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AC_DATE_RANGE);
+			chkExceptPassback.Text = MultiLanguage.GetText(MultiLanUnique.TDC_EXCEPT_PASSBACK);
+			lblAcuPartition.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ACU_PARTITION);
+			btnVoip.Text = MultiLanguage.GetText(MultiLanUnique.TDS_VOIP_CONFIG);
+			expando_exinfo.Text = MultiLanguage.GetText(MultiLanUnique.TDC_EXTEND_INFO);
+			expando_restrict.Text = MultiLanguage.GetText(MultiLanUnique.TDC_RESTRICTION);
+			expando_remotePwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RA_PWD_INFO);
+			expando_etc.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ETC);
+            grbPicture.Text = MultiLanguage.GetText(MultiLanUnique.TDS_PICTURE_INFO);
+            btnCapturePicture.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CAPTURE);
+			btnAddPicture.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);
+            btnDeletePicture.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
+            lblAuthType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTH_TYPE);
+			lblAuthCombination.Text = MultiLanguage.GetText(MultiLanUnique.TDC_COMBINATION);
+			chkFP.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FINGERPRINT);
+			chkFPCard.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE2);
+			chkPw.Text = MultiLanguage.GetText(MultiLanUnique.TDS_PASSWORD);
+			chkCard.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE3);
+			chkFace.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FACE);
+			chkMobileKey.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MOBILEKEY);
+			chkIris.Text = MultiLanguage.GetText(MultiLanUnique.TDS_IRIS);
+			expando_finger.Text = MultiLanguage.GetText(MultiLanUnique.TDS_FP_INFO);
+			lblRegLevel.Text = MultiLanguage.GetText(MultiLanUnique.TDS_REGISTLEVEL);
+			lblAuthenLevel.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTHLEVEL);
+			chkIdentify.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE0);
+            btnEnroll.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ENROLL);
+			btnDeleteFinger.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
+            btnDuress.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DURESS_FINGER);
+			btnEnrollFromTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ENROLL_FROM_TERMINAL);
+			expando_pwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_PWD_INFO);
+			grbTerminalPwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TM_PWD_INFO);
+			lblTInputPwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_INPUTPWD);
+			lblTConfirmPwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CONFIRMPWD);
+			lblRInputPwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_INPUTPWD);
+			lblRConfirmPwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CONFIRMPWD);
+			chkLoginLock.Text = MultiLanguage.GetText(MultiLanUnique.TDS_LOGON_LOCKED);
+			btnInitRemotePwd.Text = MultiLanguage.GetText(MultiLanUnique.TDS_INITIALIZATION);
+			expando_card.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_INFO);
+            btnReadCard.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARDREADING);
+			btnAddCard.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);
+			btnDeleteCard.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
+			btnReadCardFromT.Text = MultiLanguage.GetText(MultiLanUnique.TDC_READFROMTERMINAL);
+			expando_face.Text = MultiLanguage.GetText(MultiLanUnique.TDS_FACE_INFO);
+			chkFaceIndentify.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE5);
+            btnRegFace.Text = MultiLanguage.GetText(MultiLanUnique.TDM_REGIST);
+            btnAddFace.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);
+            btnDeleteFace.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DELETE);
+			expando_iris.Text = MultiLanguage.GetText(MultiLanUnique.TDS_IRIS_INFO);
+			chkIrisIndentify.Text = MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE7);
+            btnRegIris.Text = MultiLanguage.GetText(MultiLanUnique.TDM_REGIST);
+            btnDeleteIris.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DELETE);
+			btnAdminRestrict.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SET_ADMIN_RESTRICT);
 			// Partition boxes use plain digits rather than localized text.
 			chkPartition1.Text = "1";
 			chkPartition2.Text = "2";
 			chkPartition3.Text = "3";
 			chkPartition4.Text = "4";
-			expando_mobileKey.Text = MultiLanguage.GetText((MultiLanUnique)13955L);
-			lblMkeyPeriod.Text = MultiLanguage.GetText((MultiLanUnique)10892L);
-			lblMobile_CoutryCode.Text = MultiLanguage.GetText((MultiLanUnique)13448L);
-			lblMobile_PhoneNumber.Text = MultiLanguage.GetText((MultiLanUnique)13449L);
-			chkimmediatelyIssue.Text = MultiLanguage.GetText((MultiLanUnique)14071L);
-			btnDiscard.Text = MultiLanguage.GetText((MultiLanUnique)13478L);
-			btnClose.ButtonText = MultiLanguage.GetText((MultiLanUnique)150L);
-			btnBlackList.Text = MultiLanguage.GetText((MultiLanUnique)10854L);
+			expando_mobileKey.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MOBILE_INFO);
+			lblMkeyPeriod.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PERIOD);
+			lblMobile_CoutryCode.Text = MultiLanguage.GetText(MultiLanUnique.TDC_COUNTRY_CODE);
+			lblMobile_PhoneNumber.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MOBILE_NUMBER);
+			chkimmediatelyIssue.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MOBILE_IMMEDIATELY_ISSUE);
+			btnDiscard.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DISCARD);
+			btnClose.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
+			btnBlackList.Text = MultiLanguage.GetText(MultiLanUnique.TDC_CHANGE_BLACKLIST);
 			// Add mode and edit mode differ in window title, header message and the main button's
 			// caption and blue or green images.
 			if (m_procType == JOB.ADD)
 			{
-                Text = MultiLanguage.GetText((MultiLanUnique)13528L);
-				BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13635L);
-				btnProcess.ButtonText = MultiLanguage.GetText((MultiLanUnique)125L);
+                Text = MultiLanguage.GetText(MultiLanUnique.TDT_USER_INSERT);
+				BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_EMPLOYEE_ADD);
+				btnProcess.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);
 				btnProcess.BackgroundImage = Resources.bt_blue;
 				btnProcess.ButtonDown =Resources.bt_blue_click;
 				btnProcess.ButtonUp =Resources.bt_blue;
 			}
 			else
 			{
-				Text = MultiLanguage.GetText((MultiLanUnique)13529L);
-				BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13636L);
-				btnProcess.ButtonText = MultiLanguage.GetText((MultiLanUnique)140L);
+				Text = MultiLanguage.GetText(MultiLanUnique.TDT_USER_MODIFY);
+				BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_EMPLOYEE_MODIFY);
+				btnProcess.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_MODIFY);
 				btnProcess.BackgroundImage = Resources.bt_green;
 				btnProcess.ButtonDown = Resources.bt_green_click;
 				btnProcess.ButtonUp = Resources.bt_green;
@@ -251,7 +251,7 @@ namespace dravalix.presentation.view.employee
 			}
 			if (SystemConfig.WorkTypeInfo == null)
 			{
-				cbbTna.Items.Add(string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055L)));
+				cbbTna.Items.Add(string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE)));
 				cbbTna.SelectedIndex = 0;
 			}
 			else
@@ -266,11 +266,11 @@ namespace dravalix.presentation.view.employee
 			// lack it, the row goes to index 0, but nothing is selected here.
 			if (cbbTna.FindString("****") < 0)
 			{
-				cbbTna.Items.Insert(0, string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055L)));
+				cbbTna.Items.Insert(0, string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE)));
 			}
             if (SystemConfig.MealTypeInfo == null)
             {
-                cbbMeal.Items.Add(string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055L)));
+                cbbMeal.Items.Add(string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE)));
                 cbbMeal.SelectedIndex = 0;
             }
             else
@@ -283,11 +283,11 @@ namespace dravalix.presentation.view.employee
 			// The same "****" guarantee as for the shift list, applied to meal codes.
 			if (cbbMeal.FindString("****") < 0)
 			{
-				cbbMeal.Items.Insert(0, string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055L)));
+				cbbMeal.Items.Insert(0, string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE)));
 			}
 			if (SystemConfig.WorkMoneyInfo == null)
 			{
-				cbbPay.Items.Add(string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055L)));
+				cbbPay.Items.Add(string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE)));
 				cbbPay.SelectedIndex = 0;
 			}
 			else
@@ -300,7 +300,7 @@ namespace dravalix.presentation.view.employee
 			// The same "****" guarantee as for the shift list, applied to pay codes.
 			if (cbbPay.FindString("****") < 0)
 			{
-				cbbPay.Items.Insert(0, string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique)1055L)));
+				cbbPay.Items.Insert(0, string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE)));
 			}
 			// Location codes are listed as they come, with no "****" row added.
 			foreach (CodeName codeName in SystemConfig.AntiPassbackInfo.GetCodeNames())

@@ -49,7 +49,7 @@ namespace dravalix.presentation.view.employee
             this.l_iris = 0;
             this.btnRegIris.Enabled = true;
             this.btnDeleteIris.Enabled = false;
-            MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6450), MultiLanguage.GetText((MultiLanUnique)13960));
+            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_DELETE), MultiLanguage.GetText(MultiLanUnique.TDS_IRIS_INFO));
         }
 
         #region Windows Form Designer generated code

@@ -237,20 +237,20 @@ namespace dravalix.presentation.view.employee
                         {
                             // The ID is zero-padded to uidCipher digits, for example ID 42 with
                             // uidCipher 6 shows as 000042.
-                            strQuery = string.Format(MultiLanguage.GetText(10865), fpInfo.ID.ToString().PadLeft((int)SystemConfig.ServerConfig.uidCipher, '0')
+                            strQuery = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_BLACKLIST_FPINFO), fpInfo.ID.ToString().PadLeft((int)SystemConfig.ServerConfig.uidCipher, '0')
                                                         , sC_Name, Common.GetFingerName((int)fpInfo.FingerID));
                             strQuery = "\n" + strQuery;
-                            strQuery = MultiLanguage.GetText(10864) + strQuery;
+                            strQuery = MultiLanguage.GetText(MultiLanUnique.TDS_BLACKLIST_FP) + strQuery;
                             MessageBoxEx.Show(strQuery);
                             dwResult = 1;
                         }
                         //지문 중복 체크 활성화
                         else if (SystemConfig.ServerConfig.FingerPrint.regSameFp == 0)
                         {
-                            strQuery = string.Format(MultiLanguage.GetText(10863), fpInfo.ID.ToString().PadLeft((int)SystemConfig.ServerConfig.uidCipher, '0')
+                            strQuery = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_SAMEFP_INFO), fpInfo.ID.ToString().PadLeft((int)SystemConfig.ServerConfig.uidCipher, '0')
                                                         , sC_Name, Common.GetFingerName((int)fpInfo.FingerID));
                             strQuery = "\n" + strQuery;
-                            strQuery = MultiLanguage.GetText(6715) + strQuery;
+                            strQuery = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_EXISTSAMEFP) + strQuery;
                             MessageBoxEx.Show(strQuery);
                             dwResult = 1;
                         }
@@ -400,7 +400,7 @@ namespace dravalix.presentation.view.employee
             btnAddFace.Enabled = false;
             btnDeleteFace.Enabled = false;
 
-            MessageBoxEx.Show(MultiLanguage.GetText(6450), MultiLanguage.GetText(13375));
+            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_DELETE), MultiLanguage.GetText(MultiLanUnique.TDS_FACE_INFO));
         }
 
         private void webCamCapture1_ImageCaptured(object source, WebcamEventArgs e)
@@ -473,26 +473,26 @@ namespace dravalix.presentation.view.employee
             // toggle is undone and the re-entry then passes with the old count.
             if (authCnt >= 3 && chkPw.Checked && cbbAuthCombination.SelectedIndex == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(13437));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_AUTHTYPE_OR_PASSWORD));
                 checkBox.Checked = !checkBox.Checked;
                 return;
             }
             // No more than three authentication types may be combined.
             if (authCnt >= 4)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(13444));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_AUTHTYPE_SELECT_THREE));
                 checkBox.Checked = !checkBox.Checked;
                 return;
             }
 
             // Branches go by the checkbox's localized text, so each caption must match its
             // MultiLanguage entry exactly.
-            if (checkBox.Text == MultiLanguage.GetText(13443))
+            if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDC_FINGERPRINT))
             {
                 expando_finger.Collapsed = !chkFP.Checked;
                 EnableFP(chkFP.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(2515))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE2))
             {
                 // This mode is exclusive. All other types are cleared and locked, and only the
                 // fingerprint controls stay enabled.
@@ -523,22 +523,22 @@ namespace dravalix.presentation.view.employee
                     chkMobileKey.Enabled = true;
                 }
             }
-            else if (checkBox.Text == MultiLanguage.GetText(1377)) // Password
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDS_PASSWORD)) // Password
             {
                 expando_pwd.Collapsed = !chkPw.Checked;
                 EnablePW(chkPw.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(2520)) // "Card"
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDS_RESULT_TYPE3)) // "Card"
             {
                 expando_card.Collapsed = !chkCard.Checked;
                 EnableCard(chkCard.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(13442))
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDC_FACE))
             {
                 expando_face.Collapsed = !chkFace.Checked;
                 EnableFace(chkFace.Checked);
             }
-            else if (checkBox.Text == MultiLanguage.GetText(13441)) // "Mobile Key"
+            else if (checkBox.Text == MultiLanguage.GetText(MultiLanUnique.TDC_MOBILEKEY)) // "Mobile Key"
             {
                 expando_mobileKey.Collapsed = !chkMobileKey.Checked;
                 EnableMobileKey(chkMobileKey.Checked);
@@ -618,7 +618,7 @@ namespace dravalix.presentation.view.employee
         #region MobileKey
         private void btnDiscard_Click(object sender, EventArgs e)
         {
-            if (MessageBoxEx.Show(MultiLanguage.GetText(13471)
+            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MOBILEKEY_DISCARD)
                 , "", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 // d_uuid holds a 16-byte key. An empty string from it means no key is issued.
@@ -653,7 +653,7 @@ namespace dravalix.presentation.view.employee
                 }
                 else
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText(13459));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_NOT_EXIST_MOBILE_KEY));
                 }
             }
         }
@@ -709,7 +709,7 @@ namespace dravalix.presentation.view.employee
                     Array.Clear(d_uuid, 0, 16);
                     dtpMobile_Start.Value = System.DateTime.Now;
                     dtpMobile_End.Value = DateTime.Now.AddDays(365);
-                    MessageBoxEx.Show(MultiLanguage.GetText(14126));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MOBILEKEY_DISCARDED));
                 }
             }
         }
@@ -735,7 +735,7 @@ namespace dravalix.presentation.view.employee
             }
             else
             {
-                log.Info(MultiLanguage.GetText(13459));
+                log.Info(MultiLanguage.GetText(MultiLanUnique.TDS_NOT_EXIST_MOBILE_KEY));
             }
         }
         #endregion
@@ -747,7 +747,7 @@ namespace dravalix.presentation.view.employee
             // cut.
             if (Common.GetLength(txtRInputPwd.Text) > 30)
             {
-                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(11002)));
+                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_PWD_LENGTH)));
             }
         }
 
@@ -755,7 +755,7 @@ namespace dravalix.presentation.view.employee
         {
             if (Common.GetLength(txtRConfirmPwd.Text) > 30)
             {
-                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(11002)));
+                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_PWD_LENGTH)));
             }
         }
 
@@ -763,7 +763,7 @@ namespace dravalix.presentation.view.employee
         {
             if (Common.GetLength(txtTInputPwd.Text) > 30)
             {
-                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(11002)));
+                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_PWD_LENGTH)));
             }
         }
 
@@ -780,7 +780,7 @@ namespace dravalix.presentation.view.employee
         {
             if (Common.GetLength(txtTConfirmPwd.Text) > 30)
             {
-                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(11002)));
+                MessageBoxEx.Show(string.Format("{0} (30byte)", MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_PWD_LENGTH)));
             }
         }
 

@@ -30,7 +30,7 @@ namespace dravalix.presentation.view.employee
         {
             if (string.IsNullOrEmpty(cbbAuthority.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(5900));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
                 return false;
             }
 
@@ -93,7 +93,7 @@ namespace dravalix.presentation.view.employee
             // row stops the save with a message and nothing is written.
             if (byOpen == (byte)RES_DATABASE.E_NOTEXIST)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(6705));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_NOTFOUND));
                 return false;
             }
 
@@ -114,7 +114,7 @@ namespace dravalix.presentation.view.employee
                     // A row found means the value is already taken, so the save stops.
                     if (byOpen == (byte)RES_DATABASE.E_OK)
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText(6771));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_UNIQUEIDDUPLICATE));
                         return false;
                     }
                 }
@@ -161,7 +161,7 @@ namespace dravalix.presentation.view.employee
                         // lets the save continue.
                         if (0 < BitConverter.ToInt32(mobileCnt, 0))
                         {
-                            MessageBoxEx.Show(MultiLanguage.GetText(13476));    // 중복 Key
+                            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DUPLICATE_PHONE_NUMBER));    // 중복 Key
                             txtMobile_PhoneNumber.Focus();
 
                             return false;
@@ -179,7 +179,7 @@ namespace dravalix.presentation.view.employee
                 {
                     // Card data is only created if the operator answers Yes. Answering No keeps
                     // the current card list.
-                    DialogResult dr = MessageBoxEx.Show(MultiLanguage.GetText(6725), "", MessageBoxButtons.YesNo);
+                    DialogResult dr = MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_FPCARD0), "", MessageBoxButtons.YesNo);
                     if (dr == DialogResult.Yes)
                         CreateCardData();
                 }
@@ -682,7 +682,7 @@ namespace dravalix.presentation.view.employee
                         // Queues a device download using the committed access group and office.
                         m_dbFunc.InsertAutoDownList(JOB.JOB_USER, JOB.MODIFY, UID, d_accessgroup, d_office);
 
-                        MessageBoxEx.Show(MultiLanguage.GetText(6445));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
                     }
                     else
                     {

@@ -26,7 +26,7 @@ namespace dravalix.presentation.view.employee
         void btnBlackList_Click(object sender, EventArgs e)
         {
             //정말로 블랙리스트기능을 수행하시겠습니까?
-            if (MessageBoxEx.Show(MultiLanguage.GetText(10860), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
+            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CONFIRM_BLACKLIST), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
             if (!CheckValidInput(JOB.MODIFY)) return;
 
@@ -45,7 +45,7 @@ namespace dravalix.presentation.view.employee
             // bottom.
             if (ret == 1)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(6705));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_NOTFOUND));
                 return;
             }
             else if (ret == 0)
@@ -209,7 +209,7 @@ namespace dravalix.presentation.view.employee
             {
                 if (!SystemConfig.LogonInfo.auth.Emp_add)
                 {                    
-                    MessageBoxEx.Show(MultiLanguage.GetText(5900),MultiLanguage.GetText(2991));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY),MultiLanguage.GetText(MultiLanUnique.TDS_ADD_USER));
                     return;
                 }
 
@@ -222,7 +222,7 @@ namespace dravalix.presentation.view.employee
             {
                 if (!SystemConfig.LogonInfo.auth.Emp_mod)
                 {                    
-                    MessageBoxEx.Show(MultiLanguage.GetText(5900), MultiLanguage.GetText(14007));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_MOD_USER));
                     return;
                 }
 
@@ -264,7 +264,7 @@ namespace dravalix.presentation.view.employee
             {
                 int id = Convert.ToInt32(txtID.Text);
 
-                DialogResult dresult = MessageBoxEx.Show(MultiLanguage.GetText(6360), MultiLanguage.GetText(6770), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult dresult = MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CONF_DEL_USER), MultiLanguage.GetText(MultiLanUnique.TDS_MSG_IDDUPLICATE), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dresult == DialogResult.Yes)
                 {
                     DBFunction dbFn = new DBFunction();
@@ -293,7 +293,7 @@ namespace dravalix.presentation.view.employee
                     result = SocketManager.UDBClient.dbRecordRead(DBTable.tUser, 1, conditionU, new object[] { "C_Name", UDBClient.DefColType.COL_VCHAR, temp, temp.Length, l_stat });
                     if (result == 0)
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText(6771));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_UNIQUEIDDUPLICATE));
                         return false;
                     }
                 }
@@ -333,7 +333,7 @@ namespace dravalix.presentation.view.employee
                             // blocks registration.
                             if (BitConverter.ToInt32(l_val, 0) > 0)
                             {
-                                MessageBox.Show(MultiLanguage.GetText(13476));
+                                MessageBox.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DUPLICATE_PHONE_NUMBER));
                                 this.txtMobile_PhoneNumber.Focus();
                                 return false;
                             }
@@ -351,7 +351,7 @@ namespace dravalix.presentation.view.employee
                 {
                     // Card data is created only when the user confirms. This also happens outside
                     // the transaction.
-                    if ( MessageBoxEx.Show(MultiLanguage.GetText(6725), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if ( MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_FPCARD0), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         CreateCardData();
                 }
                                 
@@ -636,7 +636,7 @@ namespace dravalix.presentation.view.employee
 
 
                         
-                        MessageBoxEx.Show(MultiLanguage.GetText(6440));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_REGIST));
                     }
                     else
                     {

@@ -69,11 +69,11 @@ namespace dravalix.presentation.view.employee
             base.InitControlText();
 
 
-            this.lblTerminal.Text = MultiLanguage.GetText((MultiLanUnique)1165L);
+            this.lblTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL);
 
-            btnRead.Text = MultiLanguage.GetText((MultiLanUnique)1415L);
-            btnFinish.Text = MultiLanguage.GetText((MultiLanUnique)13917L);
-            btnCancel.Text = MultiLanguage.GetText((MultiLanUnique)120L);
+            btnRead.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARDREADING);
+            btnFinish.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FINISH);
+            btnCancel.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CANCEL);
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace dravalix.presentation.view.employee
 
             if (this.cbbTerminal.SelectedIndex < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)13969L));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_SELECTTERMINAL));
                 return;
             }
 

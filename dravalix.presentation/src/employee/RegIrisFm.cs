@@ -53,8 +53,8 @@ namespace dravalix.presentation.view.employee
         public override void InitControlText()
         {
             base.InitControlText();
-            this.Text = MultiLanguage.GetText((MultiLanUnique)13960L);
-            this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13960L);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDS_IRIS_INFO);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDS_IRIS_INFO);
             this.btnStart.Text = MultiLanguage.GetText(MultiLanguage.FRM_EMPLOYEE_REGISTER);
             this.btnCancel.Text = MultiLanguage.GetText(MultiLanguage.CID_CANCEL);
             this.btnClose.Text = MultiLanguage.GetText(MultiLanguage.CID_CLOSE);

@@ -210,49 +210,49 @@ namespace dravalix.presentation.view.employee
         {
             base.InitControlText();
 
-            this.Text = MultiLanguage.GetText((MultiLanUnique)13532//단말기 사용자 관리
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDT_TERMINAL_USER_MGR//단말기 사용자 관리
                                               );
-            this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13639 //단말기에 저장되어 있는 사용자 정보를 조회 및 서버로 가져올 수 있습니다.
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_EMPLOYEE_TERMINALUSER //단말기에 저장되어 있는 사용자 정보를 조회 및 서버로 가져올 수 있습니다.
                                                           );
-            this.lblTerminal.Text = MultiLanguage.GetText((MultiLanUnique)1165 //단말기
+            this.lblTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL //단말기
                                                           );
-            this.txtFind.WaterMarkContensText = MultiLanguage.GetText((MultiLanUnique)6900 //사번 또는 성명을 입력하십시오.
+            this.txtFind.WaterMarkContensText = MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ID_OR_NAME //사번 또는 성명을 입력하십시오.
                                                           );
-            this.btnLoad.Text = MultiLanguage.GetText((MultiLanUnique)11050 //불러오기
+            this.btnLoad.Text = MultiLanguage.GetText(MultiLanUnique.TDC_RECALL //불러오기
                                                           );
-            this.btnDelete.Text = MultiLanguage.GetText((MultiLanUnique)145 //삭제
+            this.btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE //삭제
                                                           );
-            this.btnAllDelete.Text = MultiLanguage.GetText((MultiLanUnique)11051 //전체 삭제
+            this.btnAllDelete.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DELETE_ALL //전체 삭제
                                                           );
-            this.btnUpLoad.Text = MultiLanguage.GetText((MultiLanUnique)300 //가져오기
+            this.btnUpLoad.Text = MultiLanguage.GetText(MultiLanUnique.TDM_GET //가져오기
                                                           );
-            this.btnClose.Text = MultiLanguage.GetText((MultiLanUnique)150 //닫기
+            this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE //닫기
                                                           );
-            this.grbOption.Text = MultiLanguage.GetText((MultiLanUnique)2135 //옵션
+            this.grbOption.Text = MultiLanguage.GetText(MultiLanUnique.TDS_INPUTINFO //옵션
                                                           );
-            this.lblFind.Text = MultiLanguage.GetText((MultiLanUnique)1763 //검색
+            this.lblFind.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FIND //검색
                                                           );
-            this.chkCheckDupleFP.Text = MultiLanguage.GetText((MultiLanUnique)14211 //지문 중복 체크
+            this.chkCheckDupleFP.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CHECK_SIMILAR_FP //지문 중복 체크
                                                           );
-            this.chkCheckDupleFA.Text = MultiLanguage.GetText((MultiLanUnique)14212 //얼굴 중복 체크
+            this.chkCheckDupleFA.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CHECK_SIMILAR_FA //얼굴 중복 체크
                                                           );
-            this.chkConfirmUser.Text = MultiLanguage.GetText((MultiLanUnique)14205 //삭제 시 사용자 확인
+            this.chkConfirmUser.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CONFIRM_DELETEUSER //삭제 시 사용자 확인
                                                           );
-            col_check.Text = MultiLanguage.GetText((MultiLanUnique)4555 //선택
+            col_check.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MARK_ALLCANCEL //선택
                                                           );
-            col_id.Text = MultiLanguage.GetText((MultiLanUnique)1320 //사용자ID
+            col_id.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ID //사용자ID
                                                           );
-            col_name.Text = MultiLanguage.GetText((MultiLanUnique)1330 //성명
+            col_name.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME //성명
                                                           );
-            col_type.Text = MultiLanguage.GetText((MultiLanUnique)4270 //인증유형
+            col_type.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TYPE //인증유형
                                                           );
-            col_accGroup.Text = MultiLanguage.GetText((MultiLanUnique)7335 //출입그룹
+            col_accGroup.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ACCESSGROUP //출입그룹
                                                           );
-            col_class.Text = MultiLanguage.GetText((MultiLanUnique)4285 //구분
+            col_class.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CLASS //구분
                                                           );
-            col_status.Text = MultiLanguage.GetText((MultiLanUnique)4295 //상태
+            col_status.Text = MultiLanguage.GetText(MultiLanUnique.TDS_STATUS //상태
                                                           );
-            col_remark.Text = MultiLanguage.GetText((MultiLanUnique)8216 //비고
+            col_remark.Text = MultiLanguage.GetText(MultiLanUnique.TDC_REMARK //비고
                                                           );
 
         }
@@ -278,12 +278,12 @@ namespace dravalix.presentation.view.employee
             this.m_ProcessIndex = 0;
             if (cbbTerminal.SelectedIndex < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5915));//선택된 단말기가 없습니다.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));//선택된 단말기가 없습니다.
                 return;
             }
 
             //AC에서 정보를 읽어오기 전 ListView를 초기화 시킴.
-            lblStatus.Text = MultiLanguage.GetText((MultiLanUnique)6760);//데이터 확인 중입니다.
+            lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_PLEASEWAIT);//데이터 확인 중입니다.
             lblCount.Text = "0";
 
             lsvUser.Focus();
@@ -356,7 +356,7 @@ namespace dravalix.presentation.view.employee
                 else
                 {
                     if (MessageBoxEx.Show(this, MultiLanguage.GetText(MultiLanUnique.VMSG06350) +
-                                    string.Format(" ({0}: {1})", MultiLanguage.GetText((MultiLanUnique)14016), iChkCount)//삭제 사용자
+                                    string.Format(" ({0}: {1})", MultiLanguage.GetText(MultiLanUnique.TDS_TOTALCOUNT), iChkCount)//삭제 사용자
                             //삭제 하시겠습니까 ? 
                             , "", MessageBoxButtons.YesNo) == DialogResult.No)
                         return;
@@ -365,7 +365,7 @@ namespace dravalix.presentation.view.employee
             }
             else
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5915));//선택된 단말기가 없습니다.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));//선택된 단말기가 없습니다.
             }
         }
 
@@ -385,7 +385,7 @@ namespace dravalix.presentation.view.employee
             }
             else
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5915));//선택된 단말기가 없습니다.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));//선택된 단말기가 없습니다.
             }
         }
 
@@ -403,7 +403,7 @@ namespace dravalix.presentation.view.employee
             }
             else
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)5915));//선택된 단말기가 없습니다.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));//선택된 단말기가 없습니다.
             }
         }
 
@@ -548,7 +548,7 @@ namespace dravalix.presentation.view.employee
                     // SystemConfig.ServerConfig.Gerneral.IsUserOverwrite  => 1 것은 오버라이트를 의미하는 것으로 이 조건에 대한 조치는 사용자 덮어쓰기를 명제로 함 그 이하는 모두 사용자 존재로 표시되어야 함.
                     if (SystemConfig.ServerConfig.Gerneral.IsUserOverwrite == 0)
                     {
-                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2625);///"---- Recently exist  ----"   
+                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_DUPLICATE);///"---- Recently exist  ----"   
                         this.GetNextUserData();
                         Array.Clear(m_faceData, 0, m_faceData.Length);
                         m_faceLen = 0;
@@ -575,7 +575,7 @@ namespace dravalix.presentation.view.employee
                 {
                     if (m_UserCheckedIndex >= 0)
                     {
-                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(Face ExtraData Error)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail -"
+                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(Face ExtraData Error)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail -"
                         lsvUser.Items[m_UserCheckedIndex].SubItems[7].Text = retMsg;
                         GetNextUserData();
                     }
@@ -648,28 +648,28 @@ namespace dravalix.presentation.view.employee
                                             }
                                         }
 
-                                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2595);//"Done"
+                                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);//"Done"
                                         lsvUser.Items[m_UserCheckedIndex].Checked = false;
                                     }
                                 }
                                 else
                                 {
-                                    str = string.Format("{0}(Add Finger Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                                    str = string.Format("{0}(Add Finger Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                                 }
                             }
                             else
                             {
-                                str = string.Format("{0}(Add Card Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                                str = string.Format("{0}(Add Card Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                             }
                         }
                         else
                         {
-                            str = string.Format("{0}(Add Employee Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                            str = string.Format("{0}(Add Employee Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                         }
                     }
                     else
                     {
-                        str = string.Format("{0}(Add User Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                        str = string.Format("{0}(Add User Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                     }
 
                     if (!bTransact)
@@ -730,7 +730,7 @@ namespace dravalix.presentation.view.employee
             {
                 if (bh.ErrorCode[0] == (byte)'0')
                 {
-                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2595);//"Done"
+                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);//"Done"
                     dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_DELETE, this.d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
 
                     lsvUser.Items[m_UserCheckedIndex].Checked = false;
@@ -738,7 +738,7 @@ namespace dravalix.presentation.view.employee
                 }
                 else
                 {
-                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2600);//"Fail - "
+                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL);//"Fail - "
                     lblStatus.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.VMSG05415), Common.GetString(bh.ErrorCode));
                     EnableButton(true);
                 }
@@ -775,7 +775,7 @@ namespace dravalix.presentation.view.employee
                 }
                 else
                 {
-                    lblStatus.Text = MultiLanguage.GetText((MultiLanUnique)6235);//"Complete loading users"
+                    lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NONE_TERMINAL_USER);//"Complete loading users"
                     EnableButton(true);
                 }
             }
@@ -909,7 +909,7 @@ namespace dravalix.presentation.view.employee
                                 {
                                     if (SystemConfig.ServerConfig.Gerneral.IsUserOverwrite == 0)
                                     {
-                                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2625);//"---- Recently exist  ----"   
+                                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_DUPLICATE);//"---- Recently exist  ----"   
                                         this.GetNextUserData();
                                         return;
                                     }
@@ -930,7 +930,7 @@ namespace dravalix.presentation.view.employee
                             {
                                 if (m_UserCheckedIndex >= 0)
                                 {
-                                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(ExtraData Error)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(ExtraData Error)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                                     lsvUser.Items[m_UserCheckedIndex].SubItems[7].Text = retMsg;
                                     GetNextUserData();
                                 }
@@ -1006,28 +1006,28 @@ namespace dravalix.presentation.view.employee
                                                         }
                                                     }
 
-                                                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2595);//"Done"
+                                                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);//"Done"
                                                     lsvUser.Items[m_UserCheckedIndex].Checked = false;
                                                 }
                                             }
                                             else
                                             {
-                                                errorStr = string.Format("{0}(Add Finger Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                                                errorStr = string.Format("{0}(Add Finger Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                                             }
                                         }
                                         else
                                         {
-                                            errorStr = string.Format("{0}(Add Card Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                                            errorStr = string.Format("{0}(Add Card Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                                         }
                                     }
                                     else
                                     {
-                                        errorStr = string.Format("{0}(Add Employe Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                                        errorStr = string.Format("{0}(Add Employe Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                                     }
                                 }
                                 else
                                 {
-                                    errorStr = string.Format("{0}(Add User Info)", MultiLanguage.GetText((MultiLanUnique)2600));//"Fail - "
+                                    errorStr = string.Format("{0}(Add User Info)", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL));//"Fail - "
                                 }
 
                                 if (!r)
@@ -1050,14 +1050,14 @@ namespace dravalix.presentation.view.employee
                 }
                 else
                 {
-                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(Error:{1})", MultiLanguage.GetText((MultiLanUnique)2600), Common.GetString(bh.ErrorCode));
+                    lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(Error:{1})", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL), Common.GetString(bh.ErrorCode));
                     //Upload Fail
                     GetNextUserData();
                 }
             }
             catch (Exception e)
             {
-                lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(Error:{1})", MultiLanguage.GetText((MultiLanUnique)2600), e.ToString());
+                lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = string.Format("{0}(Error:{1})", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL), e.ToString());
                 //Upload Fail
                 lblStatus.Text = e.Message;
                 GetNextUserData();
@@ -1108,7 +1108,7 @@ namespace dravalix.presentation.view.employee
             lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = Global.strProcessing;//"Processing..."
             lsvUser.Items[m_UserCheckedIndex].Selected = true;
             lsvUser.Items[m_UserCheckedIndex].EnsureVisible();
-            lblStatus.Text = MultiLanguage.GetText((MultiLanUnique)6760);//데이터 확인 중입니다.
+            lblStatus.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_PLEASEWAIT);//데이터 확인 중입니다.
             EnableButton(false);
         }
 
@@ -1127,7 +1127,7 @@ namespace dravalix.presentation.view.employee
                     for (i = lsvUser.Items.Count - 1; i >= 0; i--)
                     {
                         condition = lsvUser.Items[i].SubItems[6].Text;
-                        if (condition == MultiLanguage.GetText((MultiLanUnique)2595))//"Done"
+                        if (condition == MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS))//"Done"
                             lsvUser.Items.RemoveAt(i);
                     }
 
@@ -2025,7 +2025,7 @@ namespace dravalix.presentation.view.employee
 
             if (r != (byte)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
             {
-                lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2600);//"Fail - "
+                lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL);//"Fail - "
             }
             else
             {
@@ -2055,7 +2055,7 @@ namespace dravalix.presentation.view.employee
                     }
                     else
                     {
-                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText((MultiLanUnique)2600);//"Fail - "
+                        lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL);//"Fail - "
                         log.Error("[R:iUserPicture] Fail to Read UserPicture Data.!!!");
                     }
                 }
@@ -2462,7 +2462,7 @@ namespace dravalix.presentation.view.employee
                         int blackList = BitConverter.ToInt32(byBlackList, 0);
                         if (SystemConfig.ServerConfig.Gerneral.blacklist != 0 && blackList == 1)
                         {
-                            condition = string.Format(MultiLanguage.GetText((MultiLanUnique)10865), //등록된 사용자 (아이디:{0} / 명칭:{1}/ 지문:{2})
+                            condition = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_BLACKLIST_FPINFO), //등록된 사용자 (아이디:{0} / 명칭:{1}/ 지문:{2})
                                                       resultInfo.ID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'),
                                                       name,
                                                       Common.GetFingerName(resultInfo.FingerID));
@@ -2482,7 +2482,7 @@ namespace dravalix.presentation.view.employee
                                                    Common.GetFingerName(resultInfo.FingerID));
 
                             condition = "\n" + condition;
-                            condition = MultiLanguage.GetText((MultiLanUnique)6715)//이미 서버에 등록되어 있으므로 덮어쓰시겠습니까?
+                            condition = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_EXISTSAMEFP)//이미 서버에 등록되어 있으므로 덮어쓰시겠습니까?
                                                   + condition;
                             retMsg = condition;
                             return false;

@@ -103,14 +103,14 @@ namespace dravalix.presentation.view.employee
         public override void InitControlText()
         {
             base.InitControlText();
-            this.lblDevice.Text = MultiLanguage.GetText((MultiLanUnique)14094);
-            this.lblCompressor.Text = MultiLanguage.GetText((MultiLanUnique)14095);
-            this.lblAudDevice.Text = MultiLanguage.GetText((MultiLanUnique)14096);
-            this.btnDeviceOption.Text = MultiLanguage.GetText((MultiLanUnique)11753);
-            this.btnCompreOption.Text = MultiLanguage.GetText((MultiLanUnique)11753);
-            this.btnAudiOption.Text = MultiLanguage.GetText((MultiLanUnique)11753);
-            this.btnCapture.Text = MultiLanguage.GetText((MultiLanUnique)14097);
-            this.btnCancel.Text = MultiLanguage.GetText((MultiLanUnique)13891);
+            this.lblDevice.Text = MultiLanguage.GetText(MultiLanUnique.TDS_VIDEODEVICE);
+            this.lblCompressor.Text = MultiLanguage.GetText(MultiLanUnique.TDS_COMPRESSIONCODEC);
+            this.lblAudDevice.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUDIODEVICE);
+            this.btnDeviceOption.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OPTION);
+            this.btnCompreOption.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OPTION);
+            this.btnAudiOption.Text = MultiLanguage.GetText(MultiLanUnique.TDS_OPTION);
+            this.btnCapture.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CAPTURE);
+            this.btnCancel.Text = MultiLanguage.GetText(MultiLanUnique.TDS_Cancel);
         }
         #endregion
         public override void InitFont()

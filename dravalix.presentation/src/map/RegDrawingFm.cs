@@ -52,12 +52,12 @@ namespace dravalix.presentation.view.map
         public override void InitControlText()
         {
             base.InitControlText();
-            Text = MultiLanguage.GetText((MultiLanUnique)13554);
-            BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)8207);
-            btnSave.Text = MultiLanguage.GetText((MultiLanUnique)320);
-            btnDelete.Text = MultiLanguage.GetText((MultiLanUnique)145);
-            btnGetImg.Text = MultiLanguage.GetText((MultiLanUnique)8203);
-            btnClose.Text = MultiLanguage.GetText((MultiLanUnique)150);
+            Text = MultiLanguage.GetText(MultiLanUnique.TDT_MAPSETDRAWING);
+            BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDC_METHOD_SET_DRAWING);
+            btnSave.Text = MultiLanguage.GetText(MultiLanUnique.TDM_SAVE);
+            btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
+            btnGetImg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_GETIMAGE);
+            btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
         }
 
         public override void InitFont()
@@ -294,7 +294,7 @@ namespace dravalix.presentation.view.map
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6350), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CONF_DELETE), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
 
             string selwhere = string.Format("where c_code = '{0}'", "****");
@@ -346,7 +346,7 @@ namespace dravalix.presentation.view.map
                 if (ptbDrawing.BackgroundImage == null)
                 {
 
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)8220));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_SET_MAPIMAGE));
                     return;
                 }
                 SelectItemMapFm frm = new SelectItemMapFm(MapType.Drawing);

@@ -160,32 +160,32 @@ namespace dravalix.presentation.view.map
             }
 
             //MultiLanguage
-            ctmControl.Text = MultiLanguage.GetText((MultiLanUnique)11001);
-            ctmSize.Text = MultiLanguage.GetText((MultiLanUnique)13914);
-            ctmOpen.Text = MultiLanguage.GetText((MultiLanUnique)295);
-            ctmUnlock.Text = MultiLanguage.GetText((MultiLanUnique)296);
-            ctmLock.Text = MultiLanguage.GetText((MultiLanUnique)297);
-            ctmLiveVideo.Text = MultiLanguage.GetText((MultiLanUnique)14108);
+            ctmControl.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DOOR_CONTROL);
+            ctmSize.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SIZE);
+            ctmOpen.Text = MultiLanguage.GetText(MultiLanUnique.TDM_OPEN_DOOR);
+            ctmUnlock.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_UNLOCK);
+            ctmLock.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_LOCK);
+            ctmLiveVideo.Text = MultiLanguage.GetText(MultiLanUnique.TDS_LIVE_VIDEO);
 
-            ctmControlACU1.Text = $"{MultiLanguage.GetText((MultiLanUnique)11710)} {1}";
-            ctmOpen_ACU1.Text = MultiLanguage.GetText((MultiLanUnique)295);
-            ctmUnlock_ACU1.Text = MultiLanguage.GetText((MultiLanUnique)296);
-            ctmLock_ACU1.Text = MultiLanguage.GetText((MultiLanUnique)297);
+            ctmControlACU1.Text = $"{MultiLanguage.GetText(MultiLanUnique.TDS_DOOR)} {1}";
+            ctmOpen_ACU1.Text = MultiLanguage.GetText(MultiLanUnique.TDM_OPEN_DOOR);
+            ctmUnlock_ACU1.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_UNLOCK);
+            ctmLock_ACU1.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_LOCK);
 
-            ctmControlACU2.Text = $"{MultiLanguage.GetText((MultiLanUnique)11710)} {2}";
-            ctmOpen_ACU2.Text = MultiLanguage.GetText((MultiLanUnique)295);
-            ctmUnlock_ACU2.Text = MultiLanguage.GetText((MultiLanUnique)296);
-            ctmLock_ACU2.Text = MultiLanguage.GetText((MultiLanUnique)297);
+            ctmControlACU2.Text = $"{MultiLanguage.GetText(MultiLanUnique.TDS_DOOR)} {2}";
+            ctmOpen_ACU2.Text = MultiLanguage.GetText(MultiLanUnique.TDM_OPEN_DOOR);
+            ctmUnlock_ACU2.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_UNLOCK);
+            ctmLock_ACU2.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_LOCK);
 
-            ctmControlACU3.Text = $"{MultiLanguage.GetText((MultiLanUnique)11710)} {3}";
-            ctmOpen_ACU3.Text = MultiLanguage.GetText((MultiLanUnique)295);
-            ctmUnlock_ACU3.Text = MultiLanguage.GetText((MultiLanUnique)296);
-            ctmLock_ACU3.Text = MultiLanguage.GetText((MultiLanUnique)297);
+            ctmControlACU3.Text = $"{MultiLanguage.GetText(MultiLanUnique.TDS_DOOR)} {3}";
+            ctmOpen_ACU3.Text = MultiLanguage.GetText(MultiLanUnique.TDM_OPEN_DOOR);
+            ctmUnlock_ACU3.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_UNLOCK);
+            ctmLock_ACU3.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_LOCK);
 
-            ctmControlACU4.Text = $"{MultiLanguage.GetText((MultiLanUnique)11710)} {4}";
-            ctmOpen_ACU4.Text = MultiLanguage.GetText((MultiLanUnique)295);
-            ctmUnlock_ACU4.Text = MultiLanguage.GetText((MultiLanUnique)296);
-            ctmLock_ACU4.Text = MultiLanguage.GetText((MultiLanUnique)297);
+            ctmControlACU4.Text = $"{MultiLanguage.GetText(MultiLanUnique.TDS_DOOR)} {4}";
+            ctmOpen_ACU4.Text = MultiLanguage.GetText(MultiLanUnique.TDM_OPEN_DOOR);
+            ctmUnlock_ACU4.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_UNLOCK);
+            ctmLock_ACU4.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DOOR_LOCK);
         }
         private void SetImage(int tid)
         {

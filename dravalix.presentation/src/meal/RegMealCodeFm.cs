@@ -67,27 +67,27 @@ namespace dravalix.presentation.view.meal
         /// </summary>
         public override void InitControlText()
         {
-            base.Text = MultiLanguage.GetText((MultiLanUnique)0x34ffL);
-            base.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)0x3581L);
-            this.lblCode.Text = MultiLanguage.GetText((MultiLanUnique)0x52dL);
-            this.lblName.Text = MultiLanguage.GetText((MultiLanUnique)0x532L);
-            this.grbMealInfo.Text = MultiLanguage.GetText((MultiLanUnique)0x2ab5L);
-            this.lblMealLimit.Text = MultiLanguage.GetText((MultiLanUnique)0x2ab6L);
-            this.lblTime.Text = MultiLanguage.GetText((MultiLanUnique)0x2ab9L);
-            this.lblMeal.Text = MultiLanguage.GetText((MultiLanUnique)0x2a8aL);
-            this.btnApply.ButtonText = MultiLanguage.GetText((MultiLanUnique)0x27daL);
-            this.btnDelete.ButtonText = MultiLanguage.GetText((MultiLanUnique)0x91L);
-            this.btnClose.ButtonText = MultiLanguage.GetText((MultiLanUnique)0x27ddL);
-            this.col_code.Text = MultiLanguage.GetText((MultiLanUnique)0x52dL);
-            this.col_name.Text = MultiLanguage.GetText((MultiLanUnique)0x532L);
-            this.col_meal.Text = MultiLanguage.GetText((MultiLanUnique)0x2a8aL);
-            this.col_limit.Text = MultiLanguage.GetText((MultiLanUnique)0x2ab6L);
-            this.col_time.Text = MultiLanguage.GetText((MultiLanUnique)0x2ab9L);
-            this.cbbMeal.Items.Add(MultiLanguage.GetText((MultiLanUnique)0x2a95L));
-            this.cbbMeal.Items.Add(MultiLanguage.GetText((MultiLanUnique)0x2a96L));
-            this.cbbMeal.Items.Add(MultiLanguage.GetText((MultiLanUnique)0x2a97L));
-            this.cbbMeal.Items.Add(MultiLanguage.GetText((MultiLanUnique)0x2a99L));
-            this.cbbMeal.Items.Add(MultiLanguage.GetText((MultiLanUnique)0x2a98L));
+            base.Text = MultiLanguage.GetText(MultiLanUnique.TDT_REG_MEAL_CODE1);
+            base.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_MEAL_CODE1);
+            this.lblCode.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CODE);
+            this.lblName.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME);
+            this.grbMealInfo.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_MEAL_INFO);
+            this.lblMealLimit.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_MEAL_LIMIT);
+            this.lblTime.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_MEAL_TIME);
+            this.lblMeal.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MEAL);
+            this.btnApply.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDC_SET);
+            this.btnDelete.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
+            this.btnClose.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDC_CLOSE);
+            this.col_code.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CODE);
+            this.col_name.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME);
+            this.col_meal.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MEAL);
+            this.col_limit.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_MEAL_LIMIT);
+            this.col_time.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_MEAL_TIME);
+            this.cbbMeal.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_BREAKFAST));
+            this.cbbMeal.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_LUNCH));
+            this.cbbMeal.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_DINNER));
+            this.cbbMeal.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_LATESNACK));
+            this.cbbMeal.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_SNACK));
             this.cbbMeal.SelectedIndex = 0;
         }
 
@@ -187,23 +187,23 @@ namespace dravalix.presentation.view.meal
                         switch (mealType1)
                         {
                             case 0:
-                                mealTypeText = MultiLanguage.GetText((MultiLanUnique)0x2a95L);
+                                mealTypeText = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_BREAKFAST);
                                 break;
 
                             case 1:
-                                mealTypeText = MultiLanguage.GetText((MultiLanUnique)0x2a96L);
+                                mealTypeText = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_LUNCH);
                                 break;
 
                             case 2:
-                                mealTypeText = MultiLanguage.GetText((MultiLanUnique)0x2a97L);
+                                mealTypeText = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_DINNER);
                                 break;
 
                             case 3:
-                                mealTypeText = MultiLanguage.GetText((MultiLanUnique)0x2a99L);
+                                mealTypeText = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_LATESNACK);
                                 break;
 
                             case 4:
-                                mealTypeText = MultiLanguage.GetText((MultiLanUnique)0x2a98L);
+                                mealTypeText = MultiLanguage.GetText(MultiLanUnique.TDS_MEAL_SNACK);
                                 break;
                         }
                         ListViewItem item = new ListViewItem(code);
@@ -306,12 +306,12 @@ namespace dravalix.presentation.view.meal
                     // Add logs action code 1 and Modify logs action code 2 under the same detail
                     // code.
                     cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE1, LOG.PROC_INSERT, this.txtCode.Text, "");
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x1928L), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_REGIST), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.RefreshData();
                 }
                 else
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2abaL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_SETTING));
                 }
             }
         }
@@ -338,12 +338,12 @@ namespace dravalix.presentation.view.meal
                 {
                     DBFunction cls2 = new DBFunction();
                     cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE1, LOG.PROC_MODIFY, this.txtCode.Text, "");
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x192dL), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.RefreshData();
                 }
                 else
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2abaL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_SETTING));
                 }
             }
         }
@@ -358,7 +358,7 @@ namespace dravalix.presentation.view.meal
             bool bValid = false;
             if (!(this.txtCode.Text == ""))
             {
-                if (MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x18ceL), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
+                if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CONF_DELETE), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
                 {
                     // Both deletes run after transaction mode 0 is set. bValid is true only when
                     // both succeed, and the tMealInfo delete is not attempted if the first one
@@ -382,13 +382,13 @@ namespace dravalix.presentation.view.meal
                         SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                         DBFunction cls2 = new DBFunction();
                         cls2.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MEAL, LOG.DETAIL_MEAL_CODE2, LOG.PROC_INSERT, this.txtCode.Text, "");
-                        MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x1932L));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_DELETE));
                     }
                     else
                     {
                         SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
                         SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
-                        MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2abbL));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_REMOVE));
                     }
                     this.RefreshData();
                 }
@@ -406,7 +406,7 @@ namespace dravalix.presentation.view.meal
             {
                 if (string.IsNullOrEmpty(this.txtName.Text))
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x1770L));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_NAME));
                     this.txtName.Focus();
                     return false;
                 }
@@ -437,7 +437,7 @@ namespace dravalix.presentation.view.meal
                         // at most 59.
                         if ((this.txtStartTime.Text.Length != 6) || (Convert.ToInt32(strSTime[0]) > 0x17) || (Convert.ToInt32(strSTime[1]) > 0x3b))
                         {
-                            MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2838L));
+                            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ERROR_TIME));
                             this.txtStartTime.Focus();
                             return false;
                         }
@@ -453,7 +453,7 @@ namespace dravalix.presentation.view.meal
                         // one part, and the index error is caught below.
                         if ((this.txtStartTime.Text.Length != 5) || (Convert.ToInt32(strFTime[0]) > 0x17) || (Convert.ToInt32(strFTime[1]) > 0x3b))
                         {
-                            MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2838L));
+                            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ERROR_TIME));
                             this.txtStartTime.Focus();
                             return false;
                         }
@@ -465,7 +465,7 @@ namespace dravalix.presentation.view.meal
                         strSTime = strTmp.Split(new char[] { ':' });
                         if ((this.txtEndTime.Text.Length != 6) || (Convert.ToInt32(strSTime[0]) > 0x17) || (Convert.ToInt32(strSTime[1]) > 0x3b))
                         {
-                            MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2838L));
+                            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ERROR_TIME));
                             this.txtEndTime.Focus();
                             return false;
                         }
@@ -479,7 +479,7 @@ namespace dravalix.presentation.view.meal
                         strFTime = this.txtEndTime.Text.Split(new char[] { ':' });
                         if ((this.txtEndTime.Text.Length != 5) || (Convert.ToInt32(strFTime[0]) > 0x17) || (Convert.ToInt32(strFTime[1]) > 0x3b))
                         {
-                            MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2838L));
+                            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ERROR_TIME));
                             this.txtEndTime.Focus();
                             return false;
                         }
@@ -490,20 +490,20 @@ namespace dravalix.presentation.view.meal
                     // "22:00" to "+01:00" (2200 to 2500).
                     if (startTime >= finishTime)
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2839L));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ERROR_RANGE));
                         this.txtStartTime.Focus();
                         return false;
                     }
                 }
                 catch 
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x2838L));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ERROR_TIME));
                     this.txtStartTime.Focus();
                     return false;
                 }
                 return true;
             }
-            MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)0x176bL));
+            MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_CODEINVALID));
             return false;
         }
 

@@ -28,19 +28,19 @@ namespace dravalix.presentation.view.menu
         {
             base.InitControlText();
 
-            this.Text = MultiLanguage.GetText((MultiLanUnique)5530);
-            this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13855);
-            lblCardCapacity.Text = MultiLanguage.GetText((MultiLanUnique)1660);
-            lblCardSector.Text = MultiLanguage.GetText((MultiLanUnique)1665);
-            lblCardType.Text = MultiLanguage.GetText((MultiLanUnique)1670);
-            rdbType0.Text = MultiLanguage.GetText((MultiLanUnique)1900);
-            rdbType1.Text = MultiLanguage.GetText((MultiLanUnique)1905);
-            btnApply.Text = MultiLanguage.GetText((MultiLanUnique)310);
-            grbCardInfo.Text = MultiLanguage.GetText((MultiLanUnique)1655);
-            btnClose.Text = MultiLanguage.GetText((MultiLanUnique)150);
-            btnSendToTerminal.Text = MultiLanguage.GetText((MultiLanUnique)330);
-            tab_data.Text = MultiLanguage.GetText((MultiLanUnique)1900);
-            tab_fingerprint.Text = MultiLanguage.GetText((MultiLanUnique)1905);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARDLAYOUT_INFO);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_CARDLAYOUT);
+            lblCardCapacity.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_CAPACITY);
+            lblCardSector.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_SECTOR);
+            lblCardType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_TYPE);
+            rdbType0.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_TYPE0);
+            rdbType1.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_TYPE1);
+            btnApply.Text = MultiLanguage.GetText(MultiLanUnique.TDM_APPLY);
+            grbCardInfo.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_INFO);
+            btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
+            btnSendToTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDM_SEND_TO_TERMINAL);
+            tab_data.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_TYPE0);
+            tab_fingerprint.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CARD_TYPE1);
 
             // The sizes are read back from the item text, in the "{0} K" form the load code
             // selects with, which the text tables (5335, 5340, 5345) no longer give.
@@ -49,49 +49,49 @@ namespace dravalix.presentation.view.menu
             this.cbbCardCapacity.Items.Add(string.Format("{0} K", 8));
             this.cbbCardCapacity.SelectedIndex = 0;
 
-            grbDT_ReadType.Text = MultiLanguage.GetText((MultiLanUnique)2165);
-            grbDT_SerialType.Text = MultiLanguage.GetText((MultiLanUnique)10800);
-            grbDT_SectorInfo.Text = MultiLanguage.GetText((MultiLanUnique)8160);
-            lblDT_Sector.Text = MultiLanguage.GetText((MultiLanUnique)3885);
-            lblDT_Block.Text = MultiLanguage.GetText((MultiLanUnique)3890);
-            lblDT_DataStart.Text = MultiLanguage.GetText((MultiLanUnique)14107);
-            lblDT_DataLength.Text = MultiLanguage.GetText((MultiLanUnique)3900);
-            lblDT_KeyType.Text = MultiLanguage.GetText((MultiLanUnique)3905);
-            lblDT_KeyValue.Text = MultiLanguage.GetText((MultiLanUnique)3910);
-            lblDT_CardSize.Text = MultiLanguage.GetText((MultiLanUnique)8080);
+            grbDT_ReadType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTH_TYPE);
+            grbDT_SerialType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SERIAL_TYPE);
+            grbDT_SectorInfo.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FR_SECTORINFO);
+            lblDT_Sector.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SECTOR);
+            lblDT_Block.Text = MultiLanguage.GetText(MultiLanUnique.TDS_BLOCK);
+            lblDT_DataStart.Text = MultiLanguage.GetText(MultiLanUnique.TDS_START);
+            lblDT_DataLength.Text = MultiLanguage.GetText(MultiLanUnique.TDS_LENGTH);
+            lblDT_KeyType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYTYPE);
+            lblDT_KeyValue.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYVALUE);
+            lblDT_CardSize.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_CARDSIZE);
 
-            rdbDT_ReadType0.Text = MultiLanguage.GetText((MultiLanUnique)1906);
-            rdbDT_ReadType1.Text = MultiLanguage.GetText((MultiLanUnique)1907);
+            rdbDT_ReadType0.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READ_TYPE0);
+            rdbDT_ReadType1.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READ_TYPE1);
 
-            btnDT_Add.Text = MultiLanguage.GetText((MultiLanUnique)125);
-            btnDT_Delete.Text = MultiLanguage.GetText((MultiLanUnique)145);
-            btnDT_Init.Text = MultiLanguage.GetText((MultiLanUnique)375);
+            btnDT_Add.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);
+            btnDT_Delete.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
+            btnDT_Init.Text = MultiLanguage.GetText(MultiLanUnique.TDM_INITIALIZATION);
 
-            col_dataSector.Text = MultiLanguage.GetText((MultiLanUnique)3885);
-            col_dataBlock.Text = MultiLanguage.GetText((MultiLanUnique)3890);
-            col_dataStart.Text = MultiLanguage.GetText((MultiLanUnique)14107);
-            col_dataLength.Text = MultiLanguage.GetText((MultiLanUnique)3900);
-            col_dataKeyType.Text = MultiLanguage.GetText((MultiLanUnique)3905);
-            col_dataKeyValue.Text = MultiLanguage.GetText((MultiLanUnique)3910);
+            col_dataSector.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SECTOR);
+            col_dataBlock.Text = MultiLanguage.GetText(MultiLanUnique.TDS_BLOCK);
+            col_dataStart.Text = MultiLanguage.GetText(MultiLanUnique.TDS_START);
+            col_dataLength.Text = MultiLanguage.GetText(MultiLanUnique.TDS_LENGTH);
+            col_dataKeyType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYTYPE);
+            col_dataKeyValue.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYVALUE);
             col_dataAIDCode.Text = "AID Code";
 
-            grbFPInfo.Text = MultiLanguage.GetText((MultiLanUnique)2170);
-            lblFP_TemplateSize.Text = MultiLanguage.GetText((MultiLanUnique)8130);
-            lblFP_TemplateCount.Text = MultiLanguage.GetText((MultiLanUnique)8140);
-            lblFP_MinSector.Text = MultiLanguage.GetText((MultiLanUnique)8150);
-            grbFP_SectorInfo.Text = MultiLanguage.GetText((MultiLanUnique)8160);
-            lblFP_SectorNum.Text = MultiLanguage.GetText((MultiLanUnique)8170);
-            lblFP_SectorCount.Text = MultiLanguage.GetText((MultiLanUnique)8180);
-            lblFP_KeyType.Text = MultiLanguage.GetText((MultiLanUnique)3905);
-            lblFP_KeyValue.Text = MultiLanguage.GetText((MultiLanUnique)3910);
+            grbFPInfo.Text = MultiLanguage.GetText(MultiLanUnique.TDS_FP_INFO);
+            lblFP_TemplateSize.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_TEMPLATESIZE);
+            lblFP_TemplateCount.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_TEMPLATECOUNT);
+            lblFP_MinSector.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_MINSECTOR);
+            grbFP_SectorInfo.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FR_SECTORINFO);
+            lblFP_SectorNum.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_SECTORNUM);
+            lblFP_SectorCount.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_SECTORCOUNT);
+            lblFP_KeyType.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYTYPE);
+            lblFP_KeyValue.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYVALUE);
 
-            btnFP_Add.Text = MultiLanguage.GetText((MultiLanUnique)125);
-            btnFP_Delete.Text = MultiLanguage.GetText((MultiLanUnique)145);
-            btnFP_Init.Text = MultiLanguage.GetText((MultiLanUnique)375);
+            btnFP_Add.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);
+            btnFP_Delete.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
+            btnFP_Init.Text = MultiLanguage.GetText(MultiLanUnique.TDM_INITIALIZATION);
 
-            col_sector.Text = MultiLanguage.GetText((MultiLanUnique)3885);
-            col_keytype.Text = MultiLanguage.GetText((MultiLanUnique)3905);
-            col_keyvalue.Text = MultiLanguage.GetText((MultiLanUnique)3910);
+            col_sector.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SECTOR);
+            col_keytype.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYTYPE);
+            col_keyvalue.Text = MultiLanguage.GetText(MultiLanUnique.TDS_KEYVALUE);
 
             this.cbbFP_TemplateSize.Items.Add("256");
             this.cbbFP_TemplateSize.Items.Add("320");
@@ -335,7 +335,7 @@ namespace dravalix.presentation.view.menu
             // transaction starts, so returning here leaves the mode unchanged.
             if (Convert.ToInt32(txtDT_CardDataSize.Text) > 24)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6575));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_OVER_CARDDATA));
                 return;
             }
 
@@ -474,13 +474,13 @@ namespace dravalix.presentation.view.menu
 
                 DBFunction dbF = new DBFunction();
                 dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_MODIFY, "Standard Card", "");
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6890));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CARDLAYOUT_SETOK));
             }
             else
             {
                 SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
                 SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6895));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CARDLAYOUT_SETNG));
             }     
         }
 
@@ -490,7 +490,7 @@ namespace dravalix.presentation.view.menu
             // rejects a layout with 17 rows.
             if (lsvFP.Items.Count < Convert.ToInt32(txtFP_MinSector.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6290));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_LACK_SECTOR));
                 return;
             }
 
@@ -579,13 +579,13 @@ namespace dravalix.presentation.view.menu
 
                 DBFunction dbF = new DBFunction();
                 dbF.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_SETTING, LOG.DETAIL_SET_CARD_LAYOUT, LOG.PROC_MODIFY, "FP Card", "");
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6890));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CARDLAYOUT_SETOK));
             }
             else
             {
                 SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
                 SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6895));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CARDLAYOUT_SETNG));
             }
         }
 
@@ -684,20 +684,20 @@ namespace dravalix.presentation.view.menu
             if (txtDT_KeyValue1.Text.Length != 2 || txtDT_KeyValue2.Text.Length != 2 || txtDT_KeyValue3.Text.Length != 2
                 || txtDT_KeyValue4.Text.Length != 2 || txtDT_KeyValue5.Text.Length != 2 || txtDT_KeyValue6.Text.Length != 2)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6050));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_KEYVALUE));
                 return;
             }
             // The start offset must fall in 0 to 15.
             if (Convert.ToInt32(txtDT_DataStart.Text) >= 16)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6040));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_DATASTART));
                 return;
             }
             // The row must end within 16. For example, the default start of 10 allows a length of
             // up to 6.
             if (Convert.ToInt32(txtDT_DataStart.Text) + Convert.ToInt32(txtDT_DataLength.Text) > 16)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6045));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_DATALENGTH));
                 return;
             }
             if (rdbDT_ReadType2.Checked)
@@ -741,7 +741,7 @@ namespace dravalix.presentation.view.menu
         {
             if (lsvData.SelectedItems.Count < 1)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6215));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_NONE_SELECTRECORD));
                 return;
             }
             // Reads the length from the selected row before Remove, because SelectedItems[0] no
@@ -1059,13 +1059,13 @@ namespace dravalix.presentation.view.menu
         {
             if (String.IsNullOrEmpty(cbbFP_SectorNum.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6035));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_SECTOR));
                 return;
             }
             if (txtFP_KeyValue1.Text.Length != 2 || txtFP_KeyValue2.Text.Length != 2 || txtFP_KeyValue3.Text.Length != 2
                 || txtFP_KeyValue4.Text.Length != 2 || txtFP_KeyValue5.Text.Length != 2 || txtFP_KeyValue6.Text.Length != 2)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6050));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_KEYVALUE));
                 return;
             }
 
@@ -1074,7 +1074,7 @@ namespace dravalix.presentation.view.menu
             string sSector = string.Format("{0:d3}", Convert.ToInt32(cbbFP_SectorNum.Text));
             if (lsvFP.Items.ContainsKey(sSector))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6140));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_EXIST_SECTOR));
                 return;
             }
 
@@ -1098,7 +1098,7 @@ namespace dravalix.presentation.view.menu
         {
             if (lsvFP.SelectedItems.Count < 1)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6215));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_NONE_SELECTRECORD));
                 return;
             }
             this.lsvFP.Items.Remove(this.lsvFP.SelectedItems[0]);

@@ -78,7 +78,7 @@ namespace dravalix.presentation.view.monitor
         #region init control text, init font, init data
         public void InitControlText()
         {
-            lblTitle.Text = MultiLanguage.GetText(13504);
+            lblTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_MONITOR);
 			
             m_client.InitControlText();
             m_terminal.InitControlText();
@@ -88,14 +88,14 @@ namespace dravalix.presentation.view.monitor
             // Label text is rebuilt from the stored link state, so changing the language keeps the
             // current connection text.
             if (m_isUDBConnect)
-                lblUDB.Text = MultiLanguage.GetText(13895);
+                lblUDB.Text = MultiLanguage.GetText(MultiLanUnique.TDC_CONNECT_UDBSERVER);
             else
-                lblUDB.Text = MultiLanguage.GetText(13897);
+                lblUDB.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DISCONNECTED_UDBSERVER);
 
             if (m_isServerConnect)
-                lblServer.Text = MultiLanguage.GetText(13896);
+                lblServer.Text = MultiLanguage.GetText(MultiLanUnique.TDC_AUTHENTICATION_SERVER);
             else
-                lblServer.Text = MultiLanguage.GetText(13896);
+                lblServer.Text = MultiLanguage.GetText(MultiLanUnique.TDC_AUTHENTICATION_SERVER);
         }
         public void InitFont(Font font)
         {
@@ -276,7 +276,7 @@ namespace dravalix.presentation.view.monitor
                         string strName = "";
                         if (tmpID == 0)
                         {
-                            strName = MultiLanguage.GetText(13888);
+                            strName = MultiLanguage.GetText(MultiLanUnique.TDS_MASTER_ADMIN);
                         }
                         else
                         {
@@ -315,7 +315,7 @@ namespace dravalix.presentation.view.monitor
                         string strName = "";
                         if (tmpID == 0)
                         {
-                            strName = MultiLanguage.GetText(13888);
+                            strName = MultiLanguage.GetText(MultiLanUnique.TDS_MASTER_ADMIN);
                         }
                         else
                         {
@@ -353,7 +353,7 @@ namespace dravalix.presentation.view.monitor
                         int tmpID = e.PacketHeader.Param1;
                         if (tmpID == 0)
                         {
-                            strName = MultiLanguage.GetText(13888);
+                            strName = MultiLanguage.GetText(MultiLanUnique.TDS_MASTER_ADMIN);
                         }
                         else
                         {
@@ -390,7 +390,7 @@ namespace dravalix.presentation.view.monitor
                     int tmpID2 = e.PacketHeader.Param1;
                     if (tmpID2 == 0)
                     {
-                        strName2 = MultiLanguage.GetText(13888);
+                        strName2 = MultiLanguage.GetText(MultiLanUnique.TDS_MASTER_ADMIN);
                     }
                     else
                     {
@@ -625,7 +625,7 @@ namespace dravalix.presentation.view.monitor
 
                                         string sResult = Common.GetAuthResultText(logData.Result);
 
-                                        AlarmPopupFm alarmPopupDlg = new AlarmPopupFm(e.PacketHeader.TerminalID, logData.UserID, strEventTime, MultiLanguage.GetText(1753), sResult);
+                                        AlarmPopupFm alarmPopupDlg = new AlarmPopupFm(e.PacketHeader.TerminalID, logData.UserID, strEventTime, MultiLanguage.GetText(MultiLanUnique.TDC_MATCHING_FAIL), sResult);
                                         alarmPopupDlg.onClose += new AlarmPopupFm.CloseDelegate(alarmPopupDlg_onClose);
                                         AlarmPopup.Insert(alarmPopupDlg);
                                         AlarmPopup.Show();
@@ -704,12 +704,12 @@ namespace dravalix.presentation.view.monitor
                         m_isUDBConnect = isConnect;
                         if (isConnect)
                         {
-                            lblUDB.Text = MultiLanguage.GetText(13895);
+                            lblUDB.Text = MultiLanguage.GetText(MultiLanUnique.TDC_CONNECT_UDBSERVER);
                             picDB.BackgroundImage = global::dravalix.presentation.Properties.Resources.icon_green_light;
                         }
                         else
                         {
-                            lblUDB.Text = MultiLanguage.GetText(13897);
+                            lblUDB.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DISCONNECTED_UDBSERVER);
                             picDB.BackgroundImage = global::dravalix.presentation.Properties.Resources.icon_red_light;
                         }
                     }
@@ -718,12 +718,12 @@ namespace dravalix.presentation.view.monitor
                         m_isServerConnect = isConnect;
                         if (isConnect)
                         {
-                            lblServer.Text = MultiLanguage.GetText(13896);
+                            lblServer.Text = MultiLanguage.GetText(MultiLanUnique.TDC_AUTHENTICATION_SERVER);
                             picServer.BackgroundImage = global::dravalix.presentation.Properties.Resources.icon_green_light;
                         }
                         else
                         {
-                            lblServer.Text = MultiLanguage.GetText(13896);
+                            lblServer.Text = MultiLanguage.GetText(MultiLanUnique.TDC_AUTHENTICATION_SERVER);
                             // Losing the server clears the client list and marks every terminal
                             // disconnected, since their shown state can no longer be refreshed.
                             m_client.lsvClient.ClearItems();

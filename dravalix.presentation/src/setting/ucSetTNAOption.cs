@@ -118,56 +118,56 @@ namespace dravalix.presentation.view.setting
         /// </summary>
         public void InitControlText()
         {
-            chkAutoExec.Text = MultiLanguage.GetText((MultiLanUnique)10332);
-            lblMoneyDigit.Text = MultiLanguage.GetText((MultiLanUnique)10333);	// 금액 표시 소수점 자리수		
-			lblTimeShape.Text = MultiLanguage.GetText((MultiLanUnique)10334);	// 시간 표시 방법
-			lblMinuteDigit.Text = MultiLanguage.GetText((MultiLanUnique)10344);	// 시간 표시 소수점 자리수
-			lblSumPeriodType.Text = MultiLanguage.GetText((MultiLanUnique)10337);	// 집계 기간 단위
-			lblSumStartDay.Text = MultiLanguage.GetText((MultiLanUnique)10341);	// 집계 시작일
-			lblLastProcDate.Text = MultiLanguage.GetText((MultiLanUnique)10342);	// 마지막 근태 처리일
-			lblLastSumDate.Text = MultiLanguage.GetText((MultiLanUnique)10343);	// 마지막 집계 처리일
-            lblDate.Text = MultiLanguage.GetText((MultiLanUnique)10305);    // 일자
+            chkAutoExec.Text = MultiLanguage.GetText(MultiLanUnique.TDC_AUTOEXEC_WORK);
+            lblMoneyDigit.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MONEY_DIGIT);	// 금액 표시 소수점 자리수		
+			lblTimeShape.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_SHAPE);	// 시간 표시 방법
+			lblMinuteDigit.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MINUTE_DIGIT);	// 시간 표시 소수점 자리수
+			lblSumPeriodType.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SUMPERIOD_TYPE);	// 집계 기간 단위
+			lblSumStartDay.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SUMSTART_DAY);	// 집계 시작일
+			lblLastProcDate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_LASTDATE_WORKPROC);	// 마지막 근태 처리일
+			lblLastSumDate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_LASTDATE_WORKSUM);	// 마지막 집계 처리일
+            lblDate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DATE);    // 일자
             
 			this.cbbTimeShape.Items.Clear();
-			this.cbbTimeShape.Items.Add(MultiLanguage.GetText((MultiLanUnique)10335));	// 시간(분) 표시
-			this.cbbTimeShape.Items.Add(MultiLanguage.GetText((MultiLanUnique)10336));	// 시*분 표시
+			this.cbbTimeShape.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_SHAPE0));	// 시간(분) 표시
+			this.cbbTimeShape.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_SHAPE1));	// 시*분 표시
 
 			this.cbbSumPeriodType.Items.Clear();
 			// The stored sumPeriodType is the item index, so reordering these items changes the
 			// meaning of saved values.
-			this.cbbSumPeriodType.Items.Add(MultiLanguage.GetText((MultiLanUnique)10338));	// 일(1, 25) 단위
-			this.cbbSumPeriodType.Items.Add(MultiLanguage.GetText((MultiLanUnique)10339));	// 주(월~일, 금~목) 단위
-			this.cbbSumPeriodType.Items.Add(MultiLanguage.GetText((MultiLanUnique)10340));	// 월(1~말일) 단위
+			this.cbbSumPeriodType.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_SUMPERIOD_TYPE0));	// 일(1, 25) 단위
+			this.cbbSumPeriodType.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_SUMPERIOD_TYPE1));	// 주(월~일, 금~목) 단위
+			this.cbbSumPeriodType.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_SUMPERIOD_TYPE2));	// 월(1~말일) 단위
 
 			this.cbbSumStartDay.Items.Clear();
 			// For the weekday combo, sumStartDay is the index + 1, so the first item added here is
 			// 1 and the last is 7.
-			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7110));	// 월
-			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7115));	// 화
-			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7120));	// 수
-			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7125));	// 목
-			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7130));	// 금
-			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7135));	// 토
-            this.cbbSumStartDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7140));	// 일
-            this.grbSetWeekAlarm.GroupTitle = MultiLanguage.GetText((MultiLanUnique)14217);	// 주간 근무시간 경고
-            this.lblStartWeekDay.Text = MultiLanguage.GetText((MultiLanUnique)14218);	// 주간 시작일
-            this.lblAlarmWeekTotal.Text = MultiLanguage.GetText((MultiLanUnique)14219);	// 전체 경고기준
-            this.lblAlarmWeekExtra.Text = MultiLanguage.GetText((MultiLanUnique)14220);	// 초과 경고기준
+			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_SUN));	// 월
+			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_MON));	// 화
+			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_TUE));	// 수
+			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_WED));	// 목
+			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_THU));	// 금
+			this.cbbSumStartDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_FRI));	// 토
+            this.cbbSumStartDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_SAT));	// 일
+            this.grbSetWeekAlarm.GroupTitle = MultiLanguage.GetText(MultiLanUnique.TDC_SET_WEEK_ALARM);	// 주간 근무시간 경고
+            this.lblStartWeekDay.Text = MultiLanguage.GetText(MultiLanUnique.TDC_START_WEEK_DAY);	// 주간 시작일
+            this.lblAlarmWeekTotal.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ALARM_WEEK_TOTAL);	// 전체 경고기준
+            this.lblAlarmWeekExtra.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ALARM_WEEK_EXTRA);	// 초과 경고기준
             this.cbbStartWeekDay.Items.Clear();
             // nStartWeekDay is stored as the raw index, 0 to 6, unlike sumStartDay, which runs
             // from 1 to 7.
-            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7110));	// 월
-            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7115));	// 화
-            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7120));	// 수
-            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7125));	// 목
-            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7130));	// 금
-            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7135));	// 토
-            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText((MultiLanUnique)7140));	// 일
-            this.grbSetNeis.GroupTitle = MultiLanguage.GetText((MultiLanUnique)13415);	// Neis 연동 설정
-            this.chkUseNeis.Text = MultiLanguage.GetText((MultiLanUnique)13414);	// Neis 연동 사용
-            this.chkUseSaeAll.Text = MultiLanguage.GetText((MultiLanUnique)14238);	// 새올 연동 사용
-            this.chkUseSido.Text = MultiLanguage.GetText((MultiLanUnique)14245);// 시도행정 연동 사용
-            this.lblSidoFilename.Text = MultiLanguage.GetText((MultiLanUnique)14247);// 시도행정 파일명
+            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_SUN));	// 월
+            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_MON));	// 화
+            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_TUE));	// 수
+            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_WED));	// 목
+            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_THU));	// 금
+            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_FRI));	// 토
+            this.cbbStartWeekDay.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_ST_SAT));	// 일
+            this.grbSetNeis.GroupTitle = MultiLanguage.GetText(MultiLanUnique.TDS_SET_NEIS);	// Neis 연동 설정
+            this.chkUseNeis.Text = MultiLanguage.GetText(MultiLanUnique.TDS_USED_NEIS);	// Neis 연동 사용
+            this.chkUseSaeAll.Text = MultiLanguage.GetText(MultiLanUnique.TDS_USED_SAEALL);	// 새올 연동 사용
+            this.chkUseSido.Text = MultiLanguage.GetText(MultiLanUnique.TDS_USED_SIDO);// 시도행정 연동 사용
+            this.lblSidoFilename.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_SIDO_FILENAME);// 시도행정 파일명
         }
 
         public void InitFont(System.Drawing.Font font)
@@ -208,9 +208,9 @@ namespace dravalix.presentation.view.setting
                 if (nTime < 0)
                 {
                     string strInfo = string.Format("[{0}] : {1}\n{2}",
-                        MultiLanguage.GetText(((MultiLanUnique)(10332))),   // 자동처리 시각
-                        MultiLanguage.GetText(((MultiLanUnique)(10296))),   // 시간형식 오류
-                        MultiLanguage.GetText(((MultiLanUnique)(10294)))
+                        MultiLanguage.GetText((MultiLanUnique.TDC_AUTOEXEC_WORK)),   // 자동처리 시각
+                        MultiLanguage.GetText((MultiLanUnique.TDS_ERROR_TIME)),   // 시간형식 오류
+                        MultiLanguage.GetText((MultiLanUnique.TDS_TIME_SAMPLE1))
                         );
                     MessageBoxEx.Show(strInfo);
                     return;
@@ -275,9 +275,9 @@ namespace dravalix.presentation.view.setting
             if (nTime < 0)
             {
                 string strInfo = string.Format("[{0}] : {1}\n{2}",
-                    MultiLanguage.GetText(((MultiLanUnique)(10332))),   // 자동처리 시각
-                    MultiLanguage.GetText(((MultiLanUnique)(10296))),   // 시간형식 오류
-                    MultiLanguage.GetText(((MultiLanUnique)(10294)))
+                    MultiLanguage.GetText((MultiLanUnique.TDC_AUTOEXEC_WORK)),   // 자동처리 시각
+                    MultiLanguage.GetText((MultiLanUnique.TDS_ERROR_TIME)),   // 시간형식 오류
+                    MultiLanguage.GetText((MultiLanUnique.TDS_TIME_SAMPLE1))
                     );
                 MessageBoxEx.Show(strInfo);
                 return;
@@ -413,69 +413,69 @@ namespace dravalix.presentation.view.setting
         #region ##### 자동 근태 처리 설정 #####
         private void chkAutoExec_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13818);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_AUTOWORKEXEC);
         }
         #endregion
 
         #region ##### 자동처리 시각 #####
         private void txtAutoExecTime_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13819);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_AUTOWORKEXECTIME);
         }
         #endregion
 
         #region ##### 금액표시 소숫점 자리수 #####
         private void txtMoneyDigit_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13820);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKMONEYDIGIT);
         }
         #endregion
 
         #region ##### 시간 표시 소수점 #####
         private void cbbTimeShape_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13821);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKTIMESHAPE);
         }
         #endregion
 
         #region ##### 시간 표시 소수점 자리수 #####
         private void txtMinuteDigit_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13822);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKMINUTEDIGIT);
         }
         #endregion
 
         #region ##### 집계 기간 단위 #####
         private void cbbSumPeriodType_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13823);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKSUMPERIODTYPE);
         }
         #endregion
 
         #region ##### 집계 시작일 #####
         private void cbbSumStartDay_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13824);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKSUMSTARTDAY1);
         }
 
         private void txtSumStartDay_MouseEnter(object sender, EventArgs e)
         {
             // Shows the same ranges the Config setter accepts for a day number.
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13825) + " (-2 ~ -28 || 2 ~ 28)";
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKSUMSTARTDAY2) + " (-2 ~ -28 || 2 ~ 28)";
         }
         #endregion
 
         #region ##### 마지막 근태 처리일 #####
         private void dtpLastProc_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13826);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKLASTPROC);
         }
         #endregion
 
         #region ##### 마지막 집계 처리일 #####
         private void dtpLastSum_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13827);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDE_SET_WORKLASTSUM);
         }
         #endregion
 
@@ -500,7 +500,7 @@ namespace dravalix.presentation.view.setting
 
         private void chkUseNeis_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)13414);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDS_USED_NEIS);
         }
 
         private void chkUseNeis_CheckedChanged(object sender, EventArgs e)
@@ -520,7 +520,7 @@ namespace dravalix.presentation.view.setting
 
         private void chkUseSaeAll_MouseEnter(object sender, EventArgs e)
         {
-            lblMessage.Text = MultiLanguage.GetText((MultiLanUnique)14238);
+            lblMessage.Text = MultiLanguage.GetText(MultiLanUnique.TDS_USED_SAEALL);
         }
 
         private void chkUseSaeAll_CheckedChanged(object sender, EventArgs e)

@@ -71,46 +71,46 @@ namespace dravalix.presentation.view.terminal
         public override void InitControlText()
         {
             base.InitControlText();
-            this.Text = MultiLanguage.GetText((MultiLanUnique) 0x34ccL);
-            base.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique) 0x353fL);
-            this.grbTerminal.Text = MultiLanguage.GetText((MultiLanUnique) 0x200dL);
-            this.lblFind.Text = MultiLanguage.GetText((MultiLanUnique) 0x6e3L);
-            this.txtFind.WaterMarkContensText = MultiLanguage.GetText((MultiLanUnique) 0x1af4L);
-            this.btnSend.Text = MultiLanguage.GetText((MultiLanUnique) 0x146eL);
-            this.btnClose.Text = MultiLanguage.GetText((MultiLanUnique) 150L);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDT_FIRMWARE_UPGRADE);
+            base.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_TERMINAL_FIRMWARE);
+            this.grbTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SELECT_TERMINAL);
+            this.lblFind.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FIND);
+            this.txtFind.WaterMarkContensText = MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ID_OR_NAME);
+            this.btnSend.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SEND);
+            this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
             this.lsvTerminal.Columns.Clear();
             ColumnHeader header = new ColumnHeader {
-                Text = MultiLanguage.GetText((MultiLanUnique) 0x11cbL),
+                Text = MultiLanguage.GetText(MultiLanUnique.TDS_MARK_ALLCANCEL),
                 Width = 30,
                 TextAlign = HorizontalAlignment.Center
             };
             this.lsvTerminal.Columns.Add(header);
             header = new ColumnHeader {
-                Text = MultiLanguage.GetText((MultiLanUnique) 0x528L),
+                Text = MultiLanguage.GetText(MultiLanUnique.TDS_ID),
                 Width = 100,
                 TextAlign = HorizontalAlignment.Center
             };
             this.lsvTerminal.Columns.Add(header);
             header = new ColumnHeader {
-                Text = MultiLanguage.GetText((MultiLanUnique) 0x532L),
+                Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME),
                 Width = 100,
                 TextAlign = HorizontalAlignment.Center
             };
             this.lsvTerminal.Columns.Add(header);
             header = new ColumnHeader {
-                Text = MultiLanguage.GetText((MultiLanUnique) 0x1072L),
+                Text = MultiLanguage.GetText(MultiLanUnique.TDS_VERSION),
                 Width = 200,
                 TextAlign = HorizontalAlignment.Center
             };
             this.lsvTerminal.Columns.Add(header);
             header = new ColumnHeader {
-                Text = MultiLanguage.GetText((MultiLanUnique) 0x10c7L),
+                Text = MultiLanguage.GetText(MultiLanUnique.TDS_STATUS),
                 Width = 50,
                 TextAlign = HorizontalAlignment.Center
             };
             this.lsvTerminal.Columns.Add(header);
             header = new ColumnHeader {
-                Text = MultiLanguage.GetText((MultiLanUnique) 0x5d7L),
+                Text = MultiLanguage.GetText(MultiLanUnique.TDS_RESULT),
                 Width = 100,
                 TextAlign = HorizontalAlignment.Center
             };
@@ -205,7 +205,7 @@ namespace dravalix.presentation.view.terminal
                         catch
                         {
                             SafeCallMethod.SafeInvoke<FirmwareUpgradeFm>(this, delegate (FirmwareUpgradeFm l) {
-                                this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText((MultiLanUnique) 0xa28L);
+                                this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL);
                                 this.lsvTerminal.Items[this.m_TerminalCheckedIndex].BackColor = Color.OrangeRed;
                                 this.btnSend.Enabled = true;
                             });
@@ -241,7 +241,7 @@ namespace dravalix.presentation.view.terminal
                         if (e.PacketHeader.Param2 == 0)
                         {
                             SafeCallMethod.SafeInvoke<FirmwareUpgradeFm>(this, delegate (FirmwareUpgradeFm l) {
-                                this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText((MultiLanUnique) 0xa23L);
+                                this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
                                 this.lsvTerminal.Items[this.m_TerminalCheckedIndex].BackColor = Color.LightSkyBlue;
                                 // The audit entry is written only on completion. It uses the
                                 // terminal ID from the reply, padded the same way as the list, and
@@ -284,7 +284,7 @@ namespace dravalix.presentation.view.terminal
                         catch
                         {
                             SafeCallMethod.SafeInvoke<FirmwareUpgradeFm>(this, delegate (FirmwareUpgradeFm l) {
-                                this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText((MultiLanUnique) 0xa28L);
+                                this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL);
                                 this.lsvTerminal.Items[this.m_TerminalCheckedIndex].BackColor = Color.OrangeRed;
                                 this.btnSend.Enabled = true;
                             });
@@ -473,7 +473,7 @@ namespace dravalix.presentation.view.terminal
             // The timer is stopped first so it cannot fire again while the synthetic failure is
             // handled. The handler restarts it if another terminal is started.
             this.timer_sync.Stop();
-            this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText((MultiLanUnique) 0xa28L);
+            this.lsvTerminal.Items[this.m_TerminalCheckedIndex].SubItems[5].Text = MultiLanguage.GetText(MultiLanUnique.TDS_FAIL);
             this.lsvTerminal.Items[this.m_TerminalCheckedIndex].BackColor = Color.OrangeRed;
             PACKET_HEADER structure = new PACKET_HEADER {
                 Start = SocketManager.START_MARK,
@@ -515,7 +515,7 @@ namespace dravalix.presentation.view.terminal
                 }
                 if (num == 0)
                 {
-                    MessageBoxEx.Show("No select", MultiLanguage.GetText((MultiLanUnique) 0x171bL));
+                    MessageBoxEx.Show("No select", MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));
                 }
                 else
                 {

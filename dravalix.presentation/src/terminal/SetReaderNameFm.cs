@@ -43,21 +43,21 @@ namespace dravalix.presentation.view.terminal {
         public override void InitControlText() {
             base.InitControlText();
 
-            Text = MultiLanguage.GetText(13527);	// 출입문명 설정
+            Text = MultiLanguage.GetText(MultiLanUnique.TDT_SET_READER_NAME);	// 출입문명 설정
 
-            BasicStyleMessage = MultiLanguage.GetText(13871);	// 각 출입문의 이름을 프로그램상에서 차후에 구분하기 위한 고유의 이름을 부여할 수 있습니다.
+            BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_SET_READER_NAME);	// 각 출입문의 이름을 프로그램상에서 차후에 구분하기 위한 고유의 이름을 부여할 수 있습니다.
 
             // 리더
-            lblReader0.Text = MultiLanguage.GetText(11741) + 0;
+            lblReader0.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 0;
             // Readers are labelled from 0 to match txtReader0 to txtReader7 and C_ReaderName0 to
             // C_ReaderName7. The Wiegand labels run from 1 to 4.
-            lblReader1.Text = MultiLanguage.GetText(11741) + 1;
-            lblReader2.Text = MultiLanguage.GetText(11741) + 2;
-            lblReader3.Text = MultiLanguage.GetText(11741) + 3;
-            lblReader4.Text = MultiLanguage.GetText(11741) + 4;
-            lblReader5.Text = MultiLanguage.GetText(11741) + 5;
-            lblReader6.Text = MultiLanguage.GetText(11741) + 6;
-            lblReader7.Text = MultiLanguage.GetText(11741) + 7;
+            lblReader1.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 1;
+            lblReader2.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 2;
+            lblReader3.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 3;
+            lblReader4.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 4;
+            lblReader5.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 5;
+            lblReader6.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 6;
+            lblReader7.Text = MultiLanguage.GetText(MultiLanUnique.TDS_READER) + 7;
 
             // 위겐드
             lblWiegand1.Text = "Wiegand1";
@@ -66,8 +66,8 @@ namespace dravalix.presentation.view.terminal {
             lblWiegand4.Text = "Wiegand4";
 
             // 버튼
-            btnOk.ButtonText = MultiLanguage.GetText(115);
-            btnCancel.ButtonText = MultiLanguage.GetText(120);
+            btnOk.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_OK);
+            btnCancel.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_CANCEL);
         }
 
         public override void InitFont() {

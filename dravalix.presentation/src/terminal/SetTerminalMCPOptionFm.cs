@@ -158,22 +158,22 @@ namespace dravalix.presentation.view.terminal
 
 		public override void InitControlText()
 		{
-			Text = MultiLanguage.GetText(13518L);
-			BasicStyleMessage = MultiLanguage.GetText(13632L);
-			lblTerminal.Text = MultiLanguage.GetText(1165L);
-			btnGet.Text = MultiLanguage.GetText(340L);
-			btnSet.Text = MultiLanguage.GetText(310L);
-			btnClose.Text = MultiLanguage.GetText(150L);
-			tab_reader.TabButtonText = MultiLanguage.GetText(11720L);
-			tab_partition.TabButtonText = MultiLanguage.GetText(11723L);
-			tab_zone.TabButtonText = MultiLanguage.GetText(11738L);
-			tab_inout.TabButtonText = MultiLanguage.GetText(11744L);
-			tab_lockSetting.TabButtonText = MultiLanguage.GetText(11755L);
-			tab_network.TabButtonText = MultiLanguage.GetText(4425L);
-			tab_system.TabButtonText = MultiLanguage.GetText(11771L);
-			tab_lock.TabButtonText = MultiLanguage.GetText(4430L);
-			tab_holiday.TabButtonText = MultiLanguage.GetText(1560L);
-			tab_schedules.TabButtonText = MultiLanguage.GetText(11777L);
+			Text = MultiLanguage.GetText(MultiLanUnique.TDT_SETUP_TERMINAL);
+			BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_TERMINAL_OPTION);
+			lblTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL);
+			btnGet.Text = MultiLanguage.GetText(MultiLanUnique.TDM_REFRESH);
+			btnSet.Text = MultiLanguage.GetText(MultiLanUnique.TDM_APPLY);
+			btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
+			tab_reader.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_CONSOLE_OPTION);
+			tab_partition.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_PARTITION);
+			tab_zone.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_ZONE);
+			tab_inout.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_PROGRAMMABLE);
+			tab_lockSetting.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_DOOR);
+			tab_network.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_NETWORK);
+			tab_system.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_SYSTEM);
+			tab_lock.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_LOCK);
+			tab_holiday.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_HOLIDAY);
+			tab_schedules.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_SIREN);
 			m_reader.InitControlText();
 			m_partition.InitControlText();
 			m_zone.InitControlText();
@@ -283,7 +283,7 @@ namespace dravalix.presentation.view.terminal
 			}
 			catch
 			{
-				MessageBoxEx.Show(MultiLanguage.GetText(10938L), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_SETTING), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				Enabled = true;
 				btnClose.Enabled = true;
 			}
@@ -301,7 +301,7 @@ namespace dravalix.presentation.view.terminal
 			{
 				return;
 			}
-			lblMsg.Text = MultiLanguage.GetText(6760L);
+			lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_PLEASEWAIT);
 			ChangeControlStatus(status: false);
 			PACKET_HEADER ph = new PACKET_HEADER
 			{
@@ -360,7 +360,7 @@ namespace dravalix.presentation.view.terminal
 
 		private void SetTerminalOption()
 		{
-			lblMsg.Text = MultiLanguage.GetText(6760L);
+			lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_PLEASEWAIT);
 			ChangeControlStatus(status: false);
 			if (customTabControl1.SelectedIndex == 9)
 			{
@@ -541,7 +541,7 @@ namespace dravalix.presentation.view.terminal
 				ChangeControlStatus(status: true);
 				if (ph.ErrorCode[0] == 48)
 				{
-					lblMsg.Text = MultiLanguage.GetText(2595L);
+					lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 					ChangeControlStatus(status: true);
 					ChangeChildControlStatus(status: true);
 					m_appConfig = new MCP040_Appconfig();
@@ -550,7 +550,7 @@ namespace dravalix.presentation.view.terminal
 				}
 				else
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), Common.GetString(ph.ErrorCode));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
 					ChangeControlStatus(status: false);
 					// After a failed read, Set stays off so the block held from an earlier read is
 					// not written back. Get and Close stay usable for a retry.
@@ -563,13 +563,13 @@ namespace dravalix.presentation.view.terminal
 				ChangeControlStatus(status: true);
 				if (ph.ErrorCode[0] == 48)
 				{
-					lblMsg.Text = MultiLanguage.GetText(2595L);
+					lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);
 					DBFunction dBFunction = new DBFunction();
 					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_MCP_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG");
 				}
 				else
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), Common.GetString(ph.ErrorCode));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
 				}
 				break;
 			}
@@ -602,7 +602,7 @@ namespace dravalix.presentation.view.terminal
 				ChangeControlStatus(status: true);
 				if (ph.ErrorCode[0] == 48)
 				{
-					lblMsg.Text = MultiLanguage.GetText(6430L);
+					lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS);
 					int sizeOfEx1 = Marshal.SizeOf((object)new Terminal_Config_Ex1());
 					int sizeOfEx2 = Marshal.SizeOf((object)new Terminal_Config_Ex2());
 					int sizeOfConfig = Marshal.SizeOf((object)new Terminal_Config());
@@ -632,7 +632,7 @@ namespace dravalix.presentation.view.terminal
 				}
 				else
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), Common.GetString(ph.ErrorCode));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
 					btnClose.Enabled = true;
 					ChangeChildControlStatus(status: false);
 				}
@@ -642,14 +642,14 @@ namespace dravalix.presentation.view.terminal
 				ChangeControlStatus(status: true);
 				if (ph.ErrorCode[0] == 48)
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(6430L));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));
 					DBFunction dBFunction = new DBFunction();
 					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_MCP_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "CONFIG EX");
 				}
 				else
 				{
 					int errorCode = BitConverter.ToInt32(ph.ErrorCode, 0);
-					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), errorCode);
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), errorCode);
 				}
 			}
 		}
@@ -662,13 +662,13 @@ namespace dravalix.presentation.view.terminal
 				ChangeControlStatus(status: true);
 				if (ph.ErrorCode[0] == 48)
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(6430L));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));
 					GetSirenOption(extraData, ph.Param2);
 					ChangeChildControlStatus(status: true);
 				}
 				else
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), Common.GetString(ph.ErrorCode));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
 					btnClose.Enabled = true;
 					ChangeChildControlStatus(status: false);
 				}
@@ -678,13 +678,13 @@ namespace dravalix.presentation.view.terminal
 				ChangeControlStatus(status: true);
 				if (ph.ErrorCode[0] == 48)
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(6430L));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));
 					DBFunction dBFunction = new DBFunction();
 					dBFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_MCP_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "SIREN");
 				}
 				else
 				{
-					lblMsg.Text = string.Format(MultiLanguage.GetText(5415L), Common.GetString(ph.ErrorCode));
+					lblMsg.Text = string.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
 				}
 			}
 		}
@@ -716,7 +716,7 @@ namespace dravalix.presentation.view.terminal
 			{
 				return;
 			}
-			lblMsg.Text = MultiLanguage.GetText(6760L);
+			lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_PLEASEWAIT);
 			ChangeControlStatus(status: false);
 			if (customTabControl1.SelectedIndex == 7 || customTabControl1.SelectedIndex == 8)
 			{

@@ -133,25 +133,25 @@ namespace dravalix.presentation.view.terminal
         public override void InitControlText()
         {
             // 초기
-            this.Text = MultiLanguage.GetText((MultiLanUnique)13518);
-            BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13632);// 단말기가 연결 상태일 때 단말기의 옵션 설정을 확인하고, 적용합니다.
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDT_SETUP_TERMINAL);
+            BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_TERMINAL_OPTION);// 단말기가 연결 상태일 때 단말기의 옵션 설정을 확인하고, 적용합니다.
 
             //  单位
-            this.lblTerminal.Text = MultiLanguage.GetText((MultiLanUnique)1165);// 장비:
+            this.lblTerminal.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TERMINAL);// 장비:
 
             //  按钮ControlText
-            this.btnGet.Text = MultiLanguage.GetText((MultiLanUnique)340);// 새로 고침
-            this.btnSet.Text = MultiLanguage.GetText((MultiLanUnique)310);// 적용
-            this.btnOtherSet.Text = MultiLanguage.GetText((MultiLanUnique)315);// 다른 장치에 적용
-            this.btnClose.Text = MultiLanguage.GetText((MultiLanUnique)150);// 닫기     
+            this.btnGet.Text = MultiLanguage.GetText(MultiLanUnique.TDM_REFRESH);// 새로 고침
+            this.btnSet.Text = MultiLanguage.GetText(MultiLanUnique.TDM_APPLY);// 적용
+            this.btnOtherSet.Text = MultiLanguage.GetText(MultiLanUnique.TDM_OTHER_TERMINAL_APPLY);// 다른 장치에 적용
+            this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);// 닫기     
 
-            this.tab_general.TabButtonText = MultiLanguage.GetText((MultiLanUnique)1610);//기본 옵션
-            tab_network.TabButtonText = MultiLanguage.GetText((MultiLanUnique)4425);//네트워크
-            tab_lock.TabButtonText = MultiLanguage.GetText((MultiLanUnique)4430); //잠금
-            tab_holiday.TabButtonText = MultiLanguage.GetText((MultiLanUnique)1560);// 공휴일
-            tab_siren.TabButtonText = MultiLanguage.GetText((MultiLanUnique)9588);// 사이렌
-            tab_mealtime.TabButtonText = MultiLanguage.GetText((MultiLanUnique)10900);// 식사시간 설정
-            tab_voip.TabButtonText = MultiLanguage.GetText((MultiLanUnique)13201);// VOIP                               
+            this.tab_general.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_BASIC);//기본 옵션
+            tab_network.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_NETWORK);//네트워크
+            tab_lock.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_LOCK); //잠금
+            tab_holiday.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_HOLIDAY);// 공휴일
+            tab_siren.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_SIREN);// 사이렌
+            tab_mealtime.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_SET_MEAL_TIME);// 식사시간 설정
+            tab_voip.TabButtonText = MultiLanguage.GetText(MultiLanUnique.TDS_VOIP_CONFIG);// VOIP                               
 
             m_alarm.InitControlText();
             m_general.InitControlText();
@@ -292,7 +292,7 @@ namespace dravalix.presentation.view.terminal
 
                 if (ph.ErrorCode[0] == 0x30)
                 {
-                    lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)6430);// 데이터 처리를 완료했습니다.
+                    lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS);// 데이터 처리를 완료했습니다.
 
                     // The payload is four blocks back to back: Ex1, Ex2, Terminal_Config,
                     // Schedule_Config_Ex, each as long as its marshalled size. The writers use the
@@ -347,7 +347,7 @@ namespace dravalix.presentation.view.terminal
                     // On a failed read, the general tab is reset (volume index 10) and the pages
                     // are disabled, so values from an earlier device are not shown as current.
                     string strError = Common.GetString(ph.ErrorCode);
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), strError);
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), strError);
                     //初始化各设定值
                     m_general.cbbIdentifyLevel.SelectedIndex = 0;
                     m_general.cbbVerifyLevel.SelectedIndex = 0;
@@ -363,7 +363,7 @@ namespace dravalix.presentation.view.terminal
 
                 if (ph.ErrorCode[0] == 0x30)
                 {
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)6430));// 데이터 처리를 완료했습니다.
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));// 데이터 처리를 완료했습니다.
                     DBFunction DBFun = new DBFunction();
                     // Audit entries are written only for successful writes, with the terminal ID
                     // padded as in the device list.
@@ -372,7 +372,7 @@ namespace dravalix.presentation.view.terminal
                 else
                 {
                     string strError = Common.GetString(ph.ErrorCode);
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), strError);
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), strError);
                 }
             }
         }
@@ -391,7 +391,7 @@ namespace dravalix.presentation.view.terminal
                 if (ph.ErrorCode[0] == 0x30)
                 {
                     //设置成功!
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)6430));// 데이터 처리를 완료했습니다.
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));// 데이터 처리를 완료했습니다.
                     // Param2 carries the entry count; GetSirenOption caps it at what extraData
                     // holds.
                     GetSirenOption(extraData, ph.Param2);
@@ -399,7 +399,7 @@ namespace dravalix.presentation.view.terminal
                 }
                 else
                 {
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), Common.GetString(ph.ErrorCode));
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
                     this.btnClose.Enabled = true;
                     ChangeChildControlStatus(false);
                 }
@@ -410,14 +410,14 @@ namespace dravalix.presentation.view.terminal
                 if (ph.ErrorCode[0] == 0x30)
                 {
                     //설정 성공
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)6430));// 데이터 처리를 완료했습니다.
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));// 데이터 처리를 완료했습니다.
                     DBFunction DBFun = new DBFunction();
                     DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_TERMINAL_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "SIREN");
                 }
                 else
                 {
                     //설정 실패
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), Common.GetString(ph.ErrorCode));
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
                 }
             }
         }
@@ -433,7 +433,7 @@ namespace dravalix.presentation.view.terminal
             {
                 if (ph.ErrorCode[0] == 0x30)
                 {
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)6430));// 데이터 처리를 완료했습니다.
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));// 데이터 처리를 완료했습니다.
                     Terminal_Meal_Config meal = new Terminal_Meal_Config();
                     int iLen = Marshal.SizeOf(meal);
                     byte[] tempByte = new byte[iLen];
@@ -451,20 +451,20 @@ namespace dravalix.presentation.view.terminal
                 }
                 else
                 {
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), Common.GetString(ph.ErrorCode));
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
                 }
             }
             else if (ph.Param3[0] == 0x01)
             {
                 if (ph.ErrorCode[0] == 0x30)
                 {
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)6430));// 데이터 처리를 완료했습니다.
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS));// 데이터 처리를 완료했습니다.
                     DBFunction DBFun = new DBFunction();
                     DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_TERMINAL_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "MEAL TIME");
                 }
                 else
                 {
-                    lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), Common.GetString(ph.ErrorCode));
+                    lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), Common.GetString(ph.ErrorCode));
                 }
             }
         }
@@ -476,7 +476,7 @@ namespace dravalix.presentation.view.terminal
             ChangeControlStatus(true);
             if (ph.Param3[0] == 0x00)
             {
-                lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)6430);// 데이터 처리를 완료했습니다.
+                lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS);// 데이터 처리를 완료했습니다.
 
                 // The timeout packet carries no ExtraData, which this check covers; this read
                 // branch does not look at ErrorCode.
@@ -491,14 +491,14 @@ namespace dravalix.presentation.view.terminal
                 if (ph.ErrorCode[0] == 0x30)
                 {
                     //설정 성공
-                    lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)6430);// 데이터 처리를 완료했습니다.
+                    lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS);// 데이터 처리를 완료했습니다.
                     DBFunction DBFun = new DBFunction();
                     DBFun.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TERMINAL, LOG.DETAIL_TERMINAL_OPTION, LOG.PROC_APPLY, ph.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'), "VOIP");
                 }
                 else
                 {
                     //설정 실패
-                    lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)5415);
+                    lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS);
                 }
             }
         }
@@ -518,7 +518,7 @@ namespace dravalix.presentation.view.terminal
             }
             catch (Exception ex)
             {
-                lblMsg.Text = String.Format(MultiLanguage.GetText((MultiLanUnique)5415), ex.Message);
+                lblMsg.Text = String.Format(MultiLanguage.GetText(MultiLanUnique.TDF_ERR_PROCESS), ex.Message);
                 this.Enabled = true;
                 this.btnClose.Enabled = true;
             }
@@ -535,7 +535,7 @@ namespace dravalix.presentation.view.terminal
             }
             catch
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)10938), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_SETTING), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 // SetTerminalOption disables the form before parsing, so a throw leaves it
                 // disabled until this line.
                 this.Enabled = true;
@@ -726,7 +726,7 @@ namespace dravalix.presentation.view.terminal
             }
             catch
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)10938), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_SETTING), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
@@ -738,7 +738,7 @@ namespace dravalix.presentation.view.terminal
             syncFm.m_SendType = m_cmdType;
             syncFm.ShowDialog();
 
-            lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)6430);// 데이터 처리를 완료했습니다.
+            lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DONE_PROCESS);// 데이터 처리를 완료했습니다.
 
             extraData = null;
 
@@ -1092,7 +1092,7 @@ namespace dravalix.presentation.view.terminal
             {
                 return;
             }
-            lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)6760);// 수신중 입니다...
+            lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_PLEASEWAIT);// 수신중 입니다...
             // The whole form stays disabled until a reply arrives or the 5-second timeout fires.
             ChangeControlStatus(false);
 
@@ -1184,7 +1184,7 @@ namespace dravalix.presentation.view.terminal
 
         private void SetTerminalOption()
         {
-            lblMsg.Text = MultiLanguage.GetText((MultiLanUnique)6760);// 수신중 입니다...
+            lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MSG_PLEASEWAIT);// 수신중 입니다...
             // The form is disabled before any parsing; if parsing throws, btnSet_Click's catch
             // re-enables it.
             ChangeControlStatus(false);

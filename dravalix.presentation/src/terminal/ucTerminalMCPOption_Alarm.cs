@@ -32,62 +32,62 @@ namespace dravalix.presentation.view.terminal
 
         public void InitControlText()
         {          
-            this.grbInput.GroupTitle = MultiLanguage.GetText((MultiLanUnique)11750);
+            this.grbInput.GroupTitle = MultiLanguage.GetText(MultiLanUnique.TDS_PGM_INPUT);
 
-            this.col_alTime.Text = MultiLanguage.GetText((MultiLanUnique)9589);
-            this.col_duTime.Text = MultiLanguage.GetText((MultiLanUnique)9582);
-            this.col_content.Text = MultiLanguage.GetText((MultiLanUnique)9584);
+            this.col_alTime.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ALARMTIME);
+            this.col_duTime.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_DURATION);
+            this.col_content.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_CONTENT);
             // This flag changes only which text the alarm-time label shows.
             if (m_isMcp040Control == true)
             {
-                lblSetTime.Text = MultiLanguage.GetText((MultiLanUnique)11778);
+                lblSetTime.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_ONTIME);
             }
             else
             {
-                lblSetTime.Text = MultiLanguage.GetText((MultiLanUnique)9589);
+                lblSetTime.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ALARMTIME);
             }
-            this.lblHour.Text = MultiLanguage.GetText((MultiLanUnique)9580); 
-            this.lblMin.Text = MultiLanguage.GetText((MultiLanUnique)9581); 
-            this.lblSetting.Text = MultiLanguage.GetText((MultiLanUnique)7010);
-            this.chkSun.Text = MultiLanguage.GetText((MultiLanUnique)10310);
-            this.chkMon.Text = MultiLanguage.GetText((MultiLanUnique)10311);
-            this.chkTue.Text = MultiLanguage.GetText((MultiLanUnique)10312);
-            this.chkWed.Text = MultiLanguage.GetText((MultiLanUnique)10313);
-            this.chkThu.Text = MultiLanguage.GetText((MultiLanUnique)10314);
-            this.chkFri.Text = MultiLanguage.GetText((MultiLanUnique)10315);
-            this.chkSat.Text = MultiLanguage.GetText((MultiLanUnique)10316);
-            this.chkHol.Text = MultiLanguage.GetText((MultiLanUnique)9587);
-            this.lblDuration.Text = MultiLanguage.GetText((MultiLanUnique)9582);
-            this.lblSecond.Text = MultiLanguage.GetText((MultiLanUnique)9583);           
-            this.lblAutoArm.Text = MultiLanguage.GetText((MultiLanUnique)13367);            
-            this.lblAutoDisArm.Text = MultiLanguage.GetText((MultiLanUnique)13368);            
-            this.lblOutput.Text = MultiLanguage.GetText((MultiLanUnique)11745);            
-            this.lblContents.Text =	MultiLanguage.GetText((MultiLanUnique)9584); 
-            this.btnImport.Text = MultiLanguage.GetText((MultiLanUnique)300);           
-            this.btnSaveFile.Text =	MultiLanguage.GetText((MultiLanUnique)165); 
-            this.btnAdd.Text = MultiLanguage.GetText((MultiLanUnique)125);           
-            this.btnModify.Text = MultiLanguage.GetText((MultiLanUnique)140);            
-            this.btnDelete.Text = MultiLanguage.GetText((MultiLanUnique)145);
+            this.lblHour.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_HOUR); 
+            this.lblMin.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_MINUTE); 
+            this.lblSetting.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SETTINGS);
+            this.chkSun.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK0);
+            this.chkMon.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK1);
+            this.chkTue.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK2);
+            this.chkWed.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK3);
+            this.chkThu.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK4);
+            this.chkFri.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK5);
+            this.chkSat.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK6);
+            this.chkHol.Text = MultiLanguage.GetText(MultiLanUnique.TDC_OFFHOLIDAY);
+            this.lblDuration.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_DURATION);
+            this.lblSecond.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ST_SECOND);           
+            this.lblAutoArm.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTOARM_PARTITIOIN);            
+            this.lblAutoDisArm.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTODISARM_PARTITIOIN);            
+            this.lblOutput.Text = MultiLanguage.GetText(MultiLanUnique.TDS_PGM_OUTPUT);            
+            this.lblContents.Text =	MultiLanguage.GetText(MultiLanUnique.TDC_ST_CONTENT); 
+            this.btnImport.Text = MultiLanguage.GetText(MultiLanUnique.TDM_GET);           
+            this.btnSaveFile.Text =	MultiLanguage.GetText(MultiLanUnique.TDM_FILESAVE); 
+            this.btnAdd.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);           
+            this.btnModify.Text = MultiLanguage.GetText(MultiLanUnique.TDM_MODIFY);            
+            this.btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
             // The order of these Add calls fixes the index meaning used in
             // cbbSetting_SelectedIndexChanged, so reordering them changes which weekdays each
             // preset checks.
-            this.cbbSetting.Items.Add(MultiLanguage.GetText((MultiLanUnique)9585));
+            this.cbbSetting.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDS_EVERYDAY));
 
             string temp = string.Format("{0}~{1}",
-                MultiLanguage.GetText((MultiLanUnique)7115),
-                MultiLanguage.GetText((MultiLanUnique)7135));
+                MultiLanguage.GetText(MultiLanUnique.TDC_ST_MON),
+                MultiLanguage.GetText(MultiLanUnique.TDC_ST_FRI));
             this.cbbSetting.Items.Add(temp);
 
             temp = string.Format("{0}~{1}",
-                MultiLanguage.GetText((MultiLanUnique)7115),
-                MultiLanguage.GetText((MultiLanUnique)7140));
+                MultiLanguage.GetText(MultiLanUnique.TDC_ST_MON),
+                MultiLanguage.GetText(MultiLanUnique.TDC_ST_SAT));
             this.cbbSetting.Items.Add(temp);
 
             temp = string.Format("{0}~{1}",
-                MultiLanguage.GetText((MultiLanUnique)7140),
-                MultiLanguage.GetText((MultiLanUnique)7110));
+                MultiLanguage.GetText(MultiLanUnique.TDC_ST_SAT),
+                MultiLanguage.GetText(MultiLanUnique.TDC_ST_SUN));
             this.cbbSetting.Items.Add(temp);
-            this.cbbSetting.Items.Add(MultiLanguage.GetText((MultiLanUnique)9586));
+            this.cbbSetting.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDS_RELEASE));
             this.cbbSetting.SelectedIndex = 0;
 
         }
@@ -455,7 +455,7 @@ namespace dravalix.presentation.view.terminal
                 dravalix.common.file_IO.FileManager fileManager = new dravalix.common.file_IO.FileManager();
                 fileManager.WriteByteArray(saveFileDialog.FileName, fileData);
 
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique)6460), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_FILESAVE), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

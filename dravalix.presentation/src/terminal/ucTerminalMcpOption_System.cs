@@ -17,14 +17,14 @@ namespace dravalix.presentation.view.terminal
 
         public void InitControlText()
         {
-            this.chkForceArm.Text = MultiLanguage.GetText((MultiLanUnique)11772);
-            this.chkTimeSync.Text = MultiLanguage.GetText((MultiLanUnique)11773);
-            this.chkEndOfLineReg.Text = MultiLanguage.GetText((MultiLanUnique)11775);
-            this.chkInsideOpen.Text = MultiLanguage.GetText((MultiLanUnique)11776);
-            this.lblTerminalID.Text = MultiLanguage.GetText((MultiLanUnique)4020);
-            this.lblLineTestTime.Text = MultiLanguage.GetText((MultiLanUnique)11774);
-            this.chkServerPassback.Text = MultiLanguage.GetText((MultiLanUnique)13365);
-            this.lblAuthMode.Text = MultiLanguage.GetText((MultiLanUnique)13366);
+            this.chkForceArm.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_FORCEARM);
+            this.chkTimeSync.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_TIMESYNC);
+            this.chkEndOfLineReg.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_RESISTORS);
+            this.chkInsideOpen.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_INSIDEOPENLOG);
+            this.lblTerminalID.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TERMINALID);
+            this.lblLineTestTime.Text = MultiLanguage.GetText(MultiLanUnique.TDS_MCP040_LINETESTTIME);
+            this.chkServerPassback.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SERVER_PASSBACK);
+            this.lblAuthMode.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTHENTICATION_MODE);
         }
 
         public void InitFont(System.Drawing.Font font)

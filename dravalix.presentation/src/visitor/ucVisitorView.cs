@@ -115,7 +115,7 @@ namespace dravalix.presentation.view.visitor
         {
             if (!SystemConfig.LogonInfo.auth.Visitor_add)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 0x170cL), MultiLanguage.GetText((MultiLanUnique) 0xbb0L));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_ADD_VISITOR));
             }
             else
             {
@@ -129,7 +129,7 @@ namespace dravalix.presentation.view.visitor
         {
             if (!SystemConfig.LogonInfo.auth.Visitor_del)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 0x170cL), MultiLanguage.GetText((MultiLanUnique) 0xbbaL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_DELETE_VISITOR));
             }
             else
             {
@@ -177,7 +177,7 @@ namespace dravalix.presentation.view.visitor
             WaitDialog.Message(Global.strProcessing);
             // The caches must be reloaded before SetListData rebuilds rows from them.
             this.RefreshData();
-            WaitDialog.Message(MultiLanguage.GetText((MultiLanUnique) 0x36b4L));
+            WaitDialog.Message(MultiLanguage.GetText(MultiLanUnique.TDS_INIT_VISITORLIST));
             this.SetListData();
             WaitDialog.Close();
         }
@@ -194,7 +194,7 @@ namespace dravalix.presentation.view.visitor
                 // the export.
                 if (!dialog.FileName.EndsWith("csv"))
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 0x2a61L));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MISMATCH_FILE_FORMAT));
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace dravalix.presentation.view.visitor
                 WaitDialog.Show(false);
                 WaitDialog.Message(Global.strProcessing);
                 this.RefreshData();
-                WaitDialog.Message(MultiLanguage.GetText((MultiLanUnique) 0x36b4L));
+                WaitDialog.Message(MultiLanguage.GetText(MultiLanUnique.TDS_INIT_VISITORLIST));
                 this.SetListData();
                 WaitDialog.Close();
             }
@@ -294,7 +294,7 @@ namespace dravalix.presentation.view.visitor
                 {
                     if (!dialog.FileName.EndsWith("csv"))
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 0x2a61L));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MISMATCH_FILE_FORMAT));
                     }
                     else
                     {
@@ -355,7 +355,7 @@ namespace dravalix.presentation.view.visitor
             {
                 Global.BioAPI_fastSearch.RemoveUser((uint) uid);
             }
-            this.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText((MultiLanUnique) 0x36a5L), MultiLanguage.GetText((MultiLanUnique) 0x36c0L), this.lsvVisitor.Items.Count);
+            this.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText(MultiLanUnique.TDS_REGVISITORLIST), MultiLanguage.GetText(MultiLanUnique.TDS_TOTALCOUNT), this.lsvVisitor.Items.Count);
         }
 
         private void dletefm_onDelete(int id, bool isSucces)
@@ -370,7 +370,7 @@ namespace dravalix.presentation.view.visitor
         {
             if (!SystemConfig.LogonInfo.auth.Visitor_mod)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 0x170cL), MultiLanguage.GetText((MultiLanUnique) 0x36b8L));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_MOD_VISITOR));
                 return;
             }
             // With paging the ID may sit on another page, so only its sign is checked. Without
@@ -440,21 +440,21 @@ namespace dravalix.presentation.view.visitor
 
         public void InitControlText()
         {
-            this.lblTitle.Text = MultiLanguage.GetText((MultiLanUnique) 0x34c3L);
-            this.btnFind.Text = MultiLanguage.GetText((MultiLanUnique) 0x6e3L);
-            this.btnSetColumns.Text = MultiLanguage.GetText((MultiLanUnique) 0x365fL);
-            this.btnRefresh.Text = MultiLanguage.GetText((MultiLanUnique) 0x154L);
-            this.btnSave.Text = MultiLanguage.GetText((MultiLanUnique) 0x27dbL);
+            this.lblTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDC_MANAGEMENT_VISITOR);
+            this.btnFind.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FIND);
+            this.btnSetColumns.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SETCOLUMNS);
+            this.btnRefresh.Text = MultiLanguage.GetText(MultiLanUnique.TDM_REFRESH);
+            this.btnSave.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SAVE);
             this.lsvVisitor.ClearColumns();
             // The first two headers match cell 0 (blank, carrying the check box, 25 px) and cell 1
             // (padded ID, 80 px). Every row fills these two, whatever the column file says.
             ColumnHeaderEx column = new ColumnHeaderEx {
-                ColumnText = MultiLanguage.GetText((MultiLanUnique) 0x11cbL),
+                ColumnText = MultiLanguage.GetText(MultiLanUnique.TDS_MARK_ALLCANCEL),
                 Width = 0x19
             };
             this.lsvVisitor.AddColumn(column);
             column = new ColumnHeaderEx {
-                ColumnText = MultiLanguage.GetText((MultiLanUnique) 0x528L),
+                ColumnText = MultiLanguage.GetText(MultiLanUnique.TDS_ID),
                 Width = 0x50
             };
             this.lsvVisitor.AddColumn(column);
@@ -886,7 +886,7 @@ namespace dravalix.presentation.view.visitor
                         {
                             // A deleted code is shown as "****" with a placeholder text, so the
                             // stale name does not stay on screen.
-                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique) 0x41fL));
+                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE));
                         }
                         // Each col value names one column, so once it is handled the rest of this
                         // row is skipped.
@@ -912,7 +912,7 @@ namespace dravalix.presentation.view.visitor
                         }
                         else if (job == JOB.DELETE)
                         {
-                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique) 0x41fL));
+                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE));
                         }
                         continue;
                     }
@@ -928,7 +928,7 @@ namespace dravalix.presentation.view.visitor
                         }
                         else if (job == JOB.DELETE)
                         {
-                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique) 0x41fL));
+                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE));
                         }
                         continue;
                     }
@@ -944,7 +944,7 @@ namespace dravalix.presentation.view.visitor
                         }
                         else if (job == JOB.DELETE)
                         {
-                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText((MultiLanUnique) 0x41fL));
+                            this.lsvVisitor.Items[i].SubItems[index].Text = string.Format("{0} : {1}", "****", MultiLanguage.GetText(MultiLanUnique.TDS_UNASSIGNED_CODE));
                         }
                     }
                 }
@@ -1069,7 +1069,7 @@ namespace dravalix.presentation.view.visitor
                     item.ForeColor = Common.GetColor(SystemConfig.RemoteConfig.General.NoAuthUserListColor);
                 }
                 this.lsvVisitor.InsertItem(0, item);
-                this.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText((MultiLanUnique) 0x36a5L), MultiLanguage.GetText((MultiLanUnique) 0x36c0L), this.lsvVisitor.Items.Count);
+                this.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText(MultiLanUnique.TDS_REGVISITORLIST), MultiLanguage.GetText(MultiLanUnique.TDS_TOTALCOUNT), this.lsvVisitor.Items.Count);
             }
         }
 
@@ -1077,7 +1077,7 @@ namespace dravalix.presentation.view.visitor
         {
             if (!SystemConfig.LogonInfo.auth.Visitor_mod)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 0x170cL), MultiLanguage.GetText((MultiLanUnique) 0x36b8L));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY), MultiLanguage.GetText(MultiLanUnique.TDS_MOD_VISITOR));
             }
             else if (this.lsvVisitor.SelectedItems.Count >= 1)
             {
@@ -1445,8 +1445,8 @@ namespace dravalix.presentation.view.visitor
                     });
                 }
                 dravalix.common.SafeCallMethod.SafeInvoke<ucVisitorView>(this, delegate (ucVisitorView l) {
-                    l.pophelpCtrl.TitleText = MultiLanguage.GetText((MultiLanUnique) 0x15aeL);
-                    l.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText((MultiLanUnique) 0x36a5L), MultiLanguage.GetText((MultiLanUnique) 0x36c0L), nCount);
+                    l.pophelpCtrl.TitleText = MultiLanguage.GetText(MultiLanUnique.TDS_USER_INFO);
+                    l.pophelpCtrl.MessageText = string.Format("{0} \r\r{1}: {2}", MultiLanguage.GetText(MultiLanUnique.TDS_REGVISITORLIST), MultiLanguage.GetText(MultiLanUnique.TDS_TOTALCOUNT), nCount);
                 });
             }
         }

@@ -643,9 +643,9 @@ namespace dravalix.presentation.view.work
             this.lblCode.Text = MultiLanguage.GetText(0x52dL);
             this.lblName.Text = MultiLanguage.GetText(0x532L);
             this.btnRegist.Text = MultiLanguage.GetText(0x7dL);
-            this.btnModify.Text = MultiLanguage.GetText(140L);
+            this.btnModify.Text = MultiLanguage.GetText(MultiLanUnique.TDM_MODIFY);
             this.btnDelete.Text = MultiLanguage.GetText(0x91L);
-            this.btnClose.Text = MultiLanguage.GetText(150L);
+            this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
             this.lblHolidayCode.Text = MultiLanguage.GetText(0x27c7L);
             this.lblHolidayShift.Text = MultiLanguage.GetText(0x27c8L);
             this.lblBasicDay.Text = MultiLanguage.GetText(0x27c9L);

@@ -128,98 +128,98 @@ namespace dravalix.presentation.view.work
             #region -  COMBO BOX ITEM -
             // COMBO BOX ITEM
             // - 근무 지정 -
-            cbbShift1Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10101));  // 출근->퇴근
-            cbbShift1Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10106));  // 출근->외출
-            cbbShift1Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10111));  // 출근->조퇴
-            cbbShift1Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10116));  // 출근->업무
-            cbbShift1Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10121));  // 출근->회식
-            cbbShift1Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10126));  // 출근->출장
-            cbbShift1Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10131));  //  출근->휴가
+            cbbShift1Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT0TIME));  // 출근->퇴근
+            cbbShift1Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT1TIME));  // 출근->외출
+            cbbShift1Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT2TIME));  // 출근->조퇴
+            cbbShift1Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT3TIME));  // 출근->업무
+            cbbShift1Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT4TIME));  // 출근->회식
+            cbbShift1Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT5TIME));  // 출근->출장
+            cbbShift1Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT6TIME));  //  출근->휴가
 
-            cbbShift2Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10101));  // 출근->퇴근
-            cbbShift2Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10106));  // 출근->외출
-            cbbShift2Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10111));  // 출근->조퇴
-            cbbShift2Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10116));  // 출근->업무
-            cbbShift2Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10121));  // 출근->회식
-            cbbShift2Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10126));  // 출근->출장
-            cbbShift2Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10131));  //  출근->휴가
+            cbbShift2Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT0TIME));  // 출근->퇴근
+            cbbShift2Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT1TIME));  // 출근->외출
+            cbbShift2Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT2TIME));  // 출근->조퇴
+            cbbShift2Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT3TIME));  // 출근->업무
+            cbbShift2Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT4TIME));  // 출근->회식
+            cbbShift2Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT5TIME));  // 출근->출장
+            cbbShift2Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT6TIME));  //  출근->휴가
             
-            cbbShift3Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10101));  // 출근->퇴근
-            cbbShift3Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10106));  // 출근->외출
-            cbbShift3Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10111));  // 출근->조퇴
-            cbbShift3Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10116));  // 출근->업무
-            cbbShift3Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10121));  // 출근->회식
-            cbbShift3Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10126));  // 출근->출장
-            cbbShift3Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10131));  //  출근->휴가
+            cbbShift3Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT0TIME));  // 출근->퇴근
+            cbbShift3Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT1TIME));  // 출근->외출
+            cbbShift3Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT2TIME));  // 출근->조퇴
+            cbbShift3Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT3TIME));  // 출근->업무
+            cbbShift3Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT4TIME));  // 출근->회식
+            cbbShift3Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT5TIME));  // 출근->출장
+            cbbShift3Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT6TIME));  //  출근->휴가
 
-            cbbShift4Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10101));  // 출근->퇴근
-            cbbShift4Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10106));  // 출근->외출
-            cbbShift4Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10111));  // 출근->조퇴
-            cbbShift4Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10116));  // 출근->업무
-            cbbShift4Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10121));  // 출근->회식
-            cbbShift4Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10126));  // 출근->출장
-            cbbShift4Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10131));  //  출근->휴가
+            cbbShift4Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT0TIME));  // 출근->퇴근
+            cbbShift4Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT1TIME));  // 출근->외출
+            cbbShift4Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT2TIME));  // 출근->조퇴
+            cbbShift4Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT3TIME));  // 출근->업무
+            cbbShift4Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT4TIME));  // 출근->회식
+            cbbShift4Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT5TIME));  // 출근->출장
+            cbbShift4Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT6TIME));  //  출근->휴가
 
-            cbbShift5Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10101));  // 출근->퇴근
-            cbbShift5Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10106));  // 출근->외출
-            cbbShift5Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10111));  // 출근->조퇴
-            cbbShift5Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10116));  // 출근->업무
-            cbbShift5Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10121));  // 출근->회식
-            cbbShift5Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10126));  // 출근->출장
-            cbbShift5Work.Items.Add(MultiLanguage.GetText((MultiLanUnique)10131));  //  출근->휴가
+            cbbShift5Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT0TIME));  // 출근->퇴근
+            cbbShift5Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT1TIME));  // 출근->외출
+            cbbShift5Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT2TIME));  // 출근->조퇴
+            cbbShift5Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT3TIME));  // 출근->업무
+            cbbShift5Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT4TIME));  // 출근->회식
+            cbbShift5Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT5TIME));  // 출근->출장
+            cbbShift5Work.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_WT6TIME));  //  출근->휴가
             
             // - 시간 산출 단위 -
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10255));   // 60분 단위
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT0));   // 60분 단위
             // Each unit combo gets the same nine items in the same order, so the unit texts match
             // across all five shifts.
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10256));   // 30분 단위
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10257));   // 15분 단위
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11010));   // 10분 단위
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11011));   // 5분 단위
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10258));   // 소숫점 첫째 자리
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10259));   // 소숫점 둘째 자리
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10260));   // 소숫점 셋째 자리
-            cbbTime1Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10261));   // 소숫점 넷째 자리
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT1));   // 30분 단위
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT2));   // 15분 단위
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT7));   // 10분 단위
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT8));   // 5분 단위
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT3));   // 소숫점 첫째 자리
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT4));   // 소숫점 둘째 자리
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT5));   // 소숫점 셋째 자리
+            cbbTime1Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT6));   // 소숫점 넷째 자리
 
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10255));   // 60분 단위
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10256));   // 30분 단위
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10257));   // 15분 단위
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11010));   // 10분 단위
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11011));   // 5분 단위
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10258));   // 소숫점 첫째 자리
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10259));   // 소숫점 둘째 자리
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10260));   // 소숫점 셋째 자리
-            cbbTime2Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10261));   // 소숫점 넷째 자리
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT0));   // 60분 단위
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT1));   // 30분 단위
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT2));   // 15분 단위
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT7));   // 10분 단위
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT8));   // 5분 단위
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT3));   // 소숫점 첫째 자리
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT4));   // 소숫점 둘째 자리
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT5));   // 소숫점 셋째 자리
+            cbbTime2Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT6));   // 소숫점 넷째 자리
 
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10255));   // 60분 단위
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10256));   // 30분 단위
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10257));   // 15분 단위
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11010));   // 10분 단위
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11011));   // 5분 단위
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10258));   // 소숫점 첫째 자리
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10259));   // 소숫점 둘째 자리
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10260));   // 소숫점 셋째 자리
-            cbbTime3Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10261));   // 소숫점 넷째 자리
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT0));   // 60분 단위
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT1));   // 30분 단위
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT2));   // 15분 단위
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT7));   // 10분 단위
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT8));   // 5분 단위
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT3));   // 소숫점 첫째 자리
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT4));   // 소숫점 둘째 자리
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT5));   // 소숫점 셋째 자리
+            cbbTime3Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT6));   // 소숫점 넷째 자리
 
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10255));   // 60분 단위
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10256));   // 30분 단위
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10257));   // 15분 단위
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11010));   // 10분 단위
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11011));   // 5분 단위
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10258));   // 소숫점 첫째 자리
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10259));   // 소숫점 둘째 자리
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10260));   // 소숫점 셋째 자리
-            cbbTime4Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10261));   // 소숫점 넷째 자리
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT0));   // 60분 단위
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT1));   // 30분 단위
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT2));   // 15분 단위
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT7));   // 10분 단위
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT8));   // 5분 단위
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT3));   // 소숫점 첫째 자리
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT4));   // 소숫점 둘째 자리
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT5));   // 소숫점 셋째 자리
+            cbbTime4Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT6));   // 소숫점 넷째 자리
 
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10255));   // 60분 단위
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10256));   // 30분 단위
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10257));   // 15분 단위
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11010));   // 10분 단위
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)11011));   // 5분 단위
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10258));   // 소숫점 첫째 자리
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10259));   // 소숫점 둘째 자리
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10260));   // 소숫점 셋째 자리
-            cbbTime5Unit.Items.Add(MultiLanguage.GetText((MultiLanUnique)10261));   // 소숫점 넷째 자리
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT0));   // 60분 단위
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT1));   // 30분 단위
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT2));   // 15분 단위
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT7));   // 10분 단위
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT8));   // 5분 단위
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT3));   // 소숫점 첫째 자리
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT4));   // 소숫점 둘째 자리
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT5));   // 소숫점 셋째 자리
+            cbbTime5Unit.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT6));   // 소숫점 넷째 자리
 
             // - 근무 지정 -
             cbbShift1Work.Enabled = false;
@@ -233,13 +233,13 @@ namespace dravalix.presentation.view.work
 
             #region = 적용 구간 =
             // 적용 구간
-            cbbShift1Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10237));
+            cbbShift1Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE0));
             // This first item is present in every range combo, whatever SD holds. It is what the
             // change handlers treat as index 0.
-            cbbShift2Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10237));
-            cbbShift3Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10237));
-            cbbShift4Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10237));
-            cbbShift5Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10237));
+            cbbShift2Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE0));
+            cbbShift3Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE0));
+            cbbShift4Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE0));
+            cbbShift5Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE0));
 
             // A range is offered only when its first time is not -1 and its second is not 0. The
             // chosen position is saved as Range. So the items must be appended in this order, and
@@ -247,31 +247,31 @@ namespace dravalix.presentation.view.work
             // item.
             if ((SD.Range1TM1 != -1) && (SD.Range1TM2 != 0))
             {
-                cbbShift1Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10238));
-                cbbShift2Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10238));
-                cbbShift3Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10238));
-                cbbShift4Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10238));
-                cbbShift5Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10238));
+                cbbShift1Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE1));
+                cbbShift2Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE1));
+                cbbShift3Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE1));
+                cbbShift4Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE1));
+                cbbShift5Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE1));
             }
             // This is the same rule for the second range. Its position is 1 or 2, depending on
             // whether the first range was offered.
             if ((SD.Range2TM1 != -1) && (SD.Range2TM2 != 0))
             {
-                cbbShift1Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10239));
-                cbbShift2Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10239));
-                cbbShift3Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10239));
-                cbbShift4Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10239));
-                cbbShift5Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10239));
+                cbbShift1Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE2));
+                cbbShift2Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE2));
+                cbbShift3Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE2));
+                cbbShift4Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE2));
+                cbbShift5Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE2));
             }
             // This is the same rule for the third range. Its position is 1 to 3, depending on the
             // two ranges before it.
             if ((SD.Range3TM1 != -1) && (SD.Range3TM2 != 0))
             {
-                cbbShift1Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10240));
-                cbbShift2Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10240));
-                cbbShift3Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10240));
-                cbbShift4Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10240));
-                cbbShift5Range.Items.Add(MultiLanguage.GetText((MultiLanUnique)10240));
+                cbbShift1Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE3));
+                cbbShift2Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE3));
+                cbbShift3Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE3));
+                cbbShift4Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE3));
+                cbbShift5Range.Items.Add(MultiLanguage.GetText(MultiLanUnique.TDC_RANGE3));
             }
             #endregion == 적용 구간 =
 
@@ -290,67 +290,67 @@ namespace dravalix.presentation.view.work
         {
             base.InitControlText();
 
-            this.Text = MultiLanguage.GetText((MultiLanUnique)10149);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DETAIL_WORK_SHIFT);
             // This replaces the designer's fixed description text with the localized one.
-            this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13682);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_TNA_DETAIL_WORK_SHIFT);
 
             // Control
-            btnSet.Text = MultiLanguage.GetText((MultiLanUnique)10202);
-            btnCancel.Text = MultiLanguage.GetText((MultiLanUnique)10204);
+            btnSet.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SET);
+            btnCancel.Text = MultiLanguage.GetText(MultiLanUnique.TDC_CANCEL);
 
-            lblShift1Work.Text = MultiLanguage.GetText((MultiLanUnique)10144);
-            lblShift2Work.Text = MultiLanguage.GetText((MultiLanUnique)10144);
-            lblShift3Work.Text = MultiLanguage.GetText((MultiLanUnique)10144);
-            lblShift4Work.Text = MultiLanguage.GetText((MultiLanUnique)10144);
-            lblShift5Work.Text = MultiLanguage.GetText((MultiLanUnique)10144);
+            lblShift1Work.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_WORK);
+            lblShift2Work.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_WORK);
+            lblShift3Work.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_WORK);
+            lblShift4Work.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_WORK);
+            lblShift5Work.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_WORK);
 
-            lblTime1Unit.Text = MultiLanguage.GetText((MultiLanUnique)10251);
-            lblTime2Unit.Text = MultiLanguage.GetText((MultiLanUnique)10251);
-            lblTime3Unit.Text = MultiLanguage.GetText((MultiLanUnique)10251);
-            lblTime4Unit.Text = MultiLanguage.GetText((MultiLanUnique)10251);
-            lblTime5Unit.Text = MultiLanguage.GetText((MultiLanUnique)10251);
+            lblTime1Unit.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT);
+            lblTime2Unit.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT);
+            lblTime3Unit.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT);
+            lblTime4Unit.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT);
+            lblTime5Unit.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_UNIT);
 
-            lblTime1Min.Text = MultiLanguage.GetText((MultiLanUnique)10252);
-            lblTime2Min.Text = MultiLanguage.GetText((MultiLanUnique)10252);
-            lblTime3Min.Text = MultiLanguage.GetText((MultiLanUnique)10252);
-            lblTime4Min.Text = MultiLanguage.GetText((MultiLanUnique)10252);
-            lblTime5Min.Text = MultiLanguage.GetText((MultiLanUnique)10252);
+            lblTime1Min.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN);
+            lblTime2Min.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN);
+            lblTime3Min.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN);
+            lblTime4Min.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN);
+            lblTime5Min.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN);
 
-            lblTime1Max.Text = MultiLanguage.GetText((MultiLanUnique)10253);
-            lblTime2Max.Text = MultiLanguage.GetText((MultiLanUnique)10253);
-            lblTime3Max.Text = MultiLanguage.GetText((MultiLanUnique)10253);
-            lblTime4Max.Text = MultiLanguage.GetText((MultiLanUnique)10253);
-            lblTime5Max.Text = MultiLanguage.GetText((MultiLanUnique)10253);
+            lblTime1Max.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX);
+            lblTime2Max.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX);
+            lblTime3Max.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX);
+            lblTime4Max.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX);
+            lblTime5Max.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX);
 
-            lblTime1Rate.Text = MultiLanguage.GetText((MultiLanUnique)10254);
-            lblTime2Rate.Text = MultiLanguage.GetText((MultiLanUnique)10254);
-            lblTime3Rate.Text = MultiLanguage.GetText((MultiLanUnique)10254);
-            lblTime4Rate.Text = MultiLanguage.GetText((MultiLanUnique)10254);
-            lblTime5Rate.Text = MultiLanguage.GetText((MultiLanUnique)10254);
-            lblPercent1.Text = MultiLanguage.GetText((MultiLanUnique)10162);
-            lblPercent2.Text = MultiLanguage.GetText((MultiLanUnique)10162);
-            lblPercent3.Text = MultiLanguage.GetText((MultiLanUnique)10162);
-            lblPercent4.Text = MultiLanguage.GetText((MultiLanUnique)10162);
-            lblPercent5.Text = MultiLanguage.GetText((MultiLanUnique)10162);
+            lblTime1Rate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_RATE);
+            lblTime2Rate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_RATE);
+            lblTime3Rate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_RATE);
+            lblTime4Rate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_RATE);
+            lblTime5Rate.Text = MultiLanguage.GetText(MultiLanUnique.TDC_TIME_RATE);
+            lblPercent1.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PERCENT);
+            lblPercent2.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PERCENT);
+            lblPercent3.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PERCENT);
+            lblPercent4.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PERCENT);
+            lblPercent5.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PERCENT);
 
-            lblSelecteRange1.Text = MultiLanguage.GetText((MultiLanUnique)10151);
-            lblSelecteRange2.Text = MultiLanguage.GetText((MultiLanUnique)10151);
-            lblSelecteRange3.Text = MultiLanguage.GetText((MultiLanUnique)10151);
-            lblSelecteRange4.Text = MultiLanguage.GetText((MultiLanUnique)10151);
-            lblSelecteRange5.Text = MultiLanguage.GetText((MultiLanUnique)10151);
+            lblSelecteRange1.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SELECT_RANGE);
+            lblSelecteRange2.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SELECT_RANGE);
+            lblSelecteRange3.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SELECT_RANGE);
+            lblSelecteRange4.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SELECT_RANGE);
+            lblSelecteRange5.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SELECT_RANGE);
 
-            chkShift1AutoOut.Text = MultiLanguage.GetText((MultiLanUnique)10181);
-            chkShift2AutoOut.Text = MultiLanguage.GetText((MultiLanUnique)10181);
-            chkShift3AutoOut.Text = MultiLanguage.GetText((MultiLanUnique)10181);
-            chkShift4AutoOut.Text = MultiLanguage.GetText((MultiLanUnique)10181);
-            chkShift5AutoOut.Text = MultiLanguage.GetText((MultiLanUnique)10181);
+            chkShift1AutoOut.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_AUTOOUT);
+            chkShift2AutoOut.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_AUTOOUT);
+            chkShift3AutoOut.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_AUTOOUT);
+            chkShift4AutoOut.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_AUTOOUT);
+            chkShift5AutoOut.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_AUTOOUT);
             // Each group caption uses its own key, from 10171 to 10175. btnSet_Click uses the same
             // keys to name the shift in its error messages.
-            grbShift1.Text = MultiLanguage.GetText((MultiLanUnique)10171);
-            grbShift2.Text = MultiLanguage.GetText((MultiLanUnique)10172);
-            grbShift3.Text = MultiLanguage.GetText((MultiLanUnique)10173);
-            grbShift4.Text = MultiLanguage.GetText((MultiLanUnique)10174);
-            grbShift5.Text = MultiLanguage.GetText((MultiLanUnique)10175);
+            grbShift1.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET1);
+            grbShift2.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET2);
+            grbShift3.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET3);
+            grbShift4.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET4);
+            grbShift5.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET5);
         }
 
         public override void InitFont()
@@ -594,8 +594,8 @@ namespace dravalix.presentation.view.work
                 // field label, then a hint on a new line. The shift caption uses the same key as
                 // grbShift1 so that it names the right group.
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10171)
-                    , MultiLanguage.GetText((MultiLanUnique)10252), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET1)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             // Max follows the same rule as Min. It is stored before the check, and a negative
@@ -604,8 +604,8 @@ namespace dravalix.presentation.view.work
             {
                 txtTime1Max.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10171)
-                    , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET1)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             // Rate must parse as an Int32. Empty, non-numeric or out-of-range text stops the save
@@ -629,16 +629,16 @@ namespace dravalix.presentation.view.work
             {
                 txtTime2Min.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10172)
-                    , MultiLanguage.GetText((MultiLanUnique)10252), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET2)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             if ((SD.SF2.Max = wUtil.ConvHHMMtoMinute(txtTime2Max.Text)) < 0)
             {
                 txtTime2Max.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10172)
-                    , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET2)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return;
             }
             if (!TryGetRate(txtTime2Rate, 10172, out rate)) return ;
@@ -657,16 +657,16 @@ namespace dravalix.presentation.view.work
             {
                 txtTime3Min.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10173)
-                    , MultiLanguage.GetText((MultiLanUnique)10252), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET3)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             if ((SD.SF3.Max = wUtil.ConvHHMMtoMinute(txtTime3Max.Text)) < 0)
             {
                 txtTime3Max.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10173)
-                    , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET3)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             if (!TryGetRate(txtTime3Rate, 10173, out rate)) return ;
@@ -683,16 +683,16 @@ namespace dravalix.presentation.view.work
             {
                 txtTime4Min.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10174)
-                    , MultiLanguage.GetText((MultiLanUnique)10252), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET4)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             if ((SD.SF4.Max = wUtil.ConvHHMMtoMinute(txtTime4Max.Text)) < 0)
             {
                 txtTime4Max.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10174)
-                    , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET4)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             if (!TryGetRate(txtTime4Rate, 10174, out rate)) return ;
@@ -709,16 +709,16 @@ namespace dravalix.presentation.view.work
             {
                 txtTime5Min.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10175)
-                    , MultiLanguage.GetText((MultiLanUnique)10252), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET5)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MIN), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             if ((SD.SF5.Max = wUtil.ConvHHMMtoMinute(txtTime5Max.Text)) < 0)
             {
                 txtTime5Max.Focus();
                 MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                    , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)10175)
-                    , MultiLanguage.GetText((MultiLanUnique)10253), MultiLanguage.GetText((MultiLanUnique)10295)));
+                    , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText(MultiLanUnique.TDC_SHIFT_SET5)
+                    , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_MAX), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
                 return ;
             }
             if (!TryGetRate(txtTime5Rate, 10175, out rate)) return ;
@@ -753,8 +753,8 @@ namespace dravalix.presentation.view.work
                 return true;
             txtRate.Focus();
             MessageBoxEx.Show(string.Format("{0}([{1}] : {2}) \n{3}"
-                , MultiLanguage.GetText((MultiLanUnique)10291), MultiLanguage.GetText((MultiLanUnique)shiftKey)
-                , MultiLanguage.GetText((MultiLanUnique)10254), MultiLanguage.GetText((MultiLanUnique)10295)));
+                , MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_ERROR), MultiLanguage.GetText((MultiLanUnique)shiftKey)
+                , MultiLanguage.GetText(MultiLanUnique.TDC_TIME_RATE), MultiLanguage.GetText(MultiLanUnique.TDS_TIME_SAMPLE2)));
             return false;
         }
         #endregion

@@ -92,18 +92,18 @@ namespace dravalix.presentation.view.access.wizard
       public override void InitControlText()
       {
          base.InitControlText();
-         this.Text = MultiLanguage.GetText((MultiLanUnique) 13552L);
-         this.btnCancel.Text = MultiLanguage.GetText((MultiLanUnique) 10204L);
-         this.btnBefore.Text = MultiLanguage.GetText((MultiLanUnique) 13916L);
-         this.btnNext.Text = MultiLanguage.GetText((MultiLanUnique) 13915L);
-         this.btnFinish.Text = MultiLanguage.GetText((MultiLanUnique) 13917L);
-         this.lblTree1.Text = MultiLanguage.GetText((MultiLanUnique) 8205L);
-         this.lblTree2.Text = MultiLanguage.GetText((MultiLanUnique) 7320L);
-         this.lblTree3.Text = MultiLanguage.GetText((MultiLanUnique) 7325L);
-         this.lblTree4.Text = MultiLanguage.GetText((MultiLanUnique) 7335L);
-         this.lblTree5.Text = MultiLanguage.GetText((MultiLanUnique) 13917L);
-         this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 13963L);
-         this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13661L);
+         this.Text = MultiLanguage.GetText(MultiLanUnique.TDT_WIZARD_ACCESS);
+         this.btnCancel.Text = MultiLanguage.GetText(MultiLanUnique.TDC_CANCEL);
+         this.btnBefore.Text = MultiLanguage.GetText(MultiLanUnique.TDC_PREV);
+         this.btnNext.Text = MultiLanguage.GetText(MultiLanUnique.TDC_NEXT);
+         this.btnFinish.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FINISH);
+         this.lblTree1.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SELECT_TERMINAL);
+         this.lblTree2.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TIMEZONE);
+         this.lblTree3.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ACCESSTIME);
+         this.lblTree4.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ACCESSGROUP);
+         this.lblTree5.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FINISH);
+         this.lblHeadTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SELECT_ACCTERMINAL);
+         this.lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDE_ACCESS_STEP1);
          this.m_accTerminal.InitControlText();
          this.m_timezone.InitControlText();
          this.m_accTime.InitControlText();
@@ -170,14 +170,14 @@ namespace dravalix.presentation.view.access.wizard
                // At least one terminal must be checked before leaving the first page.
                if (this.m_accTerminal.lsvTerminal.CheckedItems.Count < 1)
                {
-                  MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 13969L), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                  MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_SELECTTERMINAL), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                   return;
                }
                break;
             case WizardAccessFm.SelectedPageIndex.SetAccGroup:
                if (string.IsNullOrEmpty(this.m_accGroupName.txtAccName.Text))
                {
-                  MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 13970L), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                  MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_ENTER_ACCGROUPNAME), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                   return;
                }
                if (string.IsNullOrEmpty(this.m_accGroupName.txtAccTime.Text) || !this.m_accGroupName.txtAccTime.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccArea.Text) || !this.m_accGroupName.txtAccArea.Text.Contains("-") || string.IsNullOrEmpty(this.m_accGroupName.txtAccGroup.Text) || !this.m_accGroupName.txtAccGroup.Text.Contains("-"))
@@ -242,29 +242,29 @@ namespace dravalix.presentation.view.access.wizard
          {
             this.pnlStatus.BackgroundImage = Resources.step5_1;
             this.lblTree1.Font = font;
-            this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 13963L);
-            this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13661L);
+            this.lblHeadTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SELECT_ACCTERMINAL);
+            this.lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDE_ACCESS_STEP1);
          }
          else if (this.m_pageIndex == WizardAccessFm.SelectedPageIndex.SetTimezone)
          {
             this.pnlStatus.BackgroundImage = Resources.step5_2;
             this.lblTree2.Font = font;
-            this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 7320L);
-            this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13662L);
+            this.lblHeadTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TIMEZONE);
+            this.lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDE_ACCESS_STEP2);
          }
          else if (this.m_pageIndex == WizardAccessFm.SelectedPageIndex.SetAccTime)
          {
             this.pnlStatus.BackgroundImage = Resources.step5_3;
             this.lblTree3.Font = font;
-            this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 7325L);
-            this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13663L);
+            this.lblHeadTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ACCESSTIME);
+            this.lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDE_ACCESS_STEP3);
          }
          else if (this.m_pageIndex == WizardAccessFm.SelectedPageIndex.SetAccGroup)
          {
             this.pnlStatus.BackgroundImage = Resources.step5_4;
             this.lblTree4.Font = font;
-            this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 7335L);
-            this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13664L);
+            this.lblHeadTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDS_ACCESSGROUP);
+            this.lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDE_ACCESS_STEP4);
          }
          else
          {
@@ -272,8 +272,8 @@ namespace dravalix.presentation.view.access.wizard
                return;
             this.pnlStatus.BackgroundImage = Resources.step5_5;
             this.lblTree5.Font = font;
-            this.lblHeadTitle.Text = MultiLanguage.GetText((MultiLanUnique) 13917L);
-            this.lblMsg.Text = MultiLanguage.GetText((MultiLanUnique) 13665L);
+            this.lblHeadTitle.Text = MultiLanguage.GetText(MultiLanUnique.TDC_FINISH);
+            this.lblMsg.Text = MultiLanguage.GetText(MultiLanUnique.TDE_ACCESS_STEP5);
          }
       }
 
@@ -342,7 +342,7 @@ namespace dravalix.presentation.view.access.wizard
              new SyncTerminalFm() { m_SendType = SocketManager.CMD.SEND_ACCESSINFO }.ShowDialog(this);
          if (this.m_finish.chkSetUser.Checked)
             MainControl.ChangeView(MainClassType.Employee, SubClassType.None);
-         int num = (int) MessageBoxEx.Show(MultiLanguage.GetText((MultiLanUnique) 6440L));
+         int num = (int) MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_REGIST));
          this.Close();
       }
 

@@ -68,13 +68,13 @@ namespace dravalix.presentation
                 strBlank += " ";
             }
 
-            lblList[0].ButtonText = @strBlank + MultiLanguage.GetText((MultiLanUnique)7110);
-            lblList[1].ButtonText = @strBlank + MultiLanguage.GetText((MultiLanUnique)7115);
-            lblList[2].ButtonText = @strBlank + MultiLanguage.GetText((MultiLanUnique)7120);
-            lblList[3].ButtonText = @strBlank + MultiLanguage.GetText((MultiLanUnique)7125);
-            lblList[4].ButtonText = @strBlank + MultiLanguage.GetText((MultiLanUnique)7130);
-            lblList[5].ButtonText = @strBlank + MultiLanguage.GetText((MultiLanUnique)7135);
-            lblList[6].ButtonText = @strBlank + MultiLanguage.GetText((MultiLanUnique)7140);
+            lblList[0].ButtonText = @strBlank + MultiLanguage.GetText(MultiLanUnique.TDC_ST_SUN);
+            lblList[1].ButtonText = @strBlank + MultiLanguage.GetText(MultiLanUnique.TDC_ST_MON);
+            lblList[2].ButtonText = @strBlank + MultiLanguage.GetText(MultiLanUnique.TDC_ST_TUE);
+            lblList[3].ButtonText = @strBlank + MultiLanguage.GetText(MultiLanUnique.TDC_ST_WED);
+            lblList[4].ButtonText = @strBlank + MultiLanguage.GetText(MultiLanUnique.TDC_ST_THU);
+            lblList[5].ButtonText = @strBlank + MultiLanguage.GetText(MultiLanUnique.TDC_ST_FRI);
+            lblList[6].ButtonText = @strBlank + MultiLanguage.GetText(MultiLanUnique.TDC_ST_SAT);
         }
         public void clearDay()
         {

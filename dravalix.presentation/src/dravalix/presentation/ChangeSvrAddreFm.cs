@@ -94,27 +94,27 @@ namespace dravalix.presentation
         public override void InitControlText()
         {
             base.InitControlText();
-            this.Text = MultiLanguage.GetText((MultiLanUnique)4425L);
-            this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13864L);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NETWORK);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_RESET_CONNECT);
 
-            this.grbUDBServer.Text = MultiLanguage.GetText((MultiLanUnique)2225L);
-            this.lblUDBIp.Text = MultiLanguage.GetText((MultiLanUnique)1590L);
-            this.lblUDBPort.Text = MultiLanguage.GetText((MultiLanUnique)1595L);
-            this.lblODBCName.Text = MultiLanguage.GetText((MultiLanUnique)13433L);
-            this.lblDBLogonID.Text = MultiLanguage.GetText((MultiLanUnique)13434L);
-            this.lblDBLogonPw.Text = MultiLanguage.GetText((MultiLanUnique)11007L);
+            this.grbUDBServer.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DATABASE_SERVER);
+            this.lblUDBIp.Text = MultiLanguage.GetText(MultiLanUnique.TDS_IPADDRESS);
+            this.lblUDBPort.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TCPPORT);
+            this.lblODBCName.Text = MultiLanguage.GetText(MultiLanUnique.TDC_ODBC_NAME);
+            this.lblDBLogonID.Text = MultiLanguage.GetText(MultiLanUnique.TDC_LOGON_ID);
+            this.lblDBLogonPw.Text = MultiLanguage.GetText(MultiLanUnique.TDC_LOGON_PWD);
 
-            this.grbServer.Text = MultiLanguage.GetText((MultiLanUnique)2230L);
-            this.lblIp.Text = MultiLanguage.GetText((MultiLanUnique)1590L);
-            this.lblPort.Text = MultiLanguage.GetText((MultiLanUnique)1595L);
+            this.grbServer.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTH_SERVER);
+            this.lblIp.Text = MultiLanguage.GetText(MultiLanUnique.TDS_IPADDRESS);
+            this.lblPort.Text = MultiLanguage.GetText(MultiLanUnique.TDS_TCPPORT);
 
-            this.btnApply.ButtonText = MultiLanguage.GetText((MultiLanUnique)310L);
-            this.btnCancel.ButtonText = MultiLanguage.GetText((MultiLanUnique)120L);
+            this.btnApply.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_APPLY);
+            this.btnCancel.ButtonText = MultiLanguage.GetText(MultiLanUnique.TDM_CANCEL);
 
-            this.grbDDNS.Text = MultiLanguage.GetText((MultiLanUnique)2230L);
-            this.chkIPAddr.Text = MultiLanguage.GetText((MultiLanUnique)14250L);
-            this.chk_DDNS.Text = MultiLanguage.GetText((MultiLanUnique)14250L);
-            this.lblDDNS.Text = MultiLanguage.GetText((MultiLanUnique)13408L);
+            this.grbDDNS.Text = MultiLanguage.GetText(MultiLanUnique.TDS_AUTH_SERVER);
+            this.chkIPAddr.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_USE);
+            this.chk_DDNS.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_USE);
+            this.lblDDNS.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DDNS_CONFIGRATION);
         }
         public override void InitFont()
         {

@@ -59,9 +59,9 @@ namespace dravalix.presentation.view.menu.wiegand
         /// </summary>
         private void WiegandFormatFm_Load(object sender, EventArgs e)
         {
-            this.Text = MultiLanguage.GetText((MultiLanUnique)13574);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDT_WIEGAND);
             // Until a tab is clicked, this general hint shows rather than the first tab's.
-            this.BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13852);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_WIEGAND);
 
             // Both editors load their data on every Load; FormClosing releases them again.
             wOut.InitData();
@@ -108,11 +108,11 @@ namespace dravalix.presentation.view.menu.wiegand
             // Any index other than 0 or 1 leaves the current hint unchanged.
             if (index == 0)
             {
-                BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13853);
+                BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_WIEGAND_OUT);
             }
             else if (index == 1)
             {
-                BasicStyleMessage = MultiLanguage.GetText((MultiLanUnique)13854);
+                BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_WIEGAND_IN);
             }
         }
 

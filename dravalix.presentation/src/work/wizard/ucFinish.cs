@@ -24,11 +24,11 @@ namespace dravalix.presentation.view.work.wizard
 
         public void InitControlText()
         {
-            this.lblWorkName.Text = MultiLanguage.GetText((MultiLanUnique)10067);
-            this.lblWorkCode.Text = MultiLanguage.GetText((MultiLanUnique)10066);
-            this.chkSetEmp.Text = MultiLanguage.GetText((MultiLanUnique)10013);
+            this.lblWorkName.Text = MultiLanguage.GetText(MultiLanUnique.TDC_WORKNAME);
+            this.lblWorkCode.Text = MultiLanguage.GetText(MultiLanUnique.TDC_WORKCODE);
+            this.chkSetEmp.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_EMPLOYE_WORK);
 
-            this.chkRegPay.Text = MultiLanguage.GetText((MultiLanUnique)10081);
+            this.chkRegPay.Text = MultiLanguage.GetText(MultiLanUnique.TDS_REG_PAYMONEY);
         }
 
         public void InitFont(Font font)

@@ -16,13 +16,13 @@ namespace dravalix.presentation.view.work.wizard
 
             // Indices 0 to 2 are the three day offsets, in the same text-id order as the legend
             // built in InitControlText.
-            this.tsStart.SetDivContext(0, MultiLanguage.GetText((MultiLanUnique)13996), Properties.Resources.btn_day1_1);
-            this.tsStart.SetDivContext(1, MultiLanguage.GetText((MultiLanUnique)13997), Properties.Resources.btn_day1_2);
-            this.tsStart.SetDivContext(2, MultiLanguage.GetText((MultiLanUnique)13998), Properties.Resources.btn_day1_3);
+            this.tsStart.SetDivContext(0, MultiLanguage.GetText(MultiLanUnique.TDS_YESTERDAY), Properties.Resources.btn_day1_1);
+            this.tsStart.SetDivContext(1, MultiLanguage.GetText(MultiLanUnique.TDS_TODAY), Properties.Resources.btn_day1_2);
+            this.tsStart.SetDivContext(2, MultiLanguage.GetText(MultiLanUnique.TDS_OVERNIGHT), Properties.Resources.btn_day1_3);
 
-            this.tsEnd.SetDivContext(0, MultiLanguage.GetText((MultiLanUnique)13996), Properties.Resources.btn_day2_1);
-            this.tsEnd.SetDivContext(1, MultiLanguage.GetText((MultiLanUnique)13997), Properties.Resources.btn_day2_2);
-            this.tsEnd.SetDivContext(2, MultiLanguage.GetText((MultiLanUnique)13998), Properties.Resources.btn_day2_3);
+            this.tsEnd.SetDivContext(0, MultiLanguage.GetText(MultiLanUnique.TDS_YESTERDAY), Properties.Resources.btn_day2_1);
+            this.tsEnd.SetDivContext(1, MultiLanguage.GetText(MultiLanUnique.TDS_TODAY), Properties.Resources.btn_day2_2);
+            this.tsEnd.SetDivContext(2, MultiLanguage.GetText(MultiLanUnique.TDS_OVERNIGHT), Properties.Resources.btn_day2_3);
         }
         
         #endregion
@@ -31,10 +31,10 @@ namespace dravalix.presentation.view.work.wizard
 
         public void InitControlText()
         {
-            this.lblStartTime.Text = MultiLanguage.GetText((MultiLanUnique)10069);
-            this.lblEndTime.Text = MultiLanguage.GetText((MultiLanUnique)10070);
+            this.lblStartTime.Text = MultiLanguage.GetText(MultiLanUnique.TDC_INTIME);
+            this.lblEndTime.Text = MultiLanguage.GetText(MultiLanUnique.TDC_OUTTIME);
 
-            this.lblWorktimeInfo.Text = String.Format("-{0} *{1} +{2}", MultiLanguage.GetText((MultiLanUnique)13996), MultiLanguage.GetText((MultiLanUnique)13997), MultiLanguage.GetText((MultiLanUnique)13998));
+            this.lblWorktimeInfo.Text = String.Format("-{0} *{1} +{2}", MultiLanguage.GetText(MultiLanUnique.TDS_YESTERDAY), MultiLanguage.GetText(MultiLanUnique.TDS_TODAY), MultiLanguage.GetText(MultiLanUnique.TDS_OVERNIGHT));
         }
 
         public void InitFont(Font font)
