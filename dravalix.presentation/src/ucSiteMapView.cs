@@ -292,8 +292,8 @@ namespace dravalix.presentation.view
                 // panel bottom, a new column starts 300 pixels to the right at y = 30. With a
                 // panel 200 high, matches sit at y = 10, 40, 70, 100 and 130; then 200 < 160 + 50
                 // starts the next column at x = 320.
-                int num = 20;
-                int num2 = 10;
+                int x = 20;
+                int y = 10;
                 for (int i = 0; i < this.pnlSearch.Controls.Count; i++)
                 {
                     Control control = this.pnlSearch.Controls[i];
@@ -305,12 +305,12 @@ namespace dravalix.presentation.view
                         if (control.Text.ToUpper().IndexOf(upper) > -1)
                         {
                             control.Visible = true;
-                            control.Location = new Point(num, num2);
-                            num2 += 30;
-                            if (this.pnlSearch.Height < (num2 + 50))
+                            control.Location = new Point(x, y);
+                            y += 30;
+                            if (this.pnlSearch.Height < (y + 50))
                             {
-                                num += 300;
-                                num2 = 30;
+                                x += 300;
+                                y = 30;
                             }
                         }
                         else

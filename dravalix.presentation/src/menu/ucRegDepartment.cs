@@ -107,8 +107,8 @@ namespace dravalix.presentation.view.menu
                 function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_INSERT, this.txtCode.Text, "");
                 this.onUpdate(JOB.JOB_OFFICE, JOB.ADD, this.txtCode.Text);
                 
-                SocketFunction function2 = new SocketFunction();
-                function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.ADD, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
+                SocketFunction socketFunction = new SocketFunction();
+                socketFunction.BroadcastClientModify(JOB.JOB_OFFICE, JOB.ADD, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
                 
 
                 // Focus moves back to the code box before it is cleared, ready for the next entry.
@@ -175,8 +175,8 @@ namespace dravalix.presentation.view.menu
                             DBFunction function = new DBFunction();
                             function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_DELETE, this.txtCode.Text, "");
                             this.onUpdate(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
-                            SocketFunction function2 = new SocketFunction();
-                            function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.DELETE, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
+                            SocketFunction socketFunction = new SocketFunction();
+                            socketFunction.BroadcastClientModify(JOB.JOB_OFFICE, JOB.DELETE, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
 
                             this.txtCode.Focus();
                             this.txtCode.Text = "";
@@ -225,8 +225,8 @@ namespace dravalix.presentation.view.menu
                         function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_MODIFY, this.txtCode.Text, "");
                         this.onUpdate(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
 
-                        SocketFunction function2 = new SocketFunction();
-                        function2.BroadcastClientModify(JOB.JOB_OFFICE, JOB.MODIFY, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
+                        SocketFunction socketFunction = new SocketFunction();
+                        socketFunction.BroadcastClientModify(JOB.JOB_OFFICE, JOB.MODIFY, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
 
                         this.txtCode.Focus();
                         this.txtCode.Text = "";

@@ -74,8 +74,8 @@ namespace dravalix.presentation.view.visitor
                     this.m_colLst.Set("TDS_NAME/120/true,TDS_SOCIALID/120/true,TDS_LOCATION/120/true,TDS_VISITOR_COMPANY/120/true,TDS_VISITOR_INFO/120/true,TDS_ACCESSGROUP/120/true,TDS_VISIT_BRANCH/120/true,TDS_VISIT_DEPARTMENT/120/true,TDS_VISIT_PERSON/120/true,TDS_VISIT_PURPOSE/120/true,TDS_FINGERPRINT_COUNT/120/true,TDS_CARD_COUNT/120/true".Split(new char[] { ',' }));
                 }
             }
-            string str3 = manager.ReadToEnd(string.Format("{0}\\config\\VisitorListPerPage.dat", Global.StartupPath));
-            if (string.IsNullOrEmpty(str3))
+            string pageRowCountText = manager.ReadToEnd(string.Format("{0}\\config\\VisitorListPerPage.dat", Global.StartupPath));
+            if (string.IsNullOrEmpty(pageRowCountText))
             {
                 // 0x3e8 is 1000, the same value written back so the next start reads it from the
                 // file.
@@ -84,7 +84,7 @@ namespace dravalix.presentation.view.visitor
             }
             else
             {
-                this.lsvVisitor.PageRowCount = int.Parse(str3);
+                this.lsvVisitor.PageRowCount = int.Parse(pageRowCountText);
             }
             this.m_loadingCircle = new LoadingCircle
             {
@@ -1461,14 +1461,14 @@ namespace dravalix.presentation.view.visitor
                     src[i] = up.Picture[i + 4];
                 }
                 int pictureLen = BitConverter.ToInt32(src, 0);
-                byte[] buffer2 = new byte[pictureLen];
-                for (int j = 0; j < buffer2.Length; j++)
+                byte[] pictureBytes = new byte[pictureLen];
+                for (int j = 0; j < pictureBytes.Length; j++)
                 {
-                    buffer2[j] = up.Picture[j + 8];
+                    pictureBytes[j] = up.Picture[j + 8];
                 }
-                if (buffer2.Length > 0)
+                if (pictureBytes.Length > 0)
                 {
-                    MemoryStream stream = new MemoryStream(buffer2);
+                    MemoryStream stream = new MemoryStream(pictureBytes);
                     System.Drawing.Bitmap image = new System.Drawing.Bitmap(stream);
                     this.m_imglst.Images.Add(up.ID.ToString(), image);
                 }

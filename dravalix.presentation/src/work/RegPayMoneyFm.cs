@@ -712,8 +712,8 @@ namespace dravalix.presentation.view.work
         {
             string text = wnd.Text;
             int index = text.IndexOf('.');
-            int num2 = text.Length;
-            if ((index > 0) && (((num2 - index) - 1) > digitPoint))
+            int length = text.Length;
+            if ((index > 0) && (((length - index) - 1) > digitPoint))
             {
                 text = string.Format("{0}({1}) \n{2}", MultiLanguage.GetText(MultiLanUnique.cComm_need_integer), strName, MultiLanguage.GetText(MultiLanUnique.eTNASetting_DecimaIntDigitSizeonCount));
                 MessageBoxEx.Show(text);

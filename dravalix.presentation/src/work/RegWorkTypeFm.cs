@@ -80,7 +80,7 @@ namespace dravalix.presentation.view.work
             // corresponds to i + 1 days.
             for (int i = 1; i <= 30; i++)
             {
-                string str = string.Format("{0} {1}", i, MultiLanguage.GetText(0x2841L));
+                string str = string.Format("{0} {1}", i, MultiLanguage.GetText(MultiLanUnique.TDC_DATE));
                 this.cbbSpinCount.Items.Add(str);
             }
             foreach (dravalix.datamodel.CodeName name2 in SystemConfig.WorkTypeInfo.GetCodeNames())
@@ -107,19 +107,19 @@ namespace dravalix.presentation.view.work
         {
             if (this.txtCode.Text == "****")
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x1a2cL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_DEFAULTCODE));
                 this.txtCode.Focus();
                 return false;
             }
             if ((this.txtCode.Text.Length > 30) || !Common.IsRightCode(this.txtCode.Text, Common.ENUM_CODE_TYPE.TYPE_STR))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x176bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_CODEINVALID));
                 this.txtCode.Focus();
                 return false;
             }
             if (this.txtName.Text.Length == 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x1770L));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_NAME));
                 this.txtName.Focus();
                 return false;
             }
@@ -143,7 +143,7 @@ namespace dravalix.presentation.view.work
                 item.SubItems.Add(util.GetDayofWeekString((int) time.DayOfWeek));
                 // This "** : …" placeholder is exactly what GetWorkTypeValue rejects as "no shift
                 // chosen".
-                string text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(0x2842L));
+                string text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(MultiLanUnique.TDC_NONE_DEFINE));
                 item.SubItems.Add(text);
                 item.SubItems.Add("");
                 this.lsvSchedule.Items.Add(item);
@@ -201,7 +201,7 @@ namespace dravalix.presentation.view.work
                     // selects the offending row and aborts the save.
                     if (!Common.IsRightCode(text, Common.ENUM_CODE_TYPE.TYPE_INT))
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText(0x283bL));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_SHIFT));
                         this.lsvSchedule.Focus();
                         this.lsvSchedule.Items[i].Selected = true;
                         return false;
@@ -210,7 +210,7 @@ namespace dravalix.presentation.view.work
                     // An empty result means the typed code is not a known shift.
                     if (codeNameString == "")
                     {
-                        MessageBoxEx.Show(MultiLanguage.GetText(0x283bL));
+                        MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_SHIFT));
                         this.lsvSchedule.Focus();
                         this.lsvSchedule.Items[i].Selected = true;
                         return false;
@@ -221,13 +221,13 @@ namespace dravalix.presentation.view.work
             }
             for (int j = 0; j < this.lsvSchedule.Items.Count; j++)
             {
-                string str4 = this.lsvSchedule.Items[j].SubItems[2].Text;
+                string rowText = this.lsvSchedule.Items[j].SubItems[2].Text;
                 // The length check must come before Remove(2), which throws on text shorter than
                 // two characters. A row still starting with "**" has no shift assigned, and the
                 // whole save is refused with that row selected.
-                if ((str4.Length < 2) || (str4.Remove(2) == "**"))
+                if ((rowText.Length < 2) || (rowText.Remove(2) == "**"))
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x283bL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_INPUT_SHIFT));
                     this.lsvSchedule.Focus();
                     this.lsvSchedule.Items[j].Selected = true;
                     return false;
@@ -236,7 +236,7 @@ namespace dravalix.presentation.view.work
                 // : name" text. Shift codes must therefore be exactly two characters, and rows are
                 // read in day order from the base day. For example, rows "01 : …", "03 : …" and
                 // "01 : …" produce "010301".
-                wd.ShiftCode = wd.ShiftCode + str4.Remove(2);
+                wd.ShiftCode = wd.ShiftCode + rowText.Remove(2);
             }
             return true;
         }
@@ -253,23 +253,23 @@ namespace dravalix.presentation.view.work
             {
                 pWnd.Items.Clear();
             }
-            byte[] buffer = new byte[0x1f];
-            byte[] buffer2 = new byte[0x1f];
-            byte[] buffer3 = new byte[4];
-            byte[] buffer4 = new byte[4];
+            byte[] codeBuf = new byte[0x1f];
+            byte[] nameBuf = new byte[0x1f];
+            byte[] codeLen = new byte[4];
+            byte[] nameLen = new byte[4];
             try
             {
-                byte num = SocketManager.UDBClient.dbFetchRead(tName, 2, wh, new object[] { "c_code", UDBClient.DefColType.COL_CHAR, buffer, buffer.Length, buffer3, "c_name", UDBClient.DefColType.COL_VCHAR, buffer2, buffer2.Length, buffer4 });
-                while (num == 0)
+                byte ret = SocketManager.UDBClient.dbFetchRead(tName, 2, wh, new object[] { "c_code", UDBClient.DefColType.COL_CHAR, codeBuf, codeBuf.Length, codeLen, "c_name", UDBClient.DefColType.COL_VCHAR, nameBuf, nameBuf.Length, nameLen });
+                while (ret == 0)
                 {
-                    num = SocketManager.UDBClient.dbFetchGet();
-                    if (num == 0)
+                    ret = SocketManager.UDBClient.dbFetchGet();
+                    if (ret == 0)
                     {
                         // The byte count for each column comes back in the four-byte length
-                        // buffer, so only that part of the 31-byte buffer is decoded.
-                        string str = Common.GetString(buffer, 0, BitConverter.ToInt32(buffer3, 0));
-                        string str2 = Common.GetString(buffer2, 0, BitConverter.ToInt32(buffer4, 0));
-                        pWnd.Items.Add(string.Format("{0} : {1}", str, str2));
+                        // codeBuf, so only that part of the 31-byte codeBuf is decoded.
+                        string code = Common.GetString(codeBuf, 0, BitConverter.ToInt32(codeLen, 0));
+                        string name = Common.GetString(nameBuf, 0, BitConverter.ToInt32(nameLen, 0));
+                        pWnd.Items.Add(string.Format("{0} : {1}", code, name));
                     }
                 }
             }
@@ -638,34 +638,34 @@ namespace dravalix.presentation.view.work
         public override void InitControlText()
         {
             base.InitControlText();
-            this.Text = MultiLanguage.GetText(0x34f6L);
-            this.BasicStyleMessage = MultiLanguage.GetText(0x3568L);
-            this.lblCode.Text = MultiLanguage.GetText(0x52dL);
-            this.lblName.Text = MultiLanguage.GetText(0x532L);
-            this.btnRegist.Text = MultiLanguage.GetText(0x7dL);
+            this.Text = MultiLanguage.GetText(MultiLanUnique.TDT_REG_WORK_TYPE);
+            this.BasicStyleMessage = MultiLanguage.GetText(MultiLanUnique.TDE_TNA_REGWORKTYPE);
+            this.lblCode.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CODE);
+            this.lblName.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME);
+            this.btnRegist.Text = MultiLanguage.GetText(MultiLanUnique.TDM_ADD);
             this.btnModify.Text = MultiLanguage.GetText(MultiLanUnique.TDM_MODIFY);
-            this.btnDelete.Text = MultiLanguage.GetText(0x91L);
+            this.btnDelete.Text = MultiLanguage.GetText(MultiLanUnique.TDM_DELETE);
             this.btnClose.Text = MultiLanguage.GetText(MultiLanUnique.TDM_CLOSE);
-            this.lblHolidayCode.Text = MultiLanguage.GetText(0x27c7L);
-            this.lblHolidayShift.Text = MultiLanguage.GetText(0x27c8L);
-            this.lblBasicDay.Text = MultiLanguage.GetText(0x27c9L);
-            this.lblSpinCount.Text = MultiLanguage.GetText(0x27caL);
-            this.btnDetailWorkTime1.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x277aL), MultiLanguage.GetText(0x2795L));
-            this.btnDetailWorkTime2.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x277fL), MultiLanguage.GetText(0x2795L));
-            this.btnDetailWorkTime3.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x2784L), MultiLanguage.GetText(0x2795L));
-            this.btnDetailWorkTime4.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x2789L), MultiLanguage.GetText(0x2795L));
-            this.btnDetailWorkTime5.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x278eL), MultiLanguage.GetText(0x2795L));
-            this.btnDetailWorkTime6.Text = string.Format("{0} {1}", MultiLanguage.GetText(0x2793L), MultiLanguage.GetText(0x2795L));
-            this.grbInputInfo.Text = MultiLanguage.GetText(0x857L);
-            this.grbSetHoliday.Text = MultiLanguage.GetText(0x2747L);
-            this.grbSetSchedule.Text = MultiLanguage.GetText(0x27b6L);
-            this.grbDetailWorkTime.Text = MultiLanguage.GetText(0x27b7L);
-            this.col_code.Text = MultiLanguage.GetText(0x52dL);
-            this.col_name.Text = MultiLanguage.GetText(0x532L);
-            this.col_date.Text = MultiLanguage.GetText(0x274dL);
-            this.col_yoil.Text = MultiLanguage.GetText(0x274eL);
-            this.col_specify.Text = MultiLanguage.GetText(0x27cbL);
-            this.col_input.Text = MultiLanguage.GetText(0x27ccL);
+            this.lblHolidayCode.Text = MultiLanguage.GetText(MultiLanUnique.TDC_HOLI_CODE);
+            this.lblHolidayShift.Text = MultiLanguage.GetText(MultiLanUnique.TDC_HOLI_SHIFT);
+            this.lblBasicDay.Text = MultiLanguage.GetText(MultiLanUnique.TDC_BASIC_DAY);
+            this.lblSpinCount.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SPIN_COUNT);
+            this.btnDetailWorkTime1.Text = string.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDC_WT1TIME), MultiLanguage.GetText(MultiLanUnique.TDC_DETAIL));
+            this.btnDetailWorkTime2.Text = string.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDC_WT2TIME), MultiLanguage.GetText(MultiLanUnique.TDC_DETAIL));
+            this.btnDetailWorkTime3.Text = string.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDC_WT3TIME), MultiLanguage.GetText(MultiLanUnique.TDC_DETAIL));
+            this.btnDetailWorkTime4.Text = string.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDC_WT4TIME), MultiLanguage.GetText(MultiLanUnique.TDC_DETAIL));
+            this.btnDetailWorkTime5.Text = string.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDC_WT5TIME), MultiLanguage.GetText(MultiLanUnique.TDC_DETAIL));
+            this.btnDetailWorkTime6.Text = string.Format("{0} {1}", MultiLanguage.GetText(MultiLanUnique.TDC_WT6TIME), MultiLanguage.GetText(MultiLanUnique.TDC_DETAIL));
+            this.grbInputInfo.Text = MultiLanguage.GetText(MultiLanUnique.TDS_INPUTINFO);
+            this.grbSetHoliday.Text = MultiLanguage.GetText(MultiLanUnique.TDC_HOLIDAYINFO);
+            this.grbSetSchedule.Text = MultiLanguage.GetText(MultiLanUnique.TDS_SET_SCHEDULE);
+            this.grbDetailWorkTime.Text = MultiLanguage.GetText(MultiLanUnique.TDS_DETAIL_WORKTIME);
+            this.col_code.Text = MultiLanguage.GetText(MultiLanUnique.TDS_CODE);
+            this.col_name.Text = MultiLanguage.GetText(MultiLanUnique.TDS_NAME);
+            this.col_date.Text = MultiLanguage.GetText(MultiLanUnique.TDC_WORKDATE);
+            this.col_yoil.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DAYOFWEEK);
+            this.col_specify.Text = MultiLanguage.GetText(MultiLanUnique.TDC_SET_SHIFT);
+            this.col_input.Text = MultiLanguage.GetText(MultiLanUnique.TDC_DIRECT_INPUT);
         }
 
         public override void InitFont()
@@ -820,7 +820,7 @@ namespace dravalix.presentation.view.work
                 // The code came from a selected list row, so that row exists.
                 if (workType == null)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x1838L));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_NONE_CODE));
                     SystemConfig.WorkTypeInfo.Remove(code);
                     int itemIndex = this.GetItemIndex(code);
                     this.lsvData.Items.RemoveAt(itemIndex);
@@ -855,7 +855,7 @@ namespace dravalix.presentation.view.work
             // deleted as a work type.
             if (this.txtCode.Text == "****")
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x1a2cL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_MSG_DEFAULTCODE));
                 this.txtCode.Focus();
             }
             else
@@ -863,10 +863,10 @@ namespace dravalix.presentation.view.work
                 int itemIndex = this.GetItemIndex(this.txtCode.Text);
                 if (itemIndex < 0)
                 {
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x1838L));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_NONE_CODE));
                     this.txtCode.Focus();
                 }
-                else if (MessageBoxEx.Show(MultiLanguage.GetText(0x18ceL), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
+                else if (MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_CONF_DELETE), "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
                 {
                     bool ok = true;
                     // Both outcome paths below end with dbSetTransactMode(1). dbExecuteTransact(0)
@@ -968,7 +968,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));
             }
             else
             {
@@ -980,7 +980,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT1 = fm.WT;
                     this.WD.ST1 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
                 }
             }
         }
@@ -989,7 +989,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));
             }
             else
             {
@@ -1001,7 +1001,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT2 = fm.WT;
                     this.WD.ST2 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
                 }
             }
         }
@@ -1010,7 +1010,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));
             }
             else
             {
@@ -1022,7 +1022,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT3 = fm.WT;
                     this.WD.ST3 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
                 }
             }
         }
@@ -1031,7 +1031,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));
             }
             else
             {
@@ -1043,7 +1043,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT4 = fm.WT;
                     this.WD.ST4 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
                 }
             }
         }
@@ -1052,7 +1052,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));
             }
             else
             {
@@ -1064,7 +1064,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT5 = fm.WT;
                     this.WD.ST5 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
                 }
             }
         }
@@ -1073,7 +1073,7 @@ namespace dravalix.presentation.view.work
         {
             if (string.IsNullOrEmpty(this.txtCode.Text))
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x171bL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT));
             }
             else
             {
@@ -1085,7 +1085,7 @@ namespace dravalix.presentation.view.work
                 {
                     this.WD.WT6 = fm.WT;
                     this.WD.ST6 = fm.ST;
-                    MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
+                    MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
                 }
             }
         }
@@ -1100,7 +1100,7 @@ namespace dravalix.presentation.view.work
             // A duplicate is detected only against codes already in the list view.
             if (this.GetItemIndex(this.txtCode.Text) >= 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x17e3L));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_EXIST_CODE));
                 this.txtCode.Focus();
                 return;
             }
@@ -1157,7 +1157,7 @@ namespace dravalix.presentation.view.work
                 socketFunction.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.ADD, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
                 // After a successful registration the form resets to a blank new record.
                 this.RefreshData("");
-                MessageBoxEx.Show(MultiLanguage.GetText(0x1928L), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_REGIST), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -1175,7 +1175,7 @@ namespace dravalix.presentation.view.work
             int itemIndex = this.GetItemIndex(this.txtCode.Text);
             if (itemIndex < 0)
             {
-                MessageBoxEx.Show(MultiLanguage.GetText(0x1838L));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_NONE_CODE));
                 this.txtCode.Focus();
                 return;
             }
@@ -1225,7 +1225,7 @@ namespace dravalix.presentation.view.work
                 dbFunction.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_TNA, LOG.DETAIL_SET_SCHEDULE, LOG.PROC_MODIFY, this.txtCode.Text, "");
                 SocketFunction socketFunction = new SocketFunction();
                 socketFunction.BroadcastClientModify(JOB.JOB_TNAWORKTYPE, JOB.MODIFY, this.txtCode.Text, default(CHANGED_USERDATA_PROPERTY_1), default(CHANGED_USERDATA_PROPERTY_2));
-                MessageBoxEx.Show(MultiLanguage.GetText(0x192dL));
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_DONE_MODIFY));
             }
             else
             {
@@ -1263,7 +1263,7 @@ namespace dravalix.presentation.view.work
                 // later days unassigned. The slicing assumes ShiftCode has an even length.
                 if ((day * 2L) >= shiftCodeLen)
                 {
-                    text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(0x2842L));
+                    text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(MultiLanUnique.TDC_NONE_DEFINE));
                 }
                 else
                 {
@@ -1274,7 +1274,7 @@ namespace dravalix.presentation.view.work
                     // is chosen for that day.
                     if (text == "")
                     {
-                        text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(0x2842L));
+                        text = string.Format("{0} : {1}", "**", MultiLanguage.GetText(MultiLanUnique.TDC_NONE_DEFINE));
                     }
                 }
                 item.SubItems.Add(text);
