@@ -87,19 +87,19 @@ namespace dravalix.presentation.view
                     // still written into each extended record.
                     if (SystemConfig.ServerConfig.FingerPrint.TemplateFormat == 0)
                     {
-                        templateType = (UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE)0x190;
+                        templateType = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE.SIZE400;
                     }
                     else if (SystemConfig.ServerConfig.FingerPrint.TemplateFormat == 1)
                     {
-                        templateType = (UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE)0x1F4;
+                        templateType = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE.SIZE500;
                     }
                     else if (SystemConfig.ServerConfig.FingerPrint.TemplateFormat == 2)
                     {
-                        templateType = (UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE)0x258;
+                        templateType = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE.SIZE600;
                     }
                     else
                     {
-                        templateType = (UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE)0x190;
+                        templateType = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.TEMPLATE_TYPE.SIZE400;
                     }
 
                     UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Export exportBSP = new UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Export(Global.ucBioAPI);
