@@ -740,10 +740,10 @@ namespace dravalix.common
             if (count > bytes.Length)
                 count = bytes.Length;
             string result = "";
-            // Text stops at the first zero byte at or after index, so NUL-padded fixed-size fields
-            // decode without trailing NULs. If there is no zero byte, count is only clamped to the
-            // array length.
-            int zeroIdx = Array.IndexOf<byte>(bytes, 0, index);
+            // Text stops at the first zero byte within the count bytes from index, so NUL-padded
+            // fixed-size fields decode without trailing NULs. If there is no zero byte there,
+            // count is only clamped to the array length.
+            int zeroIdx = Array.IndexOf<byte>(bytes, 0, index, Math.Min(count, bytes.Length - index));
             if (zeroIdx >= 0)
                 count = zeroIdx - index;
 

@@ -90,6 +90,7 @@ namespace dravalix.presentation.view
                             // The next user is sent only after this reply. Each terminal receives
                             // one user at a time, in the order of m_SelectList.
                             sus.nUserCheckIndex++;
+                            sus.nRetryCount = 0;
                             if (sus.nUserCheckIndex < m_SelectList.Count)
                             {
                                 var nUid = Convert.ToInt32(m_SelectList[sus.nUserCheckIndex]);
@@ -152,6 +153,7 @@ namespace dravalix.presentation.view
                                 AddErrorMsg(nRow1, ph.Param1, MultiLanguage.GetText(MultiLanUnique.GetProcessing));
                             });
                             sus1.nUserCheckIndex++;
+                            sus1.nRetryCount = 0;
                             if (sus1.nUserCheckIndex < m_SelectList.Count)
                             {
                                 var nUid = Convert.ToInt32(m_SelectList[sus1.nUserCheckIndex]);
@@ -203,6 +205,7 @@ namespace dravalix.presentation.view
                                     string.Format("Error:{0}", Common.GetString(ph.ErrorCode)));
                             });
                             sus2.nUserCheckIndex++;
+                            sus2.nRetryCount = 0;
                             if (sus2.nUserCheckIndex < m_SelectList.Count)
                             {
                                 var nUid = Convert.ToInt32(m_SelectList[sus2.nUserCheckIndex]);
@@ -249,7 +252,8 @@ namespace dravalix.presentation.view
                             }
                             break;
                         default:
-                            // A failed user is resent the same way up to three times. After that
+                            // A failed user is resent the same way up to three times; the count
+                            // starts again for each next user. After that
                             // the error is shown and logged for that row, the user is passed over,
                             // and the next terminal is started.
                             if (sus2.nRetryCount < 3)

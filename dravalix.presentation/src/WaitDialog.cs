@@ -40,12 +40,12 @@ namespace dravalix.presentation.view
                 // Waits up to 10 seconds for an earlier dialog to appear, then continues
                 // regardless.
                 m_ManualRsEvt.WaitOne(10000);
-                m_ManualRsEvt.Reset();
                 if (IsActive)
                 {
                     Close();
                     Thread.Sleep(500);
                 }
+                m_ManualRsEvt.Reset();
                 t = new Thread(new ThreadStart(ShowForm));
                 // A background thread, so an open dialog does not keep the process alive.
                 t.IsBackground = true;

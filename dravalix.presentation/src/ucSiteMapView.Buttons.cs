@@ -148,6 +148,11 @@ namespace dravalix.presentation.view
         }
         private void btnEmp_mobileKeyIssueMgr_Click(object sender, EventArgs e)
         {
+            if (!SystemConfig.LogonInfo.auth.EmployeeMgr)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.auth));
+                return;
+            }
             MainControl.ChangeView(MainClassType.Employee, SubClassType.MobileKeyIssueManagements);
         }
         private void btnEmp_searchType_Click(object sender, EventArgs e)

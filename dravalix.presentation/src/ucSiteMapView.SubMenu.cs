@@ -385,11 +385,11 @@ namespace dravalix.presentation.view
 				if( ret == 0 )
 				{
 					// After a successful backup the client drops and reopens its database
-					// connection with fixed connection values before the completion message is
-					// shown. The reconnect therefore happens before the user can act on the
+					// connection with the account it logged on with before the completion message
+					// is shown. The reconnect therefore happens before the user can act on the
 					// message.
 					SocketManager.UDBClient.dbDisconnect();
-					SocketManager.UDBClient.dbConnect("DRAVALIX", "unisuser", "<DB_PASSWORD>");						
+					SocketManager.UDBClient.dbConnect(Global.DRAVALIX_Name, Global.DRAVALIX_User, Global.DRAVALIX_Pwd);						
 					// This message is a literal string and is not passed through MultiLanguage, so
 					// it is not translated, unlike the failure message.
 					MessageBoxEx.Show("Database backup is completed !!!");

@@ -157,7 +157,7 @@ namespace dravalix.presentation.view.employee
                     Common.memcpy(array, 0, template, 0, template.Length);
                     Common.memcpy(array, template.Length, template2, 0, template2.Length);
                     UCBioAPI.Export export = new UCBioAPI.Export(Global.ucBioAPI);
-                    uint result = export.TemplateToFIREx(array, ((uint)templateType * 2u), templateType2, (UCBioAPI.Type.FIR_PURPOSE)(int)purpose, out hFIR);
+                    uint result = export.TemplateToFIREx(array, templateSize + templateSize2, templateType2, (UCBioAPI.Type.FIR_PURPOSE)(int)purpose, out hFIR);
                     if (result == 0u)
                     {
                         inputFIR.Form = UCBioAPI.Type.INPUT_FIR_FORM.FIR_HANDLE;

@@ -167,7 +167,7 @@ namespace dravalix.presentation.view.employee
                 Export export = new Export(Global.ucBioAPI);
                 // Only a FIR handle built here is put into m_capInput for the FastSearch identify
                 // below.
-                dwRetVal = export.TemplateToFIREx(data, (uint)TempType * 2, TempForm, FIR_PURPOSE.FIR_PURPOSE_IDENTIFY, out hFIR);
+                dwRetVal = export.TemplateToFIREx(data, uiTot_buf + uiFIR_buf, TempForm, FIR_PURPOSE.FIR_PURPOSE_IDENTIFY, out hFIR);
                 if (dwRetVal == (uint)UCBioAPIERROR.UCBioAPIERROR_NONE)
                 {
                     m_capInput.Form = INPUT_FIR_FORM.FIR_HANDLE;

@@ -2290,7 +2290,7 @@ namespace dravalix.presentation.view.employee
         {
             SafeCallMethod.SafeInvoke(this, delegate(TerminalUsrMgrFm item)
             {
-                if (SystemConfig.LogonInfo.auth.Emp_mod)
+                if (SystemConfig.LogonInfo.auth.Emp_del)
                 {
                     btnDelete.Enabled = bStauts;
                     btnAllDelete.Enabled = bStauts;

@@ -141,8 +141,9 @@ namespace dravalix.presentation.view.map
                         "L_FnMeal", UDBClient.DefColType.COL_LONG, pnMeal, pnMeal.Length, pnMealLen,
                         "L_FnSchool", UDBClient.DefColType.COL_LONG, pnSchool, pnSchool.Length, pnSchoolLen);
                                         
-                    // A 0 from the fetch start or from dbFetchGet means a row was copied into the
-                    // buffers; any other value ends the loop.
+                    // A 0 from the fetch start opens the read without copying a row; each 0 from
+                    // dbFetchGet means a row was copied into the buffers. Any other value ends the
+                    // loop.
                     while (status == 0)
                     {
                         status = SocketManager.UDBClient.dbFetchGet();

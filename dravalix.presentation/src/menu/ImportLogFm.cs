@@ -518,7 +518,7 @@ namespace dravalix.presentation.view.menu
 			header.ExtraDataLen = (ushort)dataLength;
 			header.HeaderCheckSum = dravalix.common.converter.DataManager.GetHeaderCheckSum(dravalix.common.converter.DataManager.StructToByte(header));
 			header.ExtraCheckSum = dravalix.common.converter.DataManager.GetExtraCheckSum(dravalix.common.converter.DataManager.StructToByte(logInfo.LogData));
-			header.ExtraCheckSum = dravalix.common.converter.DataManager.GetExtraCheckSum(logInfo.PictureData, logInfo.PictureDataLength);
+			header.ExtraCheckSum += dravalix.common.converter.DataManager.GetExtraCheckSum(logInfo.PictureData, logInfo.PictureDataLength);
 			byte[] extraData = new byte[Marshal.SizeOf(logInfo.LogData) + logInfo.PictureDataLength];
 			Common.memcpy(extraData, 0, dravalix.common.converter.DataManager.StructToByte(logInfo.LogData), 0, Marshal.SizeOf(logInfo.LogData));
 			Common.memcpy(extraData, Marshal.SizeOf(logInfo.LogData), logInfo.PictureData, 0, logInfo.PictureDataLength);

@@ -223,10 +223,17 @@ namespace dravalix.presentation.view.menu
 
         private bool CheckValidate()
         {
-            // Only the address and login ID are required. The password may be empty.
+            // The address, a numeric port and the login ID are required. The password may be
+            // empty.
             if (this.txtDvrIP.Text.Length <= 0)
             {
                 MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STRING_SET_DVR_IP));
+                return false;
+            }
+
+            if (!int.TryParse(this.txtDvrPort.Text, out _))
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRPORT));
                 return false;
             }
 

@@ -603,13 +603,22 @@ namespace dravalix.presentation.view.menu
             }
         }
 
+        /// <summary>
+        /// The function position of the chosen item: 0 access group, 1 work type, 2 meal type, 3
+        /// branch, 4 department and 5 title. Items left out for the operator's rights shift the
+        /// list's own index, so the position is found by the item's text; -1 when none is chosen.
+        /// </summary>
+        private int FunctionPosition => Array.FindIndex(new[] { MultiLanUnique.LAN_ACCESSGROUP, MultiLanUnique.LAN_WORKTYPE,
+            MultiLanUnique.LAN_MEAL_TYPE, MultiLanUnique.LAN_OFFICE, MultiLanUnique.LAN_DEPARTMENT, MultiLanUnique.LAN_STAFF },
+            f => MultiLanguage.GetText(f).Equals(cbbFunction.SelectedItem));
+
         private void cbbFunction_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The value list is rebuilt for whichever function position is now selected. The
             // shared SelectedIndex = 0 at the end needs at least one entry.
             cbbSetValue.Items.Clear();
 
-            if (this.cbbFunction.SelectedIndex == 1)
+            if (FunctionPosition == 1)
             {
                 // Set WorkType
                 if (SystemConfig.WorkTypeInfo == null)
@@ -624,7 +633,7 @@ namespace dravalix.presentation.view.menu
                     }
                 }
             }
-            else if (this.cbbFunction.SelectedIndex == 2)
+            else if (FunctionPosition == 2)
             {
                 // Set MealType
                 if (SystemConfig.MealTypeInfo == null)
@@ -639,28 +648,28 @@ namespace dravalix.presentation.view.menu
                     }
                 }
             }
-            else if (this.cbbFunction.SelectedIndex == 3)
+            else if (FunctionPosition == 3)
             {
                 foreach (CodeName code in SystemConfig.BranchInfo.GetCodeNames().ToArray())
                 {
                     cbbSetValue.Items.Add(Common.GetCodeNameString(code));
                 }
             }
-            else if (this.cbbFunction.SelectedIndex == 4)
+            else if (FunctionPosition == 4)
             {
                 foreach (CodeName code in SystemConfig.DepartmentInfo.GetCodeNames().ToArray())
                 {
                     cbbSetValue.Items.Add(Common.GetCodeNameString(code));
                 }
             }
-            else if (this.cbbFunction.SelectedIndex == 5)
+            else if (FunctionPosition == 5)
             {
                 foreach (CodeName code in SystemConfig.StaffInfo.GetCodeNames())
                 {
                     cbbSetValue.Items.Add(string.Format("{0} : {1}", code.Code, code.Name));
                 }
             }
-            else if (this.cbbFunction.SelectedIndex == 0)
+            else if (FunctionPosition == 0)
             {
                 // Set Access Group
                 foreach (CodeName code in SystemConfig.AccessInfo.GetCodeNames())
@@ -887,31 +896,29 @@ namespace dravalix.presentation.view.menu
                                 String strUID = lsvData.Items[i].SubItems[1].Text;    // uid
 
                                 // Function positions mean 0 access group, 1 work type, 2 meal
-                                // type, 3 branch, 4 department and 5 title.
-                                // cbbFunction_SelectedIndexChanged and this loop both read them by
-                                // index, so they must stay in step with the order in which items
-                                // are added to cbbFunction.
-                                if (cbbFunction.SelectedIndex == 0)	//Access Group
+                                // type, 3 branch, 4 department and 5 title, as FunctionPosition
+                                // gives them.
+                                if (FunctionPosition == 0)	//Access Group
                                 {
                                     bRet = UpdateAccessGroup(strUID, value);
                                 }
-                                else if (cbbFunction.SelectedIndex == 1)	//Work Type
+                                else if (FunctionPosition == 1)	//Work Type
                                 {
                                     bRet = UpdateWork(strUID, value);
                                 }
-                                else if (cbbFunction.SelectedIndex == 2)	//Meal Type
+                                else if (FunctionPosition == 2)	//Meal Type
                                 {
                                     bRet = UpdateMeal(strUID, value);
                                 }
-                                else if (cbbFunction.SelectedIndex == 3)	//Branch
+                                else if (FunctionPosition == 3)	//Branch
                                 {
                                     bRet = UpdateBranch(strUID, value);
                                 }
-                                else if (cbbFunction.SelectedIndex == 4)	//Dept
+                                else if (FunctionPosition == 4)	//Dept
                                 {
                                     bRet = UpdateDept(strUID, value);
                                 }
-                                else if (cbbFunction.SelectedIndex == 5)	//Title
+                                else if (FunctionPosition == 5)	//Title
                                 {
                                     bRet = UpdateTitle(strUID, value);
                                 }
@@ -940,7 +947,7 @@ namespace dravalix.presentation.view.menu
                                         job = JOB.JOB_VISITOR;
                                     }
 
-                                    if (cbbFunction.SelectedIndex == 0)	//Access Group
+                                    if (FunctionPosition == 0)	//Access Group
                                     {
                                         lsvData.Items[i].SubItems[7].Text = strFunction;
                                         // Only access group sends the new code as its last
@@ -951,27 +958,27 @@ namespace dravalix.presentation.view.menu
                                         // updates themselves go through SocketManager.UDBClient.
                                         bRet = dbFunc.DBChangedInfo(udbClient, DateTime.Now.ToString("yyyyMMddHHmmss"), (int)job, 3, int.Parse(strUID), Common.GetCode(value));
                                     }
-                                    else if (cbbFunction.SelectedIndex == 1)	//Work Type
+                                    else if (FunctionPosition == 1)	//Work Type
                                     {
                                         lsvData.Items[i].SubItems[8].Text = strFunction;
                                         bRet = dbFunc.DBChangedInfo(udbClient, DateTime.Now.ToString("yyyyMMddHHmmss"), (int)job, 3, int.Parse(strUID), "****");
                                     }
-                                    else if (cbbFunction.SelectedIndex == 2)	//Meal Type
+                                    else if (FunctionPosition == 2)	//Meal Type
                                     {
                                         lsvData.Items[i].SubItems[9].Text = strFunction;
                                         bRet = dbFunc.DBChangedInfo(udbClient, DateTime.Now.ToString("yyyyMMddHHmmss"), (int)job, 3, int.Parse(strUID), "****");
                                     }
-                                    else if (cbbFunction.SelectedIndex == 3)	//Branch
+                                    else if (FunctionPosition == 3)	//Branch
                                     {
                                         lsvData.Items[i].SubItems[4].Text = strFunction;
                                         bRet = dbFunc.DBChangedInfo(udbClient, DateTime.Now.ToString("yyyyMMddHHmmss"), (int)job, 3, int.Parse(strUID), "****");
                                     }
-                                    else if (cbbFunction.SelectedIndex == 4)	//Dept
+                                    else if (FunctionPosition == 4)	//Dept
                                     {
                                         lsvData.Items[i].SubItems[5].Text = strFunction;
                                         bRet = dbFunc.DBChangedInfo(udbClient, DateTime.Now.ToString("yyyyMMddHHmmss"), (int)job, 3, int.Parse(strUID), "****");
                                     }
-                                    else if (cbbFunction.SelectedIndex == 5)	//Title
+                                    else if (FunctionPosition == 5)	//Title
                                     {
                                         // Title makes no change-notification call, so the success
                                         // shown for it depends only on what UpdateTitle returned.

@@ -174,7 +174,7 @@ namespace dravalix.presentation.view.menu
                             SystemConfig.DepartmentInfo.Remove(this.txtCode.Text);
                             DBFunction function = new DBFunction();
                             function.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_MANAGEMENT, LOG.DETAIL_COMPANY_DEPARTMENT, LOG.PROC_DELETE, this.txtCode.Text, "");
-                            this.onUpdate(JOB.JOB_OFFICE, JOB.MODIFY, this.txtCode.Text);
+                            this.onUpdate(JOB.JOB_OFFICE, JOB.DELETE, this.txtCode.Text);
                             SocketFunction socketFunction = new SocketFunction();
                             socketFunction.BroadcastClientModify(JOB.JOB_OFFICE, JOB.DELETE, "", new CHANGED_USERDATA_PROPERTY_1(), new CHANGED_USERDATA_PROPERTY_2(), Common.GetBytes(this.txtCode.Text));
 

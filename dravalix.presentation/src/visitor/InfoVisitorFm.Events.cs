@@ -171,7 +171,12 @@ namespace dravalix.presentation.view.visitor
                     log.Error("[W:tVisited] Fail to Finish Visitor");
                 }
             }
-            // The completion message and Close run even when DBDeleteVisitor returns false.
+            else
+            {
+                // The visitor was not removed, so the form stays open.
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MID_COMMON_FailProcess));
+                return;
+            }
             MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.LID_TEXT_COMPLETE_PROCESS));
             Close();
         }

@@ -155,6 +155,8 @@ namespace dravalix.presentation.view.access.wizard
         {
             // Deselecting also raises this event, with nothing selected.
             if (lsvTimezone.SelectedIndices.Count < 1) return;
+            // The slots of the timezone shown before are freed, so fewer ranges leave none behind.
+            ucTimeLine.Clear();
 
             // Single quotes are doubled so the code stays inside the SQL literal.
             string whereCmd = string.Format("where C_Code = '{0}'", lsvTimezone.SelectedItems[0].SubItems[0].Text.Replace("'", "''"));

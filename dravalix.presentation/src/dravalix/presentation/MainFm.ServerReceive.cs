@@ -278,7 +278,7 @@ namespace dravalix.presentation
                                 // The database link is dropped and opened again so later reads use
                                 // the server's new settings.
                                 SocketManager.UDBClient.dbDisconnect();
-                                SocketManager.UDBClient.dbConnect("DRAVALIX", "<DB_USER>", "<DB_PASSWORD>");
+                                SocketManager.UDBClient.dbConnect(Global.DRAVALIX_Name, Global.DRAVALIX_User, Global.DRAVALIX_Pwd);
 
                                 SafeCallMethod.SafeInvoke(this, delegate
                                 {

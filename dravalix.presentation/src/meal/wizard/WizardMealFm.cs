@@ -484,7 +484,7 @@ namespace dravalix.presentation.view.meal.wizard
                 {
                     // Links for the code are deleted before being reinserted, so they end up
                     // matching CodeList instead of adding to old links.
-                    query = String.Format("DELETE FROM tMealInfo WHERE C_Code1 = '{0}' ", ToSqlText(code));
+                    query = String.Format("DELETE FROM tMealInfo WHERE C_Code1 = '{0}' ", ToSqlText(mealType.MealType.Code));
                     ret = SocketManager.UDBClient.dbExecuteQuery(query);
 
                     if (ret == (Byte)UDBClient.DefRsp.RSP_OK)

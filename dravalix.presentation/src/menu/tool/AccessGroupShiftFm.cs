@@ -447,6 +447,12 @@ namespace dravalix.presentation.view.menu.tool
         private bool SaveAccessShiftSchedule()
         {
             bool bRet = true;
+            // Manual mode starts before the delete and covers it and the record writes, so a
+            // failed write rolls the cleared table back too. Every path below puts the client back
+            // in auto mode, so later calls through SocketManager.UDBClient are not left in a
+            // manual transaction.
+            dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
+
             // The empty condition clears the whole table, and the list is then written back as the
             // complete set. Every group to keep must be in the list before saving.
             byte result = dravalix.socket.SocketManager.UDBClient.dbRecordDelete("tAccessShiftSchedule", "");
@@ -454,13 +460,10 @@ namespace dravalix.presentation.view.menu.tool
             if (result != (byte)UDBClient.DefRsp.RSP_OK)
             {
                 udb_log.Error("[D:tAccessShiftSchedule] Fail to Save Access Shift Schedule.!!!");
+                dravalix.socket.SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+                dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                 return false;
             }
-
-            // Manual mode starts after the delete and covers the record writes. Both branches
-            // below put the client back in auto mode, so later calls through
-            // SocketManager.UDBClient are not left in a manual transaction.
-            dravalix.socket.SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 
             string strAccessGroup = "";
             string strAccessDate = "";
