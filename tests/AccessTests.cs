@@ -59,7 +59,7 @@ namespace Dravalix.Tests
         {
             // The records the tests saved go with them: their codes (the wizard's start with W)
             // in every access table, and the user.
-            const string codes = "where C_Code like 'W%' or C_Code in ('T101', 'T102', 'T106', 'T107', 'T108', 'S101', 'S107', "
+            const string codes = "where C_Code like 'W%' or C_Code in ('T101', 'T102', 'T106', 'T107', 'T108', 'T109', 'T110', 'S101', 'S107', "
                 + "'A101', 'A103', 'A104', 'A107', 'A108', 'A109', 'G101', 'G103', 'G104', 'G107', 'G108')";
             foreach (string table in new[] { "cTimezone", "iTimezone", "cAccessTime", "cAccessArea", "iAccessArea", "cAccessGroup", "iAccessGroup", "cAccessLiftOption" })
                 SocketManager.UDBClient.dbRecordDelete(table, codes);
@@ -114,13 +114,14 @@ namespace Dravalix.Tests
             return MultiLanguage.GetText((MultiLanUnique)Enum.Parse(typeof(MultiLanUnique), code));
         }
 
-        private static void SaveTimeZone(string code, string name, string range)
+        private static void SaveTimeZone(string code, string name, params string[] ranges)
         {
             InfoTimeZoneFm form = new InfoTimeZoneFm();
             form.Show();
             Field<ComboBox>(form, "cbbTimeZoneCode").Text = code;
             Field<TextBox>(form, "txtName").Text = name;
-            Field<StartEndTimeControl>(form, "txtTimeRange1").Text = range;
+            for (int i = 0; i < ranges.Length; i++)
+                Field<StartEndTimeControl>(form, "txtTimeRange" + (i + 1)).Text = ranges[i];
             Field<CheckBoxEx>(form, "chkTimeZone1").Checked = true;
             Field<CheckBoxEx>(form, "chkCard").Checked = true;
             Assert.Equal(new[] { Text("LAN_CHANGE_COMPLETE") }, Answering(() => Click(form, "btOK_Click")));

@@ -89,6 +89,30 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void TheWizardTimeLineShowsOnlyTheRangesOfTheLastChosenTimeZone()
+        {
+            SaveTimeZone("T109", "Split", "08:00~12:00", "13:00~17:00");
+            SaveTimeZone("T110", "Short", "09:00~10:00");
+
+            WizardAccessFm wizard = new WizardAccessFm();
+            wizard.Show();
+            // The time zone page is the second one; its list takes a selection once it is shown.
+            Field<ucSetAccTerminal>(wizard, "m_accTerminal").lsvTerminal.Items[Tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')].Checked = true;
+            Click(wizard, "btnNext_Click");
+            ucSetTimezone page = Field<ucSetTimezone>(wizard, "m_timezone");
+            ListView zones = Field<ListView>(page, "lsvTimezone");
+            ucTimeLine line = Field<ucTimeLine>(page, "ucTimeLine");
+            zones.Items["T109"].Selected = true;
+            Assert.True(line.LineValues[0].Rect[1].Width > 0);
+
+            // The zone with one range leaves the second slot free.
+            zones.Items["T110"].Selected = true;
+            Assert.True(line.LineValues[0].Rect[0].Width > 0);
+            Assert.Equal(-1f, line.LineValues[0].Rect[1].X);
+            wizard.Close();
+        }
+
+        [Fact]
         public void TheAccessViewListsTheRecordsAndHandsTheGroupDialogTheAccessTimeNames()
         {
             SaveTimeZone("T107", "Late", "20:00~23:00");

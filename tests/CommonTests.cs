@@ -126,6 +126,8 @@ namespace Dravalix.Tests
             Assert.Equal("****", Common.GetCode(""));
             Assert.Equal(2, Common.GetCodeSize("01 : Head office"));
             Assert.Equal("kim", Common.GetString(new byte[] { (byte)'k', (byte)'i', (byte)'m', 0, (byte)'x' }));
+            // The count bounds the text too: a zero byte after the field does not lengthen it.
+            Assert.Equal("AB", Common.GetString(Encoding.ASCII.GetBytes("ABCD\0"), 0, 2));
             Assert.Equal(6, Common.GetBytes("홍길").Length);
             Assert.Equal("20240301", Common.GetDiffDate("20240228", 2));
         }

@@ -1,9 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using dravalix.controls;
+using dravalix.presentation.view;
 using Xunit;
 
 namespace Dravalix.Tests
@@ -94,6 +97,22 @@ namespace Dravalix.Tests
                 Assert.Same(image, list.BackgroundImage);
                 Assert.True(image.Width > 0);
             }
+        }
+
+        [Fact]
+        public void ASecondWaitDialogShowReplacesTheOpenOneWithoutWaitingOutItsClose()
+        {
+            WaitDialog.Show(false);
+            // The dialog opens on a thread of its own.
+            Assert.True(SpinWait.SpinUntil(() => Application.OpenForms.OfType<LoadingFm>().Any(), 10000));
+
+            // As a screen does that opens its own dialog while another is showing: the open one
+            // is closed and a new one shown, well within Close's 20-second wait.
+            var watch = Stopwatch.StartNew();
+            WaitDialog.Show(false);
+            watch.Stop();
+            WaitDialog.Close();
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), watch.Elapsed.ToString());
         }
 
         [Fact]

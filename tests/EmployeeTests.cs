@@ -517,6 +517,26 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AnOperatorWhoMayNotDeleteGetsNoDeleteButtonsAfterALoad()
+        {
+            // A terminal the server reports connected, and an operator who may change employees
+            // but not delete them. The main server answers the load with "not connected".
+            SystemConfig.TerminalInfo = new Terminals();
+            SystemConfig.TerminalInfo.Add(new Terminal { ID = 7, Name = "Gate", Office = "****", Status = 1 });
+            SystemConfig.LogonInfo.auth.Emp_del = false;
+            TerminalUsrMgrFm manager = new TerminalUsrMgrFm();
+            manager.Show();
+            Field<ComboBox>(manager, "cbbTerminal").SelectedIndex = 0;
+            Click(manager, "btnLoad_Click");
+            Assert.True(WaitFor(() => Field<Control>(manager, "btnLoad").Enabled), "no answer from the main server");
+            bool delete = Field<Control>(manager, "btnDelete").Enabled, deleteAll = Field<Control>(manager, "btnAllDelete").Enabled;
+            manager.Close();
+            SystemConfig.LogonInfo.auth.Emp_del = true;
+            Assert.False(delete);
+            Assert.False(deleteAll);
+        }
+
+        [Fact]
         public void ATypedIdIsAlsoTheUnique()
         {
             // uniquetype 1 (the default): the unique follows the ID.
@@ -541,6 +561,27 @@ namespace Dravalix.Tests
             ComboBox values = Field<ComboBox>(batch, "cbbSetValue");
             Assert.Equal(0, values.SelectedIndex);
             batch.Close();
+        }
+
+        [Fact]
+        public void TheBatchValueListFollowsTheChosenFunctionWithoutTheAccessRight()
+        {
+            // Without AccessMgr the function list starts with the work type.
+            SystemConfig.LogonInfo.auth.TNAMgr = SystemConfig.LogonInfo.auth.MealMgr = true;
+            CodeNames workTypes = SystemConfig.WorkTypeInfo;
+            SystemConfig.WorkTypeInfo = new DBFunction().GetWorkTypeList();
+            SetUserBatchFm batch = new SetUserBatchFm();
+            batch.Show();
+            ComboBox function = Field<ComboBox>(batch, "cbbFunction");
+            function.SelectedIndex = function.Items.IndexOf(MultiLanguage.GetText(MultiLanUnique.LAN_WORKTYPE));
+            string[] values = Field<ComboBox>(batch, "cbbSetValue").Items.Cast<string>().ToArray();
+            batch.Close();
+            string[] expected = SystemConfig.WorkTypeInfo.GetCodeNames().Select(code => code.Code + " : " + code.Name).ToArray();
+            SystemConfig.WorkTypeInfo = workTypes;
+            SystemConfig.LogonInfo.auth.TNAMgr = SystemConfig.LogonInfo.auth.MealMgr = false;
+            Assert.Equal(0, function.SelectedIndex);
+            Assert.NotEmpty(expected);
+            Assert.Equal(expected, values);
         }
 
         [Fact]

@@ -19,9 +19,9 @@ namespace Dravalix.Tests
     /// <summary>
     /// The menu screens against the database that scripts/test.sh starts (UDB stand-in and MariaDB
     /// with db/schema.sql): the CSV user import, the authentication log export and merge, the
-    /// organisation codes and the terminals' notice (sent through the main server's stand-in),
-    /// each through the screen's own handlers. File dialogs and message boxes are answered as a
-    /// user would.
+    /// organisation codes, the DVR list and the terminals' notice (sent through the main server's
+    /// stand-in), each through the screen's own handlers. File dialogs and message boxes are
+    /// answered as a user would.
     /// </summary>
     public class MenuTests : IDisposable
     {
@@ -61,11 +61,13 @@ namespace Dravalix.Tests
             SocketManager.UDBClient.dbRecordDelete("iUserCard", "where C_CardNum = 'C9103'");
             SocketManager.UDBClient.dbRecordDelete("cOffice", "where c_code in ('T91', 'T92', '')");
             SocketManager.UDBClient.dbRecordDelete("cStaff", "where c_code = 'T93'");
+            SocketManager.UDBClient.dbRecordDelete("cPost", "where c_code = 'T96'");
             SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
             SystemConfig.BranchInfo.Remove("T91");
             SystemConfig.BranchInfo.Remove("T92");
             SystemConfig.BranchInfo.Remove("");
             SystemConfig.StaffInfo.Remove("T93");
+            SystemConfig.DepartmentInfo.Remove("T96");
             SocketManager.Client.Close();
         }
 
@@ -407,6 +409,42 @@ namespace Dravalix.Tests
 
             Assert.Null(new DBFunction().GetCodeNameList(DBTable.cOffice, "").GetCodeName("T92"));
             Assert.Equal("****", ReadText("tEmploye", "C_Office", "where L_UID = 9201"));
+        }
+
+        [Fact]
+        public void DeletingADepartmentIsReportedAsADelete()
+        {
+            SocketManager.UDBClient.dbRecordDelete("cPost", "where c_code = 'T96'");
+            SystemConfig.DepartmentInfo.Remove("T96");
+            List<string> updates = new List<string>();
+            ucRegDepartment department = Editor<ucRegDepartment>("m_dept", updates);
+            Field<TextBox>(department, "txtCode").Text = "T96";
+            Field<TextBox>(department, "txtName").Text = "Test department";
+            Click(department, "btnAdd_Click");
+
+            Field<TextBox>(department, "txtCode").Text = "T96";
+            using (new Dialogs(null))
+                Click(department, "btnDelete_Click");
+
+            Assert.Null(ReadText("cPost", "c_name", "where c_code = 'T96'"));
+            Assert.Equal(new[] { string.Format("{0} {1} T96", JOB.JOB_OFFICE, JOB.ADD), string.Format("{0} {1} T96", JOB.JOB_OFFICE, JOB.DELETE) }, updates);
+        }
+
+        [Fact]
+        public void ADvrWithoutAPortIsRefusedAndNotWritten()
+        {
+            SocketManager.UDBClient.dbRecordDelete("iDVRInfo", "where L_DVRID = 16");
+            SetDVRConfigFm form = new SetDVRConfigFm();
+            Field<ComboBox>(form, "cbbDvrID").SelectedIndex = 15;
+            Field<TextBox>(form, "txtDvrIP").Text = "10.0.0.16";
+            Field<TextBox>(form, "txtDvrPort").Text = "";
+            Field<TextBox>(form, "txtDvrLogID").Text = "admin";
+            using (Dialogs dialogs = new Dialogs(null))
+            {
+                Click(form, "btnAdd_Click");
+                Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.STRING_REC_DVRPORT) }, dialogs.Messages);
+            }
+            Assert.Null(ReadText("iDVRInfo", "C_DVRIP", "where L_DVRID = 16"));
         }
 
         [Fact]

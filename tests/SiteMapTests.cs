@@ -144,6 +144,50 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void TheMobileKeyLinkIsRefusedWithoutTheEmployeeRight()
+        {
+            RManager config = SystemConfig.RemoteConfig;
+            LogonInfo logon = SystemConfig.LogonInfo;
+            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig() };
+            SystemConfig.LogonInfo = new LogonInfo { uid = 0, auth = new AuthorityItem { mgrScope = 2 } };
+            foreach (FieldInfo right in typeof(AuthorityItem).GetFields().Where(f => f.FieldType == typeof(bool)))
+                right.SetValue(SystemConfig.LogonInfo.auth, right.Name != "EmployeeMgr");
+            List<Tuple<MainClassType, SubClassType>> opened = new List<Tuple<MainClassType, SubClassType>>();
+            MainControl.ChangeMainClassHandler record = (type, sub) => opened.Add(Tuple.Create(type, sub));
+            MainControl.onChangedMainControl += record;
+            List<string> messages = new List<string>();
+            try
+            {
+                ucSiteMapView view = new ucSiteMapView();
+                view.InitControlText();
+                view.InitData();
+                LabelEx link = (LabelEx)typeof(ucSiteMapView).GetField("btnEmp_mobileIssueKey", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                // The refusal's message box is read and closed as it opens.
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                        {
+                            messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                            form.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    timer.Start();
+                    link.PerformClick();
+                }
+            }
+            finally
+            {
+                MainControl.onChangedMainControl -= record;
+                SystemConfig.RemoteConfig = config;
+                SystemConfig.LogonInfo = logon;
+            }
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.auth) }, messages);
+            Assert.Empty(opened);
+        }
+
+        [Fact]
         public void TheVisitorsSearchTypeHasItsSearchEntry()
         {
             Tuple<MainClassType, SubClassType> visitors = Tuple.Create(MainClassType.Visitor, SubClassType.SearchUserAuthType);

@@ -84,6 +84,8 @@ namespace Dravalix.Tests
                 new DBFunction().DBDeleteTerminal(tid);
                 SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_Section = {0} and C_Target = '{1}'",
                     (int)LOG.SECTION_TERMINAL, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
+                SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where C_Remark = 'AC{0}'",
+                    tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
             }
             SocketManager.UDBClient.dbRecordDelete("iPassback", "where L_TID = 9951");
         }
@@ -467,6 +469,38 @@ namespace Dravalix.Tests
 
             Assert.Equal("0/10(Error:EmptyRecord)", row.SubItems[3].Text);
             Assert.True(Field<Control>(form, "btnReTry").Visible);
+            form.Close();
+        }
+
+        [Fact]
+        public void AFailedUserIsResentAfterTheUserBeforeItUsedUpItsRetries()
+        {
+            int tid = Register("Gate I", "Annex");
+            SyncTerminalFm form = new SyncTerminalFm { m_SendType = SocketManager.CMD.SEND_USER3, m_SelectList = new List<string> { "1", "1" } };
+            form.Show();
+            // The form's sends go over a link that is not connected; the terminal's replies are given here.
+            SocketManager.Client = new ClientManager(SocketType.SyncSocket);
+            ListViewItem row = Field<ListView>(form, "lsvTerminal").Items.Cast<ListViewItem>()
+                .First(r => r.SubItems[1].Text == tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+            form.GetType().GetField("m_SelectTerminalList", Private).SetValue(form, new Dictionary<int, int> { { tid, row.Index } });
+            Action<string, byte> reply = (error, result) =>
+            {
+                PACKET_HEADER ph = new PACKET_HEADER { Start = 0x21, Command = (byte)SocketManager.CMD.SEND_USER3, TerminalID = tid, ErrorCode = Encoding.ASCII.GetBytes(error), Param1 = 1 };
+                ph.Param3[0] = result;
+                Call(form, "Client_onSocketReceive", form, new SocketReceivedInfoEvent { PacketHeader = ph });
+            };
+
+            // The first user fails three times, is resent each time, and is then taken.
+            for (int i = 0; i < 3; i++)
+                reply("5001", 0);
+            reply("0000", 1);
+            string taken = row.SubItems[3].Text;
+            // The second user's first failure is resent too, not given up; its resend is taken.
+            reply("5001", 0);
+            Assert.Equal(taken, row.SubItems[3].Text);
+            reply("0000", 1);
+            Assert.StartsWith("2/2 ", row.SubItems[3].Text);
+            SocketManager.Client = client;
             form.Close();
         }
 

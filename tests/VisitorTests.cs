@@ -197,6 +197,26 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void FinishingAVisitorWhoseUserRowIsGoneFailsAndKeepsTheForm()
+        {
+            InfoVisitorFm add = NewVisit("Visitor Eight");
+            int id = int.Parse(Field<TextBox>(add, "txtID").Text);
+            Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+
+            // The tUser row goes while the form is open; the program's lists still hold the visitor.
+            InfoVisitorFm edit = new InfoVisitorFm(JOB.MODIFY) { UserID = id };
+            edit.Show();
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + id));
+            List<string> messages = Answering(() => Click(edit, "btnFinish_Click"));
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MID_COMMON_FailProcess) }, messages);
+            Assert.False(edit.IsDisposed);
+            Assert.Equal(1, Count("tVisitor", string.Format("where L_UID = {0}", id)));
+            edit.Close();
+        }
+
+        [Fact]
         public void AVisitorIsListedAndAFinishedOneIsFoundAgain()
         {
             InfoVisitorFm add = NewVisit("Visitor Two");

@@ -1242,11 +1242,17 @@ namespace dravalix.presentation.view
         }
 
         /// <summary>
-        /// This entry and the two authentication-search entries below open their views without a
-        /// permission check here.
+        /// This entry needs EmployeeMgr. The two authentication-search entries below open their
+        /// views without a permission check here.
         /// </summary>
         private void btnEmp_mobileKeyIssueMgr_Click(object sender, EventArgs e)
         {
+            if (SystemConfig.LogonInfo.auth.EmployeeMgr == false)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_AUTHORITY));
+                return;
+            }
+
             MainControl.ChangeView(MainClassType.Employee, SubClassType.MobileKeyIssueManagements);
         }
 

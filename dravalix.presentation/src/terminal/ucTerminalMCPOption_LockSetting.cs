@@ -63,19 +63,18 @@ namespace dravalix.presentation.view.terminal
         /// </summary>
         public void InitData()
         {
+            this.cbbDoor.Items.Clear();
+            // Items "1"–"4" sit at indices 0–3, matching the m_door slots.
+            for (int i = 1; i < 5; ++i)
+                this.cbbDoor.Items.Add(i.ToString());
+            this.cbbDoor.SelectedIndex = 0;
+
             this.cbbMonitor.Items.Clear();
             this.cbbMonitor.Items.Add(MultiLanguage.GetText(MultiLanUnique.LAN_notused));
             // Items "1"–"8" at indices 1–8 stand for zones 0–7.
             for (int i = 1; i < 9; ++i)
                 this.cbbMonitor.Items.Add( i.ToString());
             this.cbbMonitor.SelectedIndex = 0;
-
-            // The door list comes after the monitor list, so selecting door 1 shows its zone.
-            this.cbbDoor.Items.Clear();
-            // Items "1"–"4" sit at indices 0–3, matching the m_door slots.
-            for (int i = 1; i < 5; ++i)
-                this.cbbDoor.Items.Add(i.ToString());
-            this.cbbDoor.SelectedIndex = 0;
 
             this.txtOpenWarning.MaxLength = 3;
         }        
