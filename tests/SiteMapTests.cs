@@ -22,20 +22,8 @@ namespace Dravalix.Tests
         [Fact]
         public void SearchEntriesOpenWhatTheLabelsOpen()
         {
-            RManager config = SystemConfig.RemoteConfig;
-            LogonInfo logon = SystemConfig.LogonInfo;
-            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig() };
-            SystemConfig.LogonInfo = new LogonInfo { uid = 0, auth = new AuthorityItem { mgrScope = 2 } };
-            foreach (FieldInfo right in typeof(AuthorityItem).GetFields().Where(f => f.FieldType == typeof(bool)))
-                right.SetValue(SystemConfig.LogonInfo.auth, true);
-            List<Tuple<MainClassType, SubClassType>> opened = new List<Tuple<MainClassType, SubClassType>>();
-            MainControl.ChangeMainClassHandler record = (type, sub) => opened.Add(Tuple.Create(type, sub));
-            MainControl.onChangedMainControl += record;
-            try
+            AsOperator(right => true, (view, opened) =>
             {
-                ucSiteMapView view = new ucSiteMapView();
-                view.InitControlText();
-                view.InitData();
                 FieldInfo[] fields = typeof(ucSiteMapView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
                 Panel map = (Panel)fields.Single(f => f.Name == "pnlSiteMap").GetValue(view);
                 Panel search = (Panel)fields.Single(f => f.Name == "pnlSearch").GetValue(view);
@@ -82,13 +70,7 @@ namespace Dravalix.Tests
                         Assert.Equal(2, opened.Count);
                         Assert.Equal(opened[1], opened[0]);
                     }
-            }
-            finally
-            {
-                MainControl.onChangedMainControl -= record;
-                SystemConfig.RemoteConfig = config;
-                SystemConfig.LogonInfo = logon;
-            }
+            });
         }
 
         /// <summary>
@@ -97,24 +79,12 @@ namespace Dravalix.Tests
         /// </summary>
         private static List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>> Search(string term)
         {
-            RManager config = SystemConfig.RemoteConfig;
-            LogonInfo logon = SystemConfig.LogonInfo;
-            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig() };
-            SystemConfig.LogonInfo = new LogonInfo { uid = 0, auth = new AuthorityItem { mgrScope = 2 } };
-            foreach (FieldInfo right in typeof(AuthorityItem).GetFields().Where(f => f.FieldType == typeof(bool)))
-                right.SetValue(SystemConfig.LogonInfo.auth, true);
-            List<Tuple<MainClassType, SubClassType>> opened = new List<Tuple<MainClassType, SubClassType>>();
-            MainControl.ChangeMainClassHandler record = (type, sub) => opened.Add(Tuple.Create(type, sub));
-            MainControl.onChangedMainControl += record;
-            try
+            List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>> entries = new List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>>();
+            AsOperator(right => true, (view, opened) =>
             {
-                ucSiteMapView view = new ucSiteMapView();
-                view.InitControlText();
-                view.InitData();
                 FieldInfo[] fields = typeof(ucSiteMapView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
                 ((Control)fields.Single(f => f.Name == "txtSearch").GetValue(view)).Text = term;
                 Panel search = (Panel)fields.Single(f => f.Name == "pnlSearch").GetValue(view);
-                List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>> entries = new List<Tuple<LabelEx, bool, List<Tuple<MainClassType, SubClassType>>>>();
                 foreach (LabelEx entry in search.Controls.OfType<LabelEx>())
                 {
                     opened.Clear();
@@ -123,14 +93,8 @@ namespace Dravalix.Tests
                         entry.PerformClick();
                     entries.Add(Tuple.Create(entry, shows, opened.ToList()));
                 }
-                return entries;
-            }
-            finally
-            {
-                MainControl.onChangedMainControl -= record;
-                SystemConfig.RemoteConfig = config;
-                SystemConfig.LogonInfo = logon;
-            }
+            });
+            return entries;
         }
 
         [Fact]
@@ -146,21 +110,11 @@ namespace Dravalix.Tests
         [Fact]
         public void TheMobileKeyLinkIsRefusedWithoutTheEmployeeRight()
         {
-            RManager config = SystemConfig.RemoteConfig;
-            LogonInfo logon = SystemConfig.LogonInfo;
-            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig() };
-            SystemConfig.LogonInfo = new LogonInfo { uid = 0, auth = new AuthorityItem { mgrScope = 2 } };
-            foreach (FieldInfo right in typeof(AuthorityItem).GetFields().Where(f => f.FieldType == typeof(bool)))
-                right.SetValue(SystemConfig.LogonInfo.auth, right.Name != "EmployeeMgr");
-            List<Tuple<MainClassType, SubClassType>> opened = new List<Tuple<MainClassType, SubClassType>>();
-            MainControl.ChangeMainClassHandler record = (type, sub) => opened.Add(Tuple.Create(type, sub));
-            MainControl.onChangedMainControl += record;
             List<string> messages = new List<string>();
-            try
+            List<Tuple<MainClassType, SubClassType>> clicked = null;
+            AsOperator(right => right.Name != "EmployeeMgr", (view, opened) =>
             {
-                ucSiteMapView view = new ucSiteMapView();
-                view.InitControlText();
-                view.InitData();
+                clicked = opened;
                 LabelEx link = (LabelEx)typeof(ucSiteMapView).GetField("btnEmp_mobileIssueKey", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                 // The refusal's message box is read and closed as it opens.
                 using (Timer timer = new Timer { Interval = 100 })
@@ -176,6 +130,32 @@ namespace Dravalix.Tests
                     timer.Start();
                     link.PerformClick();
                 }
+            });
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.auth) }, messages);
+            Assert.Empty(clicked);
+        }
+
+        /// <summary>
+        /// Runs body on a new site map for an operator who holds the rights that hasRight picks,
+        /// with the screens its clicks open, and puts the settings back after.
+        /// </summary>
+        private static void AsOperator(Func<FieldInfo, bool> hasRight, Action<ucSiteMapView, List<Tuple<MainClassType, SubClassType>>> body)
+        {
+            RManager config = SystemConfig.RemoteConfig;
+            LogonInfo logon = SystemConfig.LogonInfo;
+            SystemConfig.RemoteConfig = new RManager { General = new GeneralConfig() };
+            SystemConfig.LogonInfo = new LogonInfo { uid = 0, auth = new AuthorityItem { mgrScope = 2 } };
+            foreach (FieldInfo right in typeof(AuthorityItem).GetFields().Where(f => f.FieldType == typeof(bool)))
+                right.SetValue(SystemConfig.LogonInfo.auth, hasRight(right));
+            List<Tuple<MainClassType, SubClassType>> opened = new List<Tuple<MainClassType, SubClassType>>();
+            MainControl.ChangeMainClassHandler record = (type, sub) => opened.Add(Tuple.Create(type, sub));
+            MainControl.onChangedMainControl += record;
+            try
+            {
+                ucSiteMapView view = new ucSiteMapView();
+                view.InitControlText();
+                view.InitData();
+                body(view, opened);
             }
             finally
             {
@@ -183,8 +163,6 @@ namespace Dravalix.Tests
                 SystemConfig.RemoteConfig = config;
                 SystemConfig.LogonInfo = logon;
             }
-            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.auth) }, messages);
-            Assert.Empty(opened);
         }
 
         [Fact]
