@@ -70,6 +70,7 @@ namespace dravalix.presentation.view
             // 
             // stopTimer
             // 
+            this.stopTimer.Enabled = true;
             this.stopTimer.Interval = 60000;
             this.stopTimer.Tick += new System.EventHandler(this.stopTimer_Tick);
             // 

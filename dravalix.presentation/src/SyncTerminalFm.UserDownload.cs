@@ -241,6 +241,7 @@ namespace dravalix.presentation.view
                                     string.Format("Error:{0}", Common.GetString(ph.ErrorCode)));
                             });
                             sus2.nUserCheckIndex++;
+                            sus2.nRetryCount = 0;
                             if (sus2.nUserCheckIndex < m_SelectList.Count)
                             {
                                 var nUid = Convert.ToInt32(m_SelectList[sus2.nUserCheckIndex]);

@@ -82,10 +82,9 @@ namespace dravalix.presentation.view
 				this.btnEmp_del.PerformClick();
 				return;
 			}
-			// TDS_SEND_TO_TERMINAL is also tested further down for the access section. Because this check
-			// comes first, every label with that text opens the employee send action, and the
-			// later branch is never reached.
-			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL) )
+			// TDS_SEND_TO_TERMINAL is also the access section's entry further down. The links are
+			// made in list order, so the employee entry is the first link with that text.
+			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL) && this.pnlSearch.Controls.IndexOf(lb) == this.m_searchControlList.IndexOf(lb.Text) )
 			{
 				this.btnEmp_sendTerminal.PerformClick();
 				return;
@@ -165,9 +164,7 @@ namespace dravalix.presentation.view
 				this.btnAccess_addGroup.PerformClick();
 				return;
 			}
-			// This branch is reached only if the text differs from the earlier TDS_SEND_TO_TERMINAL
-			// check. The same key is used there, so this branch never runs while the employee
-			// check stays above it.
+			// The access section's link with the same text as the employee entry above.
 			if ( lb.Text == MultiLanguage.GetText(MultiLanUnique.TDS_SEND_TO_TERMINAL) )
 			{
 				this.btnAccess_sendTerminal.PerformClick();

@@ -456,8 +456,8 @@ namespace dravalix.presentation.view.meal
                 MealType type = new MealType();
                 type.Code = cbbCode.Text;
                 type.Name = txtName.Text;
-                type.DayLimit = string.IsNullOrEmpty(txtDayLimit.Text) ? 0 : Convert.ToInt32(txtDayLimit.Text);
-                type.MonthLimit = string.IsNullOrEmpty(txtMonthLimit.Text) ? 0 : Convert.ToInt32(txtMonthLimit.Text);
+                type.DayLimit = ToLimit(txtDayLimit.Text);
+                type.MonthLimit = ToLimit(txtMonthLimit.Text);
                 type.Period = szPeriod;
 
                 SocketFunction sockFunc = new SocketFunction();

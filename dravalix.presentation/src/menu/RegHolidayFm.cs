@@ -254,19 +254,22 @@ namespace dravalix.presentation.view.menu
 			byte nResult;
 			
 			// All date rows for the profile are deleted and then written again from the list, so
-			// dates removed in the list also go from the database. If the delete fails, nothing
-			// else changes.
+			// dates removed in the list also go from the database. The delete, the date rows and
+			// the name are one transaction: if any of them fails, nothing changes.
+			SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_OFF);
 			strQuery = string.Format( "delete from iHoliday where c_code = '{0}'", txtCode.Text.Replace("'", "''"));
 			nResult = SocketManager.UDBClient.dbExecuteQuery( strQuery );				
 			
 			if(nResult != 0)
 			{
+				SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
+				SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 				MessageBoxEx.Show("[D:iHoliday] Fail to Modify Holiday");
 				return;
 			}
 
 			string holiday, dayName;
-			for (int i = 0; i < lsvHoliday.Items.Count; i++)
+			for (int i = 0; i < lsvHoliday.Items.Count && nResult == 0; i++)
 			{
 				holiday = lsvHoliday.Items[i].SubItems[0].Text.Replace("/", "");
 				dayName  = lsvHoliday.Items[i].SubItems[1].Text;
@@ -277,9 +280,12 @@ namespace dravalix.presentation.view.menu
 					"C_DayName", UDBClient.DefColType.COL_VCHAR, dayName, Common.GetLength(dayName));
 			}
 			strQuery = string.Format("where c_code = '{0}'", txtCode.Text.Replace("'", "''"));				
-			nResult = SocketManager.UDBClient.dbRecordUpdate("cHoliday", 1,
-				strQuery,
-				"c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength(txtName.Text));		
+			if (nResult == 0)
+				nResult = SocketManager.UDBClient.dbRecordUpdate("cHoliday", 1,
+					strQuery,
+					"c_name", UDBClient.DefColType.COL_VCHAR, txtName.Text, Common.GetLength(txtName.Text));		
+			SocketManager.UDBClient.dbExecuteTransact((byte)(nResult == 0 ? UDBClient.TransacMode.SQL_COMMIT : UDBClient.TransacMode.SQL_ROLLBACK));
+			SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
 
             if (nResult == 0)
             {

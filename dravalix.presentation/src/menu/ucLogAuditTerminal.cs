@@ -23,6 +23,8 @@ namespace dravalix.presentation.view.menu
         private System.Windows.Forms.ColumnHeader col_adminID;
         private dravalix.controls.ListViewEx lsvData;
         private System.Windows.Forms.ColumnHeader col_content;
+        private System.Windows.Forms.ColumnHeader col_userID;
+        private System.Windows.Forms.ColumnHeader col_userName;
         private System.Windows.Forms.Label lblFromTo;
         private System.Windows.Forms.Label lblPeriod;
         private System.Windows.Forms.DateTimePicker dtpEndDate;
@@ -63,6 +65,8 @@ namespace dravalix.presentation.view.menu
             this.col_adminID.Text = MultiLanguage.GetText(MultiLanUnique.MLU_AdminID);
             this.col_adminName.Text = MultiLanguage.GetText(MultiLanUnique.MLU_AdminName);
             this.col_content.Text = MultiLanguage.GetText(MultiLanUnique.MLU_Content);
+            this.col_userID.Text = MultiLanguage.GetText(MultiLanUnique.MLU_ID);
+            this.col_userName.Text = MultiLanguage.GetText(MultiLanUnique.MLU_Name);
         }
         public void InitFont(Font font)
         {
@@ -410,6 +414,8 @@ namespace dravalix.presentation.view.menu
             this.col_adminID = new System.Windows.Forms.ColumnHeader();
             this.lsvData = new dravalix.controls.ListViewEx();
             this.col_content = new System.Windows.Forms.ColumnHeader();
+            this.col_userID = new System.Windows.Forms.ColumnHeader();
+            this.col_userName = new System.Windows.Forms.ColumnHeader();
             this.lblFromTo = new System.Windows.Forms.Label();
             this.lblPeriod = new System.Windows.Forms.Label();
             this.dtpEndDate = new System.Windows.Forms.DateTimePicker();
@@ -459,7 +465,9 @@ namespace dravalix.presentation.view.menu
             this.col_tID,
             this.col_adminID,
             this.col_adminName,
-            this.col_content});
+            this.col_content,
+            this.col_userID,
+            this.col_userName});
             this.lsvData.CurRectSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.lsvData.FullRowSelect = true;
             this.lsvData.GridLines = true;
@@ -477,6 +485,14 @@ namespace dravalix.presentation.view.menu
             // 
             this.col_content.Text = "#내용";
             this.col_content.Width = 163;
+            // 
+            // col_userID
+            // 
+            this.col_userID.Width = 100;
+            // 
+            // col_userName
+            // 
+            this.col_userName.Width = 150;
             // 
             // lblFromTo
             // 

@@ -74,12 +74,15 @@ namespace dravalix.presentation.view.terminal
             m_option.time_sync = Convert.ToByte(chkTimeSync.Checked == true ? 1 : 0);
             m_option.insoplog = Convert.ToByte(chkInsideOpen.Checked == true ? 1 : 0);
             m_option.passbackmode = Convert.ToByte(chkServerPassback.Checked == true ? 1 : 0);
-            // Empty or non-numeric text throws FormatException from int.Parse.
-            m_option.term_id = int.Parse(this.txtTerminalID.Text);
+            // Empty or non-numeric text keeps the value last loaded.
+            int value;
+            if (int.TryParse(this.txtTerminalID.Text, out value))
+                m_option.term_id = value;
             // With nothing selected, index -1 wraps to 255.
             m_option.connectmode = unchecked((byte)this.cbbAuthMode.SelectedIndex);
             // Only the low byte is kept: 300 becomes 44.
-            m_option.LineTestTime = unchecked((byte)int.Parse(this.txtLineTestTime.Text));
+            if (int.TryParse(this.txtLineTestTime.Text, out value))
+                m_option.LineTestTime = unchecked((byte)value);
             m_option.doorInterlocking = Convert.ToByte(chkDoorInterlocking.Checked == true ? 1 : 0);
             return m_option;
         }

@@ -304,7 +304,8 @@ namespace dravalix.presentation.view.visitor
                 catch (Exception e)
                 {
                     // Any exception thrown after transaction mode was switched off lands here. It
-                    // is rolled back the same way as a failed write.
+                    // is rolled back the same way as a failed write, and the registration fails.
+                    bret = false;
                     flag = SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
                     flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     log.Error("[R:tVisitor] Fail to Regist Visitor", e, new System.Diagnostics.StackTrace());
@@ -663,6 +664,7 @@ namespace dravalix.presentation.view.visitor
                 }
                 catch (Exception e)
                 {
+                    bret = false;
                     flag = SocketManager.UDBClient.dbExecuteTransact((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_ROLLBACK);
                     flag = SocketManager.UDBClient.dbSetTransactMode((byte)dravalix.socket.client.UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
                     log.Error("[R:tVisitor] Fail to Modify Visitor", e, new System.Diagnostics.StackTrace());

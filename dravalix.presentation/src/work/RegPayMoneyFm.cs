@@ -713,6 +713,13 @@ namespace dravalix.presentation.view.work
             string text = wnd.Text;
             int index = text.IndexOf('.');
             int length = text.Length;
+            double value;
+            if (!double.TryParse(text, out value))
+            {
+                MessageBoxEx.Show(string.Format("{0}({1})", MultiLanguage.GetText(MultiLanUnique.cComm_need_integer), strName));
+                wnd.Focus();
+                return false;
+            }
             if ((index > 0) && (((length - index) - 1) > digitPoint))
             {
                 text = string.Format("{0}({1}) \n{2}", MultiLanguage.GetText(MultiLanUnique.cComm_need_integer), strName, MultiLanguage.GetText(MultiLanUnique.eTNASetting_DecimaIntDigitSizeonCount));

@@ -189,18 +189,18 @@ namespace dravalix.presentation.view.work
         {
             m_cntContent = 0;
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.COMMON_MSG_COLUMN_DATE);
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.COMMON_ID);
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent;
             m_stDefContent[m_cntContent].nColSize = 100;
             // The post-increment on the last assignment of each block advances to the next slot.
             m_stDefContent[m_cntContent++].fOutput = 1;
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.COMMON_MSG_COLUMN_TIME);
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.COMMON_NAME);
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent;
             m_stDefContent[m_cntContent].nColSize = 100;
             m_stDefContent[m_cntContent++].fOutput = 1;
             m_stDefContent[m_cntContent] = new stDefContent();
-            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.COMMON_MSG_COLUMN_TIMEPERIOD);
+            m_stDefContent[m_cntContent].strTitle = MultiLanguage.GetText(MultiLanUnique.COMMON_UNIQUE);
             m_stDefContent[m_cntContent].nDefIndex = (byte)m_cntContent;
             m_stDefContent[m_cntContent].nColSize = 100;
             m_stDefContent[m_cntContent++].fOutput = 1;

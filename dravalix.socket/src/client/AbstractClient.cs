@@ -115,17 +115,18 @@ namespace dravalix.socket.client
             {
                 return null;
             }
-            string message = null;
+            // The info goes out as its XML text, the form the socket servers read.
+            string message = dravalix.common.converter.XmlManager.XMLSerialize(info, typeof(ClientInfo));
             try
             {
                 SendMessage(message);
-                // Returns whatever m_receivedClientInfo holds at this moment, even after an
-                // exception.
+                // Returns whatever m_receivedClientInfo holds at this moment; a failed send
+                // returns null.
                 return m_receivedClientInfo;
             }
             catch (Exception ex)
             {
-                return m_receivedClientInfo;
+                return null;
             }
         }
 
@@ -141,7 +142,7 @@ namespace dravalix.socket.client
             {
                 return null;
             }
-            string message = null;
+            string message = dravalix.common.converter.XmlManager.XMLSerialize(info, typeof(ClientInfo));
             try
             {
                 SendMessage(message, exinfo);
@@ -149,7 +150,7 @@ namespace dravalix.socket.client
             }
             catch (Exception ex)
             {
-                return m_receivedClientInfo;
+                return null;
             }
         }
         #endregion exchange info

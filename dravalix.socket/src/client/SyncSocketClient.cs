@@ -328,11 +328,13 @@ namespace dravalix.socket.client
                     // The listener hands a packet to the waiting sender only while the sender has
                     // asked for a reply. Clearing the flag first makes only the first packet count
                     // as the reply. Later packets go to OnClientInfo until the next send asks
-                    // again.
+                    // again. The reply is handed on whole: the header, then its extra data.
                     if (IsExistRetValue)
                     {
                         IsExistRetValue = false;
-                        m_receivedBuff = buff;
+                        m_receivedBuff = new byte[buff.Length + extraData.Length];
+                        buff.CopyTo(m_receivedBuff, 0);
+                        extraData.CopyTo(m_receivedBuff, buff.Length);
                         waitHandle.Set();
                     }
                     else

@@ -86,6 +86,7 @@ namespace dravalix.socket.server
                                 str = msg.Remove(index + m_endStr.Length);
                                 m_tempReceivedStr = msg.Remove(0, index + m_endStr.Length);
                             }
+                            ProcessClientinfo(dravalix.common.converter.XmlManager.XMLDeserialize(new System.IO.MemoryStream(Encoding.UTF8.GetBytes(str)), typeof(ClientInfo)) as ClientInfo);
                         }
                         else
                         {
@@ -112,6 +113,7 @@ namespace dravalix.socket.server
                                 str = m_tempReceivedStr.Remove(index + m_endStr.Length);
                                 m_tempReceivedStr = m_tempReceivedStr.Remove(0, index + m_endStr.Length);
                             }
+                            ProcessClientinfo(dravalix.common.converter.XmlManager.XMLDeserialize(new System.IO.MemoryStream(Encoding.UTF8.GetBytes(str)), typeof(ClientInfo)) as ClientInfo);
                         }
                     }
                 }

@@ -31,6 +31,12 @@ namespace dravalix.presentation.view.employee.mobileKey
             BATCH_KEYNO
         }
 
+        /// <summary>
+        /// The mode of the search that listed the rows: true for keys of the last month, false for
+        /// users without a key. Apply and the replies follow it, not the radio button as it is now.
+        /// </summary>
+        bool m_bSearchLimit1Month = false;
+
         public ucMobileKeyBatch()
         {
             InitializeComponent();
@@ -130,7 +136,7 @@ namespace dravalix.presentation.view.employee.mobileKey
                     // Start and end are joined into one 24-character period, for example
                     // "202403050930202503050930". The 25-byte szPeriod buffer in the search holds
                     // this value.
-                    if (rdbLimit1Month.Checked == true)
+                    if (m_bSearchLimit1Month == true)
                     {
                         // A renewal keeps the row's start and moves its end one year later.
                         string szRowPeriod = lsvUser.CheckedItems[i].SubItems[(int)IDX_MKEY.BATCH_PERIOD].Text;
@@ -151,6 +157,7 @@ namespace dravalix.presentation.view.employee.mobileKey
         {
             // adding users to the List.
             lsvUser.Items.Clear();
+            m_bSearchLimit1Month = rdbLimit1Month.Checked;
 
             byte[] authType = new byte[4];
             byte[] nSeqId = new byte[4];
@@ -313,10 +320,10 @@ namespace dravalix.presentation.view.employee.mobileKey
                 Common.memcpy(sendMKUserInfo.szPhoneNo, 0, phoneno, 0, sendMKUserInfo.szPhoneNo.Length > phoneno.Length ? phoneno.Length : sendMKUserInfo.szPhoneNo.Length);
                 byte[] userid = Common.GetBytes(strID);
                 Common.memcpy(sendMKUserInfo.szUserid, 0, userid, 0, sendMKUserInfo.szUserid.Length > userid.Length ? userid.Length : sendMKUserInfo.szUserid.Length);
-                if (rdbLimit1Month.Checked == true)
+                if (m_bSearchLimit1Month == true)
                 {
-                    // The mode follows the radio button at Apply time, not the one used for the
-                    // search. In this mode szStartDay is replaced with the row's period text.
+                    // The mode follows the search that listed the rows, not the radio button at
+                    // Apply time. In this mode szStartDay is replaced with the row's period text.
                     szStartDay = lsvUser.CheckedItems[i].SubItems[(int)IDX_MKEY.BATCH_PERIOD].Text;
                     byte[] day = Common.GetBytes(szStartDay.Substring(0, 12));
                     MobileKeyManualUpdate mkey_manual_update = new MobileKeyManualUpdate();

@@ -312,8 +312,8 @@ namespace dravalix.presentation.view.menu.log
                         0,
                         false,
                         false,
-                        m_saveOption.SepFiled.IsSepField ? m_saveOption.SepFiled.SepField : "\t",
-                        m_saveOption.LastSepField.IsLastField ? m_saveOption.LastSepField.LastField : "");
+                        m_saveOption != null && m_saveOption.SepFiled.IsSepField ? m_saveOption.SepFiled.SepField : "\t",
+                        m_saveOption != null && m_saveOption.LastSepField.IsLastField ? m_saveOption.LastSepField.LastField : "");
                 }
                 else if (sfd.FileName.Substring(sfd.FileName.Length - 3, 3) == "csv")
                 {
@@ -324,7 +324,7 @@ namespace dravalix.presentation.view.menu.log
                         false,
                         false,
                         ",",
-                        m_saveOption.LastSepField.IsLastField ? m_saveOption.LastSepField.LastField : "");
+                        m_saveOption != null && m_saveOption.LastSepField.IsLastField ? m_saveOption.LastSepField.LastField : "");
                 }
             }
         }
@@ -624,13 +624,14 @@ namespace dravalix.presentation.view.menu.log
                                 // colon-separated parts when minutes or seconds are requested.
                                 retStr = timeSplit[0].Trim() + (m_saveOption.Time.Min ? ":" : "");
                             }
+                            // A part with no part checked before it starts the text anew.
                             if (m_saveOption.Time.Min)
                             {
-                                retStr = retStr + timeSplit[1].Trim() + (m_saveOption.Time.Second ? ":" : "");
+                                retStr = (m_saveOption.Time.Hour ? retStr : "") + timeSplit[1].Trim() + (m_saveOption.Time.Second ? ":" : "");
                             }
                             if (m_saveOption.Time.Second)
                             {
-                                retStr += timeSplit[2].Trim();
+                                retStr = (m_saveOption.Time.Hour || m_saveOption.Time.Min ? retStr : "") + timeSplit[2].Trim();
                             }
                             if (m_saveOption.Time.IsSeparator)
                             {

@@ -119,8 +119,14 @@ namespace dravalix.presentation.view.menu.tool
                 this.cbRepeat.Items.Add(strRepeatAfter);
             }
             // This runs after cbRepeat is filled because it selects index 6, which needs at least
-            // seven items.
-            this.LoadAccessShiftSchedule();
+            // seven items. A schedule that could not be read is not saved or sent over, since the
+            // list would not hold all of it.
+            if (this.LoadAccessShiftSchedule() == false)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MID_COMMON_FailProcess), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.btnSave.Enabled = false;
+                this.btnSendToTerminal.Enabled = false;
+            }
         }
 
         private bool LoadAccessShiftSchedule()
