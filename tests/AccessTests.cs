@@ -11,6 +11,7 @@ using dravalix.controls;
 using dravalix.datamodel;
 using dravalix.presentation.view.access;
 using dravalix.presentation.view.access.wizard;
+using dravalix.presentation.view.menu.tool;
 using dravalix.socket;
 using dravalix.socket.client;
 using Xunit;
@@ -366,6 +367,31 @@ namespace Dravalix.Tests
             {
                 SocketManager.UDBClient.dbRecordDelete("tAutoDown", queued);
             }
+        }
+
+        [Fact]
+        public void AShiftScheduleThatCouldNotBeReadCannotBeSavedOrSent()
+        {
+            UDBClient connected = SocketManager.UDBClient;
+            AccessGroupShiftFm form = null;
+            List<string> messages;
+            try
+            {
+                SocketManager.UDBClient = new UDBClient("AccessTestsUnconnected");
+                messages = Answering(() => form = new AccessGroupShiftFm());
+            }
+            finally
+            {
+                SocketManager.UDBClient = connected;
+            }
+            Assert.Equal(new[] { Text("MID_COMMON_FailProcess") }, messages);
+            Assert.False(Field<Control>(form, "btnSave").Enabled);
+            Assert.False(Field<Control>(form, "btnSendToTerminal").Enabled);
+
+            // Read as usual, the schedule can be saved and sent.
+            AccessGroupShiftFm read = new AccessGroupShiftFm();
+            Assert.True(Field<Control>(read, "btnSave").Enabled);
+            Assert.True(Field<Control>(read, "btnSendToTerminal").Enabled);
         }
 
         [Fact]

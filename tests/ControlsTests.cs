@@ -116,6 +116,28 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void TheLoadingFormShowsItsCloseButtonWhenItsStopTimerRunsOut()
+        {
+            using (var form = new LoadingFm())
+            {
+                // The timer's 60 seconds cut short.
+                var timer = (System.Windows.Forms.Timer)typeof(LoadingFm).GetField("stopTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                timer.Interval = 100;
+                var close = (PictureBox)typeof(LoadingFm).GetField("picClose", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.Show();
+                Assert.False(close.Visible);
+
+                var watch = Stopwatch.StartNew();
+                while (!close.Visible && watch.Elapsed < TimeSpan.FromSeconds(5))
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.True(close.Visible);
+            }
+        }
+
+        [Fact]
         public void TextBoxExLetsThroughOnlyTheAllowedCharacters()
         {
             var box = new KeyBox { AllowedChar = TextBoxEx.AllowedCharType.OnlyDigit };

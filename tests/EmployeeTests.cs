@@ -448,6 +448,38 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void TheMobileKeyBatchAppliesInTheModeOfItsSearch()
+        {
+            InfoEmployeeFm add = NewEmployee("Employee Thirteen");
+            int id = ID(add);
+            Field<CheckBoxEx>(add, "chkCard").Checked = false;
+            Field<CheckBoxEx>(add, "chkMobileKey").Checked = true;
+            Field<TextBoxEx>(add, "txtMobile_CountryCode").Text = "82";
+            Field<TextBoxEx>(add, "txtMobile_PhoneNumber").Text = "1087654321";
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg6440) }, Save(add));
+            add.Close();
+
+            ucMobileKeyBatch batch = new ucMobileKeyBatch();
+            batch.CreateControl();
+            batch.InitControlText();
+            Field<RadioButton>(batch, "rdbNewImKey").Checked = true;
+            Click(batch, "btnSearch_Click");
+            ListViewItem row = Field<ListView>(batch, "lsvUser").Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'));
+            row.Checked = true;
+            // The renewal option picked after a search for keys not issued: Apply still issues them.
+            Field<RadioButton>(batch, "rdbLimit1Month").Checked = true;
+            int replied = 0;
+            EventHandler<SocketReceivedInfoEvent> reply = (s, e) => replied = e.PacketHeader.Command;
+            SocketManager.Client.onSocketReceive += reply;
+            Click(batch, "btnApply_Click");
+            Assert.True(WaitFor(() => replied != 0 && row.SubItems[7].Text.Length > 0), "no answer from the main server");
+            SocketManager.Client.onSocketReceive -= reply;
+            batch.Destroy();
+            Assert.Equal((int)SocketManager.CMD.MOBILEKEY_NOWISSUE, replied);
+            Assert.Equal(Common.GetMkeyErrorCode(1010), row.SubItems[7].Text);
+        }
+
+        [Fact]
         public void AMobileNumberHeldByAnotherEmployeeIsRefusedAsItIsStored()
         {
             InfoEmployeeFm first = NewEmployee("Employee Eleven");

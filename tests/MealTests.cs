@@ -274,6 +274,24 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AMealCodeWhoseLimitIsNotANumberIsSavedAndCachedWithALimitOfZero()
+        {
+            // The day limit is set as text, past the box's key filter.
+            using (RegMealsCodeFm form = new RegMealsCodeFm())
+            {
+                Field<ComboBox>(form, "cbbCode").Text = "MC03";
+                Field<TextBox>(form, "txtName").Text = "Guest";
+                Field<TextBox>(form, "txtDayLimit").Text = "two";
+                Field<TextBox>(form, "txtMonthLimit").Text = "30";
+                Answering(form.Apply);
+            }
+            Assert.Equal(new[] { "MC03|0|30" }, Rows("tMealType", "where C_Code = 'MC03'", "C_Code", "L_DayLimit", "L_MonthLimit"));
+            MealType type = SystemConfig.MealTypeInfo.GetMealType("MC03");
+            Assert.Equal(0, type.DayLimit);
+            Assert.Equal(30, type.MonthLimit);
+        }
+
+        [Fact]
         public void MealPricesAreSavedAndShownAgain()
         {
             using (RegMealPayFm form = new RegMealPayFm())

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using dravalix.common;
 using dravalix.datamodel;
 using dravalix.presentation.view.menu;
+using dravalix.presentation.view.menu.log;
 using dravalix.presentation.view.menu.tool;
 using dravalix.socket;
 using dravalix.socket.client;
@@ -63,6 +64,8 @@ namespace Dravalix.Tests
             SocketManager.UDBClient.dbRecordDelete("cStaff", "where c_code = 'T93'");
             SocketManager.UDBClient.dbRecordDelete("cPost", "where c_code = 'T96'");
             SocketManager.UDBClient.dbRecordDelete("tEnter", "where C_Date like '1999%'");
+            SocketManager.UDBClient.dbRecordDelete("tAuditTerminal", "where C_EventTime like '1999%'");
+            File.Delete(Path.Combine(startup, "config", "AuthResultSaveOption.xml"));
             SystemConfig.BranchInfo.Remove("T91");
             SystemConfig.BranchInfo.Remove("T92");
             SystemConfig.BranchInfo.Remove("");
@@ -298,6 +301,82 @@ namespace Dravalix.Tests
 
             Assert.Null(ReadText("tEnter", "C_Name", "where C_Date = '19990320' and L_UID = 9101"));
             Assert.Equal("Seo", ReadText("tEnter", "C_Name", "where C_Date = '19990320' and L_UID = 9102"));
+        }
+
+        [Fact]
+        public void TheTerminalAuditListShowsTheUserIdAndNameUnderTheirColumns()
+        {
+            SocketManager.UDBClient.dbRecordDelete("tAuditTerminal", "where C_EventTime like '1999%'");
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tAuditTerminal", 7,
+                "C_EventTime", UDBClient.DefColType.COL_VCHAR, "19990320093000", 14,
+                "L_TID", UDBClient.DefColType.COL_LONG, 3, 4,
+                "L_AdminID", UDBClient.DefColType.COL_LONG, 1, 4,
+                "C_AdminName", UDBClient.DefColType.COL_VCHAR, "admin", 5,
+                "L_Type", UDBClient.DefColType.COL_LONG, (int)DefCard.TYPE_CARD, 4,
+                "L_UserID", UDBClient.DefColType.COL_LONG, 9101, 4,
+                "C_UserName", UDBClient.DefColType.COL_VCHAR, "Han", 3));
+            SystemConfig.LogonInfo = new LogonInfo { auth = new AuthorityItem { TerminalMgr = true } };
+            ucLogAuditTerminal view = new ucLogAuditTerminal();
+            view.InitControlText();
+            DateTimePicker start = Field<DateTimePicker>(view, "dtpStartDate"), end = Field<DateTimePicker>(view, "dtpEndDate");
+            start.Value = new DateTime(1999, 3, 1);
+            start.Checked = true;
+            end.Value = new DateTime(1999, 3, 31, 23, 59, 0);
+            end.Checked = true;
+            using (Dialogs dialogs = new Dialogs(null))
+            {
+                Click(view, "btnSearch_Click");
+                Assert.Empty(dialogs.Messages);
+            }
+
+            // Each of the row's seven values has its column: the user ID under MLU_ID, the name under MLU_Name.
+            ListView lsvData = Field<ListView>(view, "lsvData");
+            ListViewItem row = lsvData.Items.Cast<ListViewItem>().Single();
+            Assert.Equal(lsvData.Columns.Count, row.SubItems.Count);
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.MLU_ID), lsvData.Columns[5].Text);
+            Assert.Equal("9101", row.SubItems[5].Text.Trim());
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.MLU_Name), lsvData.Columns[6].Text);
+            Assert.Equal("Han", row.SubItems[6].Text);
+        }
+
+        /// <summary>
+        /// The log's save dialog as ucLogAuthResult opens it on its list, with no saved options.
+        /// </summary>
+        private SaveExLogAuthResult OpenSaveEx()
+        {
+            File.Delete(Path.Combine(startup, "config", "AuthResultSaveOption.xml"));
+            ListView log = new ListView();
+            log.Items.Add(new ListViewItem(new[] { "", "1999-03-20", "08:30:15", "3", "9101", "Han" }));
+            SaveExLogAuthResult form = new SaveExLogAuthResult { m_lsvItem = log.Items };
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void SavingLogTimesWithMinutesOnlyGivesTheMinutes()
+        {
+            SaveExLogAuthResult form = OpenSaveEx();
+            Field<ListView>(form, "lsvAble").Items["1"].Selected = true;
+            Click(form, "btnRight_Click");
+            Field<CheckBox>(form, "chkHour").Checked = false;
+            Field<CheckBox>(form, "chkMin").Checked = true;
+            Click(form, "btnApply_Click");
+
+            Assert.Equal("30", Field<ListView>(form, "lsvData").Items[0].Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void SavingTheLogWithoutApplyWritesTheFile()
+        {
+            SaveExLogAuthResult form = OpenSaveEx();
+            string file = Path.Combine(startup, "log_saveex.txt");
+            File.Delete(file);
+            using (new Dialogs(file))
+                Click(form, "btnSave_Click");
+
+            Assert.True(File.Exists(file));
+            form.Close();
         }
 
         [Fact]

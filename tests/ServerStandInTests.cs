@@ -176,6 +176,19 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AReplyAskedForIsTheHeaderFollowedByItsData()
+        {
+            SocketReceivedInfoEvent listed = Exchange(clients[0], SocketManager.CMD.REQUEST_TERMINALLIST_2, () => new SocketFunction().SendRequireTerminalInfo());
+            PACKET_HEADER ph = new PACKET_HEADER { Start = SocketManager.START_MARK, Command = (byte)SocketManager.CMD.REQUEST_TERMINALLIST_2 };
+            byte[] reply = clients[0].SendMessage(ph, true);
+
+            PACKET_HEADER header = (PACKET_HEADER)DataManager.ByteToStruct(reply, new PACKET_HEADER());
+            Assert.True(header.ExtraDataLen > 0);
+            Assert.Equal(SocketManager.PacketHeadSize + header.ExtraDataLen, reply.Length);
+            Assert.Equal(listed.ExtraData, reply.Skip(SocketManager.PacketHeadSize));
+        }
+
+        [Fact]
         public void ABlankTerminalIDIsTheLowestTheDatabaseDoesNotHold()
         {
             // As the terminal form asks for it: Param1 1 is a terminal.
@@ -337,6 +350,52 @@ namespace Dravalix.Tests
             Assert.Equal(Marshal.SizeOf(typeof(MobileKeySetupInfo)), reply.PacketHeader.ExtraDataLen);
             MobileKeySetupInfo info = (MobileKeySetupInfo)DataManager.ByteToStruct(reply.ExtraData, new MobileKeySetupInfo());
             Assert.All(new[] { info.szUserEMail, info.szUserPassword, info.szClientSecret }, b => Assert.All(b, x => Assert.Equal(0, x)));
+        }
+
+        [Fact]
+        public void AClientInfoGoesOutAsItsXmlText()
+        {
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            SyncSocketClient client = new SyncSocketClient();
+            try
+            {
+                Assert.True(client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+                using (System.Net.Sockets.Socket peer = listener.AcceptSocket())
+                {
+                    client.SendMessage(new ClientInfo());
+
+                    Assert.True(peer.Poll(5000000, System.Net.Sockets.SelectMode.SelectRead) && peer.Available > 0, "nothing sent");
+                    byte[] got = new byte[peer.Available];
+                    peer.Receive(got);
+                    Assert.Contains("<ClientInfo", Encoding.UTF8.GetString(got));
+                }
+            }
+            finally
+            {
+                client.Close();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void AClientInfoMessageTheSocketServerReadsIsRaised()
+        {
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (System.Net.Sockets.TcpClient peer = new System.Net.Sockets.TcpClient())
+            {
+                peer.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                dravalix.socket.server.AsyncSocketServer server = new dravalix.socket.server.AsyncSocketServer(listener.AcceptSocket(), new ClientInfo());
+                listener.Stop();
+                System.Threading.ManualResetEvent raised = new System.Threading.ManualResetEvent(false);
+                server.onClientInfo += (s, e) => raised.Set();
+
+                byte[] message = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><ClientInfo></ClientInfo>");
+                peer.GetStream().Write(message, 0, message.Length);
+                Assert.True(raised.WaitOne(5000), "no onClientInfo");
+                server.Close();
+            }
         }
 
         [Fact]

@@ -37,9 +37,8 @@ namespace Dravalix.Tests
                 opened.Clear();
                 foreach (LabelEx label in labels)
                     label.PerformClick();
-                // Left as the code has them: send to terminal and the search type share one text with
-                // the employee entries.
-                Tuple<MainClassType, SubClassType>[] shared = { Tuple.Create(MainClassType.Access, SubClassType.SendAccessToTerminal), Tuple.Create(MainClassType.Visitor, SubClassType.SearchUserAuthType) };
+                // Left as the code has it: the visitor search type shares one text with the employee entry.
+                Tuple<MainClassType, SubClassType>[] shared = { Tuple.Create(MainClassType.Visitor, SubClassType.SearchUserAuthType) };
                 Assert.Equal(labels.Count, opened.Count);
                 Assert.Empty(opened.Except(found).Except(shared));
                 foreach (SubClassType setup in new[] { SubClassType.RegWorkShift, SubClassType.RegWorkType, SubClassType.SetEmployeeWork, SubClassType.RegPayMoney, SubClassType.WizardWork })

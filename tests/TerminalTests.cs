@@ -429,6 +429,38 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AnMcpSystemWriteWithTheTerminalIdClearedKeepsTheIdRead()
+        {
+            MCP040_Appconfig config = new MCP040_Appconfig();
+            config.reader = new ReaderOptions[12];
+            for (int i = 0; i < 12; i++)
+                config.reader[i].partlock = new byte[1];
+            config.sysOpt = new MCP_SystemOptions { term_id = 42, LineTestTime = 30 };
+            SetTerminalMCPOptionFm form = new SetTerminalMCPOptionFm();
+            PACKET_HEADER ph = new PACKET_HEADER { Start = 0x21, Command = (byte)SocketManager.CMD.SET_MCP040, TerminalID = 9953, ErrorCode = Encoding.ASCII.GetBytes("0000") };
+            Call(form, "Client_onSocketReceive", form, new SocketReceivedInfoEvent { PacketHeader = ph, ExtraData = config.Get() });
+            Field<CustomTabControl>(form, "customTabControl1").SelectedIndex = 6;
+            form.GetType().GetField("m_TerminalID", Private).SetValue(form, 9953);
+
+            // The system tab's ID box emptied, other fields changed, and Set pressed.
+            var system = Field<ucTerminalMCPOption_System>(form, "m_system");
+            Field<TextBoxEx>(system, "txtTerminalID").Text = "";
+            Field<TextBoxEx>(system, "txtLineTestTime").Text = "7";
+            Field<CheckBoxEx>(system, "chkForceArm").Checked = true;
+            List<string> messages = Answering(() => Call(form, "btnSet_Click", form, EventArgs.Empty));
+
+            Assert.Empty(messages);
+            MCP_SystemOptions sent = Field<MCP040_Appconfig>(form, "m_appConfig").sysOpt;
+            Assert.Equal(42, sent.term_id);
+            Assert.Equal(7, sent.LineTestTime);
+            Assert.Equal(1, sent.ForceArm);
+            Label lblMsg = Field<Label>(form, "lblMsg");
+            string answer = string.Format(MultiLanguage.GetText((MultiLanUnique)5415), "1010");
+            Assert.True(WaitFor(() => lblMsg.Text == answer, 3), lblMsg.Text);
+            form.Dispose();
+        }
+
+        [Fact]
         public void ATimedOutMcpOptionReadLeavesSetOffAndTheTerminalChoiceOpen()
         {
             SetTerminalMCPOptionFm form = new SetTerminalMCPOptionFm();

@@ -411,6 +411,71 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AnEmptiedAmountBoxIsRefusedWithAMessageAndNothingIsRegistered()
+        {
+            // The third amount box is cleared, as a user deleting its 0 would.
+            ServerConfig serverConfig = SystemConfig.ServerConfig;
+            SystemConfig.ServerConfig = new ServerConfig { uidCipher = 8, TNA = new TimeAttendance { moneyDigit = 2 } };
+            var messages = new List<string>();
+            try
+            {
+                using (RegPayMoneyFm fm = new RegPayMoneyFm())
+                {
+                    Func<string, object> field = name => typeof(RegPayMoneyFm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                    ((TextBox)field("txtCode")).Text = "MZ01";
+                    ((TextBox)field("txtName")).Text = "Pay 2";
+                    ((TextBox)field("txtMoney3")).Text = "";
+                    using (Timer timer = new Timer { Interval = 200 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                            {
+                                messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                                form.DialogResult = DialogResult.OK;
+                            }
+                        };
+                        timer.Start();
+                        typeof(RegPayMoneyFm).GetMethod("btnRegistry_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
+                    }
+                }
+            }
+            finally
+            {
+                SystemConfig.ServerConfig = serverConfig;
+            }
+
+            Assert.Equal(new[] { string.Format("{0}({1})", MultiLanguage.GetText(MultiLanUnique.cComm_need_integer), MultiLanguage.GetText(MultiLanUnique.ePayMoney_WT3)) }, messages);
+            int rows = -1;
+            Assert.Equal(0, SocketManager.UDBClient.dbGetRecordCount("tMoney", "where C_Code = 'MZ01'", ref rows));
+            Assert.Equal(0, rows);
+        }
+
+        [Fact]
+        public void ThePeriodSummaryListOpensWithTheIdNameAndUniqueNumberColumnsTitledSo()
+        {
+            // No layout is saved for this user, so the form opens on the default columns.
+            ServerConfig serverConfig = SystemConfig.ServerConfig;
+            LogonInfo logon = SystemConfig.LogonInfo;
+            SystemConfig.ServerConfig = new ServerConfig { uidCipher = 8, TNA = new TimeAttendance { wLastSumDate = "20240315" } };
+            SystemConfig.LogonInfo = new LogonInfo { uid = 1, cOffice = "****", cPost = "****", auth = new AuthorityItem { mgrScope = 2 } };
+            try
+            {
+                using (SearchPeriodSummaryFm fm = new SearchPeriodSummaryFm())
+                {
+                    ListView list = (ListView)typeof(SearchPeriodSummaryFm).GetField("lsvResult", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                    Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.COMMON_ID), MultiLanguage.GetText(MultiLanUnique.COMMON_NAME), MultiLanguage.GetText(MultiLanUnique.COMMON_UNIQUE) },
+                        list.Columns.Cast<ColumnHeader>().Take(3).Select(c => c.Text));
+                }
+            }
+            finally
+            {
+                SystemConfig.ServerConfig = serverConfig;
+                SystemConfig.LogonInfo = logon;
+            }
+        }
+
+        [Fact]
         public void DeletingAShiftGivesTheFixedCodeToTheWorkTypesThatWorkItOnHolidays()
         {
             Shift("D2", new Dictionary<string, int> { { "L_RangeTime1", 1740 }, { "L_RangeTime2", 2820 } });
@@ -467,7 +532,7 @@ namespace Dravalix.Tests
             Sql("delete from tTerminal where L_ID = " + Terminal);
             Sql("delete from wWorkShift where C_Code in ('D1', 'OF', 'N1', 'S1', 'D2', 'X1', 'A1')");
             Sql("delete from tWorkType where C_Code like 'TA%'");
-            Sql("delete from tMoney where C_Code = 'M1'");
+            Sql("delete from tMoney where C_Code in ('M1', 'MZ01')");
             Sql("delete from cHoliday where C_Code = 'H1'");
             Sql("delete from iHoliday where C_Code = 'H1'");
             SystemConfig.RemoteConfig = remoteConfig;
