@@ -52,6 +52,11 @@ namespace dravalix.datamodel
             UserVoip = new UserVoipInfo();
         }
 
+        public User Clone()
+        {
+            return (User)MemberwiseClone();
+        }
+
         //按ID排序
         public int CompareTo(User other)
         {

@@ -30,6 +30,11 @@ namespace dravalix.datamodel
         public string Address { get; set; }
         //备注
         public string Remark { get; set; }
+
+        public Visitor Clone()
+        {
+            return (Visitor)MemberwiseClone();
+        }
     }
 
     //访客集

@@ -386,8 +386,8 @@ namespace dravalix.presentation.view
                 nExtraLen += MakeUserData(nUid, pUserInfo, ExtraData);
                 var nTotalSplit = 0;
                 // The terminal does not take face data. If face was the user's only method,
-                // AuthTypeEx is cleared, and the no-method check below then turns the user into a
-                // skip. No face data is sent.
+                // AuthTypeEx and the face flag are cleared, and the no-method check below then
+                // turns the user into a skip. No face data is sent.
                 if (!terminalAuthType.bFace)
                 {
                     var pUser = new USER_PROPERTY();
@@ -398,6 +398,8 @@ namespace dravalix.presentation.view
                         !pUser.cardid)
                     {
                         pUserInfo.AuthTypeEx = 0;
+                        pUserEx.face = false;
+                        pUserInfo.User_PropertyEx(pUserEx);
                     }
                     FaceData = new byte[0];
                     nFaceExtraLen = 0;

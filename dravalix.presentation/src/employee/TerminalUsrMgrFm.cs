@@ -315,7 +315,9 @@ namespace dravalix.presentation.view.employee
         private void btnDelete_Click(object sender, EventArgs e)
         {
             int iChkCount = lsvUser.CheckedItems.Count;
-            if (iChkCount == lsvUser.Items.Count)
+            // Only a list with every row checked becomes a delete-all; with nothing checked the
+            // no-selection message below is shown.
+            if (iChkCount > 0 && iChkCount == lsvUser.Items.Count)
             {
                 btnAllDelete.PerformClick();
                 return;
@@ -731,7 +733,7 @@ namespace dravalix.presentation.view.employee
                 if (bh.ErrorCode[0] == (byte)'0')
                 {
                     lsvUser.Items[m_UserCheckedIndex].SubItems[6].Text = MultiLanguage.GetText(MultiLanUnique.TDS_SUCCESS);//"Done"
-                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_DELETE, this.d_id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
+                    dbFunc.DBSaveAuditServerLog(SystemConfig.LogonInfo.uid, LOG.SECTION_EMPLOYEE, LOG.DETAIL_TERMINAL_USER, LOG.PROC_DELETE, m_UserID.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "AC" + bh.TerminalID.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0'));
 
                     lsvUser.Items[m_UserCheckedIndex].Checked = false;
                     GetNextDeleteUserData();

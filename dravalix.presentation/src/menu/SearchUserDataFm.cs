@@ -1923,18 +1923,22 @@ namespace dravalix.presentation.view.menu
             }
             WaitDialog.Show(true);
             WaitDialog.Message(dravalix.common.Global.strProcessing);
-            SaveTextFile(dlg.FileName, 1, true);
+            bool saved = SaveTextFile(dlg.FileName, 1, true);
             WaitDialog.Close();
+            if (!saved)
+            {
+                MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.MID_COMMON_FailProcess));
+            }
         }
 
         /// <summary>
         /// Writes the header row and the checked rows as comma-joined text, starting at column
         /// startColIdx (1 skips the checkbox column). Values are written as the grid shows them,
         /// except that with authdata 1 the fingerprint, face, iris and picture columns are replaced
-        /// by stored data. Exceptions are logged, and a file already opened may be left partly
-        /// written.
+        /// by stored data. Exceptions are logged and false is returned; a file already opened may
+        /// be left partly written.
         /// </summary>
-        public void SaveTextFile(string path, int startColIdx, bool ignoreCheckBox)
+        public bool SaveTextFile(string path, int startColIdx, bool ignoreCheckBox)
         {
             StreamWriter sw = null;
             try
@@ -2083,11 +2087,12 @@ namespace dravalix.presentation.view.menu
                 sw.Write(buf);
 
                 sw.Close(); sw = null;
-
+                return true;
             }
             catch (Exception e)
             {
                 log.Error(e);
+                return false;
             }
             finally
             {

@@ -488,9 +488,17 @@ namespace dravalix.presentation.view.terminal
                 timeZone = TimeZoneInfo.Local;
                 t.tzKeyName = timeZone.Id;
             }
-            // FindSystemTimeZoneById throws for an Id unknown to this machine. That exception
-            // reaches the catch in the Load handler, which only logs it.
-            TimeZoneInfo zone = TimeZoneInfo.FindSystemTimeZoneById(t.tzKeyName);
+            // An Id unknown to this machine falls back to the local zone, as TimezoneSelectedIndex
+            // does, so the rest of the form is still filled.
+            TimeZoneInfo zone;
+            try
+            {
+                zone = TimeZoneInfo.FindSystemTimeZoneById(t.tzKeyName);
+            }
+            catch (TimeZoneNotFoundException)
+            {
+                zone = TimeZoneInfo.Local;
+            }
             m_timeZoneinfo = zone;   
 
             cbbTimezone.SelectedIndex = cbbTimezone.FindString(zone.DisplayName);

@@ -786,50 +786,10 @@ namespace dravalix.presentation.view.terminal
             lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = MultiLanguage.GetText(LangID.FileNotRead);
             lsvTerminal.Items[m_TerminalCheckedIndex].BackColor = Color.OrangeRed;
 
-            //////////////////////////////////////////////////////////////////////////
-            // 터미널 ID 확인
-            bool bSendingStart = false;
-
-            int i = 0;
-            for (i = m_TerminalCheckedIndex + 1; i < lsvTerminal.Items.Count; i++)
-            {
-                if (lsvTerminal.Items[i].Checked)
-                {
-                    m_TerminalID = Convert.ToInt32(lsvTerminal.Items[i].SubItems[1].Text);
-                    // i is at least 1 here, because the timer only runs after a send has set
-                    // m_TerminalCheckedIndex to 0 or more. So i - 1 is a valid row.
-                    lsvTerminal.Items[i - 1].EnsureVisible();
-                    bSendingStart = true;
-                    m_TerminalCheckedIndex = i;
-                    break;
-                }
-            }
-
-            if (!bSendingStart)
-                return;
-            
-            // The new row is marked as processing before its packet goes out.
-            lsvTerminal.Items[m_TerminalCheckedIndex].SubItems[3].Text = Global.strProcessing;
-            PACKET_HEADER _SendPacket = new PACKET_HEADER();
-            _SendPacket.Start = SocketManager.START_MARK;
-            _SendPacket.Command = Constant.REQ_SET_USER_FILE;
-            _SendPacket.ClientID = SystemConfig.CID;
-            _SendPacket.TerminalID = m_TerminalID;
-            
-            // ERROR CODE 에 넣어주면 Timerout에 일어났음 또는 단말기 File Data Obj에 Download Queue에 파일이 없음
-            // 단말기가 File 이 없음을 알리면 Timerout 을 무조건 올려주어라.
-            IntPtr _strErr = (IntPtr)1010;
-            // Instead of a Ready request, this sends a header with error code 1010 and no extra
-            // data. The value needs more than one byte, so it is written as a 4-byte integer from
-            // ErrorCode[0].
-            Common.memcpy(_SendPacket.ErrorCode, 0, (int)_strErr);
-            _SendPacket.ExtraDataLen = 0;
-
-            _SendPacket.HeaderCheckSum = DataManager.GetHeaderCheckSum(DataManager.StructToByte(_SendPacket));
-            SocketManager.Client.SendMessage(DataManager.StructToByte(_SendPacket), false);
-            // The timer restarts, so a terminal that also does not answer gets the same handling
-            // after another interval.
-            timer1.Start();
+            // As after a failed reply, the next checked terminal gets its own Ready request;
+            // SendUserFileData restarts the timer, so a terminal that also does not answer gets
+            // the same handling after another interval.
+            SendUserFileData();
         }
 
         /// <summary>

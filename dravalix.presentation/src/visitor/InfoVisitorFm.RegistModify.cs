@@ -65,6 +65,12 @@ namespace dravalix.presentation.view.visitor
                     Byte[] bytCnt = new Byte[4];
                     Byte[] bytDBSize = new Byte[4];
                     string strQuery = "";
+                    // The number is compared in its stored form, with the leading zero that
+                    // country code "82" adds below.
+                    if (d_countrycode.Equals("82") == true && d_mobilephone.Substring(0, 1).Equals("0") == false)
+                    {
+                        d_mobilephone = "0" + d_mobilephone;
+                    }
                     // The left join counts other users (L_ID different from this one) whose mobile
                     // key row has the same phone number. Single quotes are doubled so the number
                     // can sit inside the SQL literal.
@@ -214,8 +220,8 @@ namespace dravalix.presentation.view.visitor
 							{
 								// For country code "82", the stored number always starts with a
 								// leading zero. For example, "1012345678" is saved as
-								// "01012345678", while "01012345678" is left unchanged. This runs
-								// after the duplicate-phone query above.
+								// "01012345678", while "01012345678" is left unchanged. The
+								// duplicate-phone query above already compared this form.
 								if(d_countrycode.Equals("82") == true && d_mobilephone.Substring(0,1).Equals("0") == false)
 								{
 									d_mobilephone = "0" + d_mobilephone;
@@ -385,14 +391,14 @@ namespace dravalix.presentation.view.visitor
                     }
                 }
                 GetDataFromView();
-                // The cached User and Visitor objects are changed in place while the update is
-                // built. They are passed to the cache Update only after the commit.
-                User user = SystemConfig.UserInfo.GetUser(userID);
+                // Copies of the cached User and Visitor are changed while the update is built, and
+                // they replace the cached ones only after the commit.
+                User user = SystemConfig.UserInfo.GetUser(userID)?.Clone();
                 user.ID = userID;
                 user.Name = txtName.Text;
                 user.Unique = txtUnique.Text;
                 user.Password = txtInputPwd.Text;
-                Visitor visitor = SystemConfig.VisitorInfo.GetVisitor(userID);
+                Visitor visitor = SystemConfig.VisitorInfo.GetVisitor(userID)?.Clone();
                 UserCards cards = new UserCards();
 
                 // This is the same one-owner rule for phone numbers as in Regist, with the
@@ -401,6 +407,10 @@ namespace dravalix.presentation.view.visitor
                 {
                     Byte[] bytCnt = new Byte[4];
                     Byte[] bytDBSize = new Byte[4];
+                    if (d_countrycode.Equals("82") == true && d_mobilephone.Substring(0, 1).Equals("0") == false)
+                    {
+                        d_mobilephone = "0" + d_mobilephone;
+                    }
                     strCmd = string.Format("On (a.L_ID  = b.L_UID) where a.L_ID <> {0} and b.C_MobilePhone = '{1}'", userID, d_mobilephone.Replace("'", "''"));
 
                     flag = SocketManager.UDBClient.dbRecordRead("tUser a left outer join iUserMobileKey b", 1, strCmd, "COUNT(1)", UDBClient.DefColType.COL_LONG, bytCnt, bytCnt.Length, bytDBSize);
@@ -587,8 +597,7 @@ namespace dravalix.presentation.view.visitor
 
                                 // The mobile key row is rewritten only when the box is checked, a
                                 // number is entered and d_keyno is empty. Otherwise the existing
-                                // row is left as it is. The result of the final write does not
-                                // affect bret.
+                                // row is left as it is. A failed write rolls the edit back.
                                 if (chkMobileKey.Checked == true && d_mobilephone.Length > 0 && d_keyno.Length <= 0)
                                 {
                                     // The same rule for "82" as in Regist applies: a missing
@@ -609,6 +618,10 @@ namespace dravalix.presentation.view.visitor
                                             "C_ImkeyPeriod", UDBClient.DefColType.COL_VCHAR, d_mobile_period, Common.GetLength(d_mobile_period),
                                             "L_NowIssue", UDBClient.DefColType.COL_LONG, d_imkeyissue, longSize
                                             );
+                                    if (flag != (int)dravalix.socket.client.UDBClient.DefRsp.RSP_OK)
+                                    {
+                                        strError = "[W:iUserMobileKey] Fail to Modify Visitor"; bret = false;
+                                    }
                                 }
                             }
                         }

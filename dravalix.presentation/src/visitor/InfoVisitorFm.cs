@@ -245,8 +245,8 @@ namespace dravalix.presentation.view.visitor
             m_curFIR.TextFIR = null;
             m_curFIR.IsWideChar = false;
 
-            // Subscribes to the shared socket client for the life of the process. Every open
-            // instance of this form gets every received packet.
+            // Subscribes to the shared socket client until InfoVisitorFm_FormClosing removes the
+            // handler. Every open instance of this form gets every received packet.
             SocketManager.Client.onSocketReceive += new EventHandler<dravalix.datamodel.SocketReceivedInfoEvent>(Client_onClientInfo);
         }
         #endregion

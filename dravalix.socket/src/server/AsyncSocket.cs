@@ -11,7 +11,7 @@ using dravalix.datamodel;
 namespace dravalix.socket.server
 {
     /// <summary>
-    /// TCP listener that accepts connections and reads a single block from each
+    /// TCP listener that accepts connections and reads one message from each
     /// connection. A message is treated as client information when it starts with the UTF-8 XML
     /// declaration.
     /// </summary>
@@ -102,9 +102,19 @@ namespace dravalix.socket.server
                 StartAccept();
 
                 byte[] buffer = new byte[65503];
-                // A single Receive call may return only part of a message that was sent in several
-                // segments. The return value is not checked.
-                socket.Receive(buffer, 0, buffer.Length, SocketFlags.None);
+                // A message may come in several segments, so reading goes on until its end tag has
+                // arrived, the client closes or the buffer is full.
+                int received = 0;
+                int count;
+                while (received < buffer.Length &&
+                       (count = socket.Receive(buffer, received, buffer.Length - received, SocketFlags.None)) > 0)
+                {
+                    received += count;
+                    if (Encoding.UTF8.GetString(buffer, 0, received).Contains(m_endStr))
+                    {
+                        break;
+                    }
+                }
                 buffer.Initialize();
 
                 // The whole buffer is decoded and the NUL padding is removed, so trailing zero

@@ -14,6 +14,9 @@ namespace dravalix.socket.server
         private LogManager log = new LogManager(LogType.Socket);
 
         private int m_port = 9900;
+        // Messages are read on the one accept thread, so a client that sends nothing is given
+        // up after this many milliseconds and the next client is accepted.
+        private const int receiveTimeout = 5000;
         private Socket m_socketListener;
         protected Thread serverThread;
 
@@ -67,6 +70,7 @@ namespace dravalix.socket.server
                 try
                 {
                     socket = m_socketListener.Accept();
+                    socket.ReceiveTimeout = receiveTimeout;
 
                     if (socket.Connected)
                     {

@@ -15,6 +15,9 @@ namespace dravalix.socket.server
 
         private TcpListener listener;
         private int m_port = 9900;
+        // Messages are read on the one accept thread, so a client that sends nothing is given
+        // up after this many milliseconds and the next client is accepted.
+        private const int receiveTimeout = 5000;
 
         protected Thread serverThread;
 
@@ -64,6 +67,7 @@ namespace dravalix.socket.server
                 try
                 {
                     socket = listener.AcceptSocket();
+                    socket.ReceiveTimeout = receiveTimeout;
 
                     if (socket.Connected)
                     {

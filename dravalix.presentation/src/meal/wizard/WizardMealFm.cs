@@ -453,7 +453,8 @@ namespace dravalix.presentation.view.meal.wizard
 
             foreach (MealTypeInfo mealType in this.m_mealsCode.m_mealTypeList)
             {
-
+                // Each meal type is judged by its own writes.
+                saved = false;
                 string period = mealType.MealType.Period;
 
                 // A found row is updated (state 2) and a missing one is inserted (state 1). The
@@ -530,7 +531,9 @@ namespace dravalix.presentation.view.meal.wizard
                 }
                 else
                 {
+                    // A meal type that could not be written fails the step, so Finish cancels.
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Stng_WzrdMea_Msg_SaveFailed));
+                    return false;
                 }
             }
             return true;
@@ -654,15 +657,20 @@ namespace dravalix.presentation.view.meal.wizard
                     // pressed again.
                     SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
                     SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
+                    // The steps cleared or changed the meal type cache, so it is read again from
+                    // the rolled-back database.
+                    SystemConfig.MealTypeInfo = new DBFunction().GetMealTypeList();
                     MessageBoxEx.Show(MultiLanguage.GetText(MultiLanUnique.Card_Meg_FailSetting), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch
             { 
                 // Any exception ends here, such as a meal time without '~' in AddMealCode. The
-                // transaction is cancelled and the mode restored without showing a message.
+                // transaction is cancelled, the mode restored and the meal type cache read again,
+                // without showing a message.
                 SocketManager.UDBClient.dbExecuteTransact((byte)UDBClient.TransacMode.SQL_ROLLBACK);
                 SocketManager.UDBClient.dbSetTransactMode((byte)UDBClient.TransacMode.SQL_AUTOCOMMIT_ON);
+                SystemConfig.MealTypeInfo = new DBFunction().GetMealTypeList();
             }
         }
 
