@@ -569,6 +569,47 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void DeleteWithNothingCheckedOnAnEmptyListAsksForASelectionInsteadOfDeletingAll()
+        {
+            SystemConfig.TerminalInfo = new Terminals();
+            SystemConfig.TerminalInfo.Add(new Terminal { ID = 7, Name = "Gate", Office = "****", Status = 1 });
+            TerminalUsrMgrFm manager = new TerminalUsrMgrFm();
+            manager.Show();
+            Field<ComboBox>(manager, "cbbTerminal").SelectedIndex = 0;
+            List<string> messages = Answering(() => Click(manager, "btnDelete_Click"));
+            manager.Close();
+            // No delete-all question: nothing was checked.
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.TDS_FAIL_NOSELECT) }, messages);
+        }
+
+        [Fact]
+        public void ATerminalUserDeletedFromTheListIsAuditedUnderItsId()
+        {
+            SystemConfig.TerminalInfo = new Terminals();
+            SystemConfig.TerminalInfo.Add(new Terminal { ID = 7, Name = "Gate", Office = "****", Status = 1 });
+            TerminalUsrMgrFm manager = new TerminalUsrMgrFm();
+            manager.Show();
+            Field<ComboBox>(manager, "cbbTerminal").SelectedIndex = 0;
+            // Two users as a load lists them; the second is checked.
+            ListView users = Field<ListView>(manager, "lsvUser");
+            foreach (int uid in new[] { 9601, 9602 })
+                users.Items.Add(new ListViewItem(new[] { "", uid.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "User", "", "", "User", "", "" }) { Checked = uid == 9602 });
+            Answering(() => Click(manager, "btnDelete_Click"));
+            // The main server answers first that the terminal is not connected; the terminal's
+            // success reply to the delete follows.
+            Assert.True(WaitFor(() => Field<Control>(manager, "btnLoad").Enabled), "no answer from the main server");
+            PACKET_HEADER reply = new PACKET_HEADER { Command = (byte)SocketManager.CMD.SEND_USER3, TerminalID = 7, Param1 = 9602, ErrorCode = Encoding.ASCII.GetBytes("0000") };
+            reply.Param3[0] = 2;
+            manager.GetType().GetMethod("Client_onSocketReceive", Private).Invoke(manager, new object[] { client, new SocketReceivedInfoEvent { PacketHeader = reply } });
+            string[] left = users.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).ToArray();
+            manager.Close();
+
+            Assert.Equal(new[] { "9601".PadLeft(SystemConfig.ServerConfig.uidCipher, '0') }, left);
+            Assert.Equal(1, Count("tAuditServer", string.Format("where L_LogonID = 0 and L_Process = {0} and C_Target = '{1}' and C_Remark = 'AC{2}'",
+                (int)LOG.PROC_DELETE, "9602".PadLeft(SystemConfig.ServerConfig.uidCipher, '0'), "7".PadLeft(SystemConfig.ServerConfig.tidCipher, '0'))));
+        }
+
+        [Fact]
         public void ATypedIdIsAlsoTheUnique()
         {
             // uniquetype 1 (the default): the unique follows the ID.

@@ -201,6 +201,36 @@ namespace Dravalix.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the meal wizard from a fresh start: meal DI01, then one meal type for each name (MC04,
+        /// MC05, ...) with DI01 checked, then Finish; returns the messages Finish showed.
+        /// </summary>
+        private static List<string> FinishWizard(params string[] typeNames)
+        {
+            using (WizardMealFm wizard = new WizardMealFm())
+            {
+                Field<ucInitMeal>(wizard, "m_init").rdbInit.Checked = true;
+                Call(wizard, "next");
+                ucMealCode codes = Field<ucMealCode>(wizard, "m_mealCode");
+                Field<TextBox>(codes, "txtCode").Text = "DI01";
+                Field<TextBox>(codes, "txtName").Text = "Dinner";
+                Field<TextBox>(codes, "txtStartTime").Text = "17:30";
+                Field<TextBox>(codes, "txtEndTime").Text = "19:00";
+                Answering(() => Click(codes, "btnAdd_Click"));
+                Call(wizard, "next");
+                ucMealsCode sets = Field<ucMealsCode>(wizard, "m_mealsCode");
+                for (int i = 0; i < typeNames.Length; i++)
+                {
+                    Field<ComboBox>(sets, "cbbCode").Text = "MC0" + (4 + i);
+                    Field<TextBox>(sets, "txtName").Text = typeNames[i];
+                    Field<ListView>(sets, "lsvMeal").Items[0].Checked = true;
+                    Answering(() => Click(sets, "btnAdd_Click"));
+                }
+                Call(wizard, "next");
+                return Answering(() => Click(wizard, "btnFinish_Click"));
+            }
+        }
+
         [Fact]
         public void AMealInItsWindowIsCountedAndOneOutsideItOrPastItsLimitIsNot()
         {
@@ -347,6 +377,28 @@ namespace Dravalix.Tests
             Assert.Equal(new[] { "MC03|DI01" }, Rows("tMealInfo", "", "C_Code1", "C_Code2"));
             Assert.Equal(new[] { "****", "MC03" }, Rows("tMealType", "order by C_Code", "C_Code"));
             Assert.Contains("2|0|0|8000|0", Rows("iMealPay", "", "L_MealType", "L_Menu1", "L_Menu2", "L_Menu3", "L_Menu4"));
+        }
+
+        [Fact]
+        public void AMealTypeNameTooLongForTheDatabaseCancelsTheWholeWizard()
+        {
+            MealSetup();
+            // The wizard's name box takes more than the 31 characters tMealType.C_Name holds.
+            List<string> messages = FinishWizard(new string('N', 40));
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.Stng_WzrdMea_Msg_SaveFailed), MultiLanguage.GetText(MultiLanUnique.Card_Meg_FailSetting) }, messages);
+            Assert.Equal(new[] { "****", "MC01" }, Rows("tMealType", "order by C_Code", "C_Code"));
+            Assert.Equal(new[] { "LU01", "NI01" }, Rows("iMeal", "order by C_Code", "C_Code"));
+        }
+
+        [Fact]
+        public void ACancelledWizardLeavesTheMealTypesCachedAsTheDatabaseHoldsThem()
+        {
+            MealSetup();
+            // MC04 is written and cached before MC05's too long name fails and Finish cancels.
+            FinishWizard("Night staff", new string('N', 40));
+            Assert.Equal(new[] { "****", "MC01" }, SystemConfig.MealTypeInfo.GetMealTypes().Select(t => t.Code).OrderBy(c => c, StringComparer.Ordinal));
+            Assert.Equal("Staff", SystemConfig.MealTypeInfo.GetMealType("MC01").Name);
+            Assert.Equal(new[] { "****", "MC01" }, Rows("tMealType", "order by C_Code", "C_Code"));
         }
 
         [Fact]

@@ -380,6 +380,25 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AUserExportToAFileThatCannotBeWrittenIsReportedAsFailed()
+        {
+            SystemConfig.LogonInfo = new LogonInfo { auth = new AuthorityItem { EmployeeMgr = true } };
+            SearchUserDataFm form = new SearchUserDataFm();
+            form.Show();
+            ListView lsvData = Field<ListView>(form, "lsvData");
+            lsvData.Items.Add(new ListViewItem(Enumerable.Repeat("N", lsvData.Columns.Count).ToArray()) { Checked = true });
+            // The name picked is a folder's: no file can be made under it.
+            string taken = Path.Combine(startup, "taken.csv");
+            Directory.CreateDirectory(taken);
+            using (Dialogs dialogs = new Dialogs(taken))
+            {
+                Click(form, "btnSaveFile_Click");
+                Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MID_COMMON_FailProcess) }, dialogs.Messages);
+            }
+            form.Close();
+        }
+
+        [Fact]
         public void ExportAuthLogRefusesAPeriodOfMoreThanHundredDays()
         {
             ExportAthenLogFm form = new ExportAthenLogFm();

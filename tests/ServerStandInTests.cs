@@ -399,6 +399,43 @@ namespace Dravalix.Tests
         }
 
         [Fact]
+        public void AClientThatSendsNothingDoesNotKeepTheSyncAndTcpServersFromTheNext()
+        {
+            byte[] body = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><ClientInfo></ClientInfo>");
+            byte[] message = Encoding.ASCII.GetBytes("yong").Concat(BitConverter.GetBytes(body.Length)).Concat(body).Concat(Encoding.ASCII.GetBytes("cheon")).ToArray();
+            foreach (dravalix.socket.server.IServer server in new dravalix.socket.server.IServer[] { new dravalix.socket.server.SyncSocket(), new dravalix.socket.server.TcpServer() })
+            {
+                System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                int raised = 0;
+                server.onSocketReceivedInfoEventHandle += (s, e) => System.Threading.Interlocked.Increment(ref raised);
+                server.Start(port);
+                System.Net.Sockets.TcpClient silent = null;
+                try
+                {
+                    // The first client connects (once the server listens) and sends nothing.
+                    Assert.True(WaitFor(() => { try { silent = silent ?? new System.Net.Sockets.TcpClient("127.0.0.1", port); } catch (System.Net.Sockets.SocketException) { } return silent != null; }));
+                    using (System.Net.Sockets.TcpClient next = new System.Net.Sockets.TcpClient("127.0.0.1", port))
+                    {
+                        next.GetStream().Write(message, 0, message.Length);
+                        next.Client.ReceiveTimeout = 15000;
+                        // The next client's message is read and its link closed.
+                        Assert.Equal(0, next.Client.Receive(new byte[1]));
+                    }
+                    // Only the TCP server raises the client info.
+                    Assert.Equal(server is dravalix.socket.server.TcpServer ? 1 : 0, raised);
+                }
+                finally
+                {
+                    if (silent != null) silent.Close();
+                    server.Stop();
+                }
+            }
+        }
+
+        [Fact]
         public void ALinkTheServerClosesIsReportedDownWithNoPacketRaised()
         {
             // A server that takes the link and closes it, as the main server does when it stops.

@@ -86,6 +86,7 @@ namespace Dravalix.Tests
                     (int)LOG.SECTION_TERMINAL, tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
                 SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where C_Remark = 'AC{0}'",
                     tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')));
+                SocketManager.UDBClient.dbRecordDelete("iTerminalAdmin", "where L_TID = " + tid);
             }
             SocketManager.UDBClient.dbRecordDelete("iPassback", "where L_TID = 9951");
         }
@@ -559,6 +560,112 @@ namespace Dravalix.Tests
             {
                 SocketManager.UDBClient.dbRecordDelete("iUserFace", "where L_UID = " + uid);
             }
+        }
+
+        [Fact]
+        public void ATerminalWithAnUnknownTimeZoneOpensFilledAndKeepsItsReadersAndAdminOnSave()
+        {
+            int tid = Register("Gate J", "Wing");
+            // The stored zone is not one this machine knows; user 1 administers the terminal.
+            string zone = "Atlantis Standard Time";
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordUpdate("tTerminal", 1, "where L_ID = " + tid,
+                new object[] { "C_tzKeyName", UDBClient.DefColType.COL_VCHAR, zone, zone.Length }));
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("iTerminalAdmin", 2,
+                "L_TID", UDBClient.DefColType.COL_LONG, tid, 4,
+                "L_UID", UDBClient.DefColType.COL_LONG, 1, 4));
+            SystemConfig.TerminalInfo = new DBFunction().GetTerminals();
+
+            InfoTerminalFm_Basic form = new InfoTerminalFm_Basic(JOB.MODIFY) { TID = tid };
+            form.Show();
+            Assert.Equal(new[] { "1".PadLeft(SystemConfig.ServerConfig.uidCipher, '0') },
+                Field<ListView>(form, "lsvSelect").Items.Cast<ListViewItem>().Select(row => row.Text));
+            Field<TextBox>(form, "txtRemark").Text = "Far gate";
+            List<string> messages = Answering(() => Call(form, "btnProcess_Click", form, EventArgs.Empty));
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.MODIFY_DONE) }, messages);
+            Terminal t = new DBFunction().GetTerminal(tid);
+            Assert.Equal("Far gate", t.Remark);
+            Assert.Equal("Front door", t.ReaderName[0]);
+            Assert.Equal("Garage", t.WiegandName[3]);
+            Assert.Equal(1, Count("iTerminalAdmin", "where L_TID = " + tid));
+        }
+
+        [Fact]
+        public void AFaceOnlyUserIsSkippedByATerminalWithoutFace()
+        {
+            // The terminal's auth type has no face (L_AuthType 0); face is the user's only method.
+            int tid = Register("Gate M", "Lab");
+            int uid = 99953;
+            SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + uid);
+            Assert.Equal(0, SocketManager.UDBClient.dbRecordWrite("tUser", 4,
+                "L_ID", UDBClient.DefColType.COL_LONG, uid, 4,
+                "C_Name", UDBClient.DefColType.COL_VCHAR, "Face only", 9,
+                "C_AccessGroup", UDBClient.DefColType.COL_CHAR, "****", 4,
+                "L_AuthValue", UDBClient.DefColType.COL_LONG, 0x100, 4));
+            try
+            {
+                // The server stand-in sends each request's header back, so it shows what was sent.
+                PACKET_HEADER sent = null;
+                client.onSocketReceive += (s, e) =>
+                {
+                    if (e.PacketHeader.Command == (byte)SocketManager.CMD.SEND_USER3 && e.PacketHeader.TerminalID == tid)
+                        sent = e.PacketHeader;
+                };
+                SyncTerminalFm form = new SyncTerminalFm { m_SendType = SocketManager.CMD.SEND_USER3, m_SelectList = new List<string> { uid.ToString() } };
+                form.Show();
+                foreach (ListViewItem row in Field<ListView>(form, "lsvTerminal").Items)
+                    row.Checked = row.SubItems[1].Text == tid.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0');
+                Call(form, "btnProcess_Click", form, EventArgs.Empty);
+
+                Assert.True(WaitFor(() => sent != null), "the user's request");
+                Assert.Equal(uid, sent.Param1);
+                Assert.Equal(2, sent.Param3[0]);
+                form.Close();
+            }
+            finally
+            {
+                SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + uid);
+            }
+        }
+
+        [Fact]
+        public void AFileSendGivesTheNextTerminalAReadyRequestWhenOneDoesNotAnswer()
+        {
+            int first = Register("Gate K", "Store");
+            int second = Register("Gate L", "Store");
+            string file = Path.Combine(Path.GetTempPath(), "dravalix-terminal-tests", "notice.csv");
+            File.WriteAllBytes(file, new byte[100]);
+            PACKET_HEADER sent = null;
+            client.onSocketReceive += (s, e) =>
+            {
+                if (e.PacketHeader.Command == Constant.REQ_SET_USER_FILE)
+                    sent = e.PacketHeader;
+            };
+            // As the terminal view opens it: a file applied, then the two terminals checked.
+            SendUserFileToTerminalFm form = new SendUserFileToTerminalFm();
+            form.Show();
+            Field<TextBoxEx>(form, "txtFile").Text = file;
+            Call(form, "btnOk_Click", form, EventArgs.Empty);
+            string[] ids = new[] { first, second }.Select(id => id.ToString().PadLeft(SystemConfig.ServerConfig.tidCipher, '0')).ToArray();
+            ListViewItem[] rows = Field<ListView>(form, "lsvTerminal").Items.Cast<ListViewItem>().ToArray();
+            foreach (ListViewItem row in rows)
+                row.Checked = ids.Contains(row.SubItems[1].Text);
+            rows = rows.Where(row => row.Checked).ToArray();
+
+            // The first terminal's request is lost on a link that is down, so it never answers;
+            // when the wait runs out, the next terminal is asked to get ready for the file.
+            SocketManager.Client = new ClientManager(SocketType.SyncSocket);
+            Call(form, "btnSend_Click", form, EventArgs.Empty);
+            SocketManager.Client = client;
+            Call(form, "timer1_Tick", form, EventArgs.Empty);
+
+            // The server answers it as not connected.
+            Assert.True(WaitFor(() => rows[1].SubItems[3].Text == "Failed(Error:1010)"), rows[1].SubItems[3].Text);
+            Assert.Equal(MultiLanguage.GetText(MultiLanUnique.FileNotRead), rows[0].SubItems[3].Text);
+            Assert.Equal(Convert.ToInt32(rows[1].SubItems[1].Text), sent.TerminalID);
+            Assert.Equal(1, sent.Param3[0]);
+            Assert.Equal(100, sent.Param2);
+            form.Close();
         }
     }
 }

@@ -68,6 +68,7 @@ namespace Dravalix.Tests
                 SocketManager.UDBClient.dbRecordDelete("tUser", "where L_ID = " + id);
                 SocketManager.UDBClient.dbRecordDelete("tVisitor", "where L_UID = " + id);
                 SocketManager.UDBClient.dbRecordDelete("iUserCard", "where L_UID = " + id);
+                SocketManager.UDBClient.dbRecordDelete("iUserMobileKey", "where L_UID = " + id);
                 SocketManager.UDBClient.dbRecordDelete("tAuditServer", string.Format("where L_Section = {0} and C_Target = '{1}'",
                     (int)LOG.SECTION_VISITOR, id.ToString().PadLeft(SystemConfig.ServerConfig.uidCipher, '0')));
             }
@@ -377,6 +378,64 @@ namespace Dravalix.Tests
             Answering(() => Click(black, "btnBlacklist_Click"));
             Assert.Equal(JOB.VISITOR_BLACK, Assert.Single(jobs));
             Assert.Equal(1, Count("tUser", string.Format("where L_ID = {0} and L_Blacklist = 1", id)));
+        }
+
+        /// <summary>
+        /// Switches the new-visitor form from card to mobile key with the given number.
+        /// </summary>
+        private static void GiveMobileKey(InfoVisitorFm form, string phone)
+        {
+            Field<CheckBoxEx>(form, "chkCard").Checked = false;
+            Field<CheckBoxEx>(form, "chkMobileKey").Checked = true;
+            Field<TextBoxEx>(form, "txtMobile_CountryCode").Text = "82";
+            Field<TextBoxEx>(form, "txtMobile_PhoneNumber").Text = phone;
+        }
+
+        [Fact]
+        public void AMobileNumberTypedWithoutItsLeadingZeroIsRefusedWhenAnotherVisitorHoldsIt()
+        {
+            InfoVisitorFm first = NewVisit("Visitor Nine");
+            string phone = "10" + Field<TextBox>(first, "txtID").Text.PadLeft(8, '0');
+            GiveMobileKey(first, phone);
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg_RegistSuccess) }, Answering(() => Click(first, "btnProcess_Click")));
+            first.Close();
+
+            // Stored as "0" + phone; the same digits typed again for another visitor.
+            InfoVisitorFm add = NewVisit("Visitor Ten");
+            int id = int.Parse(Field<TextBox>(add, "txtID").Text);
+            GiveMobileKey(add, phone);
+            List<string> messages = Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg_DuplicateMobilePhone) }, messages);
+            Assert.Equal(0, Count("tUser", string.Format("where L_ID = {0}", id)));
+            Assert.Equal(1, Count("iUserMobileKey", string.Format("where C_MobilePhone = '0{0}'", phone)));
+        }
+
+        [Fact]
+        public void ARefusedEditLeavesTheProgramsVisitorListUnchanged()
+        {
+            InfoVisitorFm first = NewVisit("Visitor Eleven");
+            string phone = "010" + Field<TextBox>(first, "txtID").Text.PadLeft(8, '0');
+            GiveMobileKey(first, phone);
+            Answering(() => Click(first, "btnProcess_Click"));
+            first.Close();
+            InfoVisitorFm add = NewVisit("Visitor Twelve");
+            int id = int.Parse(Field<TextBox>(add, "txtID").Text);
+            string name = Field<TextBoxEx>(add, "txtName").Text;
+            Answering(() => Click(add, "btnProcess_Click"));
+            add.Close();
+
+            // A new name and the first visitor's number: the save is refused.
+            InfoVisitorFm edit = new InfoVisitorFm(JOB.MODIFY) { UserID = id };
+            edit.Show();
+            Field<TextBoxEx>(edit, "txtName").Text = "Visitor Renamed";
+            GiveMobileKey(edit, phone);
+            List<string> messages = Answering(() => Click(edit, "btnProcess_Click"));
+            edit.Close();
+
+            Assert.Equal(new[] { MultiLanguage.GetText(MultiLanUnique.msg_DuplicateMobilePhone) }, messages);
+            Assert.Equal(name, SystemConfig.UserInfo.GetUser(id).Name);
         }
 
         [Fact]

@@ -313,13 +313,6 @@ namespace dravalix.presentation.view.access
                             nMinuteBegin = Convert.ToInt32(ss.Substring(2, 2));
                             nHourEnd = Convert.ToInt32(ss.Substring(4, 2));
                             nMinuteEnd = Convert.ToInt32(ss.Substring(6, 2));
-                            // An hour of 24 or more is on the next day and is shown in the '+'
-                            // form: "22002600" reads back as "22:00~+02:00".
-                            if (nHourBegin >= 24 || nHourEnd >= 24)
-                            {
-                                strTime = String.Format("{0}{1:d2}:{2}~{3}{4:d2}:{5}", nHourBegin >= 24 ? "+" : "", nHourBegin % 24, ss.Substring(2, 2),
-                                    nHourEnd >= 24 ? "+" : "", nHourEnd % 24, ss.Substring(6, 2));
-                            }
                             //UI Text
                             m_listTextBox[m_nSliderCount].Text = strTime;
                             //UI Slider
@@ -434,13 +427,10 @@ namespace dravalix.presentation.view.access
                 for (int idx = 0; idx < nListCnt; idx++)
                 {
                     strTimeZone = m_listTextBox[idx].Text;
-                    // A '+' half is on the next day, as CheckValidDateTimeInput reads it, so its
-                    // hour is stored 24 higher: "22:00~+02:00" becomes 1, 22, 0, 26, 0.
-                    int nStartDay = strTimeZone.StartsWith("+", StringComparison.Ordinal) ? 24 : 0;
-                    int nEndDay = strTimeZone.Contains("~+") ? 24 : 0;
-                    // An all-zero range, or text whose length without '+' is other than 11
-                    // ("HH:MM~HH:MM"), is stored as unused: five zero bytes.
-                    if (strTimeZone.Equals(strTime_Zero) || strTimeZone.Replace("+", "").Length != 11)
+                    // An all-zero range, or text of any length other than 11 ("HH:MM~HH:MM"), is
+                    // stored as unused: five zero bytes. A next-day form such as "22:00~+02:00" is
+                    // 12 characters long, so it is stored as unused here.
+                    if (strTimeZone.Equals(strTime_Zero) || strTimeZone.Length != 11)
                     {
                         m_Timezone[idx * 5] = 0;
                         m_Timezone[idx * 5 + 1] = 0;
@@ -453,11 +443,10 @@ namespace dravalix.presentation.view.access
                         // A used range is flag 1, then start hour, start minute, end hour and end
                         // minute, read from fixed offsets 0, 3, 6 and 9. Example: "08:30~12:00"
                         // becomes 1, 8, 30, 12, 0.
-                        strTimeZone = strTimeZone.Replace("+", "");
                         m_Timezone[idx * 5] = 1;
-                        m_Timezone[idx * 5 + 1] = (Byte)(Convert.ToInt32(strTimeZone.Substring(0, 2)) + nStartDay);
+                        m_Timezone[idx * 5 + 1] = (Byte)Convert.ToInt32(strTimeZone.Substring(0, 2));
                         m_Timezone[idx * 5 + 2] = (Byte)Convert.ToInt32(strTimeZone.Substring(3, 2));
-                        m_Timezone[idx * 5 + 3] = (Byte)(Convert.ToInt32(strTimeZone.Substring(6, 2)) + nEndDay);
+                        m_Timezone[idx * 5 + 3] = (Byte)Convert.ToInt32(strTimeZone.Substring(6, 2));
                         m_Timezone[idx * 5 + 4] = (Byte)Convert.ToInt32(strTimeZone.Substring(9, 2));
                     }
                 }

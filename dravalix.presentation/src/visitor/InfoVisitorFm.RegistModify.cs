@@ -393,7 +393,7 @@ namespace dravalix.presentation.view.visitor
                 GetDataFromView();
                 // Copies of the cached User and Visitor are changed while the update is built, and
                 // they replace the cached ones only after the commit.
-                User user = SystemConfig.UserInfo.GetUser(userID)?.Clone();
+                User user = SystemConfig.UserInfo.GetUser(userID).Clone();
                 user.ID = userID;
                 user.Name = txtName.Text;
                 user.Unique = txtUnique.Text;
